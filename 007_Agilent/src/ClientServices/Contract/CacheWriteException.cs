@@ -1,0 +1,47 @@
+namespace Agilent.ClientServices.Contract
+{
+    using System;
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Exception indicating that there was an issue writing to the Offline Cache.
+    /// </summary>
+    [Serializable]
+    public class CacheWriteException : Exception
+    {
+        /// <summary>
+        /// Creates a new instance of the <see cref="CacheWriteException"/> class.
+        /// </summary>
+        public CacheWriteException()
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="CacheWriteException"/> class.
+        /// </summary>
+        /// <param name="message">The message that describes the error.</param>
+        public CacheWriteException(string message) : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="CacheWriteException"/> class.
+        /// </summary>
+        /// <param name="message">The error message that explains the reason for the exception.</param>
+        /// <param name="innerException">The exception that is the cause of the current exception. If the <paramref name="innerException"/> parameter is not <see langword="null"/>, the current exception is raised in a catch block that handles the inner exception.</param>
+        public CacheWriteException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="CacheWriteException"/> class.
+        /// </summary>
+        /// <param name="info">The <see cref="SerializationInfo"/> that holds the serialized object data about the exception being thrown.</param>
+        /// <param name="context">The <see cref="StreamingContext"/> that contains contextual information about the source or destination.</param>
+        protected CacheWriteException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace Agilent.ClientServices.Storage
+{
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Adds no members of its own. The protected constructor is what lets this Serializable
+    /// exception be rebuilt after crossing a serialization boundary.
+    /// </summary>
+    [Serializable]
+    public class InvalidTargetPathException : Exception
+    {
+        /// <summary>
+        /// Creates a new instance of the <see cref="InvalidTargetPathException"/> class.
+        /// </summary>
+        public InvalidTargetPathException()
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="InvalidTargetPathException"/> class.
+        /// </summary>
+        /// <param name="message">The message that describes the error.</param>
+        public InvalidTargetPathException(string message) : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="InvalidTargetPathException"/> class.
+        /// </summary>
+        /// <param name="message">The error message that explains the reason for the exception.</param>
+        /// <param name="innerException">The exception that is the cause of the current exception. If the <paramref name="innerException"/> parameter is not <see langword="null"/>, the current exception is raised in a catch block that handles the inner exception.</param>
+        public InvalidTargetPathException(string message, Exception innerException) : base(message, innerException) 
+        {
+        }
+
+        /// <summary>
+        /// Creates a new instance of the <see cref="InvalidTargetPathException"/> class.
+        /// </summary>
+        /// <param name="info">The <see cref="SerializationInfo"/> that holds the serialized object data about the exception being thrown.</param>
+        /// <param name="context">The <see cref="StreamingContext"/> that contains contextual information about the source or destination.</param>
+        protected InvalidTargetPathException(SerializationInfo info, StreamingContext context) : base(info, context) 
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Agilent.DriverBase.DriverBaseBO
+{
+  public enum ReportFormat { Text, XML }
+
+  public interface IReport : IReportSection
+  {
+    string ModuleDisplayName { get; }
+    string ModuleType { get; }
+
+    /// <summary>
+    /// Renders the whole section tree, with nested sections, parameters and tables, as plain text
+    /// or XML.
+    /// </summary>
+    string Format(ReportFormat format);
+  }
+}

@@ -1,0 +1,13 @@
+namespace Agilent.DriverBase.DriverBaseBO
+{
+  public enum OperationEnum
+  {
+    Added,
+    Deleted,
+    Changed,
+    /// <summary>
+    /// Moved is kept apart from Deleted plus Added so list moves can be told apart.
+    /// </summary>
+    Moved
+  }
+}

@@ -1,0 +1,19 @@
+namespace Agilent.DriverBase.DriverBaseBO.Serializer {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    public enum DriverItemAccessModeEnum {
+        
+        Unavailable,
+        
+        ReadOnly,
+        
+        WriteOnly,
+        
+        ReadWrite,
+        
+        Execute,
+    }
+}

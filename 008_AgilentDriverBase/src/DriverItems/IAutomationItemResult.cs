@@ -1,0 +1,32 @@
+using System;
+
+namespace Agilent.DriverBase.DriverItems
+{
+  public enum AutomationItemResultEnum
+  {
+    /// <summary>
+    /// Larger numbers are more severe; this order is what the rollbackSeverity comparison relies
+    /// on.
+    /// </summary>
+    UnknownID = 7,
+    MissingArgument = 6,
+    DuplicateArgument = 5,
+    WrongType = 4,
+    AccessDenied = 3,
+    InvalidValue = 2,
+    Unavailable = 1,
+    Ok = 0,
+  }
+
+
+
+  public interface IAutomationItemResult
+  {
+    AutomationItemResultEnum Enum { get; }
+    string Text { get; }
+    /// <summary>
+    /// True only when Enum is Ok.
+    /// </summary>
+    bool IsOk { get; }
+  }
+}

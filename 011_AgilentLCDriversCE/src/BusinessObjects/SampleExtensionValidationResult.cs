@@ -1,0 +1,58 @@
+namespace Agilent.LCDrivers.CE.BusinessObjects
+{
+    /// <summary>
+    /// Result of one extension check. Callers pick the worst result by comparing enum values
+    /// numerically.
+    /// </summary>
+    public class SampleExtensionValidationResult
+    {
+        /// <summary>
+        /// The numeric order is the severity order, so new members must be placed according to the
+        /// rank they should have.
+        /// </summary>
+        public enum EValidationResult : int
+        {
+            eOK = 0,
+            eInvalidType = 1,
+            eInvalidValue = 2,
+            eUnknownID = 3,
+            eInvalidArgument = 4
+        }
+
+        private string m_ResultString;
+        public string ResultString
+        {
+            get
+            {
+                return this.m_ResultString;
+            }
+            set
+            {
+                this.m_ResultString = value;
+            }
+        }
+
+        private EValidationResult m_Result;
+        public EValidationResult Result
+        {
+            get
+            {
+                return this.m_Result;
+            }
+            set
+            {
+                this.m_Result = value;
+            }
+        }
+
+        public SampleExtensionValidationResult()
+        {
+        }
+
+        public SampleExtensionValidationResult(EValidationResult result, string resultString)
+        {
+            this.Result = result;
+            this.ResultString = resultString;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
+{
+    #region Enums
+
+    /// <summary>
+    /// Unlike ColumnTagStateEnum, this has an Undefined member.
+    /// </summary>
+    public enum ColumnCompIdTagStateEnum
+    {
+        NotPresent,
+        Inserted,
+        ReadingData,
+        Undefined,
+    }
+
+    public enum ColumnTagStateEnum
+    {
+        NotPresent,
+        Inserted,
+        ReadingData,
+    }
+
+    public enum ColumnTypeEnum
+    {
+        Column,
+        Bypass,
+        Waste,
+        None,
+    }
+
+    /// <summary>
+    /// Eight positions; the status item exposes them as "Position1" to "Position8".
+    /// </summary>
+    public enum ColumnValvePositionEnum
+    {
+        ValvePos_1,
+        ValvePos_2,
+        ValvePos_3,
+        ValvePos_4,
+        ValvePos_5,
+        ValvePos_6,
+        ValvePos_7,
+        ValvePos_8,
+    }
+
+    #endregion
+}

@@ -1,0 +1,23 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
+    
+    
+    /// <summary>
+    /// There are no comments for StandByTemperatureControlModeEnum in the schema.
+    /// </summary>
+    public enum StandByTemperatureControlModeEnum {
+        
+        /// <summary>
+        /// There are no comments for StandByTemperatureControlModeEnum::NotControlled in the schema.
+        /// </summary>
+        NotControlled,
+        
+        /// <summary>
+        /// There are no comments for StandByTemperatureControlModeEnum::TemperatureSet in the schema.
+        /// </summary>
+        TemperatureSet,
+    }
+}
+
+#pragma warning restore 1591

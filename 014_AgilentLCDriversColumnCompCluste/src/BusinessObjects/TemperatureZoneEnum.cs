@@ -1,0 +1,28 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
+    
+    
+    /// <summary>
+    /// There are no comments for TemperatureZoneEnum in the schema.
+    /// </summary>
+    public enum TemperatureZoneEnum {
+        
+        /// <summary>
+        /// There are no comments for TemperatureZoneEnum::Left in the schema.
+        /// </summary>
+        Left,
+        
+        /// <summary>
+        /// There are no comments for TemperatureZoneEnum::Right in the schema.
+        /// </summary>
+        Right,
+        
+        /// <summary>
+        /// There are no comments for TemperatureZoneEnum::All in the schema.
+        /// </summary>
+        All,
+    }
+}
+
+#pragma warning restore 1591

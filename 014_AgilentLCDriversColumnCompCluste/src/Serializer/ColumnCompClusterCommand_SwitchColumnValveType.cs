@@ -1,0 +1,20 @@
+namespace Agilent.LCDrivers.ColumnCompCluster.Serializer {
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ColumnCompClusterCommand_SwitchColumnValveType : Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType {
+        
+        private int positionField;
+
+        public int Position {
+            get {
+                return this.positionField;
+            }
+            set {
+                this.positionField = value;
+            }
+        }
+    }
+}

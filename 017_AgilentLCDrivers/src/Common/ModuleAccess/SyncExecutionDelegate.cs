@@ -1,0 +1,7 @@
+namespace Agilent.LCDrivers.Common.ModuleAccess
+{
+    /// <summary>
+    /// Parameterless callback run synchronously.
+    /// </summary>
+    public delegate void SyncExecutionDelegate();
+}

@@ -1,0 +1,24 @@
+using System.Windows.Controls;
+using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
+using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ConfigBOs;
+using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StatusBOs;
+using System.Windows;
+using Agilent.LCDrivers.RapidControl.ColumnCompCluster;
+using Agilent.LCDrivers.Common;
+using Agilent.LCDrivers.Dashboard.Common;
+
+namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster
+{
+    /// <summary>
+    /// Interaction logic for ColumnCompCluster.xaml
+    /// </summary>
+    public partial class ColumnCompClusterControlUI : UserControl
+    {
+        public ColumnCompClusterControlUI()
+        {
+            // InitializeComponent loads ColumnCompCluster.xaml and assigns its named elements,
+            // such as switchThermostatToolbarButton; those fields stay null until this call.
+            InitializeComponent();
+        }
+    }
+}

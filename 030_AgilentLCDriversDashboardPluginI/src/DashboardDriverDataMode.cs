@@ -1,0 +1,12 @@
+namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
+{
+    /// <summary>
+    /// Mode is passed on every request, store and unlock call, so the same value should accompany
+    /// one cookie.
+    /// </summary>
+    public enum DashboardDriverDataMode
+    {
+        Read,
+        ReadWrite,
+    }
+}

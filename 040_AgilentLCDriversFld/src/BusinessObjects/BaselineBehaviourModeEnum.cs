@@ -1,0 +1,15 @@
+namespace Agilent.LCDrivers.Fld.BusinessObjects
+{
+    /// <summary>
+    /// enumBaselineBehaviourModeEnum top level enum type.
+    /// </summary>
+    public enum BaselineBehaviourModeEnum
+    {
+        /// <summary>
+        /// How the baseline behaves.
+        /// </summary>
+        Append,
+        Free,
+        Zero
+    }
+}

@@ -1,0 +1,19 @@
+namespace Agilent.LCDrivers.Fld.BusinessObjects
+{
+    #region Using Directives
+
+
+    #endregion Using Directives
+
+    /// <summary>
+    /// FWAcquisitionModeCommand
+    /// </summary>
+    public enum FWAcquisitionModeCommand
+    {
+        /// <summary>
+        /// Whether the acquisition mode is sent as separate commands or as one combined command.
+        /// </summary>
+        SingleCommands,
+        CombinedCommand
+    }
+}

@@ -1,0 +1,19 @@
+namespace Agilent.LCDrivers.Fld.BusinessObjects
+{
+    #region Using Directives
+
+
+    #endregion Using Directives
+
+    /// <summary>
+    /// FldLampStateEnum
+    /// </summary>
+    public enum FldLampStateEnum
+    {
+        /// <summary>
+        /// Lamp off or on.
+        /// </summary>
+        Off, 
+        On
+    }
+}

@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using Agilent.DriverBase.DriverBaseBO;
+
+
+namespace Agilent.LCDrivers.Fld.BusinessObjects
+{
+    /// <summary>
+    /// TTChangeMultiWavelengthSignalEmission Business Object interface for Fld.
+    /// </summary>
+    public interface ITTChangeMultiWavelengthSignalEmission : ITimetableEntry, IMethodPart, IConfigDependentBusinessObject,
+        IBusinessObjectWithUnits, IBusinessObjectWithDefault, IBusinessObjectWithFullDefault, IBusinessObjectWithLimits,
+        IBusinessObject, INotifyPropertyChanged, IDataErrorInfo
+    {
+        /// <summary>
+        /// Changes one multi-wavelength emission signal, picked by the ID of the signal.
+        /// </summary>
+        IFldSignal FldSignal { get; }
+    }
+}

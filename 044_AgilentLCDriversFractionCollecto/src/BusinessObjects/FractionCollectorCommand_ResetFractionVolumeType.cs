@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+using Agilent.DriverBase.DriverBaseBO;
+using SER = Agilent.LCDrivers.FractionCollector.Serializer;
+
+namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
+{
+    /// <summary>
+    /// Command that resets the fraction volume counter; it carries no data beyond what the base
+    /// command holds.
+    /// </summary>
+    public sealed class FractionCollectorCommand_ResetFractionVolumeType : CommandBaseType, ICommandResetFractionVolume
+    {
+        
+        public FractionCollectorCommand_ResetFractionVolumeType(FractionCollectorConfig configuration)
+            : base(configuration)
+        {
+        }
+        
+        /// <summary>
+        /// The serializer object type chosen here decides which command is sent.
+        /// </summary>
+        protected override Object CreateSerializerObject()
+        {
+            return new SER.FractionCollectorCommand_ResetFractionVolumeType();
+        }
+    }
+}

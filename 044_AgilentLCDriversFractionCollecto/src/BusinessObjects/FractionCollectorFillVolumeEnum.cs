@@ -1,0 +1,8 @@
+namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
+{
+    public enum FractionCollectorFillVolumeEnum
+    {
+        AsConfigured,
+        VolumeSet
+    }
+}

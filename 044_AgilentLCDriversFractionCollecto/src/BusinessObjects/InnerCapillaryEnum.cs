@@ -1,0 +1,25 @@
+namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
+{
+	/// <summary>
+	/// InnerCapillary enum.
+	/// </summary>
+	public enum InnerCapillaryEnum
+	{
+		/// <summary>
+		/// Property: ItemNo
+		/// </summary>
+		ItemNo,
+		/// <summary>
+		/// Property value: 0_15_MM
+		/// </summary>
+		Item0_15_MM,
+		/// <summary>
+		/// Property value: 0_25_MM
+		/// </summary>
+		Item0_25_MM,
+		/// <summary>
+		/// Property value: 0_8_MM
+		/// </summary>
+		Item0_8_MM
+	}
+}

@@ -1,0 +1,21 @@
+namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
+{
+	/// <summary>
+	/// NotReadyTemperatureMode enum.
+	/// </summary>
+	public enum NotReadyTemperatureModeEnum
+	{
+		/// <summary>
+		/// Property: AsCurrentConfig
+		/// </summary>
+		AsCurrentConfig,
+		/// <summary>
+		/// Property: EnableAnalysisWithAnyTemperature
+		/// </summary>
+		EnableAnalysisWithAnyTemperature,
+		/// <summary>
+		/// Property: EnableAnalysisWithinTemperatureRange
+		/// </summary>
+		EnableAnalysisWithinTemperatureRange
+	}
+}

@@ -1,0 +1,14 @@
+namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
+{
+	/// <summary>
+	/// SetTemperatureMode enum.
+	/// </summary>
+	public enum SetTemperatureModeEnum
+	{
+		/// <summary>
+		/// Set means a temperature value applies; NotControlled leaves the temperature unregulated.
+		/// </summary>
+		Set,
+		NotControlled
+	}
+}

@@ -1,0 +1,20 @@
+namespace Agilent.LCDrivers.FractionCollector.Serializer
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using Agilent.DriverBase.DriverBaseBO.Serializer;
+
+    /// <summary>
+    /// Command class to reset the funnel tray volume (i.e., empty the funnel tray).
+    /// </summary>
+    [DesignerCategory("code")]
+    [DebuggerStepThrough()]
+    [Serializable()]
+    [GeneratedCode("ZalraLio", "1.0.2788.25655")]
+    public class FractionCollectorCommand_ResetFunnelTrayVolumeType : CommandBaseType
+    {
+    }
+}

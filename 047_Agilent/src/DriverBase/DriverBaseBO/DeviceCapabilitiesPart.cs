@@ -1,0 +1,154 @@
+using System;
+
+namespace Agilent.DriverBase.DriverBaseBO
+{
+    /// <summary>
+    /// Base class for all parts of the device capabilities business object tree.
+    /// </summary>
+    public abstract class DeviceCapabilitiesPart : BusinessObject, IDeviceCapabilitiesPart
+    {
+        private readonly CapabilitiesBaseType m_root;
+
+        /// <summary>
+        /// A null root means this part is the tree root itself. Only a CapabilitiesBaseType may
+        /// pass null, otherwise the Root getter's cast fails.
+        /// </summary>
+        protected DeviceCapabilitiesPart(CapabilitiesBaseType root)
+        {
+            m_root = root;
+        }
+
+        [IncludeIntoReport(false)]
+        [NoLimitCheck(true)]
+        public CapabilitiesBaseType Root
+        {
+            get
+            {
+                // When no root was given, this object is returned as the root. The cast throws
+                // InvalidCastException if this object is not a CapabilitiesBaseType.
+                return m_root ?? (CapabilitiesBaseType)this;
+            }
+        }
+
+        ICapabilities IDeviceCapabilitiesPart.Root
+        {
+            get
+            {
+                return Root;
+            }
+        }
+
+        /// <summary>
+        /// Capabilities parts can be read from serializer data but never written back. Both write
+        /// paths are sealed and always throw NotSupportedException.
+        /// </summary>
+        protected sealed override object CreateSerializerObject()
+        {
+            throw new NotSupportedException("Object not serializable");
+        }
+
+        protected sealed override void OnCopyToSerializer(object serObj)
+        {
+            throw new NotSupportedException("Object not serializable");
+        }
+
+        /// <summary>
+        /// Translates the serializer unit enum into the business object enum member by member. Any
+        /// value without a case, including one added to the serializer enum later, maps to
+        /// UnitEnum.Undefined instead of throwing. A new unit therefore needs a case here, or it
+        /// turns into Undefined without any error.
+        /// </summary>
+        protected static UnitEnum MapUnit(Serializer.UnitEnum serEnum)
+        {
+            switch (serEnum)
+            {
+                case Serializer.UnitEnum.NoUnit:
+                    return UnitEnum.NoUnit;
+                case Serializer.UnitEnum.Time_h:
+                    return UnitEnum.Time_h;
+                case Serializer.UnitEnum.Time_m:
+                    return UnitEnum.Time_m;
+                case Serializer.UnitEnum.Time_s:
+                    return UnitEnum.Time_s;
+                case Serializer.UnitEnum.Time_ms:
+                    return UnitEnum.Time_ms;
+                case Serializer.UnitEnum.Time_mus:
+                    return UnitEnum.Time_mus;
+                case Serializer.UnitEnum.Pressure_mbar:
+                    return UnitEnum.Pressure_mbar;
+                case Serializer.UnitEnum.Pressure_bar:
+                    return UnitEnum.Pressure_bar;
+                case Serializer.UnitEnum.Pressure_psi:
+                    return UnitEnum.Pressure_psi;
+                case Serializer.UnitEnum.Volume_l:
+                    return UnitEnum.Volume_l;
+                case Serializer.UnitEnum.Volume_ml:
+                    return UnitEnum.Volume_ml;
+                case Serializer.UnitEnum.Volume_mul:
+                    return UnitEnum.Volume_mul;
+                case Serializer.UnitEnum.Flow_ml_min:
+                    return UnitEnum.Flow_ml_min;
+                case Serializer.UnitEnum.Flow_mul_min:
+                    return UnitEnum.Flow_mul_min;
+                case Serializer.UnitEnum.FlowRamp_ml_min2:
+                    return UnitEnum.FlowRamp_ml_min2;
+                case Serializer.UnitEnum.Percent:
+                    return UnitEnum.Percent;
+                case Serializer.UnitEnum.Compress_1_bar:
+                    return UnitEnum.Compress_1_bar;
+                case Serializer.UnitEnum.Temperature_C:
+                    return UnitEnum.Temperature_C;
+                case Serializer.UnitEnum.Wavelength_nm:
+                    return UnitEnum.Wavelength_nm;
+                case Serializer.UnitEnum.Absorbance_mAU:
+                    return UnitEnum.Absorbance_mAU;
+                case Serializer.UnitEnum.Absorbance_AU:
+                    return UnitEnum.Absorbance_AU;
+                case Serializer.UnitEnum.Luminescence_LU:
+                    return UnitEnum.Luminescence_LU;
+                case Serializer.UnitEnum.RefractiveIndex_nRIU:
+                    return UnitEnum.RefractiveIndex_nRIU;
+                case Serializer.UnitEnum.Counts:
+                    return UnitEnum.Counts;
+                case Serializer.UnitEnum.Length_cm:
+                    return UnitEnum.Length_cm;
+                case Serializer.UnitEnum.Length_mm:
+                    return UnitEnum.Length_mm;
+                case Serializer.UnitEnum.Length_mum:
+                    return UnitEnum.Length_mum;
+                case Serializer.UnitEnum.Pressure_kPa:
+                    return UnitEnum.Pressure_kPa;
+                case Serializer.UnitEnum.Voltage_V:
+                    return UnitEnum.Voltage_V;
+                case Serializer.UnitEnum.Voltage_mV:
+                    return UnitEnum.Voltage_mV;
+                case Serializer.UnitEnum.Current_A:
+                    return UnitEnum.Current_A;
+                case Serializer.UnitEnum.Current_mA:
+                    return UnitEnum.Current_mA;
+                case Serializer.UnitEnum.Current_muA:
+                    return UnitEnum.Current_muA;
+                case Serializer.UnitEnum.Voltage_KV:
+                    return UnitEnum.Voltage_KV;
+                case Serializer.UnitEnum.Power_W:
+                    return UnitEnum.Power_W;
+                case Serializer.UnitEnum.Power_mW:
+                    return UnitEnum.Power_mW;
+                case Serializer.UnitEnum.Pressure_MPa:
+                    return UnitEnum.Pressure_MPa;
+                case Serializer.UnitEnum.Viscosity_cP:
+                    return UnitEnum.Viscosity_cP;
+                case Serializer.UnitEnum.Molarity_mM:
+                    return UnitEnum.Molarity_mM;
+                case Serializer.UnitEnum.Volume_nl:
+                    return UnitEnum.Volume_nl;
+                case Serializer.UnitEnum.Flow_nl_min:
+                    return UnitEnum.Flow_nl_min;
+                case Serializer.UnitEnum.Angstrom:
+                    return UnitEnum.Angstrom;
+                default:
+                    return UnitEnum.Undefined;
+            }
+        }
+    }
+}

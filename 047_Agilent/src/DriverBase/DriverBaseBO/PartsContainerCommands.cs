@@ -1,0 +1,6 @@
+using Agilent.DriverBase.SharedObjects;
+
+namespace Agilent.DriverBase.DriverBaseBO
+{
+	using GenericCommandBindingList = ActualBindingList<ICommandPart>;
+}

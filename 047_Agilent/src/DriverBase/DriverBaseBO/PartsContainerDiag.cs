@@ -1,0 +1,5 @@
+using Agilent.DriverBase.SharedObjects;
+
+namespace Agilent.DriverBase.DriverBaseBO
+{
+}

@@ -1,0 +1,11 @@
+namespace Agilent.DriverBase.DriverBaseBO.Serializer
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SimpleDoubleDriverItemType : SimpleDriverItemType
+    {
+    }
+}

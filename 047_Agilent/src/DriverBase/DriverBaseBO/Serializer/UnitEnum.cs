@@ -1,0 +1,60 @@
+using System;
+using System.CodeDom.Compiler;
+
+#pragma warning disable 1591
+
+
+namespace Agilent.DriverBase.DriverBaseBO.Serializer
+{
+	/// <summary>
+	/// Units of measurement
+	/// </summary>
+	[System.SerializableAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+	public enum UnitEnum
+	{
+		Undefined,
+		NoUnit,
+		Time_h,
+		Time_m,
+		Time_s,
+		Time_ms,
+		Time_mus,
+		Pressure_mbar,
+		Pressure_bar,
+		Pressure_psi,
+		Volume_l,
+		Volume_ml,
+		Volume_mul,
+		Flow_ml_min,
+		Flow_mul_min,
+		FlowRamp_ml_min2,
+		Percent,
+		Compress_1_bar,
+		Temperature_C,
+		Wavelength_nm,
+		Absorbance_mAU,
+		Absorbance_AU,
+		Luminescence_LU,
+		RefractiveIndex_nRIU,
+		Counts,
+		Length_cm,
+		Length_mm,
+		Length_mum,
+		Pressure_kPa,
+		Voltage_V,
+		Voltage_mV,
+		Current_A,
+		Current_mA,
+		Current_muA,
+		Voltage_KV,
+		Power_W,
+		Power_mW,
+		Pressure_MPa,
+		Viscosity_cP,
+		Molarity_mM,
+		Volume_nl,
+		Flow_nl_min,
+		Angstrom,
+	}
+}

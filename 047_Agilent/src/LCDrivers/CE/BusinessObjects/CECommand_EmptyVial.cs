@@ -1,0 +1,92 @@
+using System;
+using System.Resources;
+
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using Agilent.DriverBase.DriverLibrary.Generic;
+
+using Ser = Agilent.LCDrivers.CE.Serializer;
+
+namespace Agilent.LCDrivers.CE.BusinessObjects
+{
+  /// <summary>
+  /// Method step that empties the given vial. Its only data is the vial number.
+  /// </summary>
+  [DisplayName(@"2d19ec3a-336d-4d78-a8c6-70396f6aac7c")]
+  [Serializable]
+  public sealed class CECommand_EmptyVial : CommandBaseType, ICommandEmptyVial
+  {
+    #region Private members
+    private int vialNumberField;
+    #endregion
+
+    #region cTor
+    public CECommand_EmptyVial(CEConfig configuration)
+      : base(configuration)
+    {
+    }
+    #endregion
+
+    #region Properties
+    /// <summary>
+    /// The value is not range-checked here; setting the same number again raises no notification.
+    /// </summary>
+    public int VialNumber
+    {
+      get { return this.vialNumberField; }
+      set
+      {
+        if (this.vialNumberField != value)
+        {
+          this.vialNumberField = value;
+          this.OnPropertyChanged("VialNumber");
+        }
+      }
+    }
+    #endregion
+
+    #region CreateSerializerObject
+    protected override object CreateSerializerObject()
+    {
+      return new Ser.CECommand_EmptyVial();
+    }
+    #endregion
+
+    #region OnCopyFrom
+    /// <summary>
+    /// Takes the vial number from another step of the same type; any other type fails the cast.
+    /// </summary>
+    protected override void OnCopyFrom(IBusinessObject src)
+    {
+      base.OnCopyFrom(src);
+
+      CECommand_EmptyVial obj = (CECommand_EmptyVial)src;
+      this.VialNumber = obj.VialNumber;
+    }
+    #endregion
+
+    #region OnCopyFromSerializer
+    /// <summary>
+    /// Loads the vial number from the stored form after the base class has loaded the common
+    /// fields.
+    /// </summary>
+    protected override void OnCopyFromSerializer(object serObj)
+    {
+      base.OnCopyFromSerializer(serObj);
+
+      Ser.CECommand_EmptyVial obj = (Ser.CECommand_EmptyVial)serObj;
+      VialNumber = FromSerInt(obj.VialNumber);
+    }
+    #endregion
+
+    #region OnCopyToSerializer
+    protected override void OnCopyToSerializer(object serObj)
+    {
+      base.OnCopyToSerializer(serObj);
+
+      Ser.CECommand_EmptyVial obj = (Ser.CECommand_EmptyVial)serObj;
+      obj.VialNumber = VialNumber;
+    }
+    #endregion
+  }
+}

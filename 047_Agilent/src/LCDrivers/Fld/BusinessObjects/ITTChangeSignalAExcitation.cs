@@ -1,0 +1,37 @@
+namespace Agilent.LCDrivers.Fld.BusinessObjects
+{
+  #region Using Directives
+  using System;
+  using System.ComponentModel;
+  using Agilent.DriverBase.DriverBaseBO;
+  #endregion
+
+  /// <summary>
+  /// FLD ITTChangeSignalAExcitation Business Object
+  /// </summary>
+  public interface ITTChangeSignalAExcitation
+    :
+    ITimetableEntry,
+    IMethodPart,
+    IConfigDependentBusinessObject,
+    IBusinessObjectWithUnits,
+    IBusinessObjectWithDefault,
+    IBusinessObjectWithFullDefault,
+    IBusinessObjectWithLimits,
+    INotifyPropertyChanged,
+    IDataErrorInfo
+  {
+    #region Properties
+
+    /// <summary>
+    /// Get-only signal; the entry changes the excitation of signal A through its contents.
+    /// </summary>
+    IFldSignal FldSignal
+    {
+      get;
+    }
+
+    #endregion Properties
+    
+  }
+}

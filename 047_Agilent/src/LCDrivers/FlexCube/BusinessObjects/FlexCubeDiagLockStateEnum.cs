@@ -1,0 +1,23 @@
+namespace Agilent.LCDrivers.FlexCube.BusinessObjects
+{
+  #region Using Directives
+
+
+  #endregion
+
+  /// <summary>
+  /// Indicates the lock state of the pump assembly. 
+  /// </summary>
+  public enum FlexCubeDiagLockStateEnum
+  {
+    /// <summary>
+    /// Unlocked.
+    /// </summary>
+    Unlocked = 0,
+
+    /// <summary>
+    /// Locked.
+    /// </summary>
+    Locked = 1
+  }
+}

@@ -1,0 +1,89 @@
+namespace Agilent.LCDrivers.Pump.Serializer
+{
+    using System.Xml.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class PrepPurgeValveType
+    {
+        private PrepPurgeModeEnum prepPurgeModeField;
+        private double durationField;
+        private double flowField;
+        private double compositionBField;
+        private double compositionCField;
+        private double compositionDField;
+
+        public PrepPurgeModeEnum PrepPurgeMode
+        {
+            get
+            {
+                return this.prepPurgeModeField;
+            }
+            set
+            {
+                this.prepPurgeModeField = value;
+            }
+        }
+
+        public double Duration
+        {
+            get
+            {
+                return this.durationField;
+            }
+            set
+            {
+                this.durationField = value;
+            }
+        }
+
+        public double Flow
+        {
+            get
+            {
+                return this.flowField;
+            }
+            set
+            {
+                this.flowField = value;
+            }
+        }
+
+        public double CompositionB
+        {
+            get
+            {
+                return this.compositionBField;
+            }
+            set
+            {
+                this.compositionBField = value;
+            }
+        }
+
+        public double CompositionC
+        {
+            get
+            {
+                return this.compositionCField;
+            }
+            set
+            {
+                this.compositionCField = value;
+            }
+        }
+
+        public double CompositionD
+        {
+            get
+            {
+                return this.compositionDField;
+            }
+            set
+            {
+                this.compositionDField = value;
+            }
+        }
+    }
+}

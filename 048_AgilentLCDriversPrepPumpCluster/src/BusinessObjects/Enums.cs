@@ -1,0 +1,68 @@
+namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
+{
+    /// <summary>
+    /// Keep the values matched with the serializer enum of the same name, as values are likely
+    /// mapped by number.
+    /// </summary>
+    public enum PressureUnitEnum
+    {
+        Unit_Bar = 0,
+        Unit_Psi = 1,
+        Unit_MPa = 2,
+    }
+
+    /// <summary>
+    /// Off and On match the serializer power enum by number, while Standby and Init exist only
+    /// here.
+    /// </summary>
+    public enum PumpPowerEnum
+    {
+        Pump_Off = 0,
+        Pump_On = 1,
+        Pump_Standby = 2,
+        Pump_Init = 3,
+    }
+
+    /// <summary>
+    /// Numbering differs from PumpPowerEnum, where Off is 0, so do not cast between them.
+    /// </summary>
+    public enum PumpSwitchType
+    {
+        On = 0,
+        Off = 1,
+        Standby = 2,
+    }
+
+    public enum PurgeModeEnum
+    {
+        Off = 0,
+        DurationValueSet = 1,
+        DurationInfinite = 2,
+    }
+
+    public enum PurgeStateEnum
+    {
+        PurgeState_Idle = 0,
+        PurgeState_Purging = 1,
+    }
+
+    public enum PurgeTimeStateEnum
+    {
+        PurgeTimeState_DefinedDuration = 0,
+        PurgeTimeState_InfinitePurging = 1,
+    }
+
+    public enum SealWashOptionEnum
+    {
+        Off = 0,
+        SingleWash = 1,
+        PeriodicWash = 2,
+    }
+
+    public enum TraceTypeEnum
+    {
+        AuxTraces = 0,
+        MonitorTraces = 1,
+        ChromTraces = 2,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// Explicit numbers are in comments only, so reordering members changes stored values.
+    /// </summary>
+    public enum AutomaticPurgeModeEnum
+    {
+        AutomaticPurgeValueSet /* = 0 */,
+        NoAutomaticPurge /* = 1 */
+    }
+}

@@ -1,0 +1,11 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// Two purge states: idle or purging.
+    /// </summary>
+    public enum CapNanoPurgeStatusEnum
+    {
+        PurgeStatus_Idle /* = 0 */,
+        PurgeStatus_Purging /* = 1 */
+    }
+}

@@ -1,0 +1,11 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// Column flow is either always ready or checked against a set deviation.
+    /// </summary>
+    public enum ColumnFlowReadyConditionModeEnum
+    {
+        Always_Ready /* = 0 */,
+        Deviation_Set /* = 1 */
+    }
+}

@@ -1,0 +1,15 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// Member order fixes the numeric values, so new types belong at the end.
+    /// </summary>
+    public enum DeviceTypeEnum
+    {
+        IsoPump /* = 0 */,
+        GradPump /* = 1 */,
+        BinPump /* = 2 */,
+        QuatPump /* = 3 */,
+        CapPump /* = 4 */,
+        PrepPump /* = 5 */
+    }
+}

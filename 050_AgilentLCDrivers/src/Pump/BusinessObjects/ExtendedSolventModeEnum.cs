@@ -1,0 +1,11 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// Solvents are described either generically or by solvent type.
+    /// </summary>
+    public enum ExtendedSolventModeEnum
+    {
+        Generic /* = 0 */,
+        Solventtype /* = 1 */
+    }
+}

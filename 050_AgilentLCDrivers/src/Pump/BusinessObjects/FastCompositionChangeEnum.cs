@@ -1,0 +1,11 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// On is 0, so a default value of the enum means on.
+    /// </summary>
+    public enum FastCompositionChangeEnum
+    {
+        FastCompositionChange_On /* = 0 */,
+        FastCompositionChange_Off /* = 1 */
+    }
+}

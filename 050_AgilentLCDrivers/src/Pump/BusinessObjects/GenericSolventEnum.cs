@@ -1,0 +1,11 @@
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    /// <summary>
+    /// The generic solvent class, aqueous or organic.
+    /// </summary>
+    public enum GenericSolventEnum
+    {
+        Aqueous /* = 0 */,
+        Organic /* = 1 */
+    }
+}

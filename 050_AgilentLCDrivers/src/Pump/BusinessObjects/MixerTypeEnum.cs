@@ -1,0 +1,30 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    public enum MixerTypeEnum
+    {
+        
+        /// <summary>
+        /// NoCheck and AnyMixer describe checking, not a physical mixer; NoMixerInstalled and
+        /// UseNoMixer state its absence.
+        /// </summary>
+        NoCheck,
+        
+        StdJetWeaver,
+        
+        TFAJetWeaver,
+        
+        CustomMixer,
+        
+        NoMixerInstalled,
+        
+        V380JetWeaver,
+
+        AnyMixer,
+
+        UseNoMixer,
+    }
+}
+
+#pragma warning restore 1591

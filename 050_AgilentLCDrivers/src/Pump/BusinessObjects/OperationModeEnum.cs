@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    public enum OperationModeEnum
+    {
+        
+        /// <summary>
+        /// Configured mode; StatusOperationModeEnum adds Test_Mode for reported status.
+        /// </summary>
+        Normal_Mode,
+        
+        Micro_Mode,
+    }
+}
+
+#pragma warning restore 1591

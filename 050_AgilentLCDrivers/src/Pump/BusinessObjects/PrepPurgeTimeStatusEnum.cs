@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    public enum PrepPurgeTimeStatusEnum
+    {
+        
+        /// <summary>
+        /// Status counterpart of PrepPurgeModeEnum, without an Off value.
+        /// </summary>
+        PurgeTimeStatus_DefinedDuration,
+        
+        PurgeTimeStatus_InfinitePurging,
+    }
+}
+
+#pragma warning restore 1591

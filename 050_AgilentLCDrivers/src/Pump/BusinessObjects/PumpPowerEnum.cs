@@ -1,0 +1,21 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    public enum PumpPowerEnum
+    {
+        
+        /// <summary>
+        /// Pump_Init is a reported state; PumpSwitchType offers only On, Off and Standby.
+        /// </summary>
+        Pump_Off,
+        
+        Pump_On,
+        
+        Pump_Standby,
+        
+        Pump_Init,
+    }
+}
+
+#pragma warning restore 1591

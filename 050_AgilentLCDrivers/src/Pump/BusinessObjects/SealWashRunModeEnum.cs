@@ -1,0 +1,19 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    public enum SealWashRunModeEnum
+    {
+        
+        /// <summary>
+        /// WhenPumpIsOn ties washing to the pump power state; AllTheTime does not.
+        /// </summary>
+        Off,
+        
+        WhenPumpIsOn,
+        
+        AllTheTime,
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.BusinessObjects
+{
+    public enum StrokeType
+    {
+        
+        /// <summary>
+        /// Same value set as PrimaryChannelType.
+        /// </summary>
+        Default,
+        
+        HighPressureQuatBehavior,
+    }
+}
+
+#pragma warning restore 1591

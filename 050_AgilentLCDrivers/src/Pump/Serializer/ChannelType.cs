@@ -1,0 +1,22 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.Serializer
+{
+    using System;
+    
+    
+    /// <summary>
+    /// Simple Type ChannelType.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    public enum ChannelType
+    {
+        
+        ChannelA,
+        
+        ChannelB,
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+
+namespace Agilent.LCDrivers.Pump.Serializer
+{
+    using System;
+    
+    
+    /// <summary>
+    /// Simple Type CommandPrepPurgeModeEnum.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    public enum CommandPrepPurgeModeEnum
+    {
+        
+        /// <remarks/>
+        Off,
+        
+        /// <remarks/>
+        DefinedDuration,
+        
+        /// <remarks/>
+        NoTimeLimit,
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,649 @@
+namespace Agilent.LCDrivers.Pump.Serializer {
+    using System.Xml.Serialization;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    public partial class PumpMethod: Agilent.LCDrivers.LCBaseBO.Serializer.LCMethodBaseType {
+        private double flowField;
+        private bool useSolventTypesField;
+        private StrokeModeEnum strokeModeField;
+        private bool strokeModeFieldSpecified;
+        private MinimumStrokeType strokeAField;
+        private MinimumStrokeType strokeBField;
+        private CompressibilityType compressAField;
+        private CompressibilityType compressBField;
+        private System.Collections.Generic.List<SolventElementType> solventCompositionField;
+        private double lowPressureLimitField;
+        private double highPressureLimitField;
+        private double maximumFlowRampField;
+        private double flowRampDownField;
+        private bool flowRampDownFieldSpecified;
+        private PrimaryChannelEnum primaryChannelField;
+        private bool primaryChannelFieldSpecified;
+        private MixerTypeEnum expectedMixerTypeField;
+        private bool expectedMixerTypeFieldSpecified;
+        private OperationModeEnum operationModeField;
+        private bool operationModeFieldSpecified;
+        private ColumnFlowReadyConditionType columnFlowReadyConditionField;
+        private double primaryFlowRateField;
+        private bool primaryFlowRateFieldSpecified;
+        private FastCompositionChangeEnum fastCompositionChangeField;
+        private bool fastCompositionChangeFieldSpecified;
+        private MethodFlowSensorSolventCalibrationType flowSensorSolventCalibrationField;
+        private Agilent.LCDrivers.ISETBase.Serializer.EmulationModeType emulationModeField;
+        private string customMixerTypeField;
+        private AutomaticPurgeType automaticPurgeField;
+        private MixerSelectionType mixerSelectionField;
+        private QuickMixType quickMixField;
+        
+        public double Flow {
+            get {
+                return this.flowField;
+            }
+            set {
+                this.flowField = value;
+            }
+        }
+        
+        public bool UseSolventTypes {
+            get {
+                return this.useSolventTypesField;
+            }
+            set {
+                this.useSolventTypesField = value;
+            }
+        }
+        
+        public StrokeModeEnum StrokeMode {
+            get {
+                return this.strokeModeField;
+            }
+            set {
+                this.strokeModeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StrokeModeSpecified {
+            get {
+                return this.strokeModeFieldSpecified;
+            }
+            set {
+                this.strokeModeFieldSpecified = value;
+            }
+        }
+        
+        public MinimumStrokeType StrokeA {
+            get {
+                return this.strokeAField;
+            }
+            set {
+                this.strokeAField = value;
+            }
+        }
+        
+        public MinimumStrokeType StrokeB {
+            get {
+                return this.strokeBField;
+            }
+            set {
+                this.strokeBField = value;
+            }
+        }
+        
+        public CompressibilityType CompressA {
+            get {
+                return this.compressAField;
+            }
+            set {
+                this.compressAField = value;
+            }
+        }
+        
+        public CompressibilityType CompressB {
+            get {
+                return this.compressBField;
+            }
+            set {
+                this.compressBField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("SolventElement", IsNullable=false)]
+        public System.Collections.Generic.List<SolventElementType> SolventComposition {
+            get {
+                return this.solventCompositionField;
+            }
+            set {
+                this.solventCompositionField = value;
+            }
+        }
+        
+        public double LowPressureLimit {
+            get {
+                return this.lowPressureLimitField;
+            }
+            set {
+                this.lowPressureLimitField = value;
+            }
+        }
+        
+        public double HighPressureLimit {
+            get {
+                return this.highPressureLimitField;
+            }
+            set {
+                this.highPressureLimitField = value;
+            }
+        }
+        
+        public double MaximumFlowRamp {
+            get {
+                return this.maximumFlowRampField;
+            }
+            set {
+                this.maximumFlowRampField = value;
+            }
+        }
+        
+        public double FlowRampDown {
+            get {
+                return this.flowRampDownField;
+            }
+            set {
+                this.flowRampDownField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FlowRampDownSpecified {
+            get {
+                return this.flowRampDownFieldSpecified;
+            }
+            set {
+                this.flowRampDownFieldSpecified = value;
+            }
+        }
+        
+        public PrimaryChannelEnum PrimaryChannel {
+            get {
+                return this.primaryChannelField;
+            }
+            set {
+                this.primaryChannelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrimaryChannelSpecified {
+            get {
+                return this.primaryChannelFieldSpecified;
+            }
+            set {
+                this.primaryChannelFieldSpecified = value;
+            }
+        }
+        
+        public MixerTypeEnum ExpectedMixerType {
+            get {
+                return this.expectedMixerTypeField;
+            }
+            set {
+                this.expectedMixerTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExpectedMixerTypeSpecified {
+            get {
+                return this.expectedMixerTypeFieldSpecified;
+            }
+            set {
+                this.expectedMixerTypeFieldSpecified = value;
+            }
+        }
+        
+        public OperationModeEnum OperationMode {
+            get {
+                return this.operationModeField;
+            }
+            set {
+                this.operationModeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OperationModeSpecified {
+            get {
+                return this.operationModeFieldSpecified;
+            }
+            set {
+                this.operationModeFieldSpecified = value;
+            }
+        }
+        
+        public ColumnFlowReadyConditionType ColumnFlowReadyCondition {
+            get {
+                return this.columnFlowReadyConditionField;
+            }
+            set {
+                this.columnFlowReadyConditionField = value;
+            }
+        }
+        
+        public double PrimaryFlowRate {
+            get {
+                return this.primaryFlowRateField;
+            }
+            set {
+                this.primaryFlowRateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrimaryFlowRateSpecified {
+            get {
+                return this.primaryFlowRateFieldSpecified;
+            }
+            set {
+                this.primaryFlowRateFieldSpecified = value;
+            }
+        }
+        
+        public FastCompositionChangeEnum FastCompositionChange {
+            get {
+                return this.fastCompositionChangeField;
+            }
+            set {
+                this.fastCompositionChangeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FastCompositionChangeSpecified {
+            get {
+                return this.fastCompositionChangeFieldSpecified;
+            }
+            set {
+                this.fastCompositionChangeFieldSpecified = value;
+            }
+        }
+        
+        public MethodFlowSensorSolventCalibrationType FlowSensorSolventCalibration {
+            get {
+                return this.flowSensorSolventCalibrationField;
+            }
+            set {
+                this.flowSensorSolventCalibrationField = value;
+            }
+        }
+        
+        public Agilent.LCDrivers.ISETBase.Serializer.EmulationModeType EmulationMode {
+            get {
+                return this.emulationModeField;
+            }
+            set {
+                this.emulationModeField = value;
+            }
+        }
+        
+        public string CustomMixerType {
+            get {
+                return this.customMixerTypeField;
+            }
+            set {
+                this.customMixerTypeField = value;
+            }
+        }
+        
+        public AutomaticPurgeType AutomaticPurge {
+            get {
+                return this.automaticPurgeField;
+            }
+            set {
+                this.automaticPurgeField = value;
+            }
+        }
+        
+        public MixerSelectionType MixerSelection {
+            get {
+                return this.mixerSelectionField;
+            }
+            set {
+                this.mixerSelectionField = value;
+            }
+        }
+        
+        public QuickMixType QuickMix {
+            get {
+                return this.quickMixField;
+            }
+            set {
+                this.quickMixField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MinimumStrokeType {
+        
+        private bool automaticStrokeCalculationField;
+        
+        private double strokeValueField;
+        
+        private bool strokeValueFieldSpecified;
+        
+        public bool AutomaticStrokeCalculation {
+            get {
+                return this.automaticStrokeCalculationField;
+            }
+            set {
+                this.automaticStrokeCalculationField = value;
+            }
+        }
+        
+        public double StrokeValue {
+            get {
+                return this.strokeValueField;
+            }
+            set {
+                this.strokeValueField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StrokeValueSpecified {
+            get {
+                return this.strokeValueFieldSpecified;
+            }
+            set {
+                this.strokeValueFieldSpecified = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class QuickMixSolventChannelType {
+        
+        private bool usedField;
+        
+        private double percentField;
+        
+        public bool Used {
+            get {
+                return this.usedField;
+            }
+            set {
+                this.usedField = value;
+            }
+        }
+        
+        public double Percent {
+            get {
+                return this.percentField;
+            }
+            set {
+                this.percentField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class QuickMixSolventCompositionType {
+        private System.Collections.Generic.List<QuickMixSolventChannelType> quickMixSolventChannelsField;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("QuickMixSolventChannel", IsNullable=false)]
+        public System.Collections.Generic.List<QuickMixSolventChannelType> QuickMixSolventChannels {
+            get {
+                return this.quickMixSolventChannelsField;
+            }
+            set {
+                this.quickMixSolventChannelsField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class VirtualChannelType {
+        
+        private SolventChannelEnum channelField;
+        
+        private VirtualChannelEnum virtualSolventChannelField;
+        
+        private ExtendedSolventType extendedSolventTypeField;
+        
+        private string nameField;
+        
+        private double stockConcentrationField;
+        
+        private bool stockConcentrationFieldSpecified;
+        
+        private double finalConcentrationField;
+        
+        private bool finalConcentrationFieldSpecified;
+        
+        private ConcentrationMode concentrationModeField;
+        
+        private bool concentrationModeFieldSpecified;
+        
+        public SolventChannelEnum Channel {
+            get {
+                return this.channelField;
+            }
+            set {
+                this.channelField = value;
+            }
+        }
+        
+        public VirtualChannelEnum VirtualSolventChannel {
+            get {
+                return this.virtualSolventChannelField;
+            }
+            set {
+                this.virtualSolventChannelField = value;
+            }
+        }
+        
+        public ExtendedSolventType ExtendedSolventType {
+            get {
+                return this.extendedSolventTypeField;
+            }
+            set {
+                this.extendedSolventTypeField = value;
+            }
+        }
+        
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        public double StockConcentration {
+            get {
+                return this.stockConcentrationField;
+            }
+            set {
+                this.stockConcentrationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StockConcentrationSpecified {
+            get {
+                return this.stockConcentrationFieldSpecified;
+            }
+            set {
+                this.stockConcentrationFieldSpecified = value;
+            }
+        }
+        
+        public double FinalConcentration {
+            get {
+                return this.finalConcentrationField;
+            }
+            set {
+                this.finalConcentrationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FinalConcentrationSpecified {
+            get {
+                return this.finalConcentrationFieldSpecified;
+            }
+            set {
+                this.finalConcentrationFieldSpecified = value;
+            }
+        }
+        
+        public ConcentrationMode ConcentrationMode {
+            get {
+                return this.concentrationModeField;
+            }
+            set {
+                this.concentrationModeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ConcentrationModeSpecified {
+            get {
+                return this.concentrationModeFieldSpecified;
+            }
+            set {
+                this.concentrationModeFieldSpecified = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class QuickMixSolventSetupType {
+        private System.Collections.Generic.List<VirtualChannelType> virtualChannelsField;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("VirtualChannel", IsNullable=false)]
+        public System.Collections.Generic.List<VirtualChannelType> VirtualChannels {
+            get {
+                return this.virtualChannelsField;
+            }
+            set {
+                this.virtualChannelsField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class QuickMixType {
+        private bool enabledField;
+        private QuickMixSolventSetupType solventSetupField;
+        private QuickMixSolventCompositionType solventCompositionField;
+        
+        public bool Enabled {
+            get {
+                return this.enabledField;
+            }
+            set {
+                this.enabledField = value;
+            }
+        }
+        
+        public QuickMixSolventSetupType SolventSetup {
+            get {
+                return this.solventSetupField;
+            }
+            set {
+                this.solventSetupField = value;
+            }
+        }
+        
+        public QuickMixSolventCompositionType SolventComposition {
+            get {
+                return this.solventCompositionField;
+            }
+            set {
+                this.solventCompositionField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MixerSelectionType {
+        private MixerTypeEnum selectedMixerField;
+        private string customMixerTypeField;
+        
+        public MixerTypeEnum SelectedMixer {
+            get {
+                return this.selectedMixerField;
+            }
+            set {
+                this.selectedMixerField = value;
+            }
+        }
+        
+        public string CustomMixerType {
+            get {
+                return this.customMixerTypeField;
+            }
+            set {
+                this.customMixerTypeField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class AutomaticPurgeType {
+        private AutomaticPurgeModeEnum automaticPurgeModeField;
+        private double automaticPurgeValueSetField;
+        private bool automaticPurgeValueSetFieldSpecified;
+        
+        public AutomaticPurgeModeEnum AutomaticPurgeMode {
+            get {
+                return this.automaticPurgeModeField;
+            }
+            set {
+                this.automaticPurgeModeField = value;
+            }
+        }
+        
+        public double AutomaticPurgeValueSet {
+            get {
+                return this.automaticPurgeValueSetField;
+            }
+            set {
+                this.automaticPurgeValueSetField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AutomaticPurgeValueSetSpecified {
+            get {
+                return this.automaticPurgeValueSetFieldSpecified;
+            }
+            set {
+                this.automaticPurgeValueSetFieldSpecified = value;
+            }
+        }
+    }
+}

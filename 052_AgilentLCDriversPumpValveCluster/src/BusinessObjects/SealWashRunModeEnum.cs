@@ -1,0 +1,12 @@
+namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
+{
+	/// <summary>
+	/// Values match the serializer's SealWashRunModeEnum by position.
+	/// </summary>
+	public enum SealWashRunModeEnum
+	{
+		Off = 0,
+		WhenPumpIsOn = 1,
+		AllTheTime = 2,
+	}
+}

@@ -1,0 +1,182 @@
+namespace Agilent.LCDrivers.RapidControl.CE.Actions
+{
+    partial class EmptyVialUI
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.SpinEditorButton spinEditorButton2 = new Infragistics.Win.UltraWinEditors.SpinEditorButton();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EmptyVialUI));
+            this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
+            this.vialEditor = new Agilent.LCDrivers.RapidControl.CE.UIControls.VialEditorControl();
+            this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraButtonCancel = new Infragistics.Win.Misc.UltraButton();
+            this.ultraLabelHeightUnit = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraButtonOk = new Infragistics.Win.Misc.UltraButton();
+            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            this.ultraNumericEditorHeight = new Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            this.helpProviderActionUI = new System.Windows.Forms.HelpProvider();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).BeginInit();
+            this.ultraGroupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ultraGroupBox1
+            // 
+            this.ultraGroupBox1.BorderStyle = Infragistics.Win.Misc.GroupBoxBorderStyle.MiscForm;
+            this.ultraGroupBox1.Controls.Add(this.vialEditor);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel5);
+            this.ultraGroupBox1.Controls.Add(this.ultraButtonCancel);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabelHeightUnit);
+            this.ultraGroupBox1.Controls.Add(this.ultraButtonOk);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel2);
+            this.ultraGroupBox1.Controls.Add(this.ultraNumericEditorHeight);
+            this.ultraGroupBox1.Controls.Add(this.ultraLabel1);
+            resources.ApplyResources(this.ultraGroupBox1, "ultraGroupBox1");
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraGroupBox1, resources.GetString("ultraGroupBox1.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraGroupBox1, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraGroupBox1.HelpNavigator"))));
+            this.ultraGroupBox1.Name = "ultraGroupBox1";
+            this.helpProviderActionUI.SetShowHelp(this.ultraGroupBox1, ((bool)(resources.GetObject("ultraGroupBox1.ShowHelp"))));
+            // 
+            // vialEditor
+            // 
+            this.vialEditor.DataSource = null;
+            this.vialEditor.DisplayMember = "";
+            this.helpProviderActionUI.SetHelpKeyword(this.vialEditor, resources.GetString("vialEditor.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.vialEditor, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("vialEditor.HelpNavigator"))));
+            resources.ApplyResources(this.vialEditor, "vialEditor");
+            this.vialEditor.Name = "vialEditor";
+            this.helpProviderActionUI.SetShowHelp(this.vialEditor, ((bool)(resources.GetObject("vialEditor.ShowHelp"))));
+            this.vialEditor.ValueMember = "";
+            // 
+            // ultraLabel5
+            // 
+            appearance4.TextHAlignAsString = resources.GetString("appearance4.TextHAlignAsString");
+            appearance4.TextVAlignAsString = resources.GetString("appearance4.TextVAlignAsString");
+            this.ultraLabel5.Appearance = appearance4;
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraLabel5, resources.GetString("ultraLabel5.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraLabel5, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraLabel5.HelpNavigator"))));
+            resources.ApplyResources(this.ultraLabel5, "ultraLabel5");
+            this.ultraLabel5.Name = "ultraLabel5";
+            this.helpProviderActionUI.SetShowHelp(this.ultraLabel5, ((bool)(resources.GetObject("ultraLabel5.ShowHelp"))));
+            // 
+            // ultraButtonCancel
+            // 
+            appearance5.TextHAlignAsString = resources.GetString("appearance5.TextHAlignAsString");
+            appearance5.TextVAlignAsString = resources.GetString("appearance5.TextVAlignAsString");
+            this.ultraButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraButtonCancel, resources.GetString("ultraButtonCancel.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraButtonCancel, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraButtonCancel.HelpNavigator"))));
+            resources.ApplyResources(this.ultraButtonCancel, "ultraButtonCancel");
+            this.ultraButtonCancel.Name = "ultraButtonCancel";
+            this.helpProviderActionUI.SetShowHelp(this.ultraButtonCancel, ((bool)(resources.GetObject("ultraButtonCancel.ShowHelp"))));
+            this.ultraButtonCancel.Click += new System.EventHandler(this.ultraButtonCancel_Click);
+            // 
+            // ultraLabelHeightUnit
+            // 
+            resources.ApplyResources(this.ultraLabelHeightUnit, "ultraLabelHeightUnit");
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraLabelHeightUnit, resources.GetString("ultraLabelHeightUnit.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraLabelHeightUnit, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraLabelHeightUnit.HelpNavigator"))));
+            this.ultraLabelHeightUnit.Name = "ultraLabelHeightUnit";
+            this.helpProviderActionUI.SetShowHelp(this.ultraLabelHeightUnit, ((bool)(resources.GetObject("ultraLabelHeightUnit.ShowHelp"))));
+            // 
+            // ultraButtonOk
+            // 
+            appearance1.TextHAlignAsString = resources.GetString("appearance1.TextHAlignAsString");
+            appearance1.TextVAlignAsString = resources.GetString("appearance1.TextVAlignAsString");
+            this.ultraButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraButtonOk, resources.GetString("ultraButtonOk.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraButtonOk, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraButtonOk.HelpNavigator"))));
+            resources.ApplyResources(this.ultraButtonOk, "ultraButtonOk");
+            this.ultraButtonOk.Name = "ultraButtonOk";
+            this.helpProviderActionUI.SetShowHelp(this.ultraButtonOk, ((bool)(resources.GetObject("ultraButtonOk.ShowHelp"))));
+            this.ultraButtonOk.Click += new System.EventHandler(this.ultraButtonOk_Click);
+            // 
+            // ultraLabel2
+            // 
+            appearance6.TextHAlignAsString = resources.GetString("appearance6.TextHAlignAsString");
+            appearance6.TextVAlignAsString = resources.GetString("appearance6.TextVAlignAsString");
+            this.ultraLabel2.Appearance = appearance6;
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraLabel2, resources.GetString("ultraLabel2.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraLabel2, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraLabel2.HelpNavigator"))));
+            resources.ApplyResources(this.ultraLabel2, "ultraLabel2");
+            this.ultraLabel2.Name = "ultraLabel2";
+            this.helpProviderActionUI.SetShowHelp(this.ultraLabel2, ((bool)(resources.GetObject("ultraLabel2.ShowHelp"))));
+            // 
+            // ultraNumericEditorHeight
+            // 
+            this.ultraNumericEditorHeight.ButtonsRight.Add(spinEditorButton2);
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraNumericEditorHeight, resources.GetString("ultraNumericEditorHeight.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraNumericEditorHeight, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraNumericEditorHeight.HelpNavigator"))));
+            this.ultraNumericEditorHeight.Increment = 0D;
+            resources.ApplyResources(this.ultraNumericEditorHeight, "ultraNumericEditorHeight");
+            this.ultraNumericEditorHeight.MaskInput = "{double:9.1}";
+            this.ultraNumericEditorHeight.Name = "ultraNumericEditorHeight";
+            this.ultraNumericEditorHeight.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
+            this.ultraNumericEditorHeight.PromptChar = ' ';
+            this.helpProviderActionUI.SetShowHelp(this.ultraNumericEditorHeight, ((bool)(resources.GetObject("ultraNumericEditorHeight.ShowHelp"))));
+            // 
+            // ultraLabel1
+            // 
+            resources.ApplyResources(this.ultraLabel1, "ultraLabel1");
+            this.helpProviderActionUI.SetHelpKeyword(this.ultraLabel1, resources.GetString("ultraLabel1.HelpKeyword"));
+            this.helpProviderActionUI.SetHelpNavigator(this.ultraLabel1, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("ultraLabel1.HelpNavigator"))));
+            this.ultraLabel1.Name = "ultraLabel1";
+            this.helpProviderActionUI.SetShowHelp(this.ultraLabel1, ((bool)(resources.GetObject("ultraLabel1.ShowHelp"))));
+            // 
+            // errorProvider
+            // 
+            this.errorProvider.ContainerControl = this;
+            // 
+            // helpProviderActionUI
+            // 
+            resources.ApplyResources(this.helpProviderActionUI, "helpProviderActionUI");
+            // 
+            // EmptyVialUI
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.ultraGroupBox1);
+            this.Name = "EmptyVialUI";
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).EndInit();
+            this.ultraGroupBox1.ResumeLayout(false);
+            this.ultraGroupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraNumericEditorHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
+        private System.Windows.Forms.HelpProvider helpProviderActionUI;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+        private System.Windows.Forms.ErrorProvider errorProvider;
+        private Infragistics.Win.Misc.UltraLabel ultraLabelHeightUnit;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+        private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor ultraNumericEditorHeight;
+        private Infragistics.Win.Misc.UltraButton ultraButtonCancel;
+        private Infragistics.Win.Misc.UltraButton ultraButtonOk;
+        private Agilent.LCDrivers.RapidControl.CE.UIControls.VialEditorControl vialEditor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel5;
+    }
+}

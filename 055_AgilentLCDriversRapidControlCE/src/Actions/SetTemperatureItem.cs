@@ -1,0 +1,162 @@
+using System;
+
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.CE.BusinessObjects;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.RapidControl.CE.Resources;
+
+namespace Agilent.LCDrivers.RapidControl.CE.Actions
+{
+    /// <summary>
+    /// Menu item that opens the set-temperature dialog; unlike the vial items it does not need any
+    /// vial to be specified.
+    /// </summary>
+    public class SetTemperatureItem : UIItemBase
+    {
+        #region Overidden Methods
+
+        /// <summary>
+        /// Each guard returns false on its own, so the item is enabled only when the device is
+        /// connected, idle and not acquiring.
+        /// </summary>
+        protected override bool IsEnabled()
+        {
+            // Base check
+            if (!base.IsEnabled())
+            {
+                return false;
+            }
+
+            // Command Service
+            if (CommandService == null)
+            {
+                return false;
+            }
+
+            // Conenction
+            if (StatusBO.Status.ConnectionState != DeviceConnectionStates.Connected)
+            {
+                return false;
+            }
+
+            // Module is executing action 
+            if (((CEStatusBO)StatusBO).Status.ActionExecutionInfo.IsRunning)
+            {
+                return false;
+            }
+
+            // Module not ready for action 
+            if (StatusBO.Status.IsAcquisitionJobExecuting)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Can be called more than once; handlers are removed from the old status object before the
+        /// base swaps in the new one, so no duplicate subscriptions remain.
+        /// </summary>
+        public override void Initialize(IGenericLCConfigBO configBO, IGenericLCStatusBO statusBO, IServiceProvider serviceProvider)
+        {
+            // Unsubscribe from the previous statusBO property changed event
+            if (StatusBO != null)
+            {
+                StatusBO.Status.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+                ((CEStatus)StatusBO.Status).ActionExecutionInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+            }
+
+            base.Initialize(configBO, statusBO, serviceProvider);
+
+            // Set the enabled state now, since no property change may arrive before the menu is
+            // shown.
+            UpdateEnabledState();
+            
+            StatusBO.Status.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+            ((CEStatus)StatusBO.Status).ActionExecutionInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+        }
+
+        
+
+        #endregion
+
+        #region Event handlers
+        
+
+        void Status_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // Only the properties read by IsEnabled trigger a refresh; a new condition added there
+            // must also be listed here.
+            switch (e.PropertyName)
+            {
+                case "IsRunning":
+                case "IsAcquisitionJobExecuting":
+                case "ConnectionState":
+                    UpdateEnabledState();
+                    break;
+
+                default:
+                    break;
+            }
+        }        
+
+        #endregion
+
+        #region UIItemBase methods
+
+        /// <summary>
+        /// A new dialog control is created each time the item is opened.
+        /// </summary>
+        protected override ActionUIBase GetControl()
+        {
+            return new SetTemperatureUI();
+        }
+
+        public override bool CanClose()
+        {
+            // There is no busy state to block closing ui
+            return true;
+        }
+
+        public override string Caption
+        {
+            get { return DriverResources.String_Item_SetTemperatureCaption; }
+        }
+
+        public override EUIMode Mode
+        {
+            get { return EUIMode.Dialog; }
+        }
+
+        #endregion
+
+        #region IDriverUIElement Members
+
+        public override string Description
+        {
+            get { return DriverResources.String_Item_SetTemperatureDescription; }
+        }
+
+        public override bool IsCheckStyleItem
+        {
+            get { return false; }
+        }
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_SetTemperatureName; }
+        }
+
+        /// <summary>
+        /// Indicates if the item requires status update before initializing the execute action.
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return true; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.RapidControl.Dad.Resources;
+
+namespace Agilent.LCDrivers.RapidControl.Dad.Actions
+{
+    /// <summary>
+    /// Submenu holding the visible lamp on and off items, in that order.
+    /// </summary>
+    public class VisLampContainerItem : ContainerItemBase
+    {
+        /// <summary>
+        /// Returns a list of subtypes.
+        /// </summary>
+        /// <returns>A list of subtypes.</returns>
+        protected override  List<Type> GetSubTypeList()
+        {
+            List<Type> subtypes = new List<Type>();
+            subtypes.Add(typeof(SwitchVisLampOnItem));
+            subtypes.Add(typeof(SwitchVisLampOffItem));
+            return subtypes;
+        }
+
+        #region IDriverItem Members
+        public override string Description
+        {
+            get { return DriverResources.String_Item_VisLampContainerDescription; }
+        }
+
+        public override bool IsCheckStyleItem
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// The container does not follow status itself; its child items react to status changes.
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return false; }
+        }
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_VisLampContainerName; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,54 @@
+using Agilent.LCDrivers.RapidControl.Fld.Resources;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using System;
+using System.Collections.Generic;
+
+namespace Agilent.LCDrivers.RapidControl.Fld.Actions
+{
+    /// <summary>
+    /// Groups the lamp actions; On is listed before Off, which fixes the order of the sub-items.
+    /// </summary>
+    public class LampContainerItem : ContainerItemBase
+    {
+        #region ContainerItemBase implementation
+
+        protected override List<Type> GetSubTypeList()
+        {
+            List<Type> subTypes = new List<Type>();
+
+            subTypes.Add(typeof(SwitchLampOnItem));
+            subTypes.Add(typeof(SwitchLampOffItem));
+
+            return subTypes;
+        }
+
+        #endregion
+
+        #region ItemBase implementation
+        public override string Description
+        {
+            get { return DriverResources.String_Item_LampContainerDescription; }
+        }
+
+        public override bool IsCheckStyleItem
+        {
+            get { return false; }
+        }
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_LampContainerName; }
+        }
+
+
+        /// <summary>
+        /// The container runs no command itself, so it asks for no status refresh.
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return false; }
+        }
+
+        #endregion ItemBase implementation
+    }
+}

@@ -1,0 +1,67 @@
+using System.Windows.Forms;
+using Agilent.LCDrivers.FractionCollector.BusinessObjects;
+using Agilent.LCDrivers.RapidControl.RCDriverBase;
+using Agilent.OpenLab.RapidControl.FrameworkInterface.Configuration;
+using Agilent.Shared.DeviceInterface;
+using Agilent.LCDrivers.RapidControl.DataHelper;
+using Agilent.LC.BusinessObjects.SignalCollection;
+using Agilent.RapidControl.InterfaceAccess;
+using Agilent.Shared.Logging;
+using Agilent.LCDrivers.RapidControl.FractionCollector.Modules.ModuleAccess;
+using Agilent.LCDrivers.RapidControl.FractionCollector.InterfaceIF;
+using Agilent.LCDrivers.RapidControl.RapidControlInterface;
+using Infragistics.Win.UltraWinGrid;
+using Agilent.LCDrivers.RapidControl.MultiTrayLib.Helper;
+using Agilent.LCDrivers.RapidControl.UI_Controls;
+using Agilent.OpenLab.Framework.UIControls;
+using Infragistics.Win;
+using Agilent.LCDrivers.RapidControl.Common.UserControlls;
+
+namespace Agilent.LCDrivers.RapidControl.FractionCollector
+{
+    /// <summary>
+    /// MethodUI class for fraction collector
+    /// </summary>
+    public partial class MethodUI : LCMethodUIBase, IRCInterfaceAccessConsumer
+    {
+        #region Private Enums
+
+        /// <summary>
+        /// Peak-detection states held by the collector; the PS_ names are kept as they stand.
+        /// </summary>
+        private enum EnumState
+        {
+            PS_BASELINE,
+            PS_UPDOWNSLOPE,
+            PS_WAITFOREND
+        };
+
+        /// <summary>
+        /// Trigger preview modes; Disabled is the first member and so the default value of a
+        /// PreviewMode field.
+        /// </summary>
+        private enum PreviewMode
+        {
+            Disabled,
+            UpSlope,
+            DownSlope,
+            UpperThreshold,
+            Threshold
+        };
+        #endregion
+    }
+
+    /// <summary>
+    /// Entry in the host software that opens this fraction collector method screen inside it.
+    /// </summary>
+    public class ShowFractionCollectorMethodUIInternallyItem : RCDriverBase.UIControls.ShowMethodUIInternallyItem
+    {
+        /// <summary>
+        /// Each call returns a new MethodUI, so no screen instance is shared between openings.
+        /// </summary>
+        protected override MethodUIBase CreateMethodUI()
+        {
+            return new MethodUI();
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+
+using Agilent.LCDrivers.RapidControl.Pump.IO;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.Pump.BusinessObjects;
+
+namespace Agilent.LCDrivers.RapidControl.Pump.Actions
+{
+    /// <summary>
+    /// Starts the mobile phase conditioning.
+    /// </summary>
+    public class SwitchConditioningOnItem : ActionItemBase
+    {
+        /// <summary>
+        /// Built once in Initialize with ConditioningOn set to true, so every Execute starts
+        /// conditioning.
+        /// </summary>
+        PumpCommand_ConditioningType m_Action = null;
+        /// <summary>
+        /// Checks if the item is locked
+        /// </summary>
+        /// <returns></returns>
+        protected override bool IsEnabled()
+        {
+            // The base check comes first; later checks only narrow it.
+            if (!base.IsEnabled())
+                return false;
+            // A null CommandService keeps the item disabled, because Execute uses it directly.
+            if (this.CommandService == null)
+                return false;
+
+            // Offline status values are not used.
+            if (StatusBO.Status.ConnectionState != LCBaseBO.DeviceConnectionStates.Online)
+                return false;
+
+            // Requires the status info that the conditioning is really OFF
+            if (!((PumpStatus)(StatusBO.Status)).IsConditioningExecutingSpecified)
+                return false;
+            // The item is offered only when conditioning is known to be off; if the state is not
+            // specified, it stays disabled.
+            if (((PumpStatus)(StatusBO.Status)).IsConditioningExecuting)
+                return false;
+
+            // Never ignores acquisition jobs, Always blocks manual control, and other modes block
+            // it only while a job is executing.
+            switch (ManualControlMode)
+            {
+                case RCDriverBase.ManualControlModeEnum.Never:
+                    return true;
+
+                case RCDriverBase.ManualControlModeEnum.Always:
+                    return false;
+
+                default:
+                    return !StatusBO.Status.IsAcquisitionJobExecuting;
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UIItemBase.Initialize"/>
+        /// </summary>
+        /// <param name="configBO"><see cref="UIItemBase.Initialize"/></param>
+        /// <param name="statusBO"><see cref="UIItemBase.Initialize"/></param>
+        /// <param name="serviceProvider"><see cref="UIItemBase.Initialize"/></param>
+        public override void Initialize(
+                                        LCBaseBO.IGenericLCConfigBO configBO,
+                                        LCBaseBO.IGenericLCStatusBO statusBO,
+                                        IServiceProvider serviceProvider)
+        {
+            // Deregister from state change handler
+            if (StatusBO != null)
+                ((System.ComponentModel.INotifyPropertyChanged)StatusBO.Status).PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+
+            // Runs before subscribing because the handler attaches to StatusBO, which the base
+            // sets here.
+            base.Initialize(configBO, statusBO, serviceProvider);
+
+            // Sets the initial state at once.
+            UpdateEnabledState();
+
+            ((System.ComponentModel.INotifyPropertyChanged)StatusBO.Status).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+
+            // The command holds the config passed in this call.
+            m_Action = new PumpCommand_ConditioningType((PumpConfig)ConfigBO.Config);
+            m_Action.ConditioningOn = true;
+        }
+
+        private void Status_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // Only these three properties trigger a recheck; the specified flag is not in the
+            // list.
+            if (e.PropertyName == Constants.ConnectionState ||
+                e.PropertyName == Constants.IsAcquisitionJobExecuting ||
+                e.PropertyName == Constants.IsConditioningExecuting)
+                UpdateEnabledState();
+        }
+
+        /// <summary>
+        /// Indicates the current check state of the item.
+        /// </summary>
+        public override EItemCheckState CheckState { get { return EItemCheckState.Undefined; } }
+
+        /// <summary>
+        /// Executes the ConditioningOn command
+        /// </summary>
+        public override void Execute()
+        {
+            // Valid only after Initialize has built m_Action.
+            CommandService.DoDirectControl(m_Action);
+        }
+
+        /// <summary>
+        /// <see cref="UIItemBase.Description"/>
+        /// </summary>
+        public override string Description
+        {
+            get { return Resources.DriverResources.String_Item_SwitchConditioningOnDescription; }
+        }
+        
+        /// <summary>
+        /// <see cref="UIItemBase.IsCheckStyleItem"/>
+        /// </summary>
+        public override bool IsCheckStyleItem
+        {
+            get{ return false; }
+        }
+
+        /// <summary>
+        /// <see cref="UIItemBase.Name"/>
+        /// </summary>
+        public override string Name
+        {
+            get { return Resources.DriverResources.String_Item_SwitchConditioningOnName; }
+        }
+
+        /// <summary>
+        /// Allways update the status!
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return true; }
+        }
+    }
+}

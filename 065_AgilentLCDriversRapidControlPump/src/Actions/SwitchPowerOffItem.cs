@@ -1,0 +1,125 @@
+using System;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.ApplicationCustomization.Icons;
+using Agilent.LCDrivers.ApplicationCustomization;
+using Agilent.LCDrivers.Pump.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.RapidControl.Resources;
+using System.ComponentModel;
+
+namespace Agilent.LCDrivers.RapidControl.Pump.Actions
+{
+    /// <summary>
+    /// Menu entry that switches pump power off. It is enabled in every power state except Off,
+    /// including Standby and Transitioning.
+    /// </summary>
+    public class SwitchPowerOffItem : ActionItemBase
+    {
+        #region Private Fields
+        private PumpCommand_SwitchType m_Action;
+
+        #endregion
+
+        #region Class Overrides
+        protected override bool IsEnabled()
+        {
+            bool enabled = base.IsEnabled();
+
+            if (enabled == false)
+                return false;
+
+            if (CommandService == null)
+                return false;
+
+            if (StatusBO.Status.ConnectionState != DeviceConnectionStates.Connected)
+                return false;
+
+            if (((PumpStatus)StatusBO.Status).PumpPower == PumpPowerEnum.Off)
+                return false;
+
+            // Forced manual control overrides a running acquisition, and blocked manual control
+            // always disables the entry.
+            switch (ManualControlMode)
+            {
+                case RCDriverBase.ManualControlModeEnum.ForcedManualControl:
+                    return true;
+                case RCDriverBase.ManualControlModeEnum.BlockedManualControl:
+                    return false;
+                default:
+                    return StatusBO.Status.IsAcquisitionJobExecuting == false;
+            }
+        } // IsEnabled()
+
+        // Initialize() must store parameter for later use:
+        public override void Initialize(IGenericLCConfigBO configBO, IGenericLCStatusBO statusBO, IServiceProvider serviceProvider)
+        {
+            // The old handler is detached before the base call replaces StatusBO, so
+            // re-initializing never stacks subscriptions.
+            if (this.StatusBO != null)
+            {
+                this.StatusBO.Status.PropertyChanged -= new PropertyChangedEventHandler(Status_PropertyChanged);
+            }
+
+            base.Initialize(configBO, statusBO, serviceProvider);
+
+            UpdateEnabledState();
+
+            this.StatusBO.Status.PropertyChanged += new PropertyChangedEventHandler(Status_PropertyChanged);
+
+            // The command is created after the base call so that ConfigBO is current.
+            m_Action = new PumpCommand_SwitchType((PumpConfig)this.ConfigBO.Config);
+            m_Action.State = PumpSwitchType.Off;
+
+        } // Initialize()
+
+        private void Status_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "ConnectionState"    || e.PropertyName == "IsAcquisitionJobExecuting" || 
+                e.PropertyName == "PumpPower")
+            {
+                UpdateEnabledState();
+            }
+        }
+
+        #endregion
+
+        // For check-style item: We must choose what's the checkstate when driver is
+        // running on full GUI, and when RC GUI in minimized state (as-a-rack mode):
+        public override EItemCheckState CheckState
+        {
+            get { return EItemCheckState.IsChecked; }
+        } // CheckState
+
+        // When user click on this item, perform the corresponding action:
+        public override void Execute()
+        {
+            CommandService.DoDirectControl(m_Action);
+        } // Execute()
+
+        public override string Description
+        {
+            get { return DriverResources.String_Item_SwitchPowerOffDescription; }
+        } // Description
+
+        /// <summary>
+        /// This item has normal behavior, not a "check" style item
+        /// </summary>
+        public override bool IsCheckStyleItem
+        {
+            get { return false; }
+        } // IsCheckStyleItem
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_SwitchPowerOffName; }
+        } // Name
+
+        /// <summary>
+        /// This is a frequent item, so we absolutely need status check
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return true; }
+        } // IsStatusUpdateRequired
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.ApplicationCustomization.Icons;
+using Agilent.LCDrivers.ApplicationCustomization;
+using Agilent.LCDrivers.Pump.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.RapidControl.Resources;
+using System.ComponentModel;
+
+namespace Agilent.LCDrivers.RapidControl.Pump.Actions
+{
+    /// <summary>
+    /// Menu entry that starts extended purging. It is enabled only while no extended purge is
+    /// running.
+    /// </summary>
+    public class SwitchPurgeOnItem : ActionItemBase
+    {
+        #region Private Fields
+        private PumpCommand_PurgeType m_Action;
+
+        #endregion
+
+        #region Class Overrides
+        protected override bool IsEnabled()
+        {
+            bool enabled = base.IsEnabled();
+
+            if (enabled == false)
+                return false;
+
+            if (CommandService == null)
+                return false;
+
+            if (StatusBO.Status.ConnectionState != DeviceConnectionStates.Connected)
+                return false;
+
+            // An unreported extended-purge status keeps the entry disabled.
+            if (((PumpStatus)StatusBO.Status).IsExtendedPurgingExecutingSpecified == false)
+                return false;
+
+            if (((PumpStatus)StatusBO.Status).IsExtendedPurgingExecuting == true)
+                return false;
+
+            // Forced manual control overrides a running acquisition, blocked manual control always
+            // disables, and the default requires that no acquisition job is executing.
+            switch (ManualControlMode)
+            {
+                case RCDriverBase.ManualControlModeEnum.ForcedManualControl:
+                    return true;
+                case RCDriverBase.ManualControlModeEnum.BlockedManualControl:
+                    return false;
+                default:
+                    return StatusBO.Status.IsAcquisitionJobExecuting == false;
+            }
+        } // IsEnabled()
+
+        // Initialize() must store parameter for later use:
+        public override void Initialize(IGenericLCConfigBO configBO, IGenericLCStatusBO statusBO, IServiceProvider serviceProvider)
+        {
+            // The handler must be detached before StatusBO is swapped by the base call, so that no
+            // duplicate subscription remains.
+            if (this.StatusBO != null)
+            {
+                this.StatusBO.Status.PropertyChanged -= new PropertyChangedEventHandler(Status_PropertyChanged);
+            }
+
+            base.Initialize(configBO, statusBO, serviceProvider);
+
+            UpdateEnabledState();
+
+            this.StatusBO.Status.PropertyChanged += new PropertyChangedEventHandler(Status_PropertyChanged);
+
+            // The command is built from the config the base call just stored.
+            m_Action = new PumpCommand_PurgeType((PumpConfig)this.ConfigBO.Config);
+            m_Action.PurgeOn = true;
+
+        } // Initialize()
+
+        private void Status_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "ConnectionState" || e.PropertyName == "IsAcquisitionJobExecuting" || e.PropertyName == "IsExtendedPurgingExecuting")
+            {
+                UpdateEnabledState();
+            }
+        } // Status_PropertyChanged()
+        #endregion
+
+        // For check-style item: We must choose what's the checkstate when driver is
+        // running on full GUI, and when RC GUI in minimized state (as-a-rack mode):
+        public override EItemCheckState CheckState
+        {
+            get { return EItemCheckState.IsChecked; }
+        } // CheckState
+
+        // When user click on this item, perform the corresponding action:
+        public override void Execute()
+        {
+            CommandService.DoDirectControl(m_Action);
+        } // Execute()
+
+        public override string Description
+        {
+            get { return DriverResources.String_Item_SwitchPurgeOnDescription; }
+        } // Description
+
+        /// <summary>
+        /// This item has normal behavior, not a "check" style item
+        /// </summary>
+        public override bool IsCheckStyleItem
+        {
+            get { return false; }
+        } // IsCheckStyleItem
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_SwitchPurgeOnName; }
+        } // Name
+
+        /// <summary>
+        /// This is a frequent item, so we absolutely need status check
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return true; }
+        } // IsStatusUpdateRequired
+    }
+}

@@ -1,0 +1,76 @@
+namespace Agilent.LCDrivers.Sampler.BusinessObjects
+{
+  /// <summary>
+  /// Possible sources for sampler operations like draw and eject.
+  /// </summary>
+  public enum DrawSourceEnum
+  {
+    /// <summary>
+    /// The operation will be executed at the present needle position. 
+    /// </summary>
+    Source_ActPos,
+    /// <summary>
+    /// The operation will be executed at the present needle position plus the
+    /// Vial definition from the method (is useful for sub vial sampling). 
+    /// </summary>
+    Source_ActPosPlusVial,
+    /// <summary>
+    /// The operation will be executed at the location defined in the method. 
+    /// </summary>
+    Source_Location,
+    /// <summary>
+    /// The operation will be executed at the seat. 
+    /// </summary>
+    Source_Seat,
+    /// <summary>
+    /// The operation will be executed at the air position. 
+    /// </summary>
+    Source_Air,
+    /// <summary>
+    /// The operation will be executed at the position defined in the method added to the 
+    /// location offset. 
+    /// </summary>
+    Source_ActPosPlusLocationOffset,
+    /// <summary>
+    /// The operation will use the flush port.
+    /// </summary>
+    Source_FlushSolvent,
+    /// <summary>
+    /// The operation will use the plug position.
+    /// </summary>
+    Source_PlugPos
+  }
+
+  /// <summary>
+  /// Possible destinations for sampler operation ejecet.
+  /// </summary>
+  public enum EjectDestinationEnum
+  {
+    /// <summary>
+    /// The sample is injected at the present needle position. 
+    /// </summary>
+    Dest_ActPos,
+    /// <summary>
+    /// The sample is injected at the present needle position plus the
+    /// Vial definition from the method (is useful for sub vial sampling). 
+    /// </summary>
+    Dest_ActPosPlusVial,
+    /// <summary>
+    /// The sample is injected at the location defined in the method. 
+    /// </summary>
+    Dest_Location,
+    /// <summary>
+    /// The sample is injected at the seat. 
+    /// </summary>
+    Dest_Seat,
+    /// <summary>
+    /// The sample is injected at the position defined in the method added to the 
+    /// location offset. 
+    /// </summary>
+    Dest_ActPosPlusLocationOffset,
+    /// <summary>
+    /// The sample is injected into the waste port.
+    /// </summary>
+    Dest_Waste
+  }
+}

@@ -1,0 +1,365 @@
+namespace Agilent.LCDrivers.Sampler.BusinessObjects
+{
+    /// <summary>
+    /// Defines enumeration of Thermostat modes
+    /// </summary>
+    public enum ThermostatControlEnum
+    {
+        /// <summary>
+        /// Kept at 0 because 0 is the value of an unset field; removing it would leave unset
+        /// settings without a named member. Numbering matches the serializer enum, which still
+        /// lists this member without the obsolete mark.
+        /// </summary>
+        [System.Obsolete]
+        AsCurrentConfig = 0,
+        ThermostatControlSetValue = 1,
+        TurnedOff = 2,
+    }
+
+    /// <summary>
+    /// Defines enumeration of trayillumination support
+    /// </summary>
+    public enum TrayIlluminationSupportEnum
+    {
+        Always = 0,
+        SerialNumberDependent,
+        Never,
+    }
+    /// <summary>
+    /// Defines enumeration of volume modes
+    /// </summary>
+    public enum VolumeModeEnum
+    {
+        Vol_Max = 0,
+        Vol_Default,
+        Vol_Specified,
+    }
+    /// <summary>
+    /// Defines enumeration of Temperature Mode
+    /// </summary>
+    public enum SetTemperatureModeEnum
+    {
+        Set = 0,
+        NotControled,
+    }
+    /// <summary>
+    /// Defines enumeration of Speed modes
+    /// </summary>
+    public enum SpeedModeEnum
+    {
+        Speed_Max = 0,
+        Speed_Default,
+        Speed_Specified,
+        Speed_Rinse,
+    }
+    /// <summary>
+    /// Defines enumeration of source seat in wash and mix operation for wellplate
+    /// </summary>
+    public enum WashSourceEnum
+    {
+        WashSource_FlushPort = 0,
+        WashSource_Seat,
+        WashSource_AsMethod,
+        WashSource_Location,
+    }
+    /// <summary>
+    /// Defines enumeration of offset type 
+    /// </summary>
+    public enum OffsetEnum
+    {
+        Offset_Defined = 0,
+        Offset_Method,
+        Offset_Default,
+    }
+    /// <summary>
+    /// Defines enumeration of Sampler device type
+    /// </summary>
+    public enum SamplerDeviceTypeEnum
+    {
+        /// <summary>
+        /// No explicit values, so Als is 0 and is what an unset field holds.
+        /// </summary>
+        Als,
+        MicroAls,
+        HipAls,
+        MicroHipAls,
+        DualLoopHipAls,
+        PrepAls,
+    }
+    /// <summary>
+    /// Defines enumeration of mixsource
+    /// </summary>
+    public enum MixSourceEnum
+    {
+        Source_ActPos = 0,
+        Source_ActPosPlusVial,
+        Source_Location,
+        Source_Seat,
+        Source_Air,
+        Source_ActPosPlusLocationOffset,
+        /// <summary>
+        /// Numeric values match the serializer SourceEnum only up to
+        /// Source_ActPosPlusLocationOffset (5). Source_Washport is 6 here but 8 there, so convert
+        /// by name, not by number.
+        /// </summary>
+        Source_Washport,
+    }
+    /// <summary>
+    /// Defines enumeration of needlte destination in Mix and Wash operation
+    /// </summary>
+    public enum NeedleDestinationEnum
+    {
+        Dest_ActPos = 0,
+        Dest_ActPosPlusVial,
+        Dest_Location,
+        Dest_ActPosPlusLocationOffset,
+        Dest_Seat,
+        Dest_Upmost,
+    }
+
+
+
+    /// <summary>
+    /// Defines enumeration of Needlefunction
+    /// </summary>
+    public enum NeedleFuncEnum
+    {
+        /// <summary>
+        /// Needle_Seat and Needle_Vial share values 1 and 2 with the serializer NeedleFuncEnum, but
+        /// Needle_Up is 0 here and 6 there, so convert by name.
+        /// </summary>
+        Needle_Up = 0,
+        Needle_Seat,
+        Needle_Vial,
+    }
+    /// <summary>
+    /// Defines enumeration of needle wash locations
+    /// </summary>
+    public enum NeedleWashLocationEnum
+    {
+        FlushPort = 0,
+        WashVial,
+        FlushTheSeat,
+    }
+    /// <summary>
+    /// Defines enumeration of valvefunction
+    /// </summary>
+    public enum ValveFuncEnum
+    {
+        ValveMainpass = 0,
+        ValveMainpassStartPulse,
+        ValveBypass,
+        ValveMainpassTime,
+    }
+    /// <summary>
+    /// Defines enumeration of valveposition
+    /// </summary>
+    public enum ValvePositionEnum
+    {
+        Mainpass = 0,
+        MainpassPulse,
+        Bypass,
+    }
+
+    /// <summary>
+    /// Defines enumeration of valvesource seat
+    /// </summary>
+    public enum ValveSourceEnum
+    {
+        Source_ActPos = 0,
+        Source_ActPosPlusVial,
+        Source_Location,
+        Source_Seat,
+        Source_Air,
+        Source_ActPosPlusLocationOffset,
+    }
+    /// <summary>
+    /// Defines enumeration of RemoteLine states
+    /// </summary>
+    public enum RemoteLineEnum
+    {
+        RemoteLine_Prepare = 0,
+        RemoteLine_Start,
+        RemoteLine_Shutdown,
+        RemoteLine_Unimplemented,
+        RemoteLine_PowerOn,
+        RemoteLine_NotReady,
+        RemoteLine_Stop,
+        RemoteLine_StartRequest,
+    }
+
+    /// <summary>
+    /// Defines enumeration of seatcapillary
+    /// </summary>
+    public enum SeatCapillaryEnum
+    {
+        SeatCapillary_Unknown = 0,
+        SeatCapillary_0_3microl,
+        SeatCapillary_0_7microl,
+        SeatCapillary_1_15microl,
+        SeatCapillary_1_2microl,
+        SeatCapillary_2_3microl,
+        SeatCapillary_5microl,
+        SeatCapillary_6microl,
+        SeatCapillary_20microl,
+        SeatCapillary_24microl,
+        SeatCapillary_400microl,
+        SeatCapillary_500microl,
+        SeatCapillary_1400microl,
+        SeatCapillary_1500microl,
+        SeatCapillary_5000microl,
+        /// <summary>
+        /// Values follow declaration order and match the serializer's SeatCapillaryEnum position by
+        /// position, so this entry stays last even though it is out of size order. Moving it would
+        /// shift every later value.
+        /// </summary>
+        SeatCapillary_80microl
+    }
+    /// <summary>
+    /// Defines enumeration of syringe volume
+    /// </summary>
+    public enum SyringeVolumeEnum
+    {
+        SyringeVolume_Unknown = 0,
+        SyringeVolume_8microl,
+        SyringeVolume_20microl,
+        SyringeVolume_40microl,
+        SyringeVolume_100microl,
+        SyringeVolume_900microl
+    }
+
+    /// <summary>
+    /// Defines enumeration of injection valveposition after power on
+    /// </summary>
+    public enum InjectionValvePositionAfterPowerOnEnum
+    {
+        /// <summary>
+        /// Bypass is 0 here while SetValvePositionType has Mainpass as 0, so a numeric cast between
+        /// the two swaps the positions.
+        /// </summary>
+        Bypass = 0,
+        Mainpass
+    }
+
+    /// <summary>
+    /// Defines enumeration of injection state
+    /// </summary>
+    public enum InjectionStateEnum
+    {
+        Undefined = 0,
+        NotRunning,
+        Running,
+        Break,
+        Resume,
+    }
+    /// <summary>
+    /// Defines enumeration of injection mode
+    /// </summary>
+    public enum InjectionModeEnum
+    {
+        /// <summary>
+        /// The first two values match InjectionModeStatusEnum, which only adds members after them.
+        /// </summary>
+        Standard = 0,
+        NeedleWash,
+    }
+    /// <summary>
+    /// Defines enumeration of overlap state
+    /// </summary>
+    public enum OverlapStateEnum
+    {
+        Undefined = 0,
+        Inactive,
+        Active,
+        Running,
+        Ready,
+        /// <summary>
+        /// Prefetch is 5 here but 4 in InjectorProgramStateEnum, so states of the two enums cannot
+        /// be compared or cast by number.
+        /// </summary>
+        Prefetch,
+
+    }
+    /// <summary>
+    /// Defines enumeration of injector program state
+    /// </summary>
+    public enum InjectorProgramStateEnum
+    {
+        Undefined = 0,
+        Running,
+        Suspended,
+        NotRunning,
+        Prefetch,
+
+    }
+    /// <summary>
+    /// Defines enumeration of overlap stat mode
+    /// </summary>
+    public enum OverlapStartModeEnum
+    {
+        WhenSampleIsFlushedOut = 0,
+        AfterPeriodOfTime,
+
+        PrefetchVial,
+
+        OverlapInjectionCycle,
+    }
+
+    /// <summary>
+    /// Defines enumeration of plugfilling source
+    /// </summary>
+    public enum PlugFillingSourceEnum
+    {
+        Air = 0,
+        Location
+    }
+    /// <summary>
+    /// Defines enumeration of InjectionModeStatus
+    /// </summary>
+    public enum InjectionModeStatusEnum
+    {
+        Standard = 0,
+        NeedleWash,
+        BlankRun,
+        InjectorProgram,
+        FIA
+    }
+    /// <summary>
+    /// Defines enumeration of loop filling
+    /// </summary>
+    public enum LoopFillingEnum
+    {
+        PartialLoop = 0,
+        CompleteLoop
+    }
+    /// <summary>
+    /// Defines enumeration of WorkingLoop
+    /// </summary>
+    public enum WorkingLoopEnum
+    {
+        Lower = 0,
+        Upper
+    }
+    /// <summary>
+    /// Defines enumeration of NotReadyTemperatureMode
+    /// </summary>
+    public enum NotReadyTemperatureModeEnum
+    {
+        /// <summary>
+        /// As in ThermostatControlEnum, the obsolete member holds 0 so an unset value still maps to
+        /// a name.
+        /// </summary>
+        [System.Obsolete]
+        AsCurrentConfig = 0,
+        EnableAnalysisWithAnyTemperature,
+        EnableAnalysisWithinTemperatureRange
+    }
+    /// <summary>
+    /// Defines enumeration of SetValvePosition
+    /// </summary>
+    public enum SetValvePositionType
+    {
+        Mainpass = 0,
+        Bypass
+    }
+}

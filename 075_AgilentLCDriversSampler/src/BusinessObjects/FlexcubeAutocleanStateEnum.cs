@@ -1,0 +1,84 @@
+using System.Linq;
+using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
+
+namespace Agilent.LCDrivers.Sampler.BusinessObjects
+{
+  /// <summary>
+  /// Possible states from the microcontroller;
+  /// </summary>
+  public enum FlexcubeAutocleanStateEnum
+  {
+    /// <summary>
+    /// Idle.
+    /// </summary>
+    Idle,
+    /// <summary>
+    /// External needle wash.
+    /// </summary>
+    ExternalNeedlewash,
+    /// <summary>
+    /// Needle wash inside the seat.
+    /// </summary>
+    InnerNeedlewash,
+    /// <summary>
+    /// Backflush prepration.
+    /// </summary>
+    Backflushpreparation,
+    /// <summary>
+    /// Backflushing inner seat back capillary with Solvent 1.
+    /// </summary>
+    BackflushSolvent1,
+    /// <summary>
+    /// Backflushing inner seat back capillary with Solvent 2.
+    /// </summary>
+    BackflushSolvent2,
+    /// <summary>
+    /// Backflushing inner seat back capillary with Solvent 3.
+    /// </summary>
+    BackflushSolvent3,
+    /// <summary>
+    /// Forward flushing measuring loop with Solvent1.
+    /// </summary>
+    ForwardFlushingSolvent1,
+    /// <summary>
+    /// Forward flushing measuring loop with Solvent2.
+    /// </summary>
+    ForwardFlushingSolvent2,
+    /// <summary>
+    /// Forward flushing measuring loop with Solvent3.
+    /// </summary>
+    ForwardFlushingSolvent3,
+    /// <summary>
+    /// Feed of solvent by means of needle and flush port.
+    /// </summary>
+    PrimeFlushport,
+    /// <summary>
+    /// Feed of solvent by means of needle and flush port with Solvent1.
+    /// </summary>
+    PrimeWithSolvent1,
+    /// <summary>
+    /// Feed of solvent by means of needle and flush port with Solvent2.
+    /// </summary>
+    PrimeWithSolvent2,
+    /// <summary>
+    /// Feed of solvent by means of needle and flush port with Solvent3.
+    /// </summary>
+    PrimeWithSolvent3,
+    /// <summary>
+    /// ValveToggling.
+    /// </summary>
+    ValveToggling,
+    /// <summary>
+    /// Exchange of measuring loop with Solvent1.
+    /// </summary>
+    ExchangeWithSolvent1,
+    /// <summary>
+    /// Exchange of measuring loop with Solvent2.
+    /// </summary>
+    ExchangeWithSolvent2,
+    /// <summary>
+    /// Exchange of measuring loop with Solvent3.
+    /// </summary>
+    ExchangeWithSolvent3
+  }
+}

@@ -1,0 +1,33 @@
+namespace Agilent.LCDrivers.Sampler.BusinessObjects
+{
+    public static class SamplerValveHelper
+    {
+        /// <summary>
+        /// Parse the PicsResult so we can use the correct definition.
+        /// </summary>
+        /// <param name="PicsResult"> PicsResult</param>
+        /// <returns>string of G1156A or null </returns>
+        public static string GetFirstRinseValve(string PicsResult)
+        {
+            string[] Sequence;
+            string[] SplitName;
+
+            // Throws on a null input. Outer quotes are stripped and both comma and semicolon
+            // separate entries, so "G1156A:x,G1312B" yields two entries.
+            Sequence = PicsResult.Trim('"').Split(',', ';');
+
+            foreach (string name in Sequence)
+            {
+                SplitName = name.Split(':');
+                // Only the part before the first colon is matched, as a prefix, so any G1156
+                // variant qualifies.
+                if (SplitName[0].StartsWith("G1156"))
+                {
+                    // Returns the whole entry, including any text after the colon.
+                    return name;  // First G1156A is the one we want.
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using Agilent.DriverBase.DriverItems;
+using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.Sampler.BusinessObjects;
+
+namespace Agilent.LCDrivers.Sampler.DriverItems
+{
+    /// <summary>
+    /// Wellplate NumCols
+    /// </summary>
+    public class DriverItem_Wellplate_NumCols : ComplexAutomationItemInt<SamplerConfig, SamplerStatus>
+    {
+        private int m_trayIndex;
+        private int m_wellplateIndex;
+
+        #region IDriverItem
+
+        public override bool ConfigConditionFulfilled()
+        {
+            // Needs both the customization switch for wellplate diagnostics and the IsHipAls
+            // capability.
+            if (!base.Config.DeviceCapability.ApplicationCustomization.ShowWellplateInformationAsDiagItems)
+            {
+                return false;
+            }
+
+            if (!base.Config.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
+            {
+                return false;
+            }
+
+            return base.ConfigConditionFulfilled();
+        }
+              
+        #endregion
+
+        #region AutomationItemBase
+
+        protected override void OnInit()
+        {
+            base.OnInit();
+
+            int dummy = 0;
+
+            // parse for indices
+            m_trayIndex = WellplateHelpers.GetNumber(base.ID, ref dummy) - 1; // convert to zero based
+            // The shared cursor makes this the second number in the ID, after the tray number.
+            m_wellplateIndex = WellplateHelpers.GetNumber(base.ID, ref dummy) - 1; // convert to zero based
+        }
+
+        #endregion
+
+        #region IAutomationItemInt
+
+        /// <summary>
+        /// Returning false means no range is enforced; the extreme values are only placeholders.
+        /// </summary>
+        protected override bool GetLimits(out int min, out int max)
+        {
+            min = int.MinValue;
+            max = int.MaxValue;
+            return false;
+        }
+
+        protected override bool GetDiscreteValues(out List<int> discreteValues)
+        {
+            discreteValues = null;
+            return false;
+        }
+
+        protected override bool GetFormatting(out int increment)
+        {
+            increment = 1;
+
+            return false;
+        }
+
+        protected override string GetUnits()
+        {
+            return string.Empty;
+        }
+
+        protected override int GetDefault()
+        {
+            return 1;
+        }
+
+        /// <summary>
+        /// Read-only item: a write throws a general Exception.
+        /// </summary>
+        protected override IAutomationItemResult SetWriteCacheValue(IAutomationItemValueInt value, AutomationItemResultEnum rollbackSeverity)
+        {
+            // not applicable for modeled tray unit
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        protected override IAutomationItemResult CheckWriteCacheValidationResult()
+        {
+            return AutomationItemResult.Ok();
+        }
+
+        /// <summary>
+        /// Available only when both the plate position and its unit definition resolve.
+        /// </summary>
+        protected override IAutomationItemResult CheckCurrent()
+        {
+            // read from status
+            TrayUnitPositionType wellplateelement = WellplateHelpers.FindWellplate(base.CurrentDataRoot, m_trayIndex, m_wellplateIndex);
+            if (wellplateelement == null)
+            {
+                return AutomationItemResult.Unavailable(base.ID);
+            }
+            TrayUnitDefinitionType unitDefinitionelement = base.CurrentDataRoot.FindUnit(wellplateelement.UnitIdentifier);
+            if (unitDefinitionelement == null)
+            {
+                return AutomationItemResult.Unavailable(base.ID);
+            }
+
+            return AutomationItemResult.Ok();
+        }
+
+        protected override IAutomationItemResult GetCurrentValue(out IAutomationItemValue value)
+        {
+            // init
+            value = null;
+
+            // read from status
+            TrayUnitPositionType wellplateelement = WellplateHelpers.FindWellplate(base.CurrentDataRoot, m_trayIndex, m_wellplateIndex);
+            if (wellplateelement == null)
+            {
+                return AutomationItemResult.Unavailable(base.ID);
+            }
+            // Column count comes from the unit definition, not from the plate position itself.
+            TrayUnitDefinitionType unitDefinitionelement = base.CurrentDataRoot.FindUnit(wellplateelement.UnitIdentifier);
+            if (unitDefinitionelement == null)
+            {
+                return AutomationItemResult.Unavailable(base.ID);
+            }
+
+            // store
+            value = new AutomationItemValueInt(base.ID, unitDefinitionelement.NumCols);
+
+            return AutomationItemResult.Ok();
+        }
+        
+        #endregion
+
+        #region IAutomationItem
+
+        public override string Name
+        {
+            get { return "@@" + base.ID; }
+        }
+
+        #endregion
+    }
+}

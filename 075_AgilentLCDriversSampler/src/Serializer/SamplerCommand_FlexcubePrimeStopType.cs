@@ -1,0 +1,14 @@
+using System;
+
+
+namespace Agilent.LCDrivers.Sampler.Serializer {
+    
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class SamplerCommand_FlexcubePrimeStopType : Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType {
+    }
+}

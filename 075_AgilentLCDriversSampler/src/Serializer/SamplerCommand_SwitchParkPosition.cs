@@ -1,0 +1,26 @@
+using System;
+
+
+namespace Agilent.LCDrivers.Sampler.Serializer {
+    
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class SamplerCommand_SwitchParkPosition : Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType {
+        
+        private bool moveToParkPositionField;
+        
+        /// <remarks/>
+        public bool MoveToParkPosition {
+            get {
+                return this.moveToParkPositionField;
+            }
+            set {
+                this.moveToParkPositionField = value;
+            }
+        }
+    }
+}

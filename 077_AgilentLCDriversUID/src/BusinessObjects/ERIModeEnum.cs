@@ -1,0 +1,21 @@
+namespace Agilent.LCDrivers.UID.BusinessObjects
+{
+	/// <summary>
+	///The ERIModeEnum Enumeration
+	/// </summary>
+	public enum ERIModeEnum
+	{
+		/// <summary>
+		///Any
+		/// </summary>
+		Any = 0,
+		/// <summary>
+		///GPIO (stand-alone)
+		/// </summary>
+		GPIO = 1,
+		/// <summary>
+		///Remote
+		/// </summary>
+		Remote = 2,
+	}
+}

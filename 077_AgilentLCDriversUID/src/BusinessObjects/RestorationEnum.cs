@@ -1,0 +1,17 @@
+namespace Agilent.LCDrivers.UID.BusinessObjects
+{
+	/// <summary>
+	/// External contact restorations
+	/// </summary>
+	public enum RestorationEnum
+	{
+		/// <summary>
+		/// no restoration is possible
+		/// </summary>
+		No_Restoration = 0,
+		/// <summary>
+		/// restoration at run end
+		/// </summary>
+		Restoration_At_Run_End = 1,
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.DriverBase.DriverBaseBO.Serializer;
+namespace Agilent.LCDrivers.Vwd.Serializer
+{
+	/// <summary>
+	/// This command is used to perform an auto balancing scan of a VWD/DAD.
+	/// </summary>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.SerializableAttribute()]
+	public partial class VwdCommand_BalanceType : CommandBaseType
+	{
+
+	}
+}

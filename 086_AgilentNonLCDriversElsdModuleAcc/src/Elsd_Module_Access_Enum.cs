@@ -1,0 +1,105 @@
+namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
+{
+    #region Driver internal Notifier Structure 
+    /// <summary>
+    /// Stimuli the driver reacts to; values sit in the 90000 range, apart from the 80000 range of
+    /// EnumDoCommand, so the two sets never share a code.
+    /// </summary>
+    public enum EnumOnCommand  //Initiating stimuli
+    {
+        GetMasterStoptime = 90001,
+        DeviceConnected = 90002,
+    }
+
+
+    /// <summary>
+    /// Commands the driver carries out; Autozero keeps its own 20001 code, so members are not
+    /// numbered in sequence.
+    /// </summary>
+    public enum EnumDoCommand
+    {
+        DriverConnected = 80001,
+        ExtendRun = 80002,
+        Autozero = 20001,
+    }
+    #endregion
+
+    #region Device States
+
+    /// <summary>
+    /// Each state enum ends with Unknown for the time before the driver has determined the state.
+    /// </summary>
+    public enum EnumConnectionStates
+    {
+        // Driver has an open connection to the DarwinService.
+        Online,
+
+        // Driver has no open connection yet to the DarwinService.
+        Offline,
+
+        // The connection state is not determined by the driver yet.
+        // E.g. not after first instance created.
+        Unknown
+    }
+
+    public enum EnumErrorStates
+    {
+        // Device has an active error.
+        Error,
+
+        // Device in a state that allows operation.
+        NoError,
+
+        // It is not determined yet if error is active or not.
+        Unknown
+    }
+
+    public enum EnumNotReadyStates
+    {
+        NotReady,
+        Ready,
+        Unknown
+    }
+
+
+    // Copy of Agilent.LcMsd.DriverBase.DataObjects.GenericDeviceData.EnmRunStates
+    public enum EnumRunStates
+    {
+        Idle,
+        Injecting,
+        PostRun,
+        PreRun,
+        Standby,
+        Run,
+        Unknown
+    }
+
+    #endregion Device States
+
+    #region Logging
+
+    // must be same as AgilentDevDrvIF.AgilentDevDrvIF.ENU_DriverLogEvent
+    public enum EnumLogType
+    {
+        Information,
+        Warning,
+        Error,
+        Audit
+    }
+
+
+    // The logcode will be used by Darwin/UI in order to decide
+    // what to do (e.g. writing message in or outside a run
+    // showing a messagebox, etc.
+    // Copy of Agilent.LcMsd.DriverBase.DataObjects.GenericLogMessageData.EnmErrorMessageType
+    public enum EnumLogCode
+    {
+        LogOnly,
+        LogAndAbortCurrentRunOnly,
+        LogAndAbortSequence,
+        LogAndAbortSequenceAfterRunCompletes,
+        LogAndUserStoppedCurrentRun
+    }
+
+    #endregion
+}

@@ -1,0 +1,14 @@
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
+{
+    /// <summary>
+    /// This delegate type describes the signature of delegates used to receive
+    /// "ExecuteAction" requests.
+    /// </summary>
+    /// <param name="Sender">
+    /// The UI object of the respective driver's configuration.
+    /// </param>
+    public delegate bool RCUIExecuteActionEventHandler(
+        RCUserControlBase Sender,
+        string ActionID,
+        out string[] errors);
+}

@@ -1,0 +1,24 @@
+using Agilent.LCDrivers.Dad.BusinessObjects.Resources;
+
+
+namespace Agilent.LCDrivers.Dad.BusinessObjects
+{
+
+    /// <summary>
+    /// Represents the driver type
+    /// </summary>
+    public enum DeviceTypeEnum
+    {
+        #region enum values (3)
+
+        /// <summary>
+        /// Kind of detector device the driver is handling.
+        /// </summary>
+        Mwd,
+        Dad,
+        CEDad
+
+        #endregion enum values
+    }
+
+} // namespace
