@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Agilent.TimeGraphEditor.Editor.DataStruct;
+using Agilent.TimeGraphEditor.Interface;
 
 namespace Agilent.TimeGraphEditor.Editor.DrawBoard
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Agilent.TimeGraphEditor.Editor.DataStruct;
+using Agilent.TimeGraphEditor.Format;
 
 
 /// <summary>
@@ -408,14 +409,14 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                                     // Grid snapping: with TimeGrid 10 and X 17, the error 7
                                     // exceeds 5, X becomes 24 and is cut down to 20; with X 13 the
                                     // error 3 cuts it to 10.
-                                    float xError = changedPoint.X % G.Grid.TimeGrid;
-                                    float yError = changedPoint.Y % G.Grid.ValueGrid;
+                                    float xError = (float)(changedPoint.X % G.Grid.TimeGrid);
+                                    float yError = (float)(changedPoint.Y % G.Grid.ValueGrid);
                                     if (xError > (G.Grid.TimeGrid / 2d))
                                         changedPoint.X += xError;
                                     if (yError > (G.Grid.ValueGrid / 2d))
                                         changedPoint.Y += yError;
-                                    changedPoint.X -= changedPoint.X % G.Grid.TimeGrid;
-                                    changedPoint.Y -= changedPoint.Y % G.Grid.ValueGrid;
+                                    changedPoint.X -= (float)(changedPoint.X % G.Grid.TimeGrid);
+                                    changedPoint.Y -= (float)(changedPoint.Y % G.Grid.ValueGrid);
                                     m_info.marked[0].PointIndex = currentDiag.UpdatePoint(changedPoint.X, changedPoint.Y, m_info.marked[0].PointIndex, 0, currentGraph.ID);
                                 }
                                 break;

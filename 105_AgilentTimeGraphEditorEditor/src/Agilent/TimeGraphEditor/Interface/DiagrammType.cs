@@ -23,6 +23,7 @@ namespace Agilent.TimeGraphEditor.Interface
         /// <summary>
         /// event Diagram
         /// </summary>
-        EVENT
+        EVENT,
+        Tree = SINGLE
     }
 }

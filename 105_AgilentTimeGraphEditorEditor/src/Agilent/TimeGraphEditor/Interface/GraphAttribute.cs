@@ -19,7 +19,8 @@ namespace Agilent.TimeGraphEditor.Interface
         /// <summary>
         /// Graph is read only but does not gray out when changing dimmed
         /// </summary>
-        ReadOnlyColor
+        ReadOnlyColor,
+        None = ReadWrite, Curve = ReadWrite
 
 
     }

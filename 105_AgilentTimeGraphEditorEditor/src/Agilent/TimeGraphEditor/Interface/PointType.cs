@@ -31,6 +31,7 @@ namespace Agilent.TimeGraphEditor.Interface
         /// <summary>
         /// Anchor 2 for Step function in restore equilibrium segment
         /// </summary>
-        Anchor2 = 6
+        Anchor2 = 6,
+        TimeValue = Line
     }
 }

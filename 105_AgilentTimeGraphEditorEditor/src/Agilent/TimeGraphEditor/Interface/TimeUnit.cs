@@ -15,6 +15,7 @@ namespace Agilent.TimeGraphEditor.Interface
         /// <summary>
         /// use seconds
         /// </summary>
-        Seconds
+        Seconds,
+        minutes = Minutes, Minute = Minutes
     }
 }
