@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Globalization;
 using System.Resources;
 
 namespace Agilent.TimeGraphEditor.Editor.Properties
@@ -9,23 +8,12 @@ namespace Agilent.TimeGraphEditor.Editor.Properties
     /// </summary>
     internal class Resources
     {
-        private static ResourceManager resourceMan;
+        private static readonly ResourceManager resourceManager =
+            new ResourceManager("Agilent.TimeGraphEditor.Editor.Properties.Resources", typeof(Resources).Assembly);
 
-        internal static ResourceManager ResourceManager
-        {
-            get
-            {
-                if (resourceMan == null)
-                    resourceMan = new ResourceManager("Agilent.TimeGraphEditor.Editor.Properties.Resources", typeof(Resources).Assembly);
-                return resourceMan;
-            }
-        }
+        private static string GetString(string name) => resourceManager.GetString(name);
 
-        internal static CultureInfo Culture { get; set; }
-
-        private static string GetString(string name) => ResourceManager.GetString(name, Culture);
-
-        private static Bitmap GetBitmap(string name) => (Bitmap)ResourceManager.GetObject(name, Culture);
+        private static Bitmap GetBitmap(string name) => (Bitmap)resourceManager.GetObject(name);
 
         internal static Bitmap CheckboxChecked => GetBitmap("CheckboxChecked");
         internal static Bitmap CheckboxGrayChecked => GetBitmap("CheckboxGrayChecked");
