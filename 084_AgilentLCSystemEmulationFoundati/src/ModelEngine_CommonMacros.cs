@@ -1,11 +1,8 @@
 using System.Diagnostics.Contracts;
 using Agilent.LCSystem.Conglomerate.SignalProcessing;
-using Agilent.LCSystem.Conglomerate.SignalModel;
 using System;
 
-using Agilent.LCSystem.Conglomerate.Utility;
 using Agilent.LCSystem.Conglomerate.VectorArithmetics;
-using Agilent.LCSystem.Conglomerate.MathSupport;
 
 namespace Agilent.LCSystem.Emulation.Foundation
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Agilent.LCSystem.Emulation.Foundation;
 using Agilent.LCSystem.Conglomerate;
 using Agilent.LCSystem.Conglomerate.SignalProcessing;
-using Agilent.LCSystem.Conglomerate.Diagnostics;
 using Agilent.LCSystem.Conglomerate.VectorArithmetics;
 namespace Agilent.LCSystem.Emulation.Foundation
 {

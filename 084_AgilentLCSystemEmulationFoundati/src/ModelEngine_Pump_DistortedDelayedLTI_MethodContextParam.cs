@@ -4,7 +4,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
 {
     public class ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam
     {
-        public enum FlowAssessementModes : int { Specified = 0, AverageFromTimeTable = 1, MaxFromTimeTable = 2 }
+        public enum FlowAssessementModes : int { Specified = 0, AverageFromTimeTable = 1, MaxFromTimeTable = 2, UseParamComposition = 3, FlowAssessmentMode_PT3000LegacyCR = 4 }
 
         public bool InvertedSolventCombination { get { return mInvertedSolventCombination; } set { mInvertedSolventCombination = value; compressibilitycrossbarswitch();} }
         /// <summary>

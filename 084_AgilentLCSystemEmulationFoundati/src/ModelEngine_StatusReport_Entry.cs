@@ -72,7 +72,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             ModelEngine_StatusRep_Severities severity,
             string msgFmt_ENTrc,
             string msgFmt_Loc,
-            double[] values
+            params double[] values
             )
         {
             Severity = severity;

@@ -57,5 +57,16 @@ namespace Agilent.LCSystem.Emulation.Foundation
             }
         }
         #endregion Constructor/Destructor
+
+        /// <summary>
+        /// The traits under the names the model parameters compare against.
+        /// </summary>
+        public static class TraitsParameters
+        {
+            /// <summary>
+            /// The former emulation, whose delay-volume table has the fixed pressure corner.
+            /// </summary>
+            public const ModelEngine_TraitsSupport.ModelTraits Emulation_Former = ModelEngine_TraitsSupport.ModelTraits.Unknown;
+        }
     }
 }

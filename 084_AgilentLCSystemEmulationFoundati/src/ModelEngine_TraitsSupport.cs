@@ -1,7 +1,4 @@
-using Agilent.LCSystem.Conglomerate.Resources;
 using System.Diagnostics.Contracts; // code contracts
-using Agilent.LCSystem.Conglomerate.Serialization;
-using Agilent.LCSystem.Conglomerate.MathSupport;
 
 namespace Agilent.LCSystem.Emulation.Foundation
 {
@@ -25,7 +22,16 @@ namespace Agilent.LCSystem.Emulation.Foundation
             /// ISET2 raises the TTSP count limit and switches the TTSP allocation scheme; see
             /// ModelEngine_TraitsParameters.
             /// </summary>
-            ISET2
+            ISET2,
+            /// <summary>
+            /// The former emulation (Model_r1): model parameters keep their fixed corners.
+            /// </summary>
+            Unknown,
+            /// <summary>
+            /// The distorted delayed LTI model of EmulationV2: corners come from the
+            /// characterization data.
+            /// </summary>
+            Model_LTI_MachineLearning_DistortedDelay_1
         }
     }
 }

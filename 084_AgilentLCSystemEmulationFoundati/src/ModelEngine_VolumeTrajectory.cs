@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.Contracts;
 using Agilent.LCSystem.Conglomerate.SignalProcessing;
-using Agilent.LCSystem.Conglomerate.Utility;
 using Agilent.LCSystem.Conglomerate.VectorArithmetics;
 
 namespace Agilent.LCSystem.Emulation.Foundation {

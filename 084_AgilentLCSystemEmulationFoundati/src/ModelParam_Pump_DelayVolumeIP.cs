@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using Agilent.LCSystem.Conglomerate.SignalProcessing;
 using Agilent.LCSystem.Conglomerate.VectorArithmetics;
-using Agilent.LCSystem.Conglomerate.Bcl.Core;
 
 namespace Agilent.LCSystem.Emulation.Foundation
 {

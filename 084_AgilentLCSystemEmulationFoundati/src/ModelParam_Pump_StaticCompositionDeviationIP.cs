@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 using System.Windows.Forms;
 using Agilent.LCSystem.Conglomerate.SignalProcessing;
 using Agilent.LCSystem.Conglomerate.VectorArithmetics;
-using Agilent.LCSystem.Conglomerate.Bcl.Core;
 
 namespace Agilent.LCSystem.Emulation.Foundation
 {
@@ -44,7 +43,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
 	/// </summary>
 	public class SCDSupportPointParameter
 	{
-		public static readonly int DimsMax = 4;
+		public const int DimsMax = 4;
 		public readonly int Dimensions;
 		public double Pressure {get{return Params[0];}}
 		public double Flow {get{return Params[1];}}

@@ -18,7 +18,8 @@ namespace Agilent.LCSystem.Emulation.Foundation
         {
             YErrorMax_Constraint,
             SegmentCountTarget_Constraint,
-            YErrorMaxElseSegmentCount_Constraint
+            YErrorMaxElseSegmentCount_Constraint,
+            AbsoluteError
         }
         #endregion
         # region Internal Variables:

@@ -85,9 +85,9 @@ namespace Agilent.LCSystem.Conglomerate.SignalProcessing {
             // The array is replaced as a whole, so any length change from SampleCount takes effect
             // here.
             mSamples = newSamples;
-            updateInterpolationData();
-            triggerUpdateSamples();
-            triggerUpdate();
+            updateinterpolationdata();
+            triggerupdatesamples();
+            triggerupdate();
         }
         /// <summary>
         /// Only the amplitude is rescaled; the mean and width are kept. A current sum of zero
@@ -100,8 +100,8 @@ namespace Agilent.LCSystem.Conglomerate.SignalProcessing {
                 mAmplitude = mAmplitude * scaledSumNorm / currentScaledSum;
             }
             updateSamplesFromParameters();
-            updateInterpolationData();
-            triggerUpdateSamples(); triggerUpdate();
+            updateinterpolationdata();
+            triggerupdatesamples(); triggerupdate();
             return currentScaledSum;
         }
         public override double SetGain(double gain) {

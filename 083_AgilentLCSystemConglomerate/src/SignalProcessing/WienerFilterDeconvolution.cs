@@ -13,6 +13,7 @@ namespace Agilent.LCSystem.Conglomerate.SignalProcessing
             PulsLike = 0,
             StepLike = 1,
             SelfFilteredStep = 2,
+            SOLOSearchModel_NoNoise1000UL = 3,
         };
 
         private double mRelLengthLinearDeconvPart;

@@ -1,0 +1,40 @@
+using System;
+
+namespace Agilent.LCSystem.Conglomerate.SignalProcessing
+{
+    /// <summary>
+    /// Linear (non-circular) convolution with a fixed kernel: y[k] = sum_j kernel[j]·x[k-j], with
+    /// x taken as zero outside its samples. The result holds all x.Length + kernel.Length - 1
+    /// samples, so its first sample lines up with the first input sample.
+    /// </summary>
+    public class BlockConvolve
+    {
+        private readonly double[] mKernel;
+
+        public BlockConvolve(double[] kernel)
+        {
+            if (kernel == null)
+                throw new ArgumentNullException("kernel");
+            mKernel = (double[])kernel.Clone();
+        }
+
+        public double[] Convolve(double[] input)
+        {
+            if (input == null)
+                throw new ArgumentNullException("input");
+            if (input.Length == 0 || mKernel.Length == 0)
+                return new double[0];
+
+            double[] output = new double[input.Length + mKernel.Length - 1];
+            for (int n = 0; n < input.Length; n++)
+            {
+                double x = input[n];
+                if (x == 0.0)
+                    continue;
+                for (int j = 0; j < mKernel.Length; j++)
+                    output[n + j] += mKernel[j] * x;
+            }
+            return output;
+        }
+    }
+}
