@@ -3,9 +3,11 @@ using System;
 namespace Agilent.LCSystem.Conglomerate.SignalProcessing
 {
     /// <summary>
-    /// Linear (non-circular) convolution with a fixed kernel: y[k] = sum_j kernel[j]·x[k-j], with
-    /// x taken as zero outside its samples. The result holds all x.Length + kernel.Length - 1
-    /// samples, so its first sample lines up with the first input sample.
+    /// Linear (non-circular) convolution with a fixed kernel, normalized by the kernel length:
+    /// y[k] = sum_j kernel[j]·x[k-j] / kernel.Length, with x taken as zero outside its samples.
+    /// The DC gain is thus the kernel's mean, the gain of an LTIResponse (SetGain(1.0) keeps the
+    /// level). The result holds all x.Length + kernel.Length - 1 samples, so its first sample
+    /// lines up with the first input sample.
     /// </summary>
     public class BlockConvolve
     {
@@ -16,6 +18,8 @@ namespace Agilent.LCSystem.Conglomerate.SignalProcessing
             if (kernel == null)
                 throw new ArgumentNullException("kernel");
             mKernel = (double[])kernel.Clone();
+            for (int j = 0; j < mKernel.Length; j++)
+                mKernel[j] /= mKernel.Length;
         }
 
         public double[] Convolve(double[] input)
