@@ -61,7 +61,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
         /// simulation results but are not already accessed by the method.
         /// </summary>
         /// <param name="nominalTotalDwellVolume_ml">Total nominal dwell volume (from model parameters)</param>
-        public void PreviewNominalTotalDwellVolume_Simulation(ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam mep_ddlti_mcp, out Double nominalTotalDwellVolume_ml)
+        public void PreviewNominalTotalDwellVolume_Simulation(ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam mep_ddlti_mcp, ref Double nominalTotalDwellVolume_ml)
         {
             // Compute the additional delay volume introduced by the paramter set {DVIP, SamplerDelayVolumeTotal}
             // Do NOT use the method parameter bDVIP_Use

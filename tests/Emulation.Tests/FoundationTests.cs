@@ -148,9 +148,9 @@ namespace Emulation.Tests
             var engine = Engine();
             var mcp = new ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam();
             mcp.DelayVolumeCorrection_ml = 0.1;
-            double dwell;
+            double dwell = 0.0;
 
-            engine.PreviewNominalTotalDwellVolume_Simulation(mcp, out dwell);
+            engine.PreviewNominalTotalDwellVolume_Simulation(mcp, ref dwell);
             // sampler 0.5 + correction 0.1 + response mean 0.25
             Assert.Equal(0.85, dwell, 3);
 
@@ -159,7 +159,7 @@ namespace Emulation.Tests
             engine.DVIP.DVPointList.Add(new DVPoint(100.0, 0.4));
             engine.DVIP.DVPointList.Add(new DVPoint(500.0, 0.8));
             mcp.AvgPressure_bar = 300.0;
-            engine.PreviewNominalTotalDwellVolume_Simulation(mcp, out dwell);
+            engine.PreviewNominalTotalDwellVolume_Simulation(mcp, ref dwell);
             Assert.Equal(0.85 + 0.6, dwell, 3);
         }
     }
