@@ -11,7 +11,13 @@ namespace Agilent.Shared.CustomEnterpriseLogging
     Low = 2,
     Normal = 3,
     High = 4,
-    Highest = 5
+    Highest = 5,
+    // Names the driver parts use for these levels.
+    Debug = Lowest, DEBUG3 = Lowest, DEBUG4 = Lowest, DebugLow = Lowest, DebugLevel = Lowest, DebugInformational = Lowest, LOG_DEBUG = Lowest, eDebug = Lowest, APP_DEBUG = Lowest, Diagnostics = Lowest,
+    LOW = Low, LowPriority = Low, BelowNorm = Low, LogNotice = Low, Information = Low, Category1 = Low, BestPractice = Low, P2 = Low, ZEUS_2 = Low, DriverBase_Level_2 = Low,
+    NORMAL = Normal, NormalPriority = Normal, LPriorityNormal = Normal, Medium = Normal, MEDIUM = Normal, MediumPrio = Normal, MediumPriority = Normal, P3Medium = Normal, ImportantInformation = Normal, Warning = Normal, WARNING = Normal, eWarning = Normal, DriverBase_Level_3 = Normal,
+    HIGH = High, HighPriority = High, highPriority = High, P4High = High, HighEmphasis = High, Error = High, ERROR = High, ERROR5 = High, APP_ERROR = High, LPriorityError = High, Error_KPI = High, Serious = High, DriverBase_Level_4 = High,
+    VeryHigh = Highest, Critical = Highest, Catastrophic = Highest, FATAL = Highest, Fatal = Highest
   }
 
   /// <summary>

@@ -6,6 +6,7 @@ using System.ComponentModel;
 
 namespace Agilent.DriverBase.DriverLibrary
 {
+#if REPEATS_OF_009 // built from 009's own files
 	public interface IEnhancedBindingList : IBindingList
 	{
 		/// <summary>
@@ -14,6 +15,7 @@ namespace Agilent.DriverBase.DriverLibrary
 		/// </summary>
 		event ListChangedEventHandler AfterListChanged;
 	}
+#endif
 
 	public interface IReadOnlyBindingList<T> : IEnhancedBindingList, IList<T>
 	{
@@ -24,6 +26,7 @@ namespace Agilent.DriverBase.DriverLibrary
 		new int Count { get; }
 	}
 
+#if REPEATS_OF_009 // built from 009's own files
 	public interface IReadWriteLock
 	{
 		void EnterReaderLock();
@@ -55,4 +58,5 @@ namespace Agilent.DriverBase.DriverLibrary
 		Resolvable,
 		NotResolvable,
 	}
+#endif
 }

@@ -3,7 +3,6 @@ namespace Agilent.LCDrivers.ApplicationCustomization
     using System.Xml.Serialization;
 	using System;
 	using System.ComponentModel;
-	using Agilent.SoftwareManagement.Customization;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("CustomCodeGen", "1.0.2788.25655")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -54,6 +53,8 @@ namespace Agilent.LCDrivers.ApplicationCustomization
         private bool diagnosticsEnabledField;
 
         private DashboardPluginArrangementModeEnum dashboardPluginArrangementModeField;
+
+        private bool schemaValidationEnabledField;
         
         public ApplicationCustomizationSettingsType() {
             this.fLDSpectraEnabledField = true;
@@ -376,6 +377,23 @@ namespace Agilent.LCDrivers.ApplicationCustomization
                 {
                     this.dashboardPluginArrangementModeField = value;
                     this.RaisePropertyChanged("DashboardPluginArrangementMode");
+                }
+            }
+        }
+        
+        [System.ComponentModel.DefaultValueAttribute(false)]
+        public bool SchemaValidationEnabled
+        {
+            get
+            {
+                return this.schemaValidationEnabledField;
+            }
+            set
+            {
+                if ((this.schemaValidationEnabledField != value))
+                {
+                    this.schemaValidationEnabledField = value;
+                    this.RaisePropertyChanged("SchemaValidationEnabled");
                 }
             }
         }
