@@ -16,5 +16,11 @@ namespace Agilent.OpenLab.BufferedActivityLog
         {
             (instrument ?? new Entity(string.Empty)).LogMessage(level, description, reason);
         }
+
+        /// <summary>Logs an entry on behalf of the named source application.</summary>
+        public void LogMessage(string source, EventLevel level, string description, string reason)
+        {
+            LogMessage(level, source + ": " + description, reason);
+        }
     }
 }

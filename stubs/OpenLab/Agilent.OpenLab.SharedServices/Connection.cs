@@ -78,6 +78,8 @@ namespace Agilent.OpenLab.SharedServices
 
         public InstrumentControllerRepository Controllers { get; private set; }
 
+        public InstrumentRepository Instruments { get; private set; }
+
         public SecurityManagement Security { get; private set; }
 
         public ProjectRepository Projects { get; private set; }
@@ -123,6 +125,7 @@ namespace Agilent.OpenLab.SharedServices
             CurrentUser = new UserSession(account.UserName, account.FullName, account.UserId);
             Storage = new StorageSettings(this);
             Controllers = new InstrumentControllerRepository(this);
+            Instruments = new InstrumentRepository(this);
             Security = new SecurityManagement(this);
             Projects = new ProjectRepository(this);
             Applications = new ApplicationRepository();

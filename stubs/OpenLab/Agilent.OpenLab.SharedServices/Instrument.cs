@@ -14,6 +14,9 @@ namespace Agilent.OpenLab.SharedServices
 
         internal Connection Connection { get; set; }
 
+        /// <summary>The server's number of the instrument.</summary>
+        public int Id { get; internal set; }
+
         public InstrumentStatus Status { get; private set; }
 
         public bool DoesUserHavePermissions(Permission[] permissions)

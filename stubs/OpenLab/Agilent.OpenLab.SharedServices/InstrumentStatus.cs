@@ -32,7 +32,7 @@ namespace Agilent.OpenLab.SharedServices
             publishedRun = CurrentRun;
             publishedState = State;
             publishedRunStatus = RunStatus;
-            ValidUntil = DateTime.Now + validity;
+            ValidUntil = validity < DateTime.MaxValue - DateTime.Now ? DateTime.Now + validity : DateTime.MaxValue;
         }
     }
 }

@@ -59,6 +59,7 @@ namespace Agilent.OpenLab.SharedServices
             instrument.Attributes.Set("ChemStationInstrumentID", chemStationInstrumentId);
             lock (sync)
             {
+                instrument.Id = instruments.Count + 1;
                 instruments.Add(instrument);
             }
             return instrument;
