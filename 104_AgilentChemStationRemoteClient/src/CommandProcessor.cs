@@ -26,10 +26,12 @@ namespace Agilent.ChemStation.RemoteClient
         {
             try
             {
-                ProcessingObject.GetType().GetProperty(
+                var property = ProcessingObject.GetType().GetProperty(
                     name,
-                    BindingFlags.SetProperty | BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase)
-                    .SetValue(ProcessingObject, value, null);
+                    BindingFlags.SetProperty | BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
+                if (property == null)
+                    throw new MissingMemberException(ProcessingObject.GetType().Name, name);
+                property.SetValue(ProcessingObject, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture), null);
             }
             catch (MissingMemberException e)
             {

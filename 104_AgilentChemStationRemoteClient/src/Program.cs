@@ -18,7 +18,7 @@ namespace Agilent.ChemStation.RemoteClient
         [STAThread]
         static int Main(string[] args)
         {
-            int returnValue = ReturnCode.TryConnectFailed;
+            int returnValue = (int)ReturnCode.TryConnectFailed;
             try
             {
                 SetupLog();
@@ -26,7 +26,7 @@ namespace Agilent.ChemStation.RemoteClient
                 CommandProcessor.ProcessingObject = new TscExecutor();
 
                 CommandLine.ProcessArguments(args);
-                returnValue = ReturnCode.Success;
+                returnValue = (int)ReturnCode.Success;
             }
             catch (Exception e)
             {

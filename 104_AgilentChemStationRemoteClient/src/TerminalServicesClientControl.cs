@@ -42,7 +42,7 @@ namespace Agilent.ChemStation.RemoteClient
 
         internal TerminalServicesClientControl( string hostPCName, string userAccount, string userPassword, string titleBar, string startDirectory, string startProgram, string startArguments, bool autoClose, bool elevated, bool commandLinePasswordEncrypted )
         {
-            ExitCode = ReturnCode.Success;
+            ExitCode = (int)ReturnCode.Success;
             _hostPCName = hostPCName;
             _userAccount = userAccount;
             _userPassword = userPassword;
@@ -209,7 +209,7 @@ namespace Agilent.ChemStation.RemoteClient
         private void OnAuthenticationWarningDismissed( object sender, EventArgs e )
         {
             Program.TscLogger.Info( "AuthenticationWarning Dismissed {0}", e );
-            ExitCode = ClientErrorCodePrefix | ReturnCode.AuthenticationWarningDismissed;
+            ExitCode = ClientErrorCodePrefix | (int)ReturnCode.AuthenticationWarningDismissed;
         }
 
         private void OnRemoteProgramDisplayed( object sender, IMsTscAxEvents_OnRemoteProgramDisplayedEvent e )
@@ -230,7 +230,7 @@ namespace Agilent.ChemStation.RemoteClient
         private void OnConnected( object sender, EventArgs e )
         {
             Program.TscLogger.Info( "Connected {0}", e.ToString() );
-            ExitCode = ReturnCode.ConnectSuccess;
+            ExitCode = (int)ReturnCode.ConnectSuccess;
         }
 
         private void OnLoginComplete( object sender, EventArgs e )
@@ -266,7 +266,7 @@ namespace Agilent.ChemStation.RemoteClient
         {
             Program.TscLogger.Info( "Disconnected {0}, extended disconnect reason {1}", e.discReason, axMsTscAx1.ExtendedDisconnectReason );
 
-            if( ( ExitCode == ReturnCode.ConnectSuccess ) || ( ExitCode == ReturnCode.TryConnectFailed ) )
+            if( ( ExitCode == (int)ReturnCode.ConnectSuccess ) || ( ExitCode == (int)ReturnCode.TryConnectFailed ) )
             {
                 if (e.discReason == 0x0b09)
                 {
@@ -278,12 +278,12 @@ namespace Agilent.ChemStation.RemoteClient
                 {
                     case 2:
                         {
-                            ExitCode = ( ExitCode == ReturnCode.ConnectSuccess ) ? ReturnCode.DisconnectSuccessLock : ReturnCode.DisconnectSuccessLogoff;
+                            ExitCode = (int)( ( ExitCode == (int)ReturnCode.ConnectSuccess ) ? ReturnCode.DisconnectSuccessLock : ReturnCode.DisconnectSuccessLogoff );
                         }
                         break;
                     case 3:
                         {
-                            ExitCode = ( ExitCode == ReturnCode.ConnectSuccess ) ? ReturnCode.DisconnectSuccessUnlock : ReturnCode.DisconnectSuccessLogoff;
+                            ExitCode = (int)( ( ExitCode == (int)ReturnCode.ConnectSuccess ) ? ReturnCode.DisconnectSuccessUnlock : ReturnCode.DisconnectSuccessLogoff );
                         }
                         break;
                     default:
@@ -349,11 +349,11 @@ namespace Agilent.ChemStation.RemoteClient
             if( axMsTscAx1.Connected == 1 )
             {
                 Program.TscLogger.Info( "Already connected!" );
-                ExitCode = ReturnCode.ConnectSuccess;
+                ExitCode = (int)ReturnCode.ConnectSuccess;
                 return;
             }
 
-            ExitCode = ReturnCode.TryConnectFailed;
+            ExitCode = (int)ReturnCode.TryConnectFailed;
 
             if( _elevated )
             {

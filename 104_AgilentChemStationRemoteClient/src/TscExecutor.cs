@@ -35,7 +35,21 @@ namespace Agilent.ChemStation.RemoteClient
         /// <summary>Failed to authenticate the user's credentials</summary>
         FailedAuthentication = 0x4000006b,
         /// <summary>Failed connecting with remote destination</summary>
-        FailedConnection = 0x4000006c
+        FailedConnection = 0x4000006c,
+        /// <summary>Normal return of the client</summary>
+        Success = NoError,
+        /// <summary>Connecting started and not yet succeeded; left so if it never does</summary>
+        TryConnectFailed = FailedConnection,
+        /// <summary>Connected with remote destination, session running</summary>
+        ConnectSuccess = 0x4000006d,
+        /// <summary>Disconnected by a remote user while connected: the session was taken over and stays locked for that user</summary>
+        DisconnectSuccessLock = DisconnectTakeover,
+        /// <summary>Disconnected by the server while connected: the session ended and the instrument is unlocked</summary>
+        DisconnectSuccessUnlock = DisconnectByServer,
+        /// <summary>Logged off before the connection was completed</summary>
+        DisconnectSuccessLogoff = NoError,
+        /// <summary>The user dismissed the authentication warning, canceling the connection</summary>
+        AuthenticationWarningDismissed = AbortedByUser
     };
 
     /// <summary>
@@ -196,7 +210,7 @@ namespace Agilent.ChemStation.RemoteClient
                     }
                     catch (Exception e)
                     {
-                        e.Data["TerminalServicesClientReturnCode"] = (int)ReturnCode.NoOlssInstrument;
+                        e.Data["TerminalServicesClientReturnCode"] = e.Data["TerminalServicesClientReturnCode"] ?? (int)ReturnCode.NoOlssInstrument;
                         throw;
                     }
                 }
