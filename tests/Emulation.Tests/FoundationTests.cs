@@ -98,13 +98,16 @@ namespace Emulation.Tests
             return method;
         }
 
+        // the time table's composition at time t: linear between points, from home at t = 0
         private static double CompositionAt(List<TTSupportPointBase> tt, double home, double t)
         {
-            if (tt.Count == 0 || t <= tt[0].XValue) return tt.Count == 0 || tt[0].XValue > 0 ? (tt.Count == 0 ? home : home + (tt[0].ParamValueStart - home) * Math.Max(0, t) / tt[0].XValue) : tt[0].ParamValueStart;
-            for (int i = 0; i + 1 < tt.Count; i++)
-                if (t <= tt[i + 1].XValue)
-                    return tt[i].InterpolateAtX(tt[i + 1], t);
-            return tt[tt.Count - 1].ParamValueStart;
+            var points = new List<TTSupportPointBase>(tt);
+            if (points.Count == 0 || points[0].XValue > 0)
+                points.Insert(0, new TTSupportPointLinSeg(0.0, home));
+            for (int i = 0; i + 1 < points.Count; i++)
+                if (t <= points[i + 1].XValue)
+                    return points[i].InterpolateAtX(points[i + 1], t);
+            return points[points.Count - 1].ParamValueStart;
         }
 
         [Fact]
@@ -140,6 +143,34 @@ namespace Emulation.Tests
                 double expected = t < 1 ? 5 : t < 6 ? 5 + 18 * (t - 1) : 95;
                 Assert.Equal(expected, CompositionAt(tt, target.Composition_Home, t), 0);
             }
+        }
+
+        [Fact]
+        public void PumpModel_TooLowFlowBypassesSimulation()
+        {
+            var engine = Engine();
+            var setPoint = Gradient();
+            setPoint.Flow_Home = 0.001;
+            setPoint.TTSP_Flow.Clear();
+            setPoint.TTSP_Flow.Add(new TTSupportPointLinSeg(0.0, 0.001));
+            var estimate = new Pump_EmulData_Continuous();
+
+            ModelEngine_StatusReports fwd = engine.SimulateSystemForward(setPoint, new ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam(), estimate, null);
+
+            // 0.5 ml of response at 0.001 ml/min lasts far longer than 40 min
+            Assert.True(estimate.SimulationStatus_SingularityByPassMode);
+            Assert.Equal(ModelEngine_StatusRep_Severities.Warning, fwd.HighestSeverity);
+            ModelEngine_StatusReport_Entry note = fwd.Reports.Single(r => r.Severity == ModelEngine_StatusRep_Severities.Notification);
+            Assert.Equal("Flow is lower than lower calibrated flow. (Forward Mode)", note.Message_Localized);
+            Assert.StartsWith("Flow to low: flow_min=0.001 ml/min", fwd.Reports.First(r => r.Severity == ModelEngine_StatusRep_Severities.Warning).Message_ENTrc);
+            // the set point passes through undelayed
+            Assert.Equal(50.0, estimate.SamplesComposition.InterpolateAt(3.5), 6);
+
+            // the backward run follows the forward bypass
+            var target = new Pump_EmulData_Method();
+            ModelEngine_StatusReports bwd = engine.SimulateSystemBackward(estimate, new ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam(), target, null);
+            Assert.True(target.SimulationStatus_SingularityByPassMode);
+            Assert.Contains(bwd.Reports, r => r.Message_ENTrc == "Backward simulation: execute emulation bypass mode");
         }
 
         [Fact]
