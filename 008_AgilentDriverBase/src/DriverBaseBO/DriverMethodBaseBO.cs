@@ -578,7 +578,7 @@ public abstract class DriverMethodBaseBO
                     methodExpectedValueFound = true;
                 }
 
-                if (expectedTrace.TraceRampType == TraceRampType.step)
+                if (expectedTrace.TraceRampType == ExpectedTracesRampTypeEnum.StepUp)
                 {
                     tvPairList.Add(new TimeValuePair(ttEntry.Time, value));
                 }

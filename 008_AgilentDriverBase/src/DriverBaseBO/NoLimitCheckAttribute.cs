@@ -16,7 +16,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// Constructor
         /// </summary>
         /// <param name="enabled">Attribute value</param>
-        public NoLimitCheckAttribute(bool enabled)
+        public NoLimitCheckAttribute(bool enabled = true)
         {
             m_enabled = enabled;
         }

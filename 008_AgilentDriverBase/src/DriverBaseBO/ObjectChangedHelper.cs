@@ -1,5 +1,4 @@
 using System;
-using Agilent.DriverBase.DriverBaseBO.Analysis;
 
 namespace Agilent.DriverBase.DriverBaseBO
 {

@@ -8,7 +8,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     /// Base for timetable program entries; it carries an object id and reports parameter changes.
     /// </summary>
     [SortedCollectionValidation(true)]
-    public abstract class ProgramInstructionBaseType : MethodPart, IProgramInstruction
+    public abstract class ProgramInstructionBaseType : MethodPart, IProgramInstruction, IEntryWithRestorableObjectID
     {
         private string objectIDField;
         protected abstract string GetParameter();

@@ -9,9 +9,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Threading;
 using System.Reflection;
-using Agilent.DriverBase.DriverBaseBO.Common;
-using Agilent.LCDrivers.Contracts.UI.Pal;
-using Agilent.LCDrivers.Contracts.UI.Pal.Common;
 
 namespace Agilent.DriverBase.DriverBaseBO
 {

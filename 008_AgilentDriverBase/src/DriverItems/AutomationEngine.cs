@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Xml.Schema;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverBaseBO.Serializer;
+using Agilent.DriverBase.DriverBaseBO.Resources;
 using Agilent.DriverBase.DriverItems;
 using Agilent.DriverBase.DriverLibrary;
 using XmlAccessModeEnum = Agilent.DriverBase.DriverBaseBO.Serializer.DriverItemAccessModeEnum;
@@ -448,7 +449,7 @@ namespace Agilent.DriverBase.DriverItems
         m_config = config;
         // Reflection on XMLResourcesType lets each engine pick its resource-name property by name.
         // An unknown name leaves the PropertyInfo null.
-        m_driverItemsXmlResourceNamePropertyInfo = typeof(XMLResourcesType).GetProperty(xmlResourcePropName);
+        m_driverItemsXmlResourceNamePropertyInfo = typeof(Agilent.DriverBase.DriverBaseBO.XMLResourcesType).GetProperty(xmlResourcePropName);
       }
 
       protected override string GetCurrentXml()
@@ -765,7 +766,7 @@ namespace Agilent.DriverBase.DriverItems
               var entryName = element.GetValueText(enumValue, string.Empty);
 
               // add to list
-              var entry = new EnumEntry(enumEntry.ID, (object) enumValue, entryName);
+              var entry = new EnumEntry(enumEntry.ID, enumValue, entryName);
               entryList.Add(entry);
             }
           }

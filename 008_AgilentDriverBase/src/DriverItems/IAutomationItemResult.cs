@@ -16,6 +16,7 @@ namespace Agilent.DriverBase.DriverItems
     InvalidValue = 2,
     Unavailable = 1,
     Ok = 0,
+    OK = Ok,
   }
 
 
