@@ -5,7 +5,6 @@ using System.IO;
 using Agilent.Acaml13.Databinding;
 using Agilent.Acaml13.Databinding.Enumerations;
 using Agilent.Acaml13.Utilities;
-using Agilent.Acaml13.Utilities.Proxy;
 using LiquidTechnologies.Runtime.Net35;
 
 namespace Agilent.AcamlWriter {

@@ -209,7 +209,7 @@ namespace Agilent.AcamlWriter
                                 // Each peak curve is looked up in the source resources and
                                 // replaced by the matching or newly added curve of the combined
                                 // document.
-                                CalibrationCurveType peakCurve = FindCalibrationCurve(
+                                Agilent.Acaml13.Databinding.CalibrationCurveType peakCurve = FindCalibrationCurve(
                                     camel.Doc.Content.Resources.CalibrationCurves[peaks.Peak_IDs[k].CalibrationCurve_ID], true);
                                 peaks.Peak_IDs[k].CalibrationCurve_ID = peakCurve.CreateRef();
                             }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Globalization;
 
 using Agilent.Acaml13.Databinding;
+using Enumerations = Agilent.Acaml13.Databinding.Enumerations;
 
 namespace Agilent.AcamlWriter
 {
@@ -615,8 +616,5 @@ namespace Agilent.AcamlWriter
 
             mCalibrationCurve.Coefficients = calibrationCurveCoeff;
         }
-
-        enum MethodComparisonResult
-        { Different, EqualNameDifferentTime, Equal };
     }
 }

@@ -72,7 +72,7 @@ namespace Agilent.AcamlWriter
         private SimpleCustomFieldsType mInjectionCompoundCustomFields;
 
         // Calibration
-        private CalibrationCurveType mCalibrationCurve;
+        private Agilent.Acaml13.Databinding.CalibrationCurveType mCalibrationCurve;
         private CalibrationLevelType mCalibrationLevel;
 
         public AcamlGenericWriter()

@@ -3,7 +3,6 @@ namespace Agilent.AcamlWriter
     using System;
     using System.Collections.ObjectModel;
     using System.Runtime.InteropServices;
-    using Agilent.Acaml.Databinding;
 
     /// <summary>
     /// The interface GUID is the COM identity of this contract, so COM clients built against it

@@ -1,0 +1,9 @@
+// Stand-in for the ACAML enumeration BracketingModeEnum.
+namespace Agilent.Acaml13.Databinding.Enumerations
+{
+    public enum BracketingModeEnum
+    {
+        Off,
+        Standard
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for the ACAML long value type.
+using System.Xml.Serialization;
+using Agilent.Acaml13.Databinding.Infrastructure;
+
+namespace Agilent.Acaml13.Databinding
+{
+    public class LongType : AcamlElement
+    {
+        public LongType()
+        {
+        }
+
+        public LongType(long val)
+        {
+            Val = val;
+        }
+
+        [XmlText]
+        public long Val { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the ACAML reference type SampleMeasDataRefType (id and version of the element it points at).
+using Agilent.Acaml13.Databinding.Infrastructure;
+
+namespace Agilent.Acaml13.Databinding
+{
+    public class SampleMeasDataRefType : AcamlRef
+    {
+    }
+}
