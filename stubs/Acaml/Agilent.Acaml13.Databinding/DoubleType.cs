@@ -15,7 +15,7 @@ namespace Agilent.Acaml13.Databinding
             Val = val;
         }
 
-        [XmlText]
+        [XmlAttribute]
         public double Val { get; set; }
 
         public static implicit operator DoubleType(double val)

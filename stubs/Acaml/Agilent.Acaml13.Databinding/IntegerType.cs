@@ -15,7 +15,7 @@ namespace Agilent.Acaml13.Databinding
             Val = val;
         }
 
-        [XmlText]
+        [XmlAttribute]
         public long Val { get; set; }
 
         public static implicit operator IntegerType(int val)

@@ -21,7 +21,7 @@ namespace Agilent.Acaml13.Databinding
             Unit = unit;
         }
 
-        [XmlText]
+        [XmlAttribute]
         public double Val { get; set; }
 
         [XmlAttribute]
