@@ -76,6 +76,16 @@ namespace Agilent.ClientServices.Olss
             return results;
         }
 
+        public bool[] IsPermitted(Privileges[] actionIds)
+        {
+            if (actionIds == null)
+            {
+                throw new ArgumentNullException("actionIds");
+            }
+
+            return IsPermitted(actionIds.Select(actionId => (int)actionId).ToArray());
+        }
+
         public bool IsPermitted(int actionId)
         {
             var isPermitted = cachedPermissions.Contains(actionId)

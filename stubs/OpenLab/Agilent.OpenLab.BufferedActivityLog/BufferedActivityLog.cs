@@ -1,0 +1,20 @@
+// Stand-in for the buffered instrument activity log; entries go to the server's activity log.
+using Agilent.OpenLab.SharedServices;
+
+namespace Agilent.OpenLab.BufferedActivityLog
+{
+    public class BufferedActivityLog
+    {
+        private readonly Instrument instrument;
+
+        public BufferedActivityLog(Connection connection, Instrument instrument)
+        {
+            this.instrument = instrument;
+        }
+
+        public void LogMessage(EventLevel level, string description, string reason)
+        {
+            (instrument ?? new Entity(string.Empty)).LogMessage(level, description, reason);
+        }
+    }
+}

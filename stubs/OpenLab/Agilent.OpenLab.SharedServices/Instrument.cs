@@ -1,0 +1,24 @@
+// Stand-in for a shared-services instrument: attributes, status and the permission check of the connected user.
+using System.Linq;
+using Agilent.OpenLab.SharedServices.Security;
+
+namespace Agilent.OpenLab.SharedServices
+{
+    public class Instrument : Entity
+    {
+        internal Instrument(string name)
+            : base(name)
+        {
+            Status = new InstrumentStatus();
+        }
+
+        internal Connection Connection { get; set; }
+
+        public InstrumentStatus Status { get; private set; }
+
+        public bool DoesUserHavePermissions(Permission[] permissions)
+        {
+            return Connection != null && permissions.All(p => Connection.HasPermission(p.Key));
+        }
+    }
+}
