@@ -52,5 +52,6 @@ namespace Agilent.ChemStation.AuthorizationService
         ManageTransferQueueRun = 30175,
         ReviewView = 30179,
         ReportLockEdit = 30183,
+        ENABLE_ChangeUser = 30187,
     }
 }

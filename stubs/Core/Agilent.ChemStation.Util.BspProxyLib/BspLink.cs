@@ -1,0 +1,24 @@
+// Stand-in for a link on a core variable: "CP:name" names a variable of the command processor.
+namespace Agilent.ChemStation.Util.BspProxyLib
+{
+    public class BspLink
+    {
+        public BspLink(string subject)
+        {
+            Subject = subject;
+        }
+
+        public string Subject { get; private set; }
+
+        public event BspEventHandler MySubjectChanged;
+
+        internal void OnSubjectChanged()
+        {
+            var handler = MySubjectChanged;
+            if (handler != null)
+            {
+                handler(this, new BspEventArgs(Subject));
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+// Stand-in for an object of a core register: named tables.
+using System;
+using System.Collections.Generic;
+
+namespace Agilent.ChemStation.Util.DopFacade
+{
+    public class Obj
+    {
+        private readonly List<Tab> tables = new List<Tab>();
+
+        public enum ObjType
+        {
+            ObjTypeTable = 769
+        }
+
+        public Obj(ObjType type)
+        {
+            Type = type;
+        }
+
+        public ObjType Type { get; private set; }
+
+        /// <summary>The table of that name, or null.</summary>
+        public Tab tab(string name)
+        {
+            lock (tables)
+            {
+                return tables.Find(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
+            }
+        }
+
+        internal void AddTab(Tab table)
+        {
+            lock (tables)
+            {
+                tables.Add(table);
+            }
+        }
+    }
+}
