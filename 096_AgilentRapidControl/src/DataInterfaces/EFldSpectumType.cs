@@ -1,0 +1,9 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// EFldSpectumType as its callers use it.
+    /// </summary>
+    public enum EFldSpectumType
+    {
+    }
+}

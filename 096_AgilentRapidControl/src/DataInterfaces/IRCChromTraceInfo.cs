@@ -1,0 +1,17 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// IRCChromTraceInfo as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCChromTraceInfo
+    {
+        bool IsEquidistant { get; }
+        bool IsIntegrable { get; }
+        bool WantMultiChannnel { get; }
+        string YAxisTitle { get; set; }
+        object TraceName { get; }
+        string DetectorName { get; }
+    }
+}

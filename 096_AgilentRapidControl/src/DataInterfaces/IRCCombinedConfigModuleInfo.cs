@@ -1,0 +1,13 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// IRCCombinedConfigModuleInfo as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCCombinedConfigModuleInfo
+    {
+        object ModuleConfiguration { get; }
+        object ModuleDeviceID { get; }
+    }
+}

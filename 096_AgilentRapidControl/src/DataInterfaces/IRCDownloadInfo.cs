@@ -1,0 +1,12 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// IRCDownloadInfo as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCDownloadInfo
+    {
+        bool DownloadOnly { get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// IRCDriverData as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCDriverData
+    {
+        string DriverData { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// IRCDriverRequestBoolean as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCDriverRequestBoolean
+    {
+        bool RequestValue { get; set; }
+        object ReturnValue { get; set; }
+    }
+}

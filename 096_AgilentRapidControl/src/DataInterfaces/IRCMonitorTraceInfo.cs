@@ -1,0 +1,14 @@
+namespace Agilent.RapidControl.DataInterfaces
+{
+    /// <summary>
+    /// IRCMonitorTraceInfo as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCMonitorTraceInfo
+    {
+        double YAxisMult { get; set; }
+        object YAxisTitle { get; set; }
+        string TraceName { get; set; }
+    }
+}

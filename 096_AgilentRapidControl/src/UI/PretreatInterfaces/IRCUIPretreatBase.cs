@@ -1,0 +1,18 @@
+namespace Agilent.RapidControl.UI.PretreatInterfaces
+{
+    /// <summary>
+    /// IRCUIPretreatBase as its callers use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCUIPretreatBase
+    {
+        bool ValidatePretreatSettings();
+        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
+        event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
+        void GetPretreatSettings(out string xmlPretreatSettings);
+        void SetConfigSettings(string xmlConfigSettings);
+        void SetPretreatSettings(string xmlPretreatSettings);
+        void ShowHelp();
+    }
+}

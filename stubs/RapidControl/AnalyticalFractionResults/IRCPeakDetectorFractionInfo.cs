@@ -1,0 +1,10 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.AnalyticalFractionResults.IRCPeakDetectorFractionInfo (members as the project calls them).
+namespace Agilent.RapidControl.AnalyticalFractionResults
+{
+    public interface IRCPeakDetectorFractionInfo
+    {
+        Agilent.RapidControl.AnalyticalFractionResults.IRCPeakDetectorModuleInfo PeakDetector { get; }
+        bool PeakDetected { get; }
+        object DelayTime { get; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.AnalyticalFractionResults.IRCPeakDetectorModuleInfo (members as the project calls them).
+namespace Agilent.RapidControl.AnalyticalFractionResults
+{
+    public interface IRCPeakDetectorModuleInfo
+    {
+        object SerialNumber { get; }
+        string ModuleID { get; }
+        object PeakTriggerSourceID { get; }
+    }
+}

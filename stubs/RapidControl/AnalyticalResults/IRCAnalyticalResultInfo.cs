@@ -1,0 +1,10 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.AnalyticalResults.IRCAnalyticalResultInfo (members as the project calls them).
+namespace Agilent.RapidControl.AnalyticalResults
+{
+    public interface IRCAnalyticalResultInfo
+    {
+        string Description { get; }
+        object ID { get; }
+        string Name { get; }
+    }
+}

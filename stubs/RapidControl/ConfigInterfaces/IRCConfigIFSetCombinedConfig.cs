@@ -1,0 +1,8 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.ConfigInterfaces.IRCConfigIFSetCombinedConfig (members as the project calls them).
+namespace Agilent.RapidControl.ConfigInterfaces
+{
+    public interface IRCConfigIFSetCombinedConfig
+    {
+        void SetModuleConfigurations(string[] deviceIDs, string[] moduleConfigs);
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool (members as the project calls them).
+namespace Agilent.RapidControl.KeyValueInterfaces
+{
+    public interface IRCKeyValueBool
+    {
+        bool Value { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble (members as the project calls them).
+namespace Agilent.RapidControl.KeyValueInterfaces
+{
+    public interface IRCKeyValueDouble
+    {
+        double Value { get; set; }
+        string ID { get; }
+    }
+}

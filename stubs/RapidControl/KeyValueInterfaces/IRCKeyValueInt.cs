@@ -1,0 +1,9 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt (members as the project calls them).
+namespace Agilent.RapidControl.KeyValueInterfaces
+{
+    public interface IRCKeyValueInt
+    {
+        int Value { get; set; }
+        string ID { get; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString (members as the project calls them).
+namespace Agilent.RapidControl.KeyValueInterfaces
+{
+    public interface IRCKeyValueString
+    {
+        string Value { get; set; }
+        string ID { get; }
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentPretreat (members as the project calls them).
+namespace Agilent.RapidControl.ProcessInterfaces
+{
+    public enum EConsistentPretreat
+    {
+        Consistent,
+        cpFullConsistent,
+        eInconsistentData,
+        ePCCorrected,
+        ePCFailed,
+        ePCOk,
+        ePCResolved,
+        ePCSchemaError,
+        ePretreatConsistency,
+        ePretreatNotAssigned,
+        ePretreatNotAssignedAndOtherAssigned,
+        eRepairableByDriver,
+        eResolvableByPretreatData,
+        eResolvableByUser,
+        Error,
+        ICPT_NEED_AUTO_RESOLVE_AFTER_PROMPT,
+        ICPT_NEED_AUTO_RESOLVE,
+        ICPT_NEED_MANUAL_RESOLVE,
+        InconsistentExcessModules,
+        InconsistentHierarchy,
+        InvalidConfiguration,
+        NotConsistentManualResolutionRequired,
+        SubmodulesNotAvailable,
+        Undefined,
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.ProcessInterfaces.IRCProcessIFControlEvents (members as the project calls them).
+namespace Agilent.RapidControl.ProcessInterfaces
+{
+    public interface IRCProcessIFControlEvents
+    {
+    }
+}

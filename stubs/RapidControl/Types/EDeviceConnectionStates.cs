@@ -1,0 +1,39 @@
+// Stand-in for the RapidControl contract enum Agilent.RapidControl.Types.EDeviceConnectionStates (members as the project calls them).
+namespace Agilent.RapidControl.Types
+{
+    public enum EDeviceConnectionStates
+    {
+        Available,
+        COMPLETE_CONNECTED,
+        Connected,
+        Connecting,
+        Disabled,
+        DISCONNECTED,
+        eConnected,
+        eConnectedInSim,
+        eConnectedNotRelaxed,
+        eConnectionMonitor,
+        eConnectionNotInitialized,
+        eConnectionOffline,
+        eConnectionOnline,
+        eDCConnected,
+        eDCDisconnected,
+        eDeviceConnectionStateOnline,
+        eDisconnected,
+        eDisconnecting,
+        eError,
+        eHandheldControl,
+        eStartUp,
+        eWorkerControl,
+        NONEXISTENT,
+        NotConnected,
+        Offline,
+        Online,
+        PARTIAL_CONNECTED,
+        STATE_CONNECTED,
+        STATE_DISCONNECTED,
+        STATE_FAULT,
+        SystemOnline,
+        Unavailable,
+    }
+}

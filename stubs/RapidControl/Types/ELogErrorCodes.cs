@@ -1,0 +1,43 @@
+// Stand-in for the RapidControl contract enum Agilent.RapidControl.Types.ELogErrorCodes (members as the project calls them).
+namespace Agilent.RapidControl.Types
+{
+    public enum ELogErrorCodes
+    {
+        AbortRunAndSequenceImmediately,
+        AbortRunImmediately,
+        AbortSequenceAfterRun,
+        AbortSequenceImmediately,
+        AFFecCommand_Unexpected_37SEQ_METHODS_03,
+        AlarmEvent,
+        eDriverError_MethodReloadEvent,
+        eGenericShowMessage,
+        eLogAndAbortCurrentRunOnly,
+        eLogAndAbortSequence,
+        eLogAndAbortSequenceAfterRunCompletes,
+        eLogAndUserStoppedCurrentRun,
+        ELOGECODE_RAPIDCONTROL_GENERICERROR,
+        eLogOnly,
+        eMethodOrParamChangedDuringRun,
+        eRMTCmdError,
+        ILogErrorCode_ILE_GENERAL,
+        LOGERROR_LOCALIZED_MESSAGE,
+        LogErrorCode_InfoMessage,
+        LogErrorCode_InterfaceFunction,
+        LogErrorCode_Message,
+        LogErrorCode_OperatingError,
+        LogErrorCode_SystemError,
+        LogErrorCode_Warning,
+        Message,
+        ModuleErrorOccurred,
+        RC_ILLEGALSEQUENCE,
+        rcAbortRun,
+        rcAbortSequence,
+        rcAbortSequenceAndRun,
+        RCEC_UNKNOWN,
+        rcError,
+        RCLE_ERROR,
+        RCM_DEFAULT_METHOD_LOADED_BECAUSE_LOAD_FAILED,
+        RCM_INVALID_METHOD_ABORT_SEQ,
+        rcServicePriorityMessage,
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.AutoConfigInterfaces.IRCUIAutoConfigCombined (members as the project calls them).
+namespace Agilent.RapidControl.UI.AutoConfigInterfaces
+{
+    public interface IRCUIAutoConfigCombined
+    {
+        void UsingCombinedConfigUI();
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.ConfigInterfaces.IRCUIConfigBase (members as the project calls them).
+namespace Agilent.RapidControl.UI.ConfigInterfaces
+{
+    public interface IRCUIConfigBase
+    {
+        bool ValidateConfigSettings();
+        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
+        event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
+        void GetConfigSettings(out string xmlConfigSettings);
+        void GetConnectionInfo(out Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo);
+        void SetConfigSettings(string xmlConfigSettings);
+        void SetConnectionInfo(Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo);
+        void ShowHelp();
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.ConfigInterfaces.IRCUIConfigControlEvents (members as the project calls them).
+namespace Agilent.RapidControl.UI.ConfigInterfaces
+{
+    public interface IRCUIConfigControlEvents
+    {
+        event Agilent.RapidControl.Types.DirectControlEventHandler DirectControl;
+        event Agilent.RapidControl.Types.RequestResponseEventHandler RequestResponse;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.ConfigInterfaces.IRCUIConfigModifyStateEvents (members as the project calls them).
+namespace Agilent.RapidControl.UI.ConfigInterfaces
+{
+    public interface IRCUIConfigModifyStateEvents
+    {
+        event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.MethodInterfaces.IRCUIMethodModifyStateEvents (members as the project calls them).
+namespace Agilent.RapidControl.UI.MethodInterfaces
+{
+    public interface IRCUIMethodModifyStateEvents
+    {
+        event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+    }
+}

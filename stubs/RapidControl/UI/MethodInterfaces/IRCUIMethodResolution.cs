@@ -1,0 +1,8 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.MethodInterfaces.IRCUIMethodResolution (members as the project calls them).
+namespace Agilent.RapidControl.UI.MethodInterfaces
+{
+    public interface IRCUIMethodResolution
+    {
+        void ResolveMethod(string xmlMethodSettings);
+    }
+}
