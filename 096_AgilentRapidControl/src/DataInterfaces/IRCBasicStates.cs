@@ -3,7 +3,9 @@ namespace Agilent.RapidControl.DataInterfaces
     /// <summary>
     /// IRCBasicStates as its callers use it.
     /// </summary>
-    public enum IRCBasicStates
+    [System.Runtime.InteropServices.ComVisible(true)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IRCBasicStates
     {
     }
 }

@@ -5,13 +5,10 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCChromTraceInfo
+    public interface IRCChromTraceInfo : IRCTraceInfoBase
     {
         bool IsEquidistant { get; }
         bool IsIntegrable { get; }
         bool WantMultiChannnel { get; }
-        string YAxisTitle { get; set; }
-        object TraceName { get; }
-        string DetectorName { get; }
     }
 }

@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCChromTraceRunInfo
+    public interface IRCChromTraceRunInfo : IRCTraceRunInfoBase
     {
         Agilent.RapidControl.DataInterfaces.IRCChromTraceRunInfoSignalAssociation SignalAssociation { get; }
         Agilent.RapidControl.DataInterfaces.IRCTraceRunInfoPostRunACQ PostRunACQ { get; }

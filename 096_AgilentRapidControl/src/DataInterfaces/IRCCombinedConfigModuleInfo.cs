@@ -7,7 +7,7 @@ namespace Agilent.RapidControl.DataInterfaces
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
     public interface IRCCombinedConfigModuleInfo
     {
-        object ModuleConfiguration { get; }
-        object ModuleDeviceID { get; }
+        string ModuleConfiguration { get; }
+        string ModuleDeviceID { get; }
     }
 }

@@ -8,6 +8,6 @@ namespace Agilent.RapidControl.DataInterfaces
     public interface IRCDriverRequest
     {
         string Identifier { get; set; }
-        object ReturnValue { get; set; }
+        EDriverRequestReturnValue ReturnValue { get; set; }
     }
 }

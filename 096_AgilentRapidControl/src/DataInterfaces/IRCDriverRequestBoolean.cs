@@ -5,9 +5,9 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCDriverRequestBoolean
+    public interface IRCDriverRequestBoolean : IRCDriverRequest
     {
         bool RequestValue { get; set; }
-        object ReturnValue { get; set; }
+        bool RequestValue { get; set; }
     }
 }

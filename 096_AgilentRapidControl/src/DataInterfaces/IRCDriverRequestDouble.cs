@@ -5,8 +5,8 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCDriverRequestDouble
+    public interface IRCDriverRequestDouble : IRCDriverRequest
     {
-        object RequestValue { get; }
+        double RequestValue { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCExpectedTraceInfo
+    public interface IRCExpectedTraceInfo : IRCTraceInfoBase
     {
     }
 }

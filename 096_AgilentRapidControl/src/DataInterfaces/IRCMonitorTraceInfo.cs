@@ -5,10 +5,7 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCMonitorTraceInfo
+    public interface IRCMonitorTraceInfo : IRCTraceInfoBase
     {
-        double YAxisMult { get; set; }
-        object YAxisTitle { get; set; }
-        string TraceName { get; set; }
     }
 }

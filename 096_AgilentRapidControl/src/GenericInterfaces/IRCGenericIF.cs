@@ -17,7 +17,12 @@ namespace Agilent.RapidControl.GenericInterfaces
         Unchecked,
 
         /// <summary>The Indeterminate state .</summary>
-        Indeterminate
+        Indeterminate,
+
+        /// <summary>Names the host and the drivers use for the states above.</summary>
+        eChecked = Checked,
+        eUnchecked = Unchecked,
+        Intermediate = Indeterminate
     }
 
     /// <summary>An UI mode value.</summary>
@@ -27,7 +32,11 @@ namespace Agilent.RapidControl.GenericInterfaces
         Modal,
 
         /// <summary>The Non-Model UI mode.</summary>
-        NonModal
+        NonModal,
+
+        /// <summary>Names the host uses for the modes above; a non-modal UI is shown as a view.</summary>
+        eModal = Modal,
+        eView = NonModal
     }
 
     /// <summary>A close event handler.</summary>

@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.UnifiedControlInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCUnifiedControlInjectionInfo
+    public interface IRCUnifiedControlInjectionInfo : IRCUnifiedControlIFBase, IRCUnifiedControlIFBaseEvents, Interfaces.IRCIFBase
     {
         bool IsPresetInjectionInfoComplete();
         void PresetInjectionInfo(Agilent.RapidControl.DataInterfaces.IRCInjectionInfo injectInfo);

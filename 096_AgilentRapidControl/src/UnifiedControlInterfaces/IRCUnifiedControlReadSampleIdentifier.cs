@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.UnifiedControlInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCUnifiedControlReadSampleIdentifier
+    public interface IRCUnifiedControlReadSampleIdentifier : IRCUnifiedControlIFBase, IRCUnifiedControlIFBaseEvents, Interfaces.IRCIFBase
     {
         void GetRuntimeSampleIdentifier(string injectorID, out string sampleIdentifier, out Agilent.RapidControl.Types.ESampleIdentifierCompareStates eCompareState);
         void ReadSampleIdentifier(out string sampleIdentifier);

@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.UnifiedControlInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCUnifiedControlSpectraMonitorTrace
+    public interface IRCUnifiedControlSpectraMonitorTrace : IRCUnifiedControlIFBase, IRCUnifiedControlIFBaseEvents, Interfaces.IRCIFBase
     {
         void GetSpectraMonitorTraceData(int nDeviceNum, int nTraceNumber, out Agilent.RapidControl.DataInterfaces.IRCMonitorTraceDataInfo signalInfo, out Agilent.RapidControl.DataInterfaces.IRCMonitoringSpectra[] data);
     }

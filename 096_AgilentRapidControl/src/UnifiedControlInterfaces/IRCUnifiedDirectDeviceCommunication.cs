@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.UnifiedControlInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCUnifiedDirectDeviceCommunication
+    public interface IRCUnifiedDirectDeviceCommunication : Interfaces.IRCIFBase
     {
         event Agilent.RapidControl.UnifiedControlInterfaces.UnifiedDirectDeviceCommunicationEventHandler Callback;
         string Execute(int nDeviceNum, string settings);

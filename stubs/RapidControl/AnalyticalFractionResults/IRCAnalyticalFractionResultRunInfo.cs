@@ -1,8 +1,8 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.AnalyticalFractionResults.IRCAnalyticalFractionResultRunInfo (members as the project calls them).
 namespace Agilent.RapidControl.AnalyticalFractionResults
 {
-    public interface IRCAnalyticalFractionResultRunInfo
+    public interface IRCAnalyticalFractionResultRunInfo : Agilent.RapidControl.AnalyticalResults.IRCAnalyticalResultRunInfo
     {
-        System.Collections.Generic.IEnumerable<object> PeakDetectorInfos { get; }
+        IRCPeakDetectorRunInfo[] PeakDetectorInfos { get; }
     }
 }

@@ -5,6 +5,6 @@ namespace Agilent.RapidControl.AnalyticalFractionResults
     {
         Agilent.RapidControl.AnalyticalFractionResults.IRCPeakDetectorModuleInfo PeakDetector { get; }
         bool PeakDetected { get; }
-        object DelayTime { get; }
+        double DelayTime { get; }
     }
 }

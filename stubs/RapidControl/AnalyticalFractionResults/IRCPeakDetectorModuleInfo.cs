@@ -3,8 +3,8 @@ namespace Agilent.RapidControl.AnalyticalFractionResults
 {
     public interface IRCPeakDetectorModuleInfo
     {
-        object SerialNumber { get; }
+        string SerialNumber { get; }
         string ModuleID { get; }
-        object PeakTriggerSourceID { get; }
+        string PeakTriggerSourceID { get; }
     }
 }

@@ -4,7 +4,7 @@ namespace Agilent.RapidControl.AnalyticalResults
     public interface IRCAnalyticalResultInfo
     {
         string Description { get; }
-        object ID { get; }
+        string ID { get; }
         string Name { get; }
     }
 }

@@ -5,7 +5,7 @@ namespace Agilent.RapidControl.AnalyticalResults
     {
         bool Acquire { get; }
         string Description { get; }
-        object ID { get; }
+        string ID { get; }
         string Name { get; }
     }
 }

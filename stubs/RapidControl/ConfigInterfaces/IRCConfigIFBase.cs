@@ -1,10 +1,8 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.ConfigInterfaces.IRCConfigIFBase (members as the project calls them).
 namespace Agilent.RapidControl.ConfigInterfaces
 {
-    public interface IRCConfigIFBase
+    public interface IRCConfigIFBase : IRCConfigIFBaseEvents, Agilent.RapidControl.IRCIFBase
     {
-        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
-        event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
         void GetConfigOptions(out Agilent.RapidControl.DataInterfaces.IRCConfigOptions configOptions);
         void GetConnectionInfo(out Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo);
         void GetDefaultConfigSettings(out string xmlConfigSettings);

@@ -1,7 +1,7 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.ControlInterfaces.IRCControlBasicRunStatesEvents (members as the project calls them).
 namespace Agilent.RapidControl.ControlInterfaces
 {
-    public interface IRCControlBasicRunStatesEvents : IRCControlIFBase, IRCControlIFBaseEvents, Agilent.RapidControl.IRCIFBase
+    public interface IRCControlBasicRunStatesEvents : Agilent.RapidControl.IRCIFBase
     {
         event Agilent.RapidControl.ControlInterfaces.ConnectionStateEventHandler SetDeviceConnectionState;
         event Agilent.RapidControl.ControlInterfaces.ErrorStateEventHandler SetDeviceErrorState;

@@ -1,10 +1,9 @@
-// Stand-in for the RapidControl contract enum Agilent.RapidControl.ControlInterfaces.IRCControlBasicStates (members as the project calls them).
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.ControlInterfaces.IRCControlBasicStates (members as the project calls them).
 namespace Agilent.RapidControl.ControlInterfaces
 {
-    public enum IRCControlBasicStates
+    public interface IRCControlBasicStates : IRCControlBasicStateInfoEvents, Agilent.RapidControl.IRCIFBase
     {
-        GetBasicStateInfos,
-        GetBasicStates,
-        StateInfoChanged,
+        Agilent.RapidControl.DataInterfaces.IRCBasicStateInfos GetBasicStateInfos();
+        Agilent.RapidControl.DataInterfaces.IRCBasicStates GetBasicStates();
     }
 }

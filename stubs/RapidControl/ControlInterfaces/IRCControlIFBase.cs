@@ -3,9 +3,6 @@ namespace Agilent.RapidControl.ControlInterfaces
 {
     public interface IRCControlIFBase : IRCControlIFBaseEvents, Agilent.RapidControl.IRCIFBase
     {
-        event Agilent.RapidControl.ControlInterfaces.DeviceNotificationEventHandler DeviceNotification;
-        event Agilent.RapidControl.ControlInterfaces.LogErrorEventHandler LogError;
-        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
         void AbortRun();
         void DownloadConfigSettings(string xmlConfigSettings);
         void InitializeDevice();

@@ -1,9 +1,8 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString (members as the project calls them).
 namespace Agilent.RapidControl.KeyValueInterfaces
 {
-    public interface IRCKeyValueString
+    public interface IRCKeyValueString : IRCKeyValue
     {
         string Value { get; set; }
-        string ID { get; }
     }
 }

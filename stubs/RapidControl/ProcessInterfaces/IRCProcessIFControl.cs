@@ -3,9 +3,9 @@ namespace Agilent.RapidControl.ProcessInterfaces
 {
     public interface IRCProcessIFControl
     {
-        event Agilent.RapidControl.Types.DirectControlEventHandler DirectControl;
-        event Agilent.RapidControl.Types.RequestResponseEventHandler RequestResponse;
         void ReturnedRequestResponse(string xmlResponse);
         void SetDeviceStatus(string xmlStatus);
+        event Agilent.RapidControl.Types.DirectControlEventHandler DirectControl;
+        event Agilent.RapidControl.Types.RequestResponseEventHandler RequestResponse;
     }
 }

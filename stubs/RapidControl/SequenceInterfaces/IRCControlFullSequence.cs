@@ -4,7 +4,7 @@ namespace Agilent.RapidControl.SequenceInterfaces
     public interface IRCControlFullSequence : Agilent.RapidControl.ControlInterfaces.IRCControlIFBase, Agilent.RapidControl.ControlInterfaces.IRCControlIFBaseEvents, Agilent.RapidControl.IRCIFBase
     {
         Agilent.RapidControl.SequenceInterfaces.eBeginSequenceUpdateResult BeginSequenceUpdate(int nStartLineNumber);
-        object RequestLockedLineNumber();
+        int RequestLockedLineNumber();
         void AddMethodSettings(int iD, string xmlSettings, string strMethodName);
         void AddPretreatSettings(int iD, string xmlSettings, string strPretreatName);
         void DownloadSequence(Agilent.RapidControl.SequenceInterfaces.IRCSequence sequence);

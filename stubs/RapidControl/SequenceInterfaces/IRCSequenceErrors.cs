@@ -3,6 +3,6 @@ namespace Agilent.RapidControl.SequenceInterfaces
 {
     public interface IRCSequenceErrors
     {
-        object[] Errors { get; }
+        IRCSequenceError[] Errors { get; }
     }
 }

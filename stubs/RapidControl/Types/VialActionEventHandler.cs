@@ -1,5 +1,5 @@
 // Stand-in for the RapidControl contract delegate Agilent.RapidControl.Types.VialActionEventHandler (members as the project calls them).
 namespace Agilent.RapidControl.Types
 {
-    public delegate void VialActionEventHandler(string strVial, object Action);
+    public delegate void VialActionEventHandler(string strVial, Agilent.RapidControl.UI.TrayInterfaces.ERCVialActions action);
 }

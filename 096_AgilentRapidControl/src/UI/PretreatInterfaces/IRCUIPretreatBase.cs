@@ -5,11 +5,9 @@ namespace Agilent.RapidControl.UI.PretreatInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCUIPretreatBase
+    public interface IRCUIPretreatBase : IRCUIPretreatBaseEvents, Agilent.RapidControl.Interfaces.IRCIFBase
     {
         bool ValidatePretreatSettings();
-        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
-        event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
         void GetPretreatSettings(out string xmlPretreatSettings);
         void SetConfigSettings(string xmlConfigSettings);
         void SetPretreatSettings(string xmlPretreatSettings);

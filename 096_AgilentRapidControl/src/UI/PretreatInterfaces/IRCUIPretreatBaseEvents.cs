@@ -5,7 +5,9 @@ namespace Agilent.RapidControl.UI.PretreatInterfaces
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    public interface IRCUIPretreatBaseEvents
+    public interface IRCUIPretreatBaseEvents : Agilent.RapidControl.Interfaces.IRCIFBase
     {
+        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
+        event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
     }
 }

@@ -16,6 +16,10 @@ namespace Agilent.RapidControl.UI.TraceRequest
 		eOK,
 		eCancel,
 		eMissingPermission,
-		eFault
+		eFault,
+		/// <summary>Names the host and the drivers use for the results above.</summary>
+		RequestOK = eOK,
+		Aborted = eCancel,
+		Failed = eFault
 	}
 }

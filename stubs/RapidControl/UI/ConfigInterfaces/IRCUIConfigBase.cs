@@ -1,11 +1,9 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.ConfigInterfaces.IRCUIConfigBase (members as the project calls them).
 namespace Agilent.RapidControl.UI.ConfigInterfaces
 {
-    public interface IRCUIConfigBase
+    public interface IRCUIConfigBase : IRCUIConfigBaseEvents, Agilent.RapidControl.IRCIFBase
     {
         bool ValidateConfigSettings();
-        event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
-        event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
         void GetConfigSettings(out string xmlConfigSettings);
         void GetConnectionInfo(out Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo);
         void SetConfigSettings(string xmlConfigSettings);

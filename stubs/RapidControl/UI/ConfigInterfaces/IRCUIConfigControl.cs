@@ -1,10 +1,8 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.ConfigInterfaces.IRCUIConfigControl (members as the project calls them).
 namespace Agilent.RapidControl.UI.ConfigInterfaces
 {
-    public interface IRCUIConfigControl
+    public interface IRCUIConfigControl : IRCUIConfigBase, IRCUIConfigBaseEvents, IRCUIConfigControlEvents, Agilent.RapidControl.IRCIFBase
     {
-        event Agilent.RapidControl.Types.DirectControlEventHandler DirectControl;
-        event Agilent.RapidControl.Types.RequestResponseEventHandler RequestResponse;
         void ReturnedRequestResponse(string xmlResponse);
     }
 }

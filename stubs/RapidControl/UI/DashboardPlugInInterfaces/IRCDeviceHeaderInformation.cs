@@ -5,5 +5,6 @@ namespace Agilent.RapidControl.UI.DashboardPlugInInterfaces
     {
         Agilent.RapidControl.ConfigInterfaces.IRCConfigModuleDescriptionDriverVersion ModuleDescription { get; }
         object DeviceIcon { get; }
+        Agilent.RapidControl.UI.DashboardPlugInInterfaces.PluginAreaVisibilityEnum PluginAreaVisibility { get; set; }
     }
 }

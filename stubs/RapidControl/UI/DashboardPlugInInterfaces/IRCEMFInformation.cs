@@ -3,7 +3,7 @@ namespace Agilent.RapidControl.UI.DashboardPlugInInterfaces
 {
     public interface IRCEMFInformation
     {
-        object EMFState { get; }
+        EMFStateEnum EMFState { get; }
         string Description { get; }
     }
 }

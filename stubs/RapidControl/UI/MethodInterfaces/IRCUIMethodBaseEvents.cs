@@ -1,7 +1,7 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.MethodInterfaces.IRCUIMethodBaseEvents (members as the project calls them).
 namespace Agilent.RapidControl.UI.MethodInterfaces
 {
-    public interface IRCUIMethodBaseEvents
+    public interface IRCUIMethodBaseEvents : Agilent.RapidControl.IRCIFBase
     {
         event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
         event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;

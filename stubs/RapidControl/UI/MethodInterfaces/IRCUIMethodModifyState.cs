@@ -1,10 +1,9 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.MethodInterfaces.IRCUIMethodModifyState (members as the project calls them).
 namespace Agilent.RapidControl.UI.MethodInterfaces
 {
-    public interface IRCUIMethodModifyState
+    public interface IRCUIMethodModifyState : IRCUIMethodBase, IRCUIMethodBaseEvents, IRCUIMethodModifyStateEvents, Agilent.RapidControl.IRCIFBase
     {
         bool IsDirty();
-        event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
         void SetReadOnlyMode(bool bReadOnly);
     }
 }

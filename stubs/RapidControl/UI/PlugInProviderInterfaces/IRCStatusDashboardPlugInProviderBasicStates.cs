@@ -1,9 +1,9 @@
-// Stand-in for the RapidControl contract enum Agilent.RapidControl.UI.PlugInProviderInterfaces.IRCStatusDashboardPlugInProviderBasicStates (members as the project calls them).
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.PlugInProviderInterfaces.IRCStatusDashboardPlugInProviderBasicStates (members as the project calls them).
 namespace Agilent.RapidControl.UI.PlugInProviderInterfaces
 {
-    public enum IRCStatusDashboardPlugInProviderBasicStates
+    public interface IRCStatusDashboardPlugInProviderBasicStates
     {
-        BasicStateInfos,
-        BasicStates,
+        Agilent.RapidControl.DataInterfaces.IRCBasicStateInfos BasicStateInfos { get; }
+        Agilent.RapidControl.DataInterfaces.IRCBasicStates BasicStates { get; }
     }
 }
