@@ -8,6 +8,5 @@ namespace Agilent.RapidControl.DataInterfaces
     public interface IRCDriverRequestBoolean : IRCDriverRequest
     {
         bool RequestValue { get; set; }
-        bool RequestValue { get; set; }
     }
 }

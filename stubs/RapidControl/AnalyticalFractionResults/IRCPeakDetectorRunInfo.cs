@@ -3,5 +3,6 @@ namespace Agilent.RapidControl.AnalyticalFractionResults
 {
     public interface IRCPeakDetectorRunInfo
     {
+        Agilent.RapidControl.AnalyticalFractionResults.IRCPeakDetectorModuleInfo PeakDetector { get; }
     }
 }
