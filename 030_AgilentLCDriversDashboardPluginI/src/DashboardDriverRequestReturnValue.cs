@@ -1,13 +1,13 @@
 namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
 {
     /// <summary>
-    /// Only eSuccess means the request was answered; the other two values separate permanent from
-    /// temporary refusal.
+    /// Only Succeeded means the request was answered; the other two values tell why it was not
+    /// (driver offline or timed out).
     /// </summary>
     public enum DashboardDriverRequestReturnValue
     {
-        eSuccess,
-        eNotSupported,
-        eCurrentlyNotAvailable
+        Succeeded,
+        DriverOfflineError,
+        TimeoutError
     }
 }

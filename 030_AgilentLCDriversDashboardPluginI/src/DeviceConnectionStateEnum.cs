@@ -5,10 +5,10 @@ namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
         /// <summary>
         /// Unknown is the first member and so the default value of the enum.
         /// </summary>
-        unknown, // the value is not yet retrieved.
+        Unknown, // the value is not yet retrieved.
 
-        online, // the device is connected and online
+        Online, // the device is connected and online
 
-        offline // the device is disconnected or offline
+        Offline // the device is disconnected or offline
     }
 }

@@ -5,10 +5,10 @@ namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
         /// <summary>
         /// Unknown is the first member, so a default value reads as unknown.
         /// </summary>
-        unknown,
+        Unknown,
 
-        error, // the device is in an error state.
+        Error, // the device is in an error state.
 
-        noError // the device has no error
+        NoError // the device has no error
     }
 }

@@ -2,9 +2,9 @@ namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
 {
     public enum DeviceReadyStateEnum
     {
-        unknown, // the value is not yet retrieved.
+        Unknown, // the value is not yet retrieved.
 
-        ready, // the device is ready
-        notReady // the device is not ready
+        Ready, // the device is ready
+        NotReady // the device is not ready
     }
 }

@@ -2,11 +2,11 @@ namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
 {
     public enum ManualControlMode
     {
-        AlwaysEnabled,
-        NeverEnabled,
+        NoControl,
+        DisableControl,
         /// <summary>
-        /// EnabledWhenIdle ties manual control to the device run state.
+        /// ControlOnlyWhileNoAcquisition ties manual control to whether an acquisition runs.
         /// </summary>
-        EnabledWhenIdle
+        ControlOnlyWhileNoAcquisition
     }
 }

@@ -1,13 +1,13 @@
 namespace Agilent.RapidControl.DataInterfaces
 {
     /// <summary>
-    /// EDriverDataMode as its callers use it.
+    /// How driver data is requested from the host's storage.
     /// </summary>
     public enum EDriverDataMode
     {
-        Method,
         ReadOnly,
         ReadWrite,
+        Method,
         Sequence,
     }
 }

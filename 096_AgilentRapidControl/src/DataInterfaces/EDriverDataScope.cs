@@ -1,18 +1,19 @@
 namespace Agilent.RapidControl.DataInterfaces
 {
     /// <summary>
-    /// EDriverDataScope as its callers use it.
+    /// Where the host keeps driver data. The host knows AllInstruments, SingleInstrument and
+    /// DriverModelScoped; the drivers name the first two Global and Instrument.
     /// </summary>
     public enum EDriverDataScope
     {
-        Acquisition,
         AllInstruments,
+        SingleInstrument,
         DriverModelScoped,
-        Global,
+        Acquisition,
         Instance,
-        Instrument,
         Overwrite,
         PerUser,
-        SingleInstrument,
+        Global = AllInstruments,
+        Instrument = SingleInstrument,
     }
 }

@@ -1,17 +1,19 @@
 namespace Agilent.RapidControl.DataInterfaces
 {
     /// <summary>
-    /// EDriverRequestReturnValue as its callers use it.
+    /// Result of one driver request. The host answers a request it handled with Normal; the drivers
+    /// and the dashboards test the same value as OK, Success or Succeeded, so those names stand for
+    /// Normal.
     /// </summary>
     public enum EDriverRequestReturnValue
     {
-        DriverOfflineError,
-        eDriverRequestNotSupported,
         Normal,
-        OK,
-        Succeeded,
-        Success,
-        TimeoutError,
         Unknown,
+        eDriverRequestNotSupported,
+        DriverOfflineError,
+        TimeoutError,
+        OK = Normal,
+        Success = Normal,
+        Succeeded = Normal,
     }
 }
