@@ -9,5 +9,6 @@ namespace Agilent.RapidControl.DataInterfaces
         ReadWrite,
         Method,
         Sequence,
+        Read,
     }
 }

@@ -15,5 +15,7 @@ namespace Agilent.RapidControl.DataInterfaces
         PerUser,
         Global = AllInstruments,
         Instrument = SingleInstrument,
+        InstrumentLocal,
+        UserLocal,
     }
 }

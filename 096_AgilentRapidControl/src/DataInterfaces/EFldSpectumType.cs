@@ -5,5 +5,7 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     public enum EFldSpectumType
     {
+        Emission,
+        Excitation,
     }
 }

@@ -5,5 +5,15 @@ namespace Agilent.RapidControl.DataInterfaces
     /// </summary>
     public enum EPeakStatus
     {
+        AllInPeak,
+        BeginOfPeak,
+        EndOfPeak,
+        ForcedBaseline,
+        InflectionPointDownslope,
+        InflectionPointUpslope,
+        Periodic,
+        TopOfPeak,
+        Unknown,
+        Valley,
     }
 }

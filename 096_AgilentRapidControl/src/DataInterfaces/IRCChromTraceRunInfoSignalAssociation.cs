@@ -7,5 +7,6 @@ namespace Agilent.RapidControl.DataInterfaces
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
     public interface IRCChromTraceRunInfoSignalAssociation
     {
+        int SignalAssociation { get; set; }
     }
 }

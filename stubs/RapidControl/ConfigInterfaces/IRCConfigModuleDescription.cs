@@ -9,5 +9,6 @@ namespace Agilent.RapidControl.ConfigInterfaces
         string ModuleID { get; }
         string SerialNumber { get; }
         string Vendor { get; }
+        Agilent.RapidControl.DataInterfaces.IRCConnectionInfo ConnectionInfo { get; }
     }
 }

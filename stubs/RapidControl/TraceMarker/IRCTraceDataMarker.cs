@@ -3,5 +3,6 @@ namespace Agilent.RapidControl.TraceMarker
 {
     public interface IRCTraceDataMarker
     {
+        double Time { get; }
     }
 }
