@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress appearance options.
+namespace DevExpress.Utils
+{
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+    }
+}
