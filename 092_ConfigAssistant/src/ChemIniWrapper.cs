@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -10,10 +11,43 @@ namespace ConfigAssistant
       public static extern bool WritePrivateProfileString(string lpAppName, 
          string lpKeyName, string lpString, string lpFileName);
 
-      [DllImport("kernel32.dll")]
-      public static extern uint GetPrivateProfileString(string lpAppName, 
+      /// <summary>
+      /// Reads one key of an ini file as kernel32's GetPrivateProfileString does (Mono has none): a
+      /// file name without a full path is looked up in the Windows folder (%windir%, else the program's
+      /// folder), sections and keys match in any case, a missing key gives lpDefault.
+      /// </summary>
+      public static uint GetPrivateProfileString(string lpAppName, 
          string lpKeyName, string lpDefault, 
-         StringBuilder lpReturnedString, uint nSize, string lpFileName);
+         StringBuilder lpReturnedString, uint nSize, string lpFileName)
+      {
+         string value = lpDefault ?? "";
+         string file = lpFileName.Replace('\\', Path.DirectorySeparatorChar);
+         if (!Path.IsPathRooted(file))
+            file = Path.Combine(Environment.GetEnvironmentVariable("windir") ?? AppDomain.CurrentDomain.BaseDirectory, file);
+         if (File.Exists(file))
+         {
+            bool inSection = false;
+            foreach (string raw in File.ReadAllLines(file, Encoding.Default))
+            {
+               string line = raw.Trim();
+               if (line.StartsWith("["))
+                  inSection = String.Equals(line.TrimEnd(']').Substring(1).Trim(), lpAppName, StringComparison.OrdinalIgnoreCase);
+               else if (inSection && line.IndexOf('=') > 0 &&
+                  String.Equals(line.Substring(0, line.IndexOf('=')).Trim(), lpKeyName, StringComparison.OrdinalIgnoreCase))
+               {
+                  value = line.Substring(line.IndexOf('=') + 1).Trim();
+                  if (value.Length > 1 && (value[0] == '"' || value[0] == '\'') && value[value.Length - 1] == value[0])
+                     value = value.Substring(1, value.Length - 2);
+                  break;
+               }
+            }
+         }
+         if (nSize > 0 && value.Length > nSize - 1)
+            value = value.Substring(0, (int)nSize - 1);
+         lpReturnedString.Length = 0;
+         lpReturnedString.Append(value);
+         return (uint)value.Length;
+      }
 
       public ChemIniWrapper()
       {

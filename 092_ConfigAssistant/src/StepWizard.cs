@@ -36,18 +36,18 @@ namespace ConfigAssistant {
         XtraForm1 m_mainForm;
         public int m_currentTab;
 
-        [DllImport("kernel32.dll")]
-        public static extern uint GetPrivateProfileString(string lpAppName,
+        public static uint GetPrivateProfileString(string lpAppName,
             string lpKeyName, string lpDefault,
-            StringBuilder lpReturnedString, uint nSize, string lpFileName);
+            StringBuilder lpReturnedString, uint nSize, string lpFileName) =>
+            ChemIniWrapper.GetPrivateProfileString(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
 
         /// <summary>
         /// Asks the native helper for a language-specific copy of an ini file; an empty result
-        /// means the given file is used as is.
+        /// means the given file is used as is. The core's native helper (hputil02.dll) is not here,
+        /// so the result stays empty.
         /// </summary>
-        [DllImport("hputil02.dll", EntryPoint = "GetLocalizeIniFile", CharSet = CharSet.Unicode)]
-        private static extern void GetLocalizeIniFile(
-            StringBuilder inFileName, StringBuilder outFileName);
+        private static void GetLocalizeIniFile(
+            StringBuilder inFileName, StringBuilder outFileName) { }
 
 
         public StepWizard(XtraForm1 mainForm) {

@@ -1,0 +1,120 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ConfigAssistant
+{
+    /// <summary>
+    /// The wizard's main form: page 0 lists the instruments of the core's ini file, page 1 takes the
+    /// address, page 2 shows the modules found and the proposed configuration files, which the
+    /// configuration editor is started with.
+    /// </summary>
+    public partial class XtraForm1 : DevExpress.XtraEditors.XtraForm
+    {
+        public Instruments m_foundInstruments;
+        public EvalResult m_evalResult;
+        /// <summary>
+        /// Raised by StepWizard while it changes the page; page changes asked for by clicking a tab
+        /// are refused otherwise.
+        /// </summary>
+        public bool m_bAllowTabChange;
+        StepWizard m_wizard;
+
+        public XtraForm1()
+        {
+            InitializeComponent();
+            Text = NLS_Resource.IDS_LCCONFIG_TITLE;
+            m_foundInstruments = new ChemIniWrapper().ReadLCInstruments();
+            foreach (string name in m_foundInstruments.Name)
+                comboBoxEdit1.Properties.Items.Add(name);
+            if (m_foundInstruments.Name.Count > 0)
+                comboBoxEdit1.SelectedIndex = Math.Max(0, m_foundInstruments.Valid.IndexOf(true));
+            m_wizard = new StepWizard(this);
+        }
+
+        private void XtraForm1_Load(object sender, EventArgs e)
+        {
+            if (m_foundInstruments.NumValidInst == 0)
+            {
+                MessageBox.Show(this, NLS_Resource.IDS_NOINSTRUMENTS_FOUND, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Close();
+            }
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            // Only LC and CE instruments can be configured by the wizard.
+            if (m_wizard.m_currentTab == 0 && !(bool)m_foundInstruments.Valid[comboBoxEdit1.SelectedIndex])
+            {
+                MessageBox.Show(this, NLS_Resource.IDS_NOTSUPPORTED_CONFIG, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (m_wizard.m_currentTab == 1)
+                textEdit3.Text = radioButton1.Checked ? textEdit1.Text.Trim() : textEdit2.Text.Trim();
+            m_wizard.NextHandler();
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            m_wizard.BackHandler();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(this, NLS_Resource.IDS_EXITQUESTION, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                Close();
+        }
+
+        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            textEdit1.Enabled = radioButton1.Checked;
+            textEdit2.Enabled = !radioButton1.Checked;
+            m_wizard.NextButtonCheck();
+        }
+
+        private void textEdit_TextChanged(object sender, EventArgs e)
+        {
+            m_wizard.NextButtonCheck();
+        }
+
+        private void xtraTabControl1_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
+        {
+            e.Cancel = !m_bAllowTabChange;
+        }
+
+        /// <summary>
+        /// Starts the configuration editor of the core with the instrument number and the chosen
+        /// configuration file, then asks what to do next: another instrument starts the wizard over.
+        /// </summary>
+        private void btnLaunchConfigEd_Click(object sender, EventArgs e)
+        {
+            int choice = radioButton4.Checked ? 1 : 0;
+            if (Process.GetProcessesByName("InstConfigEditor").Length > 0)
+            {
+                MessageBox.Show(this, NLS_Resource.IDS_CONFIGEDITOR_RUNNING, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            string editor = (ChemIniWrapper.GetChemPath() + "\\CORE\\InstConfigEditor.exe").Replace('\\', Path.DirectorySeparatorChar);
+            try
+            {
+                Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, editor),
+                    m_foundInstruments.InstNum[comboBoxEdit1.SelectedIndex] + " " + m_evalResult.cfgfile[choice]);
+            }
+            catch (Win32Exception ex)
+            {
+                MessageBox.Show(this, ex.Message + "\n" + editor, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            FormWhatToDoNow2 whatToDoNow = new FormWhatToDoNow2(this);
+            whatToDoNow.textEdit0.Text = m_evalResult.DispName[choice];
+            if (whatToDoNow.ShowDialog(this) == DialogResult.OK)
+            {
+                m_wizard.m_currentTab = 0;
+                m_wizard.TabHandler(2);
+            }
+        }
+    }
+}
