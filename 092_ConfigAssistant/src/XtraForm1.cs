@@ -21,6 +21,7 @@ namespace ConfigAssistant
         /// </summary>
         public bool m_bAllowTabChange;
         StepWizard m_wizard;
+        FormWhatToDoNow2 m_whatToDoNow;
 
         public XtraForm1()
         {
@@ -108,13 +109,30 @@ namespace ConfigAssistant
                 return;
             }
 
-            FormWhatToDoNow2 whatToDoNow = new FormWhatToDoNow2(this);
-            whatToDoNow.textEdit0.Text = m_evalResult.DispName[choice];
-            if (whatToDoNow.ShowDialog(this) == DialogResult.OK)
+            m_whatToDoNow = new FormWhatToDoNow2(this);
+            m_whatToDoNow.textEdit0.Text = m_evalResult.DispName[choice];
+            DialogResult answer = m_whatToDoNow.ShowDialog(this);
+            m_whatToDoNow = null;
+            if (answer == DialogResult.OK)
             {
                 m_wizard.m_currentTab = 0;
                 m_wizard.TabHandler(2);
             }
+            else if (answer == DialogResult.Abort)
+                Close();
+        }
+
+        /// <summary>
+        /// FormWhatToDoNow2's Exit closes this form while the dialog is shown over it. Windows closes
+        /// the dialog with it; Mono refuses to close a form under a modal dialog, so the dialog is
+        /// ended first and this form closes when it has.
+        /// </summary>
+        public new void Close()
+        {
+            if (m_whatToDoNow != null)
+                m_whatToDoNow.DialogResult = DialogResult.Abort;
+            else
+                base.Close();
         }
     }
 }
