@@ -10,5 +10,11 @@ namespace Agilent.OpenLab.SharedServices.Services
         {
             get { return new[] { SharedServicesServer.Application(Connection.ApplicationName) }; }
         }
+
+        /// <summary>The application registered under the key; null when there is none.</summary>
+        public Application Find(string uniqueKey)
+        {
+            return SharedServicesServer.FindApplication(uniqueKey);
+        }
     }
 }

@@ -7,6 +7,10 @@ namespace Agilent.OpenLab.SharedServices
 
         void Set(string name, string value);
 
+        bool Contains(string name);
+
+        void Remove(string name);
+
         void Clear();
     }
 }

@@ -19,7 +19,21 @@ namespace Agilent.OpenLab.SharedServices
 
         public InstrumentStatus Status { get; private set; }
 
-        public bool DoesUserHavePermissions(Permission[] permissions)
+        public Application Application { get; set; }
+
+        public InstrumentController Controller { get; set; }
+
+        public InstrumentDriver Driver { get; set; }
+
+        /// <summary>Whether the instrument is locked against use.</summary>
+        public bool IsLocked { get; set; }
+
+        /// <summary>Stores the changes; the stand-in server holds this very object, so they are stored already.</summary>
+        public void Update()
+        {
+        }
+
+        public bool DoesUserHavePermissions(params Permission[] permissions)
         {
             return Connection != null && permissions.All(p => Connection.HasPermission(p.Key));
         }

@@ -10,6 +10,8 @@ namespace Agilent.OpenLab.SharedServices
         Stopping,
         Stopped,
         MaintenanceDue,
-        Faulted
+        Faulted,
+        Loaded,
+        Offline
     }
 }

@@ -24,6 +24,22 @@ namespace Agilent.OpenLab.SharedServices
             }
         }
 
+        public bool Contains(string name)
+        {
+            lock (values)
+            {
+                return values.ContainsKey(name);
+            }
+        }
+
+        public void Remove(string name)
+        {
+            lock (values)
+            {
+                values.Remove(name);
+            }
+        }
+
         public void Clear()
         {
             lock (values)

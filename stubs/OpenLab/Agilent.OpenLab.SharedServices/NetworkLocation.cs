@@ -1,4 +1,6 @@
 // Stand-in for the network location of a shared-services instrument controller.
+using System;
+
 namespace Agilent.OpenLab.SharedServices
 {
     public class NetworkLocation
@@ -8,6 +10,15 @@ namespace Agilent.OpenLab.SharedServices
             IsLocal = isLocal;
         }
 
+        /// <summary>The location of the named machine; "localhost" and this machine's name are local.</summary>
+        public NetworkLocation(string machineName)
+        {
+            MachineName = machineName;
+            IsLocal = string.Equals(machineName, "localhost", StringComparison.OrdinalIgnoreCase) || string.Equals(machineName, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
+        }
+
         public bool IsLocal { get; private set; }
+
+        public string MachineName { get; private set; }
     }
 }

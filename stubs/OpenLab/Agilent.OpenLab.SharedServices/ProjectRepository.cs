@@ -10,6 +10,11 @@ namespace Agilent.OpenLab.SharedServices
             this.connection = connection;
         }
 
+        public RootProjectGroup Root
+        {
+            get { return ReadRoot(); }
+        }
+
         public RootProjectGroup ReadRoot()
         {
             return new RootProjectGroup(connection.EffectivePermissions);

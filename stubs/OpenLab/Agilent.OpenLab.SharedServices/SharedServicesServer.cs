@@ -1,6 +1,7 @@
 // Stand-in for the shared-services server itself: an in-process store of accounts, sessions, instruments, settings and the activity log that the client classes of this stub talk to.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Agilent.OpenLab.SharedServices.Common;
 
 namespace Agilent.OpenLab.SharedServices
@@ -63,6 +64,25 @@ namespace Agilent.OpenLab.SharedServices
                 instruments.Add(instrument);
             }
             return instrument;
+        }
+
+        /// <summary>Registers an application under its unique key.</summary>
+        public static Application AddApplication(string uniqueKey, string name)
+        {
+            var application = new Application(uniqueKey, name);
+            lock (sync)
+            {
+                applications.Add(application);
+            }
+            return application;
+        }
+
+        internal static Application FindApplication(string uniqueKey)
+        {
+            lock (sync)
+            {
+                return applications.OfType<Application>().FirstOrDefault(a => a.UniqueKey == uniqueKey);
+            }
         }
 
         /// <summary>Clears all server state back to a fresh server.</summary>

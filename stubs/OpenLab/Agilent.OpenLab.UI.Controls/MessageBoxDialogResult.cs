@@ -1,0 +1,9 @@
+// Stand-in for the answers of the control panel's message boxes.
+namespace Agilent.OpenLab.UI.Controls
+{
+    public enum MessageBoxDialogResult
+    {
+        Yes,
+        No
+    }
+}
