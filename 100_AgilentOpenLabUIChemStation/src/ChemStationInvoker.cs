@@ -13,9 +13,7 @@ namespace Agilent.OpenLab.UI.ChemStation
 
     using Agilent.OpenLab.SharedServices;
     using Agilent.OpenLab.SharedServices.Utilities;
-    using SharedServices.Internal.Instruments;
-    using SharedServices.Internal.Storage;
-    using SharedServices.Storage;
+    using SharedServices.Common;
     using UI.Controls;
     using UI.Infrastructure;
     using UI.Instruments;

@@ -49,7 +49,7 @@ namespace Agilent.OpenLab.UI.ChemStation.Properties
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Connected User.
+        ///   Looks up a localized string similar to Connected.
         /// </summary>
         public static string OlssServiceAttributeConnectedUser {
             get {
