@@ -194,14 +194,14 @@ namespace Agilent.ChemStation.LogicalInstrument.Helper
 				return false;
 			}
 
-			if (ModuleConnectionStates.NotConnected == simpleService.ConnectionState)
+			if (ModuleConnectionStates.Disconnected == simpleService.ConnectionState)
 			{
 				instrumentStatus = InstrumentStates.OFFLINE;
 				ListAppendStateDetails(detailedService != null ? detailedService.ConnectionStateDescription : null, connectionDetails, module.ModuleInfo.ProductId, Resources.InstrumentStatusHelper_CalculateModuleStatus_Not_connected_to_device);
 				return true;
 			}
 
-			if (ModuleErrorStates.Error == simpleService.ErrorState)
+			if (ModuleErrorStates.ErrorPresent == simpleService.ErrorState)
 			{
 				instrumentStatus = InstrumentStates.ERROR;
 				ListAppendStateDetails(detailedService != null ? detailedService.ErrorStateDescription : null, errorDetails, module.ModuleInfo.ProductId, Resources.InstrumentStatusHelper_CalculateModuleStatus_Device_has_an_error);
@@ -219,22 +219,22 @@ namespace Agilent.ChemStation.LogicalInstrument.Helper
 			// state.
 			switch (simpleService.RunState)
 			{
-				case ModuleRunStates.IDLE:
+				case ModuleRunStates.PreRun:
 					instrumentStatus = InstrumentStates.IDLE;
 					return true;
-				case ModuleRunStates.INJECT:
+				case ModuleRunStates.Injecting:
 					instrumentStatus = InstrumentStates.INJECT;
 					return true;
-				case ModuleRunStates.POSTRUN:
+				case ModuleRunStates.PostRun:
 					instrumentStatus = InstrumentStates.POSTRUN;
 					return true;
-				case ModuleRunStates.PRERUN:
+				case ModuleRunStates.PreRunning:
 					instrumentStatus = InstrumentStates.PRERUN;
 					return true;
-				case ModuleRunStates.RUN:
+				case ModuleRunStates.Running:
 					instrumentStatus = InstrumentStates.RUN;
 					return true;
-				case ModuleRunStates.STANDBY:
+				case ModuleRunStates.NotPrepared:
 					instrumentStatus = InstrumentStates.STANDBY;
 					return true;
 				default:

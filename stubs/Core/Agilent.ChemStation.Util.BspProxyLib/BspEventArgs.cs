@@ -11,5 +11,11 @@ namespace Agilent.ChemStation.Util.BspProxyLib
         }
 
         public string Subject { get; private set; }
+
+        /// <summary>The subject that changed, e.g. "CP:name".</summary>
+        public string Who
+        {
+            get { return Subject; }
+        }
     }
 }

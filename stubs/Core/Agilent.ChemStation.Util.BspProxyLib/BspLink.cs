@@ -8,6 +8,11 @@ namespace Agilent.ChemStation.Util.BspProxyLib
             Subject = subject;
         }
 
+        public BspLink(BspTypes.Subject subject)
+            : this(subject.ToString())
+        {
+        }
+
         public string Subject { get; private set; }
 
         public event BspEventHandler MySubjectChanged;

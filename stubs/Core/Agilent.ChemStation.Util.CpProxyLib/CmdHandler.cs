@@ -25,7 +25,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             }
         }
 
-        public void Uninstall()
+        public void Remove()
         {
             var processor = CommandProcessor.FromHandle(hCp);
             foreach (var command in cmdList)

@@ -148,17 +148,23 @@ namespace Agilent.ChemStation.Util.CpProxyLib
         /// <summary>Runs a command line; an error is written to the output and ends the line.</summary>
         public bool Execute(string commandLine)
         {
+            return ExecuteForErrorNumber(commandLine) == 0;
+        }
+
+        /// <summary>Runs a command line like Execute; gives 0, or the number of the error that ended it (-1 for an error without a number).</summary>
+        public int ExecuteForErrorNumber(string commandLine)
+        {
             OnStatus(ECpStatus.ECPSTAT_BUSY);
             try
             {
                 WriteOutput(ECpMsgKind.ECPMSG_CMD, commandLine);
                 Run(commandLine);
-                return true;
+                return 0;
             }
             catch (CpException ex)
             {
                 WriteOutput(ECpMsgKind.ECPMSG_ERROR, ex.Message);
-                return false;
+                return ex.ErrorNumber != 0 ? ex.ErrorNumber : -1;
             }
             finally
             {

@@ -7,6 +7,11 @@ namespace Agilent.ChemStation.Util.CpProxyLib
 {
     public class CpProxy : ICpProxy, IDisposable
     {
+        public enum CpErrorNumbers
+        {
+            eOK = 0
+        }
+
         public CpProxy()
             : this(CommandProcessor.Main.Handle)
         {
@@ -38,9 +43,16 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return Invoke(() => Processor.Execute(command));
         }
 
-        public bool Execute(string command, bool asynchronous)
+        /// <summary>Runs the command; gives 0 (CpErrorNumbers.eOK) or the number of the error that ended it.</summary>
+        public int Execute(string command, bool asynchronous)
         {
-            return Execute(command);
+            var processor = Processor;
+            var invoker = DefaultInvoker;
+            if (invoker != null && invoker.InvokeRequired)
+            {
+                return (int)invoker.Invoke(new Func<string, int>(processor.ExecuteForErrorNumber), new object[] { command });
+            }
+            return processor.ExecuteForErrorNumber(command);
         }
 
         /// <summary>Runs the command, then posts the message to the window.</summary>

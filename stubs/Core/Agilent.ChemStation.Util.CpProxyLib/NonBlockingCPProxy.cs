@@ -22,7 +22,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return inner.Execute(command);
         }
 
-        public bool Execute(string command, bool asynchronous)
+        public int Execute(string command, bool asynchronous)
         {
             return inner.Execute(command, asynchronous);
         }

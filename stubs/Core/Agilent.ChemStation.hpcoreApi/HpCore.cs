@@ -67,11 +67,24 @@ namespace Agilent.ChemStation.hpcoreApi
         /// <summary>The invoker of the core's thread, set while the core runs.</summary>
         public InvokeBroker InvokeBroker { get; internal set; }
 
+        /// <summary>Whether a call must be handed to the core's thread (never while the core does not run).</summary>
+        public bool InvokeRequired
+        {
+            get { return InvokeBroker != null && InvokeBroker.InvokeRequired; }
+        }
+
         internal HpcoreInternal InternalController { get; private set; }
 
         public CpProxy MainCpProxy()
         {
             return new CpProxy(hCpMain);
+        }
+
+        /// <summary>Runs the call on the core's thread and waits for it.</summary>
+        public object Invoke(Delegate method, params object[] args)
+        {
+            var broker = InvokeBroker;
+            return broker == null ? method.DynamicInvoke(args) : broker.Invoke(method, args);
         }
 
         public ObjectKeeper GetObjectKeeper()

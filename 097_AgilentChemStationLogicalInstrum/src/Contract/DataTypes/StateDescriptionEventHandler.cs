@@ -1,0 +1,4 @@
+namespace Agilent.ChemStation.LogicalInstrument.Contract.DataTypes
+{
+    public delegate void StateDescriptionEventHandler(object sender, ModuleStateDescriptionEventArgs eventArgs);
+}

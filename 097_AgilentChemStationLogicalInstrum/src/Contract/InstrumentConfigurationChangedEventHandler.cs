@@ -1,0 +1,4 @@
+namespace Agilent.ChemStation.LogicalInstrument.Contract
+{
+    public delegate void InstrumentConfigurationChangedEventHandler(object sender);
+}
