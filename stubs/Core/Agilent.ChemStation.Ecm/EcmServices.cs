@@ -29,6 +29,7 @@ namespace Agilent.ChemStation.Ecm
             var core = HpCore.getInstance();
             core.GetObjectKeeper().Add("EcmServices", this);
             core.PreMacroStartEvent += RegisterCommands;
+            Microsoft.Practices.ServiceLocation.ServiceLocator.SetLocatorProvider(() => new EcmServiceLocator(this));
         }
 
         public static EcmServices Instance

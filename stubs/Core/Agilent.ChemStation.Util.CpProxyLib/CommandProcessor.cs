@@ -148,23 +148,17 @@ namespace Agilent.ChemStation.Util.CpProxyLib
         /// <summary>Runs a command line; an error is written to the output and ends the line.</summary>
         public bool Execute(string commandLine)
         {
-            return ExecuteForErrorNumber(commandLine) == 0;
-        }
-
-        /// <summary>Runs a command line like Execute; gives 0, or the number of the error that ended it (-1 for an error without a number).</summary>
-        public int ExecuteForErrorNumber(string commandLine)
-        {
             OnStatus(ECpStatus.ECPSTAT_BUSY);
             try
             {
                 WriteOutput(ECpMsgKind.ECPMSG_CMD, commandLine);
                 Run(commandLine);
-                return 0;
+                return true;
             }
             catch (CpException ex)
             {
                 WriteOutput(ECpMsgKind.ECPMSG_ERROR, ex.Message);
-                return ex.ErrorNumber != 0 ? ex.ErrorNumber : -1;
+                return false;
             }
             finally
             {
@@ -486,7 +480,8 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 {
                     return variable;
                 }
-                if (string.Equals(name, "on", StringComparison.OrdinalIgnoreCase) || string.Equals(name, "off", StringComparison.OrdinalIgnoreCase))
+                // A word that names no variable and stands alone as an argument (on, off, a module name such as AFC1) is given as it is.
+                if (Peek() == ',' || Peek() == ')' || AtEnd())
                 {
                     return name;
                 }

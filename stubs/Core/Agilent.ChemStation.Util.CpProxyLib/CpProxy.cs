@@ -5,13 +5,8 @@ using Agilent.ChemStation.Util.WinSDKLib;
 
 namespace Agilent.ChemStation.Util.CpProxyLib
 {
-    public class CpProxy : ICpProxy, IDisposable
+    public partial class CpProxy : ICpProxy, IDisposable
     {
-        public enum CpErrorNumbers
-        {
-            eOK = 0
-        }
-
         public CpProxy()
             : this(CommandProcessor.Main.Handle)
         {
@@ -43,16 +38,10 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return Invoke(() => Processor.Execute(command));
         }
 
-        /// <summary>Runs the command; gives 0 (CpErrorNumbers.eOK) or the number of the error that ended it.</summary>
-        public int Execute(string command, bool asynchronous)
+        /// <summary>Runs the command line and waits for it; 0 when it ran, -1 when it failed (the error goes to the output).</summary>
+        public int Execute(string command, bool wait)
         {
-            var processor = Processor;
-            var invoker = DefaultInvoker;
-            if (invoker != null && invoker.InvokeRequired)
-            {
-                return (int)invoker.Invoke(new Func<string, int>(processor.ExecuteForErrorNumber), new object[] { command });
-            }
-            return processor.ExecuteForErrorNumber(command);
+            return Execute(command) ? 0 : -1;
         }
 
         /// <summary>Runs the command, then posts the message to the window.</summary>

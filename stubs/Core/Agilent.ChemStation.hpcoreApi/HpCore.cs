@@ -15,6 +15,11 @@ namespace Agilent.ChemStation.hpcoreApi
         {
             InstrumentNumber = 1;
             IsOnlineInstrument = true;
+            // Where no Windows folder is named (not on Windows), the program's folder stands for it.
+            if (Environment.GetEnvironmentVariable("windir") == null)
+            {
+                Environment.SetEnvironmentVariable("windir", AppDomain.CurrentDomain.BaseDirectory);
+            }
         }
 
         public static HpCore getInstance()

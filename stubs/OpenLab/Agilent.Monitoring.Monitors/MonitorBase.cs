@@ -25,7 +25,7 @@ namespace Agilent.Monitoring.Monitors
 
         protected void Notify(string title, string message)
         {
-            MonitoringManager.Publish(title, message);
+            MonitoringManager.Publish(this, title, message);
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Agilent.Monitoring
 {
-    public static class MonitoringManager
+    public static partial class MonitoringManager
     {
         private static readonly List<INotifier> notifiers = new List<INotifier>();
 
