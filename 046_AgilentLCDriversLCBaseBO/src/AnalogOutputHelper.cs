@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ResourcesC = Agilent.LCDrivers.LCBaseBO.Resources.MethodBaseResources; 
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO.Serializer;
 using AnalogOutputRangeEnum = Agilent.LCDrivers.LCBaseBO.AnalogOutputRangeEnum;
 using SerAnalogOutputRangeEnum = Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum;

@@ -45,7 +45,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.LCBaseBO.GeneratedSerializers.AutoConfigResultTypeSerializer.Create();
+            return GeneratedSerializers.AutoConfigResultTypeSerializer.Create();
         }
         #endregion
     }

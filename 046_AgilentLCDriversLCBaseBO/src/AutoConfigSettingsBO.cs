@@ -45,7 +45,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.LCBaseBO.GeneratedSerializers.AutoConfigSettingsTypeSerializer.Create();
+            return GeneratedSerializers.AutoConfigSettingsTypeSerializer.Create();
         }
         #endregion
     }

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverBaseBO.Serializer;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO.Resources;
 using Agilent.LCDrivers.LCBaseBO.Serializer;
 

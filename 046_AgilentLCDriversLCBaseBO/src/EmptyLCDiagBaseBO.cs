@@ -43,7 +43,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         protected override ResourceManager GetXmlResourceManager() { return null; }
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.LCBaseBO.GeneratedSerializers.EmptyDiagSerializer.Create();
+            return GeneratedSerializers.EmptyDiagSerializer.Create();
         }
         #endregion
     }

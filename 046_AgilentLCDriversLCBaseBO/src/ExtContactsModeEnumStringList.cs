@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO.Resources;
 
 namespace Agilent.LCDrivers.LCBaseBO

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.Serializer;
-using Agilent.DriverBase.DriverBaseBO.Serializer.Request;
-using Agilent.DriverBase.DriverBaseBO.Serializer.Response;
 using Agilent.LCDrivers.ApplicationCustomization;
 
 namespace Agilent.LCDrivers.LCBaseBO

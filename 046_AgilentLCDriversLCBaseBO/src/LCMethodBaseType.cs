@@ -357,7 +357,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             ResolutionEnum result = base.OnIsConsistentWithConfig(inconsistencies);
 
             CheckIfMissing(
-                "ExtContacts", MethodBaseResources.String_ExtContact, ExtContactsSpecified, m_extContactsValid, inconsistencies, ref result);
+                "ExtContacts", MethodBaseResources.String_ExtContact, ExtContactsSpecified, m_extContactsValid, inconsistencies, ref result, ResolutionEnum.AutomaticallyResolvable);
 
             // A contact left closed means the method would drive hardware that is no longer there.
             // Then removing the section only raises a warning; otherwise the unneeded section must

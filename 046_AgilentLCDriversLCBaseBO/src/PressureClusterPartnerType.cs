@@ -5,7 +5,7 @@ using SerPressureClusterPartnerModeEnum = Agilent.LCDrivers.LCBaseBO.Serializer.
 using Resources = Agilent.LCDrivers.LCBaseBO.Resources.DeviceSettingsResources;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -65,9 +65,9 @@ namespace Agilent.LCDrivers.LCBaseBO
             // The order of these entries is the order the combobox shows; each entry pairs a
             // localized label with its mode value.
             var list = new List<EnumerationValue>();
-            list.Add(new EnumerationValue(Resources.String_None, PressureClusterPartnerModeEnum.Off));
-            list.Add(new EnumerationValue(Resources.String_AutoDetect, PressureClusterPartnerModeEnum.Auto));
-            list.Add(new EnumerationValue(Resources.String_UseSelected, PressureClusterPartnerModeEnum.UseSelected));
+            list.Add(new EnumerationValue(Resources.DeviceSettingsResources.String_None, PressureClusterPartnerModeEnum.Off));
+            list.Add(new EnumerationValue(Resources.DeviceSettingsResources.String_AutoDetect, PressureClusterPartnerModeEnum.Auto));
+            list.Add(new EnumerationValue(Resources.DeviceSettingsResources.String_UseSelected, PressureClusterPartnerModeEnum.UseSelected));
             return list;
         }
 
@@ -161,7 +161,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         public ILCSelectedDeviceType AddPossibleModule(string moduleIdentifier)
         {
-            var device = new LCSelectedDeviceType(Root);
+            var device = new LCSelectedDeviceType((LCDeviceSettingsType)Root);
             // Empty pieces are dropped, so "A::B" still gives two parts, while "A:B:C" or "A"
             // gives a part count other than two and throws.
             var splits = moduleIdentifier.Trim(new[] { '"' }).Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
@@ -192,7 +192,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         private LCSelectedDeviceType CreateDeviceType(Type type, int index)
         {
-            return new LCSelectedDeviceType(Root);
+            return new LCSelectedDeviceType((LCDeviceSettingsType)Root);
         }
 
         protected override void OnCopyFrom(IBusinessObject src)

@@ -64,10 +64,10 @@ namespace Agilent.LCDrivers.LCBaseBO
                 throw new InvalidOperationException("UpdateConfigurationAndResolve() not supported on infrastructure pretreatment");
             // The program is saved before the configuration changes and reloaded after, so its
             // instructions come back in line with the new configuration instead of being lost.
-            string xml = m_pretreatmentConfiguration.TemporaryPretreatmentBOAccess.Serialize(this);
+            string xml = m_pretreatmentConfiguration.PretreatmentBOAccess.Serialize(this);
 
             UpdateConfiguration(config);
-            m_pretreatmentConfiguration.TemporaryPretreatmentBOAccess.Deserialize(this, xml);
+            m_pretreatmentConfiguration.PretreatmentBOAccess.Deserialize(this, xml);
 
             List<BOValidationError> errors = new List<BOValidationError>();
             // Any result other than Consistent makes every part adapt to the new configuration;
@@ -88,7 +88,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 
             // Adapting can still leave errors, so the whole program is checked again through the
             // access object.
-            errors = m_pretreatmentConfiguration.TemporaryPretreatmentBOAccess.IsPretreatmentConsistent(this);
+            errors = m_pretreatmentConfiguration.PretreatmentBOAccess.IsPretreatmentConsistent(this);
             if (errors.Count > 0)
             {
                 // still errors
@@ -103,9 +103,9 @@ namespace Agilent.LCDrivers.LCBaseBO
                 if (res < ResolutionEnum.AdaptedToConfigurationWithErrors)
                     res = ResolutionEnum.AdaptedToConfigurationWithErrors;
 
-                m_pretreatmentConfiguration.TemporaryPretreatmentBOAccess.MakePretreatmentConsistent(this);
+                m_pretreatmentConfiguration.PretreatmentBOAccess.MakePretreatmentConsistent(this);
 
-                errors = m_pretreatmentConfiguration.TemporaryPretreatmentBOAccess.IsPretreatmentConsistent(this);
+                errors = m_pretreatmentConfiguration.PretreatmentBOAccess.IsPretreatmentConsistent(this);
                 if (errors.Count > 0)
                 {
                     // A program that stays inconsistent after MakePretreatmentConsistent cannot be

@@ -1,7 +1,5 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.BusinessObjectHelpers;
-using Agilent.LCDrivers.LCBaseBO.Infrastructure;
 using Agilent.LCDrivers.LCBaseBO.Resources;
 
 namespace Agilent.LCDrivers.LCBaseBO

@@ -30,7 +30,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.LCBaseBO.GeneratedSerializers.TrayDefinitionsSerializer.Create();
+            return GeneratedSerializers.TrayDefinitionsSerializer.Create();
         }
         #endregion
 

@@ -103,7 +103,7 @@ namespace Agilent.LCDrivers.LCBaseBO
                 }
 
                 // skip non-connected tray slots...
-                if (trayDefinition.Type == TrayType.None)
+                if (trayDefinition.Type == TrayType.NoTray)
                 {
                     // A None slot inside the span of an earlier tray is skipped without adding to
                     // the counters; a None slot beyond it still adds its own Span*100 block.
@@ -217,7 +217,7 @@ namespace Agilent.LCDrivers.LCBaseBO
                 vialCount = 0;
 
                 // skip non-connected tray slots...
-                if (trayDefinition.Type == TrayType.None)
+                if (trayDefinition.Type == TrayType.NoTray)
                 {
                     if (spanOffset >= tray)
                     {
@@ -322,7 +322,7 @@ namespace Agilent.LCDrivers.LCBaseBO
                 // get tray...
                 TrayDefinitionType trayDefinition = ActualTrayDefinitions[tray];
                 // skip non-connected tray slots...
-                if (trayDefinition.Type == TrayType.None)
+                if (trayDefinition.Type == TrayType.NoTray)
                 {
                     // Uses > where the conversion methods use >=, with a 0-based tray index here
                     // against their 1-based counter, so both skip the same slots.
@@ -761,7 +761,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             while (trayDef != null)
             {
                 // skip non-connected tray slots...
-                if (trayDef.Type == TrayType.None)
+                if (trayDef.Type == TrayType.NoTray)
                 {
                     trayNum++;
                     trayDef = m_ActualDefinitions.GetActualTrayDefinition(trayNum);
@@ -839,7 +839,7 @@ namespace Agilent.LCDrivers.LCBaseBO
                 TrayDefinitionType trayDef = this.ActualTrayDefinitions[trayIndex];
 
                 // skip non-connected tray slots...
-                if (trayDef.Type == TrayType.None)
+                if (trayDef.Type == TrayType.NoTray)
                 {
                     continue;
                 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using _Ser = Agilent.LCDrivers.LCBaseBO.Serializer;
 
 namespace Agilent.LCDrivers.LCBaseBO

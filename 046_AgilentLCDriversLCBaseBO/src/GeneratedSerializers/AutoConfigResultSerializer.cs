@@ -524,7 +524,7 @@ namespace GeneratedSerializers {
                     get {
                         if (typedSerializers == null) {
                             System.Collections.Hashtable _tmp = new System.Collections.Hashtable();
-                            _tmp.Add(@"Agilent.LCDrivers.LCBaseBO.Serializer.AutoConfigResultType::AutoConfigResult:False:", new AutoConfigResultTypeSerializer.Content.AutoConfigResultTypeSerializer());
+                            _tmp.Add(@"Agilent.LCDrivers.LCBaseBO.Serializer.AutoConfigResultType::AutoConfigResult:False:", new GeneratedSerializers.AutoConfigResultTypeSerializer.Content.AutoConfigResultTypeSerializer());
                             if (typedSerializers == null) typedSerializers = _tmp;
                         }
                         return typedSerializers;

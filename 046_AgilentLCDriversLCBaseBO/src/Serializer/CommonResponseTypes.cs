@@ -2,7 +2,7 @@ namespace Agilent.LCDrivers.LCBaseBO.Serializer
 {
 	using System;
 	using System.Xml.Serialization;
-    using Agilent.DriverBase.Utils.BusinessObject.Api;    using Agilent.DriverBase.DriverBaseBO.Serializer;
+    using Agilent.DriverBase.DriverBaseBO.Serializer;
 
 	/// <remarks/>
 	#pragma warning disable 1591

@@ -89,7 +89,7 @@ namespace Agilent.LCDrivers.DriverItems
             string parameterID)
         {
             return new AutomationItemResult(
-                AutomationItemResultEnum.NotSupported,
+                AutomationItemResultEnum.MissingArgument,
                 "@@Required parameter '" + parameterID
                 + "' on pretreatment table entry entry '" + ID + "' is missing.");
         }
