@@ -9,7 +9,9 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         Idle,
         Paused,
-        Running
+        Running,
+        // Names the module access code uses for these states.
+        Started = Running, Busy = Running, NotBusy = Idle, Ended = Idle, Off = Idle, AcquisitionJobPaused = Paused
     }
 
     public enum AlignmentEnum
@@ -40,21 +42,27 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         eUnknown,
         eOnline,
-        eOffline
+        eOffline,
+        // Names the module access code uses for these states.
+        Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline
     }
 
     public enum DeviceErrorStates
     {
         eUnknown,
         eError,
-        eNoError
+        eNoError,
+        // Names the module access code uses for these states.
+        Unknown = eUnknown, Error = eError, NoError = eNoError, No_Error = eNoError
     }
 
     public enum DeviceReadyStates
     {
         eUnknown,
         eReady,
-        eNotReady
+        eNotReady,
+        // Names the module access code uses for these states.
+        Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady
     }
 
     /// <summary>
@@ -69,7 +77,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         eRPrerun,
         eRInjecting,
         eRRun,
-        eRPostrun
+        eRPostrun,
+        // Names the module access code uses for these states.
+        Unknown = eUnknown, Standby = eRStandby, Idle = eRIdle, NotRunning = eRIdle, PreparedForRun = eRIdle, PreRun = eRPrerun, Prerun = eRPrerun,
+        Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun
     }
 
     public enum DeviceSeriesEnum
