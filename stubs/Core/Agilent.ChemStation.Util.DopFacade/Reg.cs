@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Reg
+    public partial class Reg
     {
         private readonly List<Obj> objects = new List<Obj>();
         private readonly ReaderWriterLockSlim registerLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
@@ -17,12 +17,12 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public string Name { get; private set; }
 
-        /// <summary>The object at the 1-based index, or null.</summary>
+        /// <summary>The object at the 1-based index; one that does not exist past the last.</summary>
         public Obj obj(int index)
         {
             lock (objects)
             {
-                return index >= 1 && index <= objects.Count ? objects[index - 1] : null;
+                return index >= 1 && index <= objects.Count ? objects[index - 1] : Obj.Missing();
             }
         }
 

@@ -1,19 +1,22 @@
-// Stand-in for the core's object keeper: objects shared between the main program and its plug-ins, by name.
+// Stand-in for the core's object keeper: objects shared between the main program and its plug-ins, by name (callers also use it as the Hashtable it is).
 using System;
-using System.Collections.Generic;
+using System.Collections;
 
 namespace Agilent.ChemStation.hpcoreApi
 {
-    public class ObjectKeeper
+    public class ObjectKeeper : Hashtable
     {
-        private readonly Dictionary<string, object> objects = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        public ObjectKeeper()
+            : base(StringComparer.OrdinalIgnoreCase)
+        {
+        }
 
         /// <summary>Adds or replaces the object kept under the name.</summary>
         public void Add(string name, object value)
         {
-            lock (objects)
+            lock (SyncRoot)
             {
-                objects[name] = value;
+                base[name] = value;
             }
         }
 
@@ -22,10 +25,9 @@ namespace Agilent.ChemStation.hpcoreApi
         {
             get
             {
-                lock (objects)
+                lock (SyncRoot)
                 {
-                    object value;
-                    return objects.TryGetValue(name, out value) ? value : null;
+                    return base[name];
                 }
             }
         }

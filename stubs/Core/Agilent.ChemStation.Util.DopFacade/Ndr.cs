@@ -1,0 +1,44 @@
+// Stand-in for a named value of a core register object; the core keeps numbers as double and text as strings.
+using System;
+using System.Globalization;
+
+namespace Agilent.ChemStation.Util.DopFacade
+{
+    public class Ndr
+    {
+        private object value;
+        private bool exists = true;
+
+        public Ndr(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; private set; }
+
+        /// <summary>False for a value the object does not hold.</summary>
+        public bool Exists
+        {
+            get { return exists; }
+        }
+
+        public object Value
+        {
+            get { return value; }
+            set { this.value = value == null || value is string ? value : Convert.ToDouble(value, CultureInfo.InvariantCulture); }
+        }
+
+        public NdrTypeEnum Type
+        {
+            get { return value is string ? NdrTypeEnum.UNS1BITS_8 : NdrTypeEnum.UNS1BITS_32; }
+        }
+
+        internal static Ndr Missing(string name)
+        {
+            var ndr = new Ndr(name, null);
+            ndr.exists = false;
+            return ndr;
+        }
+    }
+}
