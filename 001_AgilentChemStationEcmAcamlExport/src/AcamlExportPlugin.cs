@@ -5,7 +5,6 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
   using Agilent.ChemStation.Util.CpProxyLib;
   using Agilent.ChemStation.Util.DopFacade;
   using Agilent.ChemStation.hpcoreApi;
-  using Agilent.ChemStation.Util.ObbeViaRCNetInterfaces;
   using System.Globalization;
 
   /// <summary>

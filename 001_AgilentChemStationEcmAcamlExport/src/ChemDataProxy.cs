@@ -1,5 +1,4 @@
 using System;
-using Agilent.ChemStation.Util.ObbeViaRCNetInterfaces;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.AcamlWriter;
 

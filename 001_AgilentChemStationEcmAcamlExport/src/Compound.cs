@@ -1,6 +1,5 @@
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
-using Agilent.ChemStation.UI.NavigationTable;
 using Agilent.ChemStation.Instrument.Utils;
 using System;
 using System.Collections.ObjectModel;

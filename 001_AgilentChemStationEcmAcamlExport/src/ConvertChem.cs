@@ -227,6 +227,26 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
         }
 
         /// <summary>
+        /// Get the acquisition results register for offline data: the one in the library, else the one
+        /// of the data file path.
+        /// </summary>
+        /// <param name="registerLibrary">Register library object.</param>
+        /// <param name="path">Data file path.</param>
+        [System.CLSCompliant(false)]
+        public static Reg GetAcquisitionResultsRegisterOffline(RegLib registerLibrary, string path)
+        {
+            return GetAcquisitionResultsRegister(registerLibrary, path);
+        }
+
+        /// <summary>
+        /// True for a module code that names no LC device type (1 to 5), as a mass spectrometer has.
+        /// </summary>
+        public static bool IsMsModule(int type)
+        {
+            return DeviceType(type) == ChemStationDeviceType.None;
+        }
+
+        /// <summary>
         /// Returns the table column value as double
         /// </summary>
         /// <param name="table">table object</param>

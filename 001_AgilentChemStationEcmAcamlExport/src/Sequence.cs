@@ -1,7 +1,6 @@
 using Agilent.ChemStation.hpcoreApi;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
-using Agilent.ChemStation.UI.NavigationTable;
 using System;
 using System.Collections.ObjectModel;
 using System.Globalization;

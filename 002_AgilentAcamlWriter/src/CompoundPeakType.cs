@@ -14,6 +14,12 @@ namespace Agilent.AcamlWriter
         Ignore,
         Qualifier,
         Main,
-        None
+        None,
+        Undefined = None,
+        Largest = Main,
+        First = Main,
+        IsNIST = Main,
+        IsISTD = Main,
+        ByTime = Main
     }
 }

@@ -15,6 +15,10 @@ namespace Agilent.AcamlWriter
         Expected,
         NotIdentifiedExpected,
         PeakSum,
-        UncalibratedExpected
+        UncalibratedExpected,
+        Regular = UncalibratedExpected,
+        GroupOfCompounds = Group,
+        External = NotIdentifiedExpected,
+        CalibrationSample = Expected
     }
 }

@@ -245,7 +245,7 @@ namespace Agilent.AcamlWriter
 
         public static PeakTypeEnum IntegrationPeakResult(IntegrationPeakType peakType)
         {
-            return ByName<PeakTypeEnum>(peakType.ToString());
+            return (PeakTypeEnum)(int)peakType;
         }
 
         public static BaselineModelEnum IntegrationPeakBaseline(PeakBaselineModel model)
@@ -255,12 +255,12 @@ namespace Agilent.AcamlWriter
 
         public static CalibPeakRoleEnum CompoundPeakUsage(CompoundPeakType peakType)
         {
-            return ByName<CalibPeakRoleEnum>(peakType.ToString());
+            return (CalibPeakRoleEnum)(int)peakType;
         }
 
         public static CompoundTypeEnum CompoundCategory(CompoundType compoundType)
         {
-            return ByName<CompoundTypeEnum>(compoundType.ToString());
+            return (CompoundTypeEnum)(int)compoundType;
         }
 
         public static QuantitationTypeEnum QuantitationBasis(QuantitationBase quantitationBase)

@@ -40,6 +40,19 @@ namespace Agilent.AcamlWriter
         Tangent,
         TangentSkimExponential,
         TangentSkimNewExponential,
-        TangentSkimNormal
+        TangentSkimNormal,
+        AreaSummation = AreaSum,
+        FrontShoulderDropline = FrontShoulderDropLine,
+        FrontShoulderTangentSkimmed = FrontShoulderTangent,
+        ManualPeak = Manual,
+        ManualNegativePeak = ManualNegative,
+        ManualTangentSkimmedPeak = ManualTangentSkimNormal,
+        NegativePeak = Negative,
+        RearShoulderDropline = RearShoulderDropLine,
+        RearShoulderTangentSkimmed = RearShoulderTangent,
+        RecalculateSolventPeak = RecalculatedSolventPeak,
+        SolventPeak = Solvent,
+        TangentSkimmedExponential = TangentSkimExponential,
+        TangentSkimmedPeak = TangentSkimNormal
     }
 }

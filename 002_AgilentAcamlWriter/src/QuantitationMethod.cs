@@ -16,6 +16,8 @@ namespace Agilent.AcamlWriter
         ExternalStandardPercent,
         InternalStandard,
         InternalStandardPercent,
-        NormPercent
+        NormPercent,
+        Percent = ResponsePercent,
+        NormalizedPercent = NormPercent
     }
 }

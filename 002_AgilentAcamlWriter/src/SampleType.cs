@@ -13,6 +13,7 @@ namespace Agilent.AcamlWriter
         Calibration,
         Blank,
         Control,
-        Sample
+        Sample,
+        Unknown = Unspecified
     }
 }

@@ -12,6 +12,8 @@ namespace Agilent.AcamlWriter
         Undefined,
         Milliseconds,
         Seconds,
-        Minutes
+        Minutes,
+        s = Seconds,
+        minute = Minutes
     }
 }

@@ -29,9 +29,9 @@ namespace Agilent.ChemStation.Util.DopFacade
             set { this.value = value == null || value is string ? value : Convert.ToDouble(value, CultureInfo.InvariantCulture); }
         }
 
-        public NdrTypeEnum Type
+        public DopFacade.NdrTypeEnum Type
         {
-            get { return value is string ? NdrTypeEnum.UNS1BITS_8 : NdrTypeEnum.UNS1BITS_32; }
+            get { return value is string ? DopFacade.NdrTypeEnum.UNS1BITS_8 : DopFacade.NdrTypeEnum.UNS1BITS_32; }
         }
 
         internal static Ndr Missing(string name)

@@ -3,6 +3,6 @@ namespace Agilent.ChemStation.Util.DopFacade
 {
     public static class RegType
     {
-        public const NdrTypeEnum REG_STR = NdrTypeEnum.UNS1BITS_8;
+        public const DopFacade.NdrTypeEnum REG_STR = DopFacade.NdrTypeEnum.UNS1BITS_8;
     }
 }

@@ -1,12 +1,18 @@
-// Stand-in for the core's navigation-table helpers: whether extended sequences (.SE) are allowed, as the [PCS] section of the core's ini file says (ExtendedSequence=1).
 using System.Text;
 using Agilent.ChemStation.Util.netutil;
 using Agilent.ChemStation.Util.WinSDKLib;
 
-namespace Agilent.ChemStation.UI.NavigationTable
+namespace Agilent.ChemStation.Ecm.AcamlExport
 {
+    /// <summary>
+    /// Settings of the core that the export follows.
+    /// </summary>
     public static class Common
     {
+        /// <summary>
+        /// Extended sequences (.SE) are allowed when the [PCS] section of the core's ini file says
+        /// ExtendedSequence=1.
+        /// </summary>
         public static bool IsExtendedSequenceAllowed()
         {
             var value = new StringBuilder(16);
