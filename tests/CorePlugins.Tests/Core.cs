@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
@@ -32,10 +33,20 @@ namespace CorePlugins.Tests
             }
         }
 
-        /// <summary>Runs a command line and fails on a command error.</summary>
+        /// <summary>Runs a command line and fails on a command error, with the processor's message.</summary>
         public static void Run(string commandLine)
         {
-            Assert.True(Cp.Execute(commandLine), commandLine);
+            var output = new List<string>();
+            EventHandler<CpOutputEventArgs> collect = (s, e) => output.Add(e.Text);
+            CommandProcessor.Main.Output += collect;
+            try
+            {
+                Assert.True(Cp.Execute(commandLine), string.Join(Environment.NewLine, output));
+            }
+            finally
+            {
+                CommandProcessor.Main.Output -= collect;
+            }
         }
 
         public static double Number(string variable)
