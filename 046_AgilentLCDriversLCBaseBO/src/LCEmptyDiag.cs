@@ -32,7 +32,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         protected override object CreateSerializerObject()
         {
-            return new Serializer.EmptyDiag();
+            return new Serializer.LCDiagBaseType();
         }
     }
 }

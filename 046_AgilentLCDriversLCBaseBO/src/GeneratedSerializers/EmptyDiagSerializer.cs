@@ -23,9 +23,8 @@ namespace GeneratedSerializers {
                         return;
                     }
                     TopLevelElement();
-                    // needType is false, so only the exact LCDiagBaseType is written. An EmptyDiag
-                    // or other subclass instance throws here even though this class is named for
-                    // EmptyDiag.
+                    // needType is false, so only the exact LCDiagBaseType is written; LCEmptyDiag
+                    // hands over that type, and a subclass instance throws here.
                     Write3_LCDiagBaseType(@"LCDiagBaseType", @"", ((global::Agilent.LCDrivers.LCBaseBO.Serializer.LCDiagBaseType)o), true, false);
                 }
 
