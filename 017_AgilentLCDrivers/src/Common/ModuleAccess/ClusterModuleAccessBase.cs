@@ -3102,6 +3102,20 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             return false;
         }
 
+        private string SendDeviceCommand(string command)
+        {
+            try
+            {
+                // The cluster speaks to the device through its first sub-module.
+                LCReplyData reply = ((IClusterableModuleAccess)m_subModules[0]).Send(command);
+                return reply.UnParsed;
+            }
+            catch (Exception e)
+            {
+                throw new RCDriverException("Send of Firmware command failed.", e);
+            }
+        }
+
         public string Execute(string parameters)
         {
             string content;

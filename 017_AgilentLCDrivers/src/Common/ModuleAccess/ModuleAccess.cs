@@ -484,7 +484,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             // Attention: The 'm_LCDevDrv.GetNotReadyList' does NOT work...
             //            This is a different implementation for the LC1100's
 
-            if (m_LCDevDrv.Connection.State != ConnectionState.Open)
+            if (m_LCDevDrv.Connection.State != Agilent.LabDeviceToolkit.Common.ConnectionState.Open)
             {
                 CustomLogger.AddDebugLog("Warning: Try to update the current not ready descriptions, but we are not connected. Might happen during startup.", LoggingPriorities.LowPriority);
                 return;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.ApplicationCustomization.Interfaces;
 using System.Timers;
 using System.Globalization;
 
