@@ -80,7 +80,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         eRPostrun,
         // Names the module access code uses for these states.
         Unknown = eUnknown, Standby = eRStandby, Idle = eRIdle, NotRunning = eRIdle, PreparedForRun = eRIdle, PreRun = eRPrerun, Prerun = eRPrerun,
-        Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun
+        Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun,
+        Not_Ready_Happy = eRStandby, Not_Ready_Analysis = eRPrerun, Spinning = eRPrerun, Aborting = eRInjecting, Reserved = eRRun, Test = eRPostrun, Stopping = eRPostrun
     }
 
     public enum DeviceSeriesEnum
@@ -93,7 +94,9 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         Ok,
         Warning,
-        Unknown
+        Unknown,
+        // Names the cluster module access uses for these states.
+        Off = Ok, Low = Warning, High = Unknown
     }
 
     /// <summary>
@@ -105,7 +108,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtContact_A,
         ExtContact_B,
         ExtContact_C,
-        ExtContact_D
+        ExtContact_D,
+        // Names the module access code uses for these contacts.
+        Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D
     }
 
     /// <summary>
@@ -115,10 +120,12 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         ExtCont_Open,
         ExtCont_Closed,
-        ExtCont_NotSet
+        ExtCont_NotSet,
+        // Names the module access code uses for these modes.
+        Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }
 
     #endregion
 }

@@ -590,7 +590,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                     {
                         // When the run state machine is NotReady, the analysis state takes
                         // priority. Analysis or AnalysisPending gives Not_Ready_Analysis;
-                        // otherwise Ready gives Run and anything else gives Not_Ready_Happy.
+                        // otherwise Ready gives Idle and anything else gives Not_Ready_Happy.
                         switch (stm.AnalysisSTM)
                         {
                             case LC1100AnalysisSTM.Analysis:
@@ -604,7 +604,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                                 {
                                     if (stm.ReadySTM == LC1100ReadySTM.Ready)
                                     {
-                                        runState = DeviceRunStates.Run;
+                                        runState = DeviceRunStates.Idle;
                                     }
                                     else
                                     {
