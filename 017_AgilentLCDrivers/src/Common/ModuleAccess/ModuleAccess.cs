@@ -484,7 +484,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             // Attention: The 'm_LCDevDrv.GetNotReadyList' does NOT work...
             //            This is a different implementation for the LC1100's
 
-            if (m_LCDevDrv.Connection.State != ConnectionState.Open)
+            if (m_LCDevDrv.Connection.State != Agilent.LabDeviceToolkit.Common.ConnectionState.Open)
             {
                 CustomLogger.AddDebugLog("Warning: Try to update the current not ready descriptions, but we are not connected. Might happen during startup.", LoggingPriorities.LowPriority);
                 return;
@@ -590,7 +590,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                     {
                         // When the run state machine is NotReady, the analysis state takes
                         // priority. Analysis or AnalysisPending gives Not_Ready_Analysis;
-                        // otherwise Ready gives Run and anything else gives Not_Ready_Happy.
+                        // otherwise Ready gives Idle and anything else gives Not_Ready_Happy.
                         switch (stm.AnalysisSTM)
                         {
                             case LC1100AnalysisSTM.Analysis:
@@ -604,7 +604,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                                 {
                                     if (stm.ReadySTM == LC1100ReadySTM.Ready)
                                     {
-                                        runState = DeviceRunStates.Run;
+                                        runState = DeviceRunStates.Idle;
                                     }
                                     else
                                     {
