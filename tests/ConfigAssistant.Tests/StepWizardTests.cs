@@ -159,7 +159,7 @@ namespace ConfigAssistant.Tests
         [Fact]
         public void Step5_StartsTheConfigurationEditorAndFormWhatToDoNow2EndsOrStartsOver()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "ConfigAssistant.Tests." + Guid.NewGuid().ToString("N"));
+            string folder = Path.GetFullPath(Path.Combine(Path.GetTempPath(), "ConfigAssistant.Tests." + Guid.NewGuid().ToString("N")));
             Directory.CreateDirectory(Path.Combine(folder, "CORE"));
             File.WriteAllText(Path.Combine(folder, "chemstation.ini"),
                 "[PCS]\nPath=" + folder + "\nInstruments=4\n[PCS,4]\nProductNumbers=2170\nInstType=LC\n_PRODUCT$=2170-LC-01\n");
