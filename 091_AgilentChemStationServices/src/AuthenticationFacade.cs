@@ -377,6 +377,9 @@ namespace Agilent.ChemStation.Services
 				// The helper is hidden while the login prompt is up and shown again afterwards.
 				modalDialog.Shown += showEvent = (o, args) =>
 				{
+					// Shown comes again when the dialog is made visible below (under Mono), so the
+					// sign-in runs only on the first one.
+					modalDialog.Shown -= showEvent;
 					try
 					{
 						// The snapshot is taken before Login so a rejected unlock can restore the
