@@ -3,6 +3,7 @@ namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle
     {
-        Office2003
+        Office2003,
+        Flat
     }
 }

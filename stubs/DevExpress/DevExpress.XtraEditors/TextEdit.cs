@@ -1,4 +1,5 @@
-// Stand-in for the DevExpress text editor: a WinForms text box with its Properties.
+// Stand-in for the DevExpress text editor: a WinForms text box with its Properties; EditValue is its text.
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -9,8 +10,24 @@ namespace DevExpress.XtraEditors
         public TextEdit()
         {
             Properties = new RepositoryItemTextEdit(this);
+            TextChanged += (s, e) =>
+            {
+                var handler = EditValueChanged;
+                if (handler != null)
+                {
+                    handler(this, EventArgs.Empty);
+                }
+            };
         }
 
         public RepositoryItemTextEdit Properties { get; private set; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = value == null ? string.Empty : value.ToString(); }
+        }
+
+        public event EventHandler EditValueChanged;
     }
 }
