@@ -53,5 +53,7 @@ namespace Agilent.ChemStation.AuthorizationService
         ReviewView = 30179,
         ReportLockEdit = 30183,
         ENABLE_ChangeUser = 30187,
+        CommandMacro = 30191,
+        MSDataCollectionView = 30195,
     }
 }

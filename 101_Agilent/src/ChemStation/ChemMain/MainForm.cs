@@ -484,7 +484,7 @@ namespace Agilent.ChemStation.ChemMain
                 Util.DopFacade.RegLib reglib = new Util.DopFacade.RegLib(m_hpcore.hRegLibId);
                 TabHdr currentViewHeader = (TabHdr)reglib.reg("_CONFIG").obj(1).tab("WINDOW").hdr("CurrentView");
 
-                if (AuthorizationService.IsPermitted(Privileges.CommandPrompt))
+                if (AuthorizationService.IsPermitted(Privileges.CommandLineRun))
                 {
                     // The command line is switched only when its state differs, so no redundant
                     // command goes to the core.
@@ -522,13 +522,13 @@ namespace Agilent.ChemStation.ChemMain
                         cpProxy.Execute("ClearWin 24;ClearWin 66;ClearWin 67;ClearWin 38");
                         break;
                     case "DIAGNOSE":
-                        if (!AuthorizationService.IsPermitted(Privileges.DiagnoseView))
+                        if (!AuthorizationService.IsPermitted(Privileges.DiagnosticView))
                         {
                             bSwitchViewToTop = true;
                         }
                         break;
                     case "VERIFY":
-                        if (!AuthorizationService.IsPermitted(Privileges.VerifyView))
+                        if (!AuthorizationService.IsPermitted(Privileges.VerificationView))
                         {
                             bSwitchViewToTop = true;
                         }
@@ -574,7 +574,7 @@ namespace Agilent.ChemStation.ChemMain
                 }
 
                 // rule for topstart and stop
-                if (AuthorizationService.IsPermitted(Privileges.Acquire))
+                if (AuthorizationService.IsPermitted(Privileges.RunRun))
                 {
                     double d_slaveIdle = 0;
                     double d_Seq = 0;
