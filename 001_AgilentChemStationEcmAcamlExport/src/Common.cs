@@ -16,7 +16,7 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
         public static bool IsExtendedSequenceAllowed()
         {
             var value = new StringBuilder(16);
-            WinSDK.GetPrivateProfileString("PCS", "ExtendedSequence", "0", value, (uint)value.Capacity, FileSystem.GetChemIniFile());
+            WinSDK.GetPrivateProfileString("PCS", "ExtendedSequence", "0", value, (uint)value.Capacity, Agilent.ChemStation.Util.netutil.FileSystem.GetChemIniFile());
             return value.ToString().Trim() == "1";
         }
     }

@@ -1,34 +1,67 @@
-<<<<<<< HEAD
-// Stand-in for the core's module info table of a register (object 1, table "ModuleInfo"): one row per instrument module, read in rollout order (column RolloutPos, numbered by Prepare).
+// Stand-in for the core's module info table: the instrument's modules (name, firmware, serial number, ...), either those driver plug-ins enter or those of a result register's "ModuleInfo" table, by rollout position.
 using System;
-using Agilent.ChemStation.Util.DopFacade;
-=======
-// Stand-in for the core's module information table: the identity of the instrument's modules (name, firmware, serial number, ...) that driver plug-ins enter, by rollout position.
 using System.Collections.Generic;
->>>>>>> h1-main
+using Agilent.ChemStation.Util.DopFacade;
 
 namespace Agilent.ChemStation.Instrument.Utils
 {
     public class ModuleInfoTable
     {
-<<<<<<< HEAD
         private const string RolloutColumn = "RolloutPos";
+        private static readonly List<Entry> entries = new List<Entry>();
+        private static bool resolved;
         private readonly Tab table;
 
+        /// <summary>The modules the driver plug-ins entered.</summary>
+        public ModuleInfoTable()
+        {
+        }
+
+        /// <summary>The modules of a register's table (object 1, table "ModuleInfo").</summary>
         public ModuleInfoTable(Reg register)
         {
             table = register.obj(1).tab("ModuleInfo");
         }
 
-        /// <summary>True while the table has no rollout order.</summary>
+        /// <summary>Whether Prepare has to run before the table is read.</summary>
         public bool PrepareRequired
         {
-            get { return table.Exists && !table.ColExists(RolloutColumn); }
+            get { return table == null ? !resolved : table.Exists && !table.ColExists(RolloutColumn); }
+        }
+
+        /// <summary>Enters a module (as a driver plug-in does).</summary>
+        public static void Add(string moduleName, int moduleAddress, string serialNumber, string firmwareRevision, string buildNumber, string partNumber)
+        {
+            lock (entries)
+            {
+                entries.Add(new Entry { ModuleName = moduleName, ModuleAddress = moduleAddress, SerialNumber = serialNumber, FirmwareRevision = firmwareRevision, BuildNumber = buildNumber, PartNumber = partNumber });
+            }
+        }
+
+        /// <summary>Empties the table when the core starts.</summary>
+        public static void Init()
+        {
+            lock (entries)
+            {
+                entries.Clear();
+                resolved = false;
+            }
+        }
+
+        /// <summary>Resolves the identities the plug-ins entered.</summary>
+        public static void ResolveModuleInfoTable()
+        {
+            resolved = true;
         }
 
         /// <summary>Numbers the modules in the order of the table's rows.</summary>
         public void Prepare()
         {
+            if (table == null)
+            {
+                ResolveModuleInfoTable();
+                return;
+            }
             table.AddColumn(RolloutColumn, 0);
             for (var row = 1; row <= table.Rows; row++)
             {
@@ -36,10 +69,33 @@ namespace Agilent.ChemStation.Instrument.Utils
             }
         }
 
-        /// <summary>The module at the rollout position; false when there is none.</summary>
+        /// <summary>The module at the 1-based rollout position; false when there is none. Read from a register's
+        /// table the fields are slot, name, status, firmware data offset, serial number, firmware revision, guid,
+        /// part number and sensor reading offset; from the entered modules number, name, address, CAN address,
+        /// serial number, firmware revision, build number and part number.</summary>
         public bool GetAtRolloutPos(int position, ref int slot, ref string name, ref int status, ref int fwProgrammableDataOffset,
             ref string serialNumber, ref string firmwareRevision, ref string guid, ref string partNumber, ref int sensorReadingOffset)
         {
+            if (table == null)
+            {
+                lock (entries)
+                {
+                    if (position < 1 || position > entries.Count)
+                    {
+                        return false;
+                    }
+                    var entry = entries[position - 1];
+                    slot = position;
+                    name = entry.ModuleName;
+                    status = entry.ModuleAddress;
+                    fwProgrammableDataOffset = entry.ModuleAddress;
+                    serialNumber = entry.SerialNumber;
+                    firmwareRevision = entry.FirmwareRevision;
+                    guid = entry.BuildNumber;
+                    partNumber = entry.PartNumber;
+                    return true;
+                }
+            }
             if (!table.Exists || !table.ColExists(RolloutColumn))
             {
                 return false;
@@ -72,67 +128,6 @@ namespace Agilent.ChemStation.Instrument.Utils
         private string Text(int row, string column)
         {
             return table.ColExists(column) ? Convert.ToString(table[row, column]) : string.Empty;
-=======
-        private static readonly List<Entry> entries = new List<Entry>();
-        private static bool resolved;
-
-        /// <summary>Whether Prepare has to run before the table is read.</summary>
-        public bool PrepareRequired
-        {
-            get { return !resolved; }
-        }
-
-        /// <summary>Enters a module (as a driver plug-in does).</summary>
-        public static void Add(string moduleName, int moduleAddress, string serialNumber, string firmwareRevision, string buildNumber, string partNumber)
-        {
-            lock (entries)
-            {
-                entries.Add(new Entry { ModuleName = moduleName, ModuleAddress = moduleAddress, SerialNumber = serialNumber, FirmwareRevision = firmwareRevision, BuildNumber = buildNumber, PartNumber = partNumber });
-            }
-        }
-
-        /// <summary>Empties the table when the core starts.</summary>
-        public static void Init()
-        {
-            lock (entries)
-            {
-                entries.Clear();
-                resolved = false;
-            }
-        }
-
-        /// <summary>Resolves the identities the plug-ins entered.</summary>
-        public static void ResolveModuleInfoTable()
-        {
-            resolved = true;
-        }
-
-        public void Prepare()
-        {
-            ResolveModuleInfoTable();
-        }
-
-        /// <summary>The module at the 1-based rollout position; false past the last one.</summary>
-        public bool GetAtRolloutPos(int rolloutPos, ref int moduleNum, ref string moduleName, ref int moduleAddress, ref int canAddr,
-                                    ref string serialNumber, ref string firmwareRevision, ref string buildNumber, ref string partNumber, ref int nRetrieves)
-        {
-            lock (entries)
-            {
-                if (rolloutPos < 1 || rolloutPos > entries.Count)
-                {
-                    return false;
-                }
-                var entry = entries[rolloutPos - 1];
-                moduleNum = rolloutPos;
-                moduleName = entry.ModuleName;
-                moduleAddress = entry.ModuleAddress;
-                canAddr = entry.ModuleAddress;
-                serialNumber = entry.SerialNumber;
-                firmwareRevision = entry.FirmwareRevision;
-                buildNumber = entry.BuildNumber;
-                partNumber = entry.PartNumber;
-                return true;
-            }
         }
 
         private sealed class Entry
@@ -143,7 +138,6 @@ namespace Agilent.ChemStation.Instrument.Utils
             public string FirmwareRevision;
             public string BuildNumber;
             public string PartNumber;
->>>>>>> h1-main
         }
     }
 }

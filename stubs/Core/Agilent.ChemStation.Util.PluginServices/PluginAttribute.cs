@@ -1,17 +1,9 @@
-<<<<<<< HEAD
 // Stand-in for the mark of a core plug-in class: its name, description and version.
-=======
-// Stand-in for the mark of a core plug-in class: name, description and version.
->>>>>>> h1-main
 using System;
 
 namespace Agilent.ChemStation.Util.PluginServices
 {
-<<<<<<< HEAD
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
-=======
-    [AttributeUsage(AttributeTargets.Class)]
->>>>>>> h1-main
     public sealed class PluginAttribute : Attribute
     {
         public PluginAttribute(string name, string description, int majorVersion, int minorVersion)
