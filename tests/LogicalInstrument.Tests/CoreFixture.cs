@@ -71,13 +71,26 @@ namespace LogicalInstrument.Tests
             var deadline = DateTime.Now.AddSeconds(30);
             while (DateTime.Now < deadline)
             {
-                if (condition())
+                if (Holds(condition))
                 {
                     return true;
                 }
                 Thread.Sleep(50);
             }
             return condition();
+        }
+
+        /// <summary>A condition that cannot be read yet (e.g. a table being rebuilt) does not hold yet.</summary>
+        private static bool Holds(Func<bool> condition)
+        {
+            try
+            {
+                return condition();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         public void Dispose()

@@ -1,4 +1,4 @@
-// Stand-in for the access to the core's registers (continued): a register by its name.
+// Stand-in for the access to the core's registers (continued): a register by its name, and deleting one.
 namespace Agilent.ChemStation.Util.DopFacade
 {
     public partial class RegLib
@@ -7,6 +7,11 @@ namespace Agilent.ChemStation.Util.DopFacade
         public Reg this[string name]
         {
             get { return reg(name); }
+        }
+
+        public void DeleteReg(string name)
+        {
+            RegisterStore.Remove(name);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Agilent.ChemStation.Util.DopFacade
         /// <summary>The invoker through which calls reach the core's thread.</summary>
         public static InvokeBroker DefaultInvoker { get; set; }
 
-        /// <summary>The register of that name; a register that is not there answers Exists with false.</summary>
+        /// <summary>The register of that name; one that does not exist when the core has none.</summary>
         public Reg reg(string name)
         {
             return RegisterStore.Get(name) ?? Reg.Missing(name);

@@ -3,24 +3,14 @@ namespace Agilent.ChemStation.Util.DopFacade
 {
     public partial class TabHdr
     {
-        private object value;
-
         public TabHdr(string name, object value)
         {
             Name = name;
-            this.value = value;
+            Value = value;
         }
 
         public string Name { get; private set; }
 
-        public object Value
-        {
-            get { return value; }
-            set
-            {
-                this.value = value;
-                OnValueSet();
-            }
-        }
+        public object Value { get; set; }
     }
 }

@@ -1,91 +1,89 @@
-// Stand-in for the core's plug-in manager: finds the [Plugin] classes in the assemblies of the plug-in folder (the program's folder), creates them and calls Install.
+// Stand-in for the core's plug-in manager: installs the [Plugin] classes of the assemblies in the Plugins folder of the program.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using Agilent.ChemStation.Util.CpProxyLib;
+using System.Text;
+using System.Windows.Forms;
 using Agilent.ChemStation.Util.PluginServices;
-using Agilent.ChemStation.hpcoreApi;
+using Agilent.ChemStation.hpcoreApiInternal;
 
 namespace Agilent.ChemStation.Util.PluginManager
 {
     public static class PluginManager
     {
-        private static readonly List<ICommandPlugin> plugins = new List<ICommandPlugin>();
+        public const string FolderName = "Plugins";
+
+        private static readonly TraceSource traceSource = new TraceSource("PluginManager");
+        private static readonly List<KeyValuePair<PluginAttribute, ICommandPlugin>> plugins = new List<KeyValuePair<PluginAttribute, ICommandPlugin>>();
+
+        public static HpcoreInternal m_coreinternal;
+
+        /// <summary>The installed plug-ins: their description and instance.</summary>
+        public static IList<KeyValuePair<PluginAttribute, ICommandPlugin>> Plugins
+        {
+            get { return plugins.AsReadOnly(); }
+        }
 
         /// <summary>
-        /// Installs each plug-in of the plug-in folder once; false when one of them failed to install
-        /// (its error goes to the command processor's output).
+        /// Installs every [Plugin] class of the assemblies in the plug-in folder whose static
+        /// LoadValidation (where it has one) agrees; false when a plug-in failed to load.
         /// </summary>
         public static bool LoadPlugins(string product)
         {
-            var ok = true;
-            var coreAssembly = typeof(PluginAttribute).Assembly.GetName().Name;
-            var folder = AppDomain.CurrentDomain.BaseDirectory;
+            var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FolderName);
+            if (!Directory.Exists(folder))
+            {
+                return true;
+            }
+            var loaded = true;
             foreach (var file in Directory.GetFiles(folder, "*.dll").OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
             {
-                Assembly assembly;
                 try
                 {
-                    var name = AssemblyName.GetAssemblyName(file);
-                    assembly = Assembly.Load(name);
-                }
-                catch (BadImageFormatException)
-                {
-                    continue;
-                }
-                catch (FileLoadException)
-                {
-                    continue;
-                }
-                if (!assembly.GetReferencedAssemblies().Any(r => r.Name == coreAssembly))
-                {
-                    continue;
-                }
-                foreach (var type in ExportedTypes(assembly))
-                {
-                    if (type.IsAbstract || !typeof(ICommandPlugin).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(PluginAttribute), false).Length == 0)
+                    foreach (var type in Assembly.LoadFrom(file).GetTypes())
                     {
-                        continue;
-                    }
-                    lock (plugins)
-                    {
-                        if (plugins.Any(p => p.GetType() == type))
+                        var attribute = (PluginAttribute)Attribute.GetCustomAttribute(type, typeof(PluginAttribute));
+                        if (attribute == null || !typeof(ICommandPlugin).IsAssignableFrom(type) || type.IsAbstract)
                         {
                             continue;
                         }
-                    }
-                    try
-                    {
+                        var validation = type.GetMethod("LoadValidation", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
+                        if (validation != null && !(bool)validation.Invoke(null, null))
+                        {
+                            traceSource.TraceInformation("Plug-in {0} declined to load.", attribute.Name);
+                            continue;
+                        }
                         var plugin = (ICommandPlugin)Activator.CreateInstance(type);
                         plugin.Install();
-                        lock (plugins)
-                        {
-                            plugins.Add(plugin);
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        var error = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-                        CommandProcessor.Main.WriteOutput(ECpMsgKind.ECPMSG_ERROR, "Plug-in " + type.FullName + " not installed: " + error.Message);
-                        ok = false;
+                        plugins.Add(new KeyValuePair<PluginAttribute, ICommandPlugin>(attribute, plugin));
                     }
                 }
+                catch (Exception ex)
+                {
+                    traceSource.TraceEvent(TraceEventType.Error, 0, "Plug-in {0} failed to load: {1}", file, ex);
+                    loaded = false;
+                }
             }
-            return ok;
+            return loaded;
         }
 
-        private static IEnumerable<Type> ExportedTypes(Assembly assembly)
+        /// <summary>Shows the installed plug-ins; with all, also their assemblies.</summary>
+        public static void ShowPluginInfo(IWin32Window owner, bool all)
         {
-            try
+            var text = new StringBuilder();
+            foreach (var plugin in plugins)
             {
-                return assembly.GetExportedTypes();
+                text.AppendFormat("{0} {1}.{2}: {3}", plugin.Key.Name, plugin.Key.MajorVersion, plugin.Key.MinorVersion, plugin.Key.Description);
+                if (all)
+                {
+                    text.Append(" (" + plugin.Value.GetType().Assembly.Location + ")");
+                }
+                text.AppendLine();
             }
-            catch (ReflectionTypeLoadException ex)
-            {
-                return ex.Types.Where(t => t != null && t.IsPublic);
-            }
+            MessageBox.Show(owner, text.Length > 0 ? text.ToString() : "No plug-ins installed.", "Plug-ins");
         }
     }
 }

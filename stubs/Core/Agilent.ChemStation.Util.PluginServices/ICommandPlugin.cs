@@ -1,4 +1,4 @@
-// Stand-in for the interface of a core plug-in: the plug-in manager calls Install when it loads the plug-in and Remove when the core ends.
+// Stand-in for the contract of a core plug-in: Install registers its commands, Remove takes it away.
 namespace Agilent.ChemStation.Util.PluginServices
 {
     public interface ICommandPlugin

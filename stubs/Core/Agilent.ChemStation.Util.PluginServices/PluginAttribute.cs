@@ -1,4 +1,4 @@
-// Stand-in for the attribute that marks a class as a plug-in of the core, with its name, description and version.
+// Stand-in for the mark of a core plug-in class: its name, description and version.
 using System;
 
 namespace Agilent.ChemStation.Util.PluginServices
