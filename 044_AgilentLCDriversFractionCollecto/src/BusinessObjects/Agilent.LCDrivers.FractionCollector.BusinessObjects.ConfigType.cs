@@ -38,6 +38,13 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects {
         // member variable backing for: DelayVolume
         private DelayVolumeValueHelper m_delayVolumeValueHelper;
         
+        public PeakDetectorType(bool isInfrastructure, FractionCollectorConfig root, PeakDetectorType defaultData)
+            : base(isInfrastructure, root, defaultData)
+        {
+            m_delayVolumeValueHelper = new DelayVolumeValueHelper(root, this, "DelayVolume");
+            m_delayVolumeValueHelper.Init(OnPropertyChanged);
+        }
+        
         #region Peak Detector Capability information
         /// <summary>
         /// Matching is by prefix, so the first capability entry whose ModuleType begins the

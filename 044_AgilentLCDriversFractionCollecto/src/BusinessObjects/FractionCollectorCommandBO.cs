@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.FractionCollector.Serializer;
-using Agilent.LCDrivers.FractionCollector.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 {

@@ -1681,7 +1681,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                 if (checkValidNumbering && vialPos == 0)		// 0 is invalid
                     return null;
 
-                ret.Numbering = TrayNumberingType.VialNumber;
+                ret.Numbering = TrayNumberingType.Vial;
                 ret.Vial.VialNumber = vialPos;
 
                 // 240 is the highest vial number accepted when checking.
@@ -1696,7 +1696,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     return null;
 
                 // now check for both representations (e.g. "1", "2", "1-20", "2-3-10"):
-                ret.Numbering = TrayNumberingType.TrayPosition;
+                ret.Numbering = TrayNumberingType.XY;
                 // Copies the parsed values into the location's own XY object instead of replacing
                 // it.
                 ret.XY.CopyFrom (xyLoc);
@@ -1862,13 +1862,13 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 
             switch (loc.Numbering)
             {
-                case TrayNumberingType.VialNumber:
+                case TrayNumberingType.Vial:
                     // The result is the localized vial prefix, a space, then the number.
                     // GetLocationMatch accepts this same prefix, so the string parses back.
                     ret = FractionCollectorConfigResources.String_VialPrefix + ' ' + loc.Vial.VialNumber.ToString ();
                     break;
 
-                case TrayNumberingType.TrayPosition:
+                case TrayNumberingType.XY:
                     // Only tray 1 is formatted. A position on any other tray yields an empty
                     // string.
                     if (loc.XY.Tray == 1)
@@ -1901,7 +1901,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     }
                     break;
 
-                case TrayNumberingType.NoValidPosition:
+                case TrayNumberingType.Undef:
                     break;
 
                 default:
@@ -1939,13 +1939,13 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         /// </summary>
         public static string TrayLocationTypeToIntermediate (TrayLocationType loc)
         {
-            if (loc != null && loc.Numbering != TrayNumberingType.NoValidPosition)
+            if (loc != null && loc.Numbering != TrayNumberingType.Undef)
             {
-                if (loc.Numbering == TrayNumberingType.VialNumber)
+                if (loc.Numbering == TrayNumberingType.Vial)
                 {
                     return string.Format ("[[{0}]]", loc.Vial.VialNumber);
                 }
-                else if (loc.Numbering == TrayNumberingType.TrayPosition)
+                else if (loc.Numbering == TrayNumberingType.XY)
                 {
                     return string.Format ("[[{0}-{1}-{2}-{3}]]", loc.XY.Tray, loc.XY.Unit, loc.XY.Row, loc.XY.Column);
                 }				
@@ -2303,9 +2303,9 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             get
             {               
                 // if left tray is plate and a plate is installed then vial numbering is not allowed
-                if (TrayConfig.TrayTypeLeft == LCBaseBO.TrayType.Instrument_Plate_1 || // G1364-35285 - SemiPrep or multicolumn tray might have been installed
-                    TrayConfig.TrayTypeLeft == LCBaseBO.TrayType.Instrument_4X96_MS ||
-                    TrayConfig.TrayTypeLeft == LCBaseBO.TrayType.Instrument_16x24_SemiPrep)
+                if (TrayConfig.TrayTypeLeft == LCBaseBO.TrayType.Item2WellsPlus10Vials || // G1364-35285 - SemiPrep or multicolumn tray might have been installed
+                    TrayConfig.TrayTypeLeft == LCBaseBO.TrayType.Item4Wells ||
+                    TrayConfig.TrayTypeLeft == LCBaseBO.TrayType.Item2WellsLowPlus10Vials)
                 {
                     if (TrayConfig.BackLeftInstalled || TrayConfig.FrontLeftInstalled)
                     {

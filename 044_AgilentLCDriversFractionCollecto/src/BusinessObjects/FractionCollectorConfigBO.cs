@@ -92,7 +92,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // OFFLINE is the result for a missing config, missing definitions or a tray number
             // outside 1..Count.
-            TrayType trayType = TrayType.OFFLINE;
+            TrayType trayType = TrayType.NoTray;
             if (this.Config != null && this.Config.TrayConfig.TrayDefinitions != null)
             {
                 int zeroBasedTrayNumber = trayNumber - 1;
@@ -177,7 +177,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             {
                 locFirstVial = new TrayLocationType();
                 locFirstVial.ModuleIdx = 0;
-                locFirstVial.Numbering = TrayNumberingType.WellPlate;
+                locFirstVial.Numbering = TrayNumberingType.XY;
                 locFirstVial.XY.Column = 1;
                 locFirstVial.XY.Row = 1;
                 locFirstVial.XY.Tray = 1;
@@ -195,7 +195,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             {
                 locLastVial = new TrayLocationType();
                 locLastVial.ModuleIdx = 0;
-                locLastVial.Numbering = TrayNumberingType.Linear;              
+                locLastVial.Numbering = TrayNumberingType.Vial;              
                 locLastVial.Vial.VialNumber = Maxvialnumber; // For linear vials we need the vialnumber only
             }
             strVial = FractionCollectorConfig.TrayLocationTypeToLocationsString(locLastVial);
@@ -323,7 +323,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             {
                 foreach (TrayDefinitionType trayDefinition in Config.TrayConfig.TrayDefinitions)
                 {
-                    if (trayDefinition.Type != TrayType.OFFLINE)
+                    if (trayDefinition.Type != TrayType.NoTray)
                         return false;
                 }
                 return true;
@@ -403,13 +403,13 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             TrayLocationType loc = new TrayLocationType();
             if (locationNumber > MaxWellPlateLocationNumber)
             {
-                loc.Numbering = TrayNumberingType.Linear;              
+                loc.Numbering = TrayNumberingType.Vial;              
                 loc.ModuleIdx = 0;
                 loc.Vial.VialNumber = locationNumber - MaxWellPlateLocationNumber;                               
             }
             else
             {        
-                loc.Numbering = TrayNumberingType.WellPlate;
+                loc.Numbering = TrayNumberingType.XY;
                 loc.ModuleIdx = 0;
                 loc.XY.Column = ((locationNumber - 1) % VialsPerWellPlate) % WellPlateColumns + 1;
                 loc.XY.Row = ((locationNumber - 1) % VialsPerWellPlate) / WellPlateColumns + 1;
@@ -426,7 +426,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         /// </summary>
         static private int LocationToNumber(TrayLocationType loc)
         {
-            if (loc.Numbering == TrayNumberingType.Linear)
+            if (loc.Numbering == TrayNumberingType.Vial)
             {
                 return loc.Vial.VialNumber + MaxWellPlateLocationNumber; // we have only one linear tray
             }    
@@ -520,7 +520,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             switch (entry.Operation)
             {
-                case OperationEnum.Add:
+                case OperationEnum.Added:
                 {
                     string LocalizedName;
                     string LocalizedValue;
@@ -528,7 +528,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     newMapper.GetPropertyStrings(entry.ID, entry.NewObject, entry.NewRowIndex, entry.NewFormatString, out LocalizedName, out LocalizedValue);
                     return String.Format(FractionCollectorConfigResources.AuditTrail_AddedConfigParameter, LocalizedName, LocalizedValue, entry.NewUnit);
                 }
-                case OperationEnum.Change:
+                case OperationEnum.Changed:
                 {
                     string newLocalizedName;
                     string newLocalizedValue;
@@ -540,7 +540,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     oldMapper.GetPropertyStrings(entry.ID, entry.OldObject, entry.OldRowIndex, entry.OldFormatString, out oldLocalizedName, out oldLocalizedValue);
                     return String.Format(FractionCollectorConfigResources.AuditTrail_ChangedConfigParameter, new object[] { newLocalizedName, oldLocalizedValue, newLocalizedValue, entry.OldUnit, entry.NewUnit });
                 }
-                case OperationEnum.Remove:
+                case OperationEnum.Deleted:
                 {
                     string LocalizedName;
                     string LocalizedValue;

@@ -43,7 +43,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // The fraction collector capability type is registered as an extra type so that
             // derived elements under the base capabilities type can be deserialized.
-            return new XmlSerializer(typeof(LCCapabilitiesBaseType), new Type[] { typeof(FractionCollectorDeviceCapabilityType) });
+            return new XmlSerializer(typeof(Agilent.LCDrivers.LCBaseBO.Serializer.LCCapabilitiesBaseType), new Type[] { typeof(Serializer.FractionCollectorDeviceCapabilityType) });
         }
     }
 }

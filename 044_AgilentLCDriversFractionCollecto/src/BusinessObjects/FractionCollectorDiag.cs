@@ -924,11 +924,11 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // units with the module capability.
             if (((FractionCollectorConfig)this.Configuration).DeviceCapability.SupportedFractionCollectorCapabilities.IsMicroScaleSupported)
             {
-                return Agilent.DriverBase.DriverBaseBO.UnitEnum.µL;
+                return Agilent.DriverBase.DriverBaseBO.UnitEnum.Volume_mul;
             }
             else
             {
-                return Agilent.DriverBase.DriverBaseBO.UnitEnum.mL;
+                return Agilent.DriverBase.DriverBaseBO.UnitEnum.Volume_ml;
             }
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.FractionCollector.BusinessObjects.Resources;
 
@@ -962,7 +962,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
     {
       // A method-defined stop time bounds the run, so fractioning by number of fractions has an
       // end to divide. Without one, the check goes on.
-      if (base.StopTime.StopTimeMode == StopTimeModeEnum.MethodDefinedStopTime)
+      if (base.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
         return;
 
       MethodTriggerModeEnum lastSetTriggerMode = MethodTriggerModeEnum.Off;
@@ -1071,7 +1071,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         // 1.) critical stoptime without setPoint: 
         //     set StopTimeMode to StopTimeModeEnum.MethodDefinedStopTime
         //     set StopTimeValue to UpperLimit.StopTimeValue       
-        base.StopTime.StopTimeMode = StopTimeModeEnum.MethodDefinedStopTime;
+        base.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
         // UpperLimit is cast to StopTimeParams, so the limit object must be of that type.
         base.StopTime.StopTimeValue = ((StopTimeParams)base.StopTime.UpperLimit).StopTimeValue;
       }

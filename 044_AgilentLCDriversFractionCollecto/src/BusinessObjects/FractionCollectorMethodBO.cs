@@ -61,7 +61,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects {
         protected override XmlSerializer CreateXMLSerializer() {
             //create the serializer specifying any other types which shall be an additional parameter
             return new XmlSerializer(typeof(Agilent.LCDrivers.FractionCollector.Serializer.FractionCollectorMethod),
-                new Type[] { typeof(ChangeExternalContacts), typeof(ChangeTriggerMode) ,typeof(ChangeContactControlAdjustment) });
+                new Type[] { typeof(Agilent.LCDrivers.LCBaseBO.Serializer.ChangeExternalContacts), typeof(Serializer.ChangeTriggerMode) ,typeof(Serializer.ChangeContactControlAdjustment) });
         }
 
 		public override string GetResourceString(string resourceName)

@@ -424,7 +424,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                 {
                     return UnitHelper.GetUnitString(p.Unit);
                 }
-                return UnitHelper.GetUnitString(UnitEnum.NONE);
+                return UnitHelper.GetUnitString(UnitEnum.None);
             }
         }
 

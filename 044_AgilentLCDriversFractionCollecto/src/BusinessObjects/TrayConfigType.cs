@@ -190,12 +190,12 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 			m_treat384As4X96Field = false;
 
 			// Add the empty tray definitions of the three segments
-			m_trayDefinitionsField.InnerList.Add(root.GetTrayDefinition(TrayType.TRAYEMPTY));
+			m_trayDefinitionsField.InnerList.Add(root.GetTrayDefinition(TrayType.NoTray));
 			// Exactly three entries are added so that the left, middle and right indices 0 to 2
 			// are always valid. The segment setters index into this list without checking its
 			// size.
-			m_trayDefinitionsField.InnerList.Add(root.GetTrayDefinition(TrayType.TRAYEMPTY));
-			m_trayDefinitionsField.InnerList.Add(root.GetTrayDefinition(TrayType.TRAYEMPTY));
+			m_trayDefinitionsField.InnerList.Add(root.GetTrayDefinition(TrayType.NoTray));
+			m_trayDefinitionsField.InnerList.Add(root.GetTrayDefinition(TrayType.NoTray));
 
 			// Register tray definitions as nested business objects
 			RegisterNestedObjectList(m_trayDefinitionsField);
@@ -903,7 +903,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 				case 3:
 					// A spanning tray does not allow the selection of a tray within the middle segment, so reset it
 					// to empty
-					TrayTypeMiddle = TrayType.TRAYEMPTY;
+					TrayTypeMiddle = TrayType.NoTray;
 					break;
 
 				default:
@@ -959,7 +959,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 				case 3:
 					// A full spanning tray does not allow the selection of a tray within the middle and right segment, so
 					// reset it to empty
-					TrayTypeRight = TrayType.TRAYEMPTY;
+					TrayTypeRight = TrayType.NoTray;
 					break;
 
 				default:
@@ -1326,7 +1326,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 			}
 			else
 			{
-				trayDefinition = Root.GetTrayDefinition(TrayType.TRAYEMPTY);
+				trayDefinition = Root.GetTrayDefinition(TrayType.NoTray);
 			}
 
 			return trayDefinition;

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using L = Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.FractionCollector.BusinessObjects.Resources;
-using Agilent.LCDrivers.FractionCollector.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 {

@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             }
             int revision;
             string input;
-            driverStorage.Request("WellPlateUserTypeDefinitions", DriverDataMode.Normal, DriverDataScope.Current, out revision, out input);
+            driverStorage.Request("WellPlateUserTypeDefinitions", DriverDataMode.Read, DriverDataScope.Global, out revision, out input);
             // Null here means nothing is stored yet. The caller then starts with an empty
             // definition set.
             if (string.IsNullOrEmpty(input))
@@ -51,14 +51,14 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     string storedXml;
                     // The stored XML is requested in lock mode only to obtain the revision to pass
                     // to Store; the XML text itself is not used.
-                    driverStorage.Request("WellPlateUserTypeDefinitions", DriverDataMode.Lock, DriverDataScope.Current, out revisionToCopy, out storedXml);
-                    driverStorage.Store("WellPlateUserTypeDefinitions", input, revisionToCopy, DriverDataMode.Lock, DriverDataScope.Current);
+                    driverStorage.Request("WellPlateUserTypeDefinitions", DriverDataMode.ReadWrite, DriverDataScope.Global, out revisionToCopy, out storedXml);
+                    driverStorage.Store("WellPlateUserTypeDefinitions", input, revisionToCopy, DriverDataMode.ReadWrite, DriverDataScope.Global);
                 }
                 finally
                 {
                     // Unlock runs even if Request or Store throws. If Request failed,
                     // revisionToCopy is still -1 when Unlock is called.
-                    driverStorage.Unlock("WellPlateUserTypeDefinitions", revisionToCopy, DriverDataMode.Lock, DriverDataScope.Current);
+                    driverStorage.Unlock("WellPlateUserTypeDefinitions", revisionToCopy, DriverDataMode.ReadWrite, DriverDataScope.Global);
                 }
                 return true;
             }

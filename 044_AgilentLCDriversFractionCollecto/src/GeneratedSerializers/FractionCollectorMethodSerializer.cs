@@ -2126,7 +2126,7 @@ namespace GeneratedSerializers {
                     get {
                         if ((this.typedSerializers == null)) {
                             global::System.Collections.Hashtable _tmp = new global::System.Collections.Hashtable();
-                            _tmp.Add(@"Agilent.LCDrivers.FractionCollector.Serializer.FractionCollectorMethod:::False:", new FractionCollectorMethodSerializer.Content.FractionCollectorMethodSerializer());
+                            _tmp.Add(@"Agilent.LCDrivers.FractionCollector.Serializer.FractionCollectorMethod:::False:", new FractionCollectorMethodSerializer());
                             if ((this.typedSerializers == null)) {
                                 this.typedSerializers = _tmp;
                             }
@@ -2144,7 +2144,7 @@ namespace GeneratedSerializers {
                 
                 public override global::System.Xml.Serialization.XmlSerializer GetSerializer(global::System.Type type) {
                     if ((type == typeof(Agilent.LCDrivers.FractionCollector.Serializer.FractionCollectorMethod))) {
-                        return new FractionCollectorMethodSerializer.Content.FractionCollectorMethodSerializer();
+                        return new FractionCollectorMethodSerializer();
                     }
                     return null;
                 }

@@ -1,4 +1,4 @@
-namespace Agilent.LCDrivers.FractionCollector.BusinessObjects.Serializer {
+namespace Agilent.LCDrivers.FractionCollector.BusinessObjects {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
