@@ -7,6 +7,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         /// The member name is spelled this way; renaming it would change the enum name that callers
         /// and serialized data see.
         /// </summary>
-        Continous_Flow
+        Continous_Flow,
+        // Names the module access uses for the firmware codes 0 and 1.
+        None = Discrete_Fractions, SingleShot = Continous_Flow
     }
 }

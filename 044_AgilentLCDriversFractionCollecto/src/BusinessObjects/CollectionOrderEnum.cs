@@ -5,6 +5,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         Row_By_Row,
         Column_By_Column,
         Shortest_Path_By_Column,
-        Shortest_Path_By_Row
+        Shortest_Path_By_Row,
+        // Names the module access uses for the firmware codes 1 to 4.
+        TimeBased = Row_By_Row, SaveFractions = Column_By_Column, Stoichiometric = Shortest_Path_By_Column, Both = Shortest_Path_By_Row
     }
 }

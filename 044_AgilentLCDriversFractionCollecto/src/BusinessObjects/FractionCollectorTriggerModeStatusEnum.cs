@@ -14,7 +14,10 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         TimeBased,
         NumberOfFractions,
         VolumeBased,
-        ExternalTrigger
+        ExternalTrigger,
+        // Trigger modes the module reports that the business objects lack, and the name the module access uses for ExternalTrigger.
+        Timetable, ExternalTimed, PeakExternal, ArmedPeakExternal,
+        External = ExternalTrigger
    }
     #endregion
 }

@@ -16,6 +16,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 		/// <summary>
 		/// Property: Contact_Control
 		/// </summary>
-		Contact_Control
+		Contact_Control,
+		// Names the module access uses.
+		ABOVELOCATION = Above_Location, CONTACTCONTROL = Contact_Control, VIALSCAPPED = Into_Location
 	}
 }

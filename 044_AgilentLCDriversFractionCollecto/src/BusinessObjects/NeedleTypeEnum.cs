@@ -24,6 +24,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 		/// <summary>
 		/// Property: Prep
 		/// </summary>
-		Prep
+		Prep,
+		// Names the module access uses for the firmware valve codes 0 to 4.
+		None = No, ThreePositionValve = Micro, TwoPositionValve = Analytical, TwoPositionValveInnerNeedle = Semi_Prep, TwoPositionValveOuterNeedle = Prep, StandardNeedle = Micro
 	}
 }

@@ -16,6 +16,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 		/// <summary>
 		/// Property: EnableAnalysisWithinTemperatureRange
 		/// </summary>
-		EnableAnalysisWithinTemperatureRange
+		EnableAnalysisWithinTemperatureRange,
+		// Names the module access uses for the firmware codes 0 and 1.
+		RoomTemperature = EnableAnalysisWithAnyTemperature, AmbientPlus10C = EnableAnalysisWithinTemperatureRange
 	}
 }

@@ -12,6 +12,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 		/// <summary>
 		/// Property: Or
 		/// </summary>
-		Or
+		Or,
+		// Names the module access (firmware 0 and 1) and the method migration use.
+		LOGICAL_TEXT_AND = And, LOGICAL_TEXT_OR = Or, None = And, UseRespectiveDetectorSettings = Or
 	}
 }

@@ -9,6 +9,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 		/// Set means a temperature value applies; NotControlled leaves the temperature unregulated.
 		/// </summary>
 		Set,
-		NotControlled
+		NotControlled,
+		// Names the module access uses.
+		SetTemperature = Set, ThermostatOff = NotControlled
 	}
 }
