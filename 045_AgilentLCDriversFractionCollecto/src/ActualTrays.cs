@@ -43,7 +43,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             m_TrayDefinitions = new TrayDefinitions();
             for (int i = 0; i < ACTUAL_TRAY_DEFINITION_SIZE; ++i)
             {
-                TrayDefinitionType def = m_Config.GetTrayDefinition(TrayType.Empty);
+                TrayDefinitionType def = m_Config.GetTrayDefinition(TrayType.NoTray);
                 m_TrayDefinitions.TrayDefinition.Add(def);
             }
         }

@@ -45,13 +45,13 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                             // On micro-scale devices the firmware value is read as nanolitres and
                             // converted to microlitres, so 500 becomes 0.5. Otherwise it is taken
                             // as microlitres.
-                            UnitEnum UnitType = UnitEnum.Microlitre;
+                            UnitEnum UnitType = UnitEnum.Volume_mul;
                             if (ConfigObj.DeviceCapability.SupportedFractionCollectorCapabilities.IsMicroScaleSupported)
                             {
-                                UnitType = UnitEnum.Nanolitre;
+                                UnitType = UnitEnum.Volume_nl;
                             }
                             detector.DelayVolume = (double)UnitConversion.ConvertUnitValue(UnitType,
-                                                                                           UnitEnum.Microlitre,
+                                                                                           UnitEnum.Volume_mul,
                                                                                            delayVolume);
                         }
                     }

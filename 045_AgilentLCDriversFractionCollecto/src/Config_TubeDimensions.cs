@@ -38,10 +38,10 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     // types.
                     switch (ConfigObj.TrayConfig.TrayTypeLeft)
                     {
-                        case TrayType.DIN30_1Rack_NonParUZF:
-                        case TrayType.DIN30_1Rack_WithParUZF:
-                        case TrayType.DIN30_2Rack_NonParUZF:
-                        case TrayType.DIN30_2Rack_WithParUZF:
+                        case TrayType.Item215Tubes:
+                        case TrayType.Item126Tubes:
+                        case TrayType.Item60Tubes:
+                        case TrayType.Item40Tubes:
                             break;
                         default:
                             return;
@@ -86,13 +86,13 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             // none.
             switch (ConfigObj.TrayConfig.TrayTypeLeft)
             {
-                case TrayType.DIN30_1Rack_WithParUZF:
-                case TrayType.DIN30_2Rack_WithParUZF:
+                case TrayType.Item126Tubes:
+                case TrayType.Item40Tubes:
                     numberOfRacks = 1;
                     break;
 
-                case TrayType.DIN30_1Rack_NonParUZF:
-                case TrayType.DIN30_2Rack_NonParUZF:
+                case TrayType.Item215Tubes:
+                case TrayType.Item60Tubes:
                     numberOfRacks = 2;
                     break;
 

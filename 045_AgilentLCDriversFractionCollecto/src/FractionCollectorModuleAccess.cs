@@ -630,10 +630,10 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
             // DHDV? is only queried for the four listed tray types. ActualTrayDefinitions[0] is
             // the left tray, whose type UploadDeviceTrays has just set.
-            if (m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.PlatePFSingle ||
-                 m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.PlatePFDual ||
-                 m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.PlateThermoDual ||
-                 m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.PlateThermoSingle)
+            if (m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.Item60Tubes ||
+                 m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.Item40Tubes ||
+                 m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.Item126Tubes ||
+                 m_actualTrays.ActualTrayDefinitions[0].Type == TrayType.Item215Tubes)
             {
                 configQueryCmds.Add("DHDV? 1,1");
             }
@@ -885,7 +885,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                             target.PeakDetectors[i].DelayVolume = source.PeakDetectors[i].DelayVolume;
                         
                             if (context != null)
-                                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualNoAlarm);
+                                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
                         }
                         i++;
                     }
@@ -895,14 +895,14 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                 {
                     // Occurs if at least the two compared devices have different configurations with regard to the presence of peak detectors.
                     if(context != null)
-                        context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualParamError);
+                        context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.GoOffline);
                     return;
                 }
             }
             else if(context != null)
             {
                 // Occurs if at least the two compared devices have different configurations with regard to the presence of peak detectors.
-                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualParamError);
+                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.GoOffline);
             }
         }
 
@@ -940,7 +940,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     target.PossiblePumpPartners[i].ModuleIdentifier = source.PossiblePumpPartners[i].ModuleIdentifier;
                     
                     if (context != null)
-                        context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualNoAlarm);
+                        context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
                 }
                 i++;
             }
@@ -960,7 +960,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     {
                         ret = false;
                         if (context != null)
-                            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualNoAlarm);
+                            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
                     }
                 }
                 else
@@ -999,7 +999,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
                     if (uibDetectorCounter > 1)
                     {
-                        context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualParamError);
+                        context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.GoOffline);
                         return;
                     }
                 }
@@ -1013,21 +1013,21 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                 targetConf.ThermostatConfig.Revision)
             {
                 targetConf.ThermostatConfig.Revision = sourceConf.ThermostatConfig.Revision;
-                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqual);
+                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithMandatoryUpdateConfig);
             }
 
             if (sourceConf.ThermostatConfig.Type !=
                targetConf.ThermostatConfig.Type)
             {
                 targetConf.ThermostatConfig.Type = sourceConf.ThermostatConfig.Type;
-                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqual);
+                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithMandatoryUpdateConfig);
             }
 
             if (sourceConf.ThermostatConfig.SerialNumber !=
                 targetConf.ThermostatConfig.SerialNumber)
             {
                 targetConf.ThermostatConfig.SerialNumber = sourceConf.ThermostatConfig.SerialNumber;
-                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqual);
+                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithMandatoryUpdateConfig);
             }
 
             bool cfChangedButNoChangeEventFired = false;
@@ -1158,7 +1158,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
             if (cfChangedButNoChangeEventFired)
             {
-                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.NotEqualNoAlarm);
+                context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
             }
         }
 
@@ -1519,11 +1519,11 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     {
                         switch (m_actualTrays.ActualTrayDefinitions[tray - 1].Type)
                         {
-                            case TrayType.XWingDual:
-                            case TrayType.PlatePFDualInverted:
+                            case TrayType.Item20Funnels:
+                            case TrayType.Item40Funnels:
                                 devCmd += string.Format("ZVOL {0};", new object[] { tray });
                                 break;
-                            case TrayType.PlateRefrigerated:
+                            case TrayType.Item2WellsPlus10Funnels:
                                 // The refrigerated plate tray is addressed by a fixed sub-position
                                 // in ZVOL instead of by its tray number.
                                 devCmd += "ZVOL 1,3;";
@@ -1544,11 +1544,11 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                             // Unknown, funnel and inverted trays are skipped here. The
                             // refrigerated tray resets two fixed sub-positions, and every other
                             // tray resets by its number.
-                            case TrayType.Unknown:
-                            case TrayType.XWingDual:
-                            case TrayType.PlatePFDualInverted:
+                            case TrayType.NoTray:
+                            case TrayType.Item20Funnels:
+                            case TrayType.Item40Funnels:
                                 break;
-                            case TrayType.PlateRefrigerated:
+                            case TrayType.Item2WellsPlus10Funnels:
                                 devCmd += "ZVOL 1,1;";
                                 devCmd += "ZVOL 1,2;";
                                 break;
@@ -1795,7 +1795,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             // With a refrigerated left tray holding a plate, or with a plate left tray and any
             // right tray, alternate-tray mode is used. The first run of a sequence, or a single
             // run, restarts at ALTP 1 with a fresh ALTS start; later runs continue with ALTP 2.
-            if ((DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.PlateRefrigerated) &&
+            if ((DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item2WellsPlus10Funnels) &&
                 ((DeviceConfig.TrayConfig.FrontLeftInstalledSpecified && DeviceConfig.TrayConfig.FrontLeftInstalled) ||
                 (DeviceConfig.TrayConfig.BackLeftInstalledSpecified && DeviceConfig.TrayConfig.BackLeftInstalled)))
             {
@@ -1811,8 +1811,8 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     commands.Add("ALTS 1,3,1,1");
                 }
             }
-            else if ((DeviceConfig.TrayConfig.TrayTypeRight != TrayType.Unknown) &&
-                    ((DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Plate) || (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.PlateThermoDualInverted)))
+            else if ((DeviceConfig.TrayConfig.TrayTypeRight != TrayType.NoTray) &&
+                    ((DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item2WellsPlus10Vials) || (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item2WellsLowPlus10Vials)))
             {
                 if (m_sequenceIsRunning && !m_firstRunInSequence)
                 {
@@ -2102,7 +2102,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             catch (Exception)
             {
                 string eventHeader = String.Format("{0} - ", m_ModuleIdent.ModuleUniqueIdentifier);
-                FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.LogModuleEventTypeError,
+                FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error,
                     eventHeader + "DownloadInstalledWellplates failed", eventHeader + "@@DownloadInstalledWellplates failed", true, true);
             }
         }
@@ -2114,14 +2114,14 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             // No plate units are defined unless the left tray is known and a plate type is
             // specified. Pair trays add the two right positions; a position that is not installed
             // gets an empty plate ID, which later becomes USET.
-            if (fractionCollectorConfig.TrayConfig.TrayTypeLeft != TrayType.Unknown && fractionCollectorConfig.TrayConfig.PlateTypeSpecified)
+            if (fractionCollectorConfig.TrayConfig.TrayTypeLeft != TrayType.NoTray && fractionCollectorConfig.TrayConfig.PlateTypeSpecified)
             {
                 switch (fractionCollectorConfig.TrayConfig.TrayTypeLeft)
                 {
-                    case TrayType.Plate:
-                    case TrayType.PlatePair:
-                    case TrayType.PlateRefrigerated:
-                    case TrayType.PlateThermoDualInverted:
+                    case TrayType.Item2WellsPlus10Vials:
+                    case TrayType.Item4Wells:
+                    case TrayType.Item2WellsPlus10Funnels:
+                    case TrayType.Item2WellsLowPlus10Vials:
                         {
                             BO.SetTrayUnitType commandObj;
 
@@ -2144,7 +2144,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                         break;
                 }
 
-                if (fractionCollectorConfig.TrayConfig.TrayTypeLeft == TrayType.PlatePair)
+                if (fractionCollectorConfig.TrayConfig.TrayTypeLeft == TrayType.Item4Wells)
                 {
                     BO.SetTrayUnitType commandObj;
 
@@ -2201,7 +2201,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
         /// </summary>
         public static LCDeviceType GetDeviceType(string reply, BO.FractionCollectorConfig Config)
         {
-            LCDeviceType dev = new LCDeviceType(false, Config);
+            LCDeviceType dev = new LCDeviceType(false, Config, null);
             dev.ModuleType = string.Empty;
             dev.SerialNumber = string.Empty;
 
@@ -2224,7 +2224,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     }
                 }
 
-                dev = new LCDeviceType(false, Config);
+                dev = new LCDeviceType(false, Config, null);
                 dev.ModuleType = words[0].Trim();
                 dev.SerialNumber = words[1].Trim();
             }
@@ -2277,7 +2277,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
         public static BO.PeakDetectorType GetPeakDetectorType(string reply, BO.FractionCollectorConfig Config)
         {
-            BO.PeakDetectorType pd = new BO.PeakDetectorType(false, Config);
+            BO.PeakDetectorType pd = new BO.PeakDetectorType(false, Config, null);
             pd.ModuleType = string.Empty;
             pd.SerialNumber = string.Empty;
 
@@ -2298,7 +2298,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     }
                 }
 
-                pd = new BO.PeakDetectorType(false, Config);
+                pd = new BO.PeakDetectorType(false, Config, null);
                 pd.ModuleType = words[0].Trim();
                 pd.SerialNumber = words[1].Trim();
             }
@@ -2488,39 +2488,39 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             switch (trayTypeId)
             {
                 case 1:
-                    return LCBaseBO.TrayType.LargeTubeHolder1;
+                    return LCBaseBO.TrayType.Item100Vials;
                 case 2:
-                    return LCBaseBO.TrayType.LargeTubeHolder2;
+                    return LCBaseBO.TrayType.Item40Vials;
                 case 3:
-                    return LCBaseBO.TrayType.MicroTubeHolder;
+                    return LCBaseBO.TrayType.Item15Vials;
                 case 4:
-                    return LCBaseBO.TrayType.Plate;
+                    return LCBaseBO.TrayType.Item2WellsPlus10Vials;
                 case 5:
-                    return LCBaseBO.TrayType.PlatePair;
+                    return LCBaseBO.TrayType.Item4Wells;
                 case 6:
-                    return LCBaseBO.TrayType.PlateRefrigerated;
+                    return LCBaseBO.TrayType.Item2WellsPlus10Funnels;
                 case 7:
-                    return LCBaseBO.TrayType.PlateThermoSingle;
+                    return LCBaseBO.TrayType.Item215Tubes;
                 case 8:
-                    return LCBaseBO.TrayType.PlateThermoDual;
+                    return LCBaseBO.TrayType.Item126Tubes;
                 case 9:
-                    return LCBaseBO.TrayType.PlatePFSingle;
+                    return LCBaseBO.TrayType.Item60Tubes;
                 case 10:
-                    return LCBaseBO.TrayType.PlatePFDual;
+                    return LCBaseBO.TrayType.Item40Tubes;
                 case 11:
-                    return LCBaseBO.TrayType.Funnel;
+                    return LCBaseBO.TrayType.Custom;
                 case 12:
-                    return LCBaseBO.TrayType.XWing;
+                    return LCBaseBO.TrayType.AutomationInterface;
                 case 13:
-                    return LCBaseBO.TrayType.PlateThermoDualInverted;
+                    return LCBaseBO.TrayType.Item2WellsLowPlus10Vials;
                 case 14:
-                    return LCBaseBO.TrayType.XWingDual;
+                    return LCBaseBO.TrayType.Item20Funnels;
                 case 15:
-                    return LCBaseBO.TrayType.PlatePFDualInverted;
+                    return LCBaseBO.TrayType.Item40Funnels;
                 case 16:
-                    return LCBaseBO.TrayType.MicroScaleSystem;
+                    return LCBaseBO.TrayType.Item20VialsExt;
                 default:
-                    return LCBaseBO.TrayType.Unknown;
+                    return LCBaseBO.TrayType.NoTray;
             }
         }
 
@@ -2590,9 +2590,9 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             ModuleEvent += FractionCollectorModuleAccessTray_ModuleEvent;
 
             // initialize trays with 'no tray' setting
-            m_actualTrays.SetTray(0, TrayType.Unknown);
-            m_actualTrays.SetTray(1, TrayType.Unknown);
-            m_actualTrays.SetTray(2, TrayType.Unknown);
+            m_actualTrays.SetTray(0, TrayType.NoTray);
+            m_actualTrays.SetTray(1, TrayType.NoTray);
+            m_actualTrays.SetTray(2, TrayType.NoTray);
         }
 
         private void FractionCollectorModuleAccessTray_ModuleEvent(object sender, ComponentDataEventArgs e)
@@ -2988,14 +2988,14 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
             // trayUnits is indexed as 0 to 3 for these tray types, so the caller must supply at
             // least two entries, or four for PlatePair.
-            if ((DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.PlateThermoDualInverted) || (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.PlateRefrigerated) || 
-                (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Plate) || (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.PlatePair))
+            if ((DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item2WellsLowPlus10Vials) || (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item2WellsPlus10Funnels) || 
+                (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item2WellsPlus10Vials) || (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item4Wells))
             {
                 // Alle 4 Positionen neu, ggfs angepasste u. nicht bestückte für die nicht verwendeten in einer Applikation.
                 AppendUnitPositionInstruction(instructions, DeviceConfig.TrayConfig.FrontLeftInstalled, DeviceConfig.TrayConfig.PlateType, trayUnits[0]);
                 AppendUnitPositionInstruction(instructions, DeviceConfig.TrayConfig.BackLeftInstalled, DeviceConfig.TrayConfig.PlateType, trayUnits[1]);
             }
-            if (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.PlatePair)
+            if (DeviceConfig.TrayConfig.TrayTypeLeft == TrayType.Item4Wells)
             {
                 AppendUnitPositionInstruction(instructions, DeviceConfig.TrayConfig.FrontRightInstalled, DeviceConfig.TrayConfig.PlateType, trayUnits[2]);
                 AppendUnitPositionInstruction(instructions, DeviceConfig.TrayConfig.BackRightInstalled, DeviceConfig.TrayConfig.PlateType, trayUnits[3]);
@@ -3116,7 +3116,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                             {
                                 string strLoc = string.Empty;
                                 strLoc = ReservedLocationInt2String(row, col);
-                                BO.ReservedLocationsSingleLocationType sl = new BO.ReservedLocationsSingleLocationType(false, config);
+                                BO.ReservedLocationsSingleLocationType sl = new BO.ReservedLocationsSingleLocationType(false, config, null);
                                 sl.Value = strLoc;
                                 reservedLocations.SingleLocations.Add(sl);
                             }
@@ -3137,7 +3137,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                             if (firstCol == RESERVED_LOCATIONS_COLUMN_START && lastCol == RESERVED_LOCATIONS_COLUMN_END 
                                 && firstRow == lastRow && tray == 1)    // is a row
                             {
-                                BO.ReservedLocationsRowType rl = new BO.ReservedLocationsRowType(false, DeviceConfig);
+                                BO.ReservedLocationsRowType rl = new BO.ReservedLocationsRowType(false, DeviceConfig, null);
                                 // Adding 65 turns 1-based rows into ASCII letters: 1 gives 'A' and
                                 // 26 gives 'Z'.
                                 char row = (char)(firstRow - 1 + 65);  // convert 1=>A, 2=>B, etc
@@ -3147,7 +3147,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                             else if (firstRow == RESERVED_LOCATIONS_ROW_START && lastRow == RESERVED_LOCATIONS_ROW_END
                                 && firstCol == lastCol  && tray == 1) // is a column
                             {
-                                BO.ReservedLocationsColumnType cl = new BO.ReservedLocationsColumnType(false, DeviceConfig);
+                                BO.ReservedLocationsColumnType cl = new BO.ReservedLocationsColumnType(false, DeviceConfig, null);
                                 string col = firstCol.ToString();
                                 cl.Value = col;
                                 reservedLocations.Columns.Add(cl);
@@ -3398,7 +3398,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             {
                 switch (loc.Numbering)
                 {
-                    case TrayNumberingType.Unknown:
+                    case TrayNumberingType.Undef:
                         break;
                     case TrayNumberingType.Vial:
                         if (loc.Vial != null)

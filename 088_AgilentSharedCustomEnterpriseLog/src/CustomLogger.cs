@@ -279,7 +279,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         /// <param name="message"></param>
         /// <param name="priority"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Boolean AddInfoLog(string message, LoggingPriorities priority)
+        public static Boolean AddInfoLog(string message, LoggingPriorities priority = LoggingPriorities.Normal)
         {
             return AddLogEntry(LoggingCategoryEnum.Info, message, priority, TraceEventType.Information, Assembly.GetCallingAssembly().FullName.Split(',')[0]);
         }
@@ -291,7 +291,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         /// <param name="categories"></param>
         /// <param name="priority"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Boolean AddInfoLog(string message, string[] categories, LoggingPriorities priority)
+        public static Boolean AddInfoLog(string message, string[] categories, LoggingPriorities priority = LoggingPriorities.Normal)
         {
             return AddLogEntry(LoggingCategoryEnum.Info, categories, message, priority, TraceEventType.Information, Assembly.GetCallingAssembly().FullName.Split(',')[0]);
         }
