@@ -10,7 +10,8 @@ namespace FractionCollector.Tests
 {
     /// <summary>
     /// The fraction collector business objects as the driver creates them: the services of the
-    /// part's Services.Service factory on top of the driver storage the host hands in.
+    /// part's Services.Service factory, with the well plate service on top of the driver storage
+    /// the host hands in.
     /// </summary>
     internal static class FractionCollector
     {
@@ -19,7 +20,9 @@ namespace FractionCollector.Tests
         public static ServiceProvider CreateServices()
         {
             var provider = new ServiceProvider();
-            provider.Add(typeof(IDriverStorageService), new TransientDriverStorageService());
+            var storage = new TransientDriverStorageService();
+            provider.Add(typeof(IDriverStorageService), storage);
+            provider.Add(typeof(IWellPlateService), new WellPlateService(storage));
             return provider;
         }
 
