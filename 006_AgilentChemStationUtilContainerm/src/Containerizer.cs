@@ -57,6 +57,11 @@ namespace Agilent.ChemStation.Util.Containermigration
             cmds += new CmdNumFunction("Container_DlgRecalculateWithSingleMethod", paramList, 0);
 
             paramList = new CmdParamList();
+            paramList += new CmdStringParam("currentMethodPool", "");
+            paramList += new CmdStringParam("resultPath", "");
+            cmds += new CmdCommand("Container_UpdateMethods", paramList, 0);
+
+            paramList = new CmdParamList();
             // Defaults let the macro caller omit arguments: source and destination both fall back
             // to the SampleInfo table of _Config.
             paramList += new CmdRegObjParam("Sample Info Source Register", "_Config");
@@ -101,7 +106,6 @@ namespace Agilent.ChemStation.Util.Containermigration
                         }
                         break;
 
-                    // This name is handled here but not added to the command list in Initialize.
                     case "Container_UpdateMethods":
                         string currentMethodPool = (string)eventArg.cmdParamList[0].Value;
                         string resultPath = (string)eventArg.cmdParamList[1].Value;

@@ -573,7 +573,7 @@ public class SampleInfo : Form
             }
         }
 
-        ReadOnlyCollection<string> dataPaths = this.mMediator.DataPaths;
+        Collection<string> dataPaths = this.mMediator.DataPaths;
 
         string recentPath = this.mMediator.RecentDataPath;
         bool bFound = false;

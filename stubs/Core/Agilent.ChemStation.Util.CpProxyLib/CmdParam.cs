@@ -1,7 +1,7 @@
 // Stand-in for a parameter of a command registered with the core's command processor.
 namespace Agilent.ChemStation.Util.CpProxyLib
 {
-    public abstract class CmdParam
+    public abstract partial class CmdParam
     {
         protected CmdParam(string name)
         {

@@ -480,7 +480,8 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 {
                     return variable;
                 }
-                if (string.Equals(name, "on", StringComparison.OrdinalIgnoreCase) || string.Equals(name, "off", StringComparison.OrdinalIgnoreCase))
+                // A word that names no variable and stands alone as an argument (on, off, a module name such as AFC1) is given as it is.
+                if (Peek() == ',' || Peek() == ')' || AtEnd())
                 {
                     return name;
                 }

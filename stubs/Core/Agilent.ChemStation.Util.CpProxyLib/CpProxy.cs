@@ -5,7 +5,7 @@ using Agilent.ChemStation.Util.WinSDKLib;
 
 namespace Agilent.ChemStation.Util.CpProxyLib
 {
-    public class CpProxy : ICpProxy, IDisposable
+    public partial class CpProxy : ICpProxy, IDisposable
     {
         public CpProxy()
             : this(CommandProcessor.Main.Handle)
@@ -38,9 +38,10 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return Invoke(() => Processor.Execute(command));
         }
 
-        public bool Execute(string command, bool asynchronous)
+        /// <summary>Runs the command line and waits for it; 0 when it ran, -1 when it failed (the error goes to the output).</summary>
+        public int Execute(string command, bool wait)
         {
-            return Execute(command);
+            return Execute(command) ? 0 : -1;
         }
 
         /// <summary>Runs the command, then posts the message to the window.</summary>

@@ -9,7 +9,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
 
         bool Execute(string command);
 
-        bool Execute(string command, bool asynchronous);
+        int Execute(string command, bool wait);
 
         bool Execute(string command, IntPtr hwndNotify, int notifyMessage);
 

@@ -22,9 +22,9 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return inner.Execute(command);
         }
 
-        public bool Execute(string command, bool asynchronous)
+        public int Execute(string command, bool wait)
         {
-            return inner.Execute(command, asynchronous);
+            return inner.Execute(command, wait);
         }
 
         public bool Execute(string command, IntPtr hwndNotify, int notifyMessage)

@@ -4,13 +4,14 @@ using System.Collections.Generic;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Obj
+    public partial class Obj
     {
         private readonly List<Tab> tables = new List<Tab>();
 
         public enum ObjType
         {
-            ObjTypeTable = 769
+            ObjTypeTable = 769,
+            objChromatogram = 2
         }
 
         public Obj(ObjType type)
@@ -20,12 +21,12 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public ObjType Type { get; private set; }
 
-        /// <summary>The table of that name, or null.</summary>
+        /// <summary>The table of that name; a table that is not there answers Exists with false.</summary>
         public Tab tab(string name)
         {
             lock (tables)
             {
-                return tables.Find(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
+                return tables.Find(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase)) ?? Tab.Missing(name);
             }
         }
 

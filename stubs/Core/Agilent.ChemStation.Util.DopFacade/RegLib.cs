@@ -4,7 +4,7 @@ using Agilent.ChemStation.hpcoreApi;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class RegLib : IDisposable
+    public partial class RegLib : IDisposable
     {
         public RegLib(int hRegLibId)
         {
@@ -13,10 +13,10 @@ namespace Agilent.ChemStation.Util.DopFacade
         /// <summary>The invoker through which calls reach the core's thread.</summary>
         public static InvokeBroker DefaultInvoker { get; set; }
 
-        /// <summary>The register of that name, or null.</summary>
+        /// <summary>The register of that name; a register that is not there answers Exists with false.</summary>
         public Reg reg(string name)
         {
-            return RegisterStore.Get(name);
+            return RegisterStore.Get(name) ?? Reg.Missing(name);
         }
 
         public void Dispose()

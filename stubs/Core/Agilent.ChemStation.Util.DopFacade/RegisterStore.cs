@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    internal static class RegisterStore
+    internal static partial class RegisterStore
     {
         private static readonly Dictionary<string, Reg> registers = new Dictionary<string, Reg>(StringComparer.OrdinalIgnoreCase);
 

@@ -1,16 +1,26 @@
 // Stand-in for a header value of a core register table.
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class TabHdr
+    public partial class TabHdr
     {
+        private object value;
+
         public TabHdr(string name, object value)
         {
             Name = name;
-            Value = value;
+            this.value = value;
         }
 
         public string Name { get; private set; }
 
-        public object Value { get; set; }
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                this.value = value;
+                OnValueSet();
+            }
+        }
     }
 }

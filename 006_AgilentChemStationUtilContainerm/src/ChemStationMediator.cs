@@ -5,12 +5,12 @@ using System.Threading;
 using System.IO;
 using System.Windows.Forms;
 
-using Agilent.SoldaTor.Util.CpProxyLib;
-using Agilent.SoldaTor.Util.DopFacade;
-using Agilent.SoldaTor.Util.Containermigration.Properties;
+using Agilent.ChemStation.Util.CpProxyLib;
+using Agilent.ChemStation.Util.DopFacade;
+using Agilent.ChemStation.Util.Containermigration.Properties;
 
-namespace Agilent.SoldaTor.Util.Containermigration {
-    internal class SoldaTorMediator : IDisposable{
+namespace Agilent.ChemStation.Util.Containermigration {
+    internal class ChemStationMediator : IDisposable{
         internal const int NOVIAL = -1;
         protected hpcoreApi.HpCore mHpcore;
         protected CpProxy mCpProxy;
@@ -472,7 +472,7 @@ namespace Agilent.SoldaTor.Util.Containermigration {
         }
 
 
-        internal SoldaTorMediator() {
+        internal ChemStationMediator() {
 
             mHpcore = hpcoreApi.HpCore.getInstance();
             // Binds to the command processor named "CP2" of the top-level window. All variable

@@ -1,0 +1,30 @@
+// Stand-in for the proxy of the core's command processor (continued): string functions evaluated on the processor.
+using System;
+using System.Globalization;
+using Agilent.ChemStation.hpcoreApi;
+
+namespace Agilent.ChemStation.Util.CpProxyLib
+{
+    public partial class CpProxy
+    {
+        /// <summary>The value of a string expression such as <c>DefaultMethodPath$()</c>; empty when it fails (the error goes to the output).</summary>
+        public string ExecuteStrFunction(string expression)
+        {
+            object result = null;
+            Invoke(() =>
+            {
+                try
+                {
+                    result = Processor.Evaluate(expression);
+                    return true;
+                }
+                catch (CpException ex)
+                {
+                    Processor.WriteOutput(ECpMsgKind.ECPMSG_ERROR, ex.Message);
+                    return false;
+                }
+            });
+            return result == null ? string.Empty : Convert.ToString(result, CultureInfo.InvariantCulture);
+        }
+    }
+}

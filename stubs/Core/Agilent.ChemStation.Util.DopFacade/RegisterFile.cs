@@ -1,0 +1,140 @@
+// Stand-in for the core's register files (methods, sequences, batches): the objects of a register with their named values, tables and data, kept as XML.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Agilent.ChemStation.Util.DopFacade
+{
+    internal static class RegisterFile
+    {
+        public static void Save(string fileName, string registerName, IEnumerable<Obj> objects)
+        {
+            var register = new XElement("Register", new XAttribute("name", registerName));
+            foreach (var obj in objects)
+            {
+                var element = new XElement("Object", new XAttribute("type", (int)obj.Type));
+                foreach (var ndr in obj.Ndrs)
+                {
+                    element.Add(Value("Ndr", ndr.Name, ndr.Value));
+                }
+                foreach (var table in obj.Tables)
+                {
+                    var tableElement = new XElement("Table", new XAttribute("name", table.Name));
+                    foreach (var header in table.Headers)
+                    {
+                        tableElement.Add(Value("Header", header.Name, header.Value));
+                    }
+                    var columns = table.Columns;
+                    foreach (var column in columns)
+                    {
+                        tableElement.Add(new XElement("Column", new XAttribute("name", column.Name), new XAttribute("type", column.Type.FullName), new XAttribute("maxLength", column.MaxLength)));
+                    }
+                    foreach (var cells in table.RowCells)
+                    {
+                        tableElement.Add(new XElement("Row", cells.Select(c => c == null ? new XElement("Cell", new XAttribute("null", true)) : new XElement("Cell", Text(c)))));
+                    }
+                    element.Add(tableElement);
+                }
+                if (obj.Data != null)
+                {
+                    var data = new XElement("Data", new XAttribute("lastRow", obj.Data.LastRow), new XAttribute("cols", obj.Data.Cols));
+                    for (var row = 0; row <= obj.Data.LastRow; row++)
+                    {
+                        var line = Enumerable.Range(1, obj.Data.Cols).Select(col => Text(obj.Data[row, col]));
+                        data.Add(new XElement("Values", string.Join(" ", line.ToArray())));
+                    }
+                    element.Add(data);
+                }
+                register.Add(element);
+            }
+            new XDocument(register).Save(fileName);
+        }
+
+        public static List<Obj> Load(string fileName, int firstObj, int numObjs)
+        {
+            var loaded = new List<Obj>();
+            var elements = XDocument.Load(fileName).Root.Elements("Object").Skip(Math.Max(firstObj, 1) - 1);
+            if (numObjs > 0)
+            {
+                elements = elements.Take(numObjs);
+            }
+            foreach (var element in elements)
+            {
+                var obj = new Obj((Obj.ObjType)(int)element.Attribute("type"));
+                foreach (var ndr in element.Elements("Ndr"))
+                {
+                    obj.Append(new Ndr((string)ndr.Attribute("name"), Parse(ndr)));
+                }
+                foreach (var tableElement in element.Elements("Table"))
+                {
+                    var table = new Tab((string)tableElement.Attribute("name"));
+                    foreach (var header in tableElement.Elements("Header"))
+                    {
+                        table.Append(new TabHdr((string)header.Attribute("name"), Parse(header)));
+                    }
+                    var types = new List<Type>();
+                    foreach (var column in tableElement.Elements("Column"))
+                    {
+                        var type = Type.GetType((string)column.Attribute("type"));
+                        types.Add(type);
+                        table.AddCol((string)column.Attribute("name"), type, (int)column.Attribute("maxLength"));
+                    }
+                    foreach (var row in tableElement.Elements("Row"))
+                    {
+                        var cells = row.Elements("Cell").Select((c, i) => (bool?)c.Attribute("null") == true ? null : Convert.ChangeType(c.Value, types[i], CultureInfo.InvariantCulture));
+                        table.AddRowCells(cells.ToArray());
+                    }
+                    obj.Append(table);
+                }
+                var data = element.Element("Data");
+                if (data != null)
+                {
+                    obj.Data = new Dat(Dat.DatType.datSynthetic2D, true, false, (int)data.Attribute("lastRow"), (int)data.Attribute("cols"));
+                    var row = 0;
+                    foreach (var values in data.Elements("Values"))
+                    {
+                        var col = 1;
+                        foreach (var value in values.Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                        {
+                            obj.Data[row, col++] = double.Parse(value, CultureInfo.InvariantCulture);
+                        }
+                        row++;
+                    }
+                }
+                loaded.Add(obj);
+            }
+            return loaded;
+        }
+
+        private static XElement Value(string element, string name, object value)
+        {
+            var result = new XElement(element, new XAttribute("name", name));
+            if (value != null)
+            {
+                result.Add(new XAttribute("type", value.GetType().FullName), Text(value));
+            }
+            return result;
+        }
+
+        private static object Parse(XElement element)
+        {
+            var type = (string)element.Attribute("type");
+            return type == null ? null : Convert.ChangeType(element.Value, Type.GetType(type), CultureInfo.InvariantCulture);
+        }
+
+        private static string Text(object value)
+        {
+            if (value is double)
+            {
+                return ((double)value).ToString("R", CultureInfo.InvariantCulture);
+            }
+            if (value is float)
+            {
+                return ((float)value).ToString("R", CultureInfo.InvariantCulture);
+            }
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
