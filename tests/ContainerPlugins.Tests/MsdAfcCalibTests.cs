@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Forms;
+using Agilent.ChemStation.Util.CpProxyLib;
+using Agilent.ChemStation.Util.DopFacade;
+using Xunit;
+using static ContainerPlugins.Tests.CoreFixture;
+using static ContainerPlugins.Tests.Registers;
+
+namespace ContainerPlugins.Tests
+{
+    /// <summary>
+    /// The fraction collector delay calibration commands of part 103, which the plug-in installs at
+    /// the core's start on an instrument with a fraction collector and an MSD; the test plays the
+    /// fraction collector and the data analysis macros.
+    /// </summary>
+    [Collection("Core")]
+    public class MsdAfcCalibTests
+    {
+        private const string Caption = "MSD AFC Calibration";
+        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(60);
+        private readonly CoreFixture core;
+
+        public MsdAfcCalibTests(CoreFixture core)
+        {
+            this.core = core;
+            Assert.True(core.PluginsLoaded);
+        }
+
+        [Fact]
+        public void AcquireStartsTheCalibrationInTheCollectorAndRunsTheMethodWithTheAuxTrace()
+        {
+            var instructions = new List<string>();
+            var auxTraces = new List<string>();
+            var runs = 0;
+            core.Define(new CmdStrFunction("SENDMODULE$", new CmdParamList { new CmdStringParam("module"), new CmdStringParam("instruction") }), e =>
+            {
+                var instruction = (string)e.cmdParamList[1].Value;
+                instructions.Add(e.cmdParamList[0].Value + " " + instruction);
+                return instruction == "TRAY:TYPE?" ? "RA 0000 TRAY:TYPE 3" : "RA 0000 " + instruction;
+            });
+            core.Define(new CmdStrFunction("RCGETDEVICEPRODUCTID$", new CmdParamList { new CmdStringParam("module") }), e => "G1364C");
+            core.Define(new CmdCommand("RCSetCollectAuxTrace", new CmdParamList { new CmdStringParam("module"), new CmdNumberParam("signal"), new CmdNumberParam("on") }), e =>
+            {
+                auxTraces.Add(string.Join(" ", e.cmdParamList.ConvertAll(p => Convert.ToString(p.Value, CultureInfo.InvariantCulture)).ToArray()));
+                return null;
+            });
+            core.Define(new CmdCommand("MenuRunMethod", new CmdParamList()), e => { runs++; return null; });
+            core.Execute("_MethodChanged = 0");
+
+            var run = core.ExecuteAsync("AcquireMSDFCCalibration");
+            AnswerMessageBox(Caption, "Yes");
+            AnswerMessageBox(Caption, "OK");
+
+            Assert.True(run.Wait(Timeout) && run.Result);
+            Assert.Equal(new[] { "AFC1 TRAY:TYPE?", "AFC1 CAL:STRT" }, instructions);
+            Assert.Equal(new[] { "AFC -1 1" }, auxTraces);
+            Assert.Equal(1, runs);
+        }
+
+        [Fact]
+        public void PrepareShowsTheDelayCurveAndReplacesTheSensorSignalByAPreparedCopy()
+        {
+            var instCurv = Table("InstCurv", ("DisplayName", typeof(string)), ("Show", typeof(short)), ("SearchString", typeof(string)))
+                .Row("DisplayName", "Pressure", "Show", (short)0, "SearchString", "PMP1");
+            core.NewRegister("_DAMETHOD", Object(instCurv));
+            core.NewRegister("CHROMREG", Signal("DAD1 A, Sig=254,4"));
+            var sensor = Signal("AFC1C,Delay Sensor");
+            core.Define(new CmdCommand("LoadFile", new CmdParamList()), e =>
+            {
+                core.NewRegister("CHROMREG", Signal("MSD1 TIC: Scan"), sensor);
+                return null;
+            });
+            var integrations = new List<string>();
+            core.Define(new CmdCommand("INT_BTNDoIntegFun", new CmdParamList { new CmdStringParam("action") }), e => { integrations.Add((string)e.cmdParamList[0].Value); return null; });
+
+            var run = core.ExecuteAsync("PrepareMSDFCCalibration");
+            AnswerMessageBox(Caption, "OK");
+            AnswerMessageBox(Caption, "OK");
+
+            Assert.True(run.Wait(Timeout) && run.Result);
+            Assert.Equal(2, instCurv.Rows);
+            Assert.Equal("@", instCurv[2, "SearchString"]);
+            Assert.Equal((short)1, instCurv[2, "Show"]);
+            var chromatograms = core.Register("CHROMREG");
+            Assert.Equal(2, chromatograms.NumObjs);
+            Assert.Equal("MSD1 TIC: Scan", chromatograms.obj(1).ndr("Title").Value);
+            var prepared = chromatograms.obj(2);
+            Assert.Equal("Delay Sensor", prepared.ndr("Title").Value);
+            Assert.Equal("AFC1", prepared.ndr("Detector").Value);
+            Assert.Equal(sensor.Data[1, 3], prepared.Data[1, 3]);
+            Assert.Equal(sensor.Data[0, sensor.Data.Cols], prepared.ndr("End").Value);
+            Assert.Equal(new[] { "Integrate" }, integrations);
+        }
+
+        [Fact]
+        public void CalculateShowsTheDelayBetweenTheTicMaximumAndTheSensorPeak()
+        {
+            core.NewRegister("CHROMREG", Peaks("MSD1 TIC: Scan", 2.97f, 5000f, 4.1f, 800f), Peaks("AFC1C, Delay Sensor", 1.0f, 10f, 3.42f, 200f));
+
+            var run = core.ExecuteAsync("CalculateMSDFCCalibration");
+            var dialog = WaitForForm("ResultDialog");
+            var delay = OnThreadOf(dialog, () => Control<Label>(dialog, "labelDelay").Text);
+            var sensorPeak = OnThreadOf(dialog, () => Control<Label>(dialog, "labelDelaySensor").Text);
+            Click(dialog, "buttonOK");
+
+            Assert.True(run.Wait(Timeout) && run.Result);
+            Assert.Equal(string.Format(CultureInfo.CurrentCulture, "Delay: {0} minutes", 0.45), delay);
+            Assert.Contains(3.42.ToString(CultureInfo.CurrentCulture), sensorPeak);
+        }
+
+        /// <summary>A signal of 5 points as a data file holds it.</summary>
+        private static Obj Signal(string title)
+        {
+            var signal = new Obj(Obj.ObjType.objChromatogram);
+            signal.Append(new Ndr("Title", title));
+            signal.Append(new Ndr("DateTime", "2024-05-06 10:11:12"));
+            signal.Append(new Ndr("Description", title));
+            signal.Data = new Dat(Dat.DatType.datSynthetic2D, true, false, 1, 5);
+            signal.Data.SetAxisInfo(0, "Time", 1, 3);
+            for (var i = 1; i <= 5; i++)
+            {
+                signal.Data[0, i] = i * 0.5;
+                signal.Data[1, i] = i * i;
+            }
+            return signal;
+        }
+
+        /// <summary>A signal with its integration results: retention time and height of each peak.</summary>
+        private static Obj Peaks(string title, params float[] retentionTimesAndHeights)
+        {
+            var results = Table("IntResults", ("RetTime", typeof(float)), ("Height", typeof(float)));
+            for (var i = 0; i < retentionTimesAndHeights.Length; i += 2)
+            {
+                results.Row("RetTime", retentionTimesAndHeights[i], "Height", retentionTimesAndHeights[i + 1]);
+            }
+            var signal = Object(results);
+            signal.Append(new Ndr("Title", title));
+            return signal;
+        }
+    }
+}
