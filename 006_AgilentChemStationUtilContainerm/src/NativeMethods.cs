@@ -184,23 +184,22 @@ namespace Agilent.ChemStation.Util.Containermigration
                     reg.Append(new Obj(Obj.ObjType.ObjTypeTable));
                 }
                 Tab table = new Tab("SampleInfo");
-                foreach (string column in new[] { "ManualFileName", "FileNamePattern" })
+                foreach (string column in new[] { "ManualFileName", "FileNamePattern", "Counter", "FractionLocation", "SampleName", "PlateID", "SampleComment", "TargetMass" })
                 {
-                    table.AddCol(column, typeof(string), 160);
+                    table.AddColumn(column, string.Empty);
                 }
-                table.AddCol("Counter", typeof(string), 6);
-                table.AddCol("CounterWidth", typeof(int), 0);
-                table.AddCol("CounterIncrement", typeof(int), 0);
-                table.AddCol("VialNumber", typeof(int), 0);
-                table.AddCol("FractionLocation", typeof(string), 32);
-                table.AddCol("SampleName", typeof(string), 80);
-                table.AddCol("PlateID", typeof(string), 32);
-                foreach (string column in new[] { "SampleAmount", "Multiplier", "ISTDAmount1", "Dilution" })
+                foreach (string column in new[] { "CounterWidth", "CounterIncrement", "VialNumber" })
                 {
-                    table.AddCol(column, typeof(string), 16);
+                    table.AddColumn(column, 0);
                 }
-                table.AddCol("SampleComment", typeof(string), 4000);
-                table.AddCol("TargetMass", typeof(string), 120);
+                foreach (string column in new[] { "SampleAmount", "ISTDAmount1" })
+                {
+                    table.AddColumn(column, "0");
+                }
+                foreach (string column in new[] { "Multiplier", "Dilution" })
+                {
+                    table.AddColumn(column, "1");
+                }
                 table.AddRows(2);
                 foreach (string header in new[] { "Operator", "DataPath", "Method", "Subdirectory" })
                 {

@@ -38,10 +38,10 @@ namespace ContainerPlugins.Tests
             var destination = Folder(root, "destination");
             File.WriteAllText(Path.Combine(Folder(methods, "A.m"), "acq.txt"), "method A");
             var template = new Reg("_template");
-            template.Append(Object(Table("seqtable1", ("Method", typeof(string))).Row("Method", "A").Row("Method", "A"), Table("SeqParm")));
+            template.Append(Object(Table("seqtable1", ("Method", "")).Row("Method", "A").Row("Method", "A"), Table("SeqParm")));
             template.SaveObj(Path.Combine(templates, "Assay1.s"), Reg.RegSaveMode.FilterInPathList, 1, 1);
             var batch = new Reg("_batch");
-            batch.Append(Object(Table("RunTable", ("DataFile", typeof(string)), ("Method", typeof(string))).Row("DataFile", "Run1.D", "Method", "A.m")));
+            batch.Append(Object(Table("RunTable", ("DataFile", ""), ("Method", "")).Row("DataFile", "Run1.D", "Method", "A.m")));
             batch.SaveObj(Path.Combine(source, "Assay1.b"), Reg.RegSaveMode.FilterInPathList, 1, 1);
             File.WriteAllText(Path.Combine(source, "Assay1.log"), "run log");
             File.WriteAllText(Path.Combine(Folder(source, "Run1.D"), "signal.ch"), "signal");
@@ -55,7 +55,7 @@ namespace ContainerPlugins.Tests
             core.Define(new CmdCommand("DeleteMethodsReg", new CmdParamList()), e => { new RegLib(0).DeleteReg("SEQMTH"); return null; });
             core.Define(new CmdCommand("CreateMethodsReg", new CmdParamList()), e =>
             {
-                core.NewRegister("SEQMTH", Object(Table("SeqMethods", ("MethodPath", typeof(string)), ("OrigMethod", typeof(string)), ("DestMethod", typeof(string)))));
+                core.NewRegister("SEQMTH", Object(Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", ""))));
                 return null;
             });
 
@@ -159,9 +159,9 @@ namespace ContainerPlugins.Tests
             var first = Folder(root, "data1");
             var second = Folder(root, "data2");
             core.Execute("_DataPaths$ = \"" + first + "|" + second + "\"; _ConfigDataPath$ = \"" + first + "\"");
-            var sampleInfo = Table("SampleInfo", ("ManualFileName", typeof(string)), ("FileNamePattern", typeof(string)), ("Counter", typeof(string)), ("CounterWidth", typeof(int)),
-                ("CounterIncrement", typeof(int)), ("VialNumber", typeof(int)), ("FractionLocation", typeof(string)), ("SampleName", typeof(string)), ("PlateID", typeof(string)),
-                ("SampleAmount", typeof(string)), ("Multiplier", typeof(string)), ("ISTDAmount1", typeof(string)), ("Dilution", typeof(string)), ("SampleComment", typeof(string)), ("TargetMass", typeof(string)));
+            var sampleInfo = Table("SampleInfo", ("ManualFileName", ""), ("FileNamePattern", ""), ("Counter", ""), ("CounterWidth", 0),
+                ("CounterIncrement", 0), ("VialNumber", 0), ("FractionLocation", ""), ("SampleName", ""), ("PlateID", ""),
+                ("SampleAmount", ""), ("Multiplier", ""), ("ISTDAmount1", ""), ("Dilution", ""), ("SampleComment", ""), ("TargetMass", ""));
             foreach (var vial in new[] { 12, 13 })
             {
                 sampleInfo.Row("ManualFileName", "", "FileNamePattern", "{SampleName}_{Counter}", "Counter", "7", "CounterWidth", 4, "CounterIncrement", 1, "VialNumber", vial, "FractionLocation", "",
@@ -227,8 +227,8 @@ namespace ContainerPlugins.Tests
             var pool = Folder(root, "methods");
             var result = Folder(root, "result");
             File.WriteAllText(Path.Combine(Folder(pool, "A.M"), "acq.txt"), "method A");
-            core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", 0), Table("seqtable1", ("Method", typeof(string))).Row("Method", "A"), Table("seqtable2", ("Method", typeof(string)))));
-            var seqMethods = Table("SeqMethods", ("MethodPath", typeof(string)), ("OrigMethod", typeof(string)), ("DestMethod", typeof(string)));
+            core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", 0), Table("seqtable1", ("Method", "")).Row("Method", "A"), Table("seqtable2", ("Method", ""))));
+            var seqMethods = Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", ""));
             core.NewRegister("seqmth", Object(seqMethods));
             var updates = new List<string>();
             core.Define(new CmdCommand("VC_UpdateMethods", new CmdParamList { new CmdStringParam("result"), new CmdStringParam("method") }), e =>

@@ -62,7 +62,7 @@ namespace ContainerPlugins.Tests
         [Fact]
         public void PrepareShowsTheDelayCurveAndReplacesTheSensorSignalByAPreparedCopy()
         {
-            var instCurv = Table("InstCurv", ("DisplayName", typeof(string)), ("Show", typeof(short)), ("SearchString", typeof(string)))
+            var instCurv = Table("InstCurv", ("DisplayName", ""), ("Show", (short)0), ("SearchString", ""))
                 .Row("DisplayName", "Pressure", "Show", (short)0, "SearchString", "PMP1");
             core.NewRegister("_DAMETHOD", Object(instCurv));
             core.NewRegister("CHROMREG", Signal("DAD1 A, Sig=254,4"));
@@ -130,7 +130,7 @@ namespace ContainerPlugins.Tests
         /// <summary>A signal with its integration results: retention time and height of each peak.</summary>
         private static Obj Peaks(string title, params float[] retentionTimesAndHeights)
         {
-            var results = Table("IntResults", ("RetTime", typeof(float)), ("Height", typeof(float)));
+            var results = Table("IntResults", ("RetTime", 0f), ("Height", 0f));
             for (var i = 0; i < retentionTimesAndHeights.Length; i += 2)
             {
                 results.Row("RetTime", retentionTimesAndHeights[i], "Height", retentionTimesAndHeights[i + 1]);

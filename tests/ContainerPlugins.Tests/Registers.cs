@@ -6,12 +6,13 @@ namespace ContainerPlugins.Tests
     /// <summary>Builds register objects and tables the way the core's files hold them.</summary>
     internal static class Registers
     {
-        public static Tab Table(string name, params (string Name, Type Type)[] columns)
+        /// <summary>A table whose columns take the type of their default value.</summary>
+        public static Tab Table(string name, params (string Name, object Default)[] columns)
         {
             var table = new Tab(name);
             foreach (var column in columns)
             {
-                table.AddCol(column.Name, column.Type, 256);
+                table.AddColumn(column.Name, column.Default);
             }
             return table;
         }

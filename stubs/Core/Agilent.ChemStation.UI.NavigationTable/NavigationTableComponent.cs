@@ -1,29 +1,30 @@
-// Stand-in for the data analysis navigation table: the stand-in core loads no result sets into a navigation table, so none is a container; a data file is chosen in a folder dialog.
+// Stand-in for the navigation table of the main window: a grid of the items of the current view.
 using System.Windows.Forms;
-using Agilent.ChemStation.Util.CpProxyLib;
 
 namespace Agilent.ChemStation.UI.NavigationTable
 {
-    public class NavigationTableComponent
+    public partial class NavigationTableComponent : UserControl
     {
-        public static bool IsContainer()
+        public const string OBJECTKEEPER_KEY = "NavigationTableComponent";
+
+        public NavigationTableComponent()
         {
-            return false;
+            Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
+            Controls.Add(Grid);
         }
 
-        public static bool BelongsToMasterContainer(string dataFile)
-        {
-            return false;
-        }
+        public DataGridView Grid { get; private set; }
 
-        /// <summary>A data file (.D folder) chosen from the data path on; empty when the choice is cancelled.</summary>
-        public static string ChooseDataFile(bool compliantMode)
+        public event DataLoadedEvent DataLoaded;
+
+        /// <summary>Shows the rows and tells what was loaded.</summary>
+        public void Load(string displayText, object dataSource)
         {
-            var dataPath = string.Empty;
-            new CpProxy().GetVarString("_DataPath$", ref dataPath);
-            using (var dialog = new FolderBrowserDialog { SelectedPath = dataPath })
+            Grid.DataSource = dataSource;
+            var handler = DataLoaded;
+            if (handler != null)
             {
-                return dialog.ShowDialog() == DialogResult.OK ? dialog.SelectedPath : string.Empty;
+                handler(this, new DataLoadedEventArg(displayText));
             }
         }
     }

@@ -1,22 +1,27 @@
-// Stand-in for a named value (ndr) of a core register object, such as a signal's Title.
+// Stand-in for a named value of a core register object; the core keeps numbers as double and text as strings.
+using System;
+using System.Globalization;
+
 namespace Agilent.ChemStation.Util.DopFacade
 {
     public class Ndr
     {
         private object value;
+        private bool exists = true;
         private Obj owner;
 
         public Ndr(string name, object value)
         {
             Name = name;
-            this.value = value;
+            Value = value;
         }
 
         public string Name { get; private set; }
 
+        /// <summary>False for a value the object does not hold.</summary>
         public bool Exists
         {
-            get { return owner == null; }
+            get { return exists; }
         }
 
         public object Value
@@ -24,19 +29,27 @@ namespace Agilent.ChemStation.Util.DopFacade
             get { return value; }
             set
             {
-                this.value = value;
-                if (owner != null)
+                this.value = value == null || value is string ? value : Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                if (!exists && owner != null)
                 {
-                    var added = owner;
-                    owner = null;
-                    added.Append(this);
+                    exists = true;
+                    owner.Append(this);
                 }
             }
         }
 
+        public DopFacade.NdrTypeEnum Type
+        {
+            get { return value is string ? DopFacade.NdrTypeEnum.UNS1BITS_8 : DopFacade.NdrTypeEnum.UNS1BITS_32; }
+        }
+
+        /// <summary>A value the object does not hold; setting it adds it to the object.</summary>
         internal static Ndr Missing(string name, Obj owner)
         {
-            return new Ndr(name, null) { owner = owner };
+            var ndr = new Ndr(name, null);
+            ndr.exists = false;
+            ndr.owner = owner;
+            return ndr;
         }
     }
 }

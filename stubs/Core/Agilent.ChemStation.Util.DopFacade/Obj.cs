@@ -11,7 +11,11 @@ namespace Agilent.ChemStation.Util.DopFacade
         public enum ObjType
         {
             ObjTypeTable = 769,
-            objChromatogram = 2
+            OT_2Y,
+            ChromObj,
+            SignalObj,
+            WvlMtrxObj,
+            objChromatogram
         }
 
         public Obj(ObjType type)
@@ -21,7 +25,7 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public ObjType Type { get; private set; }
 
-        /// <summary>The table of that name; a table that is not there answers Exists with false.</summary>
+        /// <summary>The table of that name; one that does not exist when the object has none.</summary>
         public Tab tab(string name)
         {
             lock (tables)

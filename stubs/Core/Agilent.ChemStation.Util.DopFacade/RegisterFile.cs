@@ -26,10 +26,9 @@ namespace Agilent.ChemStation.Util.DopFacade
                     {
                         tableElement.Add(Value("Header", header.Name, header.Value));
                     }
-                    var columns = table.Columns;
-                    foreach (var column in columns)
+                    foreach (var column in table.Columns)
                     {
-                        tableElement.Add(new XElement("Column", new XAttribute("name", column.Name), new XAttribute("type", column.Type.FullName), new XAttribute("maxLength", column.MaxLength)));
+                        tableElement.Add(Value("Column", column.Key, column.Value));
                     }
                     foreach (var cells in table.RowCells)
                     {
@@ -39,8 +38,8 @@ namespace Agilent.ChemStation.Util.DopFacade
                 }
                 if (obj.Data != null)
                 {
-                    var data = new XElement("Data", new XAttribute("lastRow", obj.Data.LastRow), new XAttribute("cols", obj.Data.Cols));
-                    for (var row = 0; row <= obj.Data.LastRow; row++)
+                    var data = new XElement("Data", new XAttribute("yRows", obj.Data.YRows), new XAttribute("cols", obj.Data.Cols));
+                    for (var row = 0; row <= obj.Data.YRows; row++)
                     {
                         var line = Enumerable.Range(1, obj.Data.Cols).Select(col => Text(obj.Data[row, col]));
                         data.Add(new XElement("Values", string.Join(" ", line.ToArray())));
@@ -77,9 +76,9 @@ namespace Agilent.ChemStation.Util.DopFacade
                     var types = new List<Type>();
                     foreach (var column in tableElement.Elements("Column"))
                     {
-                        var type = Type.GetType((string)column.Attribute("type"));
-                        types.Add(type);
-                        table.AddCol((string)column.Attribute("name"), type, (int)column.Attribute("maxLength"));
+                        var defaultValue = Parse(column);
+                        types.Add(defaultValue.GetType());
+                        table.AddColumn((string)column.Attribute("name"), defaultValue);
                     }
                     foreach (var row in tableElement.Elements("Row"))
                     {
@@ -91,7 +90,7 @@ namespace Agilent.ChemStation.Util.DopFacade
                 var data = element.Element("Data");
                 if (data != null)
                 {
-                    obj.Data = new Dat(Dat.DatType.datSynthetic2D, true, false, (int)data.Attribute("lastRow"), (int)data.Attribute("cols"));
+                    obj.Data = new Dat((int)data.Attribute("yRows"), (int)data.Attribute("cols"));
                     var row = 0;
                     foreach (var values in data.Elements("Values"))
                     {

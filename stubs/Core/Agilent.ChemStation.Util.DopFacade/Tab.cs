@@ -15,7 +15,7 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public string Name { get; private set; }
 
-        /// <summary>The header of that name; a header that is not there answers Exists with false and is added when its value is set.</summary>
+        /// <summary>The header of that name; one that does not exist when the table has none (setting its value adds it).</summary>
         public TabHdr hdr(string name)
         {
             lock (headers)

@@ -162,6 +162,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
             CSApplication.StartupState = ApplicationState.CpAvailable;
+            Agilent.ChemStation.Util.PluginServices.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
             core.OnPreMacroStart(new CoreEventArgs());
             core.OnStartup(new CoreEventArgs());
             core.OnCpFullReady(new CoreEventArgs());
@@ -182,7 +183,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         private string ReadInstrumentName()
         {
             var name = new StringBuilder(256);
-            WinSDK.GetPrivateProfileString("PCS," + m_InstrumentNumber, "InstName", "Instrument " + m_InstrumentNumber, name, (uint)name.Capacity, FileSystem.GetChemIniFile());
+            WinSDK.GetPrivateProfileString("PCS," + m_InstrumentNumber, "InstName", "Instrument " + m_InstrumentNumber, name, (uint)name.Capacity, Agilent.ChemStation.Util.netutil.FileSystem.GetChemIniFile());
             return name.ToString();
         }
 
