@@ -246,6 +246,32 @@ namespace ContainerPlugins.Tests
             Assert.Equal(new[] { result + " " + Path.Combine(pool, "A") }, updates);
         }
 
+        [Theory]
+        [InlineData(1, true)]
+        [InlineData(0, false)]
+        [InlineData(2, false)]
+        public void UpdateMethodsRecopiesAnOlderResultMethodOnlyForSequenceType1(int sequenceType, bool recopied)
+        {
+            var root = core.NewFolder();
+            var pool = Folder(root, "methods");
+            var result = Folder(root, "result");
+            File.WriteAllText(Path.Combine(Folder(pool, "A.M"), "acq.txt"), "new");
+            var copy = Folder(result, "A.M");
+            File.WriteAllText(Path.Combine(copy, "acq.txt"), "old");
+            var past = DateTime.UtcNow.AddDays(-1);
+            File.SetLastWriteTimeUtc(Path.Combine(copy, "acq.txt"), past);
+            Directory.SetLastWriteTimeUtc(copy, past);
+            core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", sequenceType), Table("seqtable1", ("Method", "")).Row("Method", "A"), Table("seqtable2", ("Method", ""))));
+            core.NewRegister("seqmth", Object(Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", "")).Row("MethodPath", Path.Combine(pool, "A"), "OrigMethod", "A", "DestMethod", "A")));
+            var updates = 0;
+            core.Define(new CmdCommand("VC_UpdateMethods", new CmdParamList { new CmdStringParam("result"), new CmdStringParam("method") }), e => { updates++; return null; });
+
+            Assert.True(core.Execute("Container_UpdateMethods \"" + pool + "\", \"" + result + "\""));
+
+            Assert.Equal(recopied ? "new" : "old", File.ReadAllText(Path.Combine(copy, "acq.txt")));
+            Assert.Equal(recopied ? 1 : 0, updates);
+        }
+
         private static string Folder(string parent, string name)
         {
             return Directory.CreateDirectory(Path.Combine(parent, name)).FullName;

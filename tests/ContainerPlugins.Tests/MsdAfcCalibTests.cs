@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
+using Agilent.ChemStation.Util.PluginServices;
 using Xunit;
 using static ContainerPlugins.Tests.CoreFixture;
 using static ContainerPlugins.Tests.Registers;
@@ -57,6 +59,7 @@ namespace ContainerPlugins.Tests
             Assert.Equal(new[] { "AFC1 TRAY:TYPE?", "AFC1 CAL:STRT" }, instructions);
             Assert.Equal(new[] { "AFC -1 1" }, auxTraces);
             Assert.Equal(1, runs);
+            Assert.Contains(PluginServices.getInstance().Menus, m => m.Key == "TOP" && m.Value.Command == "AcquireMSDFCCalibration");
         }
 
         [Fact]
@@ -108,6 +111,18 @@ namespace ContainerPlugins.Tests
             Assert.True(run.Wait(Timeout) && run.Result);
             Assert.Equal(string.Format(CultureInfo.CurrentCulture, "Delay: {0} minutes", 0.45), delay);
             Assert.Contains(3.42.ToString(CultureInfo.CurrentCulture), sensorPeak);
+        }
+
+        [Fact]
+        public void CalculateWithoutDelaySensorSignalShowsNoResult()
+        {
+            core.NewRegister("CHROMREG", Peaks("MSD1 TIC: Scan", 2.97f, 5000f));
+
+            var run = core.ExecuteAsync("CalculateMSDFCCalibration");
+            AnswerMessageBox(Caption, "OK");
+
+            Assert.True(run.Wait(Timeout) && run.Result);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "ResultDialog");
         }
 
         /// <summary>A signal of 5 points as a data file holds it.</summary>
