@@ -17,19 +17,26 @@ namespace LCBase.Tests
         {
             public TestCommandBO(TestConfig config) : base(config) { }
 
+            private static readonly System.Type[] s_commonTypes = typeof(Ser.CommonCommand_SetErrorMethodType).Assembly.GetTypes()
+                .Where(t => t.Namespace == typeof(Ser.CommonCommand_SetErrorMethodType).Namespace && t.Name.StartsWith("Common"))
+                .ToArray();
+
             protected override XmlSerializer CreateXMLSerializer()
             {
-                System.Type[] commonTypes = typeof(Ser.CommonCommand_SetErrorMethodType).Assembly.GetTypes()
-                    .Where(t => t.Namespace == typeof(Ser.CommonCommand_SetErrorMethodType).Namespace && t.Name.StartsWith("Common"))
-                    .ToArray();
-                return new XmlSerializer(typeof(BaseSer.CommandBaseType), commonTypes);
+                return new XmlSerializer(typeof(BaseSer.CommandBaseType), s_commonTypes);
             }
 
             protected override List<ResourceManager> GetXmlSchemaResources() { return Agilent.LCDrivers.LCBaseBO.ResourceHierarchy.GetXmlSchemaResources(); }
 
+            /// <summary>The module's command schema: each command a type derived from CommandBaseType.</summary>
             protected override string GetXmlSchemaString()
             {
-                return "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" version=\"1.0.0\"><xs:element name=\"CommandBaseType\" /></xs:schema>";
+                const string any = "<xs:sequence><xs:any minOccurs=\"0\" maxOccurs=\"unbounded\" processContents=\"lax\" /></xs:sequence><xs:anyAttribute processContents=\"lax\" />";
+                return "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" version=\"1.0.0\">" +
+                    "<xs:element name=\"CommandBaseType\" type=\"CommandBaseType\" />" +
+                    "<xs:complexType name=\"CommandBaseType\">" + any + "</xs:complexType>" +
+                    string.Concat(s_commonTypes.Select(t => "<xs:complexType name=\"" + t.Name + "\"><xs:complexContent><xs:extension base=\"CommandBaseType\" /></xs:complexContent></xs:complexType>")) +
+                    "</xs:schema>";
             }
         }
 
