@@ -34,35 +34,39 @@ namespace LCBase.Tests
         }
 
         [Fact]
-        public void MethodKeepsStopTimePostTimeAndContacts()
+        public void MethodKeepsStopTimePostTimeContactsAndTimetable()
         {
             TestConfig config = NewConfig();
             config.IsExternalContactsBoardInstalled = true;
-            var method = new TestMethod(config);
-            method.FromSerializer(Xml.Read<Ser.LCMethodBaseType>(
-                "<LCMethodBaseType><Timetable /><StopTime><StopTimeMode>StopTime_Set</StopTimeMode><StopTimeValue>12.5</StopTimeValue></StopTime>" +
+            var bo = new TestMethodBO(config);
+            bo.DeserializeCurrentMethod(
+                "<LCMethodBaseType xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><Timetable>" +
+                "<TimetableEntry xsi:type=\"ChangeExternalContacts\"><Time>1.5</Time><Contact>ExtContact_C</Contact><ContactState>ExtCont_Closed</ContactState></TimetableEntry></Timetable>" +
+                "<StopTime><StopTimeMode>StopTime_Set</StopTimeMode><StopTimeValue>12.5</StopTimeValue></StopTime>" +
                 "<PostTime><PostTimeMode>PostTime_Set</PostTimeMode><PostTimeValue>3</PostTimeValue></PostTime>" +
-                "<ExtContacts><Contact1>ExtCont_Closed</Contact1><Contact2>ExtCont_Open</Contact2><Contact3>ExtCont_NotSet</Contact3><Contact4>ExtCont_Closed</Contact4></ExtContacts></LCMethodBaseType>"));
+                "<ExtContacts><Contact1>ExtCont_Closed</Contact1><Contact2>ExtCont_Open</Contact2><Contact3>ExtCont_NotSet</Contact3><Contact4>ExtCont_Closed</Contact4></ExtContacts></LCMethodBaseType>");
 
-            var written = (Ser.LCMethodBaseType)method.ToSerializer();
-            var again = new TestMethod(config);
-            again.FromSerializer(Xml.Read<Ser.LCMethodBaseType>(Xml.Write(written)));
+            var again = new TestMethodBO(config);
+            again.DeserializeCurrentMethod(bo.SerializeCurrentMethod());
 
-            Assert.Equal(StopTimeModeEnum.StopTime_Set, again.StopTime.StopTimeMode);
-            Assert.Equal(12.5, again.StopTime.StopTimeValue);
-            Assert.Equal(3.0, again.PostTime.PostTimeValue);
-            Assert.Equal(ExtContactsModeEnum.ExtCont_Closed, again.ExtContacts.Contact1);
-            Assert.Equal(ExtContactsModeEnum.ExtCont_Open, again.ExtContacts.Contact2);
-            Assert.Equal(ExtContactsModeEnum.ExtCont_NotSet, again.ExtContacts.Contact3);
-            Assert.Equal(ExtContactsModeEnum.ExtCont_Closed, again.ExtContacts.Contact4);
+            TestMethod method = again.Method;
+            Assert.Equal(StopTimeModeEnum.StopTime_Set, method.StopTime.StopTimeMode);
+            Assert.Equal(12.5, method.StopTime.StopTimeValue);
+            Assert.Equal(3.0, method.PostTime.PostTimeValue);
+            Assert.Equal(ExtContactsModeEnum.ExtCont_Closed, method.ExtContacts.Contact1);
+            Assert.Equal(ExtContactsModeEnum.ExtCont_NotSet, method.ExtContacts.Contact3);
+            var entry = Assert.IsType<ChangeExternalContacts>(Assert.Single(method.Timetable.TimetableEntry));
+            Assert.Equal(ExtContactsEnum.ExtContact_C, entry.Contact);
+            Assert.Equal(ExtContactsModeEnum.ExtCont_Closed, entry.ContactState);
+            Assert.Empty(again.IsMethodConsistent(method));
         }
 
         [Fact]
         public void MethodWithoutContactsBoardWritesNoContacts()
         {
-            var method = new TestMethod(NewConfig());
+            var bo = new TestMethodBO(NewConfig());
 
-            Assert.Null(((Ser.LCMethodBaseType)method.ToSerializer()).ExtContacts);
+            Assert.DoesNotContain("<ExtContacts>", bo.SerializeCurrentMethod());
         }
 
         [Fact]
