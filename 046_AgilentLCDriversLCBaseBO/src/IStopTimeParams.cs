@@ -11,7 +11,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// StopTime_NoLimit is the zero value, so an unset mode has no stop time.
 		/// </summary>
 		StopTime_NoLimit,
-		StopTime_Set
+		StopTime_Set,
+		// Names the module access code uses for these modes.
+		On = StopTime_Set, Off = StopTime_NoLimit, NoLimit = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit
 	}
 
 	/// <summary>

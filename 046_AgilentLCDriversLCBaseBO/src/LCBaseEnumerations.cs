@@ -7,7 +7,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 	{
 		Define,
 		Clear,
-		Set
+		Set,
+		// Names the module access and control code use for these actions.
+		Enabled = Set, Disabled = Clear, SetErrorMethod = Set, ClearErrorMethod = Clear
 	}
 
 	/// <summary>

@@ -93,7 +93,9 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         Ok,
         Warning,
-        Unknown
+        Unknown,
+        // Names the cluster module access uses for these states.
+        Off = Ok, Low = Warning, High = Unknown
     }
 
     /// <summary>
@@ -105,7 +107,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtContact_A,
         ExtContact_B,
         ExtContact_C,
-        ExtContact_D
+        ExtContact_D,
+        // Names the module access code uses for the contacts.
+        Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D
     }
 
     /// <summary>
@@ -115,10 +119,14 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         ExtCont_Open,
         ExtCont_Closed,
-        ExtCont_NotSet
+        ExtCont_NotSet,
+        // Names the module access code uses for these states.
+        On = ExtCont_Closed, Off = ExtCont_Open, Undefined = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus,
+        // Names the module access code uses for the platforms.
+        LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }
 
     #endregion
 }
