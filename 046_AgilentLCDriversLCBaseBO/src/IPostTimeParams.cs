@@ -11,9 +11,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// PostTime_Off is the zero value, so an unset mode means no post time.
 		/// </summary>
 		PostTime_Off,
-		PostTime_Set,
-		// Names the module access code uses for these modes.
-		On = PostTime_Set, Off = PostTime_Off, LikeSolvent = PostTime_Off
+		PostTime_Set
 	}
 
 	/// <summary>

@@ -11,9 +11,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// StopTime_NoLimit is the zero value, so an unset mode has no stop time.
 		/// </summary>
 		StopTime_NoLimit,
-		StopTime_Set,
-		// Names the module access code uses for these modes.
-		On = StopTime_Set, Off = StopTime_NoLimit, NoLimit = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit
+		StopTime_Set
 	}
 
 	/// <summary>

@@ -107,9 +107,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtContact_A,
         ExtContact_B,
         ExtContact_C,
-        ExtContact_D,
-        // Names the module access code uses for the contacts.
-        Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D
+        ExtContact_D
     }
 
     /// <summary>
@@ -119,9 +117,7 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         ExtCont_Open,
         ExtCont_Closed,
-        ExtCont_NotSet,
-        // Names the module access code uses for these states.
-        On = ExtCont_Closed, Off = ExtCont_Open, Undefined = ExtCont_NotSet
+        ExtCont_NotSet
     }
 
     public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus,
