@@ -12,6 +12,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// </summary>
 		PostTime_Off,
 		PostTime_Set
+		// No other names here: resource keys are built from these member names.
 	}
 
 	/// <summary>

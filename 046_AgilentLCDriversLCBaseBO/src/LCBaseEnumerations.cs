@@ -8,8 +8,8 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Define,
 		Clear,
 		Set,
-		// Names the module access and control code use for these actions.
-		Enabled = Set, Disabled = Clear, SetErrorMethod = Set, ClearErrorMethod = Clear
+		// Names the module access code uses for these actions.
+		Enabled = Set, Disabled = Clear
 	}
 
 	/// <summary>
@@ -30,7 +30,13 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Unknown = 15,
 		Force_baseline = 16,
 		Periodic = 80,
-		All_in_peak = 81
+		All_in_peak = 81,
+		// Names the signal buffer uses: events inside a peak count as in peak, events outside as
+		// periodic (baseline) spectra.
+		OnPeak = All_in_peak, OnPeak_Integration = All_in_peak, OnValley_Integration = Valley, OnValley_UnregTrans_Integration = Valley,
+		OnInBandEvent_Integration = All_in_peak, OnInBandEvent_UnregTrans_Integration = All_in_peak, OnInBandEvent_UnregTrans_Integration_FordDecay = All_in_peak,
+		OnInBandEventCollision_UnregTrans_Integration = All_in_peak, OnOutOfBandEvent_UnregTrans_Integration = Periodic,
+		OnOutOfBandEvent_UnregTrans_Integration_FordDecay = Periodic, OnOutOfBandEventCollision_UnregTrans_Integration = Periodic, OffBaseline = Unknown
 	}
 
 	/// <summary>
@@ -40,6 +46,8 @@ namespace Agilent.LCDrivers.LCBaseBO
 	{
 		Excitation,
 		Emission,
-		Scan
+		Scan,
+		// Names the signal buffer uses for the spectrum kinds of raw data.
+		Profile = Excitation, PeakPicked = Emission
 	}
 }

@@ -80,7 +80,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         eRPostrun,
         // Names the module access code uses for these states.
         Unknown = eUnknown, Standby = eRStandby, Idle = eRIdle, NotRunning = eRIdle, PreparedForRun = eRIdle, PreRun = eRPrerun, Prerun = eRPrerun,
-        Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun
+        Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun,
+        Not_Ready_Happy = eRStandby, Not_Ready_Analysis = eRPrerun, Spinning = eRPrerun, Aborting = eRInjecting, Reserved = eRRun, Test = eRPostrun, Stopping = eRPostrun
     }
 
     public enum DeviceSeriesEnum
@@ -108,6 +109,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtContact_B,
         ExtContact_C,
         ExtContact_D
+        // No other names here: resource keys are built from these member names.
     }
 
     /// <summary>
@@ -118,11 +120,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtCont_Open,
         ExtCont_Closed,
         ExtCont_NotSet
+        // No other names here: resource keys are built from these member names.
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus,
-        // Names the module access code uses for the platforms.
-        LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }
 
     #endregion
 }
