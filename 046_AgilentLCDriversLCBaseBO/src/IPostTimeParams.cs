@@ -11,8 +11,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// PostTime_Off is the zero value, so an unset mode means no post time.
 		/// </summary>
 		PostTime_Off,
-		PostTime_Set
-		// No other names here: resource keys are built from these member names.
+		PostTime_Set,
+		// Names the module access code uses for these modes.
+		Off = PostTime_Off, LikeSolvent = PostTime_Off, On = PostTime_Set
 	}
 
 	/// <summary>

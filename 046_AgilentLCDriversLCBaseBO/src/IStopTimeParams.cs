@@ -11,8 +11,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// StopTime_NoLimit is the zero value, so an unset mode has no stop time.
 		/// </summary>
 		StopTime_NoLimit,
-		StopTime_Set
-		// No other names here: resource keys are built from these member names.
+		StopTime_Set,
+		// Names the module access code uses for these modes.
+		Off = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit, On = StopTime_Set
 	}
 
 	/// <summary>

@@ -108,8 +108,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtContact_A,
         ExtContact_B,
         ExtContact_C,
-        ExtContact_D
-        // No other names here: resource keys are built from these member names.
+        ExtContact_D,
+        // Names the module access code uses for these contacts.
+        Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D
     }
 
     /// <summary>
@@ -119,8 +120,9 @@ namespace Agilent.LCDrivers.LCBaseBO
     {
         ExtCont_Open,
         ExtCont_Closed,
-        ExtCont_NotSet
-        // No other names here: resource keys are built from these member names.
+        ExtCont_NotSet,
+        // Names the module access code uses for these modes.
+        Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet
     }
 
     public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }

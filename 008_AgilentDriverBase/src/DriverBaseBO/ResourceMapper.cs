@@ -171,6 +171,11 @@ namespace Agilent.DriverBase.DriverBaseBO
             var resourceIdentifier = ENUM_PREFIX + split[split.Length - 1] + "_" + value.ToString();
 
             var resourceString = m_ResourceManager.GetString(resourceIdentifier);
+            // A value can carry several member names, and ToString gives any one of them; the
+            // resource is named after one of them.
+            foreach (string name in Enum.GetNames(value.GetType()))
+                if (resourceString == null && value.Equals(Enum.Parse(value.GetType(), name)))
+                    resourceString = m_ResourceManager.GetString(ENUM_PREFIX + split[split.Length - 1] + "_" + name);
 
             if (resourceString == null)
                 throw new System.ArgumentException("No resource string available for " + resourceIdentifier);
