@@ -307,7 +307,7 @@ public abstract class DriverMethodBaseBO
                 null,
                 string.Format(
                 Agilent.DriverBase.DriverBaseBO.Resources.MethodBaseResources.Validation_ErrorEntryPlausibility_MaxTimetableEntries,
-                method.Configuration.MaxTimeTableEntries),
+                method.Timetable.TimetableEntry.Count, method.Configuration.MaxTimeTableEntries),
                 method.Timetable.TimetableEntry[i],
                 (T)method.Root));
         }
