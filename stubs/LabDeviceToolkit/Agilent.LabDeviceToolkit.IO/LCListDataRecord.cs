@@ -21,10 +21,16 @@ namespace Agilent.LabDeviceToolkit.IO
         /// <summary>
         /// Comma field paramIndex of line valueIndex without its quotes; field 0 starts with the
         /// line's mnemonic, so for "STUX 2,1,\"LT30\"" field 0 is "STUX 2" and field 2 is "LT30".
+        /// A line or field the list does not have gives an empty text.
         /// </summary>
         public string GetValueStringParam(int valueIndex, int paramIndex)
         {
-            return LCParameterText.SplitFields(Values[valueIndex].TrimEnd(';'))[paramIndex];
+            if (valueIndex >= Values.Count)
+            {
+                return string.Empty;
+            }
+            List<string> fields = LCParameterText.SplitFields(Values[valueIndex].TrimEnd(';'));
+            return paramIndex < fields.Count ? fields[paramIndex] : string.Empty;
         }
 
         public double GetValueDoubleParam(int valueIndex, int paramIndex)

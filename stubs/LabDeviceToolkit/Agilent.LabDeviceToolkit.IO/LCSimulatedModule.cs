@@ -88,6 +88,10 @@ namespace Agilent.LabDeviceToolkit.IO
             m_nucleus = string.Equals(Attr(definition, "Platform", "Leonardo"), "Nucleus", StringComparison.OrdinalIgnoreCase);
             m_sampleInterval = int.Parse(Attr(definition, "SampleInterval", "100"), CultureInfo.InvariantCulture);
 
+            // No controller occupies the module at power-up.
+            m_settings["OCPY"] = "0";
+            m_homeKeys.Add("OCPY");
+
             foreach (XElement element in definition.Elements())
             {
                 switch (element.Name.LocalName)
