@@ -16,66 +16,78 @@ namespace ModuleAccess.Tests
         [Fact]
         public void ConnectsToTheModuleAndFollowsItsReadyAndRunStates()
         {
-            IGenericModuleAccess access = TestInstrument.Connect("lc-states", "DE00000001");
+            using (var instrument = new TestInstrument("lc-states", "DE00000001"))
+            {
+                IGenericModuleAccess access = instrument.Access;
 
-            Assert.True(access.ConnectionState == DeviceConnectionStates.Online, string.Join("|", access.OfflineDescriptionList));
-            Assert.Equal(DeviceReadyStates.NotReady, access.ReadyState);
-            Assert.Contains("Lamp off", access.NotReadyDescriptionList);
-            Assert.Equal(DeviceRunStates.Standby, access.RunState);
+                Assert.True(access.ConnectionState == DeviceConnectionStates.Online, string.Join("|", access.OfflineDescriptionList));
+                Assert.Equal(DeviceReadyStates.NotReady, access.ReadyState);
+                Assert.Contains("Lamp off", access.NotReadyDescriptionList);
+                Assert.Equal(DeviceRunStates.Standby, access.RunState);
 
-            access.GetSystemReady();
-            TestInstrument.WaitFor(() => access.ReadyState == DeviceReadyStates.Ready);
-            Assert.Equal(DeviceRunStates.Idle, access.RunState);
+                access.GetSystemReady();
+                TestInstrument.WaitFor(() => access.ReadyState == DeviceReadyStates.Ready);
+                Assert.Equal(DeviceRunStates.Idle, access.RunState);
 
-            access.StartRun();
-            TestInstrument.WaitFor(() => access.RunState == DeviceRunStates.Run);
-            TestInstrument.WaitFor(() => access.RunState == DeviceRunStates.Idle);
-            Assert.Equal(DeviceErrorStates.NoError, access.ErrorState);
+                access.StartRun();
+                TestInstrument.WaitFor(() => access.RunState == DeviceRunStates.Run);
+                TestInstrument.WaitFor(() => access.RunState == DeviceRunStates.Idle);
+                Assert.Equal(DeviceErrorStates.NoError, access.ErrorState);
+            }
         }
 
         [Fact]
         public void FollowsTheErrorStateOfTheModule()
         {
-            IGenericModuleAccess access = TestInstrument.Connect("lc-error", "DE00000002");
-            Assert.Equal(DeviceErrorStates.Error, access.ErrorState);
+            using (var instrument = new TestInstrument("lc-error", "DE00000002"))
+            {
+                IGenericModuleAccess access = instrument.Access;
+                Assert.Equal(DeviceErrorStates.Error, access.ErrorState);
 
-            access.Execute("CLER");
+                access.Execute("CLER");
 
-            TestInstrument.WaitFor(() => access.ErrorState == DeviceErrorStates.NoError);
+                TestInstrument.WaitFor(() => access.ErrorState == DeviceErrorStates.NoError);
+            }
         }
 
         [Fact]
         public void ReadsStatusMethodAndConfigurationFromTheModule()
         {
-            IGenericModuleAccess access = TestInstrument.Connect("lc-status", "DE00000003");
+            using (var instrument = new TestInstrument("lc-status", "DE00000003"))
+            {
+                IGenericModuleAccess access = instrument.Access;
 
-            var status = (ILCStatus)access.GetDeviceStatus();
-            Assert.Equal(DeviceConnectionStates.Online, status.ConnectionState);
-            Assert.Equal(DeviceReadyStates.Ready, status.NotReadyState);
-            Assert.Equal("A.02.10 [010]", status.FirmwareVersion);
+                var status = (ILCStatus)access.GetDeviceStatus();
+                Assert.Equal(DeviceConnectionStates.Online, status.ConnectionState);
+                Assert.Equal(DeviceReadyStates.Ready, status.NotReadyState);
+                Assert.Equal("A.02.10 [010]", status.FirmwareVersion);
 
-            var method = (TestMethod)access.GetDeviceMethod();
-            Assert.Equal(0.75, method.Flow);
-            Assert.True(method.LampOn);
-            Assert.Equal(StopTimeModeEnum.On, method.StopTime.StopTimeMode);
-            Assert.Equal(1.5, method.StopTime.StopTimeValue);
+                var method = (TestMethod)access.GetDeviceMethod();
+                Assert.Equal(0.75, method.Flow);
+                Assert.True(method.LampOn);
+                Assert.Equal(StopTimeModeEnum.On, method.StopTime.StopTimeMode);
+                Assert.Equal(1.5, method.StopTime.StopTimeValue);
 
-            var config = (ILCConfiguration)access.GetDeviceConfig();
-            Assert.Equal("DE00000003", config.SerialNumber);
-            Assert.NotNull(access.GetDeviceDiag());
+                var config = (ILCConfiguration)access.GetDeviceConfig();
+                Assert.Equal("DE00000003", config.SerialNumber);
+                Assert.NotNull(access.GetDeviceDiag());
+            }
         }
 
         [Fact]
         public void DownloadsAMethodAsFirmwareInstructions()
         {
-            IGenericModuleAccess access = TestInstrument.Connect("lc-download", "DE00000006");
-            var method = (TestMethod)access.GetDeviceMethod().CreateTemporaryClone();
-            method.Flow = 2.5;
+            using (var instrument = new TestInstrument("lc-download", "DE00000006"))
+            {
+                IGenericModuleAccess access = instrument.Access;
+                var method = (TestMethod)access.GetDeviceMethod().CreateTemporaryClone();
+                method.Flow = 2.5;
 
-            access.DownloadMethod(method);
+                access.DownloadMethod(method);
 
-            Assert.Equal("RA 0000 FLOW 2.5", access.Execute("FLOW?"));
-            Assert.Equal(2.5, ((TestMethod)access.GetDeviceMethod()).Flow);
+                Assert.Equal("RA 0000 FLOW 2.5", access.Execute("FLOW?"));
+                Assert.Equal(2.5, ((TestMethod)access.GetDeviceMethod()).Flow);
+            }
         }
     }
 }

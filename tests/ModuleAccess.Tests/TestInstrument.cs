@@ -5,15 +5,22 @@ using Agilent.LCDrivers.Common.ModuleAccess;
 using ModuleAccess.Tests.TestModule;
 using Xunit;
 
+// The driver base keeps its XML settings per business object type in one shared dictionary, which
+// the program fills from one thread; the tests do the same.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ModuleAccess.Tests
 {
     /// <summary>
     /// Connects the test module's module access to a module of the LabDeviceToolkit stand-in, as
-    /// the instrument driver does: connector and device driver first, then InitializeDevice.
+    /// the instrument driver does: connector and device driver first, then InitializeDevice; at
+    /// the end the module is terminated and the module access disposed.
     /// </summary>
-    internal static class TestInstrument
+    internal sealed class TestInstrument : IDisposable
     {
-        public static TestModuleAccess Connect(string host, string serial)
+        private readonly TestModuleAccess m_moduleAccess;
+
+        public TestInstrument(string host, string serial)
         {
             var connector = new AgilentLICOPConnector();
             var devDrv = new AgilentLCDevDrv();
@@ -23,9 +30,19 @@ namespace ModuleAccess.Tests
 
             var configBO = (TestConfigBO)TestService.Instance.Create(null, TestXml.ModuleType);
             configBO.Config.SerialNumber = serial;
-            var access = new TestModuleAccess(devDrv, configBO.Config);
-            ((IGenericModuleAccess)access).InitializeDevice();
-            return access;
+            m_moduleAccess = new TestModuleAccess(devDrv, configBO.Config);
+            Access.InitializeDevice();
+        }
+
+        public IGenericModuleAccess Access
+        {
+            get { return m_moduleAccess; }
+        }
+
+        public void Dispose()
+        {
+            Access.TerminateDevice(new string[0]);
+            m_moduleAccess.Dispose();
         }
 
         public static void WaitFor(Func<bool> condition, int timeoutMs = 10000)

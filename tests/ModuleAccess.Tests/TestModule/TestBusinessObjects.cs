@@ -31,6 +31,7 @@ namespace ModuleAccess.Tests.TestModule
         protected override TestCapabilities CreateCapabilities(IBOService service) { return new TestCapabilities(service); }
         protected override string GetDeviceCapabilitiesXmlString() { return TestXml.Capabilities(); }
         protected override string GetXmlSchemaString() { return TestXml.EmptySchema; }
+        protected override bool ValidateSchema() { return false; }
         protected override List<ResourceManager> GetXmlSchemaResources() { return new List<ResourceManager>(); }
         protected override XmlSerializer CreateXMLSerializer() { return TestXml.CapabilitiesSerializer; }
     }
@@ -71,6 +72,7 @@ namespace ModuleAccess.Tests.TestModule
         }
 
         protected override string GetXmlSchemaString() { return TestXml.EmptySchema; }
+        protected override bool ValidateSchema() { return false; }
         protected override List<ResourceManager> GetXmlSchemaResources() { return new List<ResourceManager>(); }
         protected override ResourceManager GetXmlResourceManager() { return TestXmlResources.Instance; }
         protected override XmlSerializer CreateXMLSerializer() { return TestXml.ConfigSerializer; }
@@ -166,6 +168,7 @@ namespace ModuleAccess.Tests.TestModule
 
         protected override IMethodConfiguration CreateMethodConfiguration(TestConfig config) { return TestMethod.CreateConfiguration(this, config); }
         protected override string GetXmlSchemaString() { return TestXml.EmptySchema; }
+        protected override bool ValidateSchema() { return false; }
         protected override List<ResourceManager> GetXmlSchemaResources() { return new List<ResourceManager>(); }
         protected override ResourceManager GetXmlResourceManager() { return TestXmlResources.Instance; }
         protected override XmlSerializer CreateXMLSerializer() { return TestXml.MethodSerializer; }
@@ -208,6 +211,7 @@ namespace ModuleAccess.Tests.TestModule
         protected override ResourceManager GetXmlResourceManager() { return TestXmlResources.Instance; }
         public override string GetResourceString(string resourceName) { return resourceName; }
         protected override string GetXmlSchemaString() { return TestXml.EmptySchema; }
+        protected override bool ValidateSchema() { return false; }
         protected override List<ResourceManager> GetXmlSchemaResources() { return new List<ResourceManager>(); }
         protected override XmlSerializer CreateXMLSerializer() { return TestXml.StatusSerializer; }
     }
@@ -223,6 +227,7 @@ namespace ModuleAccess.Tests.TestModule
         public TestDeviceSettingsBO(TestConfigBO configBO) : base(configBO) { }
         protected override TestDeviceSettings CreateDeviceSettings(TestConfig configuration) { return new TestDeviceSettings(configuration); }
         protected override string GetXmlSchemaString() { return TestXml.EmptySchema; }
+        protected override bool ValidateSchema() { return false; }
         protected override List<ResourceManager> GetXmlSchemaResources() { return new List<ResourceManager>(); }
         protected override XmlSerializer CreateXMLSerializer() { return TestXml.SettingsSerializer; }
     }
@@ -231,6 +236,7 @@ namespace ModuleAccess.Tests.TestModule
     {
         public TestCommandBO(TestConfig config) : base(config) { }
         protected override string GetXmlSchemaString() { return TestXml.EmptySchema; }
+        protected override bool ValidateSchema() { return false; }
         protected override List<ResourceManager> GetXmlSchemaResources() { return new List<ResourceManager>(); }
         protected override XmlSerializer CreateXMLSerializer() { return new XmlSerializer(typeof(Ser.LCCommonDummy)); }
     }

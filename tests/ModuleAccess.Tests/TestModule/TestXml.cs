@@ -24,6 +24,9 @@ namespace ModuleAccess.Tests.TestModule
         public static readonly XmlSerializer StatusSerializer = new XmlSerializer(typeof(LCStatusBaseType));
         public static readonly XmlSerializer SettingsSerializer = new XmlSerializer(typeof(DeviceSettingsBaseType));
 
+        /// <summary>
+        /// The test module has no schema of its own; its business objects do not validate.
+        /// </summary>
         public const string EmptySchema = "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"/>";
 
         public static string Capabilities()
