@@ -1,4 +1,4 @@
-// Stand-in helper: splits the parameter text of LC firmware lines the way the module writes it.
+// Stand-in for the LC firmware line format: splits instruction lines and parameter text the way the module writes them.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
