@@ -36,6 +36,25 @@ namespace ModuleAccess.Tests
             }
         }
 
+        /// <summary>
+        /// A module that no longer answers takes the module access offline with the reason.
+        /// </summary>
+        [Fact]
+        public void GoesOfflineWhenTheConnectionIsLost()
+        {
+            using (var instrument = new TestInstrument("lc-offline", "DE00000007"))
+            {
+                IGenericModuleAccess access = instrument.Access;
+                Assert.Equal(DeviceConnectionStates.Online, access.ConnectionState);
+
+                instrument.Connector.Disconnect();
+                access.Execute("FLOW?");
+
+                TestInstrument.WaitFor(() => access.ConnectionState == DeviceConnectionStates.Offline);
+                Assert.Contains("Request through LC driver failed, module is unresponsive.", access.OfflineDescriptionList);
+            }
+        }
+
         [Fact]
         public void FollowsTheErrorStateOfTheModule()
         {

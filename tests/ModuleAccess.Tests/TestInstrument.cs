@@ -19,10 +19,11 @@ namespace ModuleAccess.Tests
     internal sealed class TestInstrument : IDisposable
     {
         private readonly TestModuleAccess m_moduleAccess;
+        private readonly AgilentLICOPConnector m_connector;
 
         public TestInstrument(string host, string serial)
         {
-            var connector = new AgilentLICOPConnector();
+            var connector = m_connector = new AgilentLICOPConnector();
             var devDrv = new AgilentLCDevDrv();
             devDrv.Connection = connector;
             connector.Address = string.Format("Device={0};Timeout=30", host);
@@ -37,6 +38,11 @@ namespace ModuleAccess.Tests
         public IGenericModuleAccess Access
         {
             get { return m_moduleAccess; }
+        }
+
+        public IConnect Connector
+        {
+            get { return m_connector; }
         }
 
         public void Dispose()
