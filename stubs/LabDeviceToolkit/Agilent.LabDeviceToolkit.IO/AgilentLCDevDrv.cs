@@ -198,12 +198,7 @@ namespace Agilent.LabDeviceToolkit.IO
         private static LCInstrumentLink LinkOf(IConnect connection)
         {
             var licop = connection as AgilentLICOPConnector;
-            if (licop != null)
-            {
-                return licop.Link;
-            }
-            var netLicop = connection as AgilentNETLICOPConnector;
-            return netLicop != null ? netLicop.Link : null;
+            return licop != null ? licop.Link : null;
         }
     }
 }
