@@ -8,6 +8,7 @@ namespace Agilent.ChemStation.Util.DopFacade
     {
         private object value;
         private bool exists = true;
+        private Obj owner;
 
         public Ndr(string name, object value)
         {
@@ -26,7 +27,15 @@ namespace Agilent.ChemStation.Util.DopFacade
         public object Value
         {
             get { return value; }
-            set { this.value = value == null || value is string ? value : Convert.ToDouble(value, CultureInfo.InvariantCulture); }
+            set
+            {
+                this.value = value == null || value is string ? value : Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                if (!exists && owner != null)
+                {
+                    exists = true;
+                    owner.Append(this);
+                }
+            }
         }
 
         public DopFacade.NdrTypeEnum Type
@@ -34,10 +43,12 @@ namespace Agilent.ChemStation.Util.DopFacade
             get { return value is string ? DopFacade.NdrTypeEnum.UNS1BITS_8 : DopFacade.NdrTypeEnum.UNS1BITS_32; }
         }
 
-        internal static Ndr Missing(string name)
+        /// <summary>A value the object does not hold; setting it adds it to the object.</summary>
+        internal static Ndr Missing(string name, Obj owner)
         {
             var ndr = new Ndr(name, null);
             ndr.exists = false;
+            ndr.owner = owner;
             return ndr;
         }
     }

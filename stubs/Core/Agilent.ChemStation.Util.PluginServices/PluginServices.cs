@@ -1,7 +1,7 @@
 // Stand-in for the services the core offers its plug-ins (one per process).
 namespace Agilent.ChemStation.Util.PluginServices
 {
-    public class PluginServices
+    public partial class PluginServices
     {
         private static readonly PluginServices instance = new PluginServices();
 
