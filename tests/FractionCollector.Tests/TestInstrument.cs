@@ -15,7 +15,7 @@ namespace FractionCollector.Tests
     /// </summary>
     internal sealed class TestInstrument : IDisposable
     {
-        public TestInstrument(string host, string serial)
+        public TestInstrument(string host, string serial, Action<FractionCollectorConfig> configure = null)
         {
             var connector = new AgilentLICOPConnector();
             var devDrv = new AgilentLCDevDrv();
@@ -25,6 +25,10 @@ namespace FractionCollector.Tests
 
             ConfigBO = FractionCollector.CreateConfigBO();
             ConfigBO.Config.SerialNumber = serial;
+            if (configure != null)
+            {
+                configure(ConfigBO.Config);
+            }
             Access = new FractionCollectorModuleAccess(devDrv, ConfigBO.Config);
             ((IGenericModuleAccess)Access).InitializeDevice();
         }
