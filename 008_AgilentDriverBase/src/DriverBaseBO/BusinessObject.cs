@@ -473,7 +473,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             this.OnSetError(OverallError);
         }
 
-        void IDataErrorInfoSet.SetDataPropertyError(string PropertyName, string PropertyError)
+        public void SetDataPropertyError(string PropertyName, string PropertyError)
         {
             this.OnSetError(PropertyName, PropertyError);
         }

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.Common;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 using Agilent.LCDrivers.Sampler.Serializer;

@@ -100,7 +100,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // loop it is always editable.
             if (OverfillSpecified)
             {
-                InjectionVolumeEnabled = Overfill.LoopFilling == OverfillModeEnum.Partial;
+                InjectionVolumeEnabled = Overfill.LoopFilling == LoopFillingEnum.PartialLoop;
             }
             else
             {

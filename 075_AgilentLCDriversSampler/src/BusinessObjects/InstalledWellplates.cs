@@ -577,13 +577,13 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         {
             switch (trayType)
             {
-                case TrayType.PlateTray:
-                case TrayType.TwoPositionTray:
-                case TrayType.WPSTray:
+                case TrayType.Item2WellsPlus10Vials:
+                case TrayType.Item2WellsLowPlus10Vials:
+                case TrayType.Item2WellsPlus10Funnels:
                     return 2;        // Collapsable ALS, Throughput ALS, HiP ALS            
-                case TrayType.TwoRowTray:
+                case TrayType.Item4Wells:
                     return 4;        // Microtiter ALS                
-                case TrayType.OneHTSSlotTray:
+                case TrayType.AutomationInterface:
                     // This tray type is counted as 2, matching the comment that two slots are
                     // displayed.
                     return 2;        // HTS (has 1 but needs to display 2)
@@ -631,7 +631,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                     {
                         Slots[unit.UnitNumber - 1].Wellplate.WellplateID = unit.UnitIdentifier;
                         // Any rotation other than none counts as upside down.
-                        Slots[unit.UnitNumber - 1].Wellplate.UpsideDown = unit.Rotation != RotationEnum.NoRotation;
+                        Slots[unit.UnitNumber - 1].Wellplate.UpsideDown = unit.Rotation != RotationEnum.Item0;
                     }
                 } 
             }

@@ -441,7 +441,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
                 case DrawSourceEnum.Source_ActPos:
                     // When the offset is not specified, the *_OffsetDefault format is used, and it
                     // takes no offset value or unit arguments.
-                    if (Offset.OffsetMode == OffsetModeEnum.Offset_Specified) {
+                    if (Offset.OffsetMode == OffsetEnum.Offset_Defined) {
                         result = string.Format(SamplerPretreatmentResources.PT_InstructionDraw_Parameter_Sample, volume,
                                                speed, Offset.OffsetValue, volLocString, spdLocString,
                                                Offset.OffsetValue_Unit);
@@ -453,7 +453,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
                     break;
 
                 case DrawSourceEnum.Source_ActPosPlusLocationOffset:
-                    if (Offset.OffsetMode == OffsetModeEnum.Offset_Specified) {
+                    if (Offset.OffsetMode == OffsetEnum.Offset_Defined) {
                         // The argument order for LocationPlus is volume, speed, offset, tray,
                         // unit, row, column, volume unit, speed unit, offset unit. The resource
                         // placeholders must follow this order.
@@ -470,7 +470,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
                     break;
 
                 case DrawSourceEnum.Source_ActPosPlusVial:
-                    if (Offset.OffsetMode == OffsetModeEnum.Offset_Specified) {
+                    if (Offset.OffsetMode == OffsetEnum.Offset_Defined) {
                         result = string.Format(SamplerPretreatmentResources.PT_InstructionDraw_Parameter_VialPlus,
                                                volume, speed, Offset.OffsetValue, VialPlus.VialNumber, volLocString,
                                                spdLocString, Offset.OffsetValue_Unit);
@@ -482,7 +482,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
                     break;
 
                 case DrawSourceEnum.Source_Location:
-                    if (Offset.OffsetMode == OffsetModeEnum.Offset_Specified) {
+                    if (Offset.OffsetMode == OffsetEnum.Offset_Defined) {
                         result = string.Format(SamplerPretreatmentResources.PT_InstructionDraw_Parameter_Location,
                                                volume, speed, Offset.OffsetValue, SamplerPosition.UILocationString,
                                                volLocString, spdLocString, Offset.OffsetValue_Unit);

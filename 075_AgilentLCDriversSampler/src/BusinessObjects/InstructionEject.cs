@@ -391,7 +391,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 					// Only an explicit offset is printed. Otherwise the OffsetDefault resource is
 					// used, which takes four arguments instead of six. The argument order must
 					// match each resource's placeholders: volume, speed, offset, then the units.
-					if (Offset.OffsetMode == OffsetModeEnum.Off_Specified)
+					if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
 					{
 						s = string.Format(Resources.SamplerPretreatmentResources.PT_InstructionEject_Parameter_Waste,
 							strVolume,strSpeed,Offset.OffsetValue,strVolumeUnit,strSpeedUnit,Offset.OffsetValue_Unit);
@@ -403,7 +403,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 					}
 					break;
 				case EjectDestinationEnum.Dest_Seat:
-					if (Offset.OffsetMode == OffsetModeEnum.Off_Specified)
+					if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
 					{
 						s = string.Format(Resources.SamplerPretreatmentResources.PT_InstructionEject_Parameter_Seat,
 							strVolume,strSpeed,Offset.OffsetValue,strVolumeUnit,strSpeedUnit,Offset.OffsetValue_Unit);
@@ -415,7 +415,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 					}
 					break;
 				case EjectDestinationEnum.Dest_ActPos:
-					if (Offset.OffsetMode == OffsetModeEnum.Off_Specified)
+					if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
 					{
 						s = string.Format(Resources.SamplerPretreatmentResources.PT_InstructionEject_Parameter_Sample,
 							strVolume,strSpeed,Offset.OffsetValue,strVolumeUnit,strSpeedUnit,Offset.OffsetValue_Unit);
@@ -427,7 +427,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 					}
 					break;
 				case EjectDestinationEnum.Dest_ActPosPlusLocationOffset:
-					if (Offset.OffsetMode == OffsetModeEnum.Off_Specified)
+					if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
 					{
 						// The tray, unit, row and column sit between the offset and the units, as
 						// placeholders {3} to {6}.
@@ -444,7 +444,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 					}
 					break;
 				case EjectDestinationEnum.Dest_ActPosPlusVial:
-					if (Offset.OffsetMode == OffsetModeEnum.Off_Specified)
+					if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
 					{
 						s = string.Format(Resources.SamplerPretreatmentResources.PT_InstructionEject_Parameter_VialPlus,
 							strVolume,strSpeed,Offset.OffsetValue,VialPlus.VialNumber,
@@ -458,7 +458,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 					}
 					break;
 				case EjectDestinationEnum.Dest_Location:
-					if (Offset.OffsetMode == OffsetModeEnum.Off_Specified)
+					if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
 					{
 						s = string.Format(Resources.SamplerPretreatmentResources.PT_InstructionEject_Parameter_Location,
 							strVolume,strSpeed,Offset.OffsetValue,

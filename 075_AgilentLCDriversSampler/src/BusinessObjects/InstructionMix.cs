@@ -308,8 +308,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             base.OnCopyToSerializer(serObj);
 
             ((Serializer.InstructionMix)serObj).Source = MapMixSource(Source);
-            ((Serializer.InstructionMix)serObj).Volume = (Serializer.VolumeType)((DriverBaseBO.IBusinessObject)Volume).ToSerializer();
-            ((Serializer.InstructionMix)serObj).Speed = (Serializer.SpeedType)((DriverBaseBO.IBusinessObject)Speed).ToSerializer();
+            ((Serializer.InstructionMix)serObj).Volume = (Serializer.VolumeType)((DriverBaseBO.BusinessObject)Volume).ToSerializer();
+            ((Serializer.InstructionMix)serObj).Speed = (Serializer.SpeedType)((DriverBaseBO.BusinessObject)Speed).ToSerializer();
             ((Serializer.InstructionMix)serObj).Repetitions = Repetitions;
 
             ((Serializer.InstructionMix)serObj).SamplerPosition = ToSerObject<Serializer.SamplerPositionType>(SamplerPosition, this.SamplerPositionSpecified);

@@ -1,5 +1,4 @@
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.Common;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 using Agilent.LCDrivers.Sampler.Serializer;

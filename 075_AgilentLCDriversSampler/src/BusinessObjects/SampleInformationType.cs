@@ -55,7 +55,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             {
                 // The position is shown only while the device is neither Offline, Idle nor PreRun;
                 // in those states an empty string is returned even when Position is set.
-                if (((SamplerStatus)base.Root).RunState != Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Offline 
+                if (((SamplerStatus)base.Root).RunState != Agilent.LCDrivers.LCBaseBO.DeviceRunStates.eUnknown 
                     && ((SamplerStatus)base.Root).RunState != Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Idle
                     && ((SamplerStatus)base.Root).RunState != Agilent.LCDrivers.LCBaseBO.DeviceRunStates.PreRun
                     )

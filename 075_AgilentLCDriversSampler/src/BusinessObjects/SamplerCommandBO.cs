@@ -4,7 +4,7 @@ using Agilent.LCDrivers.Sampler.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
 using System.Resources;
 using System.Xml.Serialization;
-using Agilent.LCDrivers.Sampler.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {

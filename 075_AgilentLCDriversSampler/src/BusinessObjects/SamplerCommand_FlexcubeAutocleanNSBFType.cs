@@ -4,10 +4,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     using System.Collections.Generic;
 
     using Agilent.DriverBase.DriverBaseBO;
-    using Agilent.LCDrivers.DriverBaseBO;
     using Agilent.LCDrivers.Sampler.Serializer;
     using Agilent.DriverBase.DriverLibrary;
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
     /// <summary>
     /// Executes autoprep (N+S+B+F) for the injection prom the main pass of the Sampler. Not available in the CommandList.

@@ -3,7 +3,6 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     using System;
 
     using Agilent.DriverBase.DriverBaseBO;
-    using Agilent.LCDrivers.DriverBaseBO;
 
     /// <summary>
     /// Aborts a running FlexCube autoclean command. Not available in the CommandList.

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System;
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 
@@ -586,7 +586,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
                         break;
                     }
-                case TrayNumberingType.NotSet:
+                case TrayNumberingType.Undef:
                     {
                         break;
                     }
@@ -619,7 +619,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // A null location or NotSet numbering gives null. Callers must handle null.
             if (loc != null)
             {
-                if (loc.Numbering != TrayNumberingType.NotSet)
+                if (loc.Numbering != TrayNumberingType.Undef)
                 {
                     if (loc.Numbering == TrayNumberingType.Vial)
                     {

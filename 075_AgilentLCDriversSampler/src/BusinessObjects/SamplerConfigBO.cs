@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 using Agilent.LCDrivers.Sampler.Serializer;
 using System.Resources;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
-using Agilent.LCDrivers.Sampler.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {
@@ -172,7 +172,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 case "IsTrayIlluminationInstalled":
                     // Illumination is hidden by device series rather than by a capability flag;
                     // only the G1329A series excludes it.
-                    if (Config.DeviceCapability.DeviceSeries == DeviceSeriesEnum.G1329A)
+                    if (Config.DeviceCapability.DeviceSeries == DeviceSeriesEnum.LC11001200)
                     {
                         bExcludeFromReport = true;
                     }

@@ -3,7 +3,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using System.Resources;
 using System.Xml.Serialization;
-using Agilent.LCDrivers.Sampler.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {

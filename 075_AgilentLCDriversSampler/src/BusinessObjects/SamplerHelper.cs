@@ -97,7 +97,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                     dMax = method.Configuration.MaxInjectionVolumeBack;
                 }
             }
-            else if (method.Configuration.MaxInjectionVolumeBackSpecified && method.WorkingLoopSpecified && method.WorkingLoop == WorkingLoop.BackLoop)
+            else if (method.Configuration.MaxInjectionVolumeBackSpecified && method.WorkingLoopSpecified && method.WorkingLoop == (int)WorkingLoopEnum.Upper)
             {
                 dMax = method.Configuration.MaxInjectionVolumeBack;
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
@@ -1179,7 +1179,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 double maxPlugVol = SamplerHelper.GetMaxPlugVolume(this, Configuration.SyringeVolume, Configuration.LoopCapillary, Configuration.SeatCapillary);
                 // 2. if HIP exchanged if multipump is present use BackLoopCapillary and BackSeatCapillary from config
                 if (Configuration.BackLoopCapillarySpecified && WorkingLoopSpecified &&
-                    WorkingLoop == (int)LowerUpperLoopEnum.Upper)
+                    WorkingLoop == (int)WorkingLoopEnum.Upper)
                 {
                     maxPlugVol = SamplerHelper.GetMaxPlugVolume(this, Configuration.SyringeVolume, Configuration.BackLoopCapillary, Configuration.BackSeatCapillary);
                 }
@@ -1205,7 +1205,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 double maxOverfillFactor = SamplerHelper.GetMaxInjectionFactor(this, Configuration.SyringeVolume, Configuration.LoopCapillary, Configuration.SeatCapillary);
 
                 // if HIP exchanged if multipump is present use BackLoopCapillary and BackSeatCapillary from config
-                if (Configuration.BackLoopCapillarySpecified && WorkingLoopSpecified && WorkingLoop == (int)LowerUpperLoopEnum.Upper)
+                if (Configuration.BackLoopCapillarySpecified && WorkingLoopSpecified && WorkingLoop == (int)WorkingLoopEnum.Upper)
                 {
                     // get max overfill factor
                     maxOverfillFactor = SamplerHelper.GetMaxInjectionFactor(this, Configuration.SyringeVolume, Configuration.BackLoopCapillary, Configuration.BackSeatCapillary);
@@ -1388,7 +1388,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 double maxOverfillFactor = SamplerHelper.GetMaxInjectionFactor(this, Configuration.SyringeVolume, Configuration.LoopCapillary, Configuration.SeatCapillary);
 
                 // if HIP exchanged if multipump is present use BackLoopCapillary and BackSeatCapillary from config
-                if (Configuration.BackLoopCapillarySpecified && WorkingLoopSpecified && WorkingLoop == (int) LowerUpperLoopEnum.Upper)
+                if (Configuration.BackLoopCapillarySpecified && WorkingLoopSpecified && WorkingLoop == (int) WorkingLoopEnum.Upper)
                 {
                     // get max overfill factor
                     maxOverfillFactor = SamplerHelper.GetMaxInjectionFactor(this, Configuration.SyringeVolume, Configuration.BackLoopCapillary, Configuration.BackSeatCapillary);
@@ -1433,7 +1433,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 double maxPlugVol = SamplerHelper.GetMaxPlugVolume(this, Configuration.SyringeVolume, Configuration.LoopCapillary, Configuration.SeatCapillary);
                 // 2. if HIP exchanged if multipump is present use BackLoopCapillary and BackSeatCapillary from config
                 if (Configuration.BackLoopCapillarySpecified && WorkingLoopSpecified &&
-                    WorkingLoop == (int)LowerUpperLoopEnum.Upper)
+                    WorkingLoop == (int)WorkingLoopEnum.Upper)
                 {
                     maxPlugVol = SamplerHelper.GetMaxPlugVolume(this, Configuration.SyringeVolume, Configuration.BackLoopCapillary, Configuration.BackSeatCapillary);
                 }

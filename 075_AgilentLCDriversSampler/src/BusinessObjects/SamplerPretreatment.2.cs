@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCBaseBO.PretreatmentPart;
+using static Agilent.LCDrivers.LCBaseBO.PretreatmentPart;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 using serializer = Agilent.LCDrivers.Sampler.Serializer;
@@ -80,8 +80,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         {
             return new List<EnumerationValue>
             {
-                new EnumerationValue(PRE.String_ContactsState_Open, ExtContactsModeEnum.open),
-                new EnumerationValue(PRE.String_ContactsState_Closed, ExtContactsModeEnum.closed)
+                new EnumerationValue(PRE.String_ContactsState_Open, ExtContactsModeEnum.ExtCont_Open),
+                new EnumerationValue(PRE.String_ContactsState_Closed, ExtContactsModeEnum.ExtCont_Closed)
             };
         }
 

@@ -1,4 +1,5 @@
 using System;
+using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {

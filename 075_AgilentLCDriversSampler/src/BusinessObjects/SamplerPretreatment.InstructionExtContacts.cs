@@ -1,4 +1,5 @@
 using System;
+using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
@@ -115,13 +116,13 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             string contactMode = "";
             switch (ContactMode)
             {
-                case LCBaseBO.ExtContactsModeEnum.Closed:
+                case LCBaseBO.ExtContactsModeEnum.ExtCont_Closed:
                     contactMode = String.Format(SamplerPretreatmentResources.PT_InstructionExtContacts_Parameter_Closed, contact);
                     break;
-                case LCBaseBO.ExtContactsModeEnum.NotSet:
+                case LCBaseBO.ExtContactsModeEnum.ExtCont_NotSet:
                     contactMode = String.Format(SamplerPretreatmentResources.PT_InstructionExtContacts_Parameter_NotSet, contact);
                     break;
-                case LCBaseBO.ExtContactsModeEnum.Open:
+                case LCBaseBO.ExtContactsModeEnum.ExtCont_Open:
                     contactMode = String.Format(SamplerPretreatmentResources.PT_InstructionExtContacts_Parameter_Open, contact);
                     break;
             }

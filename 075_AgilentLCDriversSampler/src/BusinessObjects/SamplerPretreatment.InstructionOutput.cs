@@ -1,4 +1,6 @@
 using System;
+using Agilent.DriverBase.DriverBaseBO;
+using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects

@@ -1,3 +1,5 @@
+using Agilent.DriverBase.DriverBaseBO;
+using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {
     /// <summary>

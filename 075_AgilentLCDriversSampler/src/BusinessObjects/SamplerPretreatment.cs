@@ -1,6 +1,5 @@
 using System;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCBaseBO.Serializer;
 using Agilent.LCDrivers.Sampler.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
@@ -446,25 +445,25 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 						case NeedleDestinationEnum.Dest_Location:
 							// For vial destinations the text shows the offset only when OffsetMode
 							// is Offset; any other mode shows the default-offset wording.
-							if (Offset.OffsetMode == OffsetModeEnum.Offset)
+							if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_Location, SamplerPosition.UILocationString, Offset.OffsetValue, Offset.OffsetValue_Unit);
 							else
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_Location_OffsetDefault, SamplerPosition.UILocationString);
 							break;
                         case NeedleDestinationEnum.Dest_ActPosPlusVial:
-                            if (Offset.OffsetMode == OffsetModeEnum.Offset)
+                            if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_VialPlus, VialPlus.VialNumber, Offset.OffsetValue, Offset.OffsetValue_Unit);
 							else
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_VialPlus_OffsetDefault, VialPlus.VialNumber);
 							break;
 						case NeedleDestinationEnum.Dest_ActPos:
-							if (Offset.OffsetMode == OffsetModeEnum.Offset)
+							if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_Sample, Offset.OffsetValue, Offset.OffsetValue_Unit);
 							else
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_Sample_OffsetDefault);
 							break;
 						case NeedleDestinationEnum.Dest_ActPosPlusLocationOffset:
-							if (Offset.OffsetMode == OffsetModeEnum.Offset)
+							if (Offset.OffsetMode == OffsetEnum.Offset_Defined)
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_LocationPlus, TrayPlus.Tray, TrayPlus.Unit, TrayPlus.Row, TrayPlus.Column, Offset.OffsetValue, Offset.OffsetValue_Unit);
 							else
                                 ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_Needle_LocationPlus_OffsetDefault, TrayPlus.Tray, TrayPlus.Unit, TrayPlus.Row, TrayPlus.Column);
@@ -481,7 +480,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 				case NeedleFuncEnum.Needle_Seat:
 					// The same holds here: inside the Needle_Seat case OffsetSpecified is false,
 					// so the default text is always returned.
-					if (OffsetSpecified && Offset.OffsetMode == OffsetModeEnum.Offset)
+					if (OffsetSpecified && Offset.OffsetMode == OffsetEnum.Offset_Defined)
                         ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_NeedleSeat, Offset.OffsetValue, Offset.OffsetValue_Unit);
 					else
 						ret = string.Format(SamplerPretreatmentResources.PT_InstructionNeedle_Parameter_NeedleSeat_OffsetDefault);

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.Sampler.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
@@ -1104,14 +1104,14 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
             switch (entry.Operation)
             {
-                case OperationEnum.Add:
+                case OperationEnum.Added:
                     return String.Format(
                         SamplerPretreatmentResources.AuditTrail_AddedPretreatmentinstruction,
                         entry.NewRowIndex,
                         newMapper.GetPretreatmentInstruction(newInstr.Function),
                         newInstr.Parameter);
 
-                case OperationEnum.Edit:
+                case OperationEnum.Changed:
                     return String.Format(
                         SamplerPretreatmentResources.AuditTrail_ChangedPretreatmentinstruction,
                         entry.OldRowIndex,
@@ -1123,13 +1123,13 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                         newInstr.Parameter
                         );
 
-                case OperationEnum.Delete:
+                case OperationEnum.Deleted:
                     return String.Format(
                         SamplerPretreatmentResources.AuditTrail_DeletedPretreatmentinstruction,
                         entry.OldRowIndex,
                         oldMapper.GetPretreatmentInstruction(oldInstr.Function),
                         oldInstr.Parameter);
-                case OperationEnum.Move:
+                case OperationEnum.Moved:
                     return String.Format(SamplerPretreatmentResources.AuditTrail_MovedPretreatmentinstruction,
                         oldInstr.Parameter, oldMapper.GetPretreatmentInstruction(oldInstr.Function),
                             entry.OldRowIndex, entry.NewRowIndex);

@@ -918,7 +918,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 if (src == null)
                 {
                     src = new TrayDefinitionType();
-                    src.Type = TrayType.Empty;
+                    src.Type = TrayType.NoTray;
                 }
                 TrayDefinition[i].CopyFrom(src);
                 // store the actual unit definitions

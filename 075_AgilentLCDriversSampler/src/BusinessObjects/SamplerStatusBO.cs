@@ -102,12 +102,12 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         /// <remarks>ITrayGetActualDefinitions implementation.</remarks>
         public string GetActualTrayName(int trayNumber)
         {
-            TrayType definition = TrayType.Empty;
+            TrayType definition = TrayType.NoTray;
 
             if (Status != null && Status.TrayDefinition != null)
             {
                 // trayNumber is 1-based. Out-of-range numbers or missing status data give the name
-                // of TrayType.Empty rather than an exception.
+                // of TrayType.NoTray rather than an exception.
                 int idx = trayNumber - 1;
                 if (idx >= 0 && idx < Status.TrayDefinition.Count)
                 {
@@ -190,7 +190,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 // column 1. Other devices fall back to vial 1.
                 if (((SamplerConfig)Status.Root.Configuration).DeviceCapability.SupportedSamplerCapabilities.IsHipAls == true)
                 {
-                    trayLocationType.Numbering = TrayNumberingType.XYType;
+                    trayLocationType.Numbering = TrayNumberingType.XY;
                     trayLocationType.XY.Column = 1;
                     trayLocationType.XY.Row = 1;
                     trayLocationType.XY.Tray = 1;
@@ -198,7 +198,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 }
                 else
                 {
-                    trayLocationType.Numbering = TrayNumberingType.VialType;
+                    trayLocationType.Numbering = TrayNumberingType.Vial;
                     trayLocationType.Vial.VialNumber = 1;
                 }
             }
@@ -233,7 +233,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 // every tray is Empty, the helper is skipped and the fixed limits below apply.
                 foreach (TrayDefinitionType trayDefinitionType in Status.TrayDefinition)
                 {
-                    if (trayDefinitionType.Type != TrayType.Empty)
+                    if (trayDefinitionType.Type != TrayType.NoTray)
                     {
                         bFirmwareSupportsTrays = true;
                         break;
@@ -259,7 +259,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 if (((SamplerDeviceCapabilityType)Status.Configuration.DeviceCapability).SupportedSamplerCapabilities.WellplatesSupported == false)
                 {
                     // Work with vials
-                    if (trayLocationType.Numbering != TrayNumberingType.VialType)
+                    if (trayLocationType.Numbering != TrayNumberingType.Vial)
                     {
                         return false;
                     }
@@ -298,13 +298,13 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // vial 1.
             if (locationNumber > 768)
             {
-                tloc.Numbering = TrayNumberingType.VialType;
+                tloc.Numbering = TrayNumberingType.Vial;
                 tloc.ModuleIdx = 0;
                 tloc.Vial.VialNumber = locationNumber - 768;
             }
             else
             {
-                tloc.Numbering = TrayNumberingType.XYType;
+                tloc.Numbering = TrayNumberingType.XY;
                 tloc.ModuleIdx = 0;
                 // Wellplate numbers 1..768 cover two units of 384 wells (16 rows of 24 columns),
                 // filled row by row. Example: 409 gives unit 2, row 2, column 1.
@@ -318,7 +318,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         
         private static int LocationToNumber(TrayLocationType loc)
         {
-            if (loc.Numbering == TrayNumberingType.VialType)
+            if (loc.Numbering == TrayNumberingType.Vial)
             {
                 return loc.Vial.VialNumber + 768;
             }
@@ -423,7 +423,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
             // ALS13 devices supports only locations with vial numbering
             if (ConfigBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsAls == true && 
-                trayLocationType.Numbering != TrayNumberingType.VialType)
+                trayLocationType.Numbering != TrayNumberingType.Vial)
             {
                 strError = string.Format(SamplerStatusResources.Validation_OnlyVialLocationsAllowed,
                     SamplerStatusResources.String_Location, locationString);
@@ -457,7 +457,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // If several trays have the External type, only the last one found is replaced.
             foreach (TrayDefinitionType trayDefinition in Default.TrayDefinition)
             {
-            	if (trayDefinition.Type == TrayType.External)
+            	if (trayDefinition.Type == TrayType.Item20VialsExt)
             	{
                     nIdxBuffer = Default.TrayDefinition.IndexOf(trayDefinition);
             	}
@@ -467,7 +467,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 // Replace buffer tray definition to hide buffer icon
                 TrayDefinitionType newType = new TrayDefinitionType();
                 newType.Span = 1;
-                newType.Type = TrayType.Empty;
+                newType.Type = TrayType.NoTray;
                 Default.TrayDefinition[nIdxBuffer] = newType;
             }
        }

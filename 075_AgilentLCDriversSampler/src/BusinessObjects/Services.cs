@@ -3,7 +3,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
 using Agilent.LCDrivers.Sampler.Serializer;
-using Agilent.LCDrivers.Sampler.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {

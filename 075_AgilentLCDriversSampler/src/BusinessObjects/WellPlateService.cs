@@ -23,7 +23,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             int dataVersion;
             string wpTypesXml;
             // Machine scope means every user of this instrument shares the same user plate types.
-            driverStorage.Request("WellPlateUserTypeDefinitions", DriverDataMode.Read, DriverDataScope.Machine, out dataVersion, out wpTypesXml);
+            driverStorage.Request("WellPlateUserTypeDefinitions", DriverDataMode.Read, DriverDataScope.Global, out dataVersion, out wpTypesXml);
             if (string.IsNullOrEmpty(wpTypesXml))
             {
                 return null;
@@ -57,16 +57,16 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                     // present. The read content is not used.
                     driverStorage.Request(
                         "WellPlateUserTypeDefinitions",
-                        DriverDataMode.Write,
-                        DriverDataScope.Machine,
+                        DriverDataMode.ReadWrite,
+                        DriverDataScope.Global,
                         out dataVersion,
                         out readWellPlates);
                     driverStorage.Store(
                         "WellPlateUserTypeDefinitions",
                         wpTypesXml,
                         dataVersion,
-                        DriverDataMode.Write,
-                        DriverDataScope.Machine);
+                        DriverDataMode.ReadWrite,
+                        DriverDataScope.Global);
                 }
                 finally
                 {
@@ -75,8 +75,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                     driverStorage.Unlock(
                         "WellPlateUserTypeDefinitions",
                         dataVersion,
-                        DriverDataMode.Write,
-                        DriverDataScope.Machine);
+                        DriverDataMode.ReadWrite,
+                        DriverDataScope.Global);
                 }
 
                 return true;

@@ -59,7 +59,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
         protected override Enum GetDefault()
         {
             // controllably return zero index
-            return RotationEnum.Rotation0;
+            return RotationEnum.Item0;
         }
 
         /// <summary>
@@ -67,8 +67,8 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
         /// </summary>
         protected override void GetEnumEntries(List<EnumEntry> enumEntries)
         {
-            enumEntries.Add(new EnumEntry("Rotation0", RotationEnum.Rotation0, "@@0 degrees"));
-            enumEntries.Add(new EnumEntry("Rotation180", RotationEnum.Rotation180, "@@180 degrees"));
+            enumEntries.Add(new EnumEntry("Rotation0", RotationEnum.Item0, "@@0 degrees"));
+            enumEntries.Add(new EnumEntry("Rotation180", RotationEnum.Item180, "@@180 degrees"));
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Agilent.DriverBase.DriverItems;
-using Agilent.DriverBase.Standard;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.DriverItems;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;

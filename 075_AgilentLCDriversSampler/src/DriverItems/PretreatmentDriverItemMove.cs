@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverItems;
-using Agilent.DriverBase.Standard;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Agilent.LCDrivers.DriverItems;
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;

@@ -53,7 +53,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             enumNeedleFunc.Add(new EnumEntry("Seat", NeedleFuncEnum.Needle_Seat, SamplerPretreatmentResources.Enum_NeedleFuncEnum_Needle_Seat));
             enumNeedleFunc.Add(new EnumEntry("Vial", NeedleFuncEnum.Needle_Vial, SamplerPretreatmentResources.Enum_NeedleFuncEnum_Needle_Vial));
 
-            m_needleFuncDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Function", SamplerPretreatmentResources.Property_PretreatmentInstruction_NeedleFunc, FullDefault.NeedleFunc, enumNeedleFunc, false);
+            m_needleFuncDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Function", SamplerPretreatmentResources.Property_PretreatmentInstruction_NeedleFunc, FullDefault.NeedleFunc, enumNeedleFunc, false, true);
             AddElement(m_needleFuncDescriptor);
             #endregion
 
@@ -77,12 +77,12 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             }
             // Destination is created with the flag set to true while Function uses false. Offset
             // mode and location also use true.
-            m_destinationDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Destination", SamplerPretreatmentResources.Property_PretreatmentInstruction_Source, FullDefault.Source, enumNeedleLocation, true);
+            m_destinationDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Destination", SamplerPretreatmentResources.Property_PretreatmentInstruction_Source, FullDefault.Source, enumNeedleLocation, true, true);
             AddElement(m_destinationDescriptor);
             #endregion
 
             #region Sampler position
-            m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.LocationString, true);
+            m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.LocationString, true, true);
             AddElement(m_locationValueDescriptor);
             #endregion
 
@@ -96,7 +96,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                 string.Empty,
                 LowerLimit.VialPlus.VialNumber,
                 UpperLimit.VialPlus.VialNumber,
-                FullDefault.VialPlus.VialNumber);
+                FullDefault.VialPlus.VialNumber, true, true);
             AddElement(m_vialPlusDescriptor);
 
             #endregion
@@ -114,7 +114,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                     string.Empty,
                     LowerLimit.TrayPlus.Tray,
                     UpperLimit.TrayPlus.Tray,
-                    FullDefault.TrayPlus.Tray);
+                    FullDefault.TrayPlus.Tray, true, true);
                 AddElement(m_locationPlus_TrayDescriptor);
 
                 m_locationPlus_UnitDescriptor = new AutomationItemArgumentDescriptorInt(this,
@@ -123,7 +123,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                     string.Empty,
                     LowerLimit.TrayPlus.Unit,
                     UpperLimit.TrayPlus.Unit,
-                    FullDefault.TrayPlus.Unit);
+                    FullDefault.TrayPlus.Unit, true, true);
                 AddElement(m_locationPlus_UnitDescriptor);
 
                 m_locationPlus_RowDescriptor = new AutomationItemArgumentDescriptorInt(this,
@@ -132,7 +132,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                     string.Empty,
                     LowerLimit.TrayPlus.Row,
                     UpperLimit.TrayPlus.Row,
-                    FullDefault.TrayPlus.Row);
+                    FullDefault.TrayPlus.Row, true, true);
                 AddElement(m_locationPlus_RowDescriptor);
 
                 m_locationPlus_ColumnDescriptor = new AutomationItemArgumentDescriptorInt(this,
@@ -141,7 +141,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                     string.Empty,
                     LowerLimit.TrayPlus.Column,
                     UpperLimit.TrayPlus.Column,
-                    FullDefault.TrayPlus.Column);
+                    FullDefault.TrayPlus.Column, true, true);
                 AddElement(m_locationPlus_ColumnDescriptor);
             }
 
@@ -154,7 +154,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             enumOffset.Add(new EnumEntry("Method", OffsetEnum.Offset_Method, SamplerPretreatmentResources.Enum_OffsetEnum_Offset_Method));
             enumOffset.Add(new EnumEntry("Set", OffsetEnum.Offset_Defined, SamplerPretreatmentResources.Enum_OffsetEnum_Offset_Defined));
 
-            m_offsetModeDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Offset_Mode", SamplerPretreatmentResources.Property_PretreatmentInstruction_Offset_OffsetMode, FullDefault.Offset.OffsetMode, enumOffset, true);
+            m_offsetModeDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Offset_Mode", SamplerPretreatmentResources.Property_PretreatmentInstruction_Offset_OffsetMode, FullDefault.Offset.OffsetMode, enumOffset, true, true);
             AddElement(m_offsetModeDescriptor);
 
             // The offset value takes its unit from the default instruction, unlike the integer
@@ -165,7 +165,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                     FullDefault.Offset.OffsetValue_Unit,
                     LowerLimit.Offset.OffsetValue,
                     UpperLimit.Offset.OffsetValue,
-                    FullDefault.Offset.OffsetValue);
+                    FullDefault.Offset.OffsetValue, true, true);
             AddElement(m_offsetValueDescriptor);       
             #endregion
         }

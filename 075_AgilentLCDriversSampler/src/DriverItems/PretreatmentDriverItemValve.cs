@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Agilent.DriverBase.Common;
 using Agilent.DriverBase.DriverItems;
 using Agilent.LCDrivers.DriverItems;
 using Agilent.LCDrivers.Sampler.BusinessObjects;

@@ -1,7 +1,6 @@
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {
 	using Agilent.DriverBase.DriverBaseBO;
-	using Agilent.DriverBase.SharedObjects;
 	using Serializer = Agilent.LCDrivers.Sampler.Serializer;
 	using System;
 	using System.ComponentModel;

@@ -7,11 +7,10 @@ using System.IO;
 
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.BaseTypes.DataTypes;
 using Agilent.LCDrivers.LCBaseBO;
 
 using Agilent.LCDrivers.Sampler.BusinessObjects.Resources;
-using Agilent.LCDrivers.Sampler.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {

@@ -1,0 +1,37 @@
+namespace Agilent.LCDrivers.Sampler.BusinessObjects.Upgrade.VersionUpgrade2
+{
+    using System.Globalization;
+    using System.Resources;
+
+    /// <summary>
+    ///   A strongly-typed resource class for the entries of UpgradeResources.resx.
+    /// </summary>
+    internal class UpgradeResources
+    {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new ResourceManager("Agilent.LCDrivers.Sampler.BusinessObjects.Upgrade.VersionUpgrade2.UpgradeResources", typeof(UpgradeResources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static CultureInfo Culture { get; set; }
+
+        internal static string SAMPLERMETHOD_XSD
+        {
+            get { return ResourceManager.GetString("SAMPLERMETHOD_XSD", Culture); }
+        }
+
+        internal static string SAMPLERPRETREATMENT_XSD
+        {
+            get { return ResourceManager.GetString("SAMPLERPRETREATMENT_XSD", Culture); }
+        }
+    }
+}
