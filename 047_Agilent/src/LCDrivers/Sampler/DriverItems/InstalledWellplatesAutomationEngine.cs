@@ -4,7 +4,7 @@ using Agilent.DriverBase.DriverItems;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 namespace Agilent.LCDrivers.Sampler.DriverItems
 {
-	public sealed class InstalledWellplatesAutomationEngine : d
+	public sealed class InstalledWellplatesAutomationEngine : AutomationEngine
 	{
 		private class InstalledWellplatesDriverItemsXmlSource : XmlSource
 		{
@@ -36,7 +36,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 			}
 		}
 
-		public InstalledWellplatesAutomationEngine(ISamplerConfiguration config, IInstalledWellplates currentDataRoot, IInstalledWellplates dataRootWriteCache, an mode)
+		public InstalledWellplatesAutomationEngine(ISamplerConfiguration config, IInstalledWellplates currentDataRoot, IInstalledWellplates dataRootWriteCache, AutomationEngineMode mode)
 			: base(new InstalledWellplatesDriverItemsXmlSource(config), config, currentDataRoot, dataRootWriteCache, mode)
 		{
 		}
