@@ -29,7 +29,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 		#region Constructor & Destructor
 
 		/// <summary>
-		/// Every one of the three slots starts out holding the Door tray definition from the
+		/// Every one of the three slots starts out holding the no-tray definition from the
 		/// configuration. SetTray later replaces each slot as the real tray type becomes known.
 		/// </summary>
 		public ActualTrays(SamplerConfig config)
@@ -40,7 +40,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 			// can index 0 to 2 without adding first.
 			for (int i = 0; i < ACTUAL_TRAY_DEFINITION_SIZE; i++)
 			{
-				TrayDefinitionType definition = m_config.GetTrayDefinition(TrayType.Door);
+				TrayDefinitionType definition = m_config.GetTrayDefinition(TrayType.NoTray);
 				m_trayDefinitions.TrayDefinition.Add(definition);
 			}
 		}

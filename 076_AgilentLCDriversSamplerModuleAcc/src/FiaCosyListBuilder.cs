@@ -427,7 +427,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
                 // The B320 platform gets explicit clear, sync and send commands around the fetch,
                 // and sends event 101 only after the fetch has finished.
-                if (mSamplerConfig.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Platform_B320)
+                if (mSamplerConfig.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Leonardo)
                 {
                     return string.Format(CultureInfo.InvariantCulture,
                                         "COSY:CLR {0},85101;COSY:IPAR {0},'FETV {1}',85101;COSY:WAIT {0},{3:f2};COSY:SYNC {0},85101;COSY:SEND {0},{2}",
@@ -533,7 +533,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             /// </summary>
             private double GetWaittime(double waitTime)
             {
-                if (mSamplerConfig.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Platform_B320)
+                if (mSamplerConfig.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Leonardo)
                 {
                     waitTime = waitTime * 60;
                 }

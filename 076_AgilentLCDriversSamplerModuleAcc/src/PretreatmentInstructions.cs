@@ -138,9 +138,10 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
         public override PretreatmentInstrBaseType GetPretreatmenrInstr(
             string Command,
-            PretreatmentBaseType pretreatment,
+            PretreatmentBaseType pretreatmentBase,
             out bool firmwareToPretreatMappingModified)
         {
+            SamplerPretreatment pretreatment = (SamplerPretreatment)pretreatmentBase;
             firmwareToPretreatMappingModified = false;
             string[] Params = ParseCommand(Command);
             
@@ -326,7 +327,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             StringBuilder sb = new StringBuilder();
 
             // On any platform other than ID2 or ID3 the result is an empty string.
-            if (pi.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.ID2_DualMotherboard)
+            if (pi.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus)
             {
                 sb.Append(CosyCommand.Iseq);
                 sb.Append(" ");
@@ -360,7 +361,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
                 sb.Append(pi.Timeout.ToString(CultureInfo.InvariantCulture));
                 sb.Append("\"");
             }
-            else if (pi.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.ID3_CoreBoard)
+            else if (pi.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Leonardo)
             {
                 sb.Append(CosyCommand.Iseq);
                 sb.Append(" ");
@@ -771,7 +772,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             // ID2 firmware takes the wait time in the instruction's own unit. Other platforms take
             // 60 times that value. A wait of 1.5 is written as "1.50" on ID2 and "90.00"
             // elsewhere, and both are rounded to two decimals.
-            if (pi.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.ID2_DualMotherboard)
+            if (pi.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus)
             {
                 sb.Append(pi.WaitTime.ToString("f2", CultureInfo.InvariantCulture));
             }
@@ -1066,7 +1067,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
             if (Params.Length == 1)
             {
-                if (pretreatment.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.ID2_DualMotherboard)
+                if (pretreatment.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus)
                 {
                     pi.WaitTime = System.Convert.ToDouble(Params[0], CultureInfo.InvariantCulture);
                 }
@@ -1187,7 +1188,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             InstructionWaitFor pi = (InstructionWaitFor)GetDefaultEntry(typeof(InstructionWaitFor), pretreatment);
             if (pi != null)
             {
-                if (pretreatment.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.ID2_DualMotherboard)
+                if (pretreatment.Root.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus)
                 {
                     if (Params.Length == 2)
                     {
@@ -1213,7 +1214,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
                         throw new System.Exception("Wrong parameters for WaitPulse: " + Params.ToString());
                     }
                 }
-                else if (pretreatment.Root.Configuration.DeviceCapability.FirmwarePlatform != FirmwarePlatformEnum.ID3_CoreBoard)
+                else if (pretreatment.Root.Configuration.DeviceCapability.FirmwarePlatform != FirmwarePlatformEnum.Leonardo)
                 {
                     // The message is concatenated before being passed to string.Format. A format
                     // string must not contain braces.
@@ -1442,7 +1443,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Wash(string[] Params, PretreatmentBaseType pretreatment)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Wash(string[] Params, SamplerPretreatment pretreatment)
         {
             InstructionWash pi = (InstructionWash)GetDefaultEntry(typeof(InstructionWash), pretreatment);
             if (pi != null)
@@ -1516,7 +1517,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Needle(string[] Params, PretreatmentBaseType pretreatment)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Needle(string[] Params, SamplerPretreatment pretreatment)
         {
             InstructionNeedle pi = (InstructionNeedle)GetDefaultEntry(typeof(InstructionNeedle), pretreatment);
             if (pi != null)
@@ -1603,7 +1604,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Valve(string[] Params, PretreatmentBaseType pretreatment)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Valve(string[] Params, SamplerPretreatment pretreatment)
         {
             InstructionValve pi = (InstructionValve)GetDefaultEntry(typeof(InstructionValve), pretreatment);
             if (pi != null)
@@ -1693,7 +1694,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_AlsMix(string[] Params, PretreatmentBaseType pretreatment)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_AlsMix(string[] Params, SamplerPretreatment pretreatment)
         {
             InstructionMix pi = (InstructionMix)GetDefaultEntry(typeof(InstructionMix), pretreatment);
             if (pi != null)
@@ -1716,7 +1717,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_HipAlsMix(string[] Params, PretreatmentBaseType pretreatment, out bool firmwareToPretreatMappingModified)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_HipAlsMix(string[] Params, SamplerPretreatment pretreatment, out bool firmwareToPretreatMappingModified)
         {
             firmwareToPretreatMappingModified = false;
             InstructionMix pi = (InstructionMix)GetDefaultEntry(typeof(InstructionMix), pretreatment);
@@ -1770,7 +1771,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Eject(string[] Params, PretreatmentBaseType pretreatment)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Eject(string[] Params, SamplerPretreatment pretreatment)
         {
             InstructionEject pi = (InstructionEject)GetDefaultEntry(typeof(InstructionEject), pretreatment);
             if (pi != null)
@@ -1861,7 +1862,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             return pi;
         }
 
-        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Draw(string[] Params, PretreatmentBaseType pretreatment)
+        private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Draw(string[] Params, SamplerPretreatment pretreatment)
         {
             InstructionDraw pi = (InstructionDraw)GetDefaultEntry(typeof(InstructionDraw), pretreatment);
             if (pi != null)

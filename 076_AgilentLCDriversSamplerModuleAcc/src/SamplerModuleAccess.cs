@@ -11,6 +11,7 @@ using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.LCDrivers.FWInstructionBuilder;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
+using ValvePositionEnum = Agilent.LCDrivers.Sampler.BusinessObjects.ValvePositionEnum;
 using Agilent.LabDeviceToolkit.IO;
 using Agilent.Shared.CustomEnterpriseLogging;
 
@@ -405,20 +406,20 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       DeviceDiag.Injection.Volume = DeviceStatus.SampleInformation.Volume;
 
       // A tray type is recorded only for the trays this diagnostic asks for. A missing tray entry
-      // is reported as UnknownTray.
+      // is reported as NoTray.
       if (DeviceDiag.Injection.LeftTrayTypeSpecified)
       {
         if (DeviceStatus.TrayDefinition.Count > 0)
           DeviceDiag.Injection.LeftTrayType = (int)DeviceStatus.TrayDefinition[0].Type;
         else
-          DeviceDiag.Injection.LeftTrayType = (int)TrayType.UnknownTray;
+          DeviceDiag.Injection.LeftTrayType = (int)TrayType.NoTray;
       }
       if (DeviceDiag.Injection.RightTrayTypeSpecified)
       {
         if (DeviceStatus.TrayDefinition.Count > 1)
           DeviceDiag.Injection.RightTrayType = (int)DeviceStatus.TrayDefinition[1].Type;
         else
-          DeviceDiag.Injection.RightTrayType = (int)TrayType.UnknownTray;
+          DeviceDiag.Injection.RightTrayType = (int)TrayType.NoTray;
       }
       if (DeviceDiag.Injection.PlateSpecified)
       {
@@ -802,28 +803,28 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       if (deviceConfig.RinseValveEnabled != softwareConfig.RinseValveEnabled)
       {
           deviceConfig.RinseValveEnabled = softwareConfig.RinseValveEnabled;
-          context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ModuleConfigUpdated);
+          context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
       }
       if (deviceConfig.FlexCubeInstalled != softwareConfig.FlexCubeInstalled)
       {
           deviceConfig.FlexCubeInstalled = softwareConfig.FlexCubeInstalled;
-          context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ModuleConfigUpdated);
+          context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
       }
 
         if (deviceConfig.ThermostatConfig.Revision != softwareConfig.ThermostatConfig.Revision)
         {
             softwareConfig.ThermostatConfig.Revision = deviceConfig.ThermostatConfig.Revision;
-            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.CorrectableError);
+            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
         }
         if (deviceConfig.ThermostatConfig.Type != softwareConfig.ThermostatConfig.Type)
         {
             softwareConfig.ThermostatConfig.Type = deviceConfig.ThermostatConfig.Type;
-            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.CorrectableError);
+            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
         }
         if (deviceConfig.ThermostatConfig.SerialNumber != softwareConfig.ThermostatConfig.SerialNumber)
         {
             softwareConfig.ThermostatConfig.SerialNumber = deviceConfig.ThermostatConfig.SerialNumber;
-            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.CorrectableError);
+            context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
         }
     }
 
@@ -949,7 +950,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
                 return new List<string>() { "MO" };
               }
             }
-          case FirmwarePlatformEnum.WorldTour:
+          case FirmwarePlatformEnum.Nucleus:
             {
               return new List<string>() { "MO", "RD" };
             }
@@ -1309,8 +1310,8 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       PrivateUploadPretreatment();
 
       // If connected or still connecting: Make sure the software pretreatment is uploaded
-      if (InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.IsConnecting
-          || InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.IsConnected)
+      if (InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.eGoingOnline
+          || InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.eOnline)
       {
         CopyDevicePretreatmentToSoftwarePretreatmentAndFireEvents();
       }
@@ -1385,7 +1386,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       if (!fwInstructionBuilder.FirmwareToPretreatment(pretreatmentOnDevice, cosyList, out downloadRequired))
       {
         string prefixStr = string.Format("{0} - ", m_ModuleIdent.ModuleUniqueIdentifier);
-        FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Warning, prefixStr + "Invalid Injector Program detected on device!", string.Format(SamplerModuleAccessRes.String_UploadPretreatmentFailed, prefixStr), false, false);
+        FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Info, prefixStr + "Invalid Injector Program detected on device!", string.Format(SamplerModuleAccessRes.String_UploadPretreatmentFailed, prefixStr), false, false);
         pretreatmentOnDevice.CopyFrom(pretreatmentOnDevice.Default);
         ForceNextPretreatmentDownload();
       }
@@ -1469,8 +1470,8 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
       m_devicePreatreatment.CopyFrom(samplerPretreatment);
 
-      if (InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.IsConnecting
-          || InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.IsConnected)
+      if (InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.eGoingOnline
+          || InternalDeviceConnectionState == InternalDeviceConnectionStatesEnum.eOnline)
       {
         CopyDevicePretreatmentToSoftwarePretreatmentAndFireEvents();
       }
@@ -2735,43 +2736,43 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
     /// <summary>
     /// Maps firmware tray type numbers to TrayType. Numbers 7, 8, 9 and 15 are cast directly.
-    /// Unknown numbers become UnknownTray.
+    /// Unknown numbers become NoTray.
     /// </summary>
     private static TrayType IntToTrayType(int trayTypeId)
     {
       switch (trayTypeId)
       {
         case 1:
-          return TrayType.HipVialTray;
+          return TrayType.Item100Vials;
         case 2:
-          return TrayType.LPrepWellPlate;
+          return TrayType.Item40Vials;
         case 3:
-          return TrayType.SPrepWellPlate;
+          return TrayType.Item15Vials;
         case 4:
-          return TrayType.LFixedWellPlate;
+          return TrayType.Item2WellsPlus10Vials;
         case 5:
-          return TrayType.SFixedWellPlate;
+          return TrayType.Item4Wells;
         case 6:
-          return TrayType.XFixedArea;
+          return TrayType.Item2WellsPlus10Funnels;
         case 7:
         case 8:
         case 9:
         case 15:
           return (TrayType)trayTypeId;
         case 10:
-          return TrayType.LPrepWellPlateExt;
+          return TrayType.Item40Tubes;
         case 11:
-          return TrayType.SPrepWellPlateExt;
+          return TrayType.Custom;
         case 12:
-          return TrayType.LFixedWellPlateExt;
+          return TrayType.AutomationInterface;
         case 13:
-          return TrayType.SFixedWellPlateExt;
+          return TrayType.Item2WellsLowPlus10Vials;
         case 14:
-          return TrayType.XFixedAreaExt;
+          return TrayType.Item20Funnels;
         case 16:
-          return TrayType.ExternalVialTray;
+          return TrayType.Item20VialsExt;
         default:
-          return TrayType.UnknownTray;
+          return TrayType.NoTray;
       }
     }
 
@@ -2842,11 +2843,11 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       // One manual tray is fixed for ALS and ALS-HIP
       if (CurrentDeviceCapability.SupportedSamplerCapabilities.IsAls)
       {
-        m_ActualTrays.SetTray(0, TrayType.HipVialTray);
+        m_ActualTrays.SetTray(0, TrayType.Item100Vials);
       }
       else if (CurrentDeviceCapability.SupportedSamplerCapabilities.IsHipAls)
       {
-        m_ActualTrays.SetTray(0, TrayType.LFixedWellPlate);
+        m_ActualTrays.SetTray(0, TrayType.Item2WellsPlus10Vials);
 
         // Tray numbers here are 1-based, so this sets both units of tray index 0.
         GetActualTrayDefinition(1).SetUnitIdentifier(1, "*96Agilent*");
@@ -2856,7 +2857,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       // Only one external tray supported
       if (this.CurrentDeviceCapability.SupportedSamplerCapabilities.IsExternalTraySupported && this.DeviceConfig.IsExternalTrayInstalled)
       {
-        m_ActualTrays.SetTray(2, TrayType.ExternalVialTray);
+        m_ActualTrays.SetTray(2, TrayType.Item20VialsExt);
       }
 
       // Enquire the *startup* left+right trays. In the ALS-HIP case, usually a freight tray and the default
@@ -3309,7 +3310,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       {
         switch (loc.Numbering)
         {
-          case TrayNumberingType.None:
+          case TrayNumberingType.Undef:
             break;
           case TrayNumberingType.Vial:
             if (loc.Vial == null)

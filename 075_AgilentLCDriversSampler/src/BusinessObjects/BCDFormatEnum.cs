@@ -18,6 +18,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// <remarks>
     /// BCD-4D0 represents the number 1232.
     /// </remarks>
-    Binary
+    Binary,
+    // Names the sampler module access uses for these values.
+    LongFormat = Binary, ShortFormat = BCD
   }
 }

@@ -12,6 +12,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// <summary>
     /// BCD-Port shall be used to code the injector program aux output value. 
     /// </summary>
-    InjectorProgramOutput
+    InjectorProgramOutput,
+    // Names the sampler module access uses for these values.
+    On = InjectorProgramOutput, Off = Location
   }
 }

@@ -38,7 +38,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// <summary>
     /// The operation will use the plug position.
     /// </summary>
-    Source_PlugPos
+    Source_PlugPos,
+    // Names the sampler module access uses for these values.
+    Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Rack1 = Source_Air, Tray1 = Source_ActPosPlusLocationOffset, Rack2 = Source_FlushSolvent, Rack3 = Source_PlugPos
   }
 
   /// <summary>
@@ -71,6 +73,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// <summary>
     /// The sample is injected into the waste port.
     /// </summary>
-    Dest_Waste
+    Dest_Waste,
+    // Names the sampler module access uses for these values.
+    Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Rack0 = Dest_Seat, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Waste
   }
 }

@@ -14,6 +14,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         AsCurrentConfig = 0,
         ThermostatControlSetValue = 1,
         TurnedOff = 2,
+        // Names the sampler module access uses for these values.
+        Enabled = ThermostatControlSetValue, Disabled = TurnedOff
     }
 
     /// <summary>
@@ -33,6 +35,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Vol_Max = 0,
         Vol_Default,
         Vol_Specified,
+        // Names the sampler module access uses for these values.
+        HalfVolume = Vol_Max, Default = Vol_Default, Specified = Vol_Specified
     }
     /// <summary>
     /// Defines enumeration of Temperature Mode
@@ -41,6 +45,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     {
         Set = 0,
         NotControled,
+        // Names the sampler module access uses for these values.
+        Temperature = Set, AmbientMode = NotControled
     }
     /// <summary>
     /// Defines enumeration of Speed modes
@@ -51,6 +57,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Speed_Default,
         Speed_Specified,
         Speed_Rinse,
+        // Names the sampler module access uses for these values.
+        Fast = Speed_Max, Default = Speed_Default, Specified = Speed_Specified, SplitFlush = Speed_Rinse
     }
     /// <summary>
     /// Defines enumeration of source seat in wash and mix operation for wellplate
@@ -61,6 +69,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         WashSource_Seat,
         WashSource_AsMethod,
         WashSource_Location,
+        // Names the sampler module access uses for these values.
+        Port = WashSource_FlushPort, Solvent_backWash = WashSource_Seat, Position_MoveNoFlush = WashSource_AsMethod, Position = WashSource_Location, WashVial = WashSource_Location
     }
     /// <summary>
     /// Defines enumeration of offset type 
@@ -70,6 +80,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Offset_Defined = 0,
         Offset_Method,
         Offset_Default,
+        // Names the sampler module access uses for these values.
+        Default = Offset_Default, Specified = Offset_Defined, SixPortWashPosition = Offset_Method
     }
     /// <summary>
     /// Defines enumeration of Sampler device type
@@ -85,6 +97,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         MicroHipAls,
         DualLoopHipAls,
         PrepAls,
+        // Names the sampler module access uses for these values.
+        Autosampler = Als, ULA = Als, BenchtopAutosampler = MicroAls, MicroALS = MicroAls, NotApplicable = PrepAls, RFALS = PrepAls, MediumCapacityAutosampler = HipAls, HipALS = HipAls, HipASX = MicroHipAls, HighCapacityAutosampler = DualLoopHipAls, MCIALS = DualLoopHipAls
     }
     /// <summary>
     /// Defines enumeration of mixsource
@@ -103,6 +117,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         /// by name, not by number.
         /// </summary>
         Source_Washport,
+        // Names the sampler module access uses for these values.
+        Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Air = Source_Air, Tray1 = Source_ActPosPlusLocationOffset, Rack2 = Source_Washport
     }
     /// <summary>
     /// Defines enumeration of needlte destination in Mix and Wash operation
@@ -115,6 +131,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Dest_ActPosPlusLocationOffset,
         Dest_Seat,
         Dest_Upmost,
+        // Names the sampler module access uses for these values.
+        Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Seat, Rack3 = Dest_Upmost
     }
 
 
@@ -131,6 +149,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Needle_Up = 0,
         Needle_Seat,
         Needle_Vial,
+        // Names the sampler module access uses for these values.
+        Inject = Needle_Up, Load = Needle_Seat, Wash = Needle_Vial
     }
     /// <summary>
     /// Defines enumeration of needle wash locations
@@ -140,6 +160,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         FlushPort = 0,
         WashVial,
         FlushTheSeat,
+        // Names the sampler module access uses for these values.
+        Out = FlushPort, In = WashVial
     }
     /// <summary>
     /// Defines enumeration of valvefunction
@@ -150,6 +172,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         ValveMainpassStartPulse,
         ValveBypass,
         ValveMainpassTime,
+        // Names the sampler module access uses for these values.
+        Default = ValveMainpass, FillLoop = ValveMainpassStartPulse, FlushNeedle = ValveBypass, FlushLoop = ValveMainpassTime
     }
     /// <summary>
     /// Defines enumeration of valveposition
@@ -159,6 +183,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Mainpass = 0,
         MainpassPulse,
         Bypass,
+        // Names the sampler module access uses for these values.
+        valvepositionmainpass = Mainpass, valvepositionbypass = Bypass
     }
 
     /// <summary>
@@ -172,6 +198,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Source_Seat,
         Source_Air,
         Source_ActPosPlusLocationOffset,
+        // Names the sampler module access uses for these values.
+        Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Rack2 = Source_Air, Tray1 = Source_ActPosPlusLocationOffset
     }
     /// <summary>
     /// Defines enumeration of RemoteLine states
@@ -186,6 +214,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         RemoteLine_NotReady,
         RemoteLine_Stop,
         RemoteLine_StartRequest,
+        // Names the sampler module access uses for these values.
+        Line1 = RemoteLine_Prepare, Line2 = RemoteLine_Start, Line3 = RemoteLine_Shutdown, Line4 = RemoteLine_Unimplemented, Line5 = RemoteLine_PowerOn, Line9 = RemoteLine_NotReady, Line7 = RemoteLine_Stop, Line8 = RemoteLine_StartRequest
     }
 
     /// <summary>
@@ -238,7 +268,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         /// the two swaps the positions.
         /// </summary>
         Bypass = 0,
-        Mainpass
+        Mainpass,
+        // Names the sampler module access uses for these values.
+        BypassPosition = Bypass, LoadPosition = Mainpass
     }
 
     /// <summary>
@@ -251,6 +283,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Running,
         Break,
         Resume,
+        // Names the sampler module access uses for these values.
+        Idle = NotRunning, Injecting = Running
     }
     /// <summary>
     /// Defines enumeration of injection mode
@@ -262,6 +296,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         /// </summary>
         Standard = 0,
         NeedleWash,
+        // A mode the sampler module access names that these business objects do not hold.
+        ConditionalOverlappedIL,
+        // Names the sampler module access uses for these values (its injector list numbers).
+        StandardSingle = Standard, Overlapped = Standard, DrawWash = NeedleWash, Metering = NeedleWash
     }
     /// <summary>
     /// Defines enumeration of overlap state
@@ -290,6 +328,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Suspended,
         NotRunning,
         Prefetch,
+        // Names the sampler module access uses for these values.
+        Finished = NotRunning, Waiting = Suspended
 
     }
     /// <summary>
@@ -303,6 +343,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         PrefetchVial,
 
         OverlapInjectionCycle,
+        // Names the sampler module access uses for these values.
+        Clearready = WhenSampleIsFlushedOut, Waittime = AfterPeriodOfTime, Previousruntime = PrefetchVial, Sametime = OverlapInjectionCycle
     }
 
     /// <summary>
@@ -311,7 +353,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     public enum PlugFillingSourceEnum
     {
         Air = 0,
-        Location
+        Location,
+        // Names the sampler module access uses for these values.
+        Standard = Air, Syringe = Air, Extended = Location, SamplerLocation = Location
     }
     /// <summary>
     /// Defines enumeration of InjectionModeStatus
@@ -322,7 +366,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         NeedleWash,
         BlankRun,
         InjectorProgram,
-        FIA
+        FIA,
+        // Names the sampler module access uses for these values.
+        StandardSingle = Standard, ConditionalOverlap = Standard, Pretreatment = InjectorProgram
     }
     /// <summary>
     /// Defines enumeration of loop filling
@@ -330,7 +376,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     public enum LoopFillingEnum
     {
         PartialLoop = 0,
-        CompleteLoop
+        CompleteLoop,
+        // Names the sampler module access uses for these values.
+        Partial = PartialLoop, Complete = CompleteLoop
     }
     /// <summary>
     /// Defines enumeration of WorkingLoop
@@ -338,7 +386,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     public enum WorkingLoopEnum
     {
         Lower = 0,
-        Upper
+        Upper,
+        // Names the sampler module access uses for these values.
+        workingloopFront = Lower, workingloopBack = Upper
     }
     /// <summary>
     /// Defines enumeration of NotReadyTemperatureMode
@@ -352,7 +402,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         [System.Obsolete]
         AsCurrentConfig = 0,
         EnableAnalysisWithAnyTemperature,
-        EnableAnalysisWithinTemperatureRange
+        EnableAnalysisWithinTemperatureRange,
+        // Names the sampler module access uses for these values.
+        LastSetTemperature = EnableAnalysisWithinTemperatureRange, MaintainTemp = EnableAnalysisWithinTemperatureRange, Ambient = EnableAnalysisWithAnyTemperature, TurnOff = EnableAnalysisWithAnyTemperature
     }
     /// <summary>
     /// Defines enumeration of SetValvePosition
@@ -360,6 +412,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     public enum SetValvePositionType
     {
         Mainpass = 0,
-        Bypass
+        Bypass,
+        // Names the sampler module access uses for these values.
+        MainPass = Mainpass
     }
 }

@@ -79,6 +79,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// <summary>
     /// Exchange of measuring loop with Solvent3.
     /// </summary>
-    ExchangeWithSolvent3
+    ExchangeWithSolvent3,
+    // Names the sampler module access uses for these values.
+    idle = Idle, estimate_time = ExternalNeedlewash, move_to_park = InnerNeedlewash, nsb_purge_only = Backflushpreparation, open_waste_pump = BackflushSolvent1, inject = BackflushSolvent2, retract_needle = BackflushSolvent3, move_to_trayA = ForwardFlushingSolvent1, nsb_wash = ForwardFlushingSolvent2, select_inj_valve = ForwardFlushingSolvent3, needleA_down = PrimeFlushport, draw = PrimeWithSolvent1, select_main_valve = PrimeWithSolvent2, needleB_down = PrimeWithSolvent3, move_arm_to_home = ValveToggling, close_pump = ExchangeWithSolvent1, change_back_to_startup_tray = ExchangeWithSolvent2, reset_all = ExchangeWithSolvent3
   }
 }

@@ -8,6 +8,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
     ///   Businessobject to hold one draw instruction (frame).
     /// </summary>
     public sealed class InstructionDraw : PretreatmentInstrBaseType, IPTDraw {
+        [NoLimitCheck(true)]
+        [IncludeIntoReport(false)]
+        public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
         #region Constructor
 
         /// <summary>

@@ -6,6 +6,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 	public sealed class InstructionEject: Agilent.LCDrivers.LCBaseBO.PretreatmentInstrBaseType,
 	                              IPTEject
 	{
+		[Agilent.DriverBase.DriverBaseBO.NoLimitCheck(true)]
+		[Agilent.DriverBase.DriverBaseBO.IncludeIntoReport(false)]
+		public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
 		private EjectDestinationEnum m_source;
 		private readonly VolumeType m_volume;
 		private readonly SpeedType m_speed;

@@ -7,6 +7,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {
     public sealed class InstructionMix : LCBaseBO.PretreatmentInstrBaseType, IPTMix
     {
+        [DriverBaseBO.NoLimitCheck(true)]
+        [DriverBaseBO.IncludeIntoReport(false)]
+        public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
         #region Data
         private MixSourceEnum m_source;
         private readonly VolumeType m_volume;

@@ -10,6 +10,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
     public sealed class InstructionValve : PretreatmentInstrBaseType, IPTValve
     {
+        [NoLimitCheck(true)]
+        [IncludeIntoReport(false)]
+        public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
         private ValveFuncEnum m_valveFunc;
         private ValveSourceEnum m_source;
         private readonly SamplerPositionType m_samplerPosition;

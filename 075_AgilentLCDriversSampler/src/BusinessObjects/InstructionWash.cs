@@ -13,6 +13,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
                           PretreatmentInstrBaseType,
                           IPTWash
   {
+    [NoLimitCheck(true)]
+    [IncludeIntoReport(false)]
+    public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
 #region Constructors and destructors
     /// <summary>
     /// Builds an empty instruction; the nested position and offset share the same root and data

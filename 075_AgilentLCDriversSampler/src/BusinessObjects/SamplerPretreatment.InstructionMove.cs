@@ -8,6 +8,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// </summary>
     public sealed class InstructionMove : LCBaseBO.PretreatmentInstrBaseType, IPTMove
     {
+        [DriverBaseBO.NoLimitCheck(true)]
+        [DriverBaseBO.IncludeIntoReport(false)]
+        public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
         #region members
         /// <summary>
         /// Both locations are readonly and created with the object; copying fills them in place

@@ -14,6 +14,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 	/// </summary>
 	public sealed class InstructionNeedle : PretreatmentInstrBaseType, IPTNeedle
 	{
+		[NoLimitCheck(true)]
+		[IncludeIntoReport(false)]
+		public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
 		#region Members
 		// property backing fields
 		private NeedleFuncEnum m_needleFunc;
@@ -500,6 +504,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 	/// </summary>
 	public sealed class InstructionInject : PretreatmentInstrBaseType, IPTInject
 	{
+		[NoLimitCheck(true)]
+		[IncludeIntoReport(false)]
+		public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
 		#region Constructor
 		/// <summary>
 		/// Constructor
