@@ -363,7 +363,8 @@ namespace Agilent.LabDeviceToolkit.IO
             switch (name.ToUpper(CultureInfo.InvariantCulture))
             {
                 case "HOME":
-                    return m_homeKeys.Select(k => m_settings[k].Length > 0 ? k + " " + m_settings[k] : k).ToList();
+                    // Instructions without parameters (RSET, RAWD:STOP) are actions, not settings.
+                    return m_homeKeys.Where(k => m_settings[k].Length > 0).Select(k => k + " " + m_settings[k]).ToList();
                 case "TT":
                     return new List<string>(m_timetable);
                 case "METH":
