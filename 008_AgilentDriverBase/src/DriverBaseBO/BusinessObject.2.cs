@@ -327,6 +327,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     {
         Read,
         ReadWrite,
+        ReadOnly = Read, // the name the pump services use
     }
 
     /// <summary>
@@ -337,6 +338,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         Global,
         InstrumentLocal,
         UserLocal,
+        Instrument = InstrumentLocal, // the name the pump services use
     }
 
     public interface IDriverStorageService

@@ -16,7 +16,10 @@ namespace Agilent.DriverBase.DriverBaseBO
             LowerLimit,
             UpperLimit,
             Default,
-            FullDefault
+            FullDefault,
+            // Names the pump business objects use: the full limits (never given as a data type
+            // of a part here) and the full default.
+            FullLowerLimit, FullUpperLimit, DefaultFull = FullDefault
         }
 
         private readonly MethodBaseType m_root;
@@ -309,7 +312,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// Records an error only when a required value is missing, and raises result to error
         /// without ever lowering it.
         /// </summary>
-        protected void CheckIfMissing(string propertyName, string localizedObjectName, bool required, bool available, IList<BOValidationError> inconsistencies, ref ResolutionEnum result, ResolutionEnum error)
+        protected void CheckIfMissing(string propertyName, string localizedObjectName, bool required, bool available, IList<BOValidationError> inconsistencies, ref ResolutionEnum result, ResolutionEnum error = ResolutionEnum.AutomaticallyResolvable)
         {
             if (required && !available)
             {

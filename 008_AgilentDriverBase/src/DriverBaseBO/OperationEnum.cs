@@ -8,6 +8,8 @@ namespace Agilent.DriverBase.DriverBaseBO
     /// <summary>
     /// Moved is kept apart from Deleted plus Added so list moves can be told apart.
     /// </summary>
-    Moved
+    Moved,
+    // Names the pump business objects use.
+    Add = Added, Remove = Deleted, Change = Changed
   }
 }

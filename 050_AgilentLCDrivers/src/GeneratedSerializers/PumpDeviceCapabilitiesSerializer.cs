@@ -480,6 +480,9 @@ namespace GeneratedSerializers {
                     }
                     return s;
                 }
+
+                protected override void InitCallbacks() {
+                }
             }
         }
     }

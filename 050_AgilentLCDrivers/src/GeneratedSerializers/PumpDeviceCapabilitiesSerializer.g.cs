@@ -543,10 +543,10 @@ namespace GeneratedSerializers {
                 private string Write4_SpectrumTypeEnum(Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum v) {
                     string s = null;
                     switch (v) {
-                        case Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum._2DSpectrum:
+                        case Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.Item2DSpectrum:
                             s = "2DSpectrum";
                             break;
-                        case Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum._3DSpectrum:
+                        case Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.Item3DSpectrum:
                             s = "3DSpectrum";
                             break;
                         default:

@@ -7,7 +7,6 @@ namespace GeneratedSerializers {
     using Agilent.DriverBase.DriverBaseBO.Serializer;
     using Agilent.LCDrivers.Pump.Serializer;
     using Agilent.LCDrivers.LCBaseBO.Serializer;
-    using Agilent.DriverBase.DriverLibrary.Serializer;
 
     public static partial class PumpMethodSerializer {
         private static partial class Content {

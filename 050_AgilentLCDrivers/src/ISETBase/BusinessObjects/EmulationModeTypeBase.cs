@@ -3,7 +3,7 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
     using Agilent.DriverBase.DriverBaseBO;
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
     using Agilent.LCDrivers.LCBaseBO;
     using Agilent.LCDrivers.Pump.BusinessObjects;
     using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
@@ -564,8 +564,8 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
             }
             else
             {
-                BusinessObject.FromSerObject<ISET1ModelBase>(ISETV1Parameter, iSETSer.ISETV1Parameter, ((EmulationModeTypeBase)Default).ISETV1Parameter, iSETSer.ISETV1Parameter != null);
-                BusinessObject.FromSerObject<GenericEmulationModelBase>(GenericEmulationParameter, iSETSer.GenericEmulationParameter, ((EmulationModeTypeBase)Default).GenericEmulationParameter, iSETSer.GenericEmulationParameter != null);
+                BusinessObject.FromSerObject(ISETV1Parameter, iSETSer.ISETV1Parameter, ((EmulationModeTypeBase)Default).ISETV1Parameter, iSETSer.ISETV1Parameter != null);
+                BusinessObject.FromSerObject(GenericEmulationParameter, iSETSer.GenericEmulationParameter, ((EmulationModeTypeBase)Default).GenericEmulationParameter, iSETSer.GenericEmulationParameter != null);
             }
             
             string model;

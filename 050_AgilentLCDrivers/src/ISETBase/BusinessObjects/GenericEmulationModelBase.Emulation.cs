@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 

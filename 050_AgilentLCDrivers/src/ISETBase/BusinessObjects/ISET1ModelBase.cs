@@ -5,9 +5,16 @@ using System.Globalization;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.ISETBase.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
+using ISET1Model = Agilent.LCDrivers.ISETBase.Serializer.ISET1Model;
+using PumpParameterType = Agilent.LCDrivers.ISETBase.Serializer.PumpParameterType;
+using SamplerParameterType = Agilent.LCDrivers.ISETBase.Serializer.SamplerParameterType;
+using PumpDescriptionDictionary = Agilent.LCDrivers.Pump.BusinessObjects.PumpDescriptionDictionary;
+using SamplerDescriptionDictionary = Agilent.LCDrivers.Pump.BusinessObjects.SamplerDescriptionDictionary;
+using PumpCharacterization = Agilent.LCDrivers.Pump.BusinessObjects.PumpCharacterization;
+using SamplerCharacterization = Agilent.LCDrivers.Pump.BusinessObjects.SamplerCharacterization;
 
 namespace Agilent.LCDrivers.ISETBase.BusinessObjects
 {
@@ -93,7 +100,7 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
         protected abstract MethodPumpParameterTypeBase CreateMethodPumpParameterType(LCMethodBaseType root, MethodPart.DataType type);
 
 
-        protected abstract ISET1SystemDescriptions GetISET1SystemDescriptions();
+        protected abstract Pump.BusinessObjects.ISET1SystemDescriptions GetISET1SystemDescriptions();
         protected abstract bool IsEmulationEnabledByConfig();
         protected abstract string GetSolventNameFromSolventComposition(int channelIndex);
         protected abstract bool IsISET1ParameterEnabled();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 

@@ -569,6 +569,20 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
         /// <summary>
         /// Called when config changed.
         /// </summary>
+        /// <summary>
+        /// Creates the pressure and compressibility helpers; both constructors call it once the
+        /// root and its configuration are set.
+        /// </summary>
+        private void Init()
+        {
+            m_pressureHelper = OnGetPressureDisplayValueHelper();
+            m_compressibility1Helper = new CompressiblityValueHelper(Root.Configuration, this, "Compressibility1");
+            m_compressibility2Helper = new CompressiblityValueHelper(Root.Configuration, this, "Compressibility2");
+            m_pressureHelper.Init(OnPropertyChanged);
+            m_compressibility1Helper.Init(OnPropertyChanged);
+            m_compressibility2Helper.Init(OnPropertyChanged);
+        }
+
         protected override void OnConfigChange()
         {
             base.OnConfigChange();

@@ -1,4 +1,5 @@
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using Agilent.DriverBase.DriverBaseBO;
 
 namespace Agilent.LCDrivers.ISETBase.BusinessObjects
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 using Serializer = Agilent.LCDrivers.Pump.Serializer;
 

@@ -1,8 +1,5 @@
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
-using Agilent.LCSystem.Emulation.Forwarder;
 using Agilent.LCSystem.Emulation.Model_r1;
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 using Agilent.Shared.CustomEnterpriseLogging;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects

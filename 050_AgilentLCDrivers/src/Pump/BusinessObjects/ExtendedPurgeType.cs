@@ -1,6 +1,5 @@
 using Agilent.DriverBase.DriverBaseBO;
 
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects

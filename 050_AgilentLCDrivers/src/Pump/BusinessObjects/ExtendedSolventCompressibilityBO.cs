@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.Pump.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using System.Resources;
 using Agilent.DriverBase.DriverBaseBO;
 

@@ -6,7 +6,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// <summary>
     /// Purge settings per channel plus the master switch PurgeOn.
     /// </summary>
-    public interface ICapNanoPurgeType : IDeviceSettingsPart, IBusinessObjectWithUnits, IBusinessObject
+    public partial interface ICapNanoPurgeType : IDeviceSettingsPart, IBusinessObjectWithUnits, IBusinessObject
     {
         CapNanoPurgeChannelType ChannelA1 { get; }
         CapNanoPurgeChannelType ChannelA2 { get; }

@@ -7,7 +7,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// </summary>
     /// <seealso cref="Agilent.DriverBase.DriverBaseBO.IDeviceSettingsPart" />
     /// <seealso cref="Agilent.DriverBase.DriverBaseBO.IBusinessObjectWithUnits" />
-    public interface IFastCompositionChangeSettingsType : IBusinessObjectWithUnits, IDeviceSettingsPart
+    public partial interface IFastCompositionChangeSettingsType : IBusinessObjectWithUnits, IDeviceSettingsPart
     {
         /// <summary>
         /// Gets or sets a value indicating whether this instance is Fast Composition Change on.

@@ -6,7 +6,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// Prep purge valve device settings; the mode and the flow, duration and composition values are
     /// kept together here.
     /// </summary>
-    public interface IPrepPurgeValveType : IDeviceSettingsPart
+    public partial interface IPrepPurgeValveType : IDeviceSettingsPart
     {
         PrepPurgeModeEnum PrepPurgeMode { get; set; }
 

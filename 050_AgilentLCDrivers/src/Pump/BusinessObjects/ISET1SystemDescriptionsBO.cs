@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.Pump.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using System.Linq;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects

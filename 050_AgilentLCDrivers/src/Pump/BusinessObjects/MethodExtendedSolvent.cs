@@ -6,7 +6,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using SerExtendedSolventModeEnum = Agilent.LCDrivers.Pump.Serializer.ExtendedSolventModeEnum;
 using SerGenericSolventEnum = Agilent.LCDrivers.Pump.Serializer.GenericSolventEnum;
 

@@ -13,6 +13,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
   /// </summary>
   public sealed class MethodExtendedSolventTypeDefinition : MethodPart, IMethodExtendedSolventTypeDefinition
   {
+    /// <summary>The pump method this part belongs to.</summary>
+    [NoLimitCheck(true), IncludeIntoReport(false)]
+    new public PumpMethod Root { get { return (PumpMethod)base.Root; } }
+
     private string m_name;
     private bool m_isPure;
     private int m_crc;

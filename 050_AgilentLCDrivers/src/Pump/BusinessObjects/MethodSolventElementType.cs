@@ -556,6 +556,12 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             }
         }
 
+        /// <summary>The graver of two resolutions.</summary>
+        private static ResolutionEnum Max(ResolutionEnum a, ResolutionEnum b)
+        {
+            return a > b ? a : b;
+        }
+
         protected override ResolutionEnum OnIsConsistentWithConfig(IList<BOValidationError> inconsistencies)
         {
             var cnfRes = base.OnIsConsistentWithConfig(inconsistencies);

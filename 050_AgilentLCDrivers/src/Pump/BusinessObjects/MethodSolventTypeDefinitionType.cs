@@ -14,6 +14,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
   /// </summary>
   public sealed class MethodSolventTypeDefinitionType : MethodPart, IMethodSolventTypeDefinition
   {
+    /// <summary>The pump method this part belongs to.</summary>
+    [NoLimitCheck(true), IncludeIntoReport(false)]
+    new public PumpMethod Root { get { return (PumpMethod)base.Root; } }
+
     private int m_solventTypeID;
     private string m_solventName;
     private readonly BindingList<int> m_compressValues = new BindingList<int>();
@@ -235,7 +239,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
       // serializer form.
       dest.SolventName = ToSerString(SolventName);
       dest.CompressValues = ListHelper.CopyToSerializer(CompressValues);
-      dest.ThermalExpansion = ToSerObject<ThermalExpansionType>(ThermalExpansion);
+      dest.ThermalExpansion = ToSerObject<Serializer.ThermalExpansionType>(ThermalExpansion);
     }
 
     #endregion overrides

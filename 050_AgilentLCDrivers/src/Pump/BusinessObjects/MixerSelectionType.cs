@@ -7,6 +7,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 {
 	public sealed class MixerSelectionType : MethodPart, IMixerSelection
 	{
+		/// <summary>The pump method this part belongs to.</summary>
+		[NoLimitCheck(true), IncludeIntoReport(false)]
+		new public PumpMethod Root { get { return (PumpMethod)base.Root; } }
+
 		#region Constructors
 
 		public MixerSelectionType(PumpMethod root, DataType type)

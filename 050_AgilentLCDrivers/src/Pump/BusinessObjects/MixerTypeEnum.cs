@@ -24,6 +24,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         AnyMixer,
 
         UseNoMixer,
+
+        None = NoCheck,
     }
 }
 

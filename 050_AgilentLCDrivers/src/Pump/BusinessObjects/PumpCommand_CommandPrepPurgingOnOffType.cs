@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using SER = Agilent.LCDrivers.Pump.Serializer;
-using Agilent.LCSystem.DeviceProperties;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects

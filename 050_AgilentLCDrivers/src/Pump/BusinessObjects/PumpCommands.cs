@@ -1,7 +1,6 @@
 using SER = Agilent.LCDrivers.Pump.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.LCSystem.DeviceProperties;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects
 {

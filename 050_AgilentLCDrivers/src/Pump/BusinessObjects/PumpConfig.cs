@@ -7,9 +7,8 @@ using LCConfig = Agilent.LCDrivers.LCBaseBO.Serializer;
 using Agilent.LCDrivers.Pump.Serializer;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.ConfigPart;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects
 {
@@ -152,6 +151,51 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         {
             return new MyConfigurationCapability(serviceprovider, service, boAccess, moduleType);
         }
+        private PumpConfig(IConfigurationCapability configCapability, bool isInfrastructure, PumpDeviceCapabilityType deviceCapability, PumpConfig defaultdata)
+            : base(configCapability, isInfrastructure, deviceCapability, defaultdata)
+        {
+            m_linkedSampler = new LCDeviceType(isInfrastructure, this, defaultdata != null ? defaultdata.LinkedSampler : null);
+            m_fastCompositionChange = new FastCompositionChangeType(isInfrastructure, this, defaultdata != null ? defaultdata.FastCompositionChange : null);
+            m_installedMixer = new InstalledMixerType(isInfrastructure, this, defaultdata != null ? defaultdata.InstalledMixer : null);
+            m_emulationTargetSampler = new EmulationTargetSampler(isInfrastructure, this, defaultdata != null ? defaultdata.EmulationTargetSampler : null);
+
+            RegisterNestedObject(m_linkedSampler);
+            RegisterNestedObject(m_fastCompositionChange);
+            RegisterNestedObject(m_installedMixer);
+            RegisterNestedObject(m_emulationTargetSampler);
+            RegisterNestedScalarList(m_availableSamplerPartners);
+
+            // The support flags come first: every Update...Specified call below reads them.
+            UpdateCapabilitiesBackingFields();
+
+            UpdateIsSealWashInstalledSpecified();
+            UpdateIsSolventSelectionValveInstalledSpecified();
+            if (IsSolventSelcetionValveMandatory)
+            {
+                IsSolventSelectionValveInstalled = true;
+            }
+            UpdateIsFlowSensorInstalledSpecified();
+            UpdateFlowSensorVersionSpecified();
+            UpdateNumberOfSolventChannels();
+            UpdateMixerVolumeSpecified();
+            UpdateFilterVolumeSpecified();
+            UpdateFastCompositionChangeSpecified();
+            UpdateLinkedSamplerSpecified();
+            UpdateSelectedMixerVolumeIdentifierSpecified();
+            UpdateSelectedFilterVolumeIdentifierSpecified();
+            UpdateIsEmulationModeEnabledSpecified();
+            UpdateInstalledMixerSpecified();
+
+            m_linkedSampler.PropertyChanged += new PropertyChangedEventHandler(m_linkedSampler_PropertyChanged);
+
+            m_maxFlowSensorVolumeHelper = new MaxFlowSensorVolumeValueHelperMl(this, this, "MaxFlowSensorVolume");
+            m_mixerVolumeValueHelper = new MixerVolumeValueHelper(this, this, "MixerVolume");
+            m_filterVolumeValueHelper = new FilterVolumeValueHelper(this, this, "FilterVolume");
+            m_maxFlowSensorVolumeHelper.Init(this.OnPropertyChanged);
+            m_mixerVolumeValueHelper.Init(this.OnPropertyChanged);
+            m_filterVolumeValueHelper.Init(this.OnPropertyChanged);
+        }
+
         /// <summary>
         /// do your stuff here if something must be done after loading capability definitions
         /// </summary>

@@ -1,5 +1,4 @@
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverLibrary.LCDriver.DriverBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Pump.Serializer;
 using Agilent.LCDrivers.LCBaseBO;

@@ -5,7 +5,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using System.Xml.Serialization;
 using System.Resources;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.Pump.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects

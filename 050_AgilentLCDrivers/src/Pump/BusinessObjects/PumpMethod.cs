@@ -5,12 +5,10 @@ using System.ComponentModel;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 using Agilent.LCSystem.Emulation.Foundation;
-using Agilent.LCDrivers.Pump.BusinessObjects.MethodTransfer;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects
 {
@@ -574,6 +572,42 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// when the value changed. The last calls read the configuration directly, so they are
         /// re-run on every configuration change.
         /// </summary>
+        /// <summary>
+        /// Reads the capabilities into the backing fields, sets the Specified flags that depend on
+        /// them and creates the unit helpers of the flow and pressure values.
+        /// </summary>
+        private void Init()
+        {
+            UpdateConfigBackingFields();
+            UpdateStrokeModeSpecified();
+            UpdateStrokeASpecified();
+            UpdateStrokeBSpecified();
+            UpdateCompressBSpecified();
+            UpdatePrimaryChannelSpecified();
+            UpdateFlowRampDownSpecified();
+            UpdateExpectedMixerTypeSpecified();
+            UpdateOperationModeSpecified();
+            UpdatePrimaryFlowRateSpecified();
+            UpdateFastCompositionChangeSpecified();
+            UpdateIsColumnFlowReadyConditionChangePossible();
+            UpdateSelectedPrimaryFlowVolumeIdentifierSpecified();
+            UpdateIsPrimaryFlowRateChangePossible();
+            UpdateColumnFlowReadyConditionSpecified();
+            UpdateMethodFlowSensorSolventCalibrationSpecified();
+            UpdateAutomaticPurgeSpecified();
+            UpdateIsFastCompositionChangePossible();
+
+            m_lowPressureLimitHelper = new PressureValueHelperBar(Root.Configuration, this, "LowPressureLimit");
+            m_highPressureLimitHelper = new PressureValueHelperBar(Root.Configuration, this, "HighPressureLimit");
+            m_flowHelper = new FlowValueHelperMl(Root.Configuration, this, "Flow");
+            m_primaryFlowHelper = new PrimaryFlowValueHelper(Root.Configuration, this, this, "PrimaryFlowRate");
+            m_lowPressureLimitHelper.Init(OnPropertyChanged);
+            m_highPressureLimitHelper.Init(OnPropertyChanged);
+            m_flowHelper.Init(OnPropertyChanged);
+            m_primaryFlowHelper.Init(OnPropertyChanged);
+            UpdateFastCompositionChangeHint_DisplayValue();
+        }
+
         private void UpdateConfigBackingFields()
         {
             PumpConfig config = (PumpConfig)Root.Configuration;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.Pump.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using System.IO;
 using System.Xml.Serialization;
 using System.Globalization;
@@ -232,7 +232,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                     break;
 
                 case PumpMethodType.Constants.StringConstants.USESOLVENTTYPES:
-                    if (Method.Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeDefinitionEnum.None)
+                    if (Method.Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.None)
                     {
                         bExcludeFromReport = true;
                     }

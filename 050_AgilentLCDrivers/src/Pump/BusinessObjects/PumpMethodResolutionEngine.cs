@@ -5,6 +5,7 @@ using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects.Upgrade.VersionUpgrade1;
 using Agilent.LCDrivers.Pump.BusinessObjects.Upgrade.VersionUpgrade4;
+using Agilent.LCDrivers.Pump.BusinessObjects.Upgrade;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects {
     /// <summary>

@@ -47,6 +47,54 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         private FlowValueHelperMl m_flowHelper;
         private FlowValueHelperMl m_primaryFlowHelper;
 
+        /// <summary>
+        /// Builds an empty status for the given configuration; the configuration's capability must
+        /// be a PumpDeviceCapabilityType.
+        /// </summary>
+        public PumpStatus(PumpConfig configuration) : base(configuration)
+        {
+            this.wasteBottleFillingField = new WasteBottleFillingType(this);
+            this.m_capNanoPurgeStatus = new CapNanoPurgeStatusType(this);
+            this.m_emulation = new StatusEmulationType(this);
+            this.m_prepPurgeValveStatus = new PrepPurgeValveStatusType(this);
+            this.m_quickMixStatus = new QuickMixStatusType(this);
+            Init();
+        }
+
+        /// <summary>
+        /// Builds a status whose nested objects start from those of defaultData.
+        /// </summary>
+        public PumpStatus(PumpConfig configuration, PumpStatus defaultData) : base(configuration, defaultData)
+        {
+            this.wasteBottleFillingField = new WasteBottleFillingType(this, defaultData.WasteBottleFilling);
+            this.m_capNanoPurgeStatus = new CapNanoPurgeStatusType(this, defaultData.CapNanoPurgeStatus);
+            this.m_emulation = new StatusEmulationType(this, defaultData.Emulation);
+            this.m_prepPurgeValveStatus = new PrepPurgeValveStatusType(this, defaultData.PrepPurgeValveStatus);
+            this.m_quickMixStatus = new QuickMixStatusType(this, defaultData.QuickMixStatus);
+            Init();
+        }
+
+        private void Init()
+        {
+            this.solventCompositionField = new BindingListWithReadOnlyInterface<StatusSolventElementType, IStatusSolventElement>();
+            this.bottleFillingsField = new BindingListWithReadOnlyInterface<BottleFillingsType, IBottleFillings>();
+            RegisterNestedObjectList(solventCompositionField);
+            RegisterNestedObjectList(bottleFillingsField);
+            RegisterNestedObject(wasteBottleFillingField);
+            RegisterNestedObject(m_capNanoPurgeStatus);
+            RegisterNestedObject(m_emulation);
+            RegisterNestedObject(m_prepPurgeValveStatus);
+            RegisterNestedObject(m_quickMixStatus);
+            SupportedPumpCapabilitiesType capabilities = ((PumpDeviceCapabilityType)Root.Configuration.DeviceCapability).SupportedPumpCapabilities;
+            capabilities.PropertyChanged += SupportedPumpCapabilities_PropertyChanged;
+            capabilities.SupportedMixerTypes.ListChanged += SupportedMixerTypes_ListChanged;
+            this.m_flowHelper = new FlowValueHelperMl(Root.Configuration, this, "Flow");
+            this.m_primaryFlowHelper = new FlowValueHelperMl(Root.Configuration, this, "PrimaryFlow");
+            this.m_flowHelper.Init(OnPropertyChanged);
+            this.m_primaryFlowHelper.Init(OnPropertyChanged);
+            Configuration.PropertyChanged += Configuration_PropertyChanged;
+        }
+
         public double Flow
         {
             // Flow is kept by the helper, which also supplies the unit, format, input mask and

@@ -2,18 +2,9 @@ using System;
 using System.Collections.Generic;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
-using Agilent.DriverBase.DriverBaseBO.Util;
-using Agilent.DriverBase.DriverBaseBO.Numerics;
-using Agilent.DriverBase.DriverBaseBO.Common;
-using Agilent.DriverBase.DriverBaseBO.HPLC;
 using Agilent.LCDrivers.Pump.Serializer;
-using Agilent.DriverBase.DriverBaseBO.Definition;
-using Agilent.DriverBase.DriverBaseBO.CommanTableRow;
-using Agilent.DriverBase.DriverBaseBO.Util.TableColumn;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 using Agilent.Shared.CustomEnterpriseLogging;
-using Agilent.DriverBase.DriverBaseBO.Validation;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects
 {

@@ -1,16 +1,9 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
-using Agilent.DriverBase.DriverBaseBO.Util;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.DriverBaseBO.HPLC;
-using Agilent.DriverBase.DriverBaseBO.Numerics;
-using Agilent.DriverBase.DriverBaseBO.Common;
 using Agilent.LCDrivers.Pump.Serializer;
-using Agilent.DriverBase.DriverBaseBO.Definition;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
 using Agilent.Shared.CustomEnterpriseLogging;
-using Agilent.DriverBase.DriverBaseBO.Validation;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects
 {
@@ -26,6 +19,12 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// Init, which every constructor calls.
         /// </summary>
         PressureValueHelperBar m_highPressureLimitHelper;
+
+        private void Init()
+        {
+            m_highPressureLimitHelper = new PressureValueHelperBar(Root.Configuration, this, "HighPressureLimit");
+            m_highPressureLimitHelper.Init(OnPropertyChanged);
+        }
 
         #endregion // member
 
@@ -165,6 +164,12 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// Init.
         /// </summary>
         FlowValueHelperMl m_flowHelper;
+
+        private void Init()
+        {
+            m_flowHelper = new FlowValueHelperMl(Root.Configuration, this, "Flow");
+            m_flowHelper.Init(OnPropertyChanged);
+        }
 
         #endregion member
 

@@ -223,13 +223,13 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             // specified.
             if (this.ContainsInfrastructureData)
             {
-                this.Setup.FromSerObject(quickMix.SolventSetup);
-                this.SolventComposition.FromSerObject(quickMix.SolventComposition);
+                BusinessObject.FromSerObject(this.Setup, quickMix.SolventSetup);
+                BusinessObject.FromSerObject(this.SolventComposition, quickMix.SolventComposition);
             }
             else
             {                               
-                this.Setup.FromSerObject(quickMix.SolventSetup, ((QuickMix)this.FullDefault).Setup, this.SetupSpecified);
-                this.SolventComposition.FromSerObject(quickMix.SolventComposition, ((QuickMix)this.FullDefault).SolventComposition, this.SolventCompositionSpecified);
+                BusinessObject.FromSerObject(this.Setup, quickMix.SolventSetup, ((QuickMix)this.FullDefault).Setup, this.SetupSpecified);
+                BusinessObject.FromSerObject(this.SolventComposition, quickMix.SolventComposition, ((QuickMix)this.FullDefault).SolventComposition, this.SolventCompositionSpecified);
             }
         }
 
@@ -246,8 +246,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             // Enabled does not restore them.
             this.m_timeTableBackup.Clear();
             quickMix.Enabled = this.Enabled;
-            quickMix.SolventSetup = this.Setup.ToSerObject<QuickMixSolventSetupType>(this.SetupSpecified);
-            quickMix.SolventComposition = this.SolventComposition.ToSerObject<QuickMixSolventCompositionType>(this.SolventCompositionSpecified);
+            quickMix.SolventSetup = BusinessObject.ToSerObject<QuickMixSolventSetupType>(this.Setup, this.SetupSpecified);
+            quickMix.SolventComposition = BusinessObject.ToSerObject<QuickMixSolventCompositionType>(this.SolventComposition, this.SolventCompositionSpecified);
         }
 
         /// <summary>

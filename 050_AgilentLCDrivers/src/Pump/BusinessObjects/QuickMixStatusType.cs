@@ -8,7 +8,6 @@ using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.Pump.Serializer;
 
 using Agilent.LCSystem.Emulation.Foundation;
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects
 {

@@ -1,7 +1,6 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
 
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects

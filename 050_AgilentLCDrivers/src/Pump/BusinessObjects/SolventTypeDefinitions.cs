@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using Agilent.LCDrivers.Pump.Serializer;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 
 namespace Agilent.LCDrivers.Pump.BusinessObjects {

@@ -32,6 +32,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// </summary>
         /// <remarks/>
         ExtendedWithoutGeneric,
+
+        NotSupported = None,
     }
 }
 

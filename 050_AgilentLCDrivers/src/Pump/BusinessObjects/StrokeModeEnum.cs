@@ -11,6 +11,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Synchronized,
         
         NotSynchronized,
+
+        None = Synchronized,
     }
 }
 

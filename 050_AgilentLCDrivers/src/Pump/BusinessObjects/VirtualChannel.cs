@@ -15,6 +15,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 	// Additionally, the schema is a bit irregular sometimes.
 	public sealed class VirtualChannel : MethodPart, IVirtualChannel
 	{
+		/// <summary>The pump method this part belongs to.</summary>
+		[NoLimitCheck(true), IncludeIntoReport(false)]
+		new public PumpMethod Root { get { return (PumpMethod)base.Root; } }
+
 
 		#region Constructors
 

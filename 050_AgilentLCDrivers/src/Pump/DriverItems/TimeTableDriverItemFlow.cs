@@ -37,7 +37,7 @@ namespace Agilent.LCDrivers.Pump.DriverItems
 				LowerLimit.Flow,
 				UpperLimit.Flow,
 				FullDefault.Flow,
-                InstrumentReady: false, ReadOnly: true);
+                false, true);
             AddElement(m_flowDescriptor);
         } //OnInit
         protected override IAutomationItemResult GetValue(ComplexTimeTableEntryValue entryValue, Agilent.LCDrivers.Pump.BusinessObjects.ChangeFlowType timeTableEntry)

@@ -32,7 +32,7 @@ namespace Agilent.LCDrivers.Pump.DriverItems
             var param = Config.DeviceCapability.GetUnitParams(FullDefault, "HighPressureLimit");
             // The range and default come from the method's lower, upper and full-default objects,
             // so the descriptor always matches the method limits.
-            m_pressureDescriptor = new AutomationItemArgumentDescriptorDouble(this, "HighPressureLimit", PumpMethodResources.Property_Timetable_TimetableEntry_HighPressureLimit, param.UnitString, LowerLimit.HighPressureLimit, UpperLimit.HighPressureLimit, FullDefault.HighPressureLimit, InstrumentReady: false, ReadOnly: true);
+            m_pressureDescriptor = new AutomationItemArgumentDescriptorDouble(this, "HighPressureLimit", PumpMethodResources.Property_Timetable_TimetableEntry_HighPressureLimit, param.UnitString, LowerLimit.HighPressureLimit, UpperLimit.HighPressureLimit, FullDefault.HighPressureLimit, false, true);
             AddElement(m_pressureDescriptor);
         } //OnInit
       

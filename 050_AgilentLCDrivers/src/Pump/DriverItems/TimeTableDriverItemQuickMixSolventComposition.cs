@@ -35,17 +35,17 @@ namespace Agilent.LCDrivers.Pump.DriverItems
 			// separate PercentSolvent properties and "PumpSolvent" IDs. There is no curve element.
 			if(Config.HasAtLeastNumPumpChannels(2)) 
 			{
-				m_percentage1Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpSolvent2_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentSolvent2, FullDefault.PercentSolvent2_Unit, LowerLimit.PercentSolvent2, UpperLimit.PercentSolvent2, FullDefault.PercentSolvent2, InstrumentReady: false, ReadOnly: true);
+				m_percentage1Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpSolvent2_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentSolvent2, FullDefault.PercentSolvent2_Unit, LowerLimit.PercentSolvent2, UpperLimit.PercentSolvent2, FullDefault.PercentSolvent2, false, true);
 				AddElement(m_percentage1Descriptor);
 			}
 			if( Config.HasAtLeastNumPumpChannels(3) ) 
 			{
-				m_percentage2Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpSolvent3_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentSolvent3, FullDefault.PercentSolvent3_Unit, LowerLimit.PercentSolvent3, UpperLimit.PercentSolvent3, FullDefault.PercentSolvent3, InstrumentReady: false, ReadOnly: true);
+				m_percentage2Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpSolvent3_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentSolvent3, FullDefault.PercentSolvent3_Unit, LowerLimit.PercentSolvent3, UpperLimit.PercentSolvent3, FullDefault.PercentSolvent3, false, true);
 				AddElement(m_percentage2Descriptor);
 			}
 			if( Config.HasAtLeastNumPumpChannels(4) ) 
 			{
-				m_percentage3Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpSolvent4_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentSolvent4, FullDefault.PercentSolvent4_Unit, LowerLimit.PercentSolvent4, UpperLimit.PercentSolvent4, FullDefault.PercentSolvent4, InstrumentReady: false, ReadOnly: true);
+				m_percentage3Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpSolvent4_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentSolvent4, FullDefault.PercentSolvent4_Unit, LowerLimit.PercentSolvent4, UpperLimit.PercentSolvent4, FullDefault.PercentSolvent4, false, true);
 				AddElement(m_percentage3Descriptor);
 			}
         } //OnInit

@@ -37,17 +37,17 @@ namespace Agilent.LCDrivers.Pump.DriverItems
 			// For example, a two-channel pump exposes only PumpChannel2_Percentage (PercentB).
 			if (Config.HasAtLeastNumPumpChannels( 2 ))
 			{
-				m_percentage1Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpChannel2_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentB, FullDefault.PercentB_Unit, LowerLimit.PercentB, UpperLimit.PercentB, FullDefault.PercentB, InstrumentReady: false, ReadOnly: true);
+				m_percentage1Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpChannel2_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentB, FullDefault.PercentB_Unit, LowerLimit.PercentB, UpperLimit.PercentB, FullDefault.PercentB, false, true);
 				AddElement(m_percentage1Descriptor);
 			}
 			if (Config.HasAtLeastNumPumpChannels( 3 ))
 			{
-				m_percentage2Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpChannel3_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentC, FullDefault.PercentC_Unit, LowerLimit.PercentC, UpperLimit.PercentC, FullDefault.PercentC, InstrumentReady: false, ReadOnly: true);
+				m_percentage2Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpChannel3_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentC, FullDefault.PercentC_Unit, LowerLimit.PercentC, UpperLimit.PercentC, FullDefault.PercentC, false, true);
 				AddElement(m_percentage2Descriptor);
 			}
 			if (Config.HasAtLeastNumPumpChannels( 4 ))
 			{
-				m_percentage3Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpChannel4_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentD, FullDefault.PercentD_Unit, LowerLimit.PercentD, UpperLimit.PercentD, FullDefault.PercentD, InstrumentReady: false, ReadOnly: true);
+				m_percentage3Descriptor = new AutomationItemArgumentDescriptorDouble(this, "PumpChannel4_Percentage", PumpMethodResources.Property_Timetable_TimetableEntry_PercentD, FullDefault.PercentD_Unit, LowerLimit.PercentD, UpperLimit.PercentD, FullDefault.PercentD, false, true);
 				AddElement(m_percentage3Descriptor);
 			}
 
@@ -58,7 +58,7 @@ namespace Agilent.LCDrivers.Pump.DriverItems
 				// Curve type is an integer with an empty unit string.
 				m_curveDescriptor = new AutomationItemArgumentDescriptorInt( this, "Curve",
 					PumpMethodResources.Property_Timetable_TimetableEntry_CurveType, "",
-					LowerLimit.CurveType, UpperLimit.CurveType, FullDefault.CurveType, InstrumentReady: false, ReadOnly: true);
+					LowerLimit.CurveType, UpperLimit.CurveType, FullDefault.CurveType, false, true);
 				AddElement( m_curveDescriptor );
 			}
 			

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Agilent.DriverBase.DriverBase;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Pump.Serializer;
 
