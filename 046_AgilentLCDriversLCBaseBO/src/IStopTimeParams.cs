@@ -13,7 +13,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		StopTime_NoLimit,
 		StopTime_Set,
 		// Names the module access code uses for these modes.
-		Off = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit, On = StopTime_Set
+		Off = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit, On = StopTime_Set,
+		// The name the diode array detector uses for the stop time that follows the CE instrument.
+		StopTime_AsCE = StopTime_NoLimit
 	}
 
 	/// <summary>

@@ -12,6 +12,8 @@ namespace Agilent.DriverBase.DriverBaseBO
     {
         public enum DataType
         {
+            // Names the detector business objects use for the current data and the limits.
+            Setpoint = Current, Lower = LowerLimit, Upper = UpperLimit,
             Current = 0,
             LowerLimit,
             UpperLimit,

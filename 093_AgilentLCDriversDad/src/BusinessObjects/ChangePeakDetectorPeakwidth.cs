@@ -1,6 +1,6 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Dad.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.Dad.BusinessObjects

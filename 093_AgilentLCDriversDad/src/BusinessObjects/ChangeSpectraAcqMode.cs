@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.Dad.BusinessObjects.Resources;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.Dad.BusinessObjects
 {

@@ -5,7 +5,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects {
 
     using System.Collections.Generic;
 
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
     using Agilent.LCDrivers.LCBaseBO;
 

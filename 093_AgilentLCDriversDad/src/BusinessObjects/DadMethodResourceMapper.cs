@@ -106,11 +106,11 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
                     localizedName = GetPropertyName(propertyName);
                     break;
                 case "StopTime_StopTimeMode":
-                    StopTimeModeEnum stopTimeEnum = (StopTimeModeEnum)propertyValue;
+                    LCBaseBO.StopTimeModeEnum stopTimeEnum = (LCBaseBO.StopTimeModeEnum)propertyValue;
                     // The AsCE stop-time mode has its own text only on CE devices; in any other
                     // case the mode goes through the base mapper.
                     if (m_config.DeviceCapability.SupportedDadCapabilities.IsCEDad &&
-                        stopTimeEnum == StopTimeModeEnum.StopTime_AsCE)
+                        stopTimeEnum == LCBaseBO.StopTimeModeEnum.StopTime_AsCE)
                     {
                         localizedName = GetPropertyName(propertyName);
                         localizedValue = DadMethodResources.Enum_StopTimeModeEnum_StopTime_AsCE;

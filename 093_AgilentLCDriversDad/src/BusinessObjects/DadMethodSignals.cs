@@ -47,6 +47,15 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
       }
 
       /// <summary>
+      /// The method this part belongs to.
+      /// </summary>
+      [NoLimitCheck(true), IncludeIntoReport(false)]
+      public new DadMethod Root
+      {
+         get { return (DadMethod)base.Root; }
+      }
+
+      /// <summary>
       /// Gets the list of signal specifications
       /// </summary>
       public BindingList<SignalSpecType> Signal

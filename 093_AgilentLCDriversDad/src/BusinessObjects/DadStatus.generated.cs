@@ -1,6 +1,6 @@
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Dad.Serializer;
 using Agilent.LCDrivers.Dad.BusinessObjects.Resources;
 using System;

@@ -4,7 +4,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
     using System.ComponentModel;
     using Agilent.DriverBase.DriverLibrary;
     using Agilent.DriverBase.DriverBaseBO;
-    using DefaultValueAttribute = Agilent.DriverBase.DriverBaseBO.DefaultValueAttribute;
+    using DefaultValueAttribute = System.ComponentModel.DefaultValueAttribute;
 
     /// <summary>
     /// holds the signal list

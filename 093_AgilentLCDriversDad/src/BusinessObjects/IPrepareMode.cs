@@ -11,7 +11,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// <summary>
         /// property declaration
         /// </summary>
-        Agilent.LCDrivers.Dad.Serializer.BalanceModeEnum BalanceMode { get; set; }
+        BalanceModeEnum BalanceMode { get; set; }
 
         /// <summary>
         /// property declaration

@@ -11,7 +11,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// <summary>
         /// property declaration
         /// </summary>
-        Agilent.LCDrivers.Dad.Serializer.ChannelEnum Channel { get; set; }
+        ChannelEnum Channel { get; set; }
 
         /// <summary>
         /// property declaration

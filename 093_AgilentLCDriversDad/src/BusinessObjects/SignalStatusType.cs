@@ -4,7 +4,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
     using System.ComponentModel;
     using Agilent.DriverBase.DriverLibrary;
     using Agilent.DriverBase.DriverBaseBO;
-    using DefaultValueAttribute = Agilent.DriverBase.DriverBaseBO.DefaultValueAttribute;
+    using DefaultValueAttribute = System.ComponentModel.DefaultValueAttribute;
 
 
 
@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// <summary>
         /// Convert a serializer ChannelEnum value into the BO ChannelEnum equivalent
         /// </summary>
-        private static SignalStatusType.ChannelEnum MapChannel(Agilent.LCDrivers.Dad.Serializer.ChannelEnum src)
+        private static ChannelEnum MapChannel(Agilent.LCDrivers.Dad.Serializer.ChannelEnum src)
         {
             // Each serializer channel maps one to one onto the channel of the same letter, so both
             // enums must keep the same eight members; a member added on one side only falls to the
@@ -30,21 +30,21 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
             switch (src)
             {
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelA:
-                    return SignalStatusType.ChannelEnum.ChannelA;
+                    return ChannelEnum.ChannelA;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelB:
-                    return SignalStatusType.ChannelEnum.ChannelB;
+                    return ChannelEnum.ChannelB;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelC:
-                    return SignalStatusType.ChannelEnum.ChannelC;
+                    return ChannelEnum.ChannelC;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelD:
-                    return SignalStatusType.ChannelEnum.ChannelD;
+                    return ChannelEnum.ChannelD;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelE:
-                    return SignalStatusType.ChannelEnum.ChannelE;
+                    return ChannelEnum.ChannelE;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelF:
-                    return SignalStatusType.ChannelEnum.ChannelF;
+                    return ChannelEnum.ChannelF;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelG:
-                    return SignalStatusType.ChannelEnum.ChannelG;
+                    return ChannelEnum.ChannelG;
                 case Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelH:
-                    return SignalStatusType.ChannelEnum.ChannelH;
+                    return ChannelEnum.ChannelH;
                 // Any value outside ChannelA to ChannelH, such as an undefined integer cast to the
                 // enum, throws instead of being mapped to a guessed channel.
                 default:
@@ -55,27 +55,27 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// <summary>
         /// Convert a BO ChannelEnum value into the serializer ChannelEnum equivalent
         /// </summary>
-        private static Agilent.LCDrivers.Dad.Serializer.ChannelEnum MapChannel(SignalStatusType.ChannelEnum src)
+        private static Agilent.LCDrivers.Dad.Serializer.ChannelEnum MapChannel(ChannelEnum src)
         {
             // Inverse of the mapping above; keep the two switches in step so a round trip returns
             // the channel it started with.
             switch (src)
             {
-                case SignalStatusType.ChannelEnum.ChannelA:
+                case ChannelEnum.ChannelA:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelA;
-                case SignalStatusType.ChannelEnum.ChannelB:
+                case ChannelEnum.ChannelB:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelB;
-                case SignalStatusType.ChannelEnum.ChannelC:
+                case ChannelEnum.ChannelC:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelC;
-                case SignalStatusType.ChannelEnum.ChannelD:
+                case ChannelEnum.ChannelD:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelD;
-                case SignalStatusType.ChannelEnum.ChannelE:
+                case ChannelEnum.ChannelE:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelE;
-                case SignalStatusType.ChannelEnum.ChannelF:
+                case ChannelEnum.ChannelF:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelF;
-                case SignalStatusType.ChannelEnum.ChannelG:
+                case ChannelEnum.ChannelG:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelG;
-                case SignalStatusType.ChannelEnum.ChannelH:
+                case ChannelEnum.ChannelH:
                     return Agilent.LCDrivers.Dad.Serializer.ChannelEnum.ChannelH;
                 default:
                     throw new Exception("Invalid channel enum");
@@ -91,28 +91,28 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
             // rather than the enum member name.
             switch (channel)
             {
-                case SignalStatusType.ChannelEnum.ChannelA:
+                case ChannelEnum.ChannelA:
                     return Resources.DadStatusResources.STR_SignalAShort;
 
-                case SignalStatusType.ChannelEnum.ChannelB:
+                case ChannelEnum.ChannelB:
                     return Resources.DadStatusResources.STR_SignalBShort;
 
-                case SignalStatusType.ChannelEnum.ChannelC:
+                case ChannelEnum.ChannelC:
                     return Resources.DadStatusResources.STR_SignalCShort;
 
-                case SignalStatusType.ChannelEnum.ChannelD:
+                case ChannelEnum.ChannelD:
                     return Resources.DadStatusResources.STR_SignalDShort;
 
-                case SignalStatusType.ChannelEnum.ChannelE:
+                case ChannelEnum.ChannelE:
                     return Resources.DadStatusResources.STR_SignalEShort;
 
-                case SignalStatusType.ChannelEnum.ChannelF:
+                case ChannelEnum.ChannelF:
                     return Resources.DadStatusResources.STR_SignalFShort;
 
-                case SignalStatusType.ChannelEnum.ChannelG:
+                case ChannelEnum.ChannelG:
                     return Resources.DadStatusResources.STR_SignalGShort;
 
-                case SignalStatusType.ChannelEnum.ChannelH:
+                case ChannelEnum.ChannelH:
                     return Resources.DadStatusResources.STR_SignalHShort;
 
                 // An undefined channel value throws here too, so callers must pass one of the
@@ -128,7 +128,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// Each measured double below has a matching Unit, FormatString and InputMask string; those
         /// strings carry display metadata only and are never sent to the serializer object.
         /// </summary>
-        private SignalStatusType.ChannelEnum channelField;
+        private ChannelEnum channelField;
         private double wavelengthField;
         private double bandwidthField;
         private double refWavelengthField;
@@ -175,7 +175,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// <summary>
         /// property Channel
         /// </summary>
-        public SignalStatusType.ChannelEnum Channel
+        public ChannelEnum Channel
         {
             get { return channelField; }
             set

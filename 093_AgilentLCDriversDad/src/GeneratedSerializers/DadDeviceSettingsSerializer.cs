@@ -119,8 +119,8 @@ namespace GeneratedSerializers
                     string s = null;
                     switch (v)
                     {
-                        case Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@_100mV: s = @"100mV"; break;
-                        case Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@_1V: s = @"1V"; break;
+                        case Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@Item100mV: s = @"100mV"; break;
+                        case Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@Item1V: s = @"1V"; break;
                         default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum");
                     }
                     return s; 
@@ -317,8 +317,8 @@ namespace GeneratedSerializers
                     switch (s) {
                         // The XML text omits the leading underscore that the enum members need
                         // because C# identifiers cannot start with a digit.
-                        case @"100mV": return Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@_100mV;
-                        case @"1V": return Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@_1V;
+                        case @"100mV": return Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@Item100mV;
+                        case @"1V": return Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.@Item1V;
                         default: throw CreateUnknownConstantException(s, typeof(Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum));
                     }
                 }

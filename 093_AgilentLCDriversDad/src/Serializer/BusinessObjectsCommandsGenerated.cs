@@ -3,6 +3,7 @@ using Agilent.DriverBase.DriverBaseBO.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
 using System;
 using Serializer = Agilent.LCDrivers.Dad.Serializer;
+using CommandBaseType = Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType;
 
 namespace Agilent.LCDrivers.Dad.Serializer
 {
