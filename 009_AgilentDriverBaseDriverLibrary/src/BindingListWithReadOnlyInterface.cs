@@ -401,6 +401,11 @@ namespace Agilent.DriverBase.DriverLibrary
             throw new System.Exception("The method or operation is not implemented.");
         }
 
+        TIfc IReadOnlyBindingList<TIfc>.this[int index]
+        {
+            get { return m_innerList[index]; }
+        }
+
         TIfc IList<TIfc>.this[int index]
         {
             get { return m_innerList[index]; }

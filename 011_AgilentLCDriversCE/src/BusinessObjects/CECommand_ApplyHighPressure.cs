@@ -6,7 +6,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 	using Agilent.DriverBase.DriverBaseBO;
 	using Agilent.LCDrivers.CE.Serializer;
 	using System.Collections.Generic;
-	using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+	using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 	/// <summary>
 	/// Method command that applies high pressure to the inlet, outlet or both, and maps its values

@@ -1,4 +1,3 @@
-using Agilent.LCDrivers.CE.BusinessObjects.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
 {

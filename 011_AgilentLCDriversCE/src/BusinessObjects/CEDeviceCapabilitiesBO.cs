@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Serializer;
 using System.Resources;
-using Agilent.DriverBase.DriverLib;
 using System.IO;
 using System.Xml.Serialization;
 

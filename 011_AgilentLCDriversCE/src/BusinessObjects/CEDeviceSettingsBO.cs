@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.CE.BusinessObjects.Resources;
-using Agilent.LCDrivers.CE.BusinessObjects.Serializer;
 using System.Resources;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.DriverLib;
 using System.IO;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects

@@ -45,7 +45,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 
 		protected override XmlSerializer CreateXMLSerializer()
 		{
-			return Agilent.LCDrivers.CE.BusinessObjects.GeneratedSerializers.CEDiagSerializer.Create();
+			return GeneratedSerializers.CEDiagSerializer.Create();
 		}
 
 	}

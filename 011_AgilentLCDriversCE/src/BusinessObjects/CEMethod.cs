@@ -5,7 +5,7 @@ using System.Reflection;
 using System.ComponentModel;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.CE.BusinessObjects.Resources;
 using Agilent.LCDrivers.CE.Serializer;
 

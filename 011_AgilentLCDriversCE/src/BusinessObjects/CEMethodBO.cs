@@ -4,11 +4,9 @@ using System.Text;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.CE.BusinessObjects.Resources;
-using Agilent.LCDrivers.CE.BusinessObjects.Serializer;
 using System.Resources;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.DriverLib;
 using System.IO;
 using Agilent.LCDrivers.ApplicationCustomization;
 
@@ -174,16 +172,16 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 
             switch (entry.Operation)
             {
-                case OperationEnum.Insert:
+                case OperationEnum.Added:
                     // On insert only the new object exists, so only newPI is read here.
                     return String.Format(CEMethodResources.AuditTrail_AddedProgramEntry, GetProgramName(newPI.Program), newMapper.GetProgramInstruction(newPI.Function), newPI.Parameter);
-                case OperationEnum.Update:
+                case OperationEnum.Changed:
                     return String.Format(CEMethodResources.AuditTrail_ChangedProgramEntry, GetProgramName(newPI.Program), oldMapper.GetProgramInstruction(oldPI.Function), oldPI.Parameter,
                                                                                                                                newMapper.GetProgramInstruction(newPI.Function), newPI.Parameter);
                 // On delete only the old object exists, so the program name comes from oldPI.
-                case OperationEnum.Delete:
+                case OperationEnum.Deleted:
                     return String.Format(CEMethodResources.AuditTrail_DeletedProgramEntry, GetProgramName(oldPI.Program), oldMapper.GetProgramInstruction(oldPI.Function), oldPI.Parameter);
-                case OperationEnum.Move:
+                case OperationEnum.Moved:
                     // A move resolves the instruction with this object's own mapper rather than
                     // oldMapper or newMapper.
                     return String.Format(CEMethodResources.AuditTrail_MovedProgramEntry, GetProgramName(oldPI.Program), m_resourceMapper.GetProgramInstruction(oldPI.Function), oldPI.Parameter);

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 using Agilent.LCDrivers.CE.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 

@@ -5,9 +5,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.CE.BusinessObjects.Resources;
 using System.Resources;
 using System.Xml.Serialization;
-using Agilent.LCDrivers.CE.BusinessObjects.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.DriverLib;
 using System.IO;
 
 

@@ -75,7 +75,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         {
             // When the temperature is not controlled, any stored value is ignored and only the
             // mode name is shown.
-            if (CassetteTemperature.CassetteTemperatureMode == Enum_CassetteTemperatureModeEnum.NotControlled)
+            if (CassetteTemperature.CassetteTemperatureMode == CassetteTemperatureModeEnum.NotControlled)
                 return CEMethodResources.Enum_CassetteTemperatureModeEnum_NotControlled;
 
             // The value and its unit fill the placeholders of the resource format string in that

@@ -1,6 +1,5 @@
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Config;
 using Serializer = Agilent.LCDrivers.CE.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
@@ -109,7 +108,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
-            ((Serializer.ChangeCurrentLowerLimitAlarmType)serObj).CurrentLowerLimitAlarm = CurrentLowerLimitAlarm.ToSerObject<Serializer.CurrentLowerLimitAlarmType>();
+            ((Serializer.ChangeCurrentLowerLimitAlarmType)serObj).CurrentLowerLimitAlarm = ToSerObject<Serializer.CurrentLowerLimitAlarmType>(CurrentLowerLimitAlarm);
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Config;
 using Serializer = Agilent.LCDrivers.CE.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
@@ -111,7 +110,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
-            ((Serializer.ChangeInletVialType)serObj).InletVial = InletVial.ToSerObject<Serializer.VialType>();
+            ((Serializer.ChangeInletVialType)serObj).InletVial = ToSerObject<Serializer.VialType>(InletVial);
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Config;
 using Serializer = Agilent.LCDrivers.CE.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
@@ -110,7 +109,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
-            ((Serializer.ChangeOutletVialType)serObj).OutletVial = OutletVial.ToSerObject<Serializer.VialType>();
+            ((Serializer.ChangeOutletVialType)serObj).OutletVial = ToSerObject<Serializer.VialType>(OutletVial);
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Config;
 using Serializer = Agilent.LCDrivers.CE.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
@@ -106,7 +105,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
-            ((Serializer.ChangePowerType)serObj).Power = Power.ToSerObject<Serializer.PowerType>();
+            ((Serializer.ChangePowerType)serObj).Power = ToSerObject<Serializer.PowerType>(Power);
         }
 
         #endregion

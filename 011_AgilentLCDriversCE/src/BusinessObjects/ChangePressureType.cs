@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Config;
 using Serializer = Agilent.LCDrivers.CE.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
@@ -108,7 +107,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
-            ((Serializer.ChangePressureType)serObj).Pressure = Pressure.ToSerObject<Serializer.PressureType>();
+            ((Serializer.ChangePressureType)serObj).Pressure = ToSerObject<Serializer.PressureType>(Pressure);
         }
 
         #endregion

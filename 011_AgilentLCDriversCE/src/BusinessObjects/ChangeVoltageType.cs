@@ -1,6 +1,5 @@
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Config;
 using Serializer = Agilent.LCDrivers.CE.Serializer;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
@@ -107,7 +106,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
-            ((Serializer.ChangeVoltageType)serObj).Voltage = Voltage.ToSerObject<Serializer.VoltageType>();
+            ((Serializer.ChangeVoltageType)serObj).Voltage = ToSerObject<Serializer.VoltageType>(Voltage);
         }
 
         #endregion

@@ -15,7 +15,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static double PressureConfiguredUnitToStandard(object obj, string propertyName, double srcValue, CEConfig config)
         {                        
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.ADselText);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
 
             switch (config.PressureUnit)
             {
@@ -24,7 +24,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
                 case PressureUnitEnum.Psi:
                     // Converts from psi into the unit the device reports for this property, so the
                     // result is in that unit even when it is not bar.
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.psi, up.Unit, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_psi, up.Unit, srcValue);
                 default:
                     throw new System.ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
@@ -36,14 +36,14 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static double PressureStandardToConfiguredUnit(object obj, string propertyName, double srcValue, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.ADselText);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
 
             switch (config.PressureUnit)
             {
                 case PressureUnitEnum.Bar:                    
                     return srcValue;
                 case PressureUnitEnum.Psi:
-                    return (double)UnitConversion.ConvertUnitValue(up.Unit, UnitEnum.psi, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(up.Unit, UnitEnum.Pressure_psi, srcValue);
                 default:
                     throw new System.ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
@@ -55,14 +55,14 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnit(object obj, string propertyName, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.ADselText);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
 
             switch (config.PressureUnit)
             {
                 case PressureUnitEnum.Bar:
                     return up.UnitString;
                 case PressureUnitEnum.Psi:
-                    return UnitHelper.GetUnitString(UnitEnum.psi);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_psi);
                 default:
                     throw new System.ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
@@ -74,14 +74,14 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnitFormat(object obj, string propertyName, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.ADselText);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
 
             switch (config.PressureUnit)
             {
                 case PressureUnitEnum.Bar:
                     return up.FormatString;
                 case PressureUnitEnum.Psi:
-                    return config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.psi).FormatString;
+                    return config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Pressure_psi).FormatString;
                 default:
                     throw new System.ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
@@ -92,14 +92,14 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnitInputMask(object obj, string propertyName, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.ADselText);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
 
             switch (config.PressureUnit)
             {
                 case PressureUnitEnum.Bar:
                     return up.InputMask;
                 case PressureUnitEnum.Psi:
-                    return config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.psi).InputMask;
+                    return config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Pressure_psi).InputMask;
                 default:
                     throw new System.ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }

@@ -169,8 +169,8 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 		{
 			switch(TypeOfData)
 			{
-				case DriverBase.MethodPart.DataType.defaultData:
-				case DriverBase.MethodPart.DataType.method:
+				case DriverBase.MethodPart.DataType.Default:
+				case DriverBase.MethodPart.DataType.FullDefault:
 					// With MS installed the default current is 50.0, otherwise 300.0; this
 					// overwrites any value the method already held.
 					CurrentValue = IsMSInstalled ? 50.0 : 300.0;

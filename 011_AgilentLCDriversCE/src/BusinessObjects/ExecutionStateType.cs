@@ -3,7 +3,6 @@ namespace Agilent.LCDrivers.CE.BusinessObjects {
     using Agilent.LCDrivers.CE.Serializer;
     using Agilent.DriverBase.DriverBaseBO;
     using Agilent.LCDrivers.LCBaseBO;
-    using Agilent.LCDrivers.Base.BusinessObjects;
 
 
     /// <summary>

@@ -2,7 +2,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.CE.Serializer;
 using System;
 using System.Linq;
-using Agilent.LCDrivers.CE.ApplicationCustomization;
 
 namespace Agilent.LCDrivers.CE.BusinessObjects
 {

@@ -22,9 +22,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
             switch (((ICEConfiguration)Configuration).PressureUnit)
             {
                 case PressureUnitEnum.Bar:
-                    return UnitEnum.BAR;
+                    return UnitEnum.Pressure_bar;
                 case PressureUnitEnum.Psi:
-                    return UnitEnum.psi;
+                    return UnitEnum.Pressure_psi;
                 default:
                     throw new System.ArgumentException(string.Format("Unknown unit enum {0} used", ((ICEConfiguration)Configuration).PressureUnit.ToString()));
             }

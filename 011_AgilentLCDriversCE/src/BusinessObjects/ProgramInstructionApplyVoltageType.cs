@@ -374,13 +374,13 @@ public sealed class ProgramInstructionApplyVoltageType : CEProgramInstructionBas
 
 #region IBusinessObject implementation
     /// <summary>
-    /// For Tight and Loose data the current becomes 50 with MS installed and 300 without,
+    /// For default and full default data the current becomes 50 with MS installed and 300 without,
     /// overwriting any value set earlier; other data types keep their current untouched.
     /// </summary>
     private void AdaptLimitsAndDefault() {
         switch (TypeOfData) {
-            case MethodPart.DataType.Tight:
-            case MethodPart.DataType.Loose:
+            case MethodPart.DataType.Default:
+            case MethodPart.DataType.FullDefault:
                 Current = IsMSInstalled ? 50 : 300;
                 break;
             default:

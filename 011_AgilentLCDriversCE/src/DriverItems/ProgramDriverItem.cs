@@ -75,7 +75,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_InletVial_Vialnumber, string.Empty,
                 LowerLimit.InletVial.Vialnumber,
                 UpperLimit.InletVial.Vialnumber,
-                FullDefault.InletVial.Vialnumber);
+                FullDefault.InletVial.Vialnumber, false, true);
             // Registration order here sets the order of elements in the collection.
             AddElement(m_inletVialDescriptor); 
                         
@@ -85,7 +85,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_OutletVial_Vialnumber, string.Empty,
                 LowerLimit.OutletVial.Vialnumber,
                 UpperLimit.OutletVial.Vialnumber,
-                FullDefault.OutletVial.Vialnumber);
+                FullDefault.OutletVial.Vialnumber, false, true);
             AddElement(m_outletVialDescriptor); 
 
             // add Duration
@@ -95,7 +95,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 FullDefault.Duration_Unit,
                 LowerLimit.Duration,
                 UpperLimit.Duration,
-                FullDefault.Duration);
+                FullDefault.Duration, false, true);
             AddElement(m_durationDescriptor);
 
             // add Voltage
@@ -105,7 +105,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 FullDefault.Voltage_Unit,
                 LowerLimit.Voltage,
                 UpperLimit.Voltage,
-                FullDefault.Voltage);
+                FullDefault.Voltage, false, true);
             AddElement(m_voltageDescriptor);
 
             // add Current
@@ -115,7 +115,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 FullDefault.Current_Unit,
                 LowerLimit.Current,
                 UpperLimit.Current,
-                FullDefault.Current);
+                FullDefault.Current, false, true);
             AddElement(m_currentDescriptor);
 
             // add Power
@@ -125,7 +125,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 FullDefault.Power_Unit,
                 LowerLimit.Power,
                 UpperLimit.Power,
-                FullDefault.Power);
+                FullDefault.Power, false, true);
             AddElement(m_powerDescriptor);
 
             #endregion
@@ -290,7 +290,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_InletVial_Vialnumber, string.Empty,
                 LowerLimit.InletVial.Vialnumber,
                 UpperLimit.InletVial.Vialnumber,
-                FullDefault.InletVial.Vialnumber);
+                FullDefault.InletVial.Vialnumber, false, true);
             AddElement(m_inletVialDescriptor);
 
             // add OutletVial
@@ -299,7 +299,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_OutletVial_Vialnumber, string.Empty,
                 LowerLimit.OutletVial.Vialnumber,
                 UpperLimit.OutletVial.Vialnumber,
-                FullDefault.OutletVial.Vialnumber);
+                FullDefault.OutletVial.Vialnumber, false, true);
             AddElement(m_outletVialDescriptor);
             
             // add Duration
@@ -309,7 +309,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 FullDefault.Duration_Unit,
                 LowerLimit.Duration,
                 UpperLimit.Duration,
-                FullDefault.Duration);
+                FullDefault.Duration, false, true);
             AddElement(m_durationDescriptor);
 
             // The pressure unit string comes from the device capability rather than from
@@ -324,7 +324,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 pressureUnitParam == null ? string.Empty : pressureUnitParam.UnitString,
                 LowerLimit.Pressure,
                 UpperLimit.Pressure,
-                FullDefault.Pressure);
+                FullDefault.Pressure, false, true);
             AddElement(m_pressureDescriptor);
 
             #endregion
@@ -461,7 +461,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_InletVial_Vialnumber, string.Empty,
                 LowerLimit.InletVial.Vialnumber,
                 UpperLimit.InletVial.Vialnumber,
-                FullDefault.InletVial.Vialnumber);
+                FullDefault.InletVial.Vialnumber, false, true);
             AddElement(m_inletVialDescriptor); 
                         
             // add OutletVial
@@ -470,7 +470,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_OutletVial_Vialnumber, string.Empty,
                 LowerLimit.OutletVial.Vialnumber,
                 UpperLimit.OutletVial.Vialnumber,
-                FullDefault.OutletVial.Vialnumber);
+                FullDefault.OutletVial.Vialnumber, false, true);
             AddElement(m_outletVialDescriptor); 
 
             // add Duration
@@ -480,7 +480,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
                 FullDefault.Duration_Unit,
                 LowerLimit.Duration,
                 UpperLimit.Duration,
-                FullDefault.Duration);
+                FullDefault.Duration, false, true);
             AddElement(m_durationDescriptor);
     
             #endregion

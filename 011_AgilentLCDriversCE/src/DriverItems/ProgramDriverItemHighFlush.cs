@@ -74,12 +74,12 @@ namespace Agilent.LCDrivers.CE.DriverItems
       entryList1.Add(new EnumEntry("ApplyToInlet", (Enum) ExternalPressureModeEnum.ApplyToInlet, CEMethodResources.Enum_ExternalPressureModeEnum_ApplyToInlet));
       entryList1.Add(new EnumEntry("ApplyToOutlet", (Enum) ExternalPressureModeEnum.ApplyToOutlet, CEMethodResources.Enum_ExternalPressureModeEnum_ApplyToOutlet));
       entryList1.Add(new EnumEntry("ApplyToBoth", (Enum) ExternalPressureModeEnum.ApplyToBoth, CEMethodResources.Enum_ExternalPressureModeEnum_ApplyToBoth));
-      this.m_extPressureModeDescriptor = new AutomationItemArgumentDescriptorEnum((IAutomationItemDescriptor) this, "ExternalPressureMode", CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_ExternalPressureMode, (Enum) this.FullDefault.ExternalPressureMode, (IEnumerable<EnumEntry>) entryList1, false, true);
+      this.m_extPressureModeDescriptor = new AutomationItemArgumentDescriptorEnum((IAutomationItemDescriptor) this, "ExternalPressureMode", CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_ExternalPressureMode, (Enum) this.FullDefault.ExternalPressureMode, entryList1, false, true);
       this.AddElement((IAutomationItemDescriptor) this.m_extPressureModeDescriptor);
       List<EnumEntry> entryList2 = new List<EnumEntry>();
       entryList2.Add(new EnumEntry("RawPressure", (Enum) HighPressureValueModeEnum.RawPressure, CEMethodResources.Enum_HighPressureValueModeEnum_RawPressure));
       entryList2.Add(new EnumEntry("SetValue", (Enum) HighPressureValueModeEnum.SetValue, CEMethodResources.Enum_HighPressureValueModeEnum_SetValue));
-      this.m_highPressureValueModeDescriptor = new AutomationItemArgumentDescriptorEnum((IAutomationItemDescriptor) this, "HighPressureValueMode", CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_HighPressureValueMode, (Enum) this.FullDefault.HighPressureValueMode, (IEnumerable<EnumEntry>) entryList2, false, true);
+      this.m_highPressureValueModeDescriptor = new AutomationItemArgumentDescriptorEnum((IAutomationItemDescriptor) this, "HighPressureValueMode", CEMethodResources.Property_PreconditioningProgram_ProgramInstructions_HighPressureValueMode, (Enum) this.FullDefault.HighPressureValueMode, entryList2, false, true);
       this.AddElement((IAutomationItemDescriptor) this.m_highPressureValueModeDescriptor);
     }
 

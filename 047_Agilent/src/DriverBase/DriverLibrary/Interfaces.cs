@@ -24,6 +24,11 @@ namespace Agilent.DriverBase.DriverLibrary
 		/// define Count; this hides both so calls are not ambiguous.
 		/// </summary>
 		new int Count { get; }
+
+		/// <summary>
+		/// The indexer is redeclared for the same reason: IList and IList&lt;T&gt; both define one.
+		/// </summary>
+		new T this[int index] { get; }
 	}
 
 #if REPEATS_OF_009 // built from 009's own files

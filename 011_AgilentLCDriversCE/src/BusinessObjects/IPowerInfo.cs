@@ -1,0 +1,11 @@
+using Agilent.DriverBase.DriverBaseBO;
+
+namespace Agilent.LCDrivers.CE.BusinessObjects
+{
+	/// <summary>
+	/// This interface can be used to obtain instrument information for power.
+	/// </summary>
+	public interface IPowerInfo : ILimitSetpointInfo
+	{
+	}
+}
