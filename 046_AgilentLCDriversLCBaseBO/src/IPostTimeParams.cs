@@ -13,7 +13,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		PostTime_Off,
 		PostTime_Set,
 		// Names the module access code uses for these modes.
-		Off = PostTime_Off, LikeSolvent = PostTime_Off, On = PostTime_Set
+		Off = PostTime_Off, LikeSolvent = PostTime_Off, On = PostTime_Set, Fixed = PostTime_Set
 	}
 
 	/// <summary>

@@ -13,7 +13,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		StopTime_NoLimit,
 		StopTime_Set,
 		// Names the module access code uses for these modes.
-		Off = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit, On = StopTime_Set
+		Off = StopTime_NoLimit, LikeCurrent = StopTime_NoLimit, On = StopTime_Set, Fixed = StopTime_Set
 	}
 
 	/// <summary>

@@ -120,6 +120,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Item9Port8PositionsBioInert600Bar,
 		Item6Port2PositionsMicro600Bar,
 		Item8Port2Positions1200Bar,
-		Item8Port2Positions600Bar
+		Item8Port2Positions600Bar,
+		Item10Port2Positions600Bar
 	}
 }

@@ -53,7 +53,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         eError,
         eNoError,
         // Names the module access code uses for these states.
-        Unknown = eUnknown, Error = eError, NoError = eNoError, No_Error = eNoError
+        Unknown = eUnknown, Error = eError, NoError = eNoError, No_Error = eNoError, None = eUnknown
     }
 
     public enum DeviceReadyStates
@@ -62,7 +62,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         eReady,
         eNotReady,
         // Names the module access code uses for these states.
-        Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady
+        Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady, None = eUnknown
     }
 
     /// <summary>
@@ -81,7 +81,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Standby = eRStandby, Idle = eRIdle, NotRunning = eRIdle, PreparedForRun = eRIdle, PreRun = eRPrerun, Prerun = eRPrerun,
         Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun,
-        Not_Ready_Happy = eRStandby, Not_Ready_Analysis = eRPrerun, Spinning = eRPrerun, Aborting = eRInjecting, Reserved = eRRun, Test = eRPostrun, Stopping = eRPostrun
+        Not_Ready_Happy = eRStandby, Not_Ready_Analysis = eRPrerun, Spinning = eRPrerun, Aborting = eRInjecting, Reserved = eRRun, Test = eRPostrun, Stopping = eRPostrun,
+        None = eUnknown, NotRun = eRIdle, Prepare = eRPrerun
     }
 
     public enum DeviceSeriesEnum

@@ -136,7 +136,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         #endregion
 
         #region BindingList<T> serialization
-        public static void CopyFromSerializer<T>(BindingList<T> dest, IEnumerable source, CreateBODelegate<T> create) where T : BusinessObject, ISerializableBusinessObject
+        public static void CopyFromSerializer<T>(this BindingList<T> dest, IEnumerable source, CreateBODelegate<T> create) where T : BusinessObject, ISerializableBusinessObject
         {
             InternalCopyFromSerializer<T, object>(dest, source, create, null, null);
         }
@@ -206,7 +206,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// Returns null, not an empty list, when specified is false, so the serializer can leave
         /// the element out.
         /// </summary>
-        public static List<TSer> CopyToSerializer<T, TSer>(BindingList<T> source, bool specified)
+        public static List<TSer> CopyToSerializer<T, TSer>(this BindingList<T> source, bool specified)
             where T : class, ISerializableBusinessObject, IBusinessObject
             where TSer : class
         {
@@ -223,7 +223,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         #endregion
 
         #region BindingList<T> copy
-        public static void CopyFrom<T>(BindingList<T> dest, BindingList<T> source, CreateBODelegate<T> create) where T : BusinessObject, ISerializableBusinessObject
+        public static void CopyFrom<T>(this BindingList<T> dest, BindingList<T> source, CreateBODelegate<T> create) where T : BusinessObject, ISerializableBusinessObject
         {
             InternalCopyFrom(dest, source, create, null);
         }

@@ -16,7 +16,9 @@ namespace Agilent.DriverBase.DriverBaseBO
             LowerLimit,
             UpperLimit,
             Default,
-            FullDefault
+            FullDefault,
+            // Names the valve business objects use for the limit and default data.
+            Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default
         }
 
         private readonly MethodBaseType m_root;

@@ -974,11 +974,11 @@ namespace GeneratedSerializers {
             public abstract class XmlSerializer1 : System.Xml.Serialization.XmlSerializer {
                 
                 protected override System.Xml.Serialization.XmlSerializationReader CreateReader() {
-                    return new ValveStatusSerializer.Content.XmlSerializationReaderValveStatus();
+                    return new GeneratedSerializers.ValveStatusSerializer.Content.XmlSerializationReaderValveStatus();
                 }
                 
                 protected override System.Xml.Serialization.XmlSerializationWriter CreateWriter() {
-                    return new ValveStatusSerializer.Content.XmlSerializationWriterValveStatus();
+                    return new GeneratedSerializers.ValveStatusSerializer.Content.XmlSerializationWriterValveStatus();
                 }
             }
             
@@ -1019,13 +1019,13 @@ namespace GeneratedSerializers {
                 
                 public override System.Xml.Serialization.XmlSerializationReader Reader {
                     get {
-                        return new ValveStatusSerializer.Content.XmlSerializationReaderValveStatus();
+                        return new GeneratedSerializers.ValveStatusSerializer.Content.XmlSerializationReaderValveStatus();
                     }
                 }
                 
                 public override System.Xml.Serialization.XmlSerializationWriter Writer {
                     get {
-                        return new ValveStatusSerializer.Content.XmlSerializationWriterValveStatus();
+                        return new GeneratedSerializers.ValveStatusSerializer.Content.XmlSerializationWriterValveStatus();
                     }
                 }
                 
@@ -1067,7 +1067,7 @@ namespace GeneratedSerializers {
                             System.Collections.Hashtable _tmp = new System.Collections.Hashtable();
                             // Add throws on a duplicate key; here it is only called on a new
                             // table.
-                            _tmp.Add(@"Agilent.LCDrivers.Valve.Serializer.ValveStatus:::False:", new ValveStatusSerializer.Content.ValveStatusSerializer());
+                            _tmp.Add(@"Agilent.LCDrivers.Valve.Serializer.ValveStatus:::False:", new GeneratedSerializers.ValveStatusSerializer.Content.ValveStatusSerializer());
                             if ((this.typedSerializers == null)) {
                                 this.typedSerializers = _tmp;
                             }
@@ -1093,7 +1093,7 @@ namespace GeneratedSerializers {
                 /// </summary>
                 public override System.Xml.Serialization.XmlSerializer GetSerializer(System.Type type) {
                     if ((type == typeof(global::Agilent.LCDrivers.Valve.Serializer.ValveStatus))) {
-                        return new ValveStatusSerializer.Content.ValveStatusSerializer();
+                        return new GeneratedSerializers.ValveStatusSerializer.Content.ValveStatusSerializer();
                     }
                     return null;
                 }

@@ -49,6 +49,13 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 		#endregion
 		#region data members
 
+		[NoLimitCheck(true)]
+		[IncludeIntoReport(false)]
+		public new PositionDecriptionType Default
+		{
+			get { return (PositionDecriptionType)base.Default; }
+		}
+
 		/// <summary>
 		/// get the position as an int
 		/// </summary>

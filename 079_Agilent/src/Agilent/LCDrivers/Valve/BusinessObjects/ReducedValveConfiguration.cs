@@ -250,6 +250,8 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 		/// numeric value.
 		/// </summary>
 		PositionValueSpecified = 4,
+		// Names the module access and the method migration use for these modes.
+		Off = DoNotSwitch, FunctionConstant = RestoreHomePos, MethodPosition = RestoreHomePos, Switch = IncreasePos, Tablet = DecreasePos, Position = PositionValueSpecified
 	}
 	
 	/// <summary>
@@ -269,5 +271,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 		/// relative to the current position instead.
 		/// </summary>
 		PositionValueSpecified = 3,
+		// Names the module access and the method migration use for these modes.
+		Off = UseCurrentPos, Switch = IncreasePos, Next = IncreasePos, Tablet = DecreasePos, Position = PositionValueSpecified, PositionNo = PositionValueSpecified
 	}
 }

@@ -24,6 +24,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
                         return ValveConfigResources.Enum_ValveVersionEnum_Item6Port2Positions1200Bar;
                 case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
                         return ValveConfigResources.Enum_ValveVersionEnum_Item6Port2PositionsBioInert600Bar;
+                case ValveVersionEnum.Item10Port2Positions:
                 case ValveVersionEnum.Item10Port2Positions600Bar:
                         return ValveConfigResources.Enum_ValveVersionEnum_Item10Port2Positions600Bar;
                 case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:

@@ -23,6 +23,14 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
             RegisterNestedObject(m_pressureClusterPartner);
         }
 
+        /// <summary>The valve configuration these settings belong to.</summary>
+        [IncludeIntoReport(false)]
+        [NoLimitCheck(true)]
+        public new ValveConfig Configuration
+        {
+            get { return (ValveConfig)base.Configuration; }
+        }
+
         /// <summary>
         /// Indication if to include PressureClusterPartner in serializer object.
         /// </summary>

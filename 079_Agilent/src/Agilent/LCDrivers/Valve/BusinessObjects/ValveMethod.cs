@@ -6,6 +6,7 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Valve.Serializer;
 using Agilent.DriverBase.DriverLibrary;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.Valve.BusinessObjects
 {
@@ -571,6 +572,9 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 
         [NoLimitCheck(true), IncludeIntoReport(false)]
         public new ValveMethod Default { get { return (ValveMethod)base.Default; } }
+
+        [NoLimitCheck(true), IncludeIntoReport(false)]
+        public new ValveConfig Configuration { get { return (ValveConfig)base.Configuration; } }
         #endregion
 
         #region Internal classes
