@@ -21,7 +21,9 @@ namespace Agilent.DriverBase.DriverBaseBO
             FullDefault,
             // Names the pump business objects use: the full limits (never given as a data type
             // of a part here) and the full default.
-            FullLowerLimit, FullUpperLimit, DefaultFull = FullDefault
+            FullLowerLimit, FullUpperLimit, DefaultFull = FullDefault,
+            // Names the valve business objects use for the limit and default data.
+            Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default
         }
 
         private readonly MethodBaseType m_root;
