@@ -38,7 +38,7 @@ namespace Agilent.ChemStation.Util.DopFacade
         }
 
         /// <summary>The data block, or null for an object without data.</summary>
-        public Dat Data { get; private set; }
+        public Dat Data { get; set; }
 
         public Ndr this[string name]
         {
@@ -64,12 +64,12 @@ namespace Agilent.ChemStation.Util.DopFacade
             return obj;
         }
 
-        /// <summary>The named value; one that does not exist when the object has none.</summary>
+        /// <summary>The named value; one that does not exist when the object has none (setting its value adds it).</summary>
         public Ndr ndr(string name)
         {
             lock (ndrs)
             {
-                return ndrs.Find(n => string.Equals(n.Name, name, StringComparison.OrdinalIgnoreCase)) ?? Ndr.Missing(name);
+                return ndrs.Find(n => string.Equals(n.Name, name, StringComparison.OrdinalIgnoreCase)) ?? Ndr.Missing(name, this);
             }
         }
 
