@@ -367,7 +367,7 @@ namespace Agilent.LabDeviceToolkit.IO
             switch (name.ToUpper(CultureInfo.InvariantCulture))
             {
                 case "HOME":
-                    // Instructions without parameters (RAWD:STOP, ...) are actions, not settings.
+                    // Instructions without parameters (RSET, RAWD:STOP) are actions, not settings.
                     return m_homeKeys.Where(k => m_settings[k].Length > 0).Select(k => k + " " + m_settings[k]).ToList();
                 case "TT":
                     return new List<string>(m_timetable);
