@@ -520,7 +520,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             switch (entry.Operation)
             {
-                case OperationEnum.Added:
+                case OperationEnum.Add:
                 {
                     string LocalizedName;
                     string LocalizedValue;
@@ -528,7 +528,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     newMapper.GetPropertyStrings(entry.ID, entry.NewObject, entry.NewRowIndex, entry.NewFormatString, out LocalizedName, out LocalizedValue);
                     return String.Format(FractionCollectorConfigResources.AuditTrail_AddedConfigParameter, LocalizedName, LocalizedValue, entry.NewUnit);
                 }
-                case OperationEnum.Changed:
+                case OperationEnum.Change:
                 {
                     string newLocalizedName;
                     string newLocalizedValue;
@@ -540,7 +540,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
                     oldMapper.GetPropertyStrings(entry.ID, entry.OldObject, entry.OldRowIndex, entry.OldFormatString, out oldLocalizedName, out oldLocalizedValue);
                     return String.Format(FractionCollectorConfigResources.AuditTrail_ChangedConfigParameter, new object[] { newLocalizedName, oldLocalizedValue, newLocalizedValue, entry.OldUnit, entry.NewUnit });
                 }
-                case OperationEnum.Deleted:
+                case OperationEnum.Remove:
                 {
                     string LocalizedName;
                     string LocalizedValue;
