@@ -24,7 +24,7 @@ namespace Agilent.ChemStation.Configuration
             {
                 var value = new SettingsPropertyValue(property);
                 var text = new StringBuilder(256);
-                WinSDK.GetPrivateProfileString(Section, property.Name, string.Empty, text, (uint)text.Capacity, FileSystem.GetChemIniFile());
+                WinSDK.GetPrivateProfileString(Section, property.Name, string.Empty, text, (uint)text.Capacity, Util.netutil.FileSystem.GetChemIniFile());
                 if (text.Length > 0)
                 {
                     value.SerializedValue = text.ToString();

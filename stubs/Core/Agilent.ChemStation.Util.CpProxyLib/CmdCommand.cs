@@ -13,6 +13,11 @@ namespace Agilent.ChemStation.Util.CpProxyLib
         {
         }
 
+        public CmdCommand(string name, CmdParamList paramList, long helpId)
+            : base(name, paramList, (int)helpId)
+        {
+        }
+
         internal override bool IsFunction
         {
             get { return false; }

@@ -15,6 +15,9 @@ namespace Agilent.ChemStation.Util.CpProxyLib
 
         public CmdParamList cmdParamList;
 
+        /// <summary>The proxy of the command processor that runs the command.</summary>
+        public CpProxy CallingCpProxy { get; internal set; }
+
         /// <summary>The error the handler reported with CmdHandler.ThrowCmdError, 0 for none.</summary>
         public int ErrorNumber { get; internal set; }
 

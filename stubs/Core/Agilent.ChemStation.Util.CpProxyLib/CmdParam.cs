@@ -20,6 +20,9 @@ namespace Agilent.ChemStation.Util.CpProxyLib
         /// <summary>The value of the call being run.</summary>
         public object Value { get; set; }
 
+        /// <summary>The register or variable name a register/object parameter was given.</summary>
+        public string Reg { get; internal set; }
+
         public bool HasDefault { get; private set; }
 
         public object DefaultValue { get; private set; }

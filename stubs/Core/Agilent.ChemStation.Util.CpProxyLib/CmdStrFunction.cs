@@ -15,6 +15,11 @@ namespace Agilent.ChemStation.Util.CpProxyLib
         {
         }
 
+        public CmdStrFunction(string name, CmdParamList paramList, long helpId)
+            : base(name, paramList, (int)helpId)
+        {
+        }
+
         internal override bool IsFunction
         {
             get { return true; }

@@ -269,7 +269,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 paramList.Add(param);
             }
 
-            var evarg = new CmdEventArgs(command.Name, paramList);
+            var evarg = new CmdEventArgs(command.Name, paramList) { CallingCpProxy = new CpProxy(Handle) };
             var result = entry.Value.Call(evarg);
             if (evarg.ErrorNumber != 0)
             {
@@ -300,6 +300,8 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                         }
                     }
                     return null;
+                case "ISVALIDFILENAME":
+                    return IsValidFileName(Convert.ToString(arguments.FirstOrDefault(), CultureInfo.InvariantCulture)) ? 1.0 : 0.0;
                 case "CMDLINE":
                     var show = arguments.Count == 0 || new CmdOnOffParam("On/Off").Convert(arguments[0]).Equals(true);
                     var showHandler = CommandLineShow;
@@ -317,6 +319,21 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                     return null;
                 default:
                     throw new CpException(string.Format(CultureInfo.InvariantCulture, "Unknown command or function: {0}", name));
+            }
+        }
+
+        /// <summary>A file name without folder: not empty, and none of the characters that Windows file names exclude.</summary>
+        private static bool IsValidFileName(string name)
+        {
+            return !string.IsNullOrEmpty(name) && name.IndexOfAny("\\/:*?\"<>|".ToCharArray()) < 0 && name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0;
+        }
+
+        private CmdBase FindCommand(string name)
+        {
+            lock (sync)
+            {
+                KeyValuePair<CmdBase, CmdHandler> entry;
+                return commands.TryGetValue(name, out entry) ? entry.Key : null;
             }
         }
 
@@ -352,12 +369,12 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 if (Peek() == '(')
                 {
                     position++;
-                    var functionArguments = Arguments(')');
+                    var functionArguments = Arguments(')', processor.FindCommand(name));
                     ExpectEnd();
                     processor.Call(name, functionArguments, false);
                     return;
                 }
-                var arguments = AtEnd() ? new List<object>() : Arguments('\0');
+                var arguments = AtEnd() ? new List<object>() : Arguments('\0', processor.FindCommand(name));
                 processor.Call(name, arguments, false);
             }
 
@@ -370,6 +387,12 @@ namespace Agilent.ChemStation.Util.CpProxyLib
 
             private List<object> Arguments(char closing)
             {
+                return Arguments(closing, null);
+            }
+
+            /// <summary>A register/object parameter of the command takes the name (and [object]) as written, not a value.</summary>
+            private List<object> Arguments(char closing, CmdBase command)
+            {
                 var arguments = new List<object>();
                 SkipBlanks();
                 if (closing != '\0' && Peek() == closing)
@@ -379,7 +402,8 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 }
                 while (true)
                 {
-                    arguments.Add(Expression());
+                    var isRegObj = command != null && arguments.Count < command.ParamList.Count && command.ParamList[arguments.Count] is CmdRegObjParam;
+                    arguments.Add(isRegObj ? RegObjReference() : Expression());
                     SkipBlanks();
                     if (Peek() == ',')
                     {
@@ -393,6 +417,23 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                     }
                     return arguments;
                 }
+            }
+
+            private object RegObjReference()
+            {
+                var name = ReadIdentifier();
+                if (name == null) throw new CpException("Syntax error: register or variable name expected in " + text.Trim());
+                SkipBlanks();
+                var objectIndex = 0.0;
+                if (Peek() == '[')
+                {
+                    position++;
+                    objectIndex = Number(Expression());
+                    SkipBlanks();
+                    if (Peek() != ']') throw new CpException("Syntax error: ']' expected in " + text.Trim());
+                    position++;
+                }
+                return new CmdRegObjParam.Reference(name, objectIndex);
             }
 
             private object Expression()
@@ -473,7 +514,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 if (Peek() == '(')
                 {
                     position++;
-                    return processor.Call(name, Arguments(')'), true);
+                    return processor.Call(name, Arguments(')', processor.FindCommand(name)), true);
                 }
                 object variable;
                 if (processor.TryGetVariable(name, out variable))

@@ -85,6 +85,29 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return false;
         }
 
+        /// <summary>The type flags (CmdVarTypeFlags) of the variable, 0 when there is none.</summary>
+        public uint CpGetType(string name)
+        {
+            object variable;
+            if (!Processor.TryGetVariable(name, out variable))
+            {
+                return 0;
+            }
+            return (uint)(variable is string ? CmdVarTypeFlags.CMD_VAR_TYPE_STR : CmdVarTypeFlags.CMD_VAR_TYPE_NUM);
+        }
+
+        /// <summary>Evaluates a numeric expression such as a function call.</summary>
+        public double ExecuteNumFunction(string expression)
+        {
+            return System.Convert.ToDouble(Processor.Evaluate(expression), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Evaluates a string expression such as a function call.</summary>
+        public string ExecuteStrFunction(string expression)
+        {
+            return System.Convert.ToString(Processor.Evaluate(expression), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public void Dispose()
         {
         }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Obj
+    public partial class Obj
     {
         private readonly List<Tab> tables = new List<Tab>();
 

@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Reg
+    public partial class Reg
     {
         private readonly List<Obj> objects = new List<Obj>();
         private readonly ReaderWriterLockSlim registerLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);

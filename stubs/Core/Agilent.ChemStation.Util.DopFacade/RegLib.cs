@@ -4,7 +4,7 @@ using Agilent.ChemStation.hpcoreApi;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class RegLib : IDisposable
+    public partial class RegLib : IDisposable
     {
         public RegLib(int hRegLibId)
         {

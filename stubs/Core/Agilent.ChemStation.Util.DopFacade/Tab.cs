@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Tab
+    public partial class Tab
     {
         private readonly List<TabHdr> headers = new List<TabHdr>();
 
@@ -15,12 +15,12 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public string Name { get; private set; }
 
-        /// <summary>The header of that name, or null.</summary>
+        /// <summary>The header of that name, or one whose Exists is false.</summary>
         public TabHdr hdr(string name)
         {
             lock (headers)
             {
-                return headers.Find(h => string.Equals(h.Name, name, StringComparison.OrdinalIgnoreCase));
+                return headers.Find(h => string.Equals(h.Name, name, StringComparison.OrdinalIgnoreCase)) ?? TabHdr.Missing(name);
             }
         }
 

@@ -1,7 +1,7 @@
 // Stand-in for a header value of a core register table.
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class TabHdr
+    public partial class TabHdr
     {
         public TabHdr(string name, object value)
         {

@@ -4,7 +4,7 @@ using System.IO;
 
 namespace Agilent.ChemStation.Util.netutil
 {
-    public static class FileSystem
+    public static partial class FileSystem
     {
         /// <summary>ChemStation.ini in the folder the windir variable names, else in the program's folder.</summary>
         public static string GetChemIniFile()

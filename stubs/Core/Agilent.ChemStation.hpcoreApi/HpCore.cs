@@ -74,6 +74,12 @@ namespace Agilent.ChemStation.hpcoreApi
             return new CpProxy(hCpMain);
         }
 
+        /// <summary>A handler for commands of the main command processor; Install registers them.</summary>
+        public CmdHandler NewCommandHandler(CmdList cmdList)
+        {
+            return new CmdHandler(hCpMain, cmdList);
+        }
+
         public ObjectKeeper GetObjectKeeper()
         {
             return objectKeeper;

@@ -1,31 +1,40 @@
-// Stand-in for the core's object keeper: objects shared between the main program and its plug-ins, by name.
+// Stand-in for the core's object keeper: objects shared between the main program and its plug-ins, by name (a hash table, as its users take it).
 using System;
-using System.Collections.Generic;
+using System.Collections;
 
 namespace Agilent.ChemStation.hpcoreApi
 {
-    public class ObjectKeeper
+    public class ObjectKeeper : Hashtable
     {
-        private readonly Dictionary<string, object> objects = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        public ObjectKeeper()
+            : base(StringComparer.OrdinalIgnoreCase)
+        {
+        }
 
         /// <summary>Adds or replaces the object kept under the name.</summary>
-        public void Add(string name, object value)
+        public override void Add(object key, object value)
         {
-            lock (objects)
+            lock (SyncRoot)
             {
-                objects[name] = value;
+                base[key] = value;
             }
         }
 
         /// <summary>The object kept under the name, or null.</summary>
-        public object this[string name]
+        public override object this[object key]
         {
             get
             {
-                lock (objects)
+                lock (SyncRoot)
                 {
-                    object value;
-                    return objects.TryGetValue(name, out value) ? value : null;
+                    return base[key];
+                }
+            }
+            set
+            {
+                lock (SyncRoot)
+                {
+                    base[key] = value;
                 }
             }
         }

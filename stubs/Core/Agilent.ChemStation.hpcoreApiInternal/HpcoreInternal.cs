@@ -182,7 +182,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         private string ReadInstrumentName()
         {
             var name = new StringBuilder(256);
-            WinSDK.GetPrivateProfileString("PCS," + m_InstrumentNumber, "InstName", "Instrument " + m_InstrumentNumber, name, (uint)name.Capacity, FileSystem.GetChemIniFile());
+            WinSDK.GetPrivateProfileString("PCS," + m_InstrumentNumber, "InstName", "Instrument " + m_InstrumentNumber, name, (uint)name.Capacity, Util.netutil.FileSystem.GetChemIniFile());
             return name.ToString();
         }
 

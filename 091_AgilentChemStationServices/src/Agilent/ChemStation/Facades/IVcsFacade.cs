@@ -1,0 +1,15 @@
+namespace Agilent.ChemStation.Facades
+{
+    /// <summary>
+    /// The ChemStation's view of the document storage: what the dialogs ask about an attached
+    /// working copy beyond the storage service itself.
+    /// </summary>
+    public interface IVcsFacade
+    {
+        /// <summary>
+        /// True when the attached item at the working copy location was changed since it was last
+        /// taken from or given to the storage.
+        /// </summary>
+        bool IsLocallyChanged(string workingCopyLocation);
+    }
+}
