@@ -7,7 +7,6 @@ using Agilent.ChemStation.Util.CpProxyLib;
 using System.IO;
 using Agilent.ChemStation.Facades;
 using Agilent.ChemStation.Common;
-using Agilent.ChemStation.Common.DataAcquisition;
 
 namespace Agilent.ChemStation.UI.Dialogs
 {

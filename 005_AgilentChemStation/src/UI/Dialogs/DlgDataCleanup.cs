@@ -449,7 +449,7 @@ namespace Agilent.ChemStation.UI.Dialogs
 					}
 					// Directory.Delete with recursion fails on read-only files, so the read-only
 					// flag is cleared on the whole tree first.
-					netutil.FileSystem.clearReadOnly(item, true);
+					Util.netutil.FileSystem.clearReadOnly(item, true);
 					Directory.Delete(item, true);
 					traceSource.TraceInformation(DiagnosticResources.DataCleanupDone, item);
 				}

@@ -20,6 +20,16 @@ namespace Agilent.ChemStation.Util.ViewManagerLib
         /// <summary>
         /// Caused by one of the ViewManager command, such as Close(VID), Open(VID).
         /// </summary>
-        VWM_REQUEST
+        VWM_REQUEST,
+
+        /// <summary>
+        /// The user closed the window with its close button (the name the hosts use).
+        /// </summary>
+        DialogButton = USER_REQUEST,
+
+        /// <summary>
+        /// The view manager took the window out of its view or put it back.
+        /// </summary>
+        Unhost
     } ;
 }
