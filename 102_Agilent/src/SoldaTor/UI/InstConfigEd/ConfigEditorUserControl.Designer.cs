@@ -1,4 +1,4 @@
-namespace Agilent.SoldaTor.UI.InstConfigEd
+namespace Agilent.ChemStation.UI.InstConfigEd
 {
     partial class ConfigEditorUserControl
     {

@@ -7,12 +7,12 @@ using System.IO;
 
 using global::System.Runtime.CompilerServices;
 
-using Agilent.SoldaTor.UI.InstConfigEd;
-using Agilent.SoldaTor.UI.InstConfigEd.Interfaces;
-using Agilent.SoldaTor.Util.InstConfig.Interface;
-using Agilent.SoldaTor.Instrument.Utils.SoldaTorIni;
+using Agilent.ChemStation.UI.InstConfigEd;
+using Agilent.ChemStation.UI.InstConfigEd.Interfaces;
+using Agilent.ChemStation.Util.InstConfig.Interface;
+using Agilent.ChemStation.Instrument.Utils.ChemStationIni;
 
-namespace Agilent.SoldaTor.UI.InstConfigEd
+namespace Agilent.ChemStation.UI.InstConfigEd
 {
     public partial class ConfigEditorUserControl : System.Windows.Forms.UserControl, IInstConfigEditorUserControl
     {
@@ -102,8 +102,8 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
             // offered automatic setup only when the configuration is empty and supports it.
             if (m_InstrumentConfiguration.IsEmptyConfiguration() && m_InstrumentConfiguration.IsAutoConfigurationSupported())
             {
-                if (MessageBox.Show(this, Agilent.SoldaTor.UI.InstConfigEd.Properties.Resources.AUTOCONF_EMPTY_CONFIGURATION_MSG,
-                    Agilent.SoldaTor.UI.InstConfigEd.Properties.Resources.AUTOCONF_EMPTY_CONFIGURATION_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (MessageBox.Show(this, Agilent.ChemStation.UI.InstConfigEd.Properties.Resources.AUTOCONF_EMPTY_CONFIGURATION_MSG,
+                    Agilent.ChemStation.UI.InstConfigEd.Properties.Resources.AUTOCONF_EMPTY_CONFIGURATION_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     m_ConfigurationManagerUI.AutoConfigureModules();
             };
         }
@@ -235,8 +235,8 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
             // blocks it. An unclean configuration always allows closing.
             if (IsDirty())
             {
-                DialogResult choice = MessageBox.Show(Agilent.SoldaTor.UI.InstConfigEd.Properties.Resources.CONFIGURATION_CHANGED_MSG,
-                                            Agilent.SoldaTor.UI.InstConfigEd.Properties.Resources.CONFIGURATION_CHANGED_TITLE,
+                DialogResult choice = MessageBox.Show(Agilent.ChemStation.UI.InstConfigEd.Properties.Resources.CONFIGURATION_CHANGED_MSG,
+                                            Agilent.ChemStation.UI.InstConfigEd.Properties.Resources.CONFIGURATION_CHANGED_TITLE,
                                             MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (choice == DialogResult.Yes)
                 {

@@ -1,4 +1,4 @@
-namespace Agilent.SoldaTor.UI.InstConfigEd
+namespace Agilent.ChemStation.UI.InstConfigEd
 {
    partial class InstrumentManagerPanel
    {
@@ -29,7 +29,7 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
       private void InitializeComponent()
       {
          this.components = new System.ComponentModel.Container();
-         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Agilent.SoldaTor.UI.InstConfigEd.InstrumentManagerPanel));
+         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Agilent.ChemStation.UI.InstConfigEd.InstrumentManagerPanel));
          this.treeViewInstrument = new System.Windows.Forms.TreeView();
          this.imageListSmall = new System.Windows.Forms.ImageList(this.components);
          this.imageListBig = new System.Windows.Forms.ImageList(this.components);

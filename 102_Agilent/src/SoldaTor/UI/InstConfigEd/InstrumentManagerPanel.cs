@@ -2,13 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Agilent.SoldaTor.UI.InstConfigEd;
-using Agilent.SoldaTor.UI.InstConfigEd.Interfaces;
-using Agilent.SoldaTor.Instrument.Utils;
-using Agilent.SoldaTor.Instrument.Utils.SoldaTorIni;
-using Agilent.SoldaTor.Util.InstConfig.Interface;
+using Agilent.ChemStation.UI.InstConfigEd;
+using Agilent.ChemStation.UI.InstConfigEd.Interfaces;
+using Agilent.ChemStation.Instrument.Utils;
+using Agilent.ChemStation.Instrument.Utils.ChemStationIni;
+using Agilent.ChemStation.Util.InstConfig.Interface;
 
-namespace Agilent.SoldaTor.UI.InstConfigEd
+namespace Agilent.ChemStation.UI.InstConfigEd
 {
     public partial class InstrumentManagerPanel : UserControl, IInstrumentManagerUI
     {
@@ -61,7 +61,7 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
 
         public void Initialize()
         {
-            m_SoldaTorIni = new SoldaTorIni();
+            m_SoldaTorIni = new ChemStationIni();
             // With no argument, instrument 1 is preselected; if no instrument has that number,
             // nothing is selected and no change event fires.
             FillTreeView(m_SoldaTorIni.Instruments, 1);
@@ -69,7 +69,7 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
 
         public void Initialize(int nDefaultInstrument)
         {
-            m_SoldaTorIni = new SoldaTorIni();
+            m_SoldaTorIni = new ChemStationIni();
             FillTreeView(m_SoldaTorIni.Instruments, nDefaultInstrument);
         }
 
@@ -193,10 +193,10 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
             EInstrumentProductType retVal;
             switch (src)
             {
-                case Agilent.SoldaTor.Instrument.Utils.EProductType.pCE: retVal = EInstrumentProductType.pCE; break;
-                case Agilent.SoldaTor.Instrument.Utils.EProductType.pLC: retVal = EInstrumentProductType.pLC; break;
-                case Agilent.SoldaTor.Instrument.Utils.EProductType.pGC: retVal = EInstrumentProductType.pGC; break;
-                case Agilent.SoldaTor.Instrument.Utils.EProductType.pUV: retVal = EInstrumentProductType.pUV; break;
+                case Agilent.ChemStation.Instrument.Utils.EProductType.pCE: retVal = EInstrumentProductType.pCE; break;
+                case Agilent.ChemStation.Instrument.Utils.EProductType.pLC: retVal = EInstrumentProductType.pLC; break;
+                case Agilent.ChemStation.Instrument.Utils.EProductType.pGC: retVal = EInstrumentProductType.pGC; break;
+                case Agilent.ChemStation.Instrument.Utils.EProductType.pUV: retVal = EInstrumentProductType.pUV; break;
 
                 default:
                     throw new System.ComponentModel.InvalidEnumArgumentException("src", (int)src, typeof(EProductType));
@@ -251,7 +251,7 @@ namespace Agilent.SoldaTor.UI.InstConfigEd
 
         #region Private fields
         readonly bool m_bEmbedded;
-        private SoldaTorIni m_SoldaTorIni;
+        private ChemStationIni m_SoldaTorIni;
         private TreeNode m_SelectedNode;
         private bool m_bReadOnly;
         #endregion

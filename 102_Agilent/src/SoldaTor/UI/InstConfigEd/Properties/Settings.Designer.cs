@@ -1,4 +1,4 @@
-namespace Agilent.SoldaTor.UI.InstConfigEd.Properties
+namespace Agilent.ChemStation.UI.InstConfigEd.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase

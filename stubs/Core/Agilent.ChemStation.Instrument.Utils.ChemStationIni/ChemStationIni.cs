@@ -1,0 +1,100 @@
+// Stand-in for the core's ini file (ChemStation.ini): the [PCS] section, the instruments it lists and their [PCS,n] sections.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
+namespace Agilent.ChemStation.Instrument.Utils.ChemStationIni
+{
+    public class ChemStationIni
+    {
+        private readonly string m_FileName;
+
+        public ChemStationIni()
+        {
+            m_FileName = Util.netutil.FileSystem.GetChemIniFile();
+        }
+
+        /// <summary>The [PCS] section: the ChemStation folder and the instrument numbers.</summary>
+        public PcsSection PCS
+        {
+            get { return new PcsSection(m_FileName); }
+        }
+
+        /// <summary>The [PCS,n] sections by instrument number.</summary>
+        public InstPcsSections InstPCS
+        {
+            get { return new InstPcsSections(m_FileName); }
+        }
+
+        /// <summary>The instruments of [PCS] Instruments (a comma-separated list of numbers), in that order.</summary>
+        public IInstrumentInfo[] Instruments
+        {
+            get
+            {
+                var instruments = new List<IInstrumentInfo>();
+                var pcs = PCS;
+                foreach (var entry in pcs.ReadValue("Instruments").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    int number;
+                    if (int.TryParse(entry.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
+                    {
+                        instruments.Add(new InstrumentInfo(InstPCS[number], number, pcs.Path));
+                    }
+                }
+                return instruments.ToArray();
+            }
+        }
+
+        /// <summary>An instrument read from its [PCS,n] section.</summary>
+        private sealed class InstrumentInfo : IInstrumentInfo
+        {
+            public InstrumentInfo(InstPcsSection section, int number, string chemStationPath)
+            {
+                InstrumentNumber = number;
+                InstrumentName = section.ReadValue("InstName");
+                if (InstrumentName.Length == 0)
+                {
+                    InstrumentName = "Instrument " + number.ToString(CultureInfo.InvariantCulture);
+                }
+                InstType = section.ReadValue("InstType");
+                InstTypeRC = section.ReadValue("InstTypeRC");
+                InstTypeOL = section.ReadValue("InstTypeOL");
+                InstrumentPath = section.ReadValue("Path");
+                if (InstrumentPath.Length == 0)
+                {
+                    InstrumentPath = System.IO.Path.Combine(chemStationPath, number.ToString(CultureInfo.InvariantCulture));
+                }
+                TempPath = System.IO.Path.Combine(InstrumentPath, "TEMP");
+                ProductType = ReadProductType(section.ReadValue("_PRODUCT$"));
+            }
+
+            public string InstrumentName { get; private set; }
+
+            public int InstrumentNumber { get; private set; }
+
+            public EProductType ProductType { get; private set; }
+
+            public string InstType { get; private set; }
+
+            public string InstTypeRC { get; private set; }
+
+            public string InstTypeOL { get; private set; }
+
+            public string InstrumentPath { get; private set; }
+
+            public string TempPath { get; private set; }
+
+            /// <summary>The product is the third '-' part of _PRODUCT$ (the first when there are fewer): GC, CE and UV products, LC otherwise.</summary>
+            private static EProductType ReadProductType(string product)
+            {
+                var parts = product.Split('-');
+                var name = (parts.Length > 2 ? parts[2] : parts[0]).Trim().ToUpperInvariant();
+                if (name.StartsWith("GC", StringComparison.Ordinal)) return EProductType.pGC;
+                if (name.StartsWith("CE", StringComparison.Ordinal)) return EProductType.pCE;
+                if (name.StartsWith("UV", StringComparison.Ordinal)) return EProductType.pUV;
+                return EProductType.pLC;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for what a configuration provider is told about the instrument it configures.
+using System.Windows.Forms;
+
+namespace Agilent.ChemStation.Util.InstConfig.Interface
+{
+    public interface IInstrumentContextInfo
+    {
+        string InstrumentName { get; }
+
+        int InstrumentNumber { get; }
+
+        EInstrumentProductType ProductType { get; }
+
+        string InstType { get; }
+
+        string InstTypeRC { get; }
+
+        string InstTypeOL { get; }
+
+        string InstrumentPath { get; }
+
+        string TempPath { get; }
+
+        /// <summary>The ChemStation folder; its Core folder holds the provider list.</summary>
+        string ChemStationPath { get; }
+
+        bool IsOnline { get; }
+
+        bool IsEmbedded { get; }
+
+        /// <summary>The window that the providers' dialogs belong to.</summary>
+        IWin32Window Parent { get; }
+    }
+}
