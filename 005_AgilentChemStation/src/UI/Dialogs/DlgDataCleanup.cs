@@ -171,8 +171,6 @@ namespace Agilent.ChemStation.UI.Dialogs
             this.Selected,
             this.LocallyModified,
             this.LocalVersion});
-			this.dataGridViewDirs.DataMember = "Directories";
-			this.dataGridViewDirs.DataSource = this.dsDirectories;
 			resources.ApplyResources(this.dataGridViewDirs, "dataGridViewDirs");
 			this.dataGridViewDirs.Name = "dataGridViewDirs";
 			this.dataGridViewDirs.ReadOnly = true;
@@ -384,6 +382,8 @@ namespace Agilent.ChemStation.UI.Dialogs
 			((System.ComponentModel.ISupportInitialize)(this.dataGridViewDirs)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dsDirectories)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dtDirectories)).EndInit();
+			this.dataGridViewDirs.DataMember = "Directories";
+			this.dataGridViewDirs.DataSource = this.dsDirectories;
 			this.splitContainerAll.Panel1.ResumeLayout(false);
 			this.splitContainerAll.Panel2.ResumeLayout(false);
 			this.splitContainerAll.ResumeLayout(false);

@@ -502,8 +502,6 @@ namespace Agilent.ChemStation.UI.Dialogs
                 this.LocallyModifed,
                 this.LocalVersion,
                 this.EcmVersion});
-      this.dataGridViewItems.DataMember = "Items";
-      this.dataGridViewItems.DataSource = this.dsItems;
       dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
       dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
       dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -681,6 +679,8 @@ namespace Agilent.ChemStation.UI.Dialogs
       ((System.ComponentModel.ISupportInitialize)(this.dataGridViewItems)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dsItems)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dtItems)).EndInit();
+      this.dataGridViewItems.DataMember = "Items";
+      this.dataGridViewItems.DataSource = this.dsItems;
       this.splitTop.Panel1.ResumeLayout(false);
       this.splitTop.Panel1.PerformLayout();
       this.splitTop.Panel2.ResumeLayout(false);
