@@ -385,11 +385,6 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 return value;
             }
 
-            private List<object> Arguments(char closing)
-            {
-                return Arguments(closing, null);
-            }
-
             /// <summary>A register/object parameter of the command takes the name (and [object]) as written, not a value.</summary>
             private List<object> Arguments(char closing, CmdBase command)
             {
