@@ -1,4 +1,4 @@
-// Stand-in for the dialog that selects a method or report template: lists the method folders (*.M) of the configured method path, or the report templates (*.rdl) of the given folders, and gives the chosen one's full path.
+// Stand-in for the dialog that selects a method or report template: lists the method folders (*.M) of the configured method path or of the given containers, or the report templates (*.rdl) of the given folders, and gives the chosen one's full path.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,8 +19,8 @@ namespace Agilent.ChemStation.UI.SynchronizeContainerElements
         {
         }
 
-        /// <summary>The extra entries are further folders to list elements from.</summary>
-        public DialogContainerElements(ElementType elementType, ContextType contextType, List<string> extraEntries, List<string> excludedEntries, string title)
+        /// <summary>The extra entries are further folders to list elements from; the element paths are containers whose elements are listed from all their subfolders.</summary>
+        public DialogContainerElements(ElementType elementType, ContextType contextType, List<string> extraEntries, List<string> elementPaths, string title)
         {
             Text = string.IsNullOrEmpty(title) ? elementType.ToString() : title;
             Width = 480;
@@ -40,21 +40,20 @@ namespace Agilent.ChemStation.UI.SynchronizeContainerElements
             CancelButton = cancelButton;
 
             var folders = new List<string>(extraEntries ?? new List<string>());
-            if (elementType == ElementType.Methods)
+            var containers = elementPaths ?? new List<string>();
+            if (elementType == ElementType.Methods && containers.Count == 0)
             {
                 var methodPath = string.Empty;
                 new CpProxy().GetVarString("_CONFIGMETPATH$", ref methodPath);
                 folders.Insert(0, methodPath);
             }
-            foreach (var folder in folders.Where(f => !string.IsNullOrEmpty(f) && Directory.Exists(f)))
+            foreach (var folder in folders.Concat(containers).Where(f => !string.IsNullOrEmpty(f) && Directory.Exists(f)))
             {
-                var elements = elementType == ElementType.Methods ? Directory.GetDirectories(folder, "*.M") : Directory.GetFiles(folder, "*.rdl");
+                var depth = containers.Contains(folder) ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
+                var elements = elementType == ElementType.Methods ? Directory.GetDirectories(folder, "*.M", depth) : Directory.GetFiles(folder, "*.rdl", depth);
                 foreach (var element in elements.OrderBy(e => e, StringComparer.OrdinalIgnoreCase))
                 {
-                    if (excludedEntries == null || !excludedEntries.Contains(element, StringComparer.OrdinalIgnoreCase))
-                    {
-                        elementList.Items.Add(element);
-                    }
+                    elementList.Items.Add(element);
                 }
             }
         }

@@ -1,4 +1,4 @@
-// Stand-in for a register-object command parameter: a register name, optionally with its object number ("_Config" or "_Config[2]").
+// Stand-in for a register/object command parameter: the register or variable name as written (Reg) and the object number in brackets (Value, 0 without), e.g. "_Config" or "_Config[2]".
 using System;
 using System.Globalization;
 
@@ -6,15 +6,26 @@ namespace Agilent.ChemStation.Util.CpProxyLib
 {
     public class CmdRegObjParam : CmdParam
     {
+        public CmdRegObjParam(string name)
+            : base(name)
+        {
+        }
+
         public CmdRegObjParam(string name, string defaultRegister)
             : base(name, 0.0)
         {
             Reg = defaultRegister;
         }
 
-        /// <summary>Takes the register's name, sets Reg to it and gives the object number.</summary>
+        /// <summary>Takes the name as the command line wrote it (or a text "name[n]"), sets Reg to it and gives the object number.</summary>
         internal override object Convert(object argument)
         {
+            var reference = argument as Reference;
+            if (reference != null)
+            {
+                Reg = reference.Name;
+                return reference.ObjectIndex;
+            }
             var text = argument as string;
             if (text == null)
             {
@@ -36,7 +47,21 @@ namespace Agilent.ChemStation.Util.CpProxyLib
 
         internal override CmdParam CreateCopy()
         {
-            return new CmdRegObjParam(Name, Reg);
+            return HasDefault ? new CmdRegObjParam(Name, Reg) : new CmdRegObjParam(Name);
+        }
+
+        /// <summary>A register or variable named in a command line, with its object number.</summary>
+        internal sealed class Reference
+        {
+            public Reference(string name, double objectIndex)
+            {
+                Name = name;
+                ObjectIndex = objectIndex;
+            }
+
+            public string Name { get; private set; }
+
+            public double ObjectIndex { get; private set; }
         }
     }
 }

@@ -92,6 +92,12 @@ namespace Agilent.ChemStation.hpcoreApi
             return broker == null ? method.DynamicInvoke(args) : broker.Invoke(method, args);
         }
 
+        /// <summary>A handler for commands of the main command processor; Install registers them.</summary>
+        public CmdHandler NewCommandHandler(CmdList cmdList)
+        {
+            return new CmdHandler(hCpMain, cmdList);
+        }
+
         public ObjectKeeper GetObjectKeeper()
         {
             return objectKeeper;
