@@ -29,6 +29,8 @@ namespace Agilent.DriverBase.DriverLibrary
         /// The source xml is not consistent with the target xsd, and it cannot be resolved.
         /// </summary>
         NotResolvable,
+
+        ResolutionRequired = Resolvable, // the name the pump module access uses
     }
     
     /// <summary>

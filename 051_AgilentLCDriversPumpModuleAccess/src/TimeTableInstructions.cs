@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using System.Globalization;
-using Agilent.DriverBase.DriverBaseMA;
 using BO = Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Common.ModuleAccess;
 

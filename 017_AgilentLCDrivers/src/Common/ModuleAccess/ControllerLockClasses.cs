@@ -131,7 +131,12 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
        /// <summary>
        /// The Default lock class when requesting an access in the MCServiceBase.ControllerAccess
        /// </summary>
-       Default = Others | Home | SysVars | TimeTables | MethodHandling | Unused1 | CosyLists | CommSettings | Boot | NonOfficials | Start | Control | OnOff | RawData | Calibration | Maintenance | Misc
+       Default = Others | Home | SysVars | TimeTables | MethodHandling | Unused1 | CosyLists | CommSettings | Boot | NonOfficials | Start | Control | OnOff | RawData | Calibration | Maintenance | Misc,
+
+       /// <summary>
+       /// The control lock the secondary pumps of a prep pump cluster take.
+       /// </summary>
+       mTRIO_PREP = Control
    }
 
 

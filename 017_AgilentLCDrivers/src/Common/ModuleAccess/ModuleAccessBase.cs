@@ -2551,7 +2551,10 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             ResolveWithOptionalUpdateConfig,
             ResolveWithMandatoryUpdateConfig,
             GoOffline,
-            GoOfflineWithConfigChanged
+            GoOfflineWithConfigChanged,
+            // Names the pump module access uses: a changed module configuration is taken over.
+            DeviceConfigChangedConfigurationChanged = ResolveWithOptionalUpdateConfig,
+            DeviceConfigChangedHardwareChanged = ResolveWithMandatoryUpdateConfig
         }
 
         protected interface IConfigComparisonContext
@@ -4332,7 +4335,8 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             eUnknown,
             eOffline,
             eGoingOnline,
-            eOnline
+            eOnline,
+            ConnectedOnline = eOnline // the name the pump module access uses
         }
 
 

@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum AutomaticPurgeModeEnum
     {
         AutomaticPurgeValueSet /* = 0 */,
-        NoAutomaticPurge /* = 1 */
+        NoAutomaticPurge, /* = 1 */
+
+        // Names the module access uses for these values.
+        Auto = AutomaticPurgeValueSet, Off = NoAutomaticPurge
     }
 }

@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum CapNanoPurgeStatusEnum
     {
         PurgeStatus_Idle /* = 0 */,
-        PurgeStatus_Purging /* = 1 */
+        PurgeStatus_Purging, /* = 1 */
+
+        // Names the module access uses for these values.
+        NotPurging = PurgeStatus_Idle, Purging = PurgeStatus_Purging
     }
 }

@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum ChannelType
     {
         ChannelA /* = 0 */,
-        ChannelB /* = 1 */
+        ChannelB, /* = 1 */
+
+        // Names the module access uses for these values.
+        Channel_A = ChannelA, Channel_B = ChannelB
     }
 }

@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum ColumnFlowReadyConditionModeEnum
     {
         Always_Ready /* = 0 */,
-        Deviation_Set /* = 1 */
+        Deviation_Set, /* = 1 */
+
+        // Names the module access uses for these values.
+        Off = Always_Ready, On = Deviation_Set
     }
 }

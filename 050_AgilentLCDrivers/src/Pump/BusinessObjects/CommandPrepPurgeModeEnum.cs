@@ -7,6 +7,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     {
         Off /* = 0 */,
         DefinedDuration /* = 1 */,
-        NoTimeLimit /* = 2 */
+        NoTimeLimit, /* = 2 */
+
+        // Names the module access uses for these values.
+        InternalOrManual = Off, DurationBased = DefinedDuration, ExternalContactOrContinuous = NoTimeLimit
     }
 }

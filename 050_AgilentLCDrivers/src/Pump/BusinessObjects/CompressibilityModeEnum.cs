@@ -7,6 +7,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     {
         AutomaticCompensation /* = 0 */,
         CompressibilityValueSet /* = 1 */,
-        NoCompensation /* = 2 */
+        NoCompensation, /* = 2 */
+
+        // Names the module access uses for these values.
+        Off = NoCompensation, Auto = AutomaticCompensation, UseDefault = AutomaticCompensation, ManualSetting = CompressibilityValueSet, SetValue = CompressibilityValueSet
     }
 }

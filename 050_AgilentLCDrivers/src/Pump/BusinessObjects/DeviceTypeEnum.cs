@@ -10,6 +10,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         BinPump /* = 2 */,
         QuatPump /* = 3 */,
         CapPump /* = 4 */,
-        PrepPump /* = 5 */
+        PrepPump, /* = 5 */
+
+        // Names the module access uses for these values.
+        Analytical = IsoPump, InfinityBinaryPump = BinPump, HighPressureModifier = GradPump, PrepPumpCluster = PrepPump
     }
 }

@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum ExtendedSolventModeEnum
     {
         Generic /* = 0 */,
-        Solventtype /* = 1 */
+        Solventtype, /* = 1 */
+
+        // Names the module access uses for these values.
+        TBM = Generic, MBA = Solventtype
     }
 }

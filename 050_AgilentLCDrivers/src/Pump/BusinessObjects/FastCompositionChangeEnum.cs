@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum FastCompositionChangeEnum
     {
         FastCompositionChange_On /* = 0 */,
-        FastCompositionChange_Off /* = 1 */
+        FastCompositionChange_Off, /* = 1 */
+
+        // Names the module access uses for these values.
+        Minimize = FastCompositionChange_On, BestFWEffort = FastCompositionChange_Off
     }
 }

@@ -7,6 +7,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     {
         FS1_20microl /* = 0 */,
         FS2_100microl /* = 1 */,
-        FS3_4microl /* = 2 */
+        FS3_4microl, /* = 2 */
+
+        // Names the module access uses for these values.
+        FS1 = FS1_20microl, FS2 = FS2_100microl, FS3 = FS3_4microl
     }
 }

@@ -6,6 +6,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     public enum GenericSolventEnum
     {
         Aqueous /* = 0 */,
-        Organic /* = 1 */
+        Organic, /* = 1 */
+
+        // Names the module access uses for these values.
+        Off = Aqueous, On = Organic
     }
 }

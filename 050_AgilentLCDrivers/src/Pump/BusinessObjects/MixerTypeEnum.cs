@@ -26,6 +26,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         UseNoMixer,
 
         None = NoCheck,
+
+        // Names the module access uses for these values.
+        Unknown = NoMixerInstalled, ModuleDefined = CustomMixer, Unavailable = NoCheck
     }
 }
 

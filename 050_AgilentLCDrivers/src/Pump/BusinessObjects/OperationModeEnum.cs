@@ -11,6 +11,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Normal_Mode,
         
         Micro_Mode,
+
+        // Names the module access uses for these values.
+        Continuous = Normal_Mode
     }
 }
 

@@ -13,6 +13,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         ClusterSlave,
         
         NotClustered,
+
+        // Names the module access uses for these values.
+        Primary = ClusterMaster, Secondary = ClusterSlave, None = NotClustered, NotApplicable = NotClustered
     }
 }
 

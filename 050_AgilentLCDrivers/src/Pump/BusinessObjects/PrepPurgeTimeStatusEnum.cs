@@ -11,6 +11,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PurgeTimeStatus_DefinedDuration,
         
         PurgeTimeStatus_InfinitePurging,
+
+        // Names the module access uses for these values.
+        RemaingTimeRunning = PurgeTimeStatus_DefinedDuration, NotPurging = PurgeTimeStatus_InfinitePurging
     }
 }
 

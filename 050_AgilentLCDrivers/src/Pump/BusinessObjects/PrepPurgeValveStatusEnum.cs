@@ -9,6 +9,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// </summary>
         PurgeStatus_Idle,
         PurgeStatus_Purging,
+
+        // Names the module access uses for these values.
+        Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging
     }
 }
 

@@ -10,5 +10,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         ChannelB,
         ChannelC,
         ChannelD,
+
+        // Names the module access uses for these values.
+        A1 = ChannelA, B1 = ChannelB, A2 = ChannelC, B2 = ChannelD, AllPumpheads = Automatic
     }
 }

@@ -20,6 +20,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// </summary>
         /// <remarks/>
         Unit_Microliter,
+
+        // Names the module access uses for these values.
+        MicroL_Min = Unit_Microliter, UL = Unit_Microliter, uLpm = Unit_Microliter, MicroLitersPerMinuteAndMilliLitersPerMinute = Unit_Microliter
     }
 }
 

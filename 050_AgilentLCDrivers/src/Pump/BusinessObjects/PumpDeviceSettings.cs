@@ -14,6 +14,14 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 	/// </summary>
 	public sealed class PumpDeviceSettings : LCDeviceSettingsType, IPumpDeviceSettings
 	{
+		/// <summary>The pump configuration this object belongs to.</summary>
+		[IncludeIntoReport(false)]
+		[NoLimitCheck(true)]
+		public new PumpConfig Configuration
+		{
+			get { return (PumpConfig)base.Configuration; }
+		}
+
 		private PurgeType purgeField;
 		private SealWashType sealWashField;
 		private BottleSolventNotReadyLimitType bottleSolventNotReadyLimitField;

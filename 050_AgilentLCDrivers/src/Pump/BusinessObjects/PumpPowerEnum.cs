@@ -15,6 +15,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Pump_Standby,
         
         Pump_Init,
+
+        // Names the module access uses for these values.
+        Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init
     }
 }
 

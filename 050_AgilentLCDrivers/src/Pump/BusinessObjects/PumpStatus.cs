@@ -12,6 +12,14 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 {
     public sealed class PumpStatus : LCStatusBaseType, IPumpStatus
     {
+        /// <summary>The pump configuration this object belongs to.</summary>
+        [IncludeIntoReport(false)]
+        [NoLimitCheck(true)]
+        public new PumpConfig Configuration
+        {
+            get { return (PumpConfig)base.Configuration; }
+        }
+
 
         /// <remarks/>
         private Agilent.DriverBase.DriverLibrary.BindingListWithReadOnlyInterface<StatusSolventElementType, IStatusSolventElement> solventCompositionField;

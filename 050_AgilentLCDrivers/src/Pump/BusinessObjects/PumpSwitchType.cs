@@ -22,6 +22,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// Pump switch type value Standby
         /// </summary>
         Standby,
+
+        // Names the module access uses for these values.
+        Stand_By = Standby
     }
 }
 

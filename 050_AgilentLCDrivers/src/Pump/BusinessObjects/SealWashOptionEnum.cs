@@ -13,6 +13,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         SingleWash,
         
         PeriodicWash,
+
+        // Names the module access uses for these values.
+        Once = SingleWash, Periodic = PeriodicWash
     }
 }
 

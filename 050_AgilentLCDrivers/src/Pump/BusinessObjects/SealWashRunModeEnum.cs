@@ -13,6 +13,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         WhenPumpIsOn,
         
         AllTheTime,
+
+        // Names the module access uses for these values.
+        NormalFlow = Off, Auto = WhenPumpIsOn, Washmode = AllTheTime
     }
 }
 

@@ -10,6 +10,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Channel1,
         
         Channel2,
+
+        // Names the module access uses for these values.
+        Channel = Channel1, A = Channel1, AlternativeReservoir = Channel2
     }
 }
 

@@ -34,6 +34,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         ExtendedWithoutGeneric,
 
         NotSupported = None,
+
+        // Names the module access uses for these values.
+        Supported = Standard, Configurable = Standard, StandardAndOptional = Standard, ExtendedList = Extended, Quaternary = Extended, Binary = Extended, FSS = ExtendedWithoutGeneric, FSSInverted = None
     }
 }
 

@@ -13,6 +13,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Micro_Mode,
         
         Test_Mode,
+
+        // Names the module access uses for these values.
+        Isocratic = Normal_Mode, Gradient = Normal_Mode, ControlModeLocked = Test_Mode
     }
 }
 

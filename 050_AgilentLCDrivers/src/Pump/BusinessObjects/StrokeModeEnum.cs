@@ -13,6 +13,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         NotSynchronized,
 
         None = Synchronized,
+
+        // Names the module access uses for these values.
+        StrokeA = Synchronized, StrokeBMinusStrokeA = NotSynchronized
     }
 }
 

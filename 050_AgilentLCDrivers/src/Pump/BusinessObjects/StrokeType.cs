@@ -11,6 +11,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Default,
         
         HighPressureQuatBehavior,
+
+        // Names the module access uses for these values.
+        DoubleStroke = Default, QuarternaryStroke = HighPressureQuatBehavior, StandardTypeST = HighPressureQuatBehavior
     }
 }
 
