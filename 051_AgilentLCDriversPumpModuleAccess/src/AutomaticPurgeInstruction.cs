@@ -30,7 +30,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 AutomaticPurgeValue,
                 "AutomaticPurgeValueSet",
                 MethodObj.Configuration.ModuleType,
-                UnitEnum.flow);
+                UnitEnum.Flow_ml_min);
             switch (AutomaticPurgeValue.AutomaticPurgeMode)
             {
                 case AutomaticPurgeModeEnum.Auto:

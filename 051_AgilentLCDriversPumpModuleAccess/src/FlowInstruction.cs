@@ -90,11 +90,11 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
       if (MethodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.FlowUnit ==
         BusinessObjects.PumpCapabilityFlowUnit.UL)
       {
-        unitsParameter = MethodObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(MethodObj, "Flow", MethodObj.Configuration.ModuleType, Agilent.DriverBase.DriverBaseBO.UnitEnum.UL_MIN);
+        unitsParameter = MethodObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(MethodObj, "Flow", MethodObj.Configuration.ModuleType, Agilent.DriverBase.DriverBaseBO.UnitEnum.Flow_mul_min);
       }
       else
       {
-        unitsParameter = MethodObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(MethodObj, "Flow", MethodObj.Configuration.ModuleType, Agilent.DriverBase.DriverBaseBO.UnitEnum.ML_MIN);
+        unitsParameter = MethodObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(MethodObj, "Flow", MethodObj.Configuration.ModuleType, Agilent.DriverBase.DriverBaseBO.UnitEnum.Flow_ml_min);
       }
 
       if ((unitsParameter != null) && (unitsParameter.FirmwareFormatStringSpecified == true))

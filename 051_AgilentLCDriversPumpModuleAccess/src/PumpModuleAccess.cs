@@ -2669,16 +2669,16 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 			if (flowUnit == PumpCapabilityFlowUnit.uLpm)
 			{
 				flowUnitMinParams = ((DeviceCapabilitiesPart)purge.Configuration.DeviceCapability).Root.DeviceUnits.GetUnitParams(purge.Configuration,
-					"Flow", purge.Configuration.ModuleType, UnitEnum.Nano_Flowrate_uLpm);
+					"Flow", purge.Configuration.ModuleType, UnitEnum.Flow_mul_min);
 			}
 			else // PumpCapabilityFlowUnit.mLpm
 			{
 				flowUnitMinParams = ((DeviceCapabilitiesPart)purge.Configuration.DeviceCapability).Root.DeviceUnits.GetUnitParams(purge.Configuration,
-					"Flow", purge.Configuration.ModuleType, UnitEnum.FlowRate_mLpm);
+					"Flow", purge.Configuration.ModuleType, UnitEnum.Flow_ml_min);
 			}
 
 			durationUnitMinParams = ((DeviceCapabilitiesPart)purge.Configuration.DeviceCapability).Root.DeviceUnits.GetUnitParams(purge.Configuration,
-				"Duration", purge.Configuration.ModuleType, UnitEnum.DurationSec);
+				"Duration", purge.Configuration.ModuleType, UnitEnum.Time_s);
 
 			// If no firmware format is defined, the values are formatted with the default
 			// ToString, which uses the current culture.

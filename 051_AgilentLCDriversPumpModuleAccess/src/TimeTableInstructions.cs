@@ -53,11 +53,11 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 UnitParameter unitParams;
                 if (flowUnit == BO.PumpCapabilityFlowUnit.MicroLitersPerMinuteAndMilliLitersPerMinute)
                 {
-                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.MicroLiterPerMinute);
+                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.Flow_mul_min);
                 }
                 else
                 {
-                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.MilliLiterPerMinute);
+                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.Flow_ml_min);
                 }
                 // Without a firmware format string the flow is written with the current culture,
                 // which may use a comma decimal separator and then split into extra fields when

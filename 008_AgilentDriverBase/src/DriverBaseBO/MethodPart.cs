@@ -17,9 +17,8 @@ namespace Agilent.DriverBase.DriverBaseBO
             UpperLimit,
             Default,
             FullDefault,
-            // Names the pump business objects use: the full limits (never given as a data type
-            // of a part here) and the full default.
-            FullLowerLimit, FullUpperLimit, DefaultFull = FullDefault
+            // The name the pump business objects use for the full default.
+            DefaultFull = FullDefault
         }
 
         private readonly MethodBaseType m_root;

@@ -50,13 +50,6 @@ namespace Agilent.DriverBase.DriverBaseBO
     Flow_nl_min,
     Angstrom,
     Compress_1_GPa,
-    None = Undefined, // no unit preference: a unit lookup with it gives the base unit
-    // Names the pump business objects use for these units.
-    Unit_None = None, Unit_Bar = Pressure_bar, Unit_Psi = Pressure_psi, Unit_PSI = Pressure_psi, Unit_MPa = Pressure_MPa,
-    Unit_Milliliter = Flow_ml_min, Unit_Microliter = Flow_mul_min, Unit_Percent_inv_1Mpa = Compress_1_bar, Unit_1Pa = Compress_1_GPa,
-    // Names the pump module access uses for these units.
-    flow = Flow_ml_min, FlowML = Flow_ml_min, ML_MIN = Flow_ml_min, FlowRate_mLpm = Flow_ml_min, MilliLiterPerMinute = Flow_ml_min,
-    FlowMicroL = Flow_mul_min, UL_MIN = Flow_mul_min, Nano_Flowrate_uLpm = Flow_mul_min, MicroLiterPerMinute = Flow_mul_min,
-    time_s = Time_s, DurationSec = Time_s, Compressibility = Compress_1_bar,
+    None, // no unit given (an initial value)
   }
 }

@@ -319,13 +319,13 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                 }
                 
                 m_sourcePumpKey = value;
-                // Only the Default instance propagates the key to its Default, limit and
+                // Only the current instance propagates the key to its default, limit and
                 // full-default companions and resets the user values: the delay offset, the pump
                 // parameters and the manual flag. Each limit instance loads the parameter set that
                 // matches its role. Other data types keep the parameters they have.
                 switch ( TypeOfData )
                 {
-                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.Current:
                         ((ISET1ModelBase)Default).SetSourcePumpKey(value);
                         ((ISET1ModelBase)LowerLimit).SetSourcePumpKey(value);
                         ((ISET1ModelBase)UpperLimit).SetSourcePumpKey(value);
@@ -334,8 +334,8 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                         SourcePumpParams.CopyFromDescriptions(pumpDescDictionary.DefaultParams);
                         ManualSelectSourcePumpParam = false;                       
                         break;
-                    case MethodPart.DataType.FullLowerLimit:
-                    case MethodPart.DataType.FullUpperLimit:                    
+                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.FullDefault:                    
                         SourcePumpParams.CopyFromDescriptions(pumpDescDictionary.DefaultParams);
                         break;
                     case MethodPart.DataType.LowerLimit:
@@ -494,7 +494,7 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                 
                 switch (TypeOfData)
                 {
-                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.Current:
                         ((ISET1ModelBase)Default).SetSourceSamplerKey(value);
                         ((ISET1ModelBase)LowerLimit).SetSourceSamplerKey(value);
                         ((ISET1ModelBase)UpperLimit).SetSourceSamplerKey(value);
@@ -503,8 +503,8 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                         SourceSamplerParams.CopyFromDescriptions(samplerDescDictionary.DefaultParams);
                         DelayVolumeOffset = 0;
                         break;
-                    case MethodPart.DataType.FullLowerLimit:
-                    case MethodPart.DataType.FullUpperLimit:
+                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.FullDefault:
                         SourceSamplerParams.CopyFromDescriptions(samplerDescDictionary.DefaultParams);
                         break;
                     case MethodPart.DataType.LowerLimit:

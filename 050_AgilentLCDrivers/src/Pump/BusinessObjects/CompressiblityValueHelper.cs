@@ -17,10 +17,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
         protected override UnitEnum GetDisplayUnit() {
             switch(m_manufacturer)
             {case "Shimadzu":
-                    return UnitEnum.Unit_1Pa;
+                    return UnitEnum.Compress_1_GPa;
                 
                 default:
-                    return UnitEnum.Unit_Percent_inv_1Mpa;
+                    return UnitEnum.Compress_1_bar;
             }
         }
     }

@@ -17,10 +17,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
                     return srcValue;
                 }
                 case PumpConfigPressureUnit.Unit_Psi: {
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_Psi, UnitEnum.Unit_Bar, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_psi, UnitEnum.Pressure_bar, srcValue);
                 }
                 case PumpConfigPressureUnit.Unit_MPa: {
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_MPa, UnitEnum.Unit_Bar, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_MPa, UnitEnum.Pressure_bar, srcValue);
                 }
                 default: {
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit));
@@ -38,10 +38,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
                     return srcValue;
                 }
                 case PumpConfigPressureUnit.Unit_Psi: {
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_Bar, UnitEnum.Unit_Psi, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_psi, srcValue);
                 }
                 case PumpConfigPressureUnit.Unit_MPa: {
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_Bar, UnitEnum.Unit_MPa, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_MPa, srcValue);
                 }
                 default: {
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit));
@@ -52,13 +52,13 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
         internal static string GetConfiguredPressureUnit(PumpConfig config) {
             switch(config.PressureUnit) {
                 case PumpConfigPressureUnit.Unit_Bar: {
-                    return UnitHelper.GetUnitString(UnitEnum.Unit_Bar);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_bar);
                 }
                 case PumpConfigPressureUnit.Unit_Psi: {
-                    return UnitHelper.GetUnitString(UnitEnum.Unit_Psi);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_psi);
                 }
                 case PumpConfigPressureUnit.Unit_MPa: {
-                    return UnitHelper.GetUnitString(UnitEnum.Unit_MPa);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_MPa);
                 }
                 default: {
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit));
@@ -75,15 +75,15 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
 
             switch(config.PressureUnit) {
                 case PumpConfigPressureUnit.Unit_Bar: {
-                    newUnitEnum = UnitEnum.Unit_Bar;
+                    newUnitEnum = UnitEnum.Pressure_bar;
                     break;
                 }
                 case PumpConfigPressureUnit.Unit_Psi: {
-                    newUnitEnum = UnitEnum.Unit_Psi;
+                    newUnitEnum = UnitEnum.Pressure_psi;
                     break;
                 }
                 case PumpConfigPressureUnit.Unit_MPa: {
-                    newUnitEnum = UnitEnum.Unit_MPa;
+                    newUnitEnum = UnitEnum.Pressure_MPa;
                     break;
                 }
                 default: {
@@ -103,15 +103,15 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
 
             switch(config.PressureUnit) {
                 case PumpConfigPressureUnit.Unit_Bar: {
-                    newUnitEnum = UnitEnum.Unit_Bar;
+                    newUnitEnum = UnitEnum.Pressure_bar;
                     break;
                 }
                 case PumpConfigPressureUnit.Unit_Psi: {
-                    newUnitEnum = UnitEnum.Unit_Psi;
+                    newUnitEnum = UnitEnum.Pressure_psi;
                     break;
                 }
                 case PumpConfigPressureUnit.Unit_MPa: {
-                    newUnitEnum = UnitEnum.Unit_MPa;
+                    newUnitEnum = UnitEnum.Pressure_MPa;
                     break;
                 }
                 default: {

@@ -13,10 +13,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
         protected override UnitEnum GetDisplayUnit() {
             switch(((PumpConfig)Configuration).DeviceCapability.SupportedPumpCapabilities.FlowUnit) {
                 case PumpCapabilityFlowUnit.Unit_Milliliter: {
-                    return UnitEnum.Unit_Milliliter;
+                    return UnitEnum.Flow_ml_min;
                 }
                 case PumpCapabilityFlowUnit.Unit_Microliter: {
-                    return UnitEnum.Unit_Microliter;
+                    return UnitEnum.Flow_mul_min;
                 }
                 default: {
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", ((PumpConfig)Configuration).DeviceCapability.SupportedPumpCapabilities.FlowUnit));

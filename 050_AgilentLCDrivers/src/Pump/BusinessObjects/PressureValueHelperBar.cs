@@ -12,13 +12,13 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
         protected override UnitEnum GetDisplayUnit() {
             switch(((IPumpConfig)Configuration).PressureUnit) {
                 case PumpConfigPressureUnit.Unit_Bar: {
-                    return UnitEnum.Unit_Bar;
+                    return UnitEnum.Pressure_bar;
                 }
                 case PumpConfigPressureUnit.Unit_Psi: {
-                    return UnitEnum.Unit_Psi;
+                    return UnitEnum.Pressure_psi;
                 }
                 case PumpConfigPressureUnit.Unit_MPa: {
-                    return UnitEnum.Unit_MPa;
+                    return UnitEnum.Pressure_MPa;
                 }
                 default: {
                     // A configured unit other than bar, psi or MPa throws instead of falling back

@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects {
                 }
             }
 
-            return UnitEnum.Unit_Milliliter;
+            return UnitEnum.Flow_ml_min;
         }
     }
 }
