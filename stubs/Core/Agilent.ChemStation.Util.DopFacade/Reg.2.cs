@@ -1,4 +1,4 @@
-// Stand-in for a register of the core (rest): existence, object count and index, appending and loading objects.
+// Stand-in for a register of the core (rest): existence, object count and index, appending objects and loading them from register files.
 using System;
 using System.Globalization;
 using System.IO;
@@ -40,12 +40,13 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public void Append(Obj obj)
         {
+            obj.Owner = this;
             AddObj(obj);
         }
 
         /// <summary>
-        /// Loads objects from a register file. The stand-in core keeps its registers in memory only and reads no
-        /// register files: a missing file gives false, any other file a DopFacadeException.
+        /// Appends objects of a register file (as SaveObj writes them), from the 1-based object firstObj on,
+        /// numObjs of them (0: all); false when there is no such file.
         /// </summary>
         public bool LoadObj(string fileName, int firstObj, int numObjs)
         {
@@ -53,7 +54,11 @@ namespace Agilent.ChemStation.Util.DopFacade
             {
                 return false;
             }
-            throw new DopFacadeException(string.Format(CultureInfo.InvariantCulture, "Register file '{0}' cannot be read by the stand-in core", fileName));
+            foreach (var loaded in RegisterFile.Load(fileName, firstObj, numObjs))
+            {
+                Append(loaded);
+            }
+            return true;
         }
 
         public void Dispose()

@@ -15,12 +15,12 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public string Name { get; private set; }
 
-        /// <summary>The header of that name; one that does not exist when the table has none.</summary>
+        /// <summary>The header of that name; one that does not exist when the table has none (setting its value adds it).</summary>
         public TabHdr hdr(string name)
         {
             lock (headers)
             {
-                return headers.Find(h => string.Equals(h.Name, name, StringComparison.OrdinalIgnoreCase)) ?? TabHdr.Missing(name);
+                return headers.Find(h => string.Equals(h.Name, name, StringComparison.OrdinalIgnoreCase)) ?? TabHdr.Missing(name, this);
             }
         }
 

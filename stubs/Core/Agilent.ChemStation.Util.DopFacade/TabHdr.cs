@@ -3,14 +3,24 @@ namespace Agilent.ChemStation.Util.DopFacade
 {
     public partial class TabHdr
     {
+        private object value;
+
         public TabHdr(string name, object value)
         {
             Name = name;
-            Value = value;
+            this.value = value;
         }
 
         public string Name { get; private set; }
 
-        public object Value { get; set; }
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                this.value = value;
+                OnValueSet();
+            }
+        }
     }
 }
