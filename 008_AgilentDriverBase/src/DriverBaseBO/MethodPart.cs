@@ -12,13 +12,17 @@ namespace Agilent.DriverBase.DriverBaseBO
     {
         public enum DataType
         {
+            // Names the detector business objects use for the current data and the limits.
+            Setpoint = Current, Lower = LowerLimit, Upper = UpperLimit,
             Current = 0,
             LowerLimit,
             UpperLimit,
             Default,
             FullDefault,
             // The name the pump business objects use for the full default.
-            DefaultFull = FullDefault
+            DefaultFull = FullDefault,
+            // Names the valve business objects use for the limit and default data.
+            Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default
         }
 
         private readonly MethodBaseType m_root;
