@@ -19,9 +19,8 @@ namespace Agilent.DriverBase.DriverBaseBO
             UpperLimit,
             Default,
             FullDefault,
-            // Names the pump business objects use: the full limits (never given as a data type
-            // of a part here) and the full default.
-            FullLowerLimit, FullUpperLimit, DefaultFull = FullDefault,
+            // The name the pump business objects use for the full default.
+            DefaultFull = FullDefault,
             // Names the valve business objects use for the limit and default data.
             Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default
         }
