@@ -50,13 +50,6 @@ namespace Agilent.DriverBase.DriverBaseBO
     Flow_nl_min,
     Angstrom,
     Compress_1_GPa,
-<<<<<<< HEAD
-    None = Undefined, // no unit preference: a unit lookup with it gives the base unit
-    // Names the pump business objects use for these units.
-    Unit_None = None, Unit_Bar = Pressure_bar, Unit_Psi = Pressure_psi, Unit_PSI = Pressure_psi, Unit_MPa = Pressure_MPa,
-    Unit_Milliliter = Flow_ml_min, Unit_Microliter = Flow_mul_min, Unit_Percent_inv_1Mpa = Compress_1_bar, Unit_1Pa = Compress_1_GPa,
-=======
     None, // no unit preference: a unit lookup with it, as with Undefined, gives the base unit
->>>>>>> h16-050
   }
 }
