@@ -695,7 +695,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
             DeviceStatus.ExecutionState.InjectionExecutionState.ProgramExecutionTime = CalculateProgramRuntime(0, method.InjectionProgram.ProgramInstructions);
 			DeviceStatus.ExecutionState.InjectionExecutionState.NumberOfSteps = method.InjectionProgram.ProgramInstructions.Count;
 
-			if (StopTimeModeEnum.Value == method.StopTime.StopTimeMode)
+			if (StopTimeModeEnum.StopTime_Set == method.StopTime.StopTimeMode)
 			{
 				DeviceStatus.ExecutionState.AcquisitionExecutionState.ProgramExecutionTime = method.StopTime.StopTimeValue;
 			}
@@ -708,7 +708,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 
 			// Add post time
 			
-			if (PostTimeModeEnum.Value == method.PostTime.PostTimeMode)
+			if (PostTimeModeEnum.PostTime_Set == method.PostTime.PostTimeMode)
 			{
 				// The post time is added on top of the stop time, so the acquisition total covers
 				// both. ACT:POST then counts back from this sum.
@@ -923,7 +923,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 				// standalone run before the base rules are checked.
 				if (deviceRunEvent.CodeNumber == 15157) //after injection plugged
 				{
-					return DeviceRunStates.ReadyForRunStandalone;
+					return DeviceRunStates.Idle;
 				}
 			}
 			return base.GetRunState();
@@ -1026,7 +1026,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 				myConfig.IsExternalPressureInstalled != devConfig.IsExternalPressureInstalled || 
 				myConfig.IsMSInstalled != devConfig.IsMSInstalled)
 			{
-				context.RegisterSingleResult(CompareConfigResultEnum.Modified);
+				context.RegisterSingleResult(CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
 				myConfig.CEMode = devConfig.CEMode;
 				myConfig.IsExternalPressureInstalled = devConfig.IsExternalPressureInstalled;
 				myConfig.IsMSInstalled = devConfig.IsMSInstalled;
@@ -1034,7 +1034,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 
 			if (myConfig.EnableAnalysisWithTemperatureOutOfRange != devConfig.EnableAnalysisWithTemperatureOutOfRange)
 			{
-				context.RegisterSingleResult(CompareConfigResultEnum.Modified);
+				context.RegisterSingleResult(CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
 				myConfig.EnableAnalysisWithTemperatureOutOfRange = devConfig.EnableAnalysisWithTemperatureOutOfRange;
 			}
 		}
@@ -1139,7 +1139,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
             {
                 switch (this.CurrentDeviceCapability.FirmwarePlatform)
                 {
-                    case FirmwarePlatformEnum.CEC:
+                    case FirmwarePlatformEnum.Leonardo:
                         List<string> cuList = new List<string>();
 
                         // Mother Board
@@ -2055,7 +2055,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 							cmds += String.Format(@";STPT {0}", extension_var11.Value);
 							// The stop time is also written into MasterMethod and the mode is
 							// forced to Value, so the progress totals follow the per-sample value.
-							MasterMethod.StopTime.StopTimeMode = StopTimeModeEnum.Value;
+							MasterMethod.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
 							MasterMethod.StopTime.StopTimeValue = extension_var11.Value;
 							break;
 						case "Voltage":

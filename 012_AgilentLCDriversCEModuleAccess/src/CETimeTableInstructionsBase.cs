@@ -44,6 +44,35 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
             #endregion
         }
 
+        /// <summary>
+        /// Offers every firmware key to GetTimeTableEntry, with all commands so an entry can read
+        /// its partner command, and appends the entries to the (empty) method timetable.
+        /// </summary>
+        protected sealed override void ProcessF2M(METH MethodObj, NameValueCollection FWCmds)
+        {
+            for (int i = 0; i < FWCmds.Count; i++)
+            {
+                List<TimeTableEntryBaseType> entries = GetTimeTableEntry(FWCmds.GetKey(i), FWCmds.GetValues(i), MethodObj.Timetable, FWCmds);
+                if (entries != null)
+                {
+                    foreach (TimeTableEntryBaseType entry in entries)
+                    {
+                        MethodObj.Timetable.TimetableEntry.Add(entry);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the delete command for the whole timetable, then its entries in time order.
+        /// </summary>
+        protected sealed override void ProcessM2F(METH MethodObj, List<string> FWCmds)
+        {
+            List<string> instList = GetInstructionList(MethodObj.Timetable);
+            FWCmds.Add(GetDeleteCommand());
+            FWCmds.AddRange(instList);
+        }
+
         protected virtual string GetDeleteCommand()
         {
             return "AT:DEL";

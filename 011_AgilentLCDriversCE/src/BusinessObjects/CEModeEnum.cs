@@ -15,6 +15,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
  		/// <summary>
 		/// CEC mode is used. 
 		/// </summary>
-		CEC = 1
+		CEC = 1,
+
+		// Names the CE driver and dashboard use.
+		Normal = CE, Isotachophoresis = CEC, Pressure = CEC
 	}
 }

@@ -18,6 +18,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
  		/// <summary>
 		/// Cassette is set to a specified temperature. 
 		/// </summary>
-		TemperatureSet = 1
+		TemperatureSet = 1,
+
+		// Names the module access and the method migration use.
+		Off = NotControlled, On = TemperatureSet, CassetteTemperatureModeOff = NotControlled, CassetteTemperatureModeOn = TemperatureSet
 	}
 }

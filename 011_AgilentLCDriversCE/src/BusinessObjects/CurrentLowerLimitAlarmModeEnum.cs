@@ -15,6 +15,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
  		/// <summary>
 		/// Current lower limit is set to a certain value. 
 		/// </summary>
-		LimitSet = 1
+		LimitSet = 1,
+
+		// Names the module access and the method migration use.
+		On = LimitSet, CurrentLowerLimitAlarmModeOff = Off, CurrentLowerLimitAlarmModeOn = LimitSet
 	}
 }

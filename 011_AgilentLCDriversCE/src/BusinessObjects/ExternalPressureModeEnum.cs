@@ -21,6 +21,12 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
  		/// <summary>
 		/// External pressure is applied to both inlet vial and outlet vial.
 		/// </summary>
-		ApplyToBoth = 2
+		ApplyToBoth = 2,
+
+		// Names the module access (firmware lifter and regulation codes 1 to 3) and the method
+		// migration use.
+		ExternalPressureModeInlet = ApplyToInlet, ExternalPressureModeOutlet = ApplyToOutlet, ExternalPressureModeBoth = ApplyToBoth,
+		Normal = ApplyToInlet, MainMaximumVent = ApplyToOutlet, MainMinimumVent = ApplyToBoth,
+		OutsideAndLiquid = ApplyToInlet, NoEnsureConstantFlow = ApplyToOutlet, EnsureConstantFlow = ApplyToBoth
 	}
 }

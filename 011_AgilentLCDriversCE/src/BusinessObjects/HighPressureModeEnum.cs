@@ -21,6 +21,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 		/// <summary>
 		/// High pressure is applied to both inlet vial and outlet vial.
 		/// </summary>
-		ApplyToBoth = 2
+		ApplyToBoth = 2,
+
+		// Names the module access gives the firmware modes 1 to 3.
+		Vacuum = ApplyToInlet, ExternalPressure = ApplyToOutlet, Current = ApplyToBoth
 	}
 }

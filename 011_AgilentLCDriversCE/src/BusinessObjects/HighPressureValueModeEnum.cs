@@ -16,6 +16,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
  		/// <summary>
 		/// High pressure value is set directly. 
 		/// </summary>
-		SetValue = 1
+		SetValue = 1,
+
+		// Names the module access uses (no value sent, -1, or a value).
+		NoPressureValue = RawPressure, HighPressureValue = SetValue
 	}
 }

@@ -26,6 +26,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 		/// <summary>
 		/// Indicates that the HV system is active. 
 		/// </summary>
-		Active = 1
+		Active = 1,
+
+		// Names the module access gives the high voltage events.
+		Unspecified = Inactive, ReadyOff = Inactive, ReadyOn = Active
 	}
 }

@@ -44,7 +44,13 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 		PressureSet,
 		Flush,
 		PressureSetExternal,
-		PressureExternalRaw
+		PressureExternalRaw,
+		// Names the module access and the method migration use for these modes: internal (constant)
+		// pressure, external pressure with a set value, and raw (maximum) external pressure.
+		PressureModeOff = Off, PressureModeNoPressure = Off, PressureModeInternal = PressureSet, PressureModeConstantPressure = PressureSet,
+		Programmed = PressureSet, PressureModeFlush = Flush, PressureModeExternal = PressureSetExternal,
+		PressureModeExternalPressure = PressureSetExternal, MaximumForward = PressureSetExternal,
+		PressureModeMaxPressure = PressureExternalRaw, MaximumReverse = PressureExternalRaw
 	}
 
 	/// <summary>
@@ -57,7 +63,10 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 		InternalHighPressureInlet,
 		ExternalPressureInlet,
 		ExternalPressureOutlet,
-		ExternalPressureInletOutlet
+		ExternalPressureInletOutlet,
+		// Names the module access gives the states it reads from the pressure system events.
+		Unspecified = Off, ApplyPressureWithPump = InternalHighPressureInlet, ApplyPressureWithSyringe = ExternalPressureInlet,
+		ApplyVacuum = ExternalPressureOutlet, ApplyVacuumToWasteDrum = ExternalPressureInletOutlet
 	}
 
 	/// <summary>
@@ -66,7 +75,8 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 	public enum PressureUnitEnum
 	{
 		Bar,
-		Psi
+		Psi,
+		PSI = Psi // the name the CE driver uses
 	} 
 
 	/// <summary>
@@ -75,7 +85,9 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 	public enum ReplenishExecutionModeEnum
 	{
 		Serial,
-		Parallel
+		Parallel,
+		// Names the module access and the method migration use.
+		ReplenishExecutionModeNotParallel = Serial, ReplenishExecutionModeSequential = Serial, ReplenishExecutionModeParallel = Parallel
 	}
 
 
@@ -83,6 +95,8 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 	{
 		Off,
 		EmptyVial,
-		FillVial
+		FillVial,
+		// Names the module access gives the replenish system events (aspirated, flushed, none).
+		Unspecified = Off, Aspirated = EmptyVial, Flushed = FillVial
 	}
 }
