@@ -1030,10 +1030,10 @@ namespace Agilent.DriverBase.DriverBaseBO
                 // whose Type or PropertyName is null throws here.
                 if (unitDef.Type.Equals(className, StringComparison.InvariantCulture) && unitDef.PropertyName.Equals(propertyName, StringComparison.InvariantCulture))
                 {
-                    // UnitEnum.None means "no preference", so the base unit is returned. A
+                    // UnitEnum.Undefined means "no preference", so the base unit is returned. A
                     // definition that matches but cannot supply the target unit does not end the
                     // search; later definitions for the same type and property are still tried.
-                    if (targetUnit == unitDef.BaseUnit.Unit || targetUnit == UnitEnum.None)
+                    if (targetUnit == unitDef.BaseUnit.Unit || targetUnit == UnitEnum.Undefined)
                     {
                         // The firmware format string is passed on only when the flag says it holds
                         // a non-empty value. Otherwise the three-argument overload is used.

@@ -50,6 +50,6 @@ namespace Agilent.DriverBase.DriverBaseBO
     Flow_nl_min,
     Angstrom,
     Compress_1_GPa,
-    None, // no unit preference: a unit lookup with it gives the base unit
+    None, // no unit given (an initial value)
   }
 }

@@ -15,7 +15,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static double PressureConfiguredUnitToStandard(object obj, string propertyName, double srcValue, CEConfig config)
         {                        
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Undefined);
 
             switch (config.PressureUnit)
             {
@@ -36,7 +36,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static double PressureStandardToConfiguredUnit(object obj, string propertyName, double srcValue, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Undefined);
 
             switch (config.PressureUnit)
             {
@@ -55,7 +55,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnit(object obj, string propertyName, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Undefined);
 
             switch (config.PressureUnit)
             {
@@ -74,7 +74,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnitFormat(object obj, string propertyName, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Undefined);
 
             switch (config.PressureUnit)
             {
@@ -92,7 +92,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnitInputMask(object obj, string propertyName, CEConfig config)
         {
-            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.None);
+            UnitParameter up = config.DeviceCapability.Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, UnitEnum.Undefined);
 
             switch (config.PressureUnit)
             {
