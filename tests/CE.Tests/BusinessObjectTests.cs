@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.CE.BusinessObjects;
@@ -57,6 +58,123 @@ namespace CE.Tests
 
             methodBO.Method.Voltage.VoltageValue = 31;
             Assert.Contains(methodBO.IsMethodConsistent(methodBO.Method), e => e.PropertyPath.Contains("VoltageValue"));
+        }
+    
+        [Fact]
+        public void ProgramsAndTimetableAreWrittenAndReadBack()
+        {
+            CEConfigBO configBO = CE.CreateConfigBO();
+            CEMethodBO methodBO = CE.CreateMethodBO(configBO);
+            CEMethod method = methodBO.Method;
+            var voltage = (ProgramInstructionApplyVoltageType)method.InjectionProgram.CreateInstruction(typeof(ProgramInstructionApplyVoltageType));
+            voltage.Voltage = 10;
+            voltage.Duration = 0.5;
+            method.InjectionProgram.ProgramInstructions.Add(voltage);
+            var fill = (ProgramInstructionFillVialType)method.ReplenishProgram.CreateInstruction(typeof(ProgramInstructionFillVialType));
+            fill.Vial.Vialnumber = 7;
+            method.ReplenishProgram.ProgramInstructions.Add(fill);
+            var change = (ChangeCurrentType)method.Timetable.CreateInstruction(typeof(ChangeCurrentType));
+            change.Time = 2;
+            change.Current.CurrentValue = 120;
+            method.Timetable.TimetableEntry.Add(change);
+
+            CEMethodBO readBack = CE.CreateMethodBO(configBO);
+            readBack.DeserializeCurrentMethod(methodBO.SerializeCurrentMethod());
+
+            var readVoltage = (ProgramInstructionApplyVoltageType)readBack.Method.InjectionProgram.ProgramInstructions.Single();
+            Assert.Equal(10, readVoltage.Voltage);
+            Assert.Equal(0.5, readVoltage.Duration);
+            Assert.Equal(7, ((ProgramInstructionFillVialType)readBack.Method.ReplenishProgram.ProgramInstructions.Single()).Vial.Vialnumber);
+            Assert.Equal(120, ((ChangeCurrentType)readBack.Method.Timetable.TimetableEntry.Single()).Current.CurrentValue);
+            Assert.Empty(readBack.IsMethodConsistent(readBack.Method));
+        }
+
+        [Fact]
+        public void StatusXmlIsReadWrittenAndShownInTheConfiguredPressureUnit()
+        {
+            CEConfigBO configBO = CE.CreateConfigBO();
+            configBO.Config.PressureUnit = PressureUnitEnum.Psi;
+            CEStatusBO statusBO = CE.CreateStatusBO(configBO);
+            string xml = statusBO.SerializeCurrentStatus().Replace("<ExternalPressure>0</ExternalPressure>", "<ExternalPressure>2</ExternalPressure>");
+
+            statusBO.DeserializeCurrentStatus(xml);
+
+            Assert.Equal(2, statusBO.Status.ExternalPressure);
+            Assert.Equal(29.0, statusBO.Status.ExternalPressure_DisplayValue, 0);
+            Assert.Contains("<ExternalPressure>2</ExternalPressure>", statusBO.SerializeCurrentStatus());
+        }
+
+        [Fact]
+        public void DeviceSettingsAndDiagnosticsXmlAreReadAndWritten()
+        {
+            CEConfigBO configBO = CE.CreateConfigBO();
+            var settingsBO = ((IDeviceSettingsBOService)Services.Service).Create(configBO);
+            string settings = settingsBO.SerializeCurrentSettings();
+            Assert.Contains("<CEDeviceSettings", settings);
+            settingsBO.DeserializeCurrentSettings(settings.Replace("<TurnOn>false</TurnOn>", "<TurnOn>true</TurnOn>"));
+            Assert.Contains("<TurnOn>true</TurnOn>", settingsBO.SerializeCurrentSettings());
+
+            var diagBO = ((IDiagBOService)Services.Service).Create(configBO);
+            diagBO.DeserializeCurrentDiag("<CEDiag schemaVersion=\"1.0.0\"><MethodChangeExpected>true</MethodChangeExpected></CEDiag>");
+            Assert.IsType<CEDiag>(diagBO.Diag);
+            Assert.Contains("<MethodChangeExpected>true</MethodChangeExpected>", diagBO.SerializeCurrentDiag());
+        }
+
+        [Fact]
+        public void CommandXmlIsReadWrittenAndCheckedAgainstItsLimits()
+        {
+            CEConfigBO configBO = CE.CreateConfigBO();
+            CECommandBO commandBO = CE.CreateCommandBO(configBO);
+            var command = (CECommand_ApplyVoltage)commandBO.Deserialize(
+                "<CommandBaseType xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:type=\"CECommand_ApplyVoltage\" schemaVersion=\"1.0.0\">" +
+                "<Voltage>25</Voltage><Current>100</Current><Power>2</Power><Duration>3</Duration></CommandBaseType>");
+
+            Assert.Equal(25, command.Voltage);
+            Assert.Equal(3, command.Duration);
+            Assert.Contains("<Voltage>25</Voltage>", commandBO.Serialize(command));
+
+            var fill = (CECommand_FillVial)commandBO.Deserialize(commandBO.Serialize(new CECommand_FillVial(configBO.Config) { VialNumber = 3, Level = 5 }));
+            Assert.Equal(3, fill.VialNumber);
+            Assert.Contains(fill.Validate(), e => e.Name == "Level");
+        }
+
+        [Fact]
+        public void UserVialsOfTheMethodAreResolvedFromTheSampleExtensions()
+        {
+            CEConfigBO configBO = CE.CreateConfigBO();
+            CEMethodBO methodBO = CE.CreateMethodBO(configBO);
+            var load = (ProgramInstructionLoadInletType)methodBO.Method.InjectionProgram.CreateInstruction(typeof(ProgramInstructionLoadInletType));
+            load.InletVial.Vialnumber = VialResolver.GetVirtualVialNumber("User2");
+            methodBO.Method.InjectionProgram.ProgramInstructions.Add(load);
+            var extensions = new CESampleExtensionBO();
+            List<SampleExtensionValidationResult> results;
+
+            SampleExtensionValidationResult missing = extensions.Validate(methodBO, new List<SampleExtensionValue>(), out results);
+            SampleExtensionValidationResult given = extensions.Validate(methodBO, new List<SampleExtensionValue> { new SampleExtensionValueInt("User2", 12) }, out results);
+
+            Assert.Equal("User vial 2", VialResolver.GetVialName(-13));
+            Assert.Equal(SampleExtensionValidationResult.EValidationResult.eInvalidArgument, missing.Result);
+            Assert.Contains("User vial 2", missing.ResultString);
+            Assert.NotEqual(SampleExtensionValidationResult.EValidationResult.eInvalidArgument, given.Result);
+        }
+
+        [Fact]
+        public void MethodOfAnEarlierSchemaVersionIsUpgraded()
+        {
+            CEConfigBO configBO = CE.CreateConfigBO();
+            CEMethodBO methodBO = CE.CreateMethodBO(configBO);
+            string current = methodBO.SerializeCurrentMethod();
+            int start = current.IndexOf("<ConfigurationXml>");
+            string old = current.Remove(start, current.IndexOf("</ConfigurationXml>") + "</ConfigurationXml>".Length - start)
+                .Replace("schemaVersion=\"1.0.4\"", "schemaVersion=\"1.0.1\"");
+            var engine = ((IMethodBOService)Services.Service).CreateSchemaResolutionEngine();
+
+            string resolved;
+            engine.Resolve(old, out resolved);
+
+            Assert.Contains("schemaVersion=\"1.0.4\"", resolved);
+            Assert.Contains("<ConfigurationXml", resolved);
+            methodBO.DeserializeCurrentMethod(resolved);
         }
     }
 }
