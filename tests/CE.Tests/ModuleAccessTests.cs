@@ -124,5 +124,31 @@ namespace CE.Tests
                 CEInstrument.WaitFor(() => !((CEStatus)access.GetDeviceStatus()).IsSystemInCassetteChangeMode);
             }
         }
+    
+        /// <summary>
+        /// External pressure goes to the firmware in mbar with the lifters of the external pressure
+        /// system; zero on the internal channel and an external value read back give the external
+        /// pressure mode again.
+        /// </summary>
+        [Fact]
+        public void ExternalPressureIsSentInMillibarAndReadBack()
+        {
+            using (var instrument = new CEInstrument("ce-pressure", "DE64700006"))
+            {
+                var access = instrument.Access;
+                var method = (CEMethod)access.GetDeviceMethod().CreateTemporaryClone();
+                method.Pressure.PressureMode = PressureModeEnum.PressureSetExternal;
+                method.Pressure.PressureValueExternal = 2;
+
+                access.DownloadMethod(method);
+
+                Assert.Equal("RA 0000 HPRS_PRESSURE 2000.00", access.Execute("HPRS_PRESSURE?"));
+                Assert.Equal("RA 0000 CPRS 0.00", access.Execute("CPRS?"));
+                Assert.Equal("RA 0000 HPRS_LIFTER 3", access.Execute("HPRS_LIFTER?"));
+                var device = (CEMethod)access.GetDeviceMethod();
+                Assert.Equal(PressureModeEnum.PressureSetExternal, device.Pressure.PressureMode);
+                Assert.Equal(2, device.Pressure.PressureValueExternal);
+            }
+        }
     }
 }
