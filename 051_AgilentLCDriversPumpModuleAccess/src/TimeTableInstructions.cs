@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using System.Globalization;
-using Agilent.DriverBase.DriverBaseMA;
 using BO = Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Common.ModuleAccess;
 
@@ -54,11 +53,11 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 UnitParameter unitParams;
                 if (flowUnit == BO.PumpCapabilityFlowUnit.MicroLitersPerMinuteAndMilliLitersPerMinute)
                 {
-                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.MicroLiterPerMinute);
+                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.Flow_mul_min);
                 }
                 else
                 {
-                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.MilliLiterPerMinute);
+                    unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.Flow_ml_min);
                 }
                 // Without a firmware format string the flow is written with the current culture,
                 // which may use a comma decimal separator and then split into extra fields when

@@ -12,11 +12,17 @@ namespace Agilent.DriverBase.DriverBaseBO
     {
         public enum DataType
         {
+            // Names the detector business objects use for the current data and the limits.
+            Setpoint = Current, Lower = LowerLimit, Upper = UpperLimit,
             Current = 0,
             LowerLimit,
             UpperLimit,
             Default,
-            FullDefault
+            FullDefault,
+            // The name the pump business objects use for the full default.
+            DefaultFull = FullDefault,
+            // Names the valve business objects use for the limit and default data.
+            Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default
         }
 
         private readonly MethodBaseType m_root;
@@ -309,7 +315,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// Records an error only when a required value is missing, and raises result to error
         /// without ever lowering it.
         /// </summary>
-        protected void CheckIfMissing(string propertyName, string localizedObjectName, bool required, bool available, IList<BOValidationError> inconsistencies, ref ResolutionEnum result, ResolutionEnum error)
+        protected void CheckIfMissing(string propertyName, string localizedObjectName, bool required, bool available, IList<BOValidationError> inconsistencies, ref ResolutionEnum result, ResolutionEnum error = ResolutionEnum.AutomaticallyResolvable)
         {
             if (required && !available)
             {

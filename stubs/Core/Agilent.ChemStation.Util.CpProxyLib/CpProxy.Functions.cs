@@ -1,4 +1,4 @@
-// Stand-in for the proxy of the core's command processor (continued): string functions evaluated on the processor.
+// Stand-in for the proxy of the core's command processor (continued): string and numeric functions evaluated on the processor.
 using System;
 using System.Globalization;
 using Agilent.ChemStation.hpcoreApi;
@@ -9,6 +9,19 @@ namespace Agilent.ChemStation.Util.CpProxyLib
     {
         /// <summary>The value of a string expression such as <c>DefaultMethodPath$()</c>; empty when it fails (the error goes to the output).</summary>
         public string ExecuteStrFunction(string expression)
+        {
+            var result = Evaluate(expression);
+            return result == null ? string.Empty : Convert.ToString(result, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The value of a numeric expression such as <c>IsValidFileName("a", 1)</c>; 0 when it fails (the error goes to the output).</summary>
+        public double ExecuteNumFunction(string expression)
+        {
+            var result = Evaluate(expression);
+            return result == null ? 0.0 : Convert.ToDouble(result, CultureInfo.InvariantCulture);
+        }
+
+        private object Evaluate(string expression)
         {
             object result = null;
             Invoke(() =>
@@ -24,7 +37,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                     return false;
                 }
             });
-            return result == null ? string.Empty : Convert.ToString(result, CultureInfo.InvariantCulture);
+            return result;
         }
     }
 }

@@ -8,6 +8,13 @@ namespace Agilent.ChemStation.Util.DopFacade
     {
         public enum RegSaveMode
         {
+            /// <summary>The objects are added to those the file holds.</summary>
+            eAppend,
+
+            /// <summary>The file holds the selected objects only.</summary>
+            Selected,
+
+            /// <summary>The file holds the selected objects only.</summary>
             FilterInPathList
         }
 
@@ -24,7 +31,7 @@ namespace Agilent.ChemStation.Util.DopFacade
             }
         }
 
-        /// <summary>Writes objects of this register, from the 1-based object firstObj on, numObjs of them (0: all), to a register file.</summary>
+        /// <summary>Writes objects of this register, from the 1-based object firstObj on, numObjs of them (0: all), to a register file (eAppend: after the objects it holds).</summary>
         public bool SaveObj(string fileName, RegSaveMode mode, int firstObj, int numObjs)
         {
             var selected = new List<Obj>();
@@ -35,7 +42,7 @@ namespace Agilent.ChemStation.Util.DopFacade
                     selected.Add(objects[i - 1]);
                 }
             }
-            RegisterFile.Save(fileName, Name, selected);
+            RegisterFile.Save(fileName, Name, selected, mode == RegSaveMode.eAppend);
             return true;
         }
 

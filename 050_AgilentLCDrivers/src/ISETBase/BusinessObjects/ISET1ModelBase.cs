@@ -5,9 +5,16 @@ using System.Globalization;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.ISETBase.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects.Resources;
+using ISET1Model = Agilent.LCDrivers.ISETBase.Serializer.ISET1Model;
+using PumpParameterType = Agilent.LCDrivers.ISETBase.Serializer.PumpParameterType;
+using SamplerParameterType = Agilent.LCDrivers.ISETBase.Serializer.SamplerParameterType;
+using PumpDescriptionDictionary = Agilent.LCDrivers.Pump.BusinessObjects.PumpDescriptionDictionary;
+using SamplerDescriptionDictionary = Agilent.LCDrivers.Pump.BusinessObjects.SamplerDescriptionDictionary;
+using PumpCharacterization = Agilent.LCDrivers.Pump.BusinessObjects.PumpCharacterization;
+using SamplerCharacterization = Agilent.LCDrivers.Pump.BusinessObjects.SamplerCharacterization;
 
 namespace Agilent.LCDrivers.ISETBase.BusinessObjects
 {
@@ -93,7 +100,7 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
         protected abstract MethodPumpParameterTypeBase CreateMethodPumpParameterType(LCMethodBaseType root, MethodPart.DataType type);
 
 
-        protected abstract ISET1SystemDescriptions GetISET1SystemDescriptions();
+        protected abstract Pump.BusinessObjects.ISET1SystemDescriptions GetISET1SystemDescriptions();
         protected abstract bool IsEmulationEnabledByConfig();
         protected abstract string GetSolventNameFromSolventComposition(int channelIndex);
         protected abstract bool IsISET1ParameterEnabled();
@@ -312,13 +319,13 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                 }
                 
                 m_sourcePumpKey = value;
-                // Only the Default instance propagates the key to its Default, limit and
+                // Only the current instance propagates the key to its default, limit and
                 // full-default companions and resets the user values: the delay offset, the pump
                 // parameters and the manual flag. Each limit instance loads the parameter set that
                 // matches its role. Other data types keep the parameters they have.
                 switch ( TypeOfData )
                 {
-                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.Current:
                         ((ISET1ModelBase)Default).SetSourcePumpKey(value);
                         ((ISET1ModelBase)LowerLimit).SetSourcePumpKey(value);
                         ((ISET1ModelBase)UpperLimit).SetSourcePumpKey(value);
@@ -327,8 +334,8 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                         SourcePumpParams.CopyFromDescriptions(pumpDescDictionary.DefaultParams);
                         ManualSelectSourcePumpParam = false;                       
                         break;
-                    case MethodPart.DataType.FullLowerLimit:
-                    case MethodPart.DataType.FullUpperLimit:                    
+                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.FullDefault:                    
                         SourcePumpParams.CopyFromDescriptions(pumpDescDictionary.DefaultParams);
                         break;
                     case MethodPart.DataType.LowerLimit:
@@ -487,7 +494,7 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                 
                 switch (TypeOfData)
                 {
-                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.Current:
                         ((ISET1ModelBase)Default).SetSourceSamplerKey(value);
                         ((ISET1ModelBase)LowerLimit).SetSourceSamplerKey(value);
                         ((ISET1ModelBase)UpperLimit).SetSourceSamplerKey(value);
@@ -496,8 +503,8 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
                         SourceSamplerParams.CopyFromDescriptions(samplerDescDictionary.DefaultParams);
                         DelayVolumeOffset = 0;
                         break;
-                    case MethodPart.DataType.FullLowerLimit:
-                    case MethodPart.DataType.FullUpperLimit:
+                    case MethodPart.DataType.Default:
+                    case MethodPart.DataType.FullDefault:
                         SourceSamplerParams.CopyFromDescriptions(samplerDescDictionary.DefaultParams);
                         break;
                     case MethodPart.DataType.LowerLimit:

@@ -24,6 +24,11 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         AnyMixer,
 
         UseNoMixer,
+
+        None = NoCheck,
+
+        // Names the module access uses for these values.
+        Unknown = NoMixerInstalled, ModuleDefined = CustomMixer, Unavailable = NoCheck
     }
 }
 

@@ -32,6 +32,11 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// </summary>
         /// <remarks/>
         ExtendedWithoutGeneric,
+
+        NotSupported = None,
+
+        // Names the module access uses for these values.
+        Supported = Standard, Configurable = Standard, StandardAndOptional = Standard, ExtendedList = Extended, Quaternary = Extended, Binary = Extended, FSS = ExtendedWithoutGeneric, FSSInverted = None
     }
 }
 
