@@ -61,6 +61,19 @@ namespace CE.Tests
         }
     
         [Fact]
+        public void SameInletAndOutletVialIsImplausibleUnlessTheVialIsDontCare()
+        {
+            CEMethodBO methodBO = CE.CreateMethodBO(CE.CreateConfigBO());
+            methodBO.Method.InletVial.Vialnumber = 5;
+            methodBO.Method.OutletVial.Vialnumber = 5;
+            Assert.Contains(methodBO.IsMethodConsistent(methodBO.Method), e => e.PropertyPath == "OutletVial");
+
+            methodBO.Method.InletVial.Vialnumber = WellKnownVials.VirtualVialNumber.DontCare;
+            methodBO.Method.OutletVial.Vialnumber = WellKnownVials.VirtualVialNumber.DontCare;
+            Assert.Empty(methodBO.IsMethodConsistent(methodBO.Method));
+        }
+
+        [Fact]
         public void ProgramsAndTimetableAreWrittenAndReadBack()
         {
             CEConfigBO configBO = CE.CreateConfigBO();
