@@ -10,5 +10,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
         /// </summary>
         StandardValve,
         LowFlowValve,
+        // The name the valve driver's configuration UI uses for the micro valves.
+        G1162_UI = LowFlowValve,
     }
 }
