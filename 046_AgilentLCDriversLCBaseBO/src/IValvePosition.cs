@@ -121,6 +121,8 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Item6Port2PositionsMicro600Bar,
 		Item8Port2Positions1200Bar,
 		Item8Port2Positions600Bar,
-		Item10Port2Positions600Bar
+		Item10Port2Positions600Bar,
+		// The name the valve driver uses for a head it knows only by pressure, ports and positions.
+		G1170AWR = GenericValve
 	}
 }
