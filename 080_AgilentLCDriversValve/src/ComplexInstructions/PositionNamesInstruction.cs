@@ -73,7 +73,7 @@ namespace Agilent.LCDrivers.Valve.ComplexInstructions
                     // when they changed it, they broke it going backwards, 
                     // so I am making an exception here. 
                     if (minCompareFw.CheckStrict(new FirmwareVersionType(B0650_001), false) &&
-                        (methodObj.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.PLC_CS))
+                        (methodObj.Configuration.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus))
                     {
                         // CS-platform firmware at or above B.06.50 [001] takes the index attached
                         // to the keyword, as in POS:NAME2 "x", and all other firmware takes

@@ -236,7 +236,7 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
                 // inside the query keyword and returns the bare name, which is wrapped in quotes;
                 // all other firmware takes it as an argument.
                 if (firmRev.CheckStrict(new FirmwareVersionType("B.06.50 [001]"), false) &&
-                    DeviceConfig.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Express100)
+                    DeviceConfig.DeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus)
                 {
                     // Replies here are used without a null check, unlike the queries in
                     // OnUploadDeviceConfig.
@@ -395,7 +395,7 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
             {
                 switch (CurrentDeviceCapability.FirmwarePlatform)
                 {
-                    case FirmwarePlatformEnum.Express100:
+                    case FirmwarePlatformEnum.Nucleus:
                         return new List<string>() { "MO", "RAWD", "RDSIGMON" };
                     default:
                         // Only Express100 firmware has a known set of required units; any other

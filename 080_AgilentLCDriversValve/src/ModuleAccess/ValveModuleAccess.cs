@@ -202,11 +202,11 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
                     {
                         // Marks the end of data for all signals and logs the End event before the
                         // run-exit event arrives.
-                        m_Signalbuffer.SetEndOfDataForAllSignals();
+                        m_Signalbuffer.SetEndOfDataForAllSignals(false);
 
-                        FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.End,
+                        FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Info,
                                            eventData.CodeDescription,
-                                           eventData.CodeDescriptionLocalized);
+                                           eventData.CodeDescriptionLocalized, false, false);
                     }
                     break;
 
@@ -694,7 +694,7 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
         protected override void OnAcquireControllerLock()
         {
             // With RDFeaturesSupported set, no controller lock is sent to the firmware.
-            if (ApplicationCustomization.Settings.RDFeaturesSupported)
+            if (ApplicationCustomization.ApplicationCustomization.Settings.RDFeaturesSupported)
             {
                 return;
             }
@@ -706,7 +706,7 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
         /// </summary>
         protected override void OnAcquireControllerLock(ControllerLockClasses lockClass)
         {
-            if (ApplicationCustomization.Settings.RDFeaturesSupported)
+            if (ApplicationCustomization.ApplicationCustomization.Settings.RDFeaturesSupported)
             {
                 return;
             }
@@ -721,7 +721,7 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
         {
             try
             {
-                if (ApplicationCustomization.Settings.RDFeaturesSupported)
+                if (ApplicationCustomization.ApplicationCustomization.Settings.RDFeaturesSupported)
                 {
                     return;
                 }

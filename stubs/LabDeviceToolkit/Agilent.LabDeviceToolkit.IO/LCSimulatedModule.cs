@@ -329,7 +329,11 @@ namespace Agilent.LabDeviceToolkit.IO
                 return null;
             }
             int index = name == "COSY:FIRS" ? 0 : int.Parse(fields[1], CultureInfo.InvariantCulture);
-            return index < sequence.Count ? sequence[index] : null;
+            // The module answers with the entry number, the quoted instruction and the number of
+            // the next entry, which stays empty after the last one: 0,"COSY:ISEQ 3,1,"POS 2"",1
+            return index < sequence.Count
+                ? string.Format(CultureInfo.InvariantCulture, "{0},\"{1}\",{2}", index, sequence[index], index + 1 < sequence.Count ? (index + 1).ToString(CultureInfo.InvariantCulture) : string.Empty)
+                : null;
         }
 
         private void SaveFile(string parameters)
@@ -417,7 +421,9 @@ namespace Agilent.LabDeviceToolkit.IO
             }
             foreach (XElement on in m_transitions.Where(t => Matches(Attr(t, "Instruction", string.Empty), name, parameters)))
             {
-                LCEventData state = CreateEvent("EI", int.Parse(Attr(on, "Code", "0"), CultureInfo.InvariantCulture), 0, Attr(on, "Text", string.Empty));
+                // A transition reports an information event unless its definition names another
+                // event type (some modules report their detail events as "EE").
+                LCEventData state = CreateEvent(Attr(on, "Type", "EI"), int.Parse(Attr(on, "Code", "0"), CultureInfo.InvariantCulture), 0, Attr(on, "Text", string.Empty));
                 m_stateMachines[Attr(on, "StateMachine", string.Empty)] = state;
                 Remember(state);
                 output.Add(state);

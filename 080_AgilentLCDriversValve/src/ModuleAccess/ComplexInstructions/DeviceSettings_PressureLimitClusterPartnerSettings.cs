@@ -113,13 +113,13 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess.ComplexInstructions
             {
                 case "":
                     // note that we cannot query devices off network, so hope that they have selected the correct mode otherwise uGain with a timetable valve may inaccurately calculate optimum mod pressure
-                    methodObj.PressureClusterPartner.Mode = PressureClusterPartnerModeEnum.Manual;
+                    methodObj.PressureClusterPartner.Mode = PressureClusterPartnerModeEnum.Off;
                     break;
                 case "AUTO":
                     methodObj.PressureClusterPartner.Mode = PressureClusterPartnerModeEnum.Auto;
                     break;
                 default:
-                    methodObj.PressureClusterPartner.Mode = PressureClusterPartnerModeEnum.Selection;
+                    methodObj.PressureClusterPartner.Mode = PressureClusterPartnerModeEnum.UseSelected;
                     break;
             }
         }
@@ -143,13 +143,13 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess.ComplexInstructions
             // matches the three cases read back in ProcessF2M.
             switch (methodObj.PressureClusterPartner.Mode)
             {
-                case PressureClusterPartnerModeEnum.Manual:
+                case PressureClusterPartnerModeEnum.Off:
                     param = string.Empty;
                     break;
                 case PressureClusterPartnerModeEnum.Auto:
                     param = "AUTO";
                     break;
-                case PressureClusterPartnerModeEnum.Selection:
+                case PressureClusterPartnerModeEnum.UseSelected:
                     param = GetSelectedPumpsFWParam(methodObj.PressureClusterPartner.PossiblePressureClusterPartners);
                     break;
                 default:
