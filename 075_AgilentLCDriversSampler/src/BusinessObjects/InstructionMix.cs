@@ -7,6 +7,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 {
     public sealed class InstructionMix : LCBaseBO.PretreatmentInstrBaseType, IPTMix
     {
+        [DriverBaseBO.NoLimitCheck(true)]
+        [DriverBaseBO.IncludeIntoReport(false)]
+        public new SamplerPretreatment Root { get { return (SamplerPretreatment)base.Root; } }
+
         #region Data
         private MixSourceEnum m_source;
         private readonly VolumeType m_volume;
@@ -308,8 +312,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             base.OnCopyToSerializer(serObj);
 
             ((Serializer.InstructionMix)serObj).Source = MapMixSource(Source);
-            ((Serializer.InstructionMix)serObj).Volume = (Serializer.VolumeType)((DriverBaseBO.IBusinessObject)Volume).ToSerializer();
-            ((Serializer.InstructionMix)serObj).Speed = (Serializer.SpeedType)((DriverBaseBO.IBusinessObject)Speed).ToSerializer();
+            ((Serializer.InstructionMix)serObj).Volume = (Serializer.VolumeType)((DriverBaseBO.BusinessObject)Volume).ToSerializer();
+            ((Serializer.InstructionMix)serObj).Speed = (Serializer.SpeedType)((DriverBaseBO.BusinessObject)Speed).ToSerializer();
             ((Serializer.InstructionMix)serObj).Repetitions = Repetitions;
 
             ((Serializer.InstructionMix)serObj).SamplerPosition = ToSerObject<Serializer.SamplerPositionType>(SamplerPosition, this.SamplerPositionSpecified);
