@@ -111,7 +111,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtContact_C,
         ExtContact_D,
         // Names the module access code uses for these contacts.
-        Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D
+        Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D,
+        // Names the interface box business objects and the method migration use.
+        Contact1 = ExtContact_A, Contact2 = ExtContact_B, Contact3 = ExtContact_C, Contact4 = ExtContact_D
     }
 
     /// <summary>
@@ -123,7 +125,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ExtCont_Closed,
         ExtCont_NotSet,
         // Names the module access code uses for these modes.
-        Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet
+        Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet,
+        // Names the interface box module access uses for the contact states it reads back.
+        Make = ExtCont_Closed, Break = ExtCont_Open
     }
 
     public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }

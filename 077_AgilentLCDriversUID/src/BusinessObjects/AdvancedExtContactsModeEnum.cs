@@ -17,5 +17,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 		/// external contact is unchanged
 		/// </summary>
 		ExtCont_Unchanged = 2,
+		// Names the module access uses for these modes.
+		OPEN = ExtCont_Open, Open = ExtCont_Open, CLOSED = ExtCont_Closed, Closed = ExtCont_Closed, NOT_DEFINED = ExtCont_Unchanged, None = ExtCont_Unchanged,
 	}
 }

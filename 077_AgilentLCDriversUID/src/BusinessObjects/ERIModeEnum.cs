@@ -17,5 +17,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 		///Remote
 		/// </summary>
 		Remote = 2,
+		// The name the module access uses when the module's mode matches none of the supported ones.
+		IGNORED = Any,
 	}
 }

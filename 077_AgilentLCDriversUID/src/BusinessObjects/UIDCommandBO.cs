@@ -20,7 +20,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
 		protected override XmlSerializer CreateXMLSerializer()
 		{
-			return Agilent.LCDrivers.UID.BusinessObjects.GeneratedSerializers.UIDCommandSerializer.Create();
+			return GeneratedSerializers.UIDCommandSerializer.Create();
 		}
 
 		/// <summary>

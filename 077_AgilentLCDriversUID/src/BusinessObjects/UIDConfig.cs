@@ -8,13 +8,12 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
     using Agilent.Shared.CustomEnterpriseLogging;
     using Agilent.DriverBase.DriverLibrary;
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
-    using Agilent.LCDrivers.UID.BusinessObjects.Properties;
     using Agilent.LCDrivers.UID.BusinessObjects.Resources;
     using Agilent.LCDrivers.LCBaseBO;
     using Agilent.DriverBase.DriverBaseBO;
-    using Agilent.DriverBase.DriverBaseBO.ConfigPart;
+    using static Agilent.DriverBase.DriverBaseBO.ConfigPart;
 
     using Ser = Agilent.LCDrivers.UID.Serializer;
 

@@ -67,7 +67,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
         
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.UID.BusinessObjects.GeneratedSerializers.UIDConfigSerializer.Create();
+            return GeneratedSerializers.UIDConfigSerializer.Create();
         }
 
         public override string GetResourceString(string resourceName)

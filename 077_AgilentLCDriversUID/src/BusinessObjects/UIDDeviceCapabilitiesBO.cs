@@ -49,7 +49,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
         /// </summary>
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.UID.BusinessObjects.GeneratedSerializers.UIDDeviceCapabilitiesSerializer.Create();
+            return GeneratedSerializers.UIDDeviceCapabilitiesSerializer.Create();
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
 		protected override XmlSerializer CreateXMLSerializer()
 		{
-			return Agilent.LCDrivers.UID.BusinessObjects.GeneratedSerializers.UIDDeviceSettingsSerializer.Create();
+			return GeneratedSerializers.UIDDeviceSettingsSerializer.Create();
 		}
 
 	    /// <summary>

@@ -4,7 +4,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using S = Agilent.LCDrivers.UID.Serializer;
 using Agilent.LCDrivers.UID.BusinessObjects.Resources;
-using Agilent.DriverBase.Log;
 
 namespace Agilent.LCDrivers.UID.BusinessObjects
 {
@@ -184,8 +183,8 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
             // An unspecified section is handed the false flag, so only sections marked as
             // specified are written in full.
-            sDia.RunStart = RunStart.ToSerObject<S.RunStartStopType>(RunStartSpecified);
-            sDia.RunStop = RunStop.ToSerObject<S.RunStartStopType>(RunStopSpecified);
+            sDia.RunStart = ToSerObject<S.RunStartStopType>(RunStart, RunStartSpecified);
+            sDia.RunStop = ToSerObject<S.RunStartStopType>(RunStop, RunStopSpecified);
         }
 
     }

@@ -42,7 +42,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
 		protected override List<ResourceManager> GetXmlSchemaResources()
 		{
-		    var resources = ResourceHierarchy.GetXmlSchemaResources();
+		    var resources = LCBaseBO.ResourceHierarchy.GetXmlSchemaResources();
 		    resources.Add(CurrentXmlSchemaResources.ResourceManager);
             return resources;
 		}

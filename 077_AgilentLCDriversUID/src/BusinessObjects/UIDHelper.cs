@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.UID.BusinessObjects.Resources;
 using Agilent.LCDrivers.UID.Serializer;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
@@ -623,13 +623,13 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
             // it must be set before the branch below, which passes it on for old data.
             m_analogOutSourceMethodValid = ser.AnalogOutSource != null;
 
-            AnalogInSource.FromSerObject(ser.AnalogInSource);
-            AdvancedExtContacts.FromSerObject(ser.AdvancedExtContacts);
-			VoltageOutPorts.FromSerObject(ser.VoltageOutPorts);
-            Peakwidth = ser.Peakwidth.FromSerInt();
+            FromSerObject(AnalogInSource, ser.AnalogInSource);
+            FromSerObject(AdvancedExtContacts, ser.AdvancedExtContacts);
+			FromSerObject(VoltageOutPorts, ser.VoltageOutPorts);
+            Peakwidth = FromSerInt(ser.Peakwidth);
             // The stored mode is mapped through UIDHelper in both directions, so reading and
             // writing stay symmetric.
-            ExpectedERIMode = UIDHelper.MapERIMode(ser.ExpectedERIMode).FromSerEnum<ERIModeEnum>();
+            ExpectedERIMode = FromSerEnum<ERIModeEnum>(UIDHelper.MapERIMode(ser.ExpectedERIMode));
 
             // Data without infrastructure information is treated as written by an older format and
             // is read against FullDefault's source together with the validity flag; newer data is
@@ -637,12 +637,12 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
             // source is ignored.
             if(ContainsInfrastructureData == false)
             {//IBData was serialized with old BOM
-                AnalogOutSource.FromSerObject( ser.AnalogOutSource, FullDefault.AnalogOutSource, m_analogOutSourceMethodValid );
+                FromSerObject(AnalogOutSource, ser.AnalogOutSource, FullDefault.AnalogOutSource, m_analogOutSourceMethodValid );
             }
             else
             {
                 if (AnalogOutSourceSpecified)
-                    AnalogOutSource.FromSerObject(ser.AnalogOutSource);
+                    FromSerObject(AnalogOutSource, ser.AnalogOutSource);
             }
         }
 
@@ -654,10 +654,10 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
             // The source is written according to AnalogOutSourceSpecified, so its presence in
             // stored data follows the configuration rather than m_analogOutSourceMethodValid.
-            ser.AnalogOutSource = AnalogOutSource.ToSerObject<Serializer.AnalogOutSourceMethodType>(AnalogOutSourceSpecified);
-            ser.AnalogInSource = AnalogInSource.ToSerObject<Serializer.AnalogInSourceMethodType>();
-            ser.AdvancedExtContacts = AdvancedExtContacts.ToSerObject<Serializer.UIDMethodAdvancedExtContacts>();
-			ser.VoltageOutPorts = VoltageOutPorts.ToSerObject<Serializer.VoltageOutPortsMethodType>();
+            ser.AnalogOutSource = ToSerObject<Serializer.AnalogOutSourceMethodType>(AnalogOutSource, AnalogOutSourceSpecified);
+            ser.AnalogInSource = ToSerObject<Serializer.AnalogInSourceMethodType>(AnalogInSource);
+            ser.AdvancedExtContacts = ToSerObject<Serializer.UIDMethodAdvancedExtContacts>(AdvancedExtContacts);
+			ser.VoltageOutPorts = ToSerObject<Serializer.VoltageOutPortsMethodType>(VoltageOutPorts);
             ser.Peakwidth = Peakwidth;
             ser.ExpectedERIMode = UIDHelper.MapERIMode(ExpectedERIMode);
         }

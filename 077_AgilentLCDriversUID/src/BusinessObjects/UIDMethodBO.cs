@@ -56,7 +56,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
 		protected override XmlSerializer CreateXMLSerializer()
 		{
-			return Agilent.LCDrivers.UID.BusinessObjects.GeneratedSerializers.UIDMethodSerializer.Create();
+			return GeneratedSerializers.UIDMethodSerializer.Create();
 		}
 
 		#endregion

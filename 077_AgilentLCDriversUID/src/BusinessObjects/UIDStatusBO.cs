@@ -43,7 +43,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
         protected override List<ResourceManager> GetXmlSchemaResources()
         {
-            var resources = ResourceHierarchy.GetXmlSchemaResources();
+            var resources = LCBaseBO.ResourceHierarchy.GetXmlSchemaResources();
             resources.Add(CurrentXmlSchemaResources.ResourceManager);
             return resources;
         }
@@ -58,7 +58,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
         protected override XmlSerializer CreateXMLSerializer()
         {
-            return Agilent.LCDrivers.UID.BusinessObjects.GeneratedSerializers.UIDStatusSerializer.Create();
+            return GeneratedSerializers.UIDStatusSerializer.Create();
         }
 
         /// <summary>

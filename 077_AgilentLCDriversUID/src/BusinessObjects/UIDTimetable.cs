@@ -4,7 +4,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using S = Agilent.LCDrivers.UID.Serializer;
 using Agilent.LCDrivers.UID.BusinessObjects.Resources;
-using Agilent.DriverBase.Log;
 
 namespace Agilent.LCDrivers.UID.BusinessObjects
 {

@@ -55,7 +55,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact1 != value)
                 {
                     m_contact1 = value;
-                    NotifyPropertyChanged("Contact1");
+                    OnPropertyChanged("Contact1");
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact2 != value)
                 {
                     m_contact2 = value;
-                    NotifyPropertyChanged("Contact2");
+                    OnPropertyChanged("Contact2");
                 }
             }
         }
@@ -87,7 +87,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact3 != value)
                 {
                     m_contact3 = value;
-                    NotifyPropertyChanged("Contact3");
+                    OnPropertyChanged("Contact3");
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact4 != value)
                 {
                     m_contact4 = value;
-                    NotifyPropertyChanged("Contact4");
+                    OnPropertyChanged("Contact4");
                 }
             }
         }
@@ -223,7 +223,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact1 != value)
                 {
                     m_contact1 = value;
-                    NotifyPropertyChanged("Contact1");
+                    OnPropertyChanged("Contact1");
                 }
             }
         }
@@ -249,7 +249,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact2 != value)
                 {
                     m_contact2 = value;
-                    NotifyPropertyChanged("Contact2");
+                    OnPropertyChanged("Contact2");
                 }
             }
         }
@@ -273,7 +273,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact3 != value)
                 {
                     m_contact3 = value;
-                    NotifyPropertyChanged("Contact3");
+                    OnPropertyChanged("Contact3");
                 }
             }
         }
@@ -297,7 +297,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (m_contact4 != value)
                 {
                     m_contact4 = value;
-                    NotifyPropertyChanged("Contact4");
+                    OnPropertyChanged("Contact4");
                 }
             }
         }
@@ -322,21 +322,21 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
         protected override void OnPropertyChanged(string propertyName)
         {
             base.OnPropertyChanged(propertyName);
-            // Property names must match the strings passed to NotifyPropertyChanged exactly, or
+            // Property names must match the strings passed to OnPropertyChanged exactly, or
             // the flag is not announced.
             switch (propertyName)
             {
                 case "Contact1":
-                    NotifyPropertyChanged("Contact1Specified");
+                    OnPropertyChanged("Contact1Specified");
                     break;
                 case "Contact2":
-                    NotifyPropertyChanged("Contact2Specified");
+                    OnPropertyChanged("Contact2Specified");
                     break;
                 case "Contact3":
-                    NotifyPropertyChanged("Contact3Specified");
+                    OnPropertyChanged("Contact3Specified");
                     break;
                 case "Contact4":
-                    NotifyPropertyChanged("Contact4Specified");
+                    OnPropertyChanged("Contact4Specified");
                     break;
             }
         }

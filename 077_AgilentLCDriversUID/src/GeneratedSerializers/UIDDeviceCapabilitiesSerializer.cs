@@ -507,8 +507,8 @@ namespace GeneratedSerializers {
                 private string Write4_SpectrumTypeEnum(global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum v) {
                     string s = null;
                     switch (v) {
-                        case global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.x2DSpectrum: s = @"2DSpectrum"; break;
-                        case global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.x3DSpectrum: s = @"3DSpectrum"; break;
+                        case global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.Item2DSpectrum: s = @"2DSpectrum"; break;
+                        case global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.Item3DSpectrum: s = @"3DSpectrum"; break;
                         default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum");
                     }
                     return s;
@@ -1767,8 +1767,8 @@ namespace GeneratedSerializers {
                 /// </summary>
                 private global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum Read4_SpectrumTypeEnum(string s) {
                     switch (s) {
-                        case @"2DSpectrum": return global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.x2DSpectrum;
-                        case @"3DSpectrum": return global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.x3DSpectrum;
+                        case @"2DSpectrum": return global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.Item2DSpectrum;
+                        case @"3DSpectrum": return global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum.Item3DSpectrum;
                         default: throw CreateUnknownConstantException(s, typeof(global::Agilent.DriverBase.DriverBaseBO.Serializer.SpectrumTypeEnum));
                     }
                 }
