@@ -13,7 +13,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Only 100 mV is matched explicitly; every other value, including unknown ones, maps to
         /// the 1 V range.
         /// </summary>
-        public static AnalogOutputRangeEnum MapRange(SerAnalogOutputRangeEnum src)
+        public static AnalogOutputRangeEnum MapRange(this SerAnalogOutputRangeEnum src)
         {
             switch (src)
             {
@@ -25,7 +25,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// <summary>
         /// Same rule in reverse, so a range this switch does not know is always saved as 1 V.
         /// </summary>
-        public static SerAnalogOutputRangeEnum MapRange(AnalogOutputRangeEnum src)
+        public static SerAnalogOutputRangeEnum MapRange(this AnalogOutputRangeEnum src)
         {
             switch (src)
             {

@@ -4,7 +4,7 @@ using System.Resources;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.Vwd.Serializer;
-using Agilent.LCDrivers.Vwd.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.Vwd.BusinessObjects.Resources;
 using Agilent.LCDrivers.LCBaseBO;
 

@@ -102,7 +102,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
             {
                 // Spectra are added only when VWD scanning is enabled; otherwise the configuration
                 // exposes no scan spectra.
-                foreach (var capSpectrum in this.Root.DeviceCapability.Spectra)
+                foreach (var capSpectrum in ((VwdDeviceCapabilityType)this.Root.DeviceCapability).Spectra)
                 {
                     var confSpectrum = new ConfigSpectrumProperties(this.Root);
                     confSpectrum.CopyFromDeviceCapabilities(capSpectrum);
@@ -110,7 +110,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
                 }
 
                 // Monitor spectra are copied the same way as spectra but go into their own list.
-                foreach (var capSpectrum in this.Root.DeviceCapability.SpectraMonitor)
+                foreach (var capSpectrum in ((VwdDeviceCapabilityType)this.Root.DeviceCapability).SpectraMonitor)
                 {
                     var confSpectrum = new ConfigSpectrumProperties(this.Root);
                     confSpectrum.CopyFromDeviceCapabilities(capSpectrum);

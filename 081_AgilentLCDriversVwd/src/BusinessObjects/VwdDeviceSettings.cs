@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Vwd.BusinessObjects;
 using Agilent.LCDrivers.Vwd.BusinessObjects.Resources;

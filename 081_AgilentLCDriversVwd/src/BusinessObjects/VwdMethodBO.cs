@@ -4,7 +4,7 @@ using System.Resources;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.Vwd.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.Vwd.BusinessObjects.Resources;
 using Agilent.LCDrivers.ApplicationCustomization;
 

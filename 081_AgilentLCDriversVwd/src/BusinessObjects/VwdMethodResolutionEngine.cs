@@ -12,8 +12,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
     {
         protected override void GetXmlSchema(out System.Resources.ResourceManager resourceMgr, out string xmlSchemaString)
         {
-            resourceMgr = Upgrade.VersionUpgrade3.UpgradeResources.ResourceManager;
-            xmlSchemaString = Upgrade.VersionUpgrade3.UpgradeResources.VWDMETHOD_XSD;
+            resourceMgr = BusinessObjects.Upgrade.VersionUpgrade3.UpgradeResources.ResourceManager;
+            xmlSchemaString = BusinessObjects.Upgrade.VersionUpgrade3.UpgradeResources.VWDMETHOD_XSD;
         }
 
         protected override void OnUpgrade(string sourceXml, out string upgradedXml, out string upgradedVersion)
@@ -57,8 +57,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
     {
         protected override void GetXmlSchema(out System.Resources.ResourceManager resourceMgr, out string xmlSchemaString)
         {
-            resourceMgr = Upgrade.VersionUpgrade2.UpgradeResources.ResourceManager;
-            xmlSchemaString = Upgrade.VersionUpgrade2.UpgradeResources.VWDMETHOD_XSD;
+            resourceMgr = BusinessObjects.Upgrade.VersionUpgrade2.UpgradeResources.ResourceManager;
+            xmlSchemaString = BusinessObjects.Upgrade.VersionUpgrade2.UpgradeResources.VWDMETHOD_XSD;
         }
 
         protected override void OnUpgrade(string sourceXml, out string upgradedXml, out string upgradedVersion)
@@ -94,13 +94,13 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
     {
         protected override void GetXmlSchema(out System.Resources.ResourceManager resourceMgr, out string xmlSchemaString)
         {
-            resourceMgr = Upgrade.VersionUpgrade1.UpgradeResources.ResourceManager;
-            xmlSchemaString = Upgrade.VersionUpgrade1.UpgradeResources.VWDMETHOD_XSD;
+            resourceMgr = BusinessObjects.Upgrade.VersionUpgrade1.UpgradeResources.ResourceManager;
+            xmlSchemaString = BusinessObjects.Upgrade.VersionUpgrade1.UpgradeResources.VWDMETHOD_XSD;
         }
 
         protected override void OnUpgrade(string sourceXml, out string upgradedXml, out string upgradedVersion)
         {
-            Agilent.DriverBase.DriverLibrary.XmlUtil.Transform(sourceXml, Upgrade.VersionUpgrade1.UpgradeResources.MethodUpgrade_XSL, out upgradedXml);
+            Agilent.DriverBase.DriverLibrary.XmlUtil.Transform(sourceXml, BusinessObjects.Upgrade.VersionUpgrade1.UpgradeResources.MethodUpgrade_XSL, out upgradedXml);
 
             upgradedVersion = "1.0.2";
         }

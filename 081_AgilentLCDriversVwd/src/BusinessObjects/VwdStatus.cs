@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Vwd.BusinessObjects.Resources;
 namespace Agilent.LCDrivers.Vwd.BusinessObjects

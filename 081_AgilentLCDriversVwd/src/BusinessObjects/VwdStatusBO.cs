@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Vwd.BusinessObjects.Resources;
-using Agilent.LCDrivers.Vwd.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.Vwd.BusinessObjects
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
-using Agilent.DriverBase.DriverLibrary.Attributes;
-using Agilent.DriverBase.DriverLibrary.SerializerLibrary;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.LCDrivers.Vwd.BusinessObjects

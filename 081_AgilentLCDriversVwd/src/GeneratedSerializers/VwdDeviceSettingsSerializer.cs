@@ -121,10 +121,10 @@ namespace GeneratedSerializers {
                     switch (v) {
                         // v100mV is written as "100mV" and v1V as "1V". Read4 must map the same
                         // strings back to these members.
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.v100mV:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.Item100mV:
                             s = @"100mV";
                             break;
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.v1V:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.Item1V:
                             s = @"1V";
                             break;
                         default:
@@ -389,9 +389,9 @@ namespace GeneratedSerializers {
                 private global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum Read4_AnalogOutputRangeEnum(string s) {
                     switch (s) {
                         case @"100mV":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.v100mV;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.Item100mV;
                         case @"1V":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.v1V;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum.Item1V;
                         default:
                             throw this.CreateUnknownConstantException(s, typeof(global::Agilent.LCDrivers.LCBaseBO.Serializer.AnalogOutputRangeEnum));
                     }

@@ -366,13 +366,13 @@ namespace GeneratedSerializers {
                 private string Write4_ExtContactsModeEnum(global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum v) {
                     string s = null;
                     switch (v) {
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.Open:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Open:
                             s = "ExtCont_Open";
                             break;
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.Closed:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Closed:
                             s = "ExtCont_Closed";
                             break;
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.NotSet:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_NotSet:
                             s = "ExtCont_NotSet";
                             break;
                         default:
@@ -587,16 +587,16 @@ namespace GeneratedSerializers {
                 private string Write3_ExtContactsEnum(global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum v) {
                     string s = null;
                     switch (v) {
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.A:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_A:
                             s = "ExtContact_A";
                             break;
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.B:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_B:
                             s = "ExtContact_B";
                             break;
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.C:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_C:
                             s = "ExtContact_C";
                             break;
-                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.D:
+                        case global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_D:
                             s = "ExtContact_D";
                             break;
                         default:
@@ -1603,11 +1603,11 @@ namespace GeneratedSerializers {
                 private global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum Read4_ExtContactsModeEnum(string s) {
                     switch (s) {
                         case "ExtCont_Open":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.Open;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Open;
                         case "ExtCont_Closed":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.Closed;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Closed;
                         case "ExtCont_NotSet":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.NotSet;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_NotSet;
                     }
                     throw this.CreateUnknownConstantException(s, typeof(global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsModeEnum));
                 }
@@ -1967,13 +1967,13 @@ namespace GeneratedSerializers {
                 private global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum Read3_ExtContactsEnum(string s) {
                     switch (s) {
                         case "ExtContact_A":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.A;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_A;
                         case "ExtContact_B":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.B;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_B;
                         case "ExtContact_C":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.C;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_C;
                         case "ExtContact_D":
-                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.D;
+                            return global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum.ExtContact_D;
                     }
                     throw this.CreateUnknownConstantException(s, typeof(global::Agilent.LCDrivers.LCBaseBO.Serializer.ExtContactsEnum));
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverBaseBO.Serializer;
 namespace Agilent.LCDrivers.Vwd.Serializer
 {

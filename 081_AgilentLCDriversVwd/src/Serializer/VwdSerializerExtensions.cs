@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Xml;
-using Agilent.DriverBase.DriverLibrary.Enums;
 using Agilent.DriverBase.DriverBaseBO.Serializer;
 using Agilent.LCDrivers.LCBaseBO.Serializer;
 using TimeTableEntryBaseType = Agilent.DriverBase.DriverBaseBO.Serializer.TimeTableEntryBaseType;
