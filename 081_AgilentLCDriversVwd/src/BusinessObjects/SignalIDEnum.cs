@@ -12,6 +12,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         SigE,
         SigF,
         SigG,
-        SigH
+        SigH,
+        // The name the method migration uses for the first signal.
+        A = SigA
     }
 }

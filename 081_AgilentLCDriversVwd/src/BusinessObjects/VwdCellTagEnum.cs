@@ -6,6 +6,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
     public enum VwdCellTagEnum
     {
         AlwaysUseCell,
-        OnlyUseTaggedCell
+        OnlyUseTaggedCell,
+        // Names the module access uses for the cell tag settings (CTAG 0 and 1).
+        LampTagDefaultPosition = AlwaysUseCell, LampTagBeforeDetection = OnlyUseTaggedCell
     }
 }

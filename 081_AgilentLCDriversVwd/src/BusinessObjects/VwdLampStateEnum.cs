@@ -8,6 +8,9 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         Off,
         WarmUp,
         Ignition,
-        On
+        On,
+        // Names the module access, the driver and the dashboard use for these states (the
+        // dashboard's deuterium lamp is the lamp on, its second lamp colour the warm-up).
+        Warmup = WarmUp, Flash = Ignition, LampState_On = On, LampState_Off = Off, Deuterium = On, Tungsten = WarmUp
     }
 }

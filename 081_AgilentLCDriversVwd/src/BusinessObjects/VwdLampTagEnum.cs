@@ -7,6 +7,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
     {
         AlwaysUseLampAndTreatAsDadLamp,
         AlwaysUseLampAndTreatAsVwdLamp,
-        OnlyUseTaggedLamp
+        OnlyUseTaggedLamp,
+        // Names the module access uses for the lamp tag settings (LTAG 1, 2 and 0).
+        Tag2000 = AlwaysUseLampAndTreatAsDadLamp, Tag6000 = AlwaysUseLampAndTreatAsVwdLamp, NoSpecificTag = OnlyUseTaggedLamp
     }
 }

@@ -6,6 +6,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
     public enum VwdLampTypeEnum
     {
         G131460100,
-        Item21400590
+        Item21400590,
+        // Names the module access uses for the lamp types (LTYP 1 and 0).
+        VW6000 = G131460100, VW2000 = Item21400590
     }
 }
