@@ -805,7 +805,7 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
             // device's code description. It is not thrown.
             if (lcReply.IsAcceptedCommand == false)
             {
-                FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Failure,
+                FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error,
                     string.Format(CultureInfo.CurrentCulture, "{0} - {1}{2}", m_ModuleIdent.ModuleUniqueIdentifier, errorSuffix, lcReply.CodeDescription),
                     string.Format(CultureInfo.CurrentCulture, "{0} - {1}{2}", m_ModuleIdent.ModuleUniqueIdentifier, errorSuffixLocalized, lcReply.CodeDescriptionLocalized),
                     abortRun, abortSequence);
@@ -850,7 +850,7 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
                 lcReply = Send(Diagnostic.CurrentDiagnostic.GetNextStepCommand());
                 if (lcReply.IsAcceptedCommand == false)
                 {
-                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Failure, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
+                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
                     Diagnostic.EndDiagnostic(true);
                     return;
                 }
@@ -859,7 +859,7 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
                 lcReply = Send(Diagnostic.CurrentDiagnostic.GetNextStepCommand());
                 if (lcReply.IsAcceptedCommand == false)
                 {
-                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Failure, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
+                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
                     Diagnostic.EndDiagnostic(true);
                     return;
                 }
@@ -889,7 +889,7 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
                 lcReply = Send(Diagnostic.CurrentDiagnostic.GetNextStepCommand());
                 if (lcReply.IsAcceptedCommand == false)
                 {
-                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Failure, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
+                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
                     Diagnostic.EndDiagnostic(true);
                     return;
                 }
@@ -931,7 +931,7 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
                 if (lcReply.IsAcceptedCommand == false)
                 {
                     Diagnostic.EndDiagnostic(true);
-                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Failure, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
+                    FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error, lcReply.CodeDescription, lcReply.CodeDescriptionLocalized, false, false);
                     return;
                 }
                 Diagnostic.CurrentDiagnostic.AddStepResult(lcReply);
