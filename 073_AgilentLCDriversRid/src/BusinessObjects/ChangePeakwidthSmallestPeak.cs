@@ -135,5 +135,11 @@ namespace Agilent.LCDrivers.Rid.BusinessObjects
             return String.Format(RidMethodResources.TT_ChangePeakwidthSmallestPeak_Parameter, strPeakwidth);
         }
         #endregion
+
+        #region Member variables
+
+        private int m_peakwidth;
+
+        #endregion
     }
 }

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Rid.Serializer;
-using AnalogOutputHostSerialize=Agilent.LCDrivers.Rid.Serializer.AnalogOutputType;
 using System.Text;
 
 namespace Agilent.LCDrivers.Rid.BusinessObjects

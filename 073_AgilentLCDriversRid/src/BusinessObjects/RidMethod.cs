@@ -499,13 +499,13 @@ namespace Agilent.LCDrivers.Rid.BusinessObjects
             realSerObj.Delay = Delay;
             // Analog output and temperature control are stored as serialised types of the shared
             // LC base layer, while auto purge uses this driver's own serialised type.
-            realSerObj.AnalogOutput = AnalogOutput.ToSerObject<LCBaseBO.Serializer.AnalogOutputType>();
+            realSerObj.AnalogOutput = ToSerObject<LCBaseBO.Serializer.AnalogOutputType>(AnalogOutput);
             realSerObj.Peakwidth = Peakwidth;
-            realSerObj.OpticalUnitTemperature = OpticalUnitTemperature.ToSerObject<LCBaseBO.Serializer.RidTemperatureControlType>();
+            realSerObj.OpticalUnitTemperature = ToSerObject<LCBaseBO.Serializer.RidTemperatureControlType>(OpticalUnitTemperature);
             realSerObj.Polarity = Polarity;
             realSerObj.AutoZeroDuringAnalysis = AutoZeroDuringAnalysis;
             realSerObj.AutoPurgeDuringAnalysis =
-                AutoPurgeDuringAnalysis.ToSerObject<Serializer.AutoPurgeDuringAnalysisType>();
+                ToSerObject<Serializer.AutoPurgeDuringAnalysisType>(AutoPurgeDuringAnalysis);
             realSerObj.AutoRecycleAfterAnalysis = AutoRecycleAfterAnalysis;
         }
 

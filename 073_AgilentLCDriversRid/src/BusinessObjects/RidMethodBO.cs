@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Text;
 using System.IO;
 using System.Xml.Serialization;
-using AnalogOutputHostSerialize=Agilent.LCDrivers.Rid.Serializer.AnalogOutputType;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Rid.Serializer;

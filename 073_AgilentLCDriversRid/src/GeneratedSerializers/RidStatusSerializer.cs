@@ -6,7 +6,6 @@ using System.Collections;
 using Agilent.LCDrivers.Rid.Serializer;
 using Agilent.LCDrivers.LCBaseBO.Serializer;
 using Agilent.DriverBase.DriverBaseBO.Serializer;
-using Agilent.DriverBase.DriverLibrary.Serializer;
 using Agilent.DriverBase.DriverLibrary;
 
 namespace GeneratedSerializers {

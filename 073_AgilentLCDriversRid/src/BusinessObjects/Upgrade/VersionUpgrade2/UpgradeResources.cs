@@ -1,0 +1,32 @@
+namespace Agilent.LCDrivers.Rid.BusinessObjects.Upgrade.VersionUpgrade2
+{
+    using System.Globalization;
+    using System.Resources;
+
+    /// <summary>
+    ///   A strongly-typed resource class for the entries of UpgradeResources.resx.
+    /// </summary>
+    internal class UpgradeResources
+    {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new ResourceManager("Agilent.LCDrivers.Rid.BusinessObjects.Upgrade.VersionUpgrade2.UpgradeResources", typeof(UpgradeResources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static CultureInfo Culture { get; set; }
+
+        internal static string RIDMETHOD_XSD
+        {
+            get { return ResourceManager.GetString("RIDMETHOD_XSD", Culture); }
+        }
+    }
+}
