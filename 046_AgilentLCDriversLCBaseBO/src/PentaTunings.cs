@@ -130,7 +130,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Make = ExtCont_Closed, Break = ExtCont_Open
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus }
 
     #endregion
 }
