@@ -1,9 +1,7 @@
 using System;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
-using Agilent.DriverBase.DriverBaseBO.Validation;
-using Agilent.DriverBase.DriverBaseBO.Conversion;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 
 using Resources = Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources.PumpValveClusterMethodResources;
 
@@ -142,7 +140,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			// The flow is passed without its format string, so the timetable text uses the
 			// resource string's own formatting rather than Flow_FormatString.
-			return string.Format(Resources.TT_ChangeFlowType_Parameter, Flow, Flow_Unit);
+			return string.Format(Resources.PumpValveClusterMethodResources.TT_ChangeFlowType_Parameter, Flow, Flow_Unit);
 		}
 
 		/// <summary>

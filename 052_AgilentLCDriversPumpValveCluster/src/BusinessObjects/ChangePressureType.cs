@@ -2,9 +2,7 @@ using System;
 using System.Windows;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
-using Agilent.DriverBase.DriverBaseBO.Validation;
-using Agilent.DriverBase.DriverBaseBO.Conversion;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 
 using Resources = Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources.PumpValveClusterMethodResources;
 
@@ -204,7 +202,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 			// The display value is formatted with the helper's format string and printed alongside
 			// the unit in the timetable text.
 			string strHighPreLimit = String.Format("{0:" + this.HighPressureLimit_FormatString + "}", HighPressureLimit_DisplayValue);
-			return String.Format(Resources.TT_ChangePressureType_Parameter, strHighPreLimit, HighPressureLimit_Unit);
+			return String.Format(Resources.PumpValveClusterMethodResources.TT_ChangePressureType_Parameter, strHighPreLimit, HighPressureLimit_Unit);
 		}
 
 		//CopyFrom and CopyTo functions for the pump driver method

@@ -2,7 +2,6 @@ using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.PumpValveCluster.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using XsdFixes;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {

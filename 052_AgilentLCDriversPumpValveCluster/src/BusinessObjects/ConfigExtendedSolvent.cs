@@ -1,12 +1,10 @@
 using System;
-using Agilent.LCDrivers.Pump.Emulation;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
-using Agilent.LCDrivers.PumpValveCluster.Emulation;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using PumpBO = Agilent.LCDrivers.Pump.BusinessObjects;
 using Serializer = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using System.Collections.Generic;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
@@ -164,12 +162,12 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             // Mode is only meaningful when the root's pump capabilities report ModeChoice; for any
             // other support level the object behaves as solvent-type only.
-            ModeSpecified = ((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.ModeChoice;
+            ModeSpecified = ((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Extended;
         }
 
         /// <summary>
         /// True, if Mode value is specified, otherwise false.
-        /// Only if the used solvent system connector supports choosing the solvent mode directly (SolventTypeSupport.ModeChoice),
+        /// Only if the used solvent system connector supports choosing the solvent mode directly (SolventTypeSupport.Extended),
         /// the Mode property is specified.
         /// </summary>
         public bool ModeSpecified

@@ -39,6 +39,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
 		#region Properties
 
+		private new PumpValveClusterConfig Root
+		{
+			get { return (PumpValveClusterConfig)base.Root; }
+		}
+
 		[NoLimitCheck(true),
 		IncludeIntoReport(false)]
 		public int SolventTypeID

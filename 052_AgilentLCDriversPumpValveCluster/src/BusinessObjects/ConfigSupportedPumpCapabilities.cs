@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using XsdFixes;
 using Agilent.LCDrivers.PumpValveCluster.Serializer;
 using Agilent.DriverBase.DriverLibrary;
 
@@ -230,7 +229,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                     
                     // Only the change to SimpleWithSolventTableSupport refreshes the root's
                     // solvent list. Changing to any other value leaves the list as it is.
-                    if (value == SolventTypeSupport.SimpleWithSolventTableSupport)
+                    if (value == SolventTypeSupport.Standard)
                     {
                         ((PumpValveClusterConfig)Root).UpdateSolventList();
                     }

@@ -1,6 +1,5 @@
 using System;
 using Agilent.LCDrivers.Valve.BusinessObjects;
-using XsdFixes;
 
 
 using Agilent.DriverBase.DriverBaseBO;

@@ -1,6 +1,4 @@
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using Agilent.LCDrivers.Pump.Emulation;
-using Agilent.LCDrivers.PumpValveCluster.Emulation;
 using Serializer = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
 

@@ -23,11 +23,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 case PumpSubConfigPressureUnit.Unit_Bar:
                     return srcValue;
                 case PumpSubConfigPressureUnit.Unit_Psi:
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_Psi,
-                        UnitEnum.Unit_Bar, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_psi,
+                        UnitEnum.Pressure_bar, srcValue);
                 case PumpSubConfigPressureUnit.Unit_MPa:
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_MPa,
-                        UnitEnum.Unit_Bar, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_MPa,
+                        UnitEnum.Pressure_bar, srcValue);
                 default:
                     {
                         throw new ArgumentException(
@@ -48,11 +48,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 case PumpSubConfigPressureUnit.Unit_Bar:
                     return srcValue;
                 case PumpSubConfigPressureUnit.Unit_Psi:
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_Bar,
-                        UnitEnum.Unit_Psi, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar,
+                        UnitEnum.Pressure_psi, srcValue);
                 case PumpSubConfigPressureUnit.Unit_MPa:
-                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Unit_Bar,
-                        UnitEnum.Unit_MPa, srcValue);
+                    return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar,
+                        UnitEnum.Pressure_MPa, srcValue);
                 default:
                     {
                         throw new ArgumentException(
@@ -67,11 +67,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             switch (config.PumpConfig.PressureUnit)
             {
                 case PumpSubConfigPressureUnit.Unit_Bar:
-                    return UnitHelper.GetUnitString(UnitEnum.Unit_Bar);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_bar);
                 case PumpSubConfigPressureUnit.Unit_Psi:
-                    return UnitHelper.GetUnitString(UnitEnum.Unit_Psi);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_psi);
                 case PumpSubConfigPressureUnit.Unit_MPa:
-                    return UnitHelper.GetUnitString(UnitEnum.Unit_MPa);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_MPa);
                 default:
                     {
                         throw new ArgumentException(
@@ -89,17 +89,17 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             // Unit_None is only an initial value. Every path either assigns a real unit or throws,
             // so Unit_None is never passed to the lookup.
-            UnitEnum unit = UnitEnum.Unit_None;
+            UnitEnum unit = UnitEnum.None;
             switch (config.PumpConfig.PressureUnit)
             {
                 case PumpSubConfigPressureUnit.Unit_Bar:
-                    unit = UnitEnum.Unit_Bar;
+                    unit = UnitEnum.Pressure_bar;
                     break;
                 case PumpSubConfigPressureUnit.Unit_Psi:
-                    unit = UnitEnum.Unit_Psi;
+                    unit = UnitEnum.Pressure_psi;
                     break;
                 case PumpSubConfigPressureUnit.Unit_MPa:
-                    unit = UnitEnum.Unit_MPa;
+                    unit = UnitEnum.Pressure_MPa;
                     break;
                 default:
                     {
@@ -118,17 +118,17 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// </summary>
         internal static string GetConfiguredPressureUnitInputMask(object obj, string propertyName, PumpValveClusterConfig config)
         {
-            UnitEnum unit = UnitEnum.Unit_None;
+            UnitEnum unit = UnitEnum.None;
             switch (config.PumpConfig.PressureUnit)
             {
                 case PumpSubConfigPressureUnit.Unit_Bar:
-                    unit = UnitEnum.Unit_Bar;
+                    unit = UnitEnum.Pressure_bar;
                     break;
                 case PumpSubConfigPressureUnit.Unit_Psi:
-                    unit = UnitEnum.Unit_Psi;
+                    unit = UnitEnum.Pressure_psi;
                     break;
                 case PumpSubConfigPressureUnit.Unit_MPa:
-                    unit = UnitEnum.Unit_MPa;
+                    unit = UnitEnum.Pressure_MPa;
                     break;
                 default:
                     {

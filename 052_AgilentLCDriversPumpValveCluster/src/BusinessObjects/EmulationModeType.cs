@@ -3,7 +3,7 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCSystem.Emulation.Model_r1;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
@@ -39,7 +39,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             return new GenericEmulationModel((PumpValveClusterMethod)root, type);
         }
 
-        protected override ISET1SystemDescriptions GetISET1SystemDescriptions()
+        protected override Pump.BusinessObjects.ISET1SystemDescriptions GetISET1SystemDescriptions()
         {
             return ((PumpValveClusterMethod)Root).ISET1SystemDescriptions;
         }
@@ -54,7 +54,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             sourceMethod.CompositionB = ((PumpValveClusterMethod)Root).SolventComposition[1].Percentage;
             sourceMethod.Flow = ((PumpValveClusterMethod)Root).Flow;
             // A NoLimit stop time is passed on as 0.
-            sourceMethod.StopTime = ((PumpValveClusterMethod)Root).StopTime.StopTimeMode == StopTimeModeEnum.NoLimit ? 0 : ((PumpValveClusterMethod)Root).StopTime.StopTimeValue;
+            sourceMethod.StopTime = ((PumpValveClusterMethod)Root).StopTime.StopTimeMode == StopTimeModeEnum.StopTime_NoLimit ? 0 : ((PumpValveClusterMethod)Root).StopTime.StopTimeValue;
             List<TimeTableEntryBaseType> timetable =
                 new List<TimeTableEntryBaseType>(((PumpValveClusterMethod)Root).Timetable.TimetableEntry);
             // Sorting a copy leaves the order of Root's timetable unchanged. List.Sort uses the

@@ -1,6 +1,5 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCSystem.Emulation.ModelInterfaces.Interfaces;
 using Serializer  = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using PumpBO      = Agilent.LCDrivers.Pump.BusinessObjects;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects

@@ -1,5 +1,4 @@
-using Agilent.DriverBase.DriverBaseBO.Characterization;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
@@ -95,8 +94,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// </summary>
         protected override string GetSolventNameFromSolventComposition(int channelIndex)
         {
-            if((((PumpValveClusterMethod)Root).Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported != SolventTypeSupport.Unknown) &&
-               (((PumpValveClusterMethod)Root).Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported != SolventTypeSupport.Predefined))
+            if((((PumpValveClusterMethod)Root).Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported != SolventTypeSupport.Extended) &&
+               (((PumpValveClusterMethod)Root).Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported != SolventTypeSupport.ExtendedWithoutGeneric))
             {
                 return string.Empty;
             }

@@ -1,4 +1,4 @@
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;

@@ -400,13 +400,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			switch (src)
 			{
-				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.A:
+				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.Channel_A:
 					return 0;
-				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.B:
+				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.Channel_B:
 					return 1;
-				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.C:
+				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.Channel_C:
 					return 2;
-				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.D:
+				case Agilent.LCDrivers.Pump.BusinessObjects.SolventChannelEnum.Channel_D:
 					return 3;
 				default:
 					throw new Exception("Invalid SolventChannelEnum");
@@ -416,7 +416,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		private static int MapInternalSSVPosition(Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum src)
 		{
 			// Channel_2 maps to position 1. Every other value maps to 0.
-			return src == Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel_2
+			return src == Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel2
 				? 1
 				: 0;
 		}
@@ -472,24 +472,24 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 			var cfg = ((PumpValveClusterConfig)Root.Configuration).FindSolventConfig(SolventName);
 			// Channel_1 is the default and is replaced only when the configured internal position
 			// is 1. The config lookup is not null-checked.
-			dest.SelectedSolventChannel = Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel_1;
+			dest.SelectedSolventChannel = Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel1;
 			if (cfg.InternalSSVPosition == 1)
-				dest.SelectedSolventChannel = Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel_2;
+				dest.SelectedSolventChannel = Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel2;
 			// Only the solvent-type block of the selected valve channel is written. The other
 			// channel's block is left unchanged, and when there is no solvent type support,
 			// neither is written.
 			switch (((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.SolventTypeDefinitionSupported)
 			{
-				case Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport.Basic:
+				case Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport.Standard:
 					var basic = dest.Channel1SolventType;
-					if (dest.SelectedSolventChannel == Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel_2)
+					if (dest.SelectedSolventChannel == Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel2)
 						basic = dest.Channel2SolventType;
 					basic.SolventName = cfg.SolventType.SolventName;
 					break;
 				case Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport.Extended:
-				case Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport.ExtendedOptional:
+				case Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport.ExtendedWithoutGeneric:
 					var ext = dest.Channel1ExtendedSolventType;
-					if (dest.SelectedSolventChannel == Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel_2)
+					if (dest.SelectedSolventChannel == Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel2)
 						ext = dest.Channel2ExtendedSolventType;
 					ext.GenericMode = MapPumpGenericEnum(cfg.ExtendedSolventType.GenericMode);
 					ext.Mode = MapPumpExtendedSolventModeEnum(cfg.ExtendedSolventType.Mode);

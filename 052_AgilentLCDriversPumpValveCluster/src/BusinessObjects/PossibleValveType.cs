@@ -1,6 +1,5 @@
 using System;
 
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 using Agilent.LCSystem.Emulation;
 using Agilent.DriverBase.DriverBaseBO;
 

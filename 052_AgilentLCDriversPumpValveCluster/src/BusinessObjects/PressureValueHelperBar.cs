@@ -35,11 +35,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             switch (((IPumpValveClusterConfig)Configuration).PumpConfig.PressureUnit)
             {
                 case PumpSubConfigPressureUnit.Unit_Bar:
-                    return UnitEnum.Unit_Bar;
+                    return UnitEnum.Pressure_bar;
                 case PumpSubConfigPressureUnit.Unit_Psi:
-                    return UnitEnum.Unit_Psi;
+                    return UnitEnum.Pressure_psi;
                 case PumpSubConfigPressureUnit.Unit_MPa:
-                    return UnitEnum.Unit_MPa;
+                    return UnitEnum.Pressure_MPa;
                 default:
                     {
                         // A pressure unit outside bar, psi and MPa is a configuration error and is

@@ -6,7 +6,6 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using EnumerationValue = Agilent.DriverBase.DriverLibrary.DataBindingHelper.EnumerationValue;
-using ExceptionHelper = Agilent.DriverBase.DriverLibrary.ExceptionHelper;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -151,7 +150,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 {
                     // The method is built from the freshly synced config, so it matches the
                     // current module type.
-                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO) Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(PumpDeviceConfig);
+                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO)((IMethodBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(PumpDeviceConfig);
                 }
                 return m_pumpDeviceDefaultMethodBOCache.Method.FullDefault;
             }
@@ -170,7 +169,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
                 if (m_pumpDeviceDefaultMethodBOCache == null)
                 {
-                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO) Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(PumpDeviceConfig);
+                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO)((IMethodBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(PumpDeviceConfig);
                 }
                 return m_pumpDeviceDefaultMethodBOCache.Method.Default;
             }
@@ -189,7 +188,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
                 if (m_pumpDeviceDefaultMethodBOCache == null)
                 {
-                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(PumpDeviceConfig);
+                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO)((IMethodBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(PumpDeviceConfig);
                 }
                 return m_pumpDeviceDefaultMethodBOCache.Method.LowerLimit;
             }
@@ -208,7 +207,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
                 if (m_pumpDeviceDefaultMethodBOCache == null)
                 {
-                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(PumpDeviceConfig);
+                    m_pumpDeviceDefaultMethodBOCache = (PumpMethodBO)((IMethodBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(PumpDeviceConfig);
                 }
                 return m_pumpDeviceDefaultMethodBOCache.Method.UpperLimit;
             }
@@ -595,7 +594,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
             // The mixer and the target sampler are handed to ToSerObject together with their
             // Specified flags.
-            destObj.InstalledMixer = ToSerObject<InstalledMixerType>(InstalledMixer, InstalledMixerSpecified);
+            destObj.InstalledMixer = ToSerObject<Serializer.InstalledMixerType>(InstalledMixer, InstalledMixerSpecified);
             destObj.IsEmulationModeEnabledSpecified = IsEmulationModeEnabledSpecified;
             destObj.IsEmulationModeEnabled = IsEmulationModeEnabled;
             destObj.EmulationTargetSampler = ToSerObject<EmulationTargetSamplerType>(EmulationTargetSampler, EmulationTargetSamplerSpecified);
@@ -665,7 +664,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             // Whatever the source held, the pump config written here always has no flow sensor
             // installed and flow sensor version None.
             destObj.IsFlowSensorInstalled = false;
-            destObj.FlowSensorVersion = Pump.BusinessObjects.FlowSensorEnum.None;
+            destObj.FlowSensorVersion = Pump.BusinessObjects.FlowSensorEnum.FS3_4microl;
         }
 
 
@@ -680,7 +679,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 // Invalid module type, use no mixer and any mixer are skipped. The display text is
                 // looked up by the enum name.
-                if (mixerType.MixerType != MixerTypeEnum.InvalidModuleType &&
+                if (mixerType.MixerType != MixerTypeEnum.NoCheck &&
                     mixerType.MixerType != MixerTypeEnum.UseNoMixer &&
                     mixerType.MixerType != MixerTypeEnum.AnyMixer)
                 {

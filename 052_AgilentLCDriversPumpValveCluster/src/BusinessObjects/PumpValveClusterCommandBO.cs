@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using System.Resources;
 using System.Xml.Schema;
 
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;

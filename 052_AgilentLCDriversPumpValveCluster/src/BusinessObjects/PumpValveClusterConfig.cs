@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.ConfigPart;
+using static Agilent.DriverBase.DriverBaseBO.ConfigPart;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Valve.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects;
@@ -250,7 +250,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         [IncludeIntoReport(false)]
         [NoLimitCheck(true)]
-        private BindingList<ConfigSupportedValveCapabilities> SupportedValveCapabilitiesList
+        internal BindingList<ConfigSupportedValveCapabilities> SupportedValveCapabilitiesList
         {
             get { return m_supportedValveCapabilitiesList.InnerList; }
         }
@@ -557,13 +557,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             // compressibility; it is saved here because the rebuild below would reset it to the
             // default.
             double compressibility = -1;
-            if (SupportedPumpCapabilities.NumberOfDriveAssemblies == 1 && SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.NoSolventSupport && SolventConfigs.Count > 0)
+            if (SupportedPumpCapabilities.NumberOfDriveAssemblies == 1 && SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.None && SolventConfigs.Count > 0)
                 compressibility = SolventConfigs[0].Compressibility;
     
             ListHelper.CopyFrom(SolventConfigs, newConfigs, CreateSolventConfiguration);
             // The -1 sentinel marks that no value was saved, as when the list was empty before the
             // rebuild.
-            if (SupportedPumpCapabilities.NumberOfDriveAssemblies == 1 && SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.NoSolventSupport && SolventConfigs.Count > 0 &&
+            if (SupportedPumpCapabilities.NumberOfDriveAssemblies == 1 && SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.None && SolventConfigs.Count > 0 &&
                 compressibility > -1)
             {
                  SolventConfigs[0].Compressibility = compressibility; //copy back compressibility
@@ -889,7 +889,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             }
             switch (SupportedPumpCapabilities.SolventTypeDefinitionSupported)
             {
-                case SolventTypeSupport.NoSolventSupport:
+                case SolventTypeSupport.None:
                     if (SupportedPumpCapabilities.NumberOfDriveAssemblies == 1)
                     {
                         newSolventConfig.Compressibility = PumpConfig.PumpDeviceDefaultMethod.CompressA.CompressibilityValueSet;
@@ -908,10 +908,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                         }
                     }
                     break;
-                case SolventTypeSupport.NamedSolvents:
+                case SolventTypeSupport.Standard:
                     newSolventConfig.SolventType.CopyFromPumpMethod(PumpConfig.PumpDeviceDefaultMethod.SolventComposition[pumpChannel].Channel1SolventType);
                     break;
-                case SolventTypeSupport.NamedSolventsWithPercent:
+                case SolventTypeSupport.Extended:
                     // The second SSV position takes its default from the channel's second solvent
                     // type, used only when an SSV is installed.
                     if (PumpConfig.IsSolventSelectionValveInstalled && internalSSVPosition == 1)
@@ -923,7 +923,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                         newSolventConfig.ExtendedSolventType.CopyFromPumpMethod(PumpConfig.PumpDeviceDefaultMethod.SolventComposition[pumpChannel].Channel1ExtendedSolventType);
                     }
                     break;
-                case SolventTypeSupport.NamedSolventsWithPercentPlusSlaveDevice:
+                case SolventTypeSupport.ExtendedWithoutGeneric:
                     //slave device is ignored
                     newSolventConfig.ExtendedSolventType.CopyFromPumpMethod(PumpConfig.PumpDeviceDefaultMethod.SolventComposition[pumpChannel].Channel1ExtendedSolventType);
                     break;
@@ -995,7 +995,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 throw new NotSupportedException(string.Format("Moduletype {0} is not supported by cluster driver", moduleType));
             }
-            AddValveModule(moduleType, false, ValveVersionEnum.Dummy);
+            AddValveModule(moduleType, false, ValveVersionEnum.GenericValve);
         }
 
         private void AddValveModule(string moduleType, bool valveVersionSpecified, ValveVersionEnum valveVersion)
@@ -1335,7 +1335,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             switch (SupportedPumpCapabilities.SolventTypeDefinitionSupported)
             {
-                case SolventTypeSupport.NoSolventSupport:
+                case SolventTypeSupport.None:
                     {
                         double rangeMin = PumpConfig.PumpDeviceLowerLimitMethod.CompressA.CompressibilityValueSet;   // lower compessibility = higher damping 
                         double rangeMax = PumpConfig.PumpDeviceUpperLimitMethod.CompressA.CompressibilityValueSet;   // higher compessibility = lower damping 
@@ -1362,8 +1362,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                         }
                         break;
                     }
-                case SolventTypeSupport.NamedSolventsWithPercent:
-                case SolventTypeSupport.NamedSolventsWithPercentPlusSlaveDevice:
+                case SolventTypeSupport.Extended:
+                case SolventTypeSupport.ExtendedWithoutGeneric:
                     if (solvent.ExtendedSolventTypeSpecified)
                     {
                         if (solvent.ExtendedSolventType.SolventDescriptionSpecified)

@@ -9,7 +9,7 @@ using System.Xml.Schema;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
@@ -151,7 +151,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// </returns>
         protected override System.Resources.ResourceManager GetXmlResourceManager()
         {
-            return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources.XmlResources.ResourceManager;
+            return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.XmlResources.ResourceManager;
         }
         #endregion //Xml resource Files
 
@@ -260,7 +260,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
                 // The name is taken from the new side. Values and units come from both sides so
                 // the text can show the before and after.
-                case OperationEnum.Set:
+                case OperationEnum.Changed:
                     {
                         string newNAME; string newValue;
                         newMapper.GetPropertyStrings(entry.ID, entry.NewObject, entry.NewRowIndex, entry.NewFormatString, out newNAME, out newValue);
@@ -277,7 +277,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
                 // A deleted parameter has only an old side, so only oldMapper and the Old* fields
                 // are read.
-                case OperationEnum.Delete:
+                case OperationEnum.Deleted:
                     {
                         string sName; string sValue;
                         oldMapper.GetPropertyStrings(entry.ID, entry.OldObject, entry.OldRowIndex, entry.OldFormatString, out sName, out sValue);
@@ -314,9 +314,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             if (propertyName == "SolventConfigs_CompressibilitySummary")
             {
                 // will apply to all solvent types
-                if ((Config.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.SimpleSolventTypeSupport) ||
-                    (Config.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.LimitedSolventTypeDefinition) ||
-                    (Config.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.UnlimitedSolventTypeDefinition))
+                if ((Config.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Standard) ||
+                    (Config.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.ExtendedWithoutGeneric) ||
+                    (Config.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Extended))
                 {
                     localizedName = PumpValveClusterConfigResources.String_SolventType;
                 }

@@ -6,7 +6,7 @@ using System.Xml.Schema;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCSystem.Emulation;
 
@@ -93,7 +92,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// </summary>
         public Boolean IsValveAllowed(String moduleType)
         {
-            return IsValveAllowed(moduleType, false, ValveVersionEnum.Unknown);
+            return IsValveAllowed(moduleType, false, ValveVersionEnum.GenericValve);
         }
 
         /// <summary>

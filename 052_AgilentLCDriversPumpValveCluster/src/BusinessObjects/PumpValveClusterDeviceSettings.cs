@@ -1,6 +1,5 @@
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.LCSystem.Emulation.ModelInterfaces;
 using Agilent.LCSystem.Emulation;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;

@@ -3,7 +3,7 @@ using System.Resources;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 
 using Agilent.LCDrivers.LCBaseBO;

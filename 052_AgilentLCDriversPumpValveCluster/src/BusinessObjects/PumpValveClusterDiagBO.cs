@@ -3,7 +3,7 @@ using System.Resources;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 using Agilent.LCDrivers.LCBaseBO;
 
@@ -76,7 +76,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             // This must be this module's XmlResources. Another module's manager with the same
             // resource name would load the wrong file and give a version mismatch.
-            return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources.XmlResources.ResourceManager;
+            return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.XmlResources.ResourceManager;
         }
 
         #endregion

@@ -1944,13 +1944,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.Automatic:
                     return PrimaryChannelEnum.Automatic;
-                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.A:
+                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelA:
                     return PrimaryChannelEnum.ChannelA;
-                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.B:
+                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelB:
                     return PrimaryChannelEnum.ChannelB;
-                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.C:
+                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelC:
                     return PrimaryChannelEnum.ChannelC;
-                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.D:
+                case Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelD:
                     return PrimaryChannelEnum.ChannelD;
                 default:
                     throw new ArgumentException(String.Format("Unknown enum {0} used", src));
@@ -1964,13 +1964,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 case PrimaryChannelEnum.Automatic:
                     return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.Automatic;
                 case PrimaryChannelEnum.ChannelA:
-                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.A;
+                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelA;
                 case PrimaryChannelEnum.ChannelB:
-                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.B;
+                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelB;
                 case PrimaryChannelEnum.ChannelC:
-                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.C;
+                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelC;
                 case PrimaryChannelEnum.ChannelD:
-                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.D;
+                    return Agilent.LCDrivers.Pump.BusinessObjects.PrimaryChannelEnum.ChannelD;
                 default:
                     throw new ArgumentException(String.Format("Unknown enum {0} used", src));
             }
@@ -2128,12 +2128,12 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             // the solvent configuration. The first setting comes from channel A's solvent, the
             // second from channel B's, and each is rounded to an integer. Example: 45.6 is sent as
             // 46.
-            if (((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.unspecified)
+            if (((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.None)
             {
                 dest.UseSolventTypes = false;
                 if (((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.NumberOfCompressibilitySettingsSupported > 0)
                 {
-                    dest.CompressA.CompressibilityMode = CompressibilityModeEnum.ValueSet;
+                    dest.CompressA.CompressibilityMode = CompressibilityModeEnum.CompressibilityValueSet;
                     SolventConfiguration solvConfA = ((PumpValveClusterConfig)Root.Configuration).FindSolventConfig(SolventComposition[0].SolventName);
                     // This assumes every solvent name has a configuration entry. A null result
                     // throws here.
@@ -2144,7 +2144,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 }
                 if (((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.NumberOfCompressibilitySettingsSupported > 1)
                 {
-                    dest.CompressB.CompressibilityMode = CompressibilityModeEnum.ValueSet;
+                    dest.CompressB.CompressibilityMode = CompressibilityModeEnum.CompressibilityValueSet;
                     SolventConfiguration solvConfB = ((PumpValveClusterConfig)Root.Configuration).FindSolventConfig(SolventComposition[1].SolventName);
                     if (solvConfB.CompressibilitySpecified)
                     {
@@ -2170,8 +2170,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             dest.StopTime.CopyFrom(this.StopTime);
             dest.PostTime.CopyFrom(this.PostTime);
 
-            // Valve positions are written with strict timing.
-            dest.PositionSwitchMode = SwitchPositionEnum.StrictTiming;
+            // Valve positions are written as position values.
+            dest.PositionSwitchMode = SwitchPositionEnum.PositionValueSpecified;
 
             ChannelConfig chCfg = ((PumpValveClusterConfig)Root.Configuration).FindChannelWithInstalledValve(valveIndex);
 

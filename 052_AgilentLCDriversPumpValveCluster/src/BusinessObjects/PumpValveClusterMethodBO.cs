@@ -4,7 +4,7 @@ using System.Text;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
 using System.Globalization;
@@ -98,9 +98,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 				// For these three solvent-type modes the report label changes to "solvent type";
 				// the value is left as it is.
 				case "SolventComposition_SolventDefinition":
-					if ((Method.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Dynamic)
-						|| (Method.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Fixed)
-						|| (Method.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.NoEmulation))
+					if ((Method.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Extended)
+						|| (Method.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.ExtendedWithoutGeneric)
+						|| (Method.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Standard))
 						localizedName = PumpValveClusterMethodResources.String_SolventType;
 					break;
 				default:
@@ -121,7 +121,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		private void DoPlausibilityCheckExpectedMixerType(List<BOValidationError> errors, PumpValveClusterMethod method)
 		{
 			if (method.ExpectedMixerTypeSpecified &&
-				((!IsExpectedMixerTypeValid(method.ExpectedMixerType, method.Root.Configuration.SupportedPumpCapabilities))))
+				((!IsExpectedMixerTypeValid(method.ExpectedMixerType, ((PumpValveClusterConfig)method.Root.Configuration).SupportedPumpCapabilities))))
 			{
 				errors.Add(CreateInvalidEnumPlausibilityError("ExpectedMixerType",
 																"ExpectedMixerType",
@@ -131,11 +131,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		private static void MakePlausibleExpectedMixerType(PumpValveClusterMethod method)
 		{
 			if (method.ExpectedMixerTypeSpecified && 
-				(! IsExpectedMixerTypeValid(method.ExpectedMixerType, method.Root.Configuration.SupportedPumpCapabilities)))
+				(! IsExpectedMixerTypeValid(method.ExpectedMixerType, ((PumpValveClusterConfig)method.Root.Configuration).SupportedPumpCapabilities)))
 			{
 				// Falls back to the first supported mixer type. This assumes SupportedMixerTypes
 				// is not empty; with an empty list the index throws.
-				method.ExpectedMixerType = method.Root.Configuration.SupportedPumpCapabilities.SupportedMixerTypes[0].MixerType;
+				method.ExpectedMixerType = ((PumpValveClusterConfig)method.Root.Configuration).SupportedPumpCapabilities.SupportedMixerTypes[0].MixerType;
 			}
 		}
 		/// <summary>
@@ -759,7 +759,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 					Errors.Add(tmpBOValidationError1);
 					Errors.Add(tmpBOValidationError2);
 				}
-				if (sMethod.StrokeMode != StrokeModeEnum.Individual && sMethod.Configuration.SupportedPumpCapabilities.IsStrokeSynchronizationSupported)
+				if (sMethod.StrokeMode != StrokeModeEnum.Synchronized && sMethod.Configuration.SupportedPumpCapabilities.IsStrokeSynchronizationSupported)
 				{
 					string tmpError = PumpValveClusterMethodResources.Validation_ErrorEntryPlausibility_SynchronizedStroke;
 					BOValidationError tmpBOValidationError1 = new BOValidationError("Enabled", "Property_EmulationMode_Enabled", null, tmpError, sMethod.EmulationMode, sMethod);
@@ -843,7 +843,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 				{
 					mMethod.StrokeA.AutomaticStrokeCalculation = true;
 				}
-				if (mMethod.StrokeMode != StrokeModeEnum.Individual && mMethod.Configuration.SupportedPumpCapabilities.IsStrokeSynchronizationSupported)
+				if (mMethod.StrokeMode != StrokeModeEnum.Synchronized && mMethod.Configuration.SupportedPumpCapabilities.IsStrokeSynchronizationSupported)
 				{
 					mMethod.StrokeMode = StrokeModeEnum.Synchronized;
 				}

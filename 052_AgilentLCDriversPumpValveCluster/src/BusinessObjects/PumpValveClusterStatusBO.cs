@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Resources;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary.MathHelper;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Valve.BusinessObjects;

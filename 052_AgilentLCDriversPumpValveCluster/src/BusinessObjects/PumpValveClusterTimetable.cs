@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
-using Agilent.DriverBase.DriverBaseBO.Validation;
-using Agilent.DriverBase.DriverBaseBO.Conversion;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 
 using Resources = Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources.PumpValveClusterMethodResources;
 

@@ -173,7 +173,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 // Only the simple description style of the pump makes SolventType specified; it is
                 // false whenever the root has no pump configuration.
-                return ((PumpValveClusterConfig)Root).PumpConfigSpecified && ((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.eSTSsimpleDescription;
+                return ((PumpValveClusterConfig)Root).PumpConfigSpecified && ((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Standard;
             }
         }
 
@@ -202,7 +202,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 // Compressibility is specified only for the bulk modulus style of the pump, so at
                 // most one of the three style flags is true for a given capability value.
-                return ((PumpValveClusterConfig)Root).PumpConfigSpecified && ((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.eSTSbulkModulus;
+                return ((PumpValveClusterConfig)Root).PumpConfigSpecified && ((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.None;
             }
         }
 
@@ -223,7 +223,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public bool ExtendedSolventTypeSpecified
         {
             // Either advanced description style enables the extended solvent type.
-            get { return ((PumpValveClusterConfig)Root).PumpConfigSpecified && ((((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.eSTSadvancedDescription) || (((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.eSTSAdvDescAndSimpleTypes)); }
+            get { return ((PumpValveClusterConfig)Root).PumpConfigSpecified && ((((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Extended) || (((PumpValveClusterConfig)Root).SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.ExtendedWithoutGeneric)); }
         }
 
         [IncludeIntoReport(false), NoLimitCheck(true)]

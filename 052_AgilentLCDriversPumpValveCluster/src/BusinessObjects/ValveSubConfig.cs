@@ -5,7 +5,7 @@ using Agilent.LCDrivers.Valve.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects

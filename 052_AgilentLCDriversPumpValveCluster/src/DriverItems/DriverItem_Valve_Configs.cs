@@ -156,7 +156,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.DriverItems
 
 				AutomationItemValueCollection fieldsValue = new AutomationItemValueCollection(m_fieldsDescriptor);
 				m_fieldsDescriptor.GetCurrentValue(valveConfig, valveCap, fieldsValue);
-				value.AddEntry(fieldsValue);
+				((AutomationItemValueCollection)value).AddEntry(fieldsValue);
 			}
 
 			return AutomationItemResult.Ok();
@@ -313,7 +313,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.DriverItems
 			{
 				AutomationItemValueCollection fieldsValue = new AutomationItemValueCollection(m_fieldsDescriptor);
 				m_fieldsDescriptor.GetCurrentValue(channelConfig, fieldsValue);
-				value.AddEntry(fieldsValue);
+				((AutomationItemValueCollection)value).AddEntry(fieldsValue);
 			}
 			return AutomationItemResult.Ok();
 		}

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects ;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources ;
 using Agilent.DriverBase.DriverItems ;
-using Agilent.LCDrivers.Pump.BusinessObjects;
 
 namespace Agilent.LCDrivers.PumpValveCluster.DriverItems
 {

@@ -15,7 +15,7 @@ namespace GeneratedSerializers {
         /// </summary>
         public static System.Xml.Serialization.XmlSerializer Create() {
             // Each call returns a new serializer instance. Nothing is cached here.
-            return new PumpValveClusterConfigSerializer.Content.PumpValveClusterConfigSerializer();
+            return new global::GeneratedSerializers.PumpValveClusterConfigSerializer.Content.PumpValveClusterConfigSerializer();
         }
 
         /// <summary>
@@ -2050,7 +2050,7 @@ namespace GeneratedSerializers {
                             System.Collections.Hashtable _tmp = new System.Collections.Hashtable();
                             // Maps the same key to a fresh typed serializer. That instance is then
                             // reused for as long as this contract object is kept.
-                            _tmp.Add(@"Agilent.LCDrivers.PumpValveCluster.Serializer.PumpValveClusterConfig:::False:", new PumpValveClusterConfigSerializer.Content.PumpValveClusterConfigSerializer());
+                            _tmp.Add(@"Agilent.LCDrivers.PumpValveCluster.Serializer.PumpValveClusterConfig:::False:", new global::GeneratedSerializers.PumpValveClusterConfigSerializer.Content.PumpValveClusterConfigSerializer());
                             if (typedSerializers == null) typedSerializers = _tmp;
                         }
                         return typedSerializers;
@@ -2077,7 +2077,7 @@ namespace GeneratedSerializers {
                 public override System.Xml.Serialization.XmlSerializer GetSerializer(Type type) {
                     {
                         if (type == typeof(global::Agilent.LCDrivers.PumpValveCluster.Serializer.PumpValveClusterConfig)) {
-                            return new PumpValveClusterConfigSerializer.Content.PumpValveClusterConfigSerializer();
+                            return new global::GeneratedSerializers.PumpValveClusterConfigSerializer.Content.PumpValveClusterConfigSerializer();
                         }
                     }
                     return null;

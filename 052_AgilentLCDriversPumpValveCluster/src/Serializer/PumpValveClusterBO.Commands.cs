@@ -1,16 +1,8 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.Command;
-using Agilent.DriverBase.DriverBaseBO.Common;
-using Agilent.DriverBase.DriverBaseBO.Response;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.Valve.BusinessObjects;
-using Agilent.LCDrivers.Valve.BusinessObjects.Commands;
-using Agilent.LCDrivers.Valve.BusinessObjects.Responses;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using Agilent.LCDrivers.Pump.BusinessObjects.Commands;
-using Agilent.LCDrivers.Pump.BusinessObjects.Responses;
-using Agilent.LCDrivers.LCBaseBO.Threads;
 
 namespace Agilent.LCDrivers.PumpValveCluster.Serializer
 {

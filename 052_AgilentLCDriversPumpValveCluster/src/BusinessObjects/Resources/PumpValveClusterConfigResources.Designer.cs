@@ -666,6 +666,12 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources {
             }
         }
         
+        internal static string PrimarySolventDefaultName {
+            get {
+                return ResourceManager.GetString("PrimarySolventDefaultName", resourceCulture);
+            }
+        }
+        
         internal static string String_ChannelA {
             get {
                 return ResourceManager.GetString("String_ChannelA", resourceCulture);

@@ -1,0 +1,32 @@
+namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Upgrade.VersionUpgrade4
+{
+    using System.Globalization;
+    using System.Resources;
+
+    /// <summary>
+    ///   A strongly-typed resource class for the entries of UpgradeResources.resx.
+    /// </summary>
+    internal class UpgradeResources
+    {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new ResourceManager("Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Upgrade.VersionUpgrade4.UpgradeResources", typeof(UpgradeResources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static CultureInfo Culture { get; set; }
+
+        internal static string PUMPVALVECLUSTERMETHOD_XSD
+        {
+            get { return ResourceManager.GetString("PUMPVALVECLUSTERMETHOD_XSD", Culture); }
+        }
+    }
+}
