@@ -1,7 +1,6 @@
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCBaseBO.LCMethodTimetable;
-using Agilent.DriverBase.DriverBaseBO.MethodPart;
+using static Agilent.DriverBase.DriverBaseBO.MethodPart;
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Resources = Agilent.LCDrivers.Fld.BusinessObjects.Resources;
 using Serializer = Agilent.LCDrivers.Fld.Serializer;

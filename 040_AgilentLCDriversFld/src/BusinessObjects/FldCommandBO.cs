@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.Instrument.Firmware.Core.BusinessObjects.Configuration;
 
 using Agilent.LCDrivers.Fld.Serializer;
 

@@ -2,10 +2,8 @@ using System;
 using System.Xml.Serialization;
 
 using Agilent.LCDrivers.LCBaseBO;
-using BoUtils = Agilent.LCDrivers.LCBaseBO.Utils;
 using LCSerializer = Agilent.LCDrivers.Fld.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using LCUnits = Agilent.Instrument.Firmware.Core.BusinessObjects.Configuration.LCSerializedUnits;
 
 namespace Agilent.LCDrivers.Fld.BusinessObjects
 {

@@ -158,7 +158,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
                 {
                     // Span spectra are added only when 3D scan is also enabled; every other
                     // spectrum type is always added.
-                    if (spectra.SpectrumType == SpectrumTypeEnum.Span)
+                    if (spectra.SpectrumType == SpectrumTypeEnum.Spectrum3D)
                     {
                         if (ApplicationCustomization.ApplicationCustomization.Settings.FLD3DScanEnabled)
                             AddSpectra(spectraTraces, spectra);

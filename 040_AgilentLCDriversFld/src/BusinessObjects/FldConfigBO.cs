@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 
-using Agilent.Instrument.Firmware.Core.BusinessObjects.Configuration;
 
 using Agilent.DriverBase.DriverLibrary;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.LCBaseBO;
 using AcquisitionModeEnum = Agilent.LCDrivers.Fld.BusinessObjects.AcquisitionModeEnum;
@@ -69,7 +69,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         {
             // The service behind the configuration must implement IMethodBOService, or this cast
             // throws.
-            IMethodConfiguration conf = ((IMethodBOService)config.Service).Create(config);
+            IGenericMethodBO conf = ((IMethodBOService)config.Service).Create(config);
             IMethod method = conf.Method;
 
             // The limit objects must be FLD methods, or these casts throw.
@@ -90,7 +90,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         public static List<EnumerationValue> GetAttenuationValue2StringList(IFldConfiguration config)
         {
-            IMethodConfiguration conf = ((IMethodBOService)config.Service).Create(config);
+            IGenericMethodBO conf = ((IMethodBOService)config.Service).Create(config);
             IMethod method = conf.Method;
 
             int min = ((IFldMethod)method.LowerLimit).AnalogOutput2.AnalogAtt;

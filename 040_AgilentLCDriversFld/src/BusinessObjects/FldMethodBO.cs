@@ -5,10 +5,8 @@ using System.Collections.Generic;
 using System.Resources;
 
 using Agilent.LCDrivers.LCBaseBO;
-using BoUtils = Agilent.LCDrivers.LCBaseBO.Utils;
 using LCSerializer = Agilent.LCDrivers.Fld.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using LCUnits = Agilent.Instrument.Firmware.Core.BusinessObjects.Configuration.LCSerializedUnits;
 
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
 using Agilent.LCDrivers.ApplicationCustomization;
@@ -210,7 +208,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
       {
         if (method.MultiWavelengthSettings.MultiWavelengthMode == MultiWavelengthModeEnum.MultiExcitation)
         {
-          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString(method.Configuration, method.Peakwidth);
+          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString((FldConfig)method.Configuration, method.Peakwidth);
           string errorText = String.Format(FldMethodResources.Validation_ErrorEntryPausibilityPeakwidthAndMultiExcitation, peakwidthString);
           // Each conflict is reported on both properties involved, so both fields are flagged with
           // the same text.
@@ -219,14 +217,14 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         }
         else if (method.MultiWavelengthSettings.MultiWavelengthMode == MultiWavelengthModeEnum.MultiEmission)
         {
-          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString(method.Configuration, method.Peakwidth);
+          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString((FldConfig)method.Configuration, method.Peakwidth);
           string errorText = String.Format(FldMethodResources.Validation_ErrorEntryPausibilityPeakwidthAndMultiEmission, peakwidthString);
           errors.Add(CreatePlausibilityError("MultiWavelengthMode", null, errorText, method.MultiWavelengthSettings, method));
           errors.Add(CreatePlausibilityError("Peakwidth", null, errorText, method, method));
         }
         else if (method.FlashLampSettings.FlashLampEconomyModeOn)
         {
-          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString(method.Configuration, method.Peakwidth);
+          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString((FldConfig)method.Configuration, method.Peakwidth);
           string errorText = String.Format(FldMethodResources.Validation_ErrorEntryPausibilityPeakwidthAndLampEconomyOn, peakwidthString);
           errors.Add(CreatePlausibilityError("FlashLampEconomyModeOn", null, errorText, method.FlashLampSettings, method));
           errors.Add(CreatePlausibilityError("Peakwidth", null, errorText, method, method));

@@ -3,9 +3,7 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 
 using Agilent.LCDrivers.LCBaseBO;
-using BoUtils = Agilent.LCDrivers.LCBaseBO.Utils;
 using LCSerializer = Agilent.LCDrivers.Fld.Serializer;
-using Agilent.Instrument.Firmware.Core.BusinessObjects.Configuration;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverBaseBO;

@@ -19,9 +19,9 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         {
             switch (src)
             {
-                case BaseSerializer.FldAcquisitionModeEnum.MultiEm:
+                case BaseSerializer.FldAcquisitionModeEnum.MultiEmission:
                 return FldAcquisitionModeEnum.MultiEmission;
-                case BaseSerializer.FldAcquisitionModeEnum.MultiEx:
+                case BaseSerializer.FldAcquisitionModeEnum.MultiExcitation:
                 return FldAcquisitionModeEnum.MultiExcitation;
                 case BaseSerializer.FldAcquisitionModeEnum.Off:
                 return FldAcquisitionModeEnum.Off;
@@ -37,9 +37,9 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
             switch (src)
             {
                 case FldAcquisitionModeEnum.MultiEmission:
-                return BaseSerializer.FldAcquisitionModeEnum.MultiEm;
+                return BaseSerializer.FldAcquisitionModeEnum.MultiEmission;
                 case FldAcquisitionModeEnum.MultiExcitation:
-                return BaseSerializer.FldAcquisitionModeEnum.MultiEx;
+                return BaseSerializer.FldAcquisitionModeEnum.MultiExcitation;
                 case FldAcquisitionModeEnum.Off:
                 return BaseSerializer.FldAcquisitionModeEnum.Off;
                 default:

@@ -249,7 +249,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
             double _step = 1.0;
             // Only the spectra and signals that belong to the current multi-wavelength mode count.
             // Settings kept for the other mode are ignored.
-            if (this.MultiWavelengthMode == MultiWavelengthModeEnum.MultiEmission && this.EmissionSpectra.Mode != MultiWavelengthModeEnum.Off)
+            if (this.MultiWavelengthMode == MultiWavelengthModeEnum.MultiEmission && this.EmissionSpectra.Mode != SpectraAcquisitionModeEnum.None)
             {
                 _from = this.EmissionSpectra.WavelengthFrom;
                 _to = this.EmissionSpectra.WavelengthTo;
@@ -264,7 +264,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
                     }
                 }
             }
-            else if (this.MultiWavelengthMode == MultiWavelengthModeEnum.MultiExcitation && this.ExcitationSpectra.Mode != MultiWavelengthModeEnum.Off)
+            else if (this.MultiWavelengthMode == MultiWavelengthModeEnum.MultiExcitation && this.ExcitationSpectra.Mode != SpectraAcquisitionModeEnum.None)
             {
                 _from = this.ExcitationSpectra.WavelengthFrom;
                 _to = this.ExcitationSpectra.WavelengthTo;

@@ -5,10 +5,7 @@ using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.DriverItems;
 using Agilent.DriverBase.DriverItems;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverServices;
-using Agilent.DriverBase.DriverBusinessLogic;
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
-using Agilent.DriverBase.DriverBusinessLogic.Exceptions;
 using Agilent.LCDrivers.ApplicationCustomization;
 
 namespace Agilent.LCDrivers.Fld.DriverItems
@@ -32,10 +29,10 @@ namespace Agilent.LCDrivers.Fld.DriverItems
 
             // A null capability or a customization of another type falls through quietly, leaving
             // just the base and always-present entries.
-            FldCapability FLDCapability = this.Config.DeviceCapability as FldCapability;
+            FldDeviceCapabilityType FLDCapability = this.Config.DeviceCapability as FldDeviceCapabilityType;
             if (FLDCapability != null)
             {
-                ApplicationCustomizationFLD AppCustomization = FLDCapability.ApplicationCustomization as ApplicationCustomizationFLD;
+                IApplicationCustomization AppCustomization = FLDCapability.ApplicationCustomization as IApplicationCustomization;
                 if (AppCustomization != null)
                 {
                     if (AppCustomization.FLDSpectraEnabled)

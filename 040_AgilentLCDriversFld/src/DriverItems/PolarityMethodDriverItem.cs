@@ -5,9 +5,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using System.Resources;
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
-using Agilent.DriverBase.DriverServices;
 using Agilent.LCDrivers.ApplicationCustomization;
-using Agilent.DriverBase.DriverBusinessLogic;
 
 namespace Agilent.LCDrivers.Fld.DriverItems
 {

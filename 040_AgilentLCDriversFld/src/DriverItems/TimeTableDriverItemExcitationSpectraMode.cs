@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using Agilent.DriverBase.DriverItems;
-using Agilent.DriverBase.DriverLibrary.Resources;
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
 

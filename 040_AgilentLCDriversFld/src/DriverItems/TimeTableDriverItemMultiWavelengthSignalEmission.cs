@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using Agilent.DriverBase.DriverItems;
-using Agilent.DriverBase.Utilities;
 
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;

@@ -1,5 +1,4 @@
 using Agilent.DriverBase.DriverItems;
-using Agilent.DriverBase.DriverLibrary.Resources;
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
 

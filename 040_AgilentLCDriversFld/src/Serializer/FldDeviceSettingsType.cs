@@ -18,13 +18,13 @@ namespace Agilent.LCDrivers.Fld.Serializer {
     [DesignerCategory("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
     [Serializable()]
-    public partial class FldDeviceSettingsType : DriverBase.DriverBaseBO.Serializer.DeviceSettingsBaseType {
+    public partial class FldDeviceSettingsType : LCDrivers.LCBaseBO.Serializer.DeviceSettingsBaseType {
         
         private bool balancingField;
         
         private bool balancingFieldField;
         
-        private FldAcquisitionModeEnum acquisitionModeField;
+        private LCDrivers.LCBaseBO.Serializer.FldAcquisitionModeEnum acquisitionModeField;
         
         private FldSpectraAcquisitionModeEnum spectraAcquisitionModeField;
         
@@ -59,7 +59,7 @@ namespace Agilent.LCDrivers.Fld.Serializer {
             }
         }
         
-        public FldAcquisitionModeEnum AcquisitionMode {
+        public LCDrivers.LCBaseBO.Serializer.FldAcquisitionModeEnum AcquisitionMode {
             get {
                 return this.acquisitionModeField;
             }
