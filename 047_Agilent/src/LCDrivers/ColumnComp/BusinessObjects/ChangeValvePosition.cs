@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using System;
-using Agilent.DriverBase.BaseTypes.Exceptions;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects

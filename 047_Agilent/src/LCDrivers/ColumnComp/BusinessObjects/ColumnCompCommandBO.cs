@@ -12,8 +12,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ColumnComp.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
 
-using Agilent.LCDrivers.ColumnComp.BusinessObjects.Lcid.Resources;
-using Agilent.LCDrivers.ColumnComp.BusinessObjects.OI.Resources;
 #endregion
 
 

@@ -1,7 +1,6 @@
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 {
     using System;
-    using ELT = Agilent.LabDeviceToolkit;
 
 	using Agilent.DriverBase.DriverBaseBO;
 

@@ -4,7 +4,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
    using System.Collections.Generic;
    using Agilent.DriverBase.DriverBaseBO;
    using Agilent.LCDrivers.LCBaseBO;
-   using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+   using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
    using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 
    /// <summary>

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
-using Agilent.LCDrivers.ColumnComp.BusinessObjects.OI.Resources;
 using Agilent.LCDrivers.ColumnComp.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
 

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.SharedObjects;
 
 #endregion
 

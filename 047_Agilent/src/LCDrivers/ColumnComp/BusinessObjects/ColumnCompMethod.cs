@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.DriverBase.BaseTypes;
-using Agilent.DriverBase.DriverBaseBO.Utils;
 using ColumnValvePositionEnum = Agilent.LCDrivers.ColumnComp.Serializer.ColumnValvePositionEnum;
 
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects

@@ -1,7 +1,6 @@
 using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 using Agilent.LCDrivers.LCBaseBO.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.SharedObjects.Resources;
 using System.Collections.Generic;
 
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.ColumnComp.DriverLogicObjects;
 using Agilent.LCDrivers.ColumnComp.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
 

@@ -1,5 +1,4 @@
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.SharedObjects;
 
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 {

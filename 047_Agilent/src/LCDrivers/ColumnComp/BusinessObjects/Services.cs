@@ -79,11 +79,11 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects {
 
             System.Resources.ResourceManager IGetXmlResourceManagerService.XmlResourceManager
             {
-                get { return Agilent.LCDrivers.ColumnComp.BusinessObjects.XmlResources.ResourceManager;}
+                get { return Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources.XmlResources.ResourceManager;}
             }
 
             System.Resources.ResourceManager IColumnTagsBOService.ResourceManager {
-                get { return Resources.ResourceManager;}
+                get { return Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources.ColumnCompIdTagResources.ResourceManager;}
             }
 
             ColumnTagsBO IColumnTagsBOService.Create(IColumnCompConfiguration config) {

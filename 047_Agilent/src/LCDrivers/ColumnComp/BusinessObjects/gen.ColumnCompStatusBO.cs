@@ -8,7 +8,6 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 	using System.Xml.Serialization;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Agilent.LCSystem.Emulation.Foundation;
 
     using Agilent.DriverBase.DriverBaseBO;
     using dbbo = Agilent.DriverBase.DriverBaseBO;
@@ -297,7 +296,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             string statusText = null;
             // A tag value with the NoTag state still exists, so the state is checked here and not
             // only the Specified flag.
-            if (tag.State != TAG_READER_STATE.NoTag)
+            if (tag.State != ColumnCompIdTagStateEnum.NotPresent)
             {
                 // Header
                 statusText = m_IDTagResourceMapper.GetPropertyName("State") + ": " + m_IDTagResourceMapper.GetEnumValue(tag.State);

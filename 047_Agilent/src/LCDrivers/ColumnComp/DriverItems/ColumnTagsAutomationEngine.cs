@@ -17,7 +17,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       /// <param name="currentDataRoot">The current data root.</param>
       /// <param name="dataRootWriteCache">The new data root.</param>
       /// <param name="mode">Indicates in which mode the driver items will run.</param>
-      public ColumnTagsAutomationEngine(ColumnCompConfig config, IColumnTags currentDataRoot, IColumnTags dataRootWriteCache, AutomationEngine.Mode mode)
+      public ColumnTagsAutomationEngine(ColumnCompConfig config, IColumnTags currentDataRoot, IColumnTags dataRootWriteCache, AutomationEngineMode mode)
          : base(new ColumnTagsDriverItemsXmlSource(config), config, currentDataRoot, dataRootWriteCache, mode)
       {
       }

@@ -45,7 +45,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
         /// </summary>
         protected override Enum GetDefault()
         {
-            return this.CurrentDataRoot.Default.ColumnValvePosition;
+            return ((ColumnCompMethod)this.CurrentDataRoot.Default).ColumnValvePosition;
         }
 
         protected override void GetEnumEntries(List<EnumEntry> enumEntries)
@@ -236,30 +236,30 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
         /// The value is read from CurrentDataRoot, not from the write cache, so a pending written
         /// value does not show here.
         /// </summary>
-        protected override DBUpdateResult GetCurrentValue(out Enum value)
+        protected override IAutomationItemResult GetCurrentValue(out Enum value)
         {
             value = this.CurrentDataRoot.ColumnValvePosition;
-            return DBUpdateResult.Ok();
+            return AutomationItemResult.Ok();
         }
 
-        protected override DBUpdateResult SetWriteCacheValue(Enum value, AFeedbackSeverity rollbackSeverity)
+        protected override IAutomationItemResult SetWriteCacheValue(Enum value, AutomationItemResultEnum rollbackSeverity)
         {
             // The write cache holds a ValvePositionEnum, so the incoming Enum is cast to that
             // type. The result is always Ok; the value is checked later in
             // CheckWriteCacheValidationResult.
             this.DataRootWriteCache.ColumnValvePosition   = (ValvePositionEnum)value;
-            return DBUpdateResult.Ok();
+            return AutomationItemResult.Ok();
         }
 
         /// <summary>
         /// The current value gets no check of its own, and the result is always Ok.
         /// </summary>
-        protected override DBUpdateResult CheckCurrent()
+        protected override IAutomationItemResult CheckCurrent()
         {
-            return DBUpdateResult.Ok();
+            return AutomationItemResult.Ok();
         }
 
-        protected override DBUpdateResult  CheckWriteCacheValidationResult()
+        protected override IAutomationItemResult  CheckWriteCacheValidationResult()
         {
             // Validation goes through the write cache's IDataErrorInfo for this property. The
             // string has to match the property name on the write cache object, so renaming that

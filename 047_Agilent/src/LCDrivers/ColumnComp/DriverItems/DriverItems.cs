@@ -48,7 +48,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       /// <summary>
       /// ArgumentDescriptor for the desired temperature.
       /// </summary>
-      private DoubleArgumentDescriptor m_temperatureDescriptor;
+      private AutomationItemArgumentDescriptorDouble m_temperatureDescriptor;
 
       /// <see cref="DriverItems.AutomationItem.ID"/>
       public override string ID
@@ -79,7 +79,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
          AddElement(m_modeDescriptor);
 
          // Temperature
-         m_temperatureDescriptor = new DoubleArgumentDescriptor(this,
+         m_temperatureDescriptor = new AutomationItemArgumentDescriptorDouble(this,
             "Temperature",
             ColumnCompMethodResources.Property_LeftTemperatureControl_Temperature,
             FullDefault.TemperatureControl.Temperature_Unit,
@@ -89,26 +89,26 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       }
 
       /// <see cref="ComplexTimeTableEntry{TConfig,TMethodInfo,TTimeTableEntry}.GetValue(ComplexTimeTableEntryValue, object)"/>
-      protected internal override IDriverSetupResult GetValue(ComplexTimeTableEntryValue entryValue, ChangeLeftTemperature timeTableEntry)
+      protected override IAutomationItemResult GetValue(ComplexTimeTableEntryValue entryValue, ChangeLeftTemperature timeTableEntry)
       {
-         IDriverSetupResult result = base.GetValue(entryValue, timeTableEntry);
+         IAutomationItemResult result = base.GetValue(entryValue, timeTableEntry);
          // The mode is always written; the temperature follows only when the entry says a
          // temperature is specified, so a not-controlled step carries no temperature argument.
          entryValue.AddEntry(m_modeDescriptor.MapValue(timeTableEntry.TemperatureControl.TemperatureControlMode));
          if (timeTableEntry.TemperatureControl.TemperatureSpecified)
          {
-            entryValue.AddEntry(new DoubleArgument(m_temperatureDescriptor.ID, timeTableEntry.TemperatureControl.Temperature));
+            entryValue.AddEntry(new AutomationItemValueDouble(m_temperatureDescriptor.ID, timeTableEntry.TemperatureControl.Temperature));
          }
          return result;
       }
 
       /// <see cref="ComplexTimeTableEntry{TConfig,TMethodInfo,TTimeTableEntry}.SetValue(object, Dictionary{string,ArgumentValue}, RollbackSeverity)" />
-      protected internal override IDriverSetupResult SetValue(ChangeLeftTemperature timeTableEntry, Dictionary<string, ArgumentValue> paramDict, RollbackSeverity rollbackSeverity)
+      protected override IAutomationItemResult SetValue(ChangeLeftTemperature timeTableEntry, Dictionary<string, IAutomationItemValue> paramDict, AutomationItemResultEnum rollbackSeverity)
       {
-         IDriverSetupResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
+         IAutomationItemResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
          // Throws if the mode argument is missing, since it is read by indexer without a key
          // check, unlike the temperature below.
-         timeTableEntry.TemperatureControl.TemperatureControlMode = (TemperatureControlModeEnum)m_modeDescriptor.MapValue(paramDict[m_modeDescriptor.ID]);
+         timeTableEntry.TemperatureControl.TemperatureControlMode = (TemperatureControlModeEnum)m_modeDescriptor.MapValue((IAutomationItemValueString)paramDict[m_modeDescriptor.ID]);
          // Consumed arguments are removed from the dictionary, so whatever remains afterwards is
          // what this item did not handle.
          paramDict.Remove(m_modeDescriptor.ID);
@@ -121,19 +121,19 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
             if (!paramDict.ContainsKey(m_temperatureDescriptor.ID)) { return MissingParameterResult(m_temperatureDescriptor.ID); }
             // The cast expects the argument under this ID to be a DoubleArgument; any other
             // argument type throws.
-            timeTableEntry.TemperatureControl.Temperature = ((DoubleArgument)paramDict[m_temperatureDescriptor.ID]).Value;
+            timeTableEntry.TemperatureControl.Temperature = ((IAutomationItemValueDouble)paramDict[m_temperatureDescriptor.ID]).Value;
             paramDict.Remove(m_temperatureDescriptor.ID);
          }
          return result;
       }
 
       /// <see cref="ComplexTimeTableEntry{TConfig,TMethodInfo,TTimeTableEntry}.CreateElementValue"/>
-      public override ArgumentValue CreateElementValue(string entryID)
+      public override IAutomationItemValue CreateElementValue(string entryID)
       {
          // Defaults for new elements come from FullDefault, the same values the descriptors were
          // built with in OnInit.
          if (entryID == m_modeDescriptor.ID) { return m_modeDescriptor.MapValue(FullDefault.TemperatureControl.TemperatureControlMode); }
-         if (entryID == m_temperatureDescriptor.ID) { return new DoubleArgument(m_temperatureDescriptor.ID, FullDefault.TemperatureControl.Temperature); }
+         if (entryID == m_temperatureDescriptor.ID) { return new AutomationItemValueDouble(m_temperatureDescriptor.ID, FullDefault.TemperatureControl.Temperature); }
          return base.CreateElementValue(entryID);
       }
    }
@@ -150,7 +150,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       /// <summary>
       /// ArgumentDescriptor for the desired temperature.
       /// </summary>
-      private DoubleArgumentDescriptor m_temperatureDescriptor;
+      private AutomationItemArgumentDescriptorDouble m_temperatureDescriptor;
 
       /// <see cref="DriverItems.AutomationItem.ID"/>
       public override string ID
@@ -180,7 +180,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
          AddElement(m_modeDescriptor);
 
          // Temperature
-         m_temperatureDescriptor = new DoubleArgumentDescriptor(this,
+         m_temperatureDescriptor = new AutomationItemArgumentDescriptorDouble(this,
             "Temperature",
             ColumnCompMethodResources.Property_RightTemperatureControl_Temperature,
             FullDefault.TemperatureControl.Temperature_Unit,
@@ -190,33 +190,33 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       }
 
       /// <see cref="ComplexTimeTableEntry{TConfig,TMethodInfo,TTimeTableEntry}.GetValue(ComplexTimeTableEntryValue, object)"/>
-      protected internal override IDriverSetupResult GetValue(ComplexTimeTableEntryValue entryValue, ChangeRightTemperature timeTableEntry)
+      protected override IAutomationItemResult GetValue(ComplexTimeTableEntryValue entryValue, ChangeRightTemperature timeTableEntry)
       {
-         IDriverSetupResult result = base.GetValue(entryValue, timeTableEntry);
+         IAutomationItemResult result = base.GetValue(entryValue, timeTableEntry);
          // As with the left entry, the temperature is added only when specified, so a
          // not-controlled step has no temperature argument.
          entryValue.AddEntry(m_modeDescriptor.MapValue(timeTableEntry.TemperatureControl.TemperatureControlMode));
          if (timeTableEntry.TemperatureControl.TemperatureSpecified)
          {
-            entryValue.AddEntry(new DoubleArgument(m_temperatureDescriptor.ID, timeTableEntry.TemperatureControl.Temperature));
+            entryValue.AddEntry(new AutomationItemValueDouble(m_temperatureDescriptor.ID, timeTableEntry.TemperatureControl.Temperature));
          }
          return result;
       }
 
       /// <see cref="ComplexTimeTableEntry{TConfig,TMethodInfo,TTimeTableEntry}.SetValue(object, Dictionary{string,ArgumentValue}, RollbackSeverity)" />
-      protected internal override IDriverSetupResult SetValue(ChangeRightTemperature timeTableEntry, Dictionary<string, ArgumentValue> paramDict, RollbackSeverity rollbackSeverity)
+      protected override IAutomationItemResult SetValue(ChangeRightTemperature timeTableEntry, Dictionary<string, IAutomationItemValue> paramDict, AutomationItemResultEnum rollbackSeverity)
       {
-         IDriverSetupResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
+         IAutomationItemResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
          // Throws if the mode argument is missing; only the temperature argument is checked before
          // use.
-         timeTableEntry.TemperatureControl.TemperatureControlMode = (TemperatureControlModeEnum)m_modeDescriptor.MapValue(paramDict[m_modeDescriptor.ID]);
+         timeTableEntry.TemperatureControl.TemperatureControlMode = (TemperatureControlModeEnum)m_modeDescriptor.MapValue((IAutomationItemValueString)paramDict[m_modeDescriptor.ID]);
          paramDict.Remove(m_modeDescriptor.ID);
          if (timeTableEntry.TemperatureControl.TemperatureSpecified)
          {
             // Returns on a missing temperature after the mode was already changed and removed from
             // the dictionary.
             if (!paramDict.ContainsKey(m_temperatureDescriptor.ID)) { return MissingParameterResult(m_temperatureDescriptor.ID); }
-            timeTableEntry.TemperatureControl.Temperature = ((DoubleArgument)paramDict[m_temperatureDescriptor.ID]).Value;
+            timeTableEntry.TemperatureControl.Temperature = ((IAutomationItemValueDouble)paramDict[m_temperatureDescriptor.ID]).Value;
             // Removing the consumed argument leaves only the unhandled ones in the dictionary.
             paramDict.Remove(m_temperatureDescriptor.ID);
          }
@@ -224,10 +224,10 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       }
 
       /// <see cref="ComplexTimeTableEntry{TConfig,TMethodInfo,TTimeTableEntry}.CreateElementValue"/>
-      public override ArgumentValue CreateElementValue(string entryID)
+      public override IAutomationItemValue CreateElementValue(string entryID)
       {
          if (entryID == m_modeDescriptor.ID) { return m_modeDescriptor.MapValue(FullDefault.TemperatureControl.TemperatureControlMode); }
-         if (entryID == m_temperatureDescriptor.ID) { return new DoubleArgument(m_temperatureDescriptor.ID, FullDefault.TemperatureControl.Temperature); }
+         if (entryID == m_temperatureDescriptor.ID) { return new AutomationItemValueDouble(m_temperatureDescriptor.ID, FullDefault.TemperatureControl.Temperature); }
          return base.CreateElementValue(entryID);
       }
    }

@@ -272,9 +272,9 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
 				ColumnCompMethodResources.Enum_ValvePositionTTEnum_ValvePos_Next));
 		}
 
-		protected internal override ParsingResult GetValue(ComplexTimeTableEntryValue entryValue, ChangeValvePosition timeTableEntry)
+		protected override IAutomationItemResult GetValue(ComplexTimeTableEntryValue entryValue, ChangeValvePosition timeTableEntry)
 		{
-			ParsingResult result = base.GetValue(entryValue, timeTableEntry);
+			IAutomationItemResult result = base.GetValue(entryValue, timeTableEntry);
 			// The position is appended after whatever entries the base call added, so it always
 			// comes last in entryValue.
 			entryValue.AddEntry(m_positionDescriptor.MapValue(timeTableEntry.ColumnValvePosition));
@@ -282,18 +282,18 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
 			return result;
 		}
 
-		protected internal override ParsingResult SetValue(ChangeValvePosition timeTableEntry,
-			Dictionary<string, ElementValue> paramDict, ParsingErrorSeverity rollbackSeverity)
+		protected override IAutomationItemResult SetValue(ChangeValvePosition timeTableEntry,
+			Dictionary<string, IAutomationItemValue> paramDict, AutomationItemResultEnum rollbackSeverity)
 		{
 			// The base values are parsed first. The position is then read from paramDict by the
 			// descriptor's ID ("Position"). If that key is missing the indexer throws
 			// KeyNotFoundException. If the value is not an EnumElementValue the cast throws
 			// InvalidCastException.
-			ParsingResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
+			IAutomationItemResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
 
 			//position
 			timeTableEntry.ColumnValvePosition = (ValvePositionTTEnum)
-				m_positionDescriptor.MapValue((EnumElementValue)paramDict[m_positionDescriptor.ID]);
+				m_positionDescriptor.MapValue((IAutomationItemValueString)paramDict[m_positionDescriptor.ID]);
 			// The consumed key is removed, so paramDict is left holding only the parameters this
 			// entry did not handle.
 			paramDict.Remove(m_positionDescriptor.ID);
@@ -301,9 +301,9 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
 			return result;
 		}
 
-		public override ElementValue CreateElementValue(string entryID)
+		public override IAutomationItemValue CreateElementValue(string entryID)
 		{
-			ElementValue elementValue;
+			IAutomationItemValue elementValue;
 
 			// Only the position element gets its default here; every other ID is left to the base
 			// class.
