@@ -119,7 +119,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                     // Format arguments: {0} property name, {1} new value, {2} new unit.
                     return string.Format(FlexCubeConfigResources.AuditTrail_AddedConfigParameter, typeName, valueString, entry.NewUnit);
 
-                case OperationEnum.Modify:
+                case OperationEnum.Changed:
 
                     string newTypeName;
                     string newValueString;
@@ -136,7 +136,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                     return string.Format(FlexCubeConfigResources.AuditTrail_ChangedConfigParameter, newTypeName, oldValueString, newValueString,
                                          entry.OldUnit, entry.NewUnit);
 
-                case OperationEnum.Delete:
+                case OperationEnum.Deleted:
 
                     string timetableTypeName;
                     string timetableValue;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.FlexCube.BusinessObjects.Resources;
 

@@ -129,7 +129,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusPositionDescriptionType)serObj;
 
             // The serialized field is Name and maps to Description.
-            Description = ser.Name.FromSerString();
+            Description = FromSerString(ser.Name);
         }
 
         protected override void OnCopyToSerializer(object serObj)
@@ -139,7 +139,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusPositionDescriptionType ser =
                 ((Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusPositionDescriptionType)serObj);
 
-            ser.Name = Description.ToSerString();
+            ser.Name = ToSerString(Description);
         }
     }
 }

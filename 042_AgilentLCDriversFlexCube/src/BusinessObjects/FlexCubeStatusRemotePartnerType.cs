@@ -136,8 +136,8 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 			Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusRemotePartnerType ser = (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusRemotePartnerType)serObj;
 
 			// Incoming values go through FromSerString, and outgoing ones through ToSerString.
-			ModuleType = ser.ModuleType.FromSerString();
-            SerialNumber = ser.SerialNumber.FromSerString();
+			ModuleType = FromSerString(ser.ModuleType);
+            SerialNumber = FromSerString(ser.SerialNumber);
 		}
 
 		protected override void OnCopyToSerializer(object serObj)
@@ -146,8 +146,8 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 
 			Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusRemotePartnerType ser = (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusRemotePartnerType)serObj;
 
-			ser.ModuleType = ModuleType.ToSerString();
-			ser.SerialNumber = SerialNumber.ToSerString();
+			ser.ModuleType = ToSerString(ModuleType);
+			ser.SerialNumber = ToSerString(SerialNumber);
 		}
 
 		/// <see cref="BusinessObject.Root"/>

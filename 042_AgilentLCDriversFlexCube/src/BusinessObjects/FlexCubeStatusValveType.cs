@@ -344,14 +344,14 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             // list is in place.
             Position = ser.Position;
             PositionDescription.CopyFromSerializer(ser.PositionDescription, CreateDescription);
-            LockState.FromSerObject(ser.LockState);
-            ValveTag.FromSerObject(ser.ValveTag);
+            FromSerObject(LockState, ser.LockState);
+            FromSerObject(ValveTag, ser.ValveTag);
             // A null cluster in the serialized data means none was sent, and the existing cluster
             // is left untouched in that case.
             m_positionClusterValid = ser.PositionCluster != null;
             if (m_positionClusterValid)
             {
-                PositionCluster.FromSerObject(ser.PositionCluster);
+                FromSerObject(PositionCluster, ser.PositionCluster);
             }
 
             // When no cluster was sent but the current one still has partners, the remote service
@@ -373,11 +373,11 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusValveType ser = (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusValveType)serObj;
 
             ser.Position = Position;
-            ser.LockState = LockState.ToSerObject<Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusLockStateType>();
-            ser.ValveTag = ValveTag.ToSerObject<Agilent.LCDrivers.LCBaseBO.Serializer.LCValveTagInfoType>();
+            ser.LockState = ToSerObject<Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusLockStateType>(LockState);
+            ser.ValveTag = ToSerObject<Agilent.LCDrivers.LCBaseBO.Serializer.LCValveTagInfoType>(ValveTag);
             ser.PositionDescription = ListHelper.CopyToSerializer<FlexCubeStatusPositionDescriptionType, Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusPositionDescriptionType>(PositionDescription, true);
             // Passes whether the cluster is specified; a cluster without partners is not.
-            ser.PositionCluster = PositionCluster.ToSerObject<Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusRemoteServiceInfoType>(PositionClusterSpecified);
+            ser.PositionCluster = ToSerObject<Agilent.LCDrivers.FlexCube.Serializer.FlexCubeStatusRemoteServiceInfoType>(PositionCluster, PositionClusterSpecified);
         }
 
         /// <see cref="BusinessObject.Root"/>

@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         {
             // The display unit is always microliters per minute; this override does not consult
             // the configuration.
-            return UnitEnum.MicroLiterPerMin;
+            return UnitEnum.Flow_mul_min;
         }
     }
 }

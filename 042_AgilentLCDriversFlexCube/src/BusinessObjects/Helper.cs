@@ -3,7 +3,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
   using System;
   using System.Collections.Generic;
   using System.Text;
-  using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+  using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
   /// <summary>
   /// Helper Calss

@@ -1,8 +1,6 @@
 using System;
-using Agilent.LCDrivers.FlexCube.BusinessObjects.Commands;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.Exceptions;
 using Serializer = Agilent.LCDrivers.FlexCube.Serializer;
 using Agilent.LCDrivers.FlexCube.Serializer;
 using Agilent.LCDrivers.FlexCube.BusinessObjects.Resources;

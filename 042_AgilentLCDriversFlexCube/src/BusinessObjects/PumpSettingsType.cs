@@ -3,7 +3,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     using System;
     using System.Collections.Generic;
     using Agilent.DriverBase.DriverBaseBO;
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
     using Agilent.LCDrivers.FlexCube.Serializer;
     using SerPumpSettingsType = Serializer.PumpSettingsType;
 

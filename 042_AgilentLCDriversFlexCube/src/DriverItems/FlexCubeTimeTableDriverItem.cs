@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Agilent.LCDrivers.DriverItems;
-using Agilent.DriverBase.BusinessObjects;
 using Agilent.DriverBase.DriverItems;
 
 

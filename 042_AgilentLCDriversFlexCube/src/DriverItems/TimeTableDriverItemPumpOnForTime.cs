@@ -1,7 +1,7 @@
 using Agilent.DriverBase.DriverItems;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
 using Agilent.LCDrivers.FlexCube.BusinessObjects.Resources;
-using Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
+using static Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
 
 namespace Agilent.LCDrivers.FlexCube.DriverItems
 {

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
-using Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
-using Agilent.LCDrivers.FlexCube.Serializer;
+using static Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
 
 namespace Agilent.LCDrivers.FlexCube.DriverItems
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.FlexCube.Serializer
 {

@@ -315,7 +315,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         bool IsGenericValve { get; }
     }
 
-    public interface ILCValveDescriptionBaseType : Agilent.DriverBase.DriverBaseBO.IBusinessObject, System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.IDataErrorInfo {
+    public interface ILCValveDescriptionBaseType : ILCValveDescriptionBase, Agilent.DriverBase.DriverBaseBO.IBusinessObject, System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.IDataErrorInfo {
         string Header { get; }
         LCValveBaseEnum BaseEnum { get; }
         double MaxPressure { get; }
@@ -323,7 +323,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         int Positions { get; }
         string ChemicalsType { get; }
         object ValveImage { get; }
-        object GetValveImageOfPosition(int position);
+        bool GetValveImageOfPosition(int position, out object image);
         System.ComponentModel.BindingList<string> DefaultPositionDescription { get; }
         string DisplayValue { get; }
     }

@@ -1,8 +1,6 @@
 using System.Diagnostics;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.SharedObjects;
-using Agilent.DriverBase.SharedObjects.ExtendedPropertyHelper;
 
 namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 {
@@ -123,7 +121,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 			Serializer.FlexCubeDiagPumpType srcT = (Serializer.FlexCubeDiagPumpType)serObj; Debug.Assert(srcT != null);
 
 			Flow = FromSerDouble(srcT.Flow);
-			LockState.FromSerObject(srcT.LockState);
+			FromSerObject(LockState, srcT.LockState);
 		}
 
 		protected override void OnCopyToSerializer(object serObj)
@@ -134,7 +132,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 
 			// Flow is written through the same FromSerDouble conversion that is used on read.
 			dstT.Flow = FromSerDouble(Flow);
-			dstT.LockState = LockState.ToSerObject<Serializer.FlexCubeDiagLockStateType>();
+			dstT.LockState = ToSerObject<Serializer.FlexCubeDiagLockStateType>(LockState);
 		}
 
         /// <remarks/>

@@ -6,7 +6,7 @@ using System.IO;
 using System.Xml.Serialization;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using ResourceManager = System.Resources.ResourceManager;
 

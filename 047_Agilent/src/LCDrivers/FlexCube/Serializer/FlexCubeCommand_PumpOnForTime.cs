@@ -9,7 +9,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class FlexCubeCommand_PumpOnForTime : CommandBaseType {
+    public partial class FlexCubeCommand_PumpOnForTime : CommandBaseType {
         private int onTimeField;
         private double flowField;
         private bool flowFieldSpecified;

@@ -9,7 +9,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class FlexCubeCommand_PumpOnForVolume : CommandBaseType {
+    public partial class FlexCubeCommand_PumpOnForVolume : CommandBaseType {
         private double volumeField;
         private double flowField;
         private bool flowFieldSpecified;

@@ -7,7 +7,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
     [Serializable()]
-    public class FlexCubeCommand_SimpleInstruction : global::Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType
+    public partial class FlexCubeCommand_SimpleInstruction : global::Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType
     {
         /// <summary>
         /// Serialized as the backing field; renaming it breaks stored command data. Null until

@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class FlexCubeCommand_SwitchLight : CommandBaseType {
+    public partial class FlexCubeCommand_SwitchLight : CommandBaseType {
         
         private bool stateField;
         

@@ -7,7 +7,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
     [global::System.Diagnostics.DebuggerStepThrough]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
     [Serializable()]
-    public class FlexCubeCommand_SwitchPump : global::Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType
+    public partial class FlexCubeCommand_SwitchPump : global::Agilent.DriverBase.DriverBaseBO.Serializer.CommandBaseType
     {
         /// <summary>
         /// The backing field is what the [Serializable] formatter stores, so renaming it breaks

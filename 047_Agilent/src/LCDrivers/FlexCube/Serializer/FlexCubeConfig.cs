@@ -88,7 +88,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class FlexCubeValveInstalledType {
+    public partial class FlexCubeValveInstalledType {
 
         private int genericValveNumPositionsField;
 

@@ -62,7 +62,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class SupportedFlexCubeCapabilitiesType
+    public partial class SupportedFlexCubeCapabilitiesType
     {
         #region Public Properties
         

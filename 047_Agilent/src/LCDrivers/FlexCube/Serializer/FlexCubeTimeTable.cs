@@ -3,6 +3,7 @@ using Agilent.DriverBase.DriverBaseBO.Serializer;
 
 namespace Agilent.LCDrivers.FlexCube.Serializer
 {
+#if false // repeat of PumpForVolume: part 042 builds its Serializer/PumpForVolume.cs, which carries the solvent channels
     [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -42,6 +43,7 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
             }
         }
     }
+#endif
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("ZalraLio", "1.0.2788.25655")]
 [System.SerializableAttribute()]
@@ -54,6 +56,14 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
         private double flowField;
         
         private bool flowFieldSpecified;
+
+        private TTSolventChannelEnum solventChannelAField;
+
+        private bool solventChannelAFieldSpecified;
+
+        private TTSolventChannelEnum solventChannelBField;
+
+        private bool solventChannelBFieldSpecified;
         public int PumpOnTime {
             get {
                 return this.pumpOnTimeField;
@@ -79,6 +89,44 @@ namespace Agilent.LCDrivers.FlexCube.Serializer
             }
             set {
                 this.flowFieldSpecified = value;
+            }
+        }
+
+        public TTSolventChannelEnum SolventChannelA {
+            get {
+                return this.solventChannelAField;
+            }
+            set {
+                this.solventChannelAField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SolventChannelASpecified {
+            get {
+                return this.solventChannelAFieldSpecified;
+            }
+            set {
+                this.solventChannelAFieldSpecified = value;
+            }
+        }
+
+        public TTSolventChannelEnum SolventChannelB {
+            get {
+                return this.solventChannelBField;
+            }
+            set {
+                this.solventChannelBField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SolventChannelBSpecified {
+            get {
+                return this.solventChannelBFieldSpecified;
+            }
+            set {
+                this.solventChannelBFieldSpecified = value;
             }
         }
     }

@@ -1079,5 +1079,95 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects.Resources {
                 return ResourceManager.GetString("Validation_UseFlagNotSet", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Method parameter.
+        /// </summary>
+        internal static string Enum_TTSolventChannelEnum_MethodParameter {
+            get {
+                return ResourceManager.GetString("Enum_TTSolventChannelEnum_MethodParameter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Solvent channel A.
+        /// </summary>
+        internal static string Property_Timetable_TimetableEntry_SolventChannelA {
+            get {
+                return ResourceManager.GetString("Property_Timetable_TimetableEntry_SolventChannelA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Solvent channel B.
+        /// </summary>
+        internal static string Property_Timetable_TimetableEntry_SolventChannelB {
+            get {
+                return ResourceManager.GetString("Property_Timetable_TimetableEntry_SolventChannelB", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A{0}.
+        /// </summary>
+        internal static string String_SolventChannelA {
+            get {
+                return ResourceManager.GetString("String_SolventChannelA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to B{0}.
+        /// </summary>
+        internal static string String_SolventChannelB {
+            get {
+                return ResourceManager.GetString("String_SolventChannelB", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} {1}{2}.
+        /// </summary>
+        internal static string String_TTPumpOnWithParameters {
+            get {
+                return ResourceManager.GetString("String_TTPumpOnWithParameters", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Flow: {0}.
+        /// </summary>
+        internal static string String_TTPumpParameterFlow {
+            get {
+                return ResourceManager.GetString("String_TTPumpParameterFlow", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to , .
+        /// </summary>
+        internal static string String_TTPumpParameterSeperator {
+            get {
+                return ResourceManager.GetString("String_TTPumpParameterSeperator", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Channel A: {0}.
+        /// </summary>
+        internal static string String_TTPumpParameterSolventChannelA {
+            get {
+                return ResourceManager.GetString("String_TTPumpParameterSolventChannelA", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Channel B: {0}.
+        /// </summary>
+        internal static string String_TTPumpParameterSolventChannelB {
+            get {
+                return ResourceManager.GetString("String_TTPumpParameterSolventChannelB", resourceCulture);
+            }
+        }
     }
 }

@@ -873,5 +873,23 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects.Resources {
                 return ResourceManager.GetString("String_ValveVersion_GenericValve", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0}{1}.
+        /// </summary>
+        internal static string Item_Position_SSV_Channel {
+            get {
+                return ResourceManager.GetString("Item_Position_SSV_Channel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Image_SSV_{0}_{1}_{2}.
+        /// </summary>
+        internal static string String_Image_SSV_Position {
+            get {
+                return ResourceManager.GetString("String_Image_SSV_Position", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,9 @@
+namespace Agilent.LCDrivers.FlexCube.Serializer
+{
+    [System.SerializableAttribute()]
+    public enum FlexCubeDeviceSettingsSolventChannelEnum
+    {
+        Position1,
+        Position2,
+    }
+}
