@@ -5,7 +5,7 @@ using Agilent.LCDrivers.Dad.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
 using System.Linq;
-using Agilent.LCDrivers.Common.ModuleAccess.MathHelpers;
+using static Agilent.LCDrivers.Common.ModuleAccess.MathHelpers;
 
 namespace Agilent.LCDrivers.Dad.ModuleAccess
 {

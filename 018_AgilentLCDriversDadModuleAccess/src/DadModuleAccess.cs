@@ -1024,7 +1024,7 @@ namespace Agilent.LCDrivers.Dad.ModuleAccess
             }
             // Waits until the toolkit state machine has the module method, so callers that read it
             // right after the download see the new one.
-            WaitForLDTStateMachineSync(LDTStatesEnum.ModuleMethod);
+            WaitForLDTStateMachineSync(StateMachine.NotReady);
         }
 
         /// <summary>
@@ -1315,7 +1315,7 @@ namespace Agilent.LCDrivers.Dad.ModuleAccess
             // check.
             if (!reply.IsAcceptedCommand)
             {
-                FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.ERROR,
+                FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum.Error,
                     string.Format(CultureInfo.CurrentCulture, "{0} - {1}{2}", m_ModuleIdent.ModuleUniqueIdentifier, errorSuffix, reply.CodeDescription),
                     string.Format(CultureInfo.CurrentCulture, "{0} - {1}{2}", m_ModuleIdent.ModuleUniqueIdentifier, errorSuffixLocalized, reply.CodeDescriptionLocalized),
                     abortRun, abortSequence);

@@ -125,7 +125,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */ }
 
     #endregion
 }

@@ -15,7 +15,9 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// Decides whether the tag data of a flow cell affects its use.
         /// </summary>
         AlwaysUseCell,
-        OnlyUseTaggedCell
+        OnlyUseTaggedCell,
+        // Names the module access uses for the cell tag protection (CTAG 0 and 1).
+        Unprotected = AlwaysUseCell, Protect = OnlyUseTaggedCell
 
         #endregion enum values
     }

@@ -17,7 +17,11 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         UseStandardIgnition,
         OnlyUseTaggedLamp,
         UseIgnitionWithContiniuosHeating,
-        UseIgnitionWithoutContiniuosHeating2V
+        UseIgnitionWithoutContiniuosHeating2V,
+        // Names the module access uses for the lamp tag settings (LTAG 0, 1, 3 and 4) and the
+        // driver for the setting of a high brightness lamp.
+        LanOff = UseStandardIgnition, LanOn = OnlyUseTaggedLamp, Protect = UseIgnitionWithContiniuosHeating,
+        DoubleProtect = UseIgnitionWithoutContiniuosHeating2V, HighBrightness = OnlyUseTaggedLamp
 
         #endregion enum values
     }

@@ -16,7 +16,9 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// </summary>
         Off,
         Ignition,
-        On
+        On,
+        // Names the module access, the driver and the dashboard use for these states.
+        OFF = Off, IGNITION = Ignition, ON = On, UVLampOff = Off, Igniting = Ignition, off = Off, on = On
 
         #endregion enum values
     }

@@ -16,7 +16,9 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// </summary>
         Mwd,
         Dad,
-        CEDad
+        CEDad,
+        // Names the driver and the dashboard use for these devices.
+        MWD = Mwd, DAD = Dad, CEDAD = CEDad
 
         #endregion enum values
     }

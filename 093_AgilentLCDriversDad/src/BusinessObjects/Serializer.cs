@@ -21,6 +21,11 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
 
         SigH,
 
+        // Names the module access (Sig1 to Sig8) and the method migrations use for the signals.
+        Sig1 = SigA, Sig2 = SigB, Sig3 = SigC, Sig4 = SigD, Sig5 = SigE, Sig6 = SigF, Sig7 = SigG, Sig8 = SigH,
+        ID_SIGNAL_A = SigA, ID_SIGNAL_B = SigB, ID_SIGNAL_C = SigC, ID_SIGNAL_D = SigD,
+        ID_SIGNAL_E = SigE, ID_SIGNAL_F = SigF, ID_SIGNAL_G = SigG, ID_SIGNAL_H = SigH,
+        A = SigA, B = SigB, C = SigC, D = SigD, E = SigE,
     }
 
     /// <summary>
@@ -48,6 +53,8 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
 
         SpecAcq_All,
 
+        // Names the driver uses: no spectra, all spectra, every second spectrum.
+        OFF = SpecAcq_None, Off = SpecAcq_None, StoreFixed = SpecAcq_All, MaxSpectra = SpecAcq_Every_2ndSpectrum,
     }
 
     /// <summary>
@@ -80,6 +87,9 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
 
         Item3_to_7,
 
+        // Names the module access and the driver use for the peak width ranges 0, -1, -2 and -3 to 7.
+        NormalRange = Item0_to_7, WideRange = Item1_to_7, ExtendedRange = Item2_to_7, UltraWideRange = Item3_to_7,
+        PW0_32 = Item0_to_7, PW0_64 = Item1_to_7, PW0_128 = Item2_to_7, PW0_256 = Item3_to_7,
     }
 
     /// <summary>
