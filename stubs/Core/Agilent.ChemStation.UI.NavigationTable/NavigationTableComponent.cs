@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Agilent.ChemStation.UI.NavigationTable
 {
-    public class NavigationTableComponent : UserControl
+    public partial class NavigationTableComponent : UserControl
     {
         public const string OBJECTKEEPER_KEY = "NavigationTableComponent";
 

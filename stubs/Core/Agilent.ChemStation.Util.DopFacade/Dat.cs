@@ -5,7 +5,7 @@ using System.Globalization;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Dat
+    public partial class Dat
     {
         private readonly double[,] values;
         private readonly Dictionary<string, double>[] named;

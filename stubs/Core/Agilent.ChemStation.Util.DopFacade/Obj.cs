@@ -14,7 +14,8 @@ namespace Agilent.ChemStation.Util.DopFacade
             OT_2Y,
             ChromObj,
             SignalObj,
-            WvlMtrxObj
+            WvlMtrxObj,
+            objChromatogram
         }
 
         public Obj(ObjType type)
