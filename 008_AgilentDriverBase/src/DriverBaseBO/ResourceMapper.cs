@@ -177,14 +177,6 @@ namespace Agilent.DriverBase.DriverBaseBO
                 if (resourceString == null && value.Equals(Enum.Parse(value.GetType(), name)))
                     resourceString = m_ResourceManager.GetString(ENUM_PREFIX + split[split.Length - 1] + "_" + name);
 
-            // A value can stand under several names (alias members), and ToString gives any of
-            // them: the text is looked up under the other names of the value too.
-            foreach (string name in Enum.GetNames(value.GetType()))
-            {
-                if (resourceString == null && value.Equals(Enum.Parse(value.GetType(), name)))
-                    resourceString = m_ResourceManager.GetString(ENUM_PREFIX + split[split.Length - 1] + "_" + name);
-            }
-
             if (resourceString == null)
                 throw new System.ArgumentException("No resource string available for " + resourceIdentifier);
 
