@@ -166,6 +166,11 @@ namespace Dad.Tests
                 Assert.True(endOfData);
                 Assert.Equal(100, chromatogram[0]);
                 Assert.Equal(50100, chromatogram.Max());
+                // The lamp counters at run start, in hours, go to the diagnostics.
+                var diag = (DadDiag)access.GetDeviceDiag();
+                Assert.Equal(2, diag.RunStart.UVLampOnTime);
+                Assert.Equal(10, diag.RunStart.UVLampBurnTime);
+                Assert.Equal(5, diag.RunStop.VisLampBurnTime);
             }
         }
     }
