@@ -173,5 +173,37 @@ namespace Dad.Tests
                 Assert.Equal(5, diag.RunStop.VisLampBurnTime);
             }
         }
+    
+        /// <summary>
+        /// With all spectra stored, the detector's spectra of a run (a band at 260 nm over the
+        /// range 200 to 400 nm in steps of 2 nm) reach the spectra of the signal buffer.
+        /// </summary>
+        [Fact]
+        public void ReceivesTheSpectraOfARun()
+        {
+            using (var instrument = new DadInstrument("dad-spectra", "G1315B", "DE00000018"))
+            {
+                IGenericModuleAccess access = instrument.Access;
+                Assert.Equal(DeviceConnectionStates.Online, access.ConnectionState);
+
+                access.StartRun();
+                DadInstrument.WaitFor(() => access.RunState == DeviceRunStates.Run);
+                DadInstrument.WaitFor(() => access.RunState == DeviceRunStates.Idle && access.IsDeviceRunComplete());
+
+                List<SpectrumDescriptor> spectra;
+                bool endOfData;
+                access.SignalBuffer.GetSpectraData(0, out spectra, out endOfData);
+
+                Assert.True(endOfData);
+                Assert.NotEmpty(spectra);
+                SpectrumDescriptor spectrum = spectra[0];
+                Assert.Equal(200, spectrum.SpectrumWavelengthStart);
+                Assert.Equal(2, spectrum.SpectrumWavelengthStep);
+                Assert.Equal(400, spectrum.SpectrumWavelengthTo);
+                Assert.Equal(101, spectrum.DataStream.Length);
+                Assert.Equal(510, spectrum.DataStream.Max());
+                Assert.Equal(30, System.Array.IndexOf(spectrum.DataStream, 510.0));
+            }
+        }
     }
 }

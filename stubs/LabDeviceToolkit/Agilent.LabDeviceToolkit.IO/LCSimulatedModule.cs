@@ -8,7 +8,7 @@ using System.Xml.Linq;
 
 namespace Agilent.LabDeviceToolkit.IO
 {
-    internal sealed class LCSimulatedModule
+    internal sealed partial class LCSimulatedModule
     {
         private const int NotDefinedCode = 901;
         private const int EventRunStarted = 104;
@@ -126,6 +126,9 @@ namespace Agilent.LabDeviceToolkit.IO
                         break;
                     case "Signal":
                         m_signals[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
+                        break;
+                    case "Spectrum":
+                        m_spectra[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
                         break;
                 }
             }
@@ -573,6 +576,7 @@ namespace Agilent.LabDeviceToolkit.IO
                 record.Count = record.DataPoints.Count;
                 output.Add(record);
             }
+            SendSpectra(lastSample, output);
             m_nextSample = lastSample + 1;
         }
 
