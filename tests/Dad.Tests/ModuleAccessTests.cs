@@ -77,6 +77,8 @@ namespace Dad.Tests
                 Assert.Equal("RA 0000 SIG2 280,8,0,0", access.Execute("SIG2?"));
                 Assert.Equal("RA 0000 WLRG 200,500,2", access.Execute("WLRG?"));
                 Assert.Equal("RA 0000 MEMO 7", access.Execute("MEMO?"));
+                // The raw data rate follows the peak width: code 4 of the range -2 to 7 is 5 Hz.
+                Assert.Equal("RA 0000 RAWF 0,5", access.Execute("RAWF?"));
 
                 var uploaded = (DadMethod)access.GetDeviceMethod();
                 Assert.Equal(4, uploaded.Peakwidth);
@@ -203,6 +205,55 @@ namespace Dad.Tests
                 Assert.Equal(101, spectrum.DataStream.Length);
                 Assert.Equal(510, spectrum.DataStream.Max());
                 Assert.Equal(30, System.Array.IndexOf(spectrum.DataStream, 510.0));
+            }
+        }
+    
+        /// <summary>
+        /// The detector's timetable instructions become timetable entries: signal changes, balance
+        /// (also in the form with a trailing 0) and spectra storage.
+        /// </summary>
+        [Fact]
+        public void ReadsTheTimetableFromTheFirmwareInstructions()
+        {
+            using (var instrument = new DadInstrument("dad-timetable", "G1315B", "DE00000019"))
+            {
+                var method = (DadMethod)instrument.Access.GetDeviceMethod();
+                var entries = method.Timetable.TimetableEntry;
+
+                var signal = (ChangeSignal)entries.Single(e => e is ChangeSignal);
+                Assert.Equal(SignalIDEnum.SigB, signal.Signal.ID);
+                Assert.Equal(280, signal.Signal.Wavelength);
+                Assert.False(signal.Signal.UseReference);
+                Assert.True(((ChangeBalance)entries.Single(e => e is ChangeBalance)).DoBalance);
+                Assert.Equal(SpectraAcqModeEnum.SpecAcq_All, ((ChangeSpectraAcqMode)entries.Single(e => e is ChangeSpectraAcqMode)).SpectraAcqMode);
+            }
+        }
+
+        /// <summary>
+        /// During a run a detector of the newer firmware platform takes no method with another
+        /// peak width; other changes still go to it.
+        /// </summary>
+        [Fact]
+        public void RefusesAnotherPeakWidthDuringARunOnNucleus()
+        {
+            using (var instrument = new DadInstrument("dad-nucleus", "G4212A", "DE00000020"))
+            {
+                IGenericModuleAccess access = instrument.Access;
+                Assert.True(access.ConnectionState == DeviceConnectionStates.Online, string.Join("|", access.OfflineDescriptionList));
+                access.StartRun();
+                DadInstrument.WaitFor(() => access.RunState == DeviceRunStates.Run);
+
+                var method = (DadMethod)access.GetDeviceMethod().CreateTemporaryClone();
+                method.Signals.Signal[0].Wavelength = 260;
+                access.DownloadMethod(method);
+                Assert.Equal("RA 0000 SIG1 260,4,360,100", access.Execute("SIG1?"));
+
+                method.Peakwidth = 5;
+                var refused = Assert.ThrowsAny<System.Exception>(() => access.DownloadMethod(method));
+                Assert.Contains("Peakwidth", refused.Message + refused.InnerException);
+                Assert.Equal("RA 0000 PKWD 2", access.Execute("PKWD?"));
+
+                access.AbortRun(true);
             }
         }
     }

@@ -296,7 +296,8 @@ namespace Agilent.LabDeviceToolkit.IO
                 {
                     return QueryCommandSequence(name, parameters);
                 }
-                return m_settings.TryGetValue(name + " " + parameters, out value) ? value : null;
+                // A setting with several fields is also found by its first field without quotes.
+                return m_settings.TryGetValue(name + " " + parameters, out value) || m_settings.TryGetValue(name + " " + FirstField(parameters), out value) ? value : null;
             }
             if (name == "ACT:STAT")
             {
@@ -370,7 +371,8 @@ namespace Agilent.LabDeviceToolkit.IO
             switch (name.ToUpper(CultureInfo.InvariantCulture))
             {
                 case "HOME":
-                    return m_homeKeys.Select(k => m_settings[k].Length > 0 ? k + " " + m_settings[k] : k).ToList();
+                    // Instructions without parameters are commands, not settings.
+                    return m_homeKeys.Where(k => m_settings[k].Length > 0).Select(k => k + " " + m_settings[k]).ToList();
                 case "TT":
                     return new List<string>(m_timetable);
                 case "METH":
