@@ -83,6 +83,7 @@ namespace Agilent.ChemStation.Util.DopFacade
             lock (rows)
             {
                 rows.Add(cells);
+                UpdateNumberOfRows();
             }
         }
     }

@@ -12,22 +12,29 @@ namespace Agilent.ChemStation.hpcoreApi
         }
 
         /// <summary>Adds or replaces the object kept under the name.</summary>
-        public void Add(string name, object value)
+        public override void Add(object key, object value)
         {
             lock (SyncRoot)
             {
-                base[name] = value;
+                base[key] = value;
             }
         }
 
         /// <summary>The object kept under the name, or null.</summary>
-        public object this[string name]
+        public override object this[object key]
         {
             get
             {
                 lock (SyncRoot)
                 {
-                    return base[name];
+                    return base[key];
+                }
+            }
+            set
+            {
+                lock (SyncRoot)
+                {
+                    base[key] = value;
                 }
             }
         }
