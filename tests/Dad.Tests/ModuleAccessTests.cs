@@ -75,7 +75,7 @@ namespace Dad.Tests
                 Assert.Equal("RA 0000 PKWD 4", access.Execute("PKWD?"));
                 Assert.Equal("RA 0000 SLIT 3", access.Execute("SLIT?"));
                 Assert.Equal("RA 0000 SIG2 280,8,0,0", access.Execute("SIG2?"));
-                Assert.Equal("RA 0000 WLRG 200,500,2", access.Execute("WLRG?"));
+                Assert.Equal("RA 0000 WLRG 200,500,2.0", access.Execute("WLRG?"));
                 Assert.Equal("RA 0000 MEMO 7", access.Execute("MEMO?"));
                 // The raw data rate follows the peak width: code 4 of the range -2 to 7 is 5 Hz.
                 Assert.Equal("RA 0000 RAWF 0,5", access.Execute("RAWF?"));
