@@ -8,7 +8,7 @@ using System.Xml.Linq;
 
 namespace Agilent.LabDeviceToolkit.IO
 {
-    internal sealed class LCSimulatedModule
+    internal sealed partial class LCSimulatedModule
     {
         private const int NotDefinedCode = 901;
         private const int EventRunStarted = 104;
@@ -126,6 +126,9 @@ namespace Agilent.LabDeviceToolkit.IO
                         break;
                     case "Signal":
                         m_signals[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
+                        break;
+                    case "Spectrum":
+                        m_spectra[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
                         break;
                 }
             }
@@ -293,7 +296,8 @@ namespace Agilent.LabDeviceToolkit.IO
                 {
                     return QueryCommandSequence(name, parameters);
                 }
-                return m_settings.TryGetValue(name + " " + parameters, out value) ? value : null;
+                // A setting with several fields is also found by its first field without quotes.
+                return m_settings.TryGetValue(name + " " + parameters, out value) || m_settings.TryGetValue(name + " " + FirstField(parameters), out value) ? value : null;
             }
             if (name == "ACT:STAT")
             {
@@ -580,6 +584,7 @@ namespace Agilent.LabDeviceToolkit.IO
                 record.Count = record.DataPoints.Count;
                 output.Add(record);
             }
+            SendSpectra(lastSample, output);
             m_nextSample = lastSample + 1;
         }
 
