@@ -9,6 +9,8 @@ namespace Agilent.LCDrivers.Rid.BusinessObjects
         /// Explicit values; keep them stable if they are stored or exchanged as integers.
         /// </summary>
         NotControlled = 0,
-        TemperatureSet = 1
+        TemperatureSet = 1,
+        // Names the module access and the method migration use for these modes.
+        Auto = TemperatureSet, On = TemperatureSet, Off = NotControlled
     }
 }

@@ -12,6 +12,10 @@ namespace Agilent.LCDrivers.Rid.BusinessObjects
         /// </summary>
         Inactive,
         ActiveForever,
-        ActiveForSpecifiedTime
+        ActiveForSpecifiedTime,
+        // Names the module access, the driver and the dashboard use for these modes (a valve
+        // switched by LC events is not held active).
+        Timed = ActiveForSpecifiedTime, Open = ActiveForever, Close = Inactive,
+        SwitchOn = ActiveForever, SwitchOff = Inactive, TurnOn = ActiveForever, LCEvent = Inactive
     }
 }
