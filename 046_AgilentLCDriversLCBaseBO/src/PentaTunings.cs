@@ -126,7 +126,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo }
 
     #endregion
 }
