@@ -39,14 +39,15 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
             {
                 case AdvancedExtContactsModeEnum.OPEN:
                     {
-                        // Open is sent as 1 and closed as 0; ProcessF2M reads the same mapping
-                        // back. For contact 2 open this gives "EC2 1".
-                        instruction = InstructionName + nExtContact.ToString(CultureInfo.InvariantCulture) + " 1";
+                        // Open is sent as 0 and closed as 1, as in the timetable and the contact
+                        // actuals; ProcessF2M reads the same mapping back. For contact 2 open this
+                        // gives "EC2 0".
+                        instruction = InstructionName + nExtContact.ToString(CultureInfo.InvariantCulture) + " 0";
                         break;
                     }
                 case AdvancedExtContactsModeEnum.CLOSED:
                     {
-                        instruction = InstructionName + nExtContact.ToString(CultureInfo.InvariantCulture) + " 0";
+                        instruction = InstructionName + nExtContact.ToString(CultureInfo.InvariantCulture) + " 1";
                         break;
                     }
                 case AdvancedExtContactsModeEnum.NOT_DEFINED:
@@ -95,10 +96,10 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
                         switch (value)
                         {
                             case 0:
-                                extContactMode = AdvancedExtContactsModeEnum.CLOSED;
+                                extContactMode = AdvancedExtContactsModeEnum.OPEN;
                                 break;
                             case 1:
-                                extContactMode = AdvancedExtContactsModeEnum.OPEN;
+                                extContactMode = AdvancedExtContactsModeEnum.CLOSED;
                                 break;
                             default:
                                 extContactMode = AdvancedExtContactsModeEnum.NOT_DEFINED;

@@ -89,7 +89,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
                 // so adding a platform needs its own list here.
                 FirmwarePlatformEnum firmwarePlatform = CurrentDeviceCapability.FirmwarePlatform;
 
-                if (firmwarePlatform == FirmwarePlatformEnum.HOST003)
+                if (firmwarePlatform == FirmwarePlatformEnum.Nucleus)
                 {
                     return new List<string>(new string[] { "MO", "RAWD", "RDSIGMON" });
                 }

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using Agilent.Shared;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.UID.BusinessObjects;
-using Agilent.CommonUtilities.CustomEnterpriseLogging;
+using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.FWInstructionBuilder;
 

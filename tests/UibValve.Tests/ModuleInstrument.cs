@@ -23,7 +23,7 @@ namespace UibValve.Tests
         private readonly IGenericModuleAccess m_access;
 
         public ModuleInstrument(string host, IBOService service, string moduleType, string serial,
-            Func<AgilentLCDevDrv, ILCConfiguration, IGenericModuleAccess> createAccess, Action<IConfiguration> configure = null)
+            Func<AgilentLCDevDrv, IGenericConfigBO, IGenericModuleAccess> createAccess, Action<IConfiguration> configure = null)
         {
             var connector = new AgilentLICOPConnector();
             var devDrv = new AgilentLCDevDrv();
@@ -37,7 +37,7 @@ namespace UibValve.Tests
             {
                 configure(configBO.Config);
             }
-            m_access = createAccess(devDrv, (ILCConfiguration)configBO.Config);
+            m_access = createAccess(devDrv, configBO);
             m_access.InitializeDevice();
         }
 

@@ -17,7 +17,7 @@ namespace UibValve.Tests
         private static ModuleInstrument Connect(string host, string moduleType, string serial, ValveVersionEnum head = ValveVersionEnum.Item10Port2Positions)
         {
             return new ModuleInstrument(host, Services.Service, moduleType, serial,
-                (devDrv, config) => new ValveModuleAccessDispatcher(devDrv, config),
+                (devDrv, configBO) => new ValveModuleAccessDispatcher(devDrv, (ILCConfiguration)configBO.Config),
                 config => ((ValveConfig)config).ValveVersion = head);
         }
 

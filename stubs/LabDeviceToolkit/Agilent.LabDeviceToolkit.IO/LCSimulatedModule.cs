@@ -98,6 +98,14 @@ namespace Agilent.LabDeviceToolkit.IO
                 {
                     case "Instruction":
                         ExecuteInstruction(element.Value.Trim(), new List<LCLabDeviceData>());
+                        if (Attr(element, "Home", "true") == "false")
+                        {
+                            // A configuration setting of the module, not part of its method (HOME).
+                            string mnemonic;
+                            string parameters;
+                            LCParameterText.SplitInstruction(element.Value.Trim(), out mnemonic, out parameters);
+                            m_homeKeys.Remove(mnemonic);
+                        }
                         break;
                     case "List":
                         m_lists[Attr(element, "Name", string.Empty)] = Lines(element.Value);
@@ -188,7 +196,8 @@ namespace Agilent.LabDeviceToolkit.IO
 
             if (name == "LIST")
             {
-                return Accept(instruction, name, string.Empty, CreateListData(parameters));
+                // The reply names the lists it carries, as in RA 0000 LIST "SYS".
+                return Accept(instruction, name, parameters.Trim(), CreateListData(parameters));
             }
             if (name == "DIAG:LIST")
             {

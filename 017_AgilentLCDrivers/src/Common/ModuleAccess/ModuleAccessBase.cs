@@ -2547,7 +2547,10 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
         /// </summary>
         protected enum CompareConfigResultEnum
         {
-            GoOnline,
+            // Names the interface box module access uses: the device copy takes the software's
+            // values (resolved without the software changing), or the software must take the device's.
+            DeviceConfigFromSoftwareConfig = ResolveWithOptionalUpdateConfig, SoftwareConfigFromDeviceConfig = ResolveWithMandatoryUpdateConfig,
+            GoOnline = 0,
             ResolveWithOptionalUpdateConfig,
             ResolveWithMandatoryUpdateConfig,
             GoOffline,
