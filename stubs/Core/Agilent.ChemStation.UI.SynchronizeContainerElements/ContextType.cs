@@ -1,8 +1,9 @@
-// Stand-in for where the container element dialog looks for elements.
+// Stand-in for the context in which the core's container element dialog is opened (where it looks for elements).
 namespace Agilent.ChemStation.UI.SynchronizeContainerElements
 {
     public enum ContextType
     {
+        MethodTarget = 0,
         ExistingElement,
         LocalEtcMethods
     }

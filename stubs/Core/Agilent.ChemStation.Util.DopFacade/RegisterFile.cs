@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -9,9 +10,10 @@ namespace Agilent.ChemStation.Util.DopFacade
 {
     internal static class RegisterFile
     {
-        public static void Save(string fileName, string registerName, IEnumerable<Obj> objects)
+        /// <summary>Writes the objects to the file; with append after the objects the file already holds.</summary>
+        public static void Save(string fileName, string registerName, IEnumerable<Obj> objects, bool append)
         {
-            var register = new XElement("Register", new XAttribute("name", registerName));
+            var register = append && File.Exists(fileName) ? XDocument.Load(fileName).Root : new XElement("Register", new XAttribute("name", registerName));
             foreach (var obj in objects)
             {
                 var element = new XElement("Object", new XAttribute("type", (int)obj.Type));

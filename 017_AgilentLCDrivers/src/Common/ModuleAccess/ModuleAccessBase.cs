@@ -2554,7 +2554,10 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             ResolveWithOptionalUpdateConfig,
             ResolveWithMandatoryUpdateConfig,
             GoOffline,
-            GoOfflineWithConfigChanged
+            GoOfflineWithConfigChanged,
+            // Names the pump module access uses: a changed module configuration is taken over.
+            DeviceConfigChangedConfigurationChanged = ResolveWithOptionalUpdateConfig,
+            DeviceConfigChangedHardwareChanged = ResolveWithMandatoryUpdateConfig
         }
 
         protected interface IConfigComparisonContext
@@ -4335,7 +4338,8 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             eUnknown,
             eOffline,
             eGoingOnline,
-            eOnline
+            eOnline,
+            ConnectedOnline = eOnline // the name the pump module access uses
         }
 
 
