@@ -41,6 +41,7 @@ namespace Agilent.LabDeviceToolkit.IO
         private readonly int m_moduleId;
         private readonly bool m_nucleus;
         private readonly int m_sampleInterval;
+        private readonly bool m_sequenceEntries;
 
         private readonly Dictionary<string, string> m_settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly List<string> m_homeKeys = new List<string>();
@@ -87,6 +88,7 @@ namespace Agilent.LabDeviceToolkit.IO
             m_ident.ModuleLongNameLocalized = m_ident.ModuleLongName;
             m_nucleus = string.Equals(Attr(definition, "Platform", "Leonardo"), "Nucleus", StringComparison.OrdinalIgnoreCase);
             m_sampleInterval = int.Parse(Attr(definition, "SampleInterval", "100"), CultureInfo.InvariantCulture);
+            m_sequenceEntries = Attr(definition, "SequenceReply", string.Empty) == "Entry";
 
             // No controller occupies the module at power-up.
             m_settings["OCPY"] = "0";
@@ -338,11 +340,16 @@ namespace Agilent.LabDeviceToolkit.IO
                 return null;
             }
             int index = name == "COSY:FIRS" ? 0 : int.Parse(fields[1], CultureInfo.InvariantCulture);
-            // The module answers with the entry number, the quoted instruction and the number of
-            // the next entry, which stays empty after the last one: 0,"COSY:ISEQ 3,1,"POS 2"",1
-            return index < sequence.Count
+            if (index >= sequence.Count)
+            {
+                return null;
+            }
+            // A module defined with SequenceReply="Entry" answers with the entry number, the quoted
+            // instruction and the number of the next entry, which stays empty after the last one:
+            // 0,"COSY:ISEQ 3,1,"POS 2"",1
+            return m_sequenceEntries
                 ? string.Format(CultureInfo.InvariantCulture, "{0},\"{1}\",{2}", index, sequence[index], index + 1 < sequence.Count ? (index + 1).ToString(CultureInfo.InvariantCulture) : string.Empty)
-                : null;
+                : sequence[index];
         }
 
         private void SaveFile(string parameters)
