@@ -41,6 +41,7 @@ namespace Agilent.LabDeviceToolkit.IO
         private readonly int m_moduleId;
         private readonly bool m_nucleus;
         private readonly int m_sampleInterval;
+        private readonly bool m_sequenceEntries;
 
         private readonly Dictionary<string, string> m_settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly List<string> m_homeKeys = new List<string>();
@@ -87,6 +88,7 @@ namespace Agilent.LabDeviceToolkit.IO
             m_ident.ModuleLongNameLocalized = m_ident.ModuleLongName;
             m_nucleus = string.Equals(Attr(definition, "Platform", "Leonardo"), "Nucleus", StringComparison.OrdinalIgnoreCase);
             m_sampleInterval = int.Parse(Attr(definition, "SampleInterval", "100"), CultureInfo.InvariantCulture);
+            m_sequenceEntries = Attr(definition, "SequenceReply", string.Empty) == "Entry";
 
             // No controller occupies the module at power-up.
             m_settings["OCPY"] = "0";
@@ -98,6 +100,14 @@ namespace Agilent.LabDeviceToolkit.IO
                 {
                     case "Instruction":
                         ExecuteInstruction(element.Value.Trim(), new List<LCLabDeviceData>());
+                        if (Attr(element, "Home", "true") == "false")
+                        {
+                            // A configuration setting of the module, not part of its method (HOME).
+                            string mnemonic;
+                            string parameters;
+                            LCParameterText.SplitInstruction(element.Value.Trim(), out mnemonic, out parameters);
+                            m_homeKeys.Remove(mnemonic);
+                        }
                         break;
                     case "List":
                         m_lists[Attr(element, "Name", string.Empty)] = Lines(element.Value);
@@ -191,7 +201,8 @@ namespace Agilent.LabDeviceToolkit.IO
 
             if (name == "LIST")
             {
-                return Accept(instruction, name, string.Empty, CreateListData(parameters));
+                // The reply names the lists it carries, as in RA 0000 LIST "SYS".
+                return Accept(instruction, name, parameters.Trim(), CreateListData(parameters));
             }
             if (name == "DIAG:LIST")
             {
@@ -333,11 +344,16 @@ namespace Agilent.LabDeviceToolkit.IO
                 return null;
             }
             int index = name == "COSY:FIRS" ? 0 : int.Parse(fields[1], CultureInfo.InvariantCulture);
-            // The module answers with the entry number, the quoted instruction and the number of
-            // the next entry, which stays empty after the last one: 0,"COSY:ISEQ 3,1,"POS 2"",1
-            return index < sequence.Count
+            if (index >= sequence.Count)
+            {
+                return null;
+            }
+            // A module defined with SequenceReply="Entry" answers with the entry number, the quoted
+            // instruction and the number of the next entry, which stays empty after the last one:
+            // 0,"COSY:ISEQ 3,1,"POS 2"",1
+            return m_sequenceEntries
                 ? string.Format(CultureInfo.InvariantCulture, "{0},\"{1}\",{2}", index, sequence[index], index + 1 < sequence.Count ? (index + 1).ToString(CultureInfo.InvariantCulture) : string.Empty)
-                : null;
+                : sequence[index];
         }
 
         private void SaveFile(string parameters)
