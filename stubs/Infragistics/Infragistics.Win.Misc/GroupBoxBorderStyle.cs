@@ -1,0 +1,42 @@
+// Stand-in for the Infragistics enum of the border of a group box.
+namespace Infragistics.Win.Misc
+{
+    public enum GroupBoxBorderStyle
+    {
+        Default,
+        None,
+        Solid,
+        Rectangular,
+        RectangularSolid,
+        RectangularShadow,
+        RectangularThick,
+        RectangularRaisedSolid,
+        RectangularMaxRoundEdges,
+        Rectangle,
+        RectangleBorder,
+        Rounded,
+        Rounded2,
+        Rounded3,
+        Rounded4,
+        Rounded4Thick,
+        RoundedSoft,
+        RoundedSoftFilled,
+        RoundedSolid,
+        RoundedRaised,
+        RoundedRectangle,
+        RoundedCorners,
+        RoundCorners,
+        RoundedSharpCornersThickRaised,
+        Etched,
+        HeaderLine,
+        Control,
+        BoxControlBorder,
+        FlatBottomBorder,
+        GlassBottomLeftEdge,
+        MiscForm,
+        Office2003,
+        Office2003DottedEdge,
+        ReplaceWhereFlatDefault,
+        Sheet
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the Infragistics picture box: a PictureBox that scales its image when asked.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class UltraPictureBox : PictureBox
+    {
+        private UIElementBorderStyle borderStyle;
+        private ScaleImage scaleImage;
+
+        public UltraPictureBox()
+        {
+            Appearance = new Appearance();
+        }
+
+        public Appearance Appearance { get; set; }
+        public Color BorderShadowColor { get; set; }
+        public int BorderShadowDepth { get; set; }
+        public Color ImageTransparentColor { get; set; }
+        public bool UseAppStyling { get; set; }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+
+        public ScaleImage ScaleImage
+        {
+            get { return scaleImage; }
+            set { scaleImage = value; SizeMode = value == ScaleImage.Always ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage; }
+        }
+    }
+}

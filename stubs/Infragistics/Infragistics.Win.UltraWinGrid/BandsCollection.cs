@@ -1,0 +1,33 @@
+// Stand-in for the Infragistics collection of a grid layout's bands.
+using System;
+using System.Collections.ObjectModel;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class BandsCollection : Collection<UltraGridBand>
+    {
+        private readonly UltraGridLayout layout;
+
+        internal BandsCollection(UltraGridLayout layout)
+        {
+            this.layout = layout;
+        }
+
+        public UltraGridBand this[string key]
+        {
+            get
+            {
+                foreach (UltraGridBand band in this)
+                    if (string.Equals(band.Key, key, StringComparison.OrdinalIgnoreCase))
+                        return band;
+                throw new ArgumentException("No band with the key " + key);
+            }
+        }
+
+        protected override void InsertItem(int index, UltraGridBand item)
+        {
+            item.Layout = layout;
+            base.InsertItem(index, item);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the Infragistics row layout place of a grid column.
+using System.Drawing;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class RowLayoutColumnInfo
+    {
+        public int OriginX { get; set; }
+        public int OriginY { get; set; }
+        public int SpanX { get; set; }
+        public int SpanY { get; set; }
+        public Size PreferredCellSize { get; set; }
+        public Size PreferredLabelSize { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the Infragistics selection of a grid.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class Selected
+    {
+        internal Selected(UltraGrid grid)
+        {
+            Rows = new SelectedRowsCollection(grid);
+        }
+
+        public SelectedRowsCollection Rows { get; private set; }
+    }
+}

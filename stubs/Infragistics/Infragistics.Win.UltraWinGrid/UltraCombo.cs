@@ -1,0 +1,119 @@
+// Stand-in for the Infragistics grid combo: a ComboBox over the bound list whose rows, value member and selected row the code reads and sets.
+using System;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraCombo : ComboBox
+    {
+        private object dataSource;
+        private UltraComboStyle dropDownStyle;
+        private Appearance appearance;
+
+        public UltraCombo()
+        {
+            DisplayLayout = new UltraGridLayout(this);
+            dropDownStyle = UltraComboStyle.DropDown;
+        }
+
+        public UltraGridLayout DisplayLayout { get; private set; }
+        public bool LimitToList { get; set; }
+        public bool AllowNull { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public new AutoCompleteMode AutoCompleteMode { get; set; }
+        public new CharacterCasing CharacterCasing { get; set; }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event RowSelectedEventHandler RowSelected;
+        public event EventHandler ValueChanged;
+
+        public Appearance Appearance
+        {
+            get { return appearance ?? (Appearance = new Appearance()); }
+            set
+            {
+                appearance = value;
+                if (value != null)
+                {
+                    value.Changed += (s, e) => value.ApplyTo(this);
+                    value.ApplyTo(this);
+                }
+            }
+        }
+
+        public new UltraComboStyle DropDownStyle
+        {
+            get { return dropDownStyle; }
+            set
+            {
+                dropDownStyle = value;
+                base.DropDownStyle = value == UltraComboStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+            }
+        }
+
+        /// <summary>The list whose items are the combo's rows; InitializeLayout and InitializeRow let the code set them up.</summary>
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                DisplayLayout.Bind(value, string.Empty);
+                base.DataSource = value;
+                if (InitializeLayout != null)
+                    InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
+                if (InitializeRow != null)
+                    foreach (UltraGridRow row in Rows)
+                        InitializeRow(this, new InitializeRowEventArgs(row, false));
+            }
+        }
+
+        public RowsCollection Rows
+        {
+            get { return DisplayLayout.Rows; }
+        }
+
+        public UltraGridRow SelectedRow
+        {
+            get { return SelectedIndex >= 0 && SelectedIndex < Rows.Count ? Rows[SelectedIndex] : null; }
+            set { SelectedIndex = value != null ? value.ListIndex : -1; }
+        }
+
+        /// <summary>The value member of the selected row (the row's item without a value member); setting it selects the row with that value.</summary>
+        public object Value
+        {
+            get
+            {
+                UltraGridRow row = SelectedRow;
+                if (row == null)
+                    return dataSource == null && !string.IsNullOrEmpty(Text) ? Text : null;
+                return string.IsNullOrEmpty(ValueMember) ? row.ListObject : row.Cells[ValueMember].Value;
+            }
+            set
+            {
+                for (int i = 0; i < Rows.Count; i++)
+                {
+                    object rowValue = string.IsNullOrEmpty(ValueMember) ? Rows[i].ListObject : Rows[i].Cells[ValueMember].Value;
+                    if (Equals(rowValue, value))
+                    {
+                        SelectedIndex = i;
+                        return;
+                    }
+                }
+                SelectedIndex = -1;
+                if (value != null && base.DropDownStyle != ComboBoxStyle.DropDownList)
+                    Text = value.ToString();
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (RowSelected != null)
+                RowSelected(this, new RowSelectedEventArgs(SelectedRow));
+            if (ValueChanged != null)
+                ValueChanged(this, EventArgs.Empty);
+        }
+    }
+}

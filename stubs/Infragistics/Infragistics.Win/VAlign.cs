@@ -1,0 +1,11 @@
+// Stand-in for the Infragistics enum of vertical alignment.
+namespace Infragistics.Win
+{
+    public enum VAlign
+    {
+        Default,
+        Top,
+        Middle,
+        Bottom
+    }
+}
