@@ -3,7 +3,7 @@ namespace Agilent.ChemStation.UI.SynchronizeContainerElements
 {
     public enum ElementType
     {
-        Methods,
+        Methods = 0,
         ReportTemplates
     }
 }

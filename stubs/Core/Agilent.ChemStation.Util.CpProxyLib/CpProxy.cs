@@ -86,6 +86,17 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             return false;
         }
 
+        /// <summary>The type flags (CmdVarTypeFlags) of the variable, 0 when there is none.</summary>
+        public uint CpGetType(string name)
+        {
+            object variable;
+            if (!Processor.TryGetVariable(name, out variable))
+            {
+                return 0;
+            }
+            return (uint)(variable is string ? CmdVarTypeFlags.CMD_VAR_TYPE_STR : CmdVarTypeFlags.CMD_VAR_TYPE_NUM);
+        }
+
         public void Dispose()
         {
         }

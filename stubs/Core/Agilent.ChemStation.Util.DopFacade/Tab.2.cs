@@ -1,4 +1,4 @@
-// Stand-in for a table of a core register object (rest): typed columns addressed by name, rows counted from 1, its headers.
+// Stand-in for a table of a core register object (rest): typed columns addressed by name, rows counted from 1 (the header NumberOfRows counts them), its headers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -78,6 +78,7 @@ namespace Agilent.ChemStation.Util.DopFacade
                     cells[columns.Count - 1] = defaultValue;
                     rows[i] = cells;
                 }
+                UpdateNumberOfRows();
             }
         }
 
@@ -89,6 +90,24 @@ namespace Agilent.ChemStation.Util.DopFacade
                 for (var i = 0; i < count; i++)
                 {
                     rows.Add(columns.ConvertAll(c => c.Value).ToArray());
+                }
+                UpdateNumberOfRows();
+            }
+        }
+
+        /// <summary>A table with columns has the header NumberOfRows, the count of its rows.</summary>
+        private void UpdateNumberOfRows()
+        {
+            lock (headers)
+            {
+                var numberOfRows = headers.Find(h => h.Name == "NumberOfRows");
+                if (numberOfRows == null)
+                {
+                    headers.Add(new TabHdr("NumberOfRows", rows.Count));
+                }
+                else
+                {
+                    numberOfRows.Value = rows.Count;
                 }
             }
         }

@@ -11,6 +11,11 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Synchronized,
         
         NotSynchronized,
+
+        None = Synchronized,
+
+        // Names the module access uses for these values.
+        StrokeA = Synchronized, StrokeBMinusStrokeA = NotSynchronized
     }
 }
 
