@@ -31,6 +31,7 @@ namespace Agilent.DriverBase.DriverLibrary
         NotResolvable,
 
         ResolutionRequired = Resolvable, // the name the pump module access uses
+        Compatible = Consistent, ResolutionNeeded = Resolvable, Uncorrectable = NotResolvable, // the names the driver base uses
     }
     
     /// <summary>

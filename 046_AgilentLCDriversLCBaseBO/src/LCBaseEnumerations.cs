@@ -9,7 +9,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Clear,
 		Set,
 		// Names the module access code uses for these actions.
-		Enabled = Set, Disabled = Clear
+		Enabled = Set, Disabled = Clear,
+		// Names the driver base's actions use.
+		SetErrorMethod = Set, ClearErrorMethod = Clear
 	}
 
 	/// <summary>

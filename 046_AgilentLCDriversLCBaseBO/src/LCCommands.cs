@@ -28,8 +28,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration parameter object provides the serializer with context</param>
-        public CommonCommand_SetErrorMethod(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonCommand_SetErrorMethod(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         }
         #endregion Ctor
@@ -172,8 +172,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration parameter object provides the serializer with context</param>
-        public CommonCommand_IdentifyDevice(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonCommand_IdentifyDevice(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         }
 
@@ -215,8 +215,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration parameter object provides the serializer with context</param>
-        public CommonCommand_DiagnosticHolmiumTest(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonCommand_DiagnosticHolmiumTest(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         }
         #endregion Ctor
@@ -261,8 +261,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration parameter object provides the serializer with context</param>
-        public CommonCommand_DiagnosticLampIntensity(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonCommand_DiagnosticLampIntensity(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         }
         #endregion Ctor
@@ -306,8 +306,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonCommand_UpdateMethodType(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonCommand_UpdateMethodType(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonCommand_UpdateMethodType
 
@@ -405,8 +405,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonCommand_UpdateDeviceSettingsType(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonCommand_UpdateDeviceSettingsType(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonCommand_UpdateDeviceSettingsType
 
@@ -501,8 +501,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonRequest_GetMethodType(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonRequest_GetMethodType(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonRequest_GetMethodType
         #endregion // Ctor
@@ -548,8 +548,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonRequest_DownloadPretreatment(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonRequest_DownloadPretreatment(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonRequest_DownloadPretreatment
         #endregion // Ctor
@@ -644,8 +644,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonRequest_GetDeviceSettingsType(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonRequest_GetDeviceSettingsType(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonRequest_GetDeviceSettingsType
         #endregion // Ctor
@@ -689,8 +689,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonRequest_GetDeviceState(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonRequest_GetDeviceState(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         }
         #endregion // Ctor
@@ -735,8 +735,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonRequest_DownloadMethod(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonRequest_DownloadMethod(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonRequest_DownloadMethod
         #endregion // Ctor
@@ -830,8 +830,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonRequest_DownloadDeviceSettings(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonRequest_DownloadDeviceSettings(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonRequest_DownloadDeviceSettings
         #endregion // Ctor
@@ -925,8 +925,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonResponse_ReturnMethodType(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonResponse_ReturnMethodType(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonResponse_ReturnMethodType
         #endregion // Ctor
@@ -1016,8 +1016,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonResponse_ReturnDeviceSettingsType(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonResponse_ReturnDeviceSettingsType(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonResponse_ReturnDeviceSettingsType
         #endregion // Ctor
@@ -1112,8 +1112,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonResponse_ReturnDeviceState(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonResponse_ReturnDeviceState(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         } // CommonResponse_ReturnDeviceState
 
@@ -1266,8 +1266,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// Default constructor.
         /// </summary>
         /// <param name="configuration">configuration is used to initialize the ServiceProvider and ModuleType properties</param>
-        public CommonResponse_DownloadResult(LCConfigBaseType configuration)
-            : base(configuration)
+        public CommonResponse_DownloadResult(ILCConfiguration configuration)
+            : base((ConfigBaseType)configuration)
         {
         }// CommonResponse_DownloadResult
 

@@ -31,7 +31,9 @@ namespace Agilent.LCDrivers.LCBaseBO
     public enum ConnectionTypeEnum
     {
         ConnectionType_Hostname,
-        ConnectionType_IPAddress
+        ConnectionType_IPAddress,
+        // Names the driver base uses for these connection types.
+        Hostname = ConnectionType_Hostname, IPAddress = ConnectionType_IPAddress, ConnectHostname = ConnectionType_Hostname, ConnectIPAddress = ConnectionType_IPAddress
     }
 
     /// <summary>
@@ -44,7 +46,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         eOnline,
         eOffline,
         // Names the module access code uses for these states.
-        Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline
+        Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline,
+        // Names the driver base maps to the host's states; the error state is one no module access reports.
+        Disconnected = eOffline, Error
     }
 
     public enum DeviceErrorStates
@@ -53,7 +57,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         eError,
         eNoError,
         // Names the module access code uses for these states.
-        Unknown = eUnknown, Error = eError, NoError = eNoError, No_Error = eNoError, None = eUnknown
+        Unknown = eUnknown, Error = eError, NoError = eNoError, No_Error = eNoError, None = eUnknown,
+        // Names the driver base uses; a warning is a state no module access reports.
+        Ok = eNoError, Offline = eUnknown, Warning = eNoError + 1
     }
 
     public enum DeviceReadyStates
@@ -62,7 +68,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         eReady,
         eNotReady,
         // Names the module access code uses for these states.
-        Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady, None = eUnknown
+        Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady, None = eUnknown,
+        // Names the driver base uses; locked is a state no module access reports.
+        Offline = eUnknown, Locked = eNotReady + 1
     }
 
     /// <summary>
@@ -82,13 +90,17 @@ namespace Agilent.LCDrivers.LCBaseBO
         Unknown = eUnknown, Standby = eRStandby, Idle = eRIdle, NotRunning = eRIdle, PreparedForRun = eRIdle, PreRun = eRPrerun, Prerun = eRPrerun,
         Injecting = eRInjecting, ReadyForInjection = eRInjecting, Run = eRRun, Running = eRRun, PostRun = eRPostrun, Postrun = eRPostrun,
         Not_Ready_Happy = eRStandby, Not_Ready_Analysis = eRPrerun, Spinning = eRPrerun, Aborting = eRInjecting, Reserved = eRRun, Test = eRPostrun, Stopping = eRPostrun,
-        None = eUnknown, NotRun = eRIdle, Prepare = eRPrerun
+        None = eUnknown, NotRun = eRIdle, Prepare = eRPrerun,
+        // Names the driver base maps to the host's run states.
+        NotReady = eRStandby, PrepareForRun = eRInjecting, Starting = eUnknown, Offline = eUnknown
     }
 
     public enum DeviceSeriesEnum
     {
         LC11001200,
-        LC1120
+        LC1120,
+        // Names the driver base uses: the 1200 series, and a series that is not set yet.
+        Series_1200 = LC11001200, NOT_SET = LC1120 + 1
     }
 
     public enum EMFStateEnum

@@ -339,6 +339,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         InstrumentLocal,
         UserLocal,
         Instrument = InstrumentLocal, // the name the pump services use
+        Acquisition = UserLocal, // the name the driver base maps the host's acquisition scope to
     }
 
     public interface IDriverStorageService

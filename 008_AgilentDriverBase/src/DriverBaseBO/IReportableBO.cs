@@ -6,6 +6,8 @@ namespace Agilent.DriverBase.DriverBaseBO
     {
         Text,
         XML,
+        // Name the driver base uses for the text format.
+        PlainText = Text,
     }
 
     /// <summary>

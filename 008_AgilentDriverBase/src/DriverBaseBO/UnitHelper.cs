@@ -11,7 +11,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// Builds a new ResourceMapper on every call, so the text follows the resource manager's
         /// current lookup culture.
         /// </summary>
-        public static string GetUnitString(UnitEnum unit)
+        public static string GetUnitString(this UnitEnum unit)
         {
             ResourceMapper mapper = new ResourceMapper( UnitDictionaryResources.ResourceManager );
 

@@ -10,5 +10,7 @@ namespace Agilent.DriverBase.DriverItems
     WriteOnly,
     ReadWrite,
     Execute,
+    // The access mode the driver base maps to the host's write-readable mode.
+    WriteReadable,
   }
 }

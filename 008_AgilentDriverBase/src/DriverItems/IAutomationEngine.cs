@@ -7,6 +7,10 @@ namespace Agilent.DriverBase.DriverItems
     Control,
     Process,
     Config,
+    // Names the driver base uses for the engines of its control, process and configuration interfaces.
+    Disabled = Control,
+    SimCalc = Process,
+    RRC = Config,
   }
 
 

@@ -17,6 +17,14 @@ namespace Agilent.DriverBase.DriverItems
     Unavailable = 1,
     Ok = 0,
     OK = Ok,
+    // The results the driver base's resource interfaces report and pass as rollback thresholds.
+    Information = 8,
+    Skipped = 9,
+    NotApplicable = 10,
+    Warning = 11,
+    Overflow = 12,
+    Underflow = 13,
+    Fail = 14,
   }
 
 

@@ -5,16 +5,13 @@ using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverItems;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.LabDeviceToolkit.DataTypes;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.LCDrivers.RapidControl.LCDriverConfiguration;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.DriverStorageInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.Types;
 using Agilent.Shared.CustomEnterpriseLogging;
-using Agilent.LCDrivers.RapidControl.Resources;
 using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.LCDrivers.RapidControl.RCDriverBase
@@ -389,6 +386,21 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         #endregion
 
         #region IRCConfigIFFormatConfigSettings
+        /// <summary>
+        /// The current configuration as the report of its business object, in plain text.
+        /// </summary>
+        string IRCConfigIFFormatConfigSettings.FormatConfigSettings()
+        {
+            using (new LockedReadAccess(m_dataLock))
+                return ((IGenericReportableBO)m_configBO).CreateReport(m_configBO.Config).Format(ReportFormat.Text);
+        }
+
+        string IRCConfigIFFormatConfigSettingsXML.FormatConfigSettingsXML()
+        {
+            using (new LockedReadAccess(m_dataLock))
+                return ((IGenericReportableBO)m_configBO).CreateReport(m_configBO.Config).Format(ReportFormat.XML);
+        }
+
 
         string IRCConfigIFConfigAuditTrail.GetConfigAuditTrail(string oldSettings, string newSettings)
         {
@@ -943,13 +955,13 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
                 traceConfig = null;
                 try
                 {
-                    UVSpectrumTraceInfoHelper traceInfo;
+                    UVSpectrumTraceInfo traceInfo;
                     IConfigSpectrumProperties config;
                     using (new LockedReadAccess(m_configLock))
                     {
                         if (traceNumber > 0 && traceNumber <= m_config.SpectraTraces.Count)
                         {
-                            traceInfo = new UVSpectrumTraceInfoHelper();
+                            traceInfo = new UVSpectrumTraceInfo();
                             config = m_config.SpectraTraces[traceNumber - 1];
                             traceInfo.DetectorName = config.DetectorName;
                             traceInfo.TraceName = m_config.DisplayName + ": " + config.TraceName;
@@ -967,7 +979,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
                             // A slice axis is set only for Spectrum2DX spectra, and each of its
                             // values only when it is marked as specified. Otherwise the helper's
                             // own defaults remain.
-                            if (config.SpectrumType == SpectrumTypeEnum.Spectrum2DX)
+                            if (config.SpectrumType == SpectrumTypeEnum.Spectrum3D)
                             {
                                 if (config.X2AxisMultiplierSpecified)
                                     traceInfo.SliceAxisMult = config.X2AxisMultiplier;

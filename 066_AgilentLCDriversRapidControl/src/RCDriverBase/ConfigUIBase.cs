@@ -10,7 +10,6 @@ using Agilent.RapidControl.DriverStorageInterfaces;
 using Agilent.RapidControl.InterfaceAccess;
 using Agilent.RapidControl.Types;
 using Agilent.RapidControl.UI.ConfigInterfaces;
-using Agilent.LCDrivers.ApplicationCustomization.Configuration;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;

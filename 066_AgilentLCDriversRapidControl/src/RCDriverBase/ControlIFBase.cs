@@ -9,7 +9,6 @@ using System.Threading;
 using Agilent.RapidControl.ResourceInterfaces;
 using System.Collections.Generic;
 using Agilent.RapidControl.Types;
-using Agilent.RapidControl.RemotingIF;
  
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LabDeviceToolkit.IO;
@@ -18,8 +17,8 @@ using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.DriverBase.DriverItems;
-using AccessRights = Agilent.LCDrivers.Common.ModuleAccess.AccessRights;
 using CustomEnterpriseLogging = Agilent.Shared.CustomEnterpriseLogging;
+using Types = Agilent.RapidControl.Types;
 using System.ComponentModel;
 using System.Globalization;
 using System.Diagnostics;
@@ -293,6 +292,33 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             m_externalInitialized = true;
         }
 
+        private void InitializeModuleAccesses()
+        {
+            // Fields are assigned under a read lock only, so this does not exclude other readers
+            // during the wiring.
+            using (new LockedReadAccess(m_dataLock))
+            {
+                m_moduleAccess = CreateModuleAccess();
+
+                m_moduleAccess.LogModuleEvent += LogModuleEvent;
+                // Called before the state event handlers are attached.
+                m_moduleAccess.LogStateChangeEvents();
+                m_moduleAccess.SetServiceProvider(m_serviceProvider);
+
+                m_moduleAccess.ConnectionStateChangedEvent += ControlIFBase_ConnectionStateChangedEvent;
+                m_moduleAccess.ErrorStateChangedEvent += ControlIFBase_ErrorStateChangedEvent;
+                m_moduleAccess.ReadyStateChangedEvent += ControlIFBase_ReadyStateChangedEvent;
+                m_moduleAccess.RunStateChangedEvent += ControlIFBase_RunStateChangedEvent;
+                m_moduleAccess.StateInfoChangedEvent += ControlIFBase_StateInfoChangedEvent;
+
+                m_moduleAccess.MethodChanged += ModuleAccess_MethodChanged;
+                m_moduleAccess.ConfigChanged += ModuleAccess_ConfigChanged;
+                m_moduleAccess.DirectDeviceEvent += ModuleAccess_DirectDeviceEvent;
+
+                m_moduleAccess.DiagChanged += ModuleAccess_DiagChanged;
+            }
+        }
+
         void IControlIF.GetExpectedModules(out List<string> moduleTypes, out List<string> serialNumbers)
         {
             // The expected modules come from module access, so this needs SetConfigSettings to
@@ -306,7 +332,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             IConnect connModule;
 
-            if (ApplicationCustomization.ApplicationCustomization.Settings.LicopType == ApplicationCustomization.LicopTypeEnum.NetLicop)
+            if (ApplicationCustomization.ApplicationCustomization.Settings.LicopType == ApplicationCustomization.LicopTypeEnum.DotNetLicop)
             {
                 connModule = new AgilentNETLICOPConnector();
             }
@@ -1770,6 +1796,45 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         }
         #endregion Implementation of IRCControlDeviceControl interface
+
+        #region IRCControlMethodUpload Members
+
+        void IRCControlMethodUpload.UploadSettings(out string xmlMethod)
+        {
+            try
+            {
+                if (m_moduleAccess != null)
+                {
+                    // Waiting happens outside the data lock. A device method update arriving
+                    // meanwhile takes the write lock, and holding the lock here would block it.
+                    m_moduleAccess.WaitForMethodUpload();
+                }
+                
+                using (new LockedReadAccess(m_dataLock))
+                {
+                    // Make sure that latest commited settings from the device
+                    // is read
+                    xmlMethod = m_methodBO.SerializeCurrentMethod();
+                }
+
+                CustomEnterpriseLogging.CustomLogger.AddDebugLog(String.Format(@"UploadSettings: Module:[{0}]; Method:[{1}]",
+                                        UniqueIdentifier,
+                                        xmlMethod),
+                                        CustomEnterpriseLogging.LoggingPriorities.Normal);
+            }
+            catch (Exception e)
+            {
+                // On failure the caller gets null, not an exception.
+                xmlMethod = null;
+
+                string errorLog = String.Format(@"UploadSettings: Module:[{0}]; Method:[]; Error:[{1}]",
+                                                UniqueIdentifier,
+                                                e.Message);
+                CustomEnterpriseLogging.CustomLogger.AddDebugLog(errorLog, CustomEnterpriseLogging.LoggingPriorities.Normal);
+            }
+        }
+
+        #endregion
 
         #region Implementation of IRCDriverDataEventsIF
 

@@ -11,7 +11,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// Edits one IPressureClusterPartner: the cluster mode in the option set and the partners to
     /// tick in the grid.
     /// </summary>
-    public class DefinePressureLimitCluster : CommonBaseControl
+    public partial class DefinePressureLimitCluster : CommonBaseControl
     {
         private readonly BindingSource m_bsPressureLimitCluster;
 

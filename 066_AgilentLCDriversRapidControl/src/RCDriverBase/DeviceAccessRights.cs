@@ -1,5 +1,4 @@
 using System;
-using Agilent.RapidControl.DataInterfaces.UserInterfaceCommunication.DriverRequest;
 
 namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 {

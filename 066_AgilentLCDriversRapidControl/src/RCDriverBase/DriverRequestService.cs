@@ -1,7 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.DataInterfaces.UserInterfaceCommunication.DriverRequest;
 using Agilent.Shared.CustomEnterpriseLogging;
 
 namespace Agilent.LCDrivers.RapidControl.RCDriverBase

@@ -70,7 +70,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
                 // This instance is replaced by the handler's out value; the handler must assign a
                 // non-null result or the read of DriverData throws.
                 IRCDriverData driverData = new DriverDataHelper();
-                m_requestDriverDataHandler(id, dataOptions, out driverData, out cookie);
+                m_requestDriverDataHandler(id, dataOptions, ref driverData, ref cookie);
                 
                 data = driverData.DriverData;
             }

@@ -19,7 +19,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// one service provider among them, and routes status, driver requests and stored-data events
     /// to and from the host.
     /// </summary>
-    public abstract class GenericIFBase : RCComponentIFBase, IRCGenericIF
+    public abstract class GenericIFBase : RCComponentIFBase, IRCGenericIF, IRCGenericIFCommonEvents
     {
         #region fields
 
@@ -197,10 +197,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             {
                 // The config must exist before the status object, because the status object is
                 // created from it.
-                m_configBO = (IGenericLCConfigBO)BOService.Create(m_serviceProvider, m_initialModuleType);
+                m_configBO = (IGenericLCConfigBO)((IConfigBOService)BOService).Create(m_serviceProvider, m_initialModuleType);
                 m_configBO.DeserializeCurrentConfig(xmlConfig);
 
-                m_statusBO = (IGenericLCStatusBO)BOService.Create(m_configBO);
+                m_statusBO = (IGenericLCStatusBO)((IStatusBOService)BOService).Create(m_configBO);
 
                 m_statusBO.Status.PropertyChanged += Status_PropertyChanged;
 
@@ -306,7 +306,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             {
                 IRCDriverRequest[] objects = null;
 
-                m_driverRequestHandler(identifiers, out objects);
+                m_driverRequestHandler(identifiers, ref objects);
 
                 return objects;
             }

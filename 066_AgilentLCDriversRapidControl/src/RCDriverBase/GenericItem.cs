@@ -169,7 +169,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             {
                 IRCDriverRequest[] objects = null;
 
-                driverRequest(ids, out objects);
+                driverRequest(ids, ref objects);
 
                 return objects;
             }

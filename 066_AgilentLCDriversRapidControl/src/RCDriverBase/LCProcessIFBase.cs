@@ -32,7 +32,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
           // Only the all-modules stop mode reports a runtime; any other mode, or no stop time,
           // gives 0.
           if (MethodBO.Method.StopTime != null && 
-              MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.AllModulesStop)
+              MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
           {
             return MethodBO.Method.StopTime.StopTimeValue * 60;
           }
@@ -57,7 +57,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
       manufacturerDeviceGroupID = "AgilentLC";
       using (new LockedReadAccess(DataLock))
       {
-        if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.AllModulesStop)
+        if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
         {
           deviceRuntime = MethodBO.Method.StopTime.StopTimeValue * 60;
         }
@@ -73,7 +73,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
       using (new LockedWriteAccess(DataLock))
       {
         // In all-modules stop mode the method's stop time wins and the value passed in is ignored.
-        if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.AllModulesStop)
+        if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
         {
           m_specifiedRuntime = MethodBO.Method.StopTime.StopTimeValue * 60;
         }

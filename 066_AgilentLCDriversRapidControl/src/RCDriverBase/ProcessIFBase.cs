@@ -437,6 +437,23 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
       return true;
     }
 
+    #region Format Method Settings
+    /// <summary>
+    /// The current method as the report of its business object, in plain text.
+    /// </summary>
+    string IRCProcessIFFormatMethodSettings.FormatMethodSettings()
+    {
+      using (new LockedReadAccess(m_dataLock))
+        return ((IGenericReportableBO)m_methodBO).CreateReport((IBusinessObject)m_methodBO.Method).Format(ReportFormat.Text);
+    }
+
+    string IRCProcessIFFormatMethodSettingsXML.FormatMethodSettingsXML()
+    {
+      using (new LockedReadAccess(m_dataLock))
+        return ((IGenericReportableBO)m_methodBO).CreateReport((IBusinessObject)m_methodBO.Method).Format(ReportFormat.XML);
+    }
+    #endregion
+
     #region Audit Trail
     /// <summary>
     /// Both methods are migrated to the current schema first so the audit trail compares like with

@@ -21,8 +21,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             // Two separate business objects are created: one backs the current values that readers
             // see, the other backs the pending write cache. This keeps edits isolated until they
             // are accepted.
-            IGenericConfigBO readConfigBO = config.Service.Create(config.ServiceProvider, config.ModuleType);
-            IGenericConfigBO writeConfigBO = config.Service.Create(config.ServiceProvider, config.ModuleType);
+            IGenericConfigBO readConfigBO = ((IConfigBOService)config.Service).Create(config.ServiceProvider, config.ModuleType);
+            IGenericConfigBO writeConfigBO = ((IConfigBOService)config.Service).Create(config.ServiceProvider, config.ModuleType);
 
             // take ownership of the read config object
             m_currentConfig = readConfigBO.Config;
@@ -149,7 +149,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         protected RCConfigDependentResources(IConfiguration config)
         {
-            IGenericConfigBO configBO = config.Service.Create(config.ServiceProvider, config.ModuleType);
+            IGenericConfigBO configBO = ((IConfigBOService)config.Service).Create(config.ServiceProvider, config.ModuleType);
 
             // take ownership of the read config object
             m_config = configBO.Config;
@@ -293,8 +293,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         public RCMethodResources(Agilent.DriverBase.DriverBaseBO.IConfiguration config, Agilent.DriverBase.DriverBaseBO.IMethod method, AutomationEngineMode mode)
             : base(config)
         {
-            IGenericMethodBO readMethodBO = config.Service.Create(config);
-            IGenericMethodBO writeMethodBO = config.Service.Create(config);
+            IGenericMethodBO readMethodBO = ((IMethodBOService)config.Service).Create(config);
+            IGenericMethodBO writeMethodBO = ((IMethodBOService)config.Service).Create(config);
 
             // take ownership of the read method object
             m_currentMethod = readMethodBO.Method;
@@ -487,7 +487,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         public RCStatusResources(Agilent.DriverBase.DriverBaseBO.IGenericConfigBO configBO, Agilent.DriverBase.DriverBaseBO.IStatus status, AutomationEngineMode mode)
             : base(configBO.Config)
         {
-            Agilent.DriverBase.DriverBaseBO.IGenericStatusBO readStatusBO = configBO.Config.Service.Create(configBO);
+            Agilent.DriverBase.DriverBaseBO.IGenericStatusBO readStatusBO = ((Agilent.DriverBase.DriverBaseBO.IStatusBOService)configBO.Config.Service).Create(configBO);
 
             // take ownership of the read status object
             m_currentStatus = readStatusBO.Status;
@@ -545,7 +545,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         public RCDiagResources(Agilent.DriverBase.DriverBaseBO.IGenericConfigBO configBO, Agilent.DriverBase.DriverBaseBO.IDiag diag, AutomationEngineMode mode)
             : base(configBO.Config)
         {
-            Agilent.DriverBase.DriverBaseBO.IGenericDiagBO readDiagBO = configBO.Config.Service.Create(configBO);
+            Agilent.DriverBase.DriverBaseBO.IGenericDiagBO readDiagBO = ((Agilent.DriverBase.DriverBaseBO.IDiagBOService)configBO.Config.Service).Create(configBO);
 
             // take ownership of the read diag object
             m_currentDiag = readDiagBO.Diag;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 
-using Agilent.RapidControl.ConfigUI;
 using Agilent.RapidControl.Types;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.RapidControl.UI.ConfigInterfaces;
@@ -30,7 +29,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// command, driver request and application resource services, keeps one config business object,
     /// and tracks whether the config differs from the XML last handed out or loaded.
     /// </summary>
-    public class SoftConfigUIBase : FixedResizingCommonUIControl, IRCUIConfigControl, IResponseRequester
+    public class SoftConfigUIBase : FixedResizingCommonUIControl, IRCUIConfigControl, IRCUIConfigModifyState, IRCUIConfigModifyStateEvents, IRCDriverDataEventsIF, IResponseRequester
     {
         readonly ServiceProvider m_serviceProvider;
         DriverStorageService m_driverStorage;

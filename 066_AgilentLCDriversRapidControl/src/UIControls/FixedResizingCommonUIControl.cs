@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Agilent.LCDrivers.ApplicationCustomization.Configuration;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.RapidControl.DriverStorageInterfaces;
 using Agilent.RapidControl.Types;

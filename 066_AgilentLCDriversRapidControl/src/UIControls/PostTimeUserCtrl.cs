@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinEditors;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.ApplicationCustomization.Defines;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Agilent.LCDrivers.RapidControl.Utilities;
 
 namespace Agilent.LCDrivers.RapidControl.UIControls
 {

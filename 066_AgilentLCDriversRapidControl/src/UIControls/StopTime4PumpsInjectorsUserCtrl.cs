@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Agilent.LCDrivers.RapidControl;
-using Agilent.Shared.Core;
 using Agilent.LCDrivers.LCBaseBO;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using TallalorGeneralFunctions;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 
 namespace Agilent.LCDrivers.RapidControl.UIControls

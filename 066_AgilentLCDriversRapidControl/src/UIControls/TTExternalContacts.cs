@@ -13,7 +13,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 	/// <summary>
 	/// Summary description for TTExternalContacts.
 	/// </summary>
-	public class TTExternalContacts : Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base.ParameterEditorControl
+	public class TTExternalContacts : Agilent.LCDrivers.RapidControl.UIControls.ParameterEditorControl
 	{
 		// ---------------------------- member data ---------------------------
 

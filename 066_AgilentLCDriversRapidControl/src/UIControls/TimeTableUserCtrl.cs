@@ -6,6 +6,7 @@ using System.Drawing;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.DriverBase.DriverBaseBO;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 

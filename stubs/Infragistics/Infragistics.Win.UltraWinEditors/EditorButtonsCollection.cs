@@ -24,6 +24,12 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        public void AddRange(EditorButtonBase[] buttons)
+        {
+            foreach (EditorButtonBase button in buttons)
+                Add(button);
+        }
+
         protected override void InsertItem(int index, EditorButtonBase item)
         {
             item.Owner = owner;

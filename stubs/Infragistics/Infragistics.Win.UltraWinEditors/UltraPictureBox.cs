@@ -21,6 +21,13 @@ namespace Infragistics.Win.UltraWinEditors
         public Color ImageTransparentColor { get; set; }
         public bool UseAppStyling { get; set; }
 
+        /// <summary>The image shown; designer resources give it as an object.</summary>
+        public new object Image
+        {
+            get { return base.Image; }
+            set { base.Image = value as Image; }
+        }
+
         public new UIElementBorderStyle BorderStyle
         {
             get { return borderStyle; }

@@ -42,6 +42,11 @@ namespace Infragistics.Win.UltraWinGrid
                 layout.Grid.RefreshRows(action == RefreshRow.FireInitializeRow);
         }
 
+        public void Refresh(RefreshRow action, bool recursive)
+        {
+            Refresh(action);
+        }
+
         public IEnumerator<UltraGridRow> GetEnumerator()
         {
             for (int i = 0; i < Count; i++)

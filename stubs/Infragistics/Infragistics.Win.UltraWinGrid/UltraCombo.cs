@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout DisplayLayout { get; private set; }
         public bool LimitToList { get; set; }
-        public bool AllowNull { get; set; }
+        public DefaultableBoolean AllowNull { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public new AutoCompleteMode AutoCompleteMode { get; set; }
         public new CharacterCasing CharacterCasing { get; set; }

@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
     /// <summary>
     /// Main driver contract for one module: state, method, config, run control and sequence phases.
     /// </summary>
-    public interface IGenericModuleAccess
+    public interface IGenericModuleAccess : IModuleStateEvents
     {
         IStatus GetDeviceStatus();
         IMethod GetDeviceMethod();

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Agilent.RapidControl.UI.DriverIF;
 
 using Agilent.DriverBase.DriverBaseBO;
 using LCBO = Agilent.LCDrivers.LCBaseBO;

@@ -15,7 +15,6 @@ using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.BasicDataType;
 using RapidControlIF = Agilent.RapidControl;
 
 namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
@@ -111,9 +110,9 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
 
             if (mMethodUI != null)
             {
-                mMethodUI.RequestDriverData += new RequestDriverDataEventHandler(ShowMethodUIInternallyItem_RequestDriverData);
-                mMethodUI.StoreDriverData += new StoreDriverDataEventHandler(ShowMethodUIInternallyItem_StoreDriverData);
-                mMethodUI.UnlockDriverData += new UnlockDriverDataEventHandler(ShowMethodUIInternallyItem_UnlockDriverData);
+                ((IRCDriverDataEventsIF)mMethodUI).RequestDriverData += new RequestDriverDataEventHandler(ShowMethodUIInternallyItem_RequestDriverData);
+                ((IRCDriverDataEventsIF)mMethodUI).StoreDriverData += new StoreDriverDataEventHandler(ShowMethodUIInternallyItem_StoreDriverData);
+                ((IRCDriverDataEventsIF)mMethodUI).UnlockDriverData += new UnlockDriverDataEventHandler(ShowMethodUIInternallyItem_UnlockDriverData);
             }
 
             if (mMethodUI is IRCInterfaceAccessConsumer && this.ApplicationResourcesService != null)
@@ -124,7 +123,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
                     method.SetInterfaceAccessProvider(provider);
             }
 
-            mMethodUI.SetConfigSettings(ConfigBO.SerializeCurrentConfig());
+            ((IRCUIMethodBase)mMethodUI).SetConfigSettings(ConfigBO.SerializeCurrentConfig());
 
             m_methodDialog = new ShowMethodUIInternally();
             m_methodDialog.AddMethodUI(mMethodUI);

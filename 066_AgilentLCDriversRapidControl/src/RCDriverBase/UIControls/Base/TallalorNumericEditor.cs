@@ -5,7 +5,7 @@ using System.Globalization;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 
-namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base
+namespace Agilent.LCDrivers.RapidControl.UIControls
 {
 	/// <summary>
 	/// This Control is a replacement for UltraNumericEditor.

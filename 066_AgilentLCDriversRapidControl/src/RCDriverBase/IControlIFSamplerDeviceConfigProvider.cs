@@ -1,0 +1,10 @@
+namespace Agilent.LCDrivers.RapidControl.RCDriverBase
+{
+    /// <summary>
+    /// A sampler that gives its syringe and seat configuration to the other modules.
+    /// </summary>
+    public interface IControlIFSamplerDeviceConfigProvider
+    {
+        ISamplerConfigParameter GetSamplerConfig();
+    }
+}
