@@ -17,7 +17,29 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraNumericEditor()
         {
             ButtonsRight = new EditorButtonsCollection(this);
+            Appearances = new AppearancesCollection();
             UpdateEditText();
+        }
+
+        public AppearancesCollection Appearances { get; private set; }
+        public bool AlwaysInEditMode { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public Infragistics.Win.UltraWinMaskedEdit.MaskMode MaskDisplayMode { get; set; }
+
+        /// <summary>Raised when the editor is entered for editing.</summary>
+        public event CancelEventHandler BeforeEnterEditMode;
+
+        public int SelectionStart
+        {
+            get { TextBox box = EditBox; return box != null ? box.SelectionStart : 0; }
+            set { TextBox box = EditBox; if (box != null) box.SelectionStart = value; }
+        }
+
+        public int SelectionLength
+        {
+            get { TextBox box = EditBox; return box != null ? box.SelectionLength : 0; }
+            set { TextBox box = EditBox; if (box != null) box.SelectionLength = value; }
         }
 
         public EditorButtonsCollection ButtonsRight { get; private set; }
@@ -64,6 +86,13 @@ namespace Infragistics.Win.UltraWinEditors
                 if (changed && ValueChanged != null)
                     ValueChanged(this, EventArgs.Empty);
             }
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            if (BeforeEnterEditMode != null)
+                BeforeEnterEditMode(this, new CancelEventArgs());
+            base.OnEnter(e);
         }
 
         public void SelectAll()
@@ -169,6 +198,18 @@ namespace Infragistics.Win.UltraWinEditors
 
         void IEditorButtonOwner.OnAfterEditorButtonCloseUp(EditorButtonEventArgs e)
         {
+        }
+
+        /// <summary>The text box of the up-down control.</summary>
+        private TextBox EditBox
+        {
+            get
+            {
+                foreach (Control control in Controls)
+                    if (control is TextBox)
+                        return (TextBox)control;
+                return null;
+            }
         }
 
         private double Clamp(double number)

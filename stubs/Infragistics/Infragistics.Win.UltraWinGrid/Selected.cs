@@ -6,8 +6,10 @@ namespace Infragistics.Win.UltraWinGrid
         internal Selected(UltraGrid grid)
         {
             Rows = new SelectedRowsCollection(grid);
+            Cells = new SelectedCellsCollection(grid);
         }
 
         public SelectedRowsCollection Rows { get; private set; }
+        public SelectedCellsCollection Cells { get; private set; }
     }
 }
