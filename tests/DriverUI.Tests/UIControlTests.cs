@@ -1,7 +1,10 @@
 using System.Linq;
 using System.Windows.Forms;
 using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -37,6 +40,59 @@ namespace DriverUI.Tests
 
             Assert.Equal(ConnectionTypeEnum.ConnectionType_IPAddress, info.ConnectionType);
             Assert.Equal("10.1.2.3", info.IPAddress);
+        }
+
+        [Fact]
+        public void StopTimeControlWritesTheModeAndTimeIntoTheMethod()
+        {
+            PumpMethod method = (PumpMethod)Pump.CreateMethodBO(Pump.CreateConfigBO()).Method;
+            using (var form = new Form())
+            {
+                var control = new StopTimeUserCtrl();
+                form.Controls.Add(control);
+                control.SetData(method.StopTime);
+                form.Show();
+                Application.DoEvents();
+
+                Find<UltraOptionSet>(control, "ultraOptionSetStopTimeMode").Value = StopTimeModeEnum.StopTime_Set;
+                Application.DoEvents();
+                var editor = Find<TallalorNumericEditor>(control, "ultraNumericEditorStoptime");
+                Assert.True(editor.Enabled);
+                editor.Value = 12.5;
+            }
+
+            Assert.Equal(StopTimeModeEnum.StopTime_Set, method.StopTime.StopTimeMode);
+            Assert.Equal(12.5, method.StopTime.StopTimeValue);
+        }
+
+        [Fact]
+        public void TimeTableControlAddsEditsAndRemovesEntries()
+        {
+            PumpMethod method = (PumpMethod)Pump.CreateMethodBO(Pump.CreateConfigBO()).Method;
+            using (var form = new Form())
+            {
+                var control = new TimeTableUserCtrl();
+                form.Controls.Add(control);
+                control.SetFunctionList(method.Timetable.GetFunctionMappings());
+                control.SetDefaultEntryType(typeof(ChangeFlowType));
+                control.SetData(method.Timetable);
+                form.Show();
+                Application.DoEvents();
+
+                Find<Button>(control, "ultraButtonAdd").PerformClick();
+                Application.DoEvents();
+                Assert.Single(method.Timetable.TimetableEntry);
+                Assert.IsType<ChangeFlowType>(method.Timetable.TimetableEntry[0]);
+
+                var grid = Find<UltraGrid>(control, "TimeTableUltraGrid");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Cells["Time"].Value = 2.5;
+                Assert.Equal(2.5, method.Timetable.TimetableEntry[0].Time);
+
+                grid.Rows[0].Selected = true;
+                Find<Button>(control, "ultraButtonRemove").PerformClick();
+                Assert.Empty(method.Timetable.TimetableEntry);
+            }
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowNull { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public new AutoCompleteMode AutoCompleteMode { get; set; }
-        public new CharacterCasing CharacterCasing { get; set; }
+        public CharacterCasing CharacterCasing { get; set; }
 
         public event InitializeLayoutEventHandler InitializeLayout;
         public event InitializeRowEventHandler InitializeRow;

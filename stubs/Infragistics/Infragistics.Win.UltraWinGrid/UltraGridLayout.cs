@@ -97,11 +97,12 @@ namespace Infragistics.Win.UltraWinGrid
             list = null;
             if (dataSource == null)
                 return;
-            list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
+            list = ListBindingHelper.GetList(source) as IList;
             if (Bands.Count == 0)
-                Bands.Add(new UltraGridBand(string.IsNullOrEmpty(dataMember) ? ListBindingHelper.GetListItemType(dataSource, dataMember).Name : dataMember, -1));
+                Bands.Add(new UltraGridBand(string.IsNullOrEmpty(dataMember) ? ListBindingHelper.GetListItemType(source).Name : dataMember, -1));
             UltraGridBand band = Band;
-            foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(dataSource, dataMember, null))
+            foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
             {
                 if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(string) && !property.PropertyType.IsArray)
                     continue;

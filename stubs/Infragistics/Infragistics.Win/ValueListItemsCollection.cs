@@ -9,17 +9,22 @@ namespace Infragistics.Win
         /// <summary>Raised when items are added, removed or replaced, so that the owning control shows them.</summary>
         internal event EventHandler Changed;
 
+        public new void Add(ValueListItem item)
+        {
+            base.Add(item);
+        }
+
         public ValueListItem Add(object dataValue)
         {
             ValueListItem item = new ValueListItem(dataValue);
-            Add(item);
+            base.Add(item);
             return item;
         }
 
         public ValueListItem Add(object dataValue, string displayText)
         {
             ValueListItem item = new ValueListItem(dataValue, displayText);
-            Add(item);
+            base.Add(item);
             return item;
         }
 
