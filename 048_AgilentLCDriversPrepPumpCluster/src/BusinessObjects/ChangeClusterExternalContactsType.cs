@@ -179,10 +179,10 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         {
             switch (src)
             {
-                case ExtContactsEnum.Outlet: return LCBaseBO.Serializer.ExtContactsEnum.Outlet;
-                case ExtContactsEnum.Starting: return LCBaseBO.Serializer.ExtContactsEnum.Starting;
-                case ExtContactsEnum.Autozero: return LCBaseBO.Serializer.ExtContactsEnum.Autozero;
-                case ExtContactsEnum.IdleState: return LCBaseBO.Serializer.ExtContactsEnum.IdleState;
+                case ExtContactsEnum.ExtContact_A: return LCBaseBO.Serializer.ExtContactsEnum.ExtContact_A;
+                case ExtContactsEnum.ExtContact_B: return LCBaseBO.Serializer.ExtContactsEnum.ExtContact_B;
+                case ExtContactsEnum.ExtContact_C: return LCBaseBO.Serializer.ExtContactsEnum.ExtContact_C;
+                case ExtContactsEnum.ExtContact_D: return LCBaseBO.Serializer.ExtContactsEnum.ExtContact_D;
                 default:
                     throw new ArgumentException(string.Format("Enum value {0} not supported", src.ToString()));
             }
@@ -192,9 +192,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         {
             switch (src)
             {
-                case ExtContactsModeEnum.Never: return LCBaseBO.Serializer.ExtContactsModeEnum.Never;
-                case ExtContactsModeEnum.ClosedDuringEquilibration: return LCBaseBO.Serializer.ExtContactsModeEnum.ClosedDuringEquilibration;
-                case ExtContactsModeEnum.Open: return LCBaseBO.Serializer.ExtContactsModeEnum.Open;
+                case ExtContactsModeEnum.ExtCont_NotSet: return LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_NotSet;
+                case ExtContactsModeEnum.ExtCont_Closed: return LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Closed;
+                case ExtContactsModeEnum.ExtCont_Open: return LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Open;
                 default:
                     throw new ArgumentException(string.Format("Enum value {0} not supported", src.ToString()));
             }
@@ -208,26 +208,26 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         {
             switch (src)
             {
-                case LCBaseBO.Serializer.ExtContactsEnum.Outlet: return ExtContactsEnum.Outlet;
-                case LCBaseBO.Serializer.ExtContactsEnum.Starting: return ExtContactsEnum.Starting;
-                case LCBaseBO.Serializer.ExtContactsEnum.Autozero: return ExtContactsEnum.Autozero;
-                case LCBaseBO.Serializer.ExtContactsEnum.IdleState: return ExtContactsEnum.IdleState;
+                case LCBaseBO.Serializer.ExtContactsEnum.ExtContact_A: return ExtContactsEnum.ExtContact_A;
+                case LCBaseBO.Serializer.ExtContactsEnum.ExtContact_B: return ExtContactsEnum.ExtContact_B;
+                case LCBaseBO.Serializer.ExtContactsEnum.ExtContact_C: return ExtContactsEnum.ExtContact_C;
+                case LCBaseBO.Serializer.ExtContactsEnum.ExtContact_D: return ExtContactsEnum.ExtContact_D;
                 default:
                     throw new ArgumentException(string.Format("Enum value {0} not supported", src.ToString()));
             }
         }
 
         /// <summary>
-        /// Only Never, ClosedDuringEquilibration and Open are mapped. A new member in either enum
+        /// Only ExtCont_NotSet, ExtCont_Closed and ExtCont_Open are mapped. A new member in either enum
         /// must be added to both directions or it will throw.
         /// </summary>
         private ExtContactsModeEnum MapExtContactsModeEnum(LCBaseBO.Serializer.ExtContactsModeEnum src)
         {
             switch (src)
             {
-                case LCBaseBO.Serializer.ExtContactsModeEnum.Never: return ExtContactsModeEnum.Never;
-                case LCBaseBO.Serializer.ExtContactsModeEnum.ClosedDuringEquilibration: return ExtContactsModeEnum.ClosedDuringEquilibration;
-                case LCBaseBO.Serializer.ExtContactsModeEnum.Open: return ExtContactsModeEnum.Open;
+                case LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_NotSet: return ExtContactsModeEnum.ExtCont_NotSet;
+                case LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Closed: return ExtContactsModeEnum.ExtCont_Closed;
+                case LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Open: return ExtContactsModeEnum.ExtCont_Open;
                 default:
                     throw new ArgumentException(string.Format("Enum value {0} not supported", src.ToString()));
             }

@@ -18,8 +18,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             switch (config.PressureUnit)
             {
                 case PressureUnitEnum.Unit_Bar: return srcValue;
-                case PressureUnitEnum.Unit_Psi: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Psi, UnitEnum.Bar, srcValue);
-                case PressureUnitEnum.Unit_MPa: return (double)UnitConversion.ConvertUnitValue(UnitEnum.MPa, UnitEnum.Bar, srcValue);
+                case PressureUnitEnum.Unit_Psi: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_psi, UnitEnum.Pressure_bar, srcValue);
+                case PressureUnitEnum.Unit_MPa: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_MPa, UnitEnum.Pressure_bar, srcValue);
                 default: throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
         }
@@ -33,8 +33,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             switch (config.PressureUnit)
             {
                 case PressureUnitEnum.Unit_Bar: return srcValue;
-                case PressureUnitEnum.Unit_Psi: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Bar, UnitEnum.Psi, srcValue);
-                case PressureUnitEnum.Unit_MPa: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Bar, UnitEnum.MPa, srcValue);
+                case PressureUnitEnum.Unit_Psi: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_psi, srcValue);
+                case PressureUnitEnum.Unit_MPa: return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_MPa, srcValue);
                 default: throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
         }
@@ -47,9 +47,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         {
             switch (config.PressureUnit)
             {
-                case PressureUnitEnum.Unit_Bar: return UnitHelper.GetUnitString(UnitEnum.Bar);
-                case PressureUnitEnum.Unit_Psi: return UnitHelper.GetUnitString(UnitEnum.Psi);
-                case PressureUnitEnum.Unit_MPa: return UnitHelper.GetUnitString(UnitEnum.MPa);
+                case PressureUnitEnum.Unit_Bar: return UnitHelper.GetUnitString(UnitEnum.Pressure_bar);
+                case PressureUnitEnum.Unit_Psi: return UnitHelper.GetUnitString(UnitEnum.Pressure_psi);
+                case PressureUnitEnum.Unit_MPa: return UnitHelper.GetUnitString(UnitEnum.Pressure_MPa);
                 default: throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
         }
@@ -64,9 +64,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             UnitEnum displayUnit = new UnitEnum();
             switch (config.PressureUnit)
             {
-                case PressureUnitEnum.Unit_Bar: displayUnit = UnitEnum.Bar; break;
-                case PressureUnitEnum.Unit_Psi: displayUnit = UnitEnum.Psi; break;
-                case PressureUnitEnum.Unit_MPa: displayUnit = UnitEnum.MPa; break;
+                case PressureUnitEnum.Unit_Bar: displayUnit = UnitEnum.Pressure_bar; break;
+                case PressureUnitEnum.Unit_Psi: displayUnit = UnitEnum.Pressure_psi; break;
+                case PressureUnitEnum.Unit_MPa: displayUnit = UnitEnum.Pressure_MPa; break;
                 default: throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
             // Assumes config.DeviceCapability is a PrepPumpClusterDeviceCapabilityType; any other
@@ -83,9 +83,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             UnitEnum displayUnit = new UnitEnum();
             switch (config.PressureUnit)
             {
-                case PressureUnitEnum.Unit_Bar: displayUnit = UnitEnum.Bar; break;
-                case PressureUnitEnum.Unit_Psi: displayUnit = UnitEnum.Psi; break;
-                case PressureUnitEnum.Unit_MPa: displayUnit = UnitEnum.MPa; break;
+                case PressureUnitEnum.Unit_Bar: displayUnit = UnitEnum.Pressure_bar; break;
+                case PressureUnitEnum.Unit_Psi: displayUnit = UnitEnum.Pressure_psi; break;
+                case PressureUnitEnum.Unit_MPa: displayUnit = UnitEnum.Pressure_MPa; break;
                 default: throw new ArgumentException(string.Format("Unknown unit enum {0} used", config.PressureUnit.ToString()));
             }
             return ((PrepPumpClusterDeviceCapabilityType)config.DeviceCapability).Root.DeviceUnits.GetUnitParams(obj, propertyName, config.ModuleType, displayUnit).InputMask;

@@ -28,10 +28,10 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         bool PurgeSpecified { get; set; }
 
         /// <summary>
-        /// Uses the serializer enum, which knows only Off and On, unlike the status PumpPowerEnum
-        /// that also has Standby and Init.
+        /// Uses the device settings enum, which knows only Off and On, unlike the status
+        /// PumpPowerEnum that also has Standby and Init.
         /// </summary>
-        Serializer.DeviceSettingsPumpPowerEnum PumpPower { get; set; }
+        DeviceSettingsPumpPowerEnum PumpPower { get; set; }
 
         bool PumpPowerSpecified { get; set; }
     }

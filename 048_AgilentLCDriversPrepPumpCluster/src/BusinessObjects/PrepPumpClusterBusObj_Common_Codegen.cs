@@ -2,8 +2,6 @@ using System;
 
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.CapabilitiesResources;
-using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.FailureReportHandling;
 using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Resources;
 using Agilent.DriverBase.DriverLibrary;
 
@@ -140,6 +140,18 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         #endregion
         #region Initialization
         
+        /// <summary>
+        /// Called by both constructors once the nested parts exist: binds the pressure limit
+        /// helpers to their properties.
+        /// </summary>
+        private void Init()
+        {
+            m_lowPressureLimitHelper = new PressureValueHelperBar(Root.Configuration, this, "LowPressureLimit");
+            m_highPressureLimitHelper = new PressureValueHelperBar(Root.Configuration, this, "HighPressureLimit");
+            m_lowPressureLimitHelper.Init(OnPropertyChanged);
+            m_highPressureLimitHelper.Init(OnPropertyChanged);
+        }
+
         /// <summary>
         /// The pressure helpers hold unit and format data that depend on the configuration, so they
         /// are told of every configuration change.
@@ -529,12 +541,12 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
                                inconsistencies, ref rval, ResolutionEnum.AdaptToConfig);
 
                 // The master external-contacts setting decides the resolution for an unnecessary
-                // per-channel contacts entry: if any contact is ActiveHigh, the method itself must
+                // per-channel contacts entry: if any contact is closed, the method itself must
                 // change (ModifyBO); otherwise adapting to the configuration is enough.
-                bool extContactsInUse = ExtContacts.Contact1 == ExtContactsModeEnum.ActiveHigh ||
-                                        ExtContacts.Contact2 == ExtContactsModeEnum.ActiveHigh ||
-                                        ExtContacts.Contact3 == ExtContactsModeEnum.ActiveHigh ||
-                                        ExtContacts.Contact4 == ExtContactsModeEnum.ActiveHigh;
+                bool extContactsInUse = ExtContacts.Contact1 == ExtContactsModeEnum.ExtCont_Closed ||
+                                        ExtContacts.Contact2 == ExtContactsModeEnum.ExtCont_Closed ||
+                                        ExtContacts.Contact3 == ExtContactsModeEnum.ExtCont_Closed ||
+                                        ExtContacts.Contact4 == ExtContactsModeEnum.ExtCont_Closed;
 
                 CheckIfUnnecessary("PumpSubMethods_PumpSubMethods_[]_Contacts", PrepPumpClusterMethodResources.String_ExtContact,
                                    PumpSubMethods.PumpSubMethodList[i].ContactsSpecified, PumpSubMethods.PumpSubMethodList[i].m_extContactsValid,
@@ -760,7 +772,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
                 // Every pump, Primary or not, supplies its own sub-method and timetable by
                 // position, so source order defines channel order.
                 PumpSubMethods.CopyFromSubMethod(method, index);
-                tmpTimetables.Add(method.Timetable);
+                tmpTimetables.Add((PumpTimetable)method.Timetable);
                 index++;
             }
 
@@ -834,7 +846,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
                 for (int i = 0; i < pumpMethods.Length; i++)
                 {
                     CopyToPumpMethod(pumpMethods[i], i);
-                    tmpTimetables.Add(pumpMethods[i].Timetable);
+                    tmpTimetables.Add((PumpTimetable)pumpMethods[i].Timetable);
                 }
 
                 (Timetable as PrepPumpClusterTimetable).CopyToPumpMethod(tmpTimetables.ToArray());

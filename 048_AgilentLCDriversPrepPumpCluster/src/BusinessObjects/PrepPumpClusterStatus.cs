@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Resources;
 using Agilent.LCDrivers.PrepPumpCluster.Serializer;

@@ -380,14 +380,14 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects {
             // mapped silently.
             switch(src)
             {
-                case LCBaseBO.Serializer.ExtContactsModeEnum.ExternalAction:
-                    return LCBaseBO.ExtContactsModeEnum.ExternalAction;
+                case LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Open:
+                    return LCBaseBO.ExtContactsModeEnum.ExtCont_Open;
 
-                case LCBaseBO.Serializer.ExtContactsModeEnum.FractionCollection:
-                    return LCBaseBO.ExtContactsModeEnum.FractionCollection;
+                case LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Closed:
+                    return LCBaseBO.ExtContactsModeEnum.ExtCont_Closed;
 
-                case LCBaseBO.Serializer.ExtContactsModeEnum.None:
-                    return LCBaseBO.ExtContactsModeEnum.None;
+                case LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_NotSet:
+                    return LCBaseBO.ExtContactsModeEnum.ExtCont_NotSet;
 
                 default:
                     throw new ArgumentException(string.Format("Enum value {0} not supported", src.ToString()));
@@ -400,14 +400,14 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects {
         {
             switch(src)
             {
-                case LCBaseBO.ExtContactsModeEnum.ExternalAction:
-                    return LCBaseBO.Serializer.ExtContactsModeEnum.ExternalAction;
+                case LCBaseBO.ExtContactsModeEnum.ExtCont_Open:
+                    return LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Open;
 
-                case LCBaseBO.ExtContactsModeEnum.FractionCollection:
-                    return LCBaseBO.Serializer.ExtContactsModeEnum.FractionCollection;
+                case LCBaseBO.ExtContactsModeEnum.ExtCont_Closed:
+                    return LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_Closed;
 
-                case LCBaseBO.ExtContactsModeEnum.None:
-                    return LCBaseBO.Serializer.ExtContactsModeEnum.None;
+                case LCBaseBO.ExtContactsModeEnum.ExtCont_NotSet:
+                    return LCBaseBO.Serializer.ExtContactsModeEnum.ExtCont_NotSet;
 
                 default:
                     throw new ArgumentException(string.Format("Enum value {0} not supported", src.ToString()));

@@ -13,6 +13,11 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
     /// </summary>
     public sealed class PrepPumpClusterSubMethods : MethodPart, IPumpSubMethodType
     {
+        private new PrepPumpClusterMethod Root
+        {
+            get { return (PrepPumpClusterMethod)base.Root; }
+        }
+
         #region Members
         private readonly BindingListWithReadOnlyInterface<PrepPumpClusterSubMethodType, IPumpSubMethodElement> m_pumpSubMethods = new BindingListWithReadOnlyInterface<PrepPumpClusterSubMethodType, IPumpSubMethodElement>();
 

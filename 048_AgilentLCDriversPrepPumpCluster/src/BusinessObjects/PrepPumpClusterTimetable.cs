@@ -221,7 +221,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             // Flow, pressure and solvent steps come only from pumps whose role is Analytical. With
             // no such pump the merged table has none of these steps; with two, both pumps' steps
             // are added.
-            if( pumpModuleRole == PrepPumpClusterModuleRole.Analytical )
+            if( pumpModuleRole == PrepPumpClusterModuleRole.ClusterMaster )
             {
               ChangeFlowType flow = this.CreateInstruction( typeof( ChangeFlowType ) ) as ChangeFlowType;
               flow.CopyFromPumpMethod( (Agilent.LCDrivers.Pump.BusinessObjects.ChangeFlowType)item );
@@ -230,7 +230,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
           }
           else if( t == typeof( Agilent.LCDrivers.Pump.BusinessObjects.ChangePressureType ) )
           {
-            if( pumpModuleRole == PrepPumpClusterModuleRole.Analytical )
+            if( pumpModuleRole == PrepPumpClusterModuleRole.ClusterMaster )
             {
               ChangePressureType preas = this.CreateInstruction( typeof( ChangePressureType ) ) as ChangePressureType;
               preas.CopyFromPumpMethod( (Agilent.LCDrivers.Pump.BusinessObjects.ChangePressureType)item );
@@ -239,7 +239,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
           }
           else if( t == typeof( Agilent.LCDrivers.Pump.BusinessObjects.ChangeSolventCompositionType ) )
           {
-            if( pumpModuleRole == PrepPumpClusterModuleRole.Analytical )
+            if( pumpModuleRole == PrepPumpClusterModuleRole.ClusterMaster )
             {
               ChangeSolventCompositionType sol = this.CreateInstruction( typeof( ChangeSolventCompositionType ) ) as ChangeSolventCompositionType;
               sol.CopyFromPumpMethod( (Agilent.LCDrivers.Pump.BusinessObjects.ChangeSolventCompositionType)item );

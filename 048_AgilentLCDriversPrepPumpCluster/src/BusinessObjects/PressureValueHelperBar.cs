@@ -22,9 +22,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             // Configuration must implement IPrepPumpClusterConfig, or the cast throws.
             switch (((IPrepPumpClusterConfig)Configuration).PressureUnit)
             {
-                case PressureUnitEnum.Unit_Bar: return UnitEnum.Unit_Bar;
-                case PressureUnitEnum.Unit_Psi: return UnitEnum.Unit_PSI;
-                case PressureUnitEnum.Unit_MPa: return UnitEnum.Unit_MPa;
+                case PressureUnitEnum.Unit_Bar: return UnitEnum.Pressure_bar;
+                case PressureUnitEnum.Unit_Psi: return UnitEnum.Pressure_psi;
+                case PressureUnitEnum.Unit_MPa: return UnitEnum.Pressure_MPa;
                 // A unit with no case here throws ArgumentException, so a new PressureUnitEnum
                 // member needs a case.
                 default: throw new ArgumentException(String.Format("Unknown unit enum {0} used",

@@ -6,7 +6,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
     using Agilent.LCDrivers.LCBaseBO;
     using Agilent.LCDrivers.Pump.BusinessObjects;
     using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Resources;
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
     /// <summary>
     /// Business object representing a pump sub config of the PrepPumpCluster driver plug-in

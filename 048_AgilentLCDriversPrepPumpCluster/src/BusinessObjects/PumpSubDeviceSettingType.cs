@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.DriverBase.DriverLibrary;
 
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Resources;

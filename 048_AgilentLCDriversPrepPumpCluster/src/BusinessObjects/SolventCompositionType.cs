@@ -11,6 +11,11 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
     /// </summary>
     public sealed class SolventCompositionType : MethodPart, ISolventCompositionType
     {
+        private new PrepPumpClusterMethod Root
+        {
+            get { return (PrepPumpClusterMethod)base.Root; }
+        }
+
         #region Members
 
         /// <summary>

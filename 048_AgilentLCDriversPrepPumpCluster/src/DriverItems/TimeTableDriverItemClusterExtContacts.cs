@@ -82,7 +82,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.DriverItems
                                                                         "PumpChannel", 
                                                                         "@@PumpChannel",
                                                                         (ChannelIdEnum)this.FullDefault.PumpChannel,
-                                                                        pumpChannels);
+                                                                        pumpChannels, false, true);
             this.AddElement(m_pumpChannelDescriptor);
 
             // All four contacts are always offered, independent of which channel boards are
@@ -91,30 +91,30 @@ namespace Agilent.LCDrivers.PrepPumpCluster.DriverItems
 
             // The first argument is the stored key and must stay stable; only the display text
             // uses letters A to D.
-            extContacts.Add(new EnumEntry("Contact1",   ExtContactsEnum.ExtContact1,    "@@Contact A"));
-            extContacts.Add(new EnumEntry("Contact2",   ExtContactsEnum.ExtContact2,    "@@Contact B"));
-            extContacts.Add(new EnumEntry("Contact3",   ExtContactsEnum.ExtContact3,    "@@Contact C"));
-            extContacts.Add(new EnumEntry("Contact4",   ExtContactsEnum.ExtContact4,    "@@Contact D"));
+            extContacts.Add(new EnumEntry("Contact1",   ExtContactsEnum.ExtContact_A,    "@@Contact A"));
+            extContacts.Add(new EnumEntry("Contact2",   ExtContactsEnum.ExtContact_B,    "@@Contact B"));
+            extContacts.Add(new EnumEntry("Contact3",   ExtContactsEnum.ExtContact_C,    "@@Contact C"));
+            extContacts.Add(new EnumEntry("Contact4",   ExtContactsEnum.ExtContact_D,    "@@Contact D"));
             
             m_contactDescriptor = new AutomationItemArgumentDescriptorEnum(this, 
                                                                         "Contact", 
                                                                         "@@Contact",
                                                                         this.FullDefault.Contact,
-                                                                        extContacts);
+                                                                        extContacts, false, true);
             this.AddElement(m_contactDescriptor);
 
             List<EnumEntry> states = new List<EnumEntry>();
 
             // These state labels are passed without the "@@" prefix used by the other display
             // texts here.
-            states.Add(new EnumEntry("Open",    ExtContactsModeEnum.Open,       "Open"));
-            states.Add(new EnumEntry("Closed",  ExtContactsModeEnum.Closed,     "Closed"));
+            states.Add(new EnumEntry("Open",    ExtContactsModeEnum.ExtCont_Open,       "Open"));
+            states.Add(new EnumEntry("Closed",  ExtContactsModeEnum.ExtCont_Closed,     "Closed"));
             
             m_stateDescriptor = new AutomationItemArgumentDescriptorEnum(this, 
                                                                         "ContactState", 
                                                                         "@@State",
                                                                         this.FullDefault.ContactState,
-                                                                        states);
+                                                                        states, false, true);
             this.AddElement(m_stateDescriptor);
         }
 

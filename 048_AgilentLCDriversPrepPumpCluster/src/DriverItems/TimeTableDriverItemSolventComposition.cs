@@ -60,7 +60,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.DriverItems
                                                                                 this.FullDefault.PercentB_Unit,
                                                                                 this.LowerLimit.PercentB,
                                                                                 this.UpperLimit.PercentB,
-                                                                                this.FullDefault.PercentB);
+                                                                                this.FullDefault.PercentB, false, true);
                 this.AddElement(m_percentage1Descriptor);
             }
 
@@ -72,7 +72,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.DriverItems
                                                                                 this.FullDefault.PercentC_Unit,
                                                                                 this.LowerLimit.PercentC,
                                                                                 this.UpperLimit.PercentC,
-                                                                                this.FullDefault.PercentC);
+                                                                                this.FullDefault.PercentC, false, true);
                 this.AddElement(m_percentage2Descriptor);
             }
             if (this.Config.HasAtLeastNumPumpChannels(4))
@@ -83,7 +83,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.DriverItems
                                                                                 this.FullDefault.PercentD_Unit,
                                                                                 this.LowerLimit.PercentD,
                                                                                 this.UpperLimit.PercentD,
-                                                                                this.FullDefault.PercentD);
+                                                                                this.FullDefault.PercentD, false, true);
                 this.AddElement(m_percentage3Descriptor);
            }
         }
