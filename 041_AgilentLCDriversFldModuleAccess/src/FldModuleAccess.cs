@@ -690,7 +690,7 @@ namespace Agilent.LCDrivers.Fld.ModuleAccess
             // not change DeviceConfig.
             IGenericConfigBO configBO = ((IConfigBOService)Services.Service).Create(DeviceConfig.ServiceProvider);
             configBO.Config.CopyFrom(DeviceConfig);
-            deviceSettings = ((IDeviceSettingsBOService)Services.Service).Create(configBO).DeviceSettings;
+            deviceSettings = (ILCDeviceSettings)((IDeviceSettingsBOService)Services.Service).Create(configBO).DeviceSettings;
             return builder.FirmwareToMethod((FldDeviceSettings)deviceSettings, fwDeviceSettings);
         }
 

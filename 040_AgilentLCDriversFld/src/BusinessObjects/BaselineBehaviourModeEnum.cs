@@ -10,6 +10,11 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         Append,
         Free,
-        Zero
+        Zero,
+        // Names the module access (firmware codes 0, 1, 2 of BBEH and of the timetable) and the
+        // method migration use.
+        Active = Append, Silent = Free, Depending = Zero,
+        CorrectAutomatically = Append, ZeroMean = Free, Fixed = Zero,
+        BaselineBehaviourModeAuto = Append, BaselineBehaviourModeOffset = Free, BaselineBehaviourModeZero = Zero,
     }
 }

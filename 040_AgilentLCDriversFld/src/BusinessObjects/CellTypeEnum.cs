@@ -16,6 +16,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         NoCell,
         StandardCell,
         Cuvette,
-        FutureUse
+        FutureUse,
+        // Names the module access uses (cell codes 0 to 3 of CELL?).
+        None = NoCell, PS = StandardCell, PM = Cuvette, PO = FutureUse,
     }
 }

@@ -8,6 +8,11 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         Off = 0,
         MultiExcitation = 1,
         MultiEmission = 2,
+        // Names the module access, the driver and the method migration use.
+        ExcitationWl = MultiExcitation, EmissionWl = MultiEmission,
+        Single = Off, Excitation = MultiExcitation, Emission = MultiEmission, ExcitationMulti = MultiExcitation, EmissionMulti = MultiEmission,
+        FixedEmissionScanningExcitation = Off, ScanningExcitation = MultiExcitation, ScanningEmission = MultiEmission,
+        MultiWavelengthModeOff = Off, MultiWavelengthModeEx = MultiExcitation, MultiWavelengthModeEm = MultiEmission,
     }
 
     public enum MultiWavelengthStateEnum : int
@@ -28,6 +33,12 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         SigB = 1,
         SigC = 2,
         SigD = 3,
+        // Names the module access (signal A and the multi-wavelength channels 1 to 3), the driver
+        // (signal indexes 2 to 4) and the method migration use.
+        SignalA = SigA, SignalB = SigB, SignalC = SigC, SignalD = SigD,
+        FluorescenceChannelA = SigA, FluorescenceChannel1 = SigB, FluorescenceChannel2 = SigC, FluorescenceChannel3 = SigD,
+        UVReference = SigB, UVLampIntensity = SigC, UVRawData = SigD,
+        FLDSignalA = SigA, FLDSignalB = SigB, FLDSignalC = SigC, FLDSignalD = SigD,
     }
 
     /// <summary>
@@ -39,6 +50,11 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         Apex = 1,
         AllInPeak = 2,
         All = 3,
+        // Names the module access (codes 0 to 3 of EXST/EMST and of the timetable) and the method
+        // migration use.
+        SpectrumA = None, SpectrumB = Apex, SpectrumC = AllInPeak, SpectrumD = All,
+        SelectedPeakHeights = None, MaximumPeakHeight = Apex, FullRange = AllInPeak, SelectedPeakShapes = All,
+        SpectraAcquisitionModeOff = None, SpectraAcquisitionModeOn = Apex, SpectraAcquisitionModeTime = AllInPeak, SpectraAcquisitionModePeak = All,
     }
 
     public enum WavelengthModeEnum : int
@@ -48,5 +64,9 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         ZeroOrder = 0,
         WavelengthValueSet = 1,
+        // Names the module access (wavelength 0 sent as off), the driver and the method migration use.
+        Off = ZeroOrder, On = WavelengthValueSet, OnOff = WavelengthValueSet,
+        Fixed = WavelengthValueSet, VARIABLE = ZeroOrder, FIXED = WavelengthValueSet,
+        WavelengthModeOpt = ZeroOrder, WavelengthModeExt = WavelengthValueSet,
     }
 }

@@ -14,6 +14,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// Whether the acquisition mode is sent as separate commands or as one combined command.
         /// </summary>
         SingleCommands,
-        CombinedCommand
+        CombinedCommand,
+        // Names the module access uses for the separate instructions (MMOD, LECO, PKWD).
+        Single = SingleCommands, PeakWidth = SingleCommands,
     }
 }

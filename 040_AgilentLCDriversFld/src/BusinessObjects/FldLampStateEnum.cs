@@ -14,6 +14,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// Lamp off or on.
         /// </summary>
         Off, 
-        On
+        On,
+        // The module access reports a lamp in ignition as switched on.
+        Ignition = On,
     }
 }

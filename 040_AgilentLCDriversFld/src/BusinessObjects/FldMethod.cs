@@ -349,6 +349,11 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
 
         #region main properties
 
+        /// <summary>The detector configuration this method bases on.</summary>
+        [IncludeIntoReport(false)]
+        [NoLimitCheck(true)]
+        public new FldConfig Configuration => (FldConfig)base.Configuration;
+
         /// <summary>
         /// Gets/Sets the delay value.
         /// </summary>

@@ -208,7 +208,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
       {
         if (method.MultiWavelengthSettings.MultiWavelengthMode == MultiWavelengthModeEnum.MultiExcitation)
         {
-          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString((FldConfig)method.Configuration, method.Peakwidth);
+          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString(method.Configuration, method.Peakwidth);
           string errorText = String.Format(FldMethodResources.Validation_ErrorEntryPausibilityPeakwidthAndMultiExcitation, peakwidthString);
           // Each conflict is reported on both properties involved, so both fields are flagged with
           // the same text.
@@ -217,14 +217,14 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         }
         else if (method.MultiWavelengthSettings.MultiWavelengthMode == MultiWavelengthModeEnum.MultiEmission)
         {
-          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString((FldConfig)method.Configuration, method.Peakwidth);
+          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString(method.Configuration, method.Peakwidth);
           string errorText = String.Format(FldMethodResources.Validation_ErrorEntryPausibilityPeakwidthAndMultiEmission, peakwidthString);
           errors.Add(CreatePlausibilityError("MultiWavelengthMode", null, errorText, method.MultiWavelengthSettings, method));
           errors.Add(CreatePlausibilityError("Peakwidth", null, errorText, method, method));
         }
         else if (method.FlashLampSettings.FlashLampEconomyModeOn)
         {
-          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString((FldConfig)method.Configuration, method.Peakwidth);
+          string peakwidthString = FldMethodResourceMapper.GetPeakwidthString(method.Configuration, method.Peakwidth);
           string errorText = String.Format(FldMethodResources.Validation_ErrorEntryPausibilityPeakwidthAndLampEconomyOn, peakwidthString);
           errors.Add(CreatePlausibilityError("FlashLampEconomyModeOn", null, errorText, method.FlashLampSettings, method));
           errors.Add(CreatePlausibilityError("Peakwidth", null, errorText, method, method));

@@ -17,6 +17,9 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         Apex,
         AllInPeak,
         AllSpectra,
-        AllSpectraOnly
+        AllSpectraOnly,
+        // Names the module access (codes 0 to 4 of ACT:EXST/ACT:EMST) and the driver use.
+        IsOff = Off, IsSpectra = Apex, IsMax = AllInPeak, IsPeak = AllSpectra, IsHRSpectra = AllSpectraOnly,
+        Normal = Off,
     }
 }
