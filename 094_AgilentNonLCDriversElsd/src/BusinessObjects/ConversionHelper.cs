@@ -21,9 +21,9 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
                 case ElsdConfigPressureUnit.Unit_Bar:
                     return srcValue;
                 case ElsdConfigPressureUnit.Unit_Psi:
-					return (double)UnitConversion.ConvertUnitValue(UnitEnum.PsiPressureUnit, UnitEnum.BarPressureUnit, srcValue);
+					return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_psi, UnitEnum.Pressure_bar, srcValue);
 				case ElsdConfigPressureUnit.Unit_KPa:
-					return (double)UnitConversion.ConvertUnitValue(UnitEnum.KPaPressureUnit, UnitEnum.BarPressureUnit, srcValue);
+					return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_kPa, UnitEnum.Pressure_bar, srcValue);
                 default:
                     // An enum value outside the three units throws rather than returning an
                     // unconverted number.
@@ -42,9 +42,9 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
                 case ElsdConfigPressureUnit.Unit_Bar:
                     return srcValue;
                 case ElsdConfigPressureUnit.Unit_Psi:
-					return (double)UnitConversion.ConvertUnitValue(UnitEnum.BarPressureUnit, UnitEnum.PsiPressureUnit, srcValue);
+					return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_psi, srcValue);
 				case ElsdConfigPressureUnit.Unit_KPa:
-					return (double)UnitConversion.ConvertUnitValue(UnitEnum.BarPressureUnit, UnitEnum.KPaPressureUnit, srcValue);
+					return (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_kPa, srcValue);
                 default:
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", configuredUnitEnum.ToString()));
             }
@@ -59,11 +59,11 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
             switch (configuredUnitEnum)
             {
                 case ElsdConfigPressureUnit.Unit_Bar:
-                    return UnitHelper.GetUnitString(UnitEnum.BarPressureUnit);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_bar);
                 case ElsdConfigPressureUnit.Unit_Psi:
-                    return UnitHelper.GetUnitString(UnitEnum.PsiPressureUnit);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_psi);
                 case ElsdConfigPressureUnit.Unit_KPa:
-                    return UnitHelper.GetUnitString(UnitEnum.KPaPressureUnit);
+                    return UnitHelper.GetUnitString(UnitEnum.Pressure_kPa);
                 default:
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", configuredUnitEnum.ToString()));
             }
@@ -77,13 +77,13 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
             switch (cfgPressureUnit)
             {
                 case ElsdConfigPressureUnit.Unit_Bar:
-                    configuredUnitEnum = UnitEnum.BarPressureUnit;
+                    configuredUnitEnum = UnitEnum.Pressure_bar;
                     break;
                 case ElsdConfigPressureUnit.Unit_Psi:
-                    configuredUnitEnum = UnitEnum.PsiPressureUnit;
+                    configuredUnitEnum = UnitEnum.Pressure_psi;
                     break;
                 case ElsdConfigPressureUnit.Unit_KPa:
-                    configuredUnitEnum = UnitEnum.KPaPressureUnit;
+                    configuredUnitEnum = UnitEnum.Pressure_kPa;
                     break;
                 default:
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", cfgPressureUnit.ToString()));
@@ -104,13 +104,13 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
             switch (cfgPressureUnit)
             {
                 case ElsdConfigPressureUnit.Unit_Bar:
-                    configuredUnitEnum = UnitEnum.BarPressureUnit;
+                    configuredUnitEnum = UnitEnum.Pressure_bar;
                     break;
                 case ElsdConfigPressureUnit.Unit_Psi:
-                    configuredUnitEnum = UnitEnum.PsiPressureUnit;
+                    configuredUnitEnum = UnitEnum.Pressure_psi;
                     break;
                 case ElsdConfigPressureUnit.Unit_KPa:
-                    configuredUnitEnum = UnitEnum.KPaPressureUnit;
+                    configuredUnitEnum = UnitEnum.Pressure_kPa;
                     break;
                 default:
                     throw new ArgumentException(string.Format("Unknown unit enum {0} used", cfgPressureUnit.ToString()));
@@ -147,17 +147,17 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 			{
 				case ElsdConfigPressureUnit.Unit_Bar:
 					{
-						return UnitEnum.BarPressureUnit;
+						return UnitEnum.Pressure_bar;
 					}
 
 				case ElsdConfigPressureUnit.Unit_Psi:
 					{
-						return UnitEnum.PsiPressureUnit;
+						return UnitEnum.Pressure_psi;
 					}
 
 				case ElsdConfigPressureUnit.Unit_KPa:
 					{
-						return UnitEnum.KPaPressureUnit;
+						return UnitEnum.Pressure_kPa;
 					}
 				default:
 					{

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverBaseBO.ConfigPart;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverBaseBO.ConfigPart;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;
 using Agilent.NonLCDrivers.Elsd.Serializer;
 

@@ -4,9 +4,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using System.Collections.Generic;
 using System.Resources;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;
-using SharpToolbox.LifeScience.CompressedData;
-using SharpToolbox.PhysicalQuantities;
-using SharpToolbox.PhysicalQuantities.Conversion;
 using System.IO;
 using Agilent.DriverBase.DriverLibrary;
 

@@ -1,6 +1,6 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;
 using Agilent.NonLCDrivers.Elsd.Serializer;
 

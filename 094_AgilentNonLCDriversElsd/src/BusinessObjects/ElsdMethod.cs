@@ -1,7 +1,7 @@
 namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 {
    using System;using Agilent.DriverBase.DriverBaseBO;
-     using System.Collections.Generic;using Agilent.DriverBase.DriverLibrary.DataBindingHelper;using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;using Agilent.NonLCDrivers.Elsd.Serializer;
+     using System.Collections.Generic;using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;using Agilent.NonLCDrivers.Elsd.Serializer;
       
       
  	/// <summary>

@@ -3,7 +3,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using System.Collections.Generic;
 using System.Resources;
 using System.Linq;
-using Agilent.DriverBase.DriverLibrary.Interfaces;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;
 using Agilent.NonLCDrivers.Elsd.Serializer;
 

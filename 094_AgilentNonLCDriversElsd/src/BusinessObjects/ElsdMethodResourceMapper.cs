@@ -1,7 +1,5 @@
 using Agilent.DriverBase.DriverBaseBO;
 using System.Resources;
-using StbConvert = SharpToolbox.LifeScience.Conversion.StbConvert;
-using StbMathConvert = SharpToolbox.PhysicalQuantities.Conversion.StbMathConvert;
 
 namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 {

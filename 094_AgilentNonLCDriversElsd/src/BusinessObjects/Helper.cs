@@ -4,7 +4,7 @@ using Serializer = Agilent.NonLCDrivers.Elsd.Serializer;
 
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects.Resources;
 
 namespace Agilent.NonLCDrivers.Elsd.BusinessObjects

@@ -14,6 +14,18 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
    }
 
    /// <summary>
+   /// Opens (true) or closes (false) the nebulizer gas valve.
+   /// </summary>
+   public interface ICommandSwitchGasValve:ICommand
+   {
+      bool SwitchOn
+      {
+         get;
+         set;
+      }
+   }
+
+   /// <summary>
    /// The settings travel as a string next to a Cookie value that is set by the caller.
    /// </summary>
    public interface ICommandUpdateDeviceSettings:ICommand

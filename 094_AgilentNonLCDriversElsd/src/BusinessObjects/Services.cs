@@ -38,7 +38,7 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
         /// access services in this library.
         /// </summary>
         private class MyService : IConfigBOService, IStatusBOService, IMethodBOService, ICommandBOService,
-                                  IDeviceSettingsBOService
+                                  IDeviceSettingsBOService, IGetXmlResourceManagerService
 
         {
             /// <summary>

@@ -237,5 +237,8 @@ namespace Agilent.Elsd.CommonClasses
 		DEFCONFIG,
 		DEFCONTROL,
 		DEFSTATUS,
+		// Names the settings serializer (GEM types) and the module access use.
+		GEMMETHOD = DEFMETHOD, GEMCONFIG = DEFCONFIG, GEMCONTROL = DEFCONTROL, GEMSTATUS = DEFSTATUS,
+		g_XmlSettingsID_Methods = METHOD, g_XmlSettingsID_Config = CONFIG, g_XmlSettingsID_Control = CONTROL, g_XmlSettingsID_Status = STATUS,
 	}
 }

@@ -3,6 +3,7 @@ namespace Agilent.Elsd.CommonClasses
     using System;
     using System.IO;
     using System.Xml.Serialization;
+    using XMLSettingsType = g_XmlSettingsID;
 
     /// <summary>
     /// Converts between XML text and the Method, Config, Control and Status objects. The GEM type
