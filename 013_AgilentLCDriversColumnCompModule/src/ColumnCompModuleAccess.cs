@@ -44,7 +44,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
         {
             // The tag object is built from the software configuration and lives for the whole
             // driver, so the change subscription is made only once.
-            m_deviceTagsBO = Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service.Create(SoftwareConfig);
+            m_deviceTagsBO = ((IColumnTagsBOService)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service).Create(SoftwareConfig);
             m_deviceTagsBO.Tags.ObjectChanged += Tags_ObjectChanged;
 
             ModuleEvent += new EventHandler<ComponentDataEventArgs>(ColumnCompModuleAccess_ModuleEvent);
@@ -87,6 +87,11 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
         ColumnCompDiag DeviceDiag
         {
             get { return (ColumnCompDiag)base.DeviceDiag; }
+        }
+
+        ColumnCompStatusBO TempDeviceStatusBO
+        {
+            get { return (ColumnCompStatusBO)base.TempDeviceStatusBO; }
         }
 
         ColumnCompMethod MasterMethod
@@ -754,11 +759,11 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
 
         protected override bool UploadDeviceSettings(out ILCDeviceSettings deviceSettings)
         {
-            IGenericConfigBO confBO = Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service.Create(DeviceConfig.ServiceProvider);
+            IGenericConfigBO confBO = ((IConfigBOService)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service).Create(DeviceConfig.ServiceProvider);
             // The settings object is built on a copy of the device configuration, so filling it in
             // does not touch DeviceConfig.
             confBO.Config.CopyFrom(DeviceConfig);
-            deviceSettings = (ILCDeviceSettings)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service.Create(confBO).DeviceSettings;
+            deviceSettings = (ILCDeviceSettings)((IDeviceSettingsBOService)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service).Create(confBO).DeviceSettings;
 
             LCReplyData reply = null;
             List<string> values = new List<string>();
@@ -931,7 +936,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             {
                 // A snapshot of the current tags is taken before they are overwritten, so only
                 // fields that differ from the previous content are sent to the firmware.
-                ColumnTagsBO currentTags = Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service.Create(DeviceConfig);
+                ColumnTagsBO currentTags = ((IColumnTagsBOService)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service).Create(DeviceConfig);
                 currentTags.Tags.CopyFrom(m_deviceTagsBO.Tags);
 
                 m_deviceTagsBO.Tags.CopyFrom(columnTags);

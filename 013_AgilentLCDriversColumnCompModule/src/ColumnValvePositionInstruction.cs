@@ -26,8 +26,8 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
         /// <returns>ValvePositionEnum</returns>
         private static ValvePositionEnum ValvePositionIntToEnum(int valveVal)
         {
-            // Firmware codes 1 to 30 map to numbered positions, -1 to bypass and -2 to
-            // regeneration; anything else, including 0, becomes Unknown rather than throwing.
+            // Codes 1 to 30 map to numbered positions, -1 to bypass and -2 to regeneration;
+            // anything else becomes Unknown rather than throwing.
             ValvePositionEnum retEnum;
 
             switch (valveVal)
@@ -151,7 +151,12 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                 // A missing VALV answer leaves the position unchanged; a present but non-numeric
                 // value makes Convert.ToInt32 throw.
                 if (null != strVal)
-                MethodObj.ColumnValvePosition = ValvePositionIntToEnum(Convert.ToInt32(strVal, CultureInfo.InvariantCulture));
+                {
+                    // The firmware counts positions from 0, as ProcessM2F sends them; the table
+                    // above counts from 1.
+                    int valveVal = Convert.ToInt32(strVal, CultureInfo.InvariantCulture);
+                    MethodObj.ColumnValvePosition = ValvePositionIntToEnum(valveVal < 0 ? valveVal : valveVal + 1);
+                }
             }
             
         }//ProcessF2M
@@ -167,9 +172,8 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             // the valve.
             if (MethodObj.ColumnValvePositionSpecified)
             {
-                // The outgoing number comes from ValvePositionEnumToIntZeroBased, while the
-                // incoming one is read with the one-based table above; keep both directions in
-                // step when changing either mapping.
+                // The outgoing number comes from ValvePositionEnumToIntZeroBased; ProcessF2M reads
+                // it back one higher through the one-based table above.
                 FWCmds.Add(InstructionName + " " + (ColumnCompMethod.ValvePositionEnumToIntZeroBased(MethodObj.ColumnValvePosition)).ToString());
             }
                

@@ -217,11 +217,11 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                                 int valveVal = Convert.ToInt32(myList[1]);
 
                                 // Only the integer used for Unknown or a non-negative value is
-                                // kept; any other negative number drops the entry silently. Zero
-                                // passes this check and becomes None.
+                                // kept; any other negative number drops the entry silently. The
+                                // firmware counts positions from 0, the table from 1.
                                 if (valveVal == ColumnCompTimetable.ValvePositionEnumToIntZeroBased(ValvePositionTTEnum.Unknown) || valveVal > -1)
                                 {
-                                    fcValvePositionInstruction.ColumnValvePosition = ValvePositionIntToTTEnum(Convert.ToInt32(myList[1], CultureInfo.InvariantCulture));
+                                    fcValvePositionInstruction.ColumnValvePosition = ValvePositionIntToTTEnum(valveVal < 0 ? valveVal : valveVal + 1);
 
                                     timeTableEntries.Add(fcValvePositionInstruction);
                                 }

@@ -18,7 +18,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// </summary>
 		Off,
 		Auto,
-		UseSelected
+		UseSelected,
+		// The names the column compartment's module access uses.
+		None = Off, UseExternal = UseSelected
 	}
 
 	/// <summary>

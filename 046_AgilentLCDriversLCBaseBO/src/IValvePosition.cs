@@ -47,7 +47,15 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// values.
 		/// </summary>
 		ValvePos_UseCurrent,
-		ValvePos_NextAfterRun
+		ValvePos_NextAfterRun,
+		/// <summary>
+		/// A firmware position code that names no position (the column compartment's module access).
+		/// </summary>
+		Unknown,
+		// The names the column compartment's module access reads firmware positions into: numbered positions, and
+		// bypass and regeneration under the codes the method sends for use current and next after run.
+		Position1 = ValvePos_1, Position2 = ValvePos_2, Position3 = ValvePos_3, Position4 = ValvePos_4, Position5 = ValvePos_5, Position6 = ValvePos_6, Position7 = ValvePos_7, Position8 = ValvePos_8, Position9 = ValvePos_9, Position10 = ValvePos_10, Position11 = ValvePos_11, Position12 = ValvePos_12, Position13 = ValvePos_13, Position14 = ValvePos_14, Position15 = ValvePos_15, Position16 = ValvePos_16, Position17 = ValvePos_17, Position18 = ValvePos_18, Position19 = ValvePos_19, Position20 = ValvePos_20, Position21 = ValvePos_21, Position22 = ValvePos_22, Position23 = ValvePos_23, Position24 = ValvePos_24, Position25 = ValvePos_25, Position26 = ValvePos_26, Position27 = ValvePos_27, Position28 = ValvePos_28, Position29 = ValvePos_29, Position30 = ValvePos_30,
+		Bypass = ValvePos_UseCurrent, Regeneration = ValvePos_NextAfterRun
 	}
 
 	/// <summary>
@@ -90,7 +98,14 @@ namespace Agilent.LCDrivers.LCBaseBO
 		ValvePos_29,
 		ValvePos_30,
 		ValvePos_31,
-		ValvePos_Next
+		ValvePos_Next,
+		/// <summary>
+		/// A firmware timetable position code that names no position (the column compartment's module access).
+		/// </summary>
+		None,
+		// The names the column compartment's module access reads timetable positions into; Unknown is the next position.
+		Pos1 = ValvePos_1, Pos2 = ValvePos_2, Pos3 = ValvePos_3, Pos4 = ValvePos_4, Pos5 = ValvePos_5, Pos6 = ValvePos_6, Pos7 = ValvePos_7, Pos8 = ValvePos_8, Pos9 = ValvePos_9, Pos10 = ValvePos_10, Pos11 = ValvePos_11, Pos12 = ValvePos_12, Pos13 = ValvePos_13, Pos14 = ValvePos_14, Pos15 = ValvePos_15, Pos16 = ValvePos_16, Pos17 = ValvePos_17, Pos18 = ValvePos_18, Pos19 = ValvePos_19, Pos20 = ValvePos_20, Pos21 = ValvePos_21, Pos22 = ValvePos_22, Pos23 = ValvePos_23, Pos24 = ValvePos_24, Pos25 = ValvePos_25, Pos26 = ValvePos_26, Pos27 = ValvePos_27, Pos28 = ValvePos_28, Pos29 = ValvePos_29, Pos30 = ValvePos_30,
+		Unknown = ValvePos_Next
 	}
 
 
@@ -101,13 +116,16 @@ namespace Agilent.LCDrivers.LCBaseBO
 	public enum ValveVersionEnum
 	{
 		Item6Port2Positions,
+		Csv = Item6Port2Positions, // the column compartment's 6 port/2 position column switching valve option
 		Item6Port2Positions1200Bar,
 		Item6Port2PositionsBioInert600Bar,
 		Item10Port2Positions,
+		G4236A = Item10Port2Positions, // the 10 port/2 position valve option
 		Item10Port2PositionsBioInert600Bar,
 		Item10Port2Positions1200Bar,
 		Item10Port2PositionsMicro1200Bar,
 		Item9Port8Positions,
+		G4240A = Item9Port8Positions, // the 9 port/8 position valve option
 		Item9Port8Positions400Bar,
 		Item9Port8Positions1200Bar,
 		Item14Port6Positions600Bar,
