@@ -36,8 +36,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         public ColumnCompDiag(ColumnCompConfig configuration, ColumnCompDiag defaultData)
             : base(configuration, defaultData)
         {
-            m_runStart = new RunStartStopType(this);
-            m_runStop = new RunStartStopType(this);
+            m_runStart = new RunStartStopType(this, defaultData.RunStart);
+            m_runStop = new RunStartStopType(this, defaultData.RunStop);
 
             // Register nested objects updated event.
             RegisterNestedObject(m_runStart);
