@@ -101,7 +101,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             }
             else
             {
-                TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.Off;
+                TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
             }
         }
 

@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             {
                 ChangeLeftTemperature changeTemperature = (ChangeLeftTemperature)timeTableEntry;
 
-                if( changeTemperature.TemperatureControl.TemperatureControlMode  == TemperatureControlModeEnum.Off )
+                if( changeTemperature.TemperatureControl.TemperatureControlMode  == TemperatureControlModeEnum.NotControlled )
                 {
                     // instruction is TEMP:[Time],-274
                     instructionString = InstructionPrefix + "TEMP " + changeTemperature.Time.ToString("f2", CultureInfo.InvariantCulture) + ",-274.0";
@@ -42,7 +42,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             {
                 ChangeRightTemperature changeTemperature = (ChangeRightTemperature)timeTableEntry;
 
-                if( changeTemperature.TemperatureControl.TemperatureControlMode == TemperatureControlModeEnum.Off )
+                if( changeTemperature.TemperatureControl.TemperatureControlMode == TemperatureControlModeEnum.NotControlled )
                 {
                     // instruction is RTMP:[Time],-274
                     instructionString = InstructionPrefix + "RTMP " + changeTemperature.Time.ToString("f2", CultureInfo.InvariantCulture) + ",-274.0";
@@ -154,7 +154,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                                 // keeps the default from CreateInstruction.
                                 if (temp <= -273)
                                 {
-                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.Off;
+                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                                 }
                                 else
                                 {
@@ -188,7 +188,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                                 // keeps the default from CreateInstruction.
                                 if (temp <= -273)
                                 {
-                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.Off;
+                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                                 }
                                 else
                                 {

@@ -55,7 +55,11 @@ namespace Agilent.LCDrivers.LCBaseBO
 		// The names the column compartment's module access reads firmware positions into: numbered positions, and
 		// bypass and regeneration under the codes the method sends for use current and next after run.
 		Position1 = ValvePos_1, Position2 = ValvePos_2, Position3 = ValvePos_3, Position4 = ValvePos_4, Position5 = ValvePos_5, Position6 = ValvePos_6, Position7 = ValvePos_7, Position8 = ValvePos_8, Position9 = ValvePos_9, Position10 = ValvePos_10, Position11 = ValvePos_11, Position12 = ValvePos_12, Position13 = ValvePos_13, Position14 = ValvePos_14, Position15 = ValvePos_15, Position16 = ValvePos_16, Position17 = ValvePos_17, Position18 = ValvePos_18, Position19 = ValvePos_19, Position20 = ValvePos_20, Position21 = ValvePos_21, Position22 = ValvePos_22, Position23 = ValvePos_23, Position24 = ValvePos_24, Position25 = ValvePos_25, Position26 = ValvePos_26, Position27 = ValvePos_27, Position28 = ValvePos_28, Position29 = ValvePos_29, Position30 = ValvePos_30,
-		Bypass = ValvePos_UseCurrent, Regeneration = ValvePos_NextAfterRun
+		Bypass = ValvePos_UseCurrent, Regeneration = ValvePos_NextAfterRun,
+		// The names the column compartment cluster uses: its eight valve positions, a position it has no
+		// location for, and a position it does not care about (use the current one).
+		I = ValvePos_1, II = ValvePos_2, III = ValvePos_3, IV = ValvePos_4, V = ValvePos_5, VI = ValvePos_6, VII = ValvePos_7, VIII = ValvePos_8,
+		Undefined = Unknown, Unspecified = ValvePos_UseCurrent, dontcare = ValvePos_UseCurrent
 	}
 
 	/// <summary>
@@ -117,6 +121,10 @@ namespace Agilent.LCDrivers.LCBaseBO
 	{
 		Item6Port2Positions,
 		Csv = Item6Port2Positions, // the column compartment's 6 port/2 position column switching valve option
+		// The names the column compartment cluster's resource mapper and driver items use for the valve heads;
+		// the block ends on the head above, so the members below keep their values.
+		Item6Port_2Positions_1200Bar = Item6Port2Positions1200Bar, Item6Port_2Positions_BioInert_600Bar = Item6Port2PositionsBioInert600Bar, Item10Port_2Positions = Item10Port2Positions, Item10Port_2Positions_BioInert_600Bar = Item10Port2PositionsBioInert600Bar, Item10Port_2Positions_1200Bar = Item10Port2Positions1200Bar, Item10Port_2Positions_Micro_1200Bar = Item10Port2PositionsMicro1200Bar, Item9Port_8Positions = Item9Port8Positions, Item9Port_8Positions_400Bar = Item9Port8Positions400Bar, Item9Port_8Positions_1200Bar = Item9Port8Positions1200Bar, Item14Port_6Positions_600Bar = Item14Port6Positions600Bar, Item14Port_6Positions_1200Bar = Item14Port6Positions1200Bar, Item14Port_6Positions_BioInert_600Bar = Item14Port6PositionsBioInert600Bar, Item13Port_12Positions_200Bar = Item13Port12Positions200Bar, Item13Port_12Positions_BioInert_200Bar = Item13Port12PositionsBioInert200Bar, Item10Port_4Positions_BioInert_600Bar = Item10Port4PositionsBioInert600Bar, Item9Port_8Positions_BioInert_600Bar = Item9Port8PositionsBioInert600Bar, Item6Port_2Positions_Micro_600Bar = Item6Port2PositionsMicro600Bar, Item8Port_2Positions_1200Bar = Item8Port2Positions1200Bar, Item8Port_2Positions_600Bar = Item8Port2Positions600Bar, Item6Port_2Positions = Item6Port2Positions,
+		Valve6Port2Positions1200Bar = Item6Port2Positions1200Bar, Valve6Port2PositionsBioInert600Bar = Item6Port2PositionsBioInert600Bar, Valve10Port2Positions = Item10Port2Positions, Valve10Port2PositionsBioInert600Bar = Item10Port2PositionsBioInert600Bar, Valve10Port2Positions1200Bar = Item10Port2Positions1200Bar, Valve10Port2PositionsMicro1200Bar = Item10Port2PositionsMicro1200Bar, Valve9Port8Positions = Item9Port8Positions, Valve9Port8Positions400Bar = Item9Port8Positions400Bar, Valve9Port8Positions1200Bar = Item9Port8Positions1200Bar, Valve14Port6Positions600Bar = Item14Port6Positions600Bar, Valve14Port6Positions1200Bar = Item14Port6Positions1200Bar, Valve14Port6PositionsBioInert600Bar = Item14Port6PositionsBioInert600Bar, Valve13Port12Positions200Bar = Item13Port12Positions200Bar, Valve13Port12PositionsBioInert200Bar = Item13Port12PositionsBioInert200Bar, Valve10Port4PositionsBioInert600Bar = Item10Port4PositionsBioInert600Bar, Valve9Port8PositionsBioInert600Bar = Item9Port8PositionsBioInert600Bar, Valve6Port2PositionsMicro600Bar = Item6Port2PositionsMicro600Bar, Valve8Port2Positions1200Bar = Item8Port2Positions1200Bar, Valve8Port2Positions600Bar = Item8Port2Positions600Bar, Valve6Port2Positions = Item6Port2Positions,
 		Item6Port2Positions1200Bar,
 		Item6Port2PositionsBioInert600Bar,
 		Item10Port2Positions,

@@ -22,7 +22,9 @@ namespace Agilent.DriverBase.DriverBaseBO
             // The name the pump business objects use for the full default.
             DefaultFull = FullDefault,
             // Names the valve business objects use for the limit and default data.
-            Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default
+            Lower_Limit = LowerLimit, Upper_Limit = UpperLimit, Full_Default = FullDefault, Default_Value = Default,
+            // The name the column compartment cluster uses for the current data it copies.
+            CopyPart = Current
         }
 
         private readonly MethodBaseType m_root;

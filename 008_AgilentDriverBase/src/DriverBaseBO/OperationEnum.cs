@@ -10,6 +10,8 @@ namespace Agilent.DriverBase.DriverBaseBO
     /// </summary>
     Moved,
     // Names the pump business objects use.
-    Add = Added, Remove = Deleted, Change = Changed
+    Add = Added, Remove = Deleted, Change = Changed,
+    // The name the column compartment cluster uses.
+    Delete = Deleted
   }
 }

@@ -6,8 +6,7 @@ using System.ComponentModel;
 
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataNodeHelper;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
@@ -1128,11 +1127,11 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 
             Serializer.ColumnCompClusterConfig src = (Serializer.ColumnCompClusterConfig)serObj;
 
-            ListHelper.CopyFromSerializer(SubModules, src.SubModules, CreateSubModule);
+            ListHelper.CopyFromSerializer<SubModuleConfigType, Serializer.SubModuleConfigType>(SubModules, src.SubModules, CreateSubModule);
 
-            ListHelper.CopyFromSerializer(PlumbingTable, src.PlumbingTable, CreatePlumbingTableRow);
+            ListHelper.CopyFromSerializer<PlumbingTableRow, Serializer.PlumbingTableRowType>(PlumbingTable, src.PlumbingTable, CreatePlumbingTableRow);
 
-            ListHelper.CopyFromSerializer(ColumnsConfigurationTable, src.ColumnsConfigurationTable, CreateColumnConfigurationTableRow);
+            ListHelper.CopyFromSerializer<ValvePosToColumnType, Serializer.ValvePosToColumnType>(ColumnsConfigurationTable, src.ColumnsConfigurationTable, CreateColumnConfigurationTableRow);
 
             // Infrastructure data copies post-column cooling as stored. Method data first
             // refreshes capabilities and then falls back to the default's cooling, which is used
@@ -1953,7 +1952,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 }
                 TemperatureZoneEnum temperatureZone = GetColumnTemperatureZone(plumb.Location);
 
-                ColumnCompTemperatureControlType tempCtrl;
+                ColumnComp.BusinessObjects.ColumnCompTemperatureControlType tempCtrl;
                 if (temperatureZone == TemperatureZoneEnum.Right)
                 {
                     tempCtrl = subMethod.Method.RightTemperatureControl;
@@ -1963,8 +1962,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                     tempCtrl = subMethod.Method.LeftTemperatureControl;
                 }
 
-                ColumnCompTemperatureControlType upperLimit = (ColumnCompTemperatureControlType)tempCtrl.UpperLimit;
-                ColumnCompTemperatureControlType lowerLimit = (ColumnCompTemperatureControlType)tempCtrl.LowerLimit;
+                ColumnComp.BusinessObjects.ColumnCompTemperatureControlType upperLimit = (ColumnComp.BusinessObjects.ColumnCompTemperatureControlType)tempCtrl.UpperLimit;
+                ColumnComp.BusinessObjects.ColumnCompTemperatureControlType lowerLimit = (ColumnComp.BusinessObjects.ColumnCompTemperatureControlType)tempCtrl.LowerLimit;
                 if (columnConfig.StandbyTemperature.Temperature > upperLimit.Temperature
                   || columnConfig.StandbyTemperature.Temperature < lowerLimit.Temperature)
                 {

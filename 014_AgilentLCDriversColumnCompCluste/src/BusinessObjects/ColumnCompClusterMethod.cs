@@ -298,13 +298,13 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             base.OnCopyFromSerializer(serObject);
             var serObj = (Serializer.ColumnCompClusterMethod) serObject;
 
-            SelectedColumn.FromSerObject(serObj.SelectedColumn);
+            FromSerObject(SelectedColumn, serObj.SelectedColumn);
             // Infrastructure data takes only the selection from the serializer. Other data also
             // loads the column compartment method, using the default method to fill parts left out
             // when no column is selected.
             if (!ContainsInfrastructureData) 
             {
-                ColumnCompMethod.FromSerObject(serObj.ColumnCompMethod, ((ColumnCompClusterMethod)Default).ColumnCompMethod, ColumnCompMethodSpecified);
+                FromSerObject(ColumnCompMethod, serObj.ColumnCompMethod, ((ColumnCompClusterMethod)Default).ColumnCompMethod, ColumnCompMethodSpecified);
             }
         }
 
@@ -313,10 +313,10 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             base.OnCopyToSerializer(serObj);
             var serObject = (Serializer.ColumnCompClusterMethod)serObj;
 
-            serObject.SelectedColumn = SelectedColumn.ToSerObject<Serializer.ColumnIdSelector>();
+            serObject.SelectedColumn = ToSerObject<Serializer.ColumnIdSelector>(SelectedColumn);
             // The column compartment method is written with ColumnCompMethodSpecified, so its
             // content depends on whether a column is selected.
-            serObject.ColumnCompMethod = ColumnCompMethod.ToSerObject<Serializer.ColumnCompMethod>(ColumnCompMethodSpecified);
+            serObject.ColumnCompMethod = ToSerObject<Serializer.ColumnCompMethod>(ColumnCompMethod, ColumnCompMethodSpecified);
         }
 
         #endregion
@@ -345,17 +345,17 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// These read the per column method of the selected column from the infrastructure methods
         /// of the Default, LowerLimit and UpperLimit instances.
         /// </summary>
-        internal ColumnCompMethod GetSelectedDefaultMethod()
+        internal ColumnComp.BusinessObjects.ColumnCompMethod GetSelectedDefaultMethod()
         {
-            return (ColumnCompMethod)((ColumnCompClusterMethod)Default).PossibleColumnCompMethods.GetMethodBo(SelectedColumn).Method.Default;
+            return (ColumnComp.BusinessObjects.ColumnCompMethod)((ColumnCompClusterMethod)Default).PossibleColumnCompMethods.GetMethodBo(SelectedColumn).Method.Default;
         }
-        internal ColumnCompMethod GetSelectedLowerLimitMethod()
+        internal ColumnComp.BusinessObjects.ColumnCompMethod GetSelectedLowerLimitMethod()
         {
-            return (ColumnCompMethod)((ColumnCompClusterMethod)LowerLimit).PossibleColumnCompMethods.GetMethodBo(SelectedColumn).Method.LowerLimit;
+            return (ColumnComp.BusinessObjects.ColumnCompMethod)((ColumnCompClusterMethod)LowerLimit).PossibleColumnCompMethods.GetMethodBo(SelectedColumn).Method.LowerLimit;
         }
-        internal ColumnCompMethod GetSelectedUpperLimitMethod()
+        internal ColumnComp.BusinessObjects.ColumnCompMethod GetSelectedUpperLimitMethod()
         {
-            return (ColumnCompMethod)((ColumnCompClusterMethod)UpperLimit).PossibleColumnCompMethods.GetMethodBo(SelectedColumn).Method.UpperLimit;
+            return (ColumnComp.BusinessObjects.ColumnCompMethod)((ColumnCompClusterMethod)UpperLimit).PossibleColumnCompMethods.GetMethodBo(SelectedColumn).Method.UpperLimit;
         }
 
         
@@ -363,7 +363,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// The valve position comes from the first sub module flagged as inlet, indexing the array
         /// by the same position as Configuration.SubModules. Throws when no sub module is an inlet.
         /// </summary>
-        private ColumnValvePositionEnum GetSelectedValvePosition(ColumnCompMethod[] columnCompMethods)
+        private ColumnValvePositionEnum GetSelectedValvePosition(ColumnComp.BusinessObjects.ColumnCompMethod[] columnCompMethods)
         {
             for (int i = 0; i < Configuration.SubModules.Count; i++)
             {
@@ -381,7 +381,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// taken; the cast below assumes that type is ChangeLeftTemperature or
         /// ChangeRightTemperature.
         /// </summary>
-        private void CopyTimeTableFromSubMethod(Type timeTableEntryType, ColumnCompMethod columnCompMethod)
+        private void CopyTimeTableFromSubMethod(Type timeTableEntryType, ColumnComp.BusinessObjects.ColumnCompMethod columnCompMethod)
         {
             Timetable.TimetableEntry.Clear();
             foreach (TimeTableEntryBaseType entry in columnCompMethod.Timetable.TimetableEntry)
@@ -408,7 +408,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// Copies the temperature controls from the submethods to this method
         /// </summary>
         /// <param name="columnCompMethods"></param>
-        public void CopyFromSubMethods(ColumnCompMethod[] columnCompMethods)
+        public void CopyFromSubMethods(ColumnComp.BusinessObjects.ColumnCompMethod[] columnCompMethods)
         {
             // The inlet's valve position is read before the length check, so a shorter array can
             // fail with an index error here instead of the "Count missmatch!" exception below.
@@ -479,9 +479,9 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// column row.
         /// </summary>
         private void CopyToSubMethodTemperatureZone(SubModuleConfigType subConfig, TemperatureZoneEnum temperatureZone, 
-            ColumnCompMethod columnCompMethod)
+            ColumnComp.BusinessObjects.ColumnCompMethod columnCompMethod)
         {
-            ColumnCompTemperatureControlType temperatureControl =
+            ColumnComp.BusinessObjects.ColumnCompTemperatureControlType temperatureControl =
                 (temperatureZone == TemperatureZoneEnum.Right)
                     ? columnCompMethod.RightTemperatureControl : columnCompMethod.LeftTemperatureControl;
 
@@ -598,7 +598,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// correction, ReadyWhenFrontDoorOpen true. The zone passes below then override them only
         /// for the zone holding the selected column.
         /// </summary>
-        private void CopyToSubMethod(SubModuleConfigType subConfig, ColumnCompMethod columnCompMethod)
+        private void CopyToSubMethod(SubModuleConfigType subConfig, ColumnComp.BusinessObjects.ColumnCompMethod columnCompMethod)
         {
             columnCompMethod.Timetable.TimetableEntry.Clear();
             if (columnCompMethod.TemperatureCorrectionSpecified)
@@ -628,7 +628,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// The array must match Configuration.SubModules in count and order; element i is written
         /// from sub module config i.
         /// </summary>
-        public void CopyToSubMethods(ColumnCompMethod[] columnCompMethods)
+        public void CopyToSubMethods(ColumnComp.BusinessObjects.ColumnCompMethod[] columnCompMethods)
         {
             // A length mismatch throws before any sub method is changed.
             if (columnCompMethods.Length != Configuration.SubModules.Count)
@@ -673,7 +673,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             }
         }
 
-        private void CopyFromPostColumnCooling(ColumnCompTemperatureControlType target)
+        private void CopyFromPostColumnCooling(ColumnComp.BusinessObjects.ColumnCompTemperatureControlType target)
         {
             target.TemperatureControlMode = MapTempControlMode(Configuration.PostColumnCooling.TemperatureControl.TemperatureControlMode);
             if (target.TemperatureSpecified) // semantic dependent: read back
@@ -686,7 +686,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             }
         }
 
-        private static void CopyFromStandby(ColumnCompTemperatureControlType target, IValvePosToColumnType columnConfiguration)
+        private static void CopyFromStandby(ColumnComp.BusinessObjects.ColumnCompTemperatureControlType target, IValvePosToColumnType columnConfiguration)
         {
             target.TemperatureControlMode = MapTempControlMode(columnConfiguration.StandbyTemperature.TemperatureControlMode);
             if (target.TemperatureSpecified) // semantic dependent: read back
@@ -710,7 +710,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 
         private string GetOriginalColumnInformation(string columnId)
         {
-            var configBo = (ColumnCompClusterConfigBO)Services.Service.Create(Configuration.ServiceProvider);
+            var configBo = (ColumnCompClusterConfigBO)((IConfigBOService)Services.Service).Create(Configuration.ServiceProvider);
             configBo.DeserializeCurrentConfig(GetConfigurationXml());
             if (configBo.Config.ContainsColumnConfigration(columnId))
             {
@@ -742,8 +742,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 return;
             }
 
-            IColumnCompMethod lowerLimit = GetSelectedLowerLimitMethod();
-            IColumnCompMethod upperLimit = GetSelectedUpperLimitMethod();
+            ColumnComp.BusinessObjects.IColumnCompMethod lowerLimit = GetSelectedLowerLimitMethod();
+            ColumnComp.BusinessObjects.IColumnCompMethod upperLimit = GetSelectedUpperLimitMethod();
             ColumnCompMethod.DoSpecificLimitCheck(context, errors, lowerLimit, upperLimit);
         }
 

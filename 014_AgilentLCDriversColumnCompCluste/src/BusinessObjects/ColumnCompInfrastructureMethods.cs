@@ -35,7 +35,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 if (!moduleType2MethodBos.ContainsKey(subModule.ModuleType))
                 {
                     ColumnComp.BusinessObjects.ColumnCompConfigBO columnCompConfigBo = (ColumnComp.BusinessObjects.ColumnCompConfigBO)subModule.GetSubModuleConfigBO();
-                    var columnCompMethodBo = (ColumnComp.BusinessObjects.ColumnCompMethodBO)ColumnComp.BusinessObjects.Services.Service.Create(columnCompConfigBo.Config);
+                    var columnCompMethodBo = (ColumnComp.BusinessObjects.ColumnCompMethodBO)((IMethodBOService)ColumnComp.BusinessObjects.Services.Service).Create(columnCompConfigBo.Config);
                     moduleType2MethodBos[subModule.ModuleType] = columnCompMethodBo;
                     // m_possibleColumnCompMethods gets one entry per distinct module type, in the
                     // order the types first appear. Every merge below works over this list, and
@@ -88,7 +88,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         {
             // Builds a new list on each call, so the merge always reads the current LowerLimit of
             // each BO.
-            return possibleColumnCompMethods.ConvertAll(methodBo => methodBo.Method.LowerLimit);
+            return possibleColumnCompMethods.ConvertAll(methodBo => (ColumnComp.BusinessObjects.ColumnCompMethod)methodBo.Method.LowerLimit);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// <returns>List of methods containing the upper limits of all methods.</returns>
         private static List<ColumnComp.BusinessObjects.ColumnCompMethod> GetUpperLimitMethods(List<ColumnComp.BusinessObjects.ColumnCompMethodBO> mehthodBos)
         {
-            return mehthodBos.ConvertAll(methodBo => methodBo.Method.UpperLimit);
+            return mehthodBos.ConvertAll(methodBo => (ColumnComp.BusinessObjects.ColumnCompMethod)methodBo.Method.UpperLimit);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// <returns>List of methods containing the default of all methods.</returns>
         private static List<ColumnComp.BusinessObjects.ColumnCompMethod> GetDefaultMethods(List<ColumnComp.BusinessObjects.ColumnCompMethodBO> mehthodBos)
         {
-            return mehthodBos.ConvertAll(methodBo => methodBo.Method.Default);
+            return mehthodBos.ConvertAll(methodBo => (ColumnComp.BusinessObjects.ColumnCompMethod)methodBo.Method.Default);
         } 
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// <returns>List of methods containing the full default of all methods.</returns>
         private static List<ColumnComp.BusinessObjects.ColumnCompMethod> GetFullDefaultMethods(List<ColumnComp.BusinessObjects.ColumnCompMethodBO> mehthodBos)
         {
-            return mehthodBos.ConvertAll(methodBo => methodBo.Method.FullDefault);
+            return mehthodBos.ConvertAll(methodBo => (ColumnComp.BusinessObjects.ColumnCompMethod)methodBo.Method.FullDefault);
         } 
 
         /// <summary>
@@ -656,7 +656,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 
         internal ColumnComp.BusinessObjects.ColumnCompMethodBO GetMethodBo(ColumnIdSelector selectedColumn)
         {
-            if (selectedColumn.ColumnType == ColumnIdSelectorType.Column)
+            if (selectedColumn.ColumnType == ColumnTypeEnum.Column)
             {
                 if (string.IsNullOrEmpty(selectedColumn.ColumnId))
                 {

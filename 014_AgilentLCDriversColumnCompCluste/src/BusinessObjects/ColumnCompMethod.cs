@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 
@@ -66,7 +66,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             System.Collections.Generic.List<Agilent.DriverBase.DriverBaseBO.TimetableFunctionMapping> enumStrings = new System.Collections.Generic.List<Agilent.DriverBase.DriverBaseBO.TimetableFunctionMapping>();
             // The temperature change function is offered only while the selected column is a real
             // column location.
-            if (method.SelectedColumn.ColumnType == ColumnLocationEnum.Column)
+            if (method.SelectedColumn.ColumnType == ColumnTypeEnum.Column)
             {
                 enumStrings.Add(new TimetableFunctionMapping(typeof(ChangeTemperature), ColumnCompClusterMethodResources.TT_ChangeTemperature));
             }

@@ -2,10 +2,11 @@ using System;
 using System.Xml.Serialization;
 
 using Agilent.DriverBase.DriverBaseBO;
-using ColumnComp = Agilent.LCDrivers.ColumnComp.BusinessObjects;
 
 namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 {
+  using ColumnComp = Agilent.LCDrivers.ColumnComp.BusinessObjects;
+
   /// <summary>
   /// One column tag: its presence state together with its content.
   /// </summary>

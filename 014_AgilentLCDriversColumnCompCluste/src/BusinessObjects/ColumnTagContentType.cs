@@ -3,10 +3,11 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 using Agilent.DriverBase.DriverBaseBO;
-using ColumnComp = Agilent.LCDrivers.ColumnComp.BusinessObjects;
 
 namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 {
+  using ColumnComp = Agilent.LCDrivers.ColumnComp.BusinessObjects;
+
   /// <summary>
   /// One column tag's data. Only XML serializer hooks throw, so these objects are filled through
   /// CopyFrom or the column compartment copy methods, never from XML.

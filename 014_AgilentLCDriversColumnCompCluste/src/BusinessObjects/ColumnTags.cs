@@ -88,7 +88,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         {
             // The copy is created through the service provider of the passed configuration. Device
             // capabilities are copied before the rest of the configuration.
-            ColumnCompClusterConfigBO ret = (ColumnCompClusterConfigBO)(Services.Service.Create(configuration.ServiceProvider));
+            ColumnCompClusterConfigBO ret = (ColumnCompClusterConfigBO)(((IConfigBOService)Services.Service).Create(configuration.ServiceProvider));
             ret.Config.DeviceCapability.CopyFrom(configuration.DeviceCapability);
             ret.Config.CopyFrom(configuration);
             return ret.Config;                        
@@ -227,7 +227,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             ColumnTags o = (ColumnTags)src;
             // The tags are copied element by element into the existing list, so this object and
             // its source need to have the same configured tag count.
-            ListHelper.CopyFrom(Tags, o.Tags, null);
+            ListHelper.CopyFrom(Tags, o.Tags, (CreateBODelegate<ColumnTag>)null);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnCompCluster.Serializer;
 
 

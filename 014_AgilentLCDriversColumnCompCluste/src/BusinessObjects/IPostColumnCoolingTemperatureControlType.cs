@@ -33,6 +33,6 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 		/// Copies the post column cooling to the column compartments.
 		/// </summary>
 		/// <param name="columnCompTemperatureControlType">The column cooling to copy to.</param>
-		void CopyToColumnComp(ColumnCompTemperatureControlType columnCompTemperatureControlType);
+		void CopyToColumnComp(ColumnComp.BusinessObjects.ColumnCompTemperatureControlType columnCompTemperatureControlType);
 	}
 }

@@ -33,6 +33,6 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 		/// Copies the standby temperature control to the column compartments.
 		/// </summary>
 		/// <param name="columnCompTemperatureControlType">The column temperature control to copy to.</param>
-		void CopyToColumnComp(ColumnCompTemperatureControlType columnCompTemperatureControlType);
+		void CopyToColumnComp(ColumnComp.BusinessObjects.ColumnCompTemperatureControlType columnCompTemperatureControlType);
 	}
 }

@@ -4,6 +4,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.LCDrivers.ColumnCompCluster.Serializer;
 using Agilent.LCDrivers.LCBaseBO;
+using ValveVersionEnum = Agilent.LCDrivers.LCBaseBO.ValveVersionEnum;
 
 
 namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects

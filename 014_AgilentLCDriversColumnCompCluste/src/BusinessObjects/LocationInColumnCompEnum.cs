@@ -57,6 +57,13 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for LocationInColumnCompEnum::LowerLeftRight in the schema.
         /// </summary>
         LowerLeftRight,
+        
+        // The names the configuration and the cluster driver use for a column without location.
+        UndefinedLocationInColumnComp = Undefined,
+        
+        None = Undefined,
+        
+        Unknown = Undefined,
     }
 }
 

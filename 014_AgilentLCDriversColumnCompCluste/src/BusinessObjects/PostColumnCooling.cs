@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
 using Clb = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Ser = Agilent.LCDrivers.ColumnCompCluster.Serializer;

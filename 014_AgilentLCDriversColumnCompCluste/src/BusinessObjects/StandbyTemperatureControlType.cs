@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnCompCluster.Serializer;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
@@ -302,7 +302,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         /// <summary>
         /// copies current data to another column comp compartment tempCtrlType
         /// </summary>
-        public void CopyToColumnComp(ColumnCompTemperatureControlType destTemperatureControl)
+        public void CopyToColumnComp(ColumnComp.BusinessObjects.ColumnCompTemperatureControlType destTemperatureControl)
         {
             // The mode must be assigned first, because the check below reads TemperatureSpecified
             // from the destination after it has taken the new mode.

@@ -7,11 +7,12 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
     using System.Diagnostics.CodeAnalysis;
     using System.Xml.Serialization;
     using Agilent.DriverBase.DriverBaseBO;
-    using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+    using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
     using Agilent.LCDrivers.ColumnComp.BusinessObjects;
     using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
     using Agilent.LCDrivers.ColumnCompCluster.Serializer;
     using Agilent.LCDrivers.LCBaseBO;
+    using ValveVersionEnum = Agilent.LCDrivers.LCBaseBO.ValveVersionEnum;
 
     #endregion
 
@@ -759,7 +760,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             // This creates the single-module configuration object for the given module type
             // through the service provider of the root object. The cast throws if the service
             // returns a different type.
-            return (ColumnCompConfigBO)Services.Service.Create(this.Root.ServiceProvider, moduleType);
+            return (ColumnCompConfigBO)((IConfigBOService)ColumnComp.BusinessObjects.Services.Service).Create(this.Root.ServiceProvider, moduleType);
         }
 
         #region BusinessObject - Serialization and Copy methods

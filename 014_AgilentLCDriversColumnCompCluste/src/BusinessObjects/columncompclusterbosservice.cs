@@ -8,7 +8,7 @@ using Agilent.LCDrivers.LCBaseBO;
 using System.Xml.Serialization;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Upgrade;
-using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.GeneratedSerializers;
+using GeneratedSerializers;
 
 namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 {

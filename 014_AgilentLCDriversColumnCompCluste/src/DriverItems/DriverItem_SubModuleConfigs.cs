@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Agilent.DriverBase.DriverItems;
-using Agilent.DriverBase.DriverBaseBO.Logging;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ColumnCompCluster.DriverItems;
 
