@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             {
                 ChangeLeftTemperature changeTemperature = (ChangeLeftTemperature)timeTableEntry;
 
-                if( changeTemperature.TemperatureControl.TemperatureControlMode  == TemperatureControlModeEnum.Off )
+                if( changeTemperature.TemperatureControl.TemperatureControlMode  == TemperatureControlModeEnum.NotControlled )
                 {
                     // instruction is TEMP:[Time],-274
                     instructionString = InstructionPrefix + "TEMP " + changeTemperature.Time.ToString("f2", CultureInfo.InvariantCulture) + ",-274.0";
@@ -42,7 +42,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
             {
                 ChangeRightTemperature changeTemperature = (ChangeRightTemperature)timeTableEntry;
 
-                if( changeTemperature.TemperatureControl.TemperatureControlMode == TemperatureControlModeEnum.Off )
+                if( changeTemperature.TemperatureControl.TemperatureControlMode == TemperatureControlModeEnum.NotControlled )
                 {
                     // instruction is RTMP:[Time],-274
                     instructionString = InstructionPrefix + "RTMP " + changeTemperature.Time.ToString("f2", CultureInfo.InvariantCulture) + ",-274.0";
@@ -154,7 +154,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                                 // keeps the default from CreateInstruction.
                                 if (temp <= -273)
                                 {
-                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.Off;
+                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                                 }
                                 else
                                 {
@@ -188,7 +188,7 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                                 // keeps the default from CreateInstruction.
                                 if (temp <= -273)
                                 {
-                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.Off;
+                                    changeTemperature.TemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                                 }
                                 else
                                 {
@@ -217,11 +217,11 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                                 int valveVal = Convert.ToInt32(myList[1]);
 
                                 // Only the integer used for Unknown or a non-negative value is
-                                // kept; any other negative number drops the entry silently. Zero
-                                // passes this check and becomes None.
+                                // kept; any other negative number drops the entry silently. The
+                                // firmware counts positions from 0, the table from 1.
                                 if (valveVal == ColumnCompTimetable.ValvePositionEnumToIntZeroBased(ValvePositionTTEnum.Unknown) || valveVal > -1)
                                 {
-                                    fcValvePositionInstruction.ColumnValvePosition = ValvePositionIntToTTEnum(Convert.ToInt32(myList[1], CultureInfo.InvariantCulture));
+                                    fcValvePositionInstruction.ColumnValvePosition = ValvePositionIntToTTEnum(valveVal < 0 ? valveVal : valveVal + 1);
 
                                     timeTableEntries.Add(fcValvePositionInstruction);
                                 }
