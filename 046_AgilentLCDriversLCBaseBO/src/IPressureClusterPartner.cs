@@ -18,7 +18,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// </summary>
 		Off,
 		Auto,
-		UseSelected
+		UseSelected,
+		// Names the FlexCube module access uses.
+		NONE = Off, AUTO = Auto, MANUAL = UseSelected
 	}
 
 	/// <summary>

@@ -126,7 +126,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, FW2 = Leonardo }
 
     #endregion
 }

@@ -12,7 +12,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
         /// <summary>
         /// one of the following type of events
         /// </summary>
-        public enum ModuleEventTypeEnum : Int32 { Unknown = 0, Info = 1, Error = 2 }
+        public enum ModuleEventTypeEnum : Int32 { Unknown = 0, Info = 1, Error = 2, Information = Info, LogicalError = Error }
 
         /// <summary>
         /// Unknown is 0, so a default enum value reads as Unknown rather than Info or Error.

@@ -1134,7 +1134,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 
         protected void FireLogModuleEvent(LogModuleEventEventArgs.ModuleEventTypeEnum eventType,
                                           string strEventText, string strEventLocalizedText,
-                                          bool abortRun, bool abortSequence)
+                                          bool abortRun = false, bool abortSequence = false)
         {
             if (LogModuleEvent != null)
             {

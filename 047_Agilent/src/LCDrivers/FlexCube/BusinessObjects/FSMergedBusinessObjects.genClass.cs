@@ -448,12 +448,16 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         Initializing,
         Busy,
         Locked,
+        // Names the module access uses for the firmware pump states.
+        SolventValveSwitching = Busy, PumpIntializing = Initializing, InvalidMethod = Locked,
     }
     public enum PumpExecutionEnum
     {
         None,
         PumOnForTime,
         PumpOnForVolume,
+        // Name the FlexCube driver uses.
+        PumpOn = PumOnForTime,
     }
     public enum SolventChannelEnum
     {
@@ -482,6 +486,8 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         IncreasePos,
         DecreasePos,
         PositionValueSpecified,
+        // Names the module access uses (method position switch and timetable firmware codes 0, -2, -N and a position).
+        Off = UseCurrentPos, On = PositionValueSpecified, NONE = UseCurrentPos, BYPASS = IncreasePos, INJECT = DecreasePos, POSITION = PositionValueSpecified,
     }
     public enum SwitchPositionAfterRunEnum
     {
@@ -490,5 +496,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         IncreasePos,
         DecreasePos,
         PositionValueSpecified,
+        // Names the module access uses for the firmware codes 0, -1, -2, -N and a position.
+        Error = DoNotSwitch, OneToNumberOfPositions = RestoreHomePos, OnToOff = IncreasePos, NumberOfPositionsToOne = DecreasePos, Position = PositionValueSpecified,
     }
 }

@@ -18,6 +18,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <summary>
     /// Locked.
     /// </summary>
-    Locked = 1
+    Locked = 1,
+
+    // Name the module access uses.
+    Occupied = Locked
   }
 }

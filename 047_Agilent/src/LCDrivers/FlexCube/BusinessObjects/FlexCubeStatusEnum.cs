@@ -33,7 +33,10 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <summary>
     /// Locked.
     /// </summary>
-    Locked
+    Locked,
+
+    // Names the module access, the driver and the dashboard use.
+    IS_ON = On, Run = On, IDLE = Off, Idle = Off, Purge = Busy, Prime = Busy, PurgeAir = Busy
   }
 
   /// <summary>
@@ -49,6 +52,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <summary>
     /// Unlocked.
     /// </summary>
-    Unlocked
+    Unlocked,
+
+    // Names the module access and the driver use.
+    Occupied = Locked, Open = Locked, UnLocked = Unlocked
   }
 }
