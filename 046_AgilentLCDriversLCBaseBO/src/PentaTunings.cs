@@ -142,7 +142,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Make = ExtCont_Closed, Break = ExtCont_Open
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo }
 
     #endregion
 }
