@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
-using Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
+using static Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
 using Agilent.LCDrivers.FWInstructionBuilder;
 using System.Globalization;
 

@@ -2,7 +2,7 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess
 {
 	using Agilent.DriverBase.DriverBaseBO;
     using Agilent.LCDrivers.FlexCube.BusinessObjects;
-    using Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
+    using static Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
     using Agilent.LCDrivers.FWInstructionBuilder;
     using System;
     using System.Collections.Generic;

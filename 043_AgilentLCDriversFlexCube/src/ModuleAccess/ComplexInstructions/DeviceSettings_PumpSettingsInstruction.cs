@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Collections.Specialized;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
-using Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
+using static Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
 using Agilent.LCDrivers.FWInstructionBuilder;
 
 namespace Agilent.LCDrivers.FlexCube.ModuleAccess.ComplexInstructions
