@@ -124,7 +124,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             PositionNameSpecified = (obj.PositionName != null);
             FromSerObject(LockState, obj.LockState);
             Position = FromSerInt(obj.Position);
-            PositionName = FromSerString(obj.PositionName, Default.Default.PositionName, PositionNameSpecified);
+            PositionName = FromSerString(obj.PositionName, Default.PositionName, PositionNameSpecified);
         }
 
         protected override void OnCopyToSerializer(object serObj)

@@ -276,6 +276,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 // When FlowSpecified is false, the target's Flow keeps whatever value the
                 // serializer object already had.
                 tgtSerObj.Flow = (double)Flow;
+                tgtSerObj.FlowSpecified = true;
             }
         }
     }
