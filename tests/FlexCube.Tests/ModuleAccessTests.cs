@@ -126,7 +126,7 @@ namespace FlexCube.Tests
         /// <summary>
         /// The pump and valve actions of the FlexCube driver: switch the pump on and off, the
         /// cabinet light, a valve switched by a plain instruction; the status follows from the
-        /// module's actual values.
+        /// module's actual values and carries the valve tags read when the module went online.
         /// </summary>
         [Fact]
         public void RunsThePumpAndValveCommands()
@@ -137,6 +137,7 @@ namespace FlexCube.Tests
                 var config = (FlexCubeConfig)access.GetDeviceConfig();
                 var status = (FlexCubeStatus)access.GetDeviceStatus();
                 Assert.Equal(FlexCubeStatusPumpStateEnum.Off, status.Pump.State);
+                Assert.Equal("SN0001", status.ValveLeft.ValveTag.SerialNumber);
 
                 access.SendDirectControlCommand(new FlexCubeCommand_SwitchPump(config) { State = true });
                 access.SendDirectControlCommand(new FlexCubeCommand_SwitchLight(config) { State = true });
