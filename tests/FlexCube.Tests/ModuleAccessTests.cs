@@ -192,8 +192,9 @@ namespace FlexCube.Tests
                 TestInstrument.WaitFor(() => access.RunState == DeviceRunStates.Run);
                 TestInstrument.WaitFor(() => access.RunState == DeviceRunStates.Idle);
 
+                TestInstrument.WaitFor(() => ((FlexCubeDiag)access.GetDeviceDiag()).RunStopSpecified);
                 var diag = (FlexCubeDiag)access.GetDeviceDiag();
-                Assert.True(diag.RunStartSpecified && diag.RunStopSpecified);
+                Assert.True(diag.RunStartSpecified);
                 Assert.Equal(2, diag.RunStart.ValveRight.Position);
                 Assert.Equal(2, diag.RunStop.ValveRight.Position);
             }
