@@ -8,7 +8,7 @@ using System.Xml.Linq;
 
 namespace Agilent.LabDeviceToolkit.IO
 {
-    internal sealed class LCSimulatedModule
+    internal sealed partial class LCSimulatedModule
     {
         private const int NotDefinedCode = 901;
         private const int EventRunStarted = 104;
@@ -41,6 +41,7 @@ namespace Agilent.LabDeviceToolkit.IO
         private readonly int m_moduleId;
         private readonly bool m_nucleus;
         private readonly int m_sampleInterval;
+        private readonly bool m_sequenceEntries;
 
         private readonly Dictionary<string, string> m_settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly List<string> m_homeKeys = new List<string>();
@@ -87,6 +88,7 @@ namespace Agilent.LabDeviceToolkit.IO
             m_ident.ModuleLongNameLocalized = m_ident.ModuleLongName;
             m_nucleus = string.Equals(Attr(definition, "Platform", "Leonardo"), "Nucleus", StringComparison.OrdinalIgnoreCase);
             m_sampleInterval = int.Parse(Attr(definition, "SampleInterval", "100"), CultureInfo.InvariantCulture);
+            m_sequenceEntries = Attr(definition, "SequenceReply", string.Empty) == "Entry";
 
             // No controller occupies the module at power-up.
             m_settings["OCPY"] = "0";
@@ -98,6 +100,14 @@ namespace Agilent.LabDeviceToolkit.IO
                 {
                     case "Instruction":
                         ExecuteInstruction(element.Value.Trim(), new List<LCLabDeviceData>());
+                        if (Attr(element, "Home", "true") == "false")
+                        {
+                            // A configuration setting of the module, not part of its method (HOME).
+                            string mnemonic;
+                            string parameters;
+                            LCParameterText.SplitInstruction(element.Value.Trim(), out mnemonic, out parameters);
+                            m_homeKeys.Remove(mnemonic);
+                        }
                         break;
                     case "List":
                         m_lists[Attr(element, "Name", string.Empty)] = Lines(element.Value);
@@ -126,6 +136,9 @@ namespace Agilent.LabDeviceToolkit.IO
                         break;
                     case "Signal":
                         m_signals[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
+                        break;
+                    case "Spectrum":
+                        m_spectra[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
                         break;
                 }
             }
@@ -188,7 +201,8 @@ namespace Agilent.LabDeviceToolkit.IO
 
             if (name == "LIST")
             {
-                return Accept(instruction, name, string.Empty, CreateListData(parameters));
+                // The reply names the lists it carries, as in RA 0000 LIST "SYS".
+                return Accept(instruction, name, parameters.Trim(), CreateListData(parameters));
             }
             if (name == "DIAG:LIST")
             {
@@ -293,7 +307,8 @@ namespace Agilent.LabDeviceToolkit.IO
                 {
                     return QueryCommandSequence(name, parameters);
                 }
-                return m_settings.TryGetValue(name + " " + parameters, out value) ? value : null;
+                // A setting with several fields is also found by its first field without quotes.
+                return m_settings.TryGetValue(name + " " + parameters, out value) || m_settings.TryGetValue(name + " " + FirstField(parameters), out value) ? value : null;
             }
             if (name == "ACT:STAT")
             {
@@ -329,7 +344,16 @@ namespace Agilent.LabDeviceToolkit.IO
                 return null;
             }
             int index = name == "COSY:FIRS" ? 0 : int.Parse(fields[1], CultureInfo.InvariantCulture);
-            return index < sequence.Count ? sequence[index] : null;
+            if (index >= sequence.Count)
+            {
+                return null;
+            }
+            // A module defined with SequenceReply="Entry" answers with the entry number, the quoted
+            // instruction and the number of the next entry, which stays empty after the last one:
+            // 0,"COSY:ISEQ 3,1,"POS 2"",1
+            return m_sequenceEntries
+                ? string.Format(CultureInfo.InvariantCulture, "{0},\"{1}\",{2}", index, sequence[index], index + 1 < sequence.Count ? (index + 1).ToString(CultureInfo.InvariantCulture) : string.Empty)
+                : sequence[index];
         }
 
         private void SaveFile(string parameters)
@@ -418,7 +442,9 @@ namespace Agilent.LabDeviceToolkit.IO
             }
             foreach (XElement on in m_transitions.Where(t => Matches(Attr(t, "Instruction", string.Empty), name, parameters)))
             {
-                LCEventData state = CreateEvent("EI", int.Parse(Attr(on, "Code", "0"), CultureInfo.InvariantCulture), 0, Attr(on, "Text", string.Empty));
+                // A transition reports an information event unless its definition names another
+                // event type (some modules report their detail events as "EE").
+                LCEventData state = CreateEvent(Attr(on, "Type", "EI"), int.Parse(Attr(on, "Code", "0"), CultureInfo.InvariantCulture), 0, Attr(on, "Text", string.Empty));
                 m_stateMachines[Attr(on, "StateMachine", string.Empty)] = state;
                 Remember(state);
                 output.Add(state);
@@ -574,6 +600,7 @@ namespace Agilent.LabDeviceToolkit.IO
                 record.Count = record.DataPoints.Count;
                 output.Add(record);
             }
+            SendSpectra(lastSample, output);
             m_nextSample = lastSample + 1;
         }
 
