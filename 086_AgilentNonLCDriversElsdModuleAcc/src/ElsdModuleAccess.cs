@@ -10,6 +10,7 @@ using Agilent.NonLCDrivers.Elsd.BusinessObjects;
 using Agilent.DevDrvIF.ModuleControl;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
+using CommandsEnum = Agilent.NonLCDrivers.Elsd.ModuleAccess.EnumDoCommand;
 
 namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
 {

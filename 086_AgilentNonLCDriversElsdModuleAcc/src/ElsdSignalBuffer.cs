@@ -6,7 +6,6 @@ using System.Globalization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.NonLCDrivers.Elsd.Bo;
 
 namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
 {

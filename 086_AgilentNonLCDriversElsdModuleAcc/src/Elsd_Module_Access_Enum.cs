@@ -21,6 +21,8 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         DriverConnected = 80001,
         ExtendRun = 80002,
         Autozero = 20001,
+        // Name the module access uses for extending the run (the new stop time).
+        UpdateStopTime = ExtendRun,
     }
     #endregion
 

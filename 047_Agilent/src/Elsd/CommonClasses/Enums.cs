@@ -16,6 +16,8 @@ namespace Agilent.Elsd.CommonClasses
 		Online = 1,
 		Offline = 2,
 		_LAST = 2,
+		// Name the module access uses.
+		EDCS_DISCONNECTED = NotInitialized,
 	}
 
 	public enum EnumDeviceErrorStates
@@ -25,6 +27,8 @@ namespace Agilent.Elsd.CommonClasses
 		Error = 1,
 		NoError = 2,
 		_LAST = 2,
+		// Name the module access uses.
+		EDS_NONE = Unknown,
 	}
 
 	public enum EnumDeviceReadyStates
@@ -34,6 +38,8 @@ namespace Agilent.Elsd.CommonClasses
 		Ready = 1,
 		NotReady = 2,
 		_LAST = 2,
+		// Name the module access uses.
+		EDS_NONE = Unknown,
 	}
 
 	public enum EnumDeviceRunStates
@@ -58,6 +64,9 @@ namespace Agilent.Elsd.CommonClasses
 		/// _LAST must follow the highest member, or range checks will reject the new values.
 		/// </summary>
 		_LAST = 11,
+		// Names the module access uses (Acquiring is the run, during which data is recorded).
+		EDS_NONE = Unknown, Standby = RStandby, Idle = RIdle, BalanceGradient = RPrerun, Injecting = RInjecting, Run = RRun, Acquiring = RRun,
+		PostRun = RPostrun, Standby2 = ROffline, Parameter = RInitializing, PostRunFinished = RBreak, InjectionHold = RWaiting,
 	}
 
 	public enum g_AsyncEventId
@@ -145,6 +154,8 @@ namespace Agilent.Elsd.CommonClasses
 		PASCAL = 1,
 		PSI = 2,
 		_LAST = 3,
+		// Names the module access uses; relative psi is the unit 3.
+		g_PreassureUnit_Bar = BAR, g_PreassureUnit_PSI = PSI, g_PreassureUnit_PSI_RELATIVE = 3,
 	}
 
 	public enum g_RadioButtonState
@@ -165,6 +176,8 @@ namespace Agilent.Elsd.CommonClasses
 		TEMPERATURE = 1,
 		GAS_PRESSURE = 2,
 		_LAST = 2,
+		// Names the module access uses: the detector signal (channel A) and the aux traces.
+		SpectrumtraceValues = VOLTAGE, g_RawData_ChannelA = VOLTAGE, AuxtraceCLBgrtValues = TEMPERATURE, AuxtracePneumaticpressureValues = GAS_PRESSURE,
 	}
 
 	public enum g_RawDataType
