@@ -26,6 +26,8 @@ namespace FldElsd.Tests
                 IGenericModuleAccess access = instrument.Access;
                 Assert.True(access.ConnectionState == DeviceConnectionStates.Online, string.Join("|", access.OfflineDescriptionList));
                 Assert.Equal(DeviceReadyStates.NotReady, access.ReadyState);
+                // The luminescence the detector measures changes.
+                access.Execute("VAL 1,12.5");
                 FldInstrument.WaitFor(() => System.Math.Abs(instrument.Status.Signals[0].LU - 12.5) < 1e-6);
                 FldStatus status = instrument.Status;
                 Assert.Equal(330, status.Signals[0].EmissionWavelength);

@@ -112,6 +112,12 @@ namespace Agilent.Elsd.DevDrvModuleControl
                 {
                     return m_connected ? ComposeStatus() : string.Empty;
                 }
+                if (iDataType == SettingsControl && m_connected && !m_settings.ContainsKey(SettingsControl))
+                {
+                    // Before the host switches anything, lamp and gas valve are off.
+                    return new XElement("Control", new XAttribute("Version", 1),
+                        Entry("Lamp", 0, 0, 1, 0, 0, null), Entry("Gas Valve", 0, 0, 1, 0, 0, null)).ToString();
+                }
                 string xml;
                 return m_settings.TryGetValue(iDataType, out xml) ? xml : string.Empty;
             }
