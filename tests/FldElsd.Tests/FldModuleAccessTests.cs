@@ -210,5 +210,39 @@ namespace FldElsd.Tests
                 Assert.Equal(CellTypeEnum.PS, diag.CellType);
             }
         }
+    
+        /// <summary>
+        /// The multi-emission spectra of a run (a band at 400 nm over 300 to 500 nm in steps of
+        /// 10 nm), which the detector sends compressed to every second point, reach the spectra of
+        /// the signal buffer in the method's steps.
+        /// </summary>
+        [Fact]
+        public void ReceivesTheSpectraOfARun()
+        {
+            using (var instrument = new FldInstrument("fld-spectra", "G1321A", "DE00000037"))
+            {
+                IGenericModuleAccess access = instrument.Access;
+                access.GetSystemReady();
+                FldInstrument.WaitFor(() => access.ReadyState == DeviceReadyStates.Ready);
+
+                access.StartRun();
+                FldInstrument.WaitFor(() => access.RunState == DeviceRunStates.Run);
+                FldInstrument.WaitFor(() => access.RunState == DeviceRunStates.Idle && access.IsDeviceRunComplete());
+
+                List<SpectrumDescriptor> spectra;
+                bool endOfData;
+                access.SignalBuffer.GetSpectraData(0, out spectra, out endOfData);
+
+                Assert.True(endOfData);
+                Assert.NotEmpty(spectra);
+                SpectrumDescriptor spectrum = spectra[0];
+                Assert.Equal(300, spectrum.SpectrumWavelengthStart);
+                Assert.Equal(10, spectrum.SpectrumWavelengthStep);
+                Assert.Equal(500, spectrum.SpectrumWavelengthTo);
+                Assert.Equal(21, spectrum.DataStream.Length);
+                Assert.Equal(510, spectrum.DataStream.Max());
+                Assert.Equal(10, System.Array.IndexOf(spectrum.DataStream, 510.0));
+            }
+        }
     }
 }

@@ -11,23 +11,27 @@ namespace Agilent.LabDeviceToolkit.IO
         private readonly Dictionary<int, XElement> m_spectra = new Dictionary<int, XElement>();
 
         /// <summary>
-        /// While spectra are stored (MEMO other than 0), one spectrum per sample of the spectra
-        /// channels: baseline plus the Gaussian bands of the channel's spectrum definition, from the
-        /// first to the last wavelength in steps as WLRG sets them.
+        /// While spectra are stored (MEMO, or the setting the spectrum definition names as Store,
+        /// other than 0), one spectrum per sample of the spectra channels: baseline plus the
+        /// Gaussian bands of the channel's spectrum definition, from the first to the last
+        /// wavelength in steps as WLRG (or the setting named as Range) sets them. A definition may
+        /// mark its spectra as not part of a 3D scan (Scan3D="0") and give the spline factor the
+        /// detector compresses them by (Spline: every n-th point is sent, the step n times larger).
         /// </summary>
         private void SendSpectra(int lastSample, List<LCLabDeviceData> output)
         {
-            string range;
-            if (SettingMinutes("MEMO") == 0 || !m_settings.TryGetValue("WLRG", out range))
-            {
-                return;
-            }
-            List<string> fields = LCParameterText.SplitFields(range);
-            double first = LCParameterText.ToDouble(fields[0]);
-            double last = LCParameterText.ToDouble(fields[1]);
-            double step = LCParameterText.ToDouble(fields[2]);
             foreach (KeyValuePair<int, XElement> spectrum in m_spectra)
             {
+                string range;
+                if (SettingMinutes(Attr(spectrum.Value, "Store", "MEMO")) == 0 || !m_settings.TryGetValue(Attr(spectrum.Value, "Range", "WLRG"), out range))
+                {
+                    continue;
+                }
+                List<string> fields = LCParameterText.SplitFields(range);
+                int spline = int.Parse(Attr(spectrum.Value, "Spline", "0"), CultureInfo.InvariantCulture);
+                double first = LCParameterText.ToDouble(fields[0]);
+                double last = LCParameterText.ToDouble(fields[1]);
+                double step = LCParameterText.ToDouble(fields[2]) * Math.Max(spline, 1);
                 for (int sample = m_nextSample; sample <= lastSample; sample++)
                 {
                     LCSignalData record = CreateRecord(LCSignalDataBase.RecordTypes.SCAN_DATA);
@@ -39,7 +43,9 @@ namespace Agilent.LabDeviceToolkit.IO
                     record.RunTimeHighRes = sample * m_sampleInterval;
                     record.ScanDataInfo = new LCScanDataInfo
                     {
-                        BelongsTo3D = 1,
+                        BelongsTo3D = int.Parse(Attr(spectrum.Value, "Scan3D", "1"), CultureInfo.InvariantCulture),
+                        SplineControl = spline > 1 ? 1 : 0,
+                        SplineParam = spline,
                         WavelengthFirst = (int)Math.Round(first * 1000),
                         WavelengthLast = (int)Math.Round(last * 1000),
                         WavelengthStep = (int)Math.Round(step * 1000),
