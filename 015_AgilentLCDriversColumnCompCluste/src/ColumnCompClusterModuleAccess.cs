@@ -18,6 +18,8 @@ using ColumnTag = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTag;
 using IColumnTags = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.IColumnTags;
 using IColumnTag = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.IColumnTag;
 using LeakSensorEventModeEnum = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.LeakSensorEventModeEnum;
+using ColumnCompMethod = Agilent.LCDrivers.ColumnComp.BusinessObjects.ColumnCompMethod;
+using RunStartStopType = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.RunStartStopType;
 
 namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 {
@@ -91,7 +93,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 			//create sub module's configurations
 			foreach (SubModuleConfigType cSubConfig in config.SubModules)
 			{
-				ColumnCompConfigBO ccConf = (ColumnCompConfigBO) ColumnComp.BusinessObjects.Services.Service.Create(config.ServiceProvider);
+				ColumnCompConfigBO ccConf = (ColumnCompConfigBO) ((IConfigBOService)ColumnComp.BusinessObjects.Services.Service).Create(config.ServiceProvider);
 				ccConf.Config.CopyFrom(cSubConfig.GetSubModuleConfigBO().Config);
 				createdConfigs.Add(ccConf.Config);
 			}
@@ -119,7 +121,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 			//create sub module's configurations
 			foreach (ILCConfiguration subModuleConfig in base.SubConfigs)
 			{
-				result.Add((ILCMethod)ColumnComp.BusinessObjects.Services.Service.Create(subModuleConfig).Method);
+				result.Add((ILCMethod)((IMethodBOService)ColumnComp.BusinessObjects.Services.Service).Create(subModuleConfig).Method);
 			}
 
 			return result;
@@ -133,7 +135,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 			foreach (ILCConfiguration cSubModule in base.SubConfigs)
 			{
 				ColumnCompConfig tSubModule = (ColumnCompConfig) cSubModule;
-				result.Add((ColumnCompConfig)ColumnComp.BusinessObjects.Services.Service.Create(tSubModule.ServiceProvider).Config);
+				result.Add((ColumnCompConfig)((IConfigBOService)ColumnComp.BusinessObjects.Services.Service).Create(tSubModule.ServiceProvider).Config);
 			}
 
 			return result;
@@ -847,7 +849,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 			// create an instance of ColumnCompDeviceSettings
 			for (int i = 0; i < base.SubConfigs.Length; i++)
 			{
-				IGenericConfigBO cbo = ColumnComp.BusinessObjects.Services.Service.Create(base.SubConfigs[i].ServiceProvider, base.SubConfigs[i].ModuleType);
+				IGenericConfigBO cbo = ((IConfigBOService)ColumnComp.BusinessObjects.Services.Service).Create(base.SubConfigs[i].ServiceProvider, base.SubConfigs[i].ModuleType);
 				cbo.Config.CopyFrom(base.SubConfigs[i]);
 				ColumnCompDeviceSettings ccds = (ColumnCompDeviceSettings)((IDeviceSettingsBOService)ColumnComp.BusinessObjects.Services.Service).Create(cbo).DeviceSettings;
 
@@ -876,9 +878,9 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 		/// </summary>
 		protected override bool UploadDeviceSettings(out ILCDeviceSettings deviceSettingsTarget)
 		{
-			IGenericConfigBO cbo = ColumnCompCluster.BusinessObjects.Services.Service.Create(DeviceConfig.ServiceProvider);
+			IGenericConfigBO cbo = ((IConfigBOService)ColumnCompCluster.BusinessObjects.Services.Service).Create(DeviceConfig.ServiceProvider);
 			cbo.Config.CopyFrom(DeviceConfig);
-			deviceSettingsTarget = ((IDeviceSettingsBOService)ColumnCompCluster.BusinessObjects.Services.Service).Create(cbo).DeviceSettings;
+			deviceSettingsTarget = (ILCDeviceSettings)((IDeviceSettingsBOService)ColumnCompCluster.BusinessObjects.Services.Service).Create(cbo).DeviceSettings;
 
 			IColumnCompClusterDevice cs = (IColumnCompClusterDevice)deviceSettingsTarget;
 

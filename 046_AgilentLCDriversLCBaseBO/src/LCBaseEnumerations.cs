@@ -9,7 +9,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Clear,
 		Set,
 		// Names the module access code uses for these actions.
-		Enabled = Set, Disabled = Clear
+		Enabled = Set, Disabled = Clear,
+		// The name the column compartment cluster's module access uses.
+		ERROR_CLEAR = Clear
 	}
 
 	/// <summary>

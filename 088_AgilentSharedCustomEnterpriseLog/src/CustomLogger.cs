@@ -304,7 +304,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         /// <param name="message"></param>
         /// <param name="priority"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Boolean AddDebugLog(string message, LoggingPriorities priority)
+        public static Boolean AddDebugLog(string message, LoggingPriorities priority = LoggingPriorities.Normal)
         {
             return AddLogEntry(LoggingCategoryEnum.Debug, message, priority, TraceEventType.Verbose, Assembly.GetCallingAssembly().FullName.Split(',')[0]);
         }

@@ -26,6 +26,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         Bypass,
         Waste,
         None,
+        // The names the cluster's module access uses for a valve position without column.
+        UsageUnMapped = None, UsageSolventSelectionValve = Bypass,
     }
 
     /// <summary>

@@ -17,6 +17,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for LeakSensorEventModeEnum::CondensationInfoEvent in the schema.
         /// </summary>
         CondensationInfoEvent,
+        // The names the cluster's module access uses.
+        EventErrorIfActive = LeakErrorEvent, EventWarningIfActive = CondensationInfoEvent,
     }
 }
 

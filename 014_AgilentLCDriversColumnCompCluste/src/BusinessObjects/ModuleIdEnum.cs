@@ -27,6 +27,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for ModuleIdEnum::TCC3 in the schema.
         /// </summary>
         TCC3,
+        // The name the cluster's signal buffer uses for no module.
+        Invalid = None,
     }
 }
 

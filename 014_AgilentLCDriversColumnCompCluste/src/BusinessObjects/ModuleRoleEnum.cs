@@ -22,6 +22,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for ModuleRoleEnum::Outlet in the schema.
         /// </summary>
         Outlet,
+        // The name the cluster's valve position combination uses for a module without role.
+        NotUsed = Undefined,
     }
 }
 

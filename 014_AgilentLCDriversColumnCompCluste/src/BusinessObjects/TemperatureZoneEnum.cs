@@ -22,6 +22,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for TemperatureZoneEnum::All in the schema.
         /// </summary>
         All,
+        // The names the cluster's module access and signal buffer use.
+        LeftColumnCompartment = Left, RightColumnCompartment = Right, Column2 = Right,
     }
 }
 

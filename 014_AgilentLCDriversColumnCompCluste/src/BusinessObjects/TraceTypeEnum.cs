@@ -22,6 +22,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for TraceTypeEnum::ChromTraces in the schema.
         /// </summary>
         ChromTraces,
+        // The names the cluster's signal buffer uses.
+        MonitorTrace = MonitorTraces, AuxiliaryTrace = AuxTraces,
     }
 }
 #pragma warning restore 1591

@@ -44,7 +44,9 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             GoOnline = 0,
             ResolveWithOptionalUpdateConfig = 1,
             ResolveWithMandatoryUpdateConfig = 2,
-            GoOffline = 3
+            GoOffline = 3,
+            // The names the column compartment cluster's module access uses.
+            Identical = GoOnline, JustAdapted = ResolveWithOptionalUpdateConfig, CatastrophicConfigMismatch = GoOffline
         }
 
         protected interface IConfigComparisonContext
