@@ -17,6 +17,8 @@ namespace ColumnComp.Tests
         {
             using (var instrument = new ColumnCompInstrument("tcc-status", "DE16000001"))
             {
+                // The compartment reports its actuals again when a setting changes.
+                instrument.Access.Execute("TEMP 35.5");
                 ColumnCompInstrument.WaitFor(() => ((ColumnCompStatus)instrument.Access.GetDeviceStatus()).LeftTemperature.ActualTemperature == 35.5);
                 var status = (ColumnCompStatus)instrument.Access.GetDeviceStatus();
 
