@@ -20,7 +20,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Auto,
 		UseSelected,
 		// The names the column compartment's module access uses.
-		None = Off, UseExternal = UseSelected
+		None = Off, UseExternal = UseSelected, NONE = Off, AUTO = Auto, MANUAL = UseSelected
 	}
 
 	/// <summary>

@@ -10,6 +10,8 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Set,
 		// Names the module access code uses for these actions.
 		Enabled = Set, Disabled = Clear,
+		// Names the driver base's actions use.
+		SetErrorMethod = Set, ClearErrorMethod = Clear,
 		// The name the column compartment cluster's module access uses.
 		ERROR_CLEAR = Clear
 	}

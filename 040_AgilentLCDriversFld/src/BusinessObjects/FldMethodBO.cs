@@ -5,10 +5,8 @@ using System.Collections.Generic;
 using System.Resources;
 
 using Agilent.LCDrivers.LCBaseBO;
-using BoUtils = Agilent.LCDrivers.LCBaseBO.Utils;
 using LCSerializer = Agilent.LCDrivers.Fld.Serializer;
 using Agilent.DriverBase.DriverBaseBO;
-using LCUnits = Agilent.Instrument.Firmware.Core.BusinessObjects.Configuration.LCSerializedUnits;
 
 using Agilent.LCDrivers.Fld.BusinessObjects.Resources;
 using Agilent.LCDrivers.ApplicationCustomization;
