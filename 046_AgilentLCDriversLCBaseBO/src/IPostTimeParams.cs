@@ -13,7 +13,10 @@ namespace Agilent.LCDrivers.LCBaseBO
 		PostTime_Off,
 		PostTime_Set,
 		// Names the module access code uses for these modes.
-		Off = PostTime_Off, LikeSolvent = PostTime_Off, On = PostTime_Set, Fixed = PostTime_Set
+		Off = PostTime_Off, LikeSolvent = PostTime_Off, On = PostTime_Set, Fixed = PostTime_Set,
+		// Names the method migration uses for these modes (off, or the post time given).
+		PostTimeModeOff = PostTime_Off, NoPostTime = PostTime_Off, POSTTIME_OFF = PostTime_Off, PostTimeOff = PostTime_Off, POSTTIMEMODE_OFF = PostTime_Off, PostTimeModeOpt = PostTime_Off,
+		PostTimeModeOn = PostTime_Set, PostTimeUseInputs = PostTime_Set, POSTTIME_TIMED = PostTime_Set, PostTimeOn = PostTime_Set, POSTTIMEMODE_GIVEN = PostTime_Set, PostTimeModeExt = PostTime_Set, TimeValue = PostTime_Set, Time = PostTime_Set, Set = PostTime_Set, ByTime = PostTime_Set, Manual = PostTime_Set, FixedTime = PostTime_Set
 	}
 
 	/// <summary>

@@ -125,7 +125,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these contacts.
         Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D,
         // Names the interface box business objects and the method migration use.
-        Contact1 = ExtContact_A, Contact2 = ExtContact_B, Contact3 = ExtContact_C, Contact4 = ExtContact_D
+        Contact1 = ExtContact_A, Contact2 = ExtContact_B, Contact3 = ExtContact_C, Contact4 = ExtContact_D,
+        External1 = ExtContact_A, External2 = ExtContact_B, External3 = ExtContact_C, External4 = ExtContact_D, EXT_Contact_1 = ExtContact_A, EXT_Contact_2 = ExtContact_B, EXT_Contact_3 = ExtContact_C, EXT_Contact_4 = ExtContact_D
     }
 
     /// <summary>
@@ -139,7 +140,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these modes.
         Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet,
         // Names the interface box module access uses for the contact states it reads back.
-        Make = ExtCont_Closed, Break = ExtCont_Open
+        Make = ExtCont_Closed, Break = ExtCont_Open,
+        // Names the method migration uses for these modes.
+        Open = ExtCont_Open, Closed = ExtCont_Closed, Close = ExtCont_Closed, EXTMODE_Off = ExtCont_Open, EXTMODE_On = ExtCont_Closed, ExtContactsModeOff = ExtCont_Open, ExtContactsModeOn = ExtCont_Closed
     }
 
     public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */ }

@@ -19,6 +19,13 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
     /// </summary>
     public sealed class CEMethod : LCDrivers.LCBaseBO.LCMethodBaseType, ICEMethod
     {
+        /// <summary>
+        /// Upper limit typed as this class (the method migration reads the limit values from it).
+        /// </summary>
+        [NoLimitCheck(true)]
+        [IncludeIntoReport(false)]
+        public new CEMethod UpperLimit { get { return (CEMethod)base.UpperLimit; } }
+
         // private members
         private double m_liftOffset;
         /// <summary>

@@ -9,6 +9,13 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
     /// </summary>
     public sealed class ChangeCurrentType:TimeTableEntryBaseType, ITTChangeCurrent
     {
+        /// <summary>
+        /// Upper limit typed as this class (the method migration reads the limit values from it).
+        /// </summary>
+        [NoLimitCheck(true)]
+        [IncludeIntoReport(false)]
+        public new ChangeCurrentType UpperLimit { get { return (ChangeCurrentType)base.UpperLimit; } }
+
         #region Data
 
         /// <summary>

@@ -12,6 +12,13 @@ namespace Agilent.LCDrivers.CE.BusinessObjects {
 /// The Business Object Class for Apply Voltage program instruction.
 /// </summary>
 public sealed class ProgramInstructionApplyVoltageType : CEProgramInstructionBaseType, IProgramInstructionApplyVoltage {
+    /// <summary>
+    /// Upper limit typed as this class (the method migration reads the limit values from it).
+    /// </summary>
+    [NoLimitCheck(true)]
+    [IncludeIntoReport(false)]
+    public new ProgramInstructionApplyVoltageType UpperLimit { get { return (ProgramInstructionApplyVoltageType)base.UpperLimit; } }
+
 #region Fields
     private double m_duration;
     private double m_voltage;

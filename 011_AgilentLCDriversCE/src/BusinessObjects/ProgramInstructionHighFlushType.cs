@@ -12,6 +12,13 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
         : CEProgramInstructionBaseType, 
           IProgramInstructionHighFlush
     {
+        /// <summary>
+        /// Upper limit typed as this class (the method migration reads the limit values from it).
+        /// </summary>
+        [NoLimitCheck(true)]
+        [IncludeIntoReport(false)]
+        public new ProgramInstructionHighFlushType UpperLimit { get { return (ProgramInstructionHighFlushType)base.UpperLimit; } }
+
         private double m_duration;
         private double m_voltage;
         private double m_current;

@@ -15,6 +15,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         Fluorescence_Mode,
         Phosphorescence_Mode,
-        Chemoluminscence_Mode
+        Chemoluminscence_Mode,
+        // Names the method migration uses for these modes: continuous fluorescence or phosphorescence with a fixed delay.
+        AcquisitionModeCont = Fluorescence_Mode, AcquisitionModeFix = Phosphorescence_Mode
     }
 }

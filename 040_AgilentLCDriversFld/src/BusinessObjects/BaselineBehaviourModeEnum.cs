@@ -10,6 +10,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         Append,
         Free,
-        Zero
+        Zero,
+        // Names the method migration uses for these modes.
+        BaselineBehaviourModeZero = Zero, BaselineBehaviourModeOffset = Append, BaselineBehaviourModeAuto = Free
     }
 }

@@ -8,6 +8,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         Off = 0,
         MultiExcitation = 1,
         MultiEmission = 2,
+        // Names the method migration uses for these modes.
+        MultiWavelengthModeOff = Off, MultiWavelengthModeEx = MultiExcitation, MultiWavelengthModeEm = MultiEmission
     }
 
     public enum MultiWavelengthStateEnum : int
@@ -28,6 +30,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         SigB = 1,
         SigC = 2,
         SigD = 3,
+        // Names the method migration uses for these signals.
+        FLDSignalA = SigA, FLDSignalB = SigB, FLDSignalC = SigC, FLDSignalD = SigD
     }
 
     /// <summary>
@@ -39,6 +43,8 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         Apex = 1,
         AllInPeak = 2,
         All = 3,
+        // Names the method migration uses for these modes: none, at the apex, all in peak, all in time.
+        SpectraAcquisitionModeOff = None, SpectraAcquisitionModeOn = Apex, SpectraAcquisitionModePeak = AllInPeak, SpectraAcquisitionModeTime = All
     }
 
     public enum WavelengthModeEnum : int
@@ -48,5 +54,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         ZeroOrder = 0,
         WavelengthValueSet = 1,
+        // Names the method migration uses for these modes (Opt: zero order, Ext: the wavelength given).
+        WavelengthModeOpt = ZeroOrder, WavelengthModeExt = WavelengthValueSet
     }
 }

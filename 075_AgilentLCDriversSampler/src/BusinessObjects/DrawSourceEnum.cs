@@ -40,7 +40,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// </summary>
     Source_PlugPos,
     // Names the sampler module access uses for these values.
-    Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Rack1 = Source_Air, Tray1 = Source_ActPosPlusLocationOffset, Rack2 = Source_FlushSolvent, Rack3 = Source_PlugPos
+    Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Rack1 = Source_Air, Tray1 = Source_ActPosPlusLocationOffset, Rack2 = Source_FlushSolvent, Rack3 = Source_PlugPos,
+    // Names the method migration uses for these sources: the current or sample position, a tray, a sampler location, the metering device (seat), external solvent.
+    SampleVial = Source_ActPos, CurrentSampler = Source_ActPos, Tray = Source_ActPosPlusLocationOffset, Sampler = Source_Location, WashVial = Source_Location, MeteringDevice = Source_Seat, External = Source_FlushSolvent
   }
 
   /// <summary>
@@ -75,6 +77,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// </summary>
     Dest_Waste,
     // Names the sampler module access uses for these values.
-    Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Rack0 = Dest_Seat, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Waste
+    Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Rack0 = Dest_Seat, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Waste,
+    // Names the method migration uses for these destinations.
+    SampleVial = Dest_ActPos, CurrentSampler = Dest_ActPos, Tray = Dest_ActPosPlusLocationOffset, Sampler = Dest_Location, WashVial = Dest_Location, MeteringDevice = Dest_Seat, WasteEx = Dest_Waste
   }
 }

@@ -36,7 +36,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Vol_Default,
         Vol_Specified,
         // Names the sampler module access uses for these values.
-        HalfVolume = Vol_Max, Default = Vol_Default, Specified = Vol_Specified
+        HalfVolume = Vol_Max, Default = Vol_Default, Specified = Vol_Specified,
+        // Names the method migration uses for these modes.
+        Max = Vol_Max, UserDefined = Vol_Specified, VolumeValue = Vol_Specified
     }
     /// <summary>
     /// Defines enumeration of Temperature Mode
@@ -58,7 +60,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Speed_Specified,
         Speed_Rinse,
         // Names the sampler module access uses for these values.
-        Fast = Speed_Max, Default = Speed_Default, Specified = Speed_Specified, SplitFlush = Speed_Rinse
+        Fast = Speed_Max, Default = Speed_Default, Specified = Speed_Specified, SplitFlush = Speed_Rinse,
+        // Names the method migration uses for these modes.
+        Maximum = Speed_Max, Standard = Speed_Default, UserDefined = Speed_Specified, SpeedValue = Speed_Specified
     }
     /// <summary>
     /// Defines enumeration of source seat in wash and mix operation for wellplate
@@ -70,7 +74,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         WashSource_AsMethod,
         WashSource_Location,
         // Names the sampler module access uses for these values.
-        Port = WashSource_FlushPort, Solvent_backWash = WashSource_Seat, Position_MoveNoFlush = WashSource_AsMethod, Position = WashSource_Location, WashVial = WashSource_Location
+        Port = WashSource_FlushPort, Solvent_backWash = WashSource_Seat, Position_MoveNoFlush = WashSource_AsMethod, Position = WashSource_Location, WashVial = WashSource_Location,
+        // Names the method migration uses for these sources.
+        CurrentSampler = WashSource_AsMethod, Mainpass = WashSource_Seat, Shuttle = WashSource_FlushPort, External = WashSource_Location, Tray = WashSource_Location
     }
     /// <summary>
     /// Defines enumeration of offset type 
@@ -81,7 +87,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Offset_Method,
         Offset_Default,
         // Names the sampler module access uses for these values.
-        Default = Offset_Default, Specified = Offset_Defined, SixPortWashPosition = Offset_Method
+        Default = Offset_Default, Specified = Offset_Defined, SixPortWashPosition = Offset_Method,
+        // Names the method migration uses for these modes.
+        AutomaticNeedleOffset = Offset_Default, SpecifyNeedleOffset = Offset_Defined, OffsetValue = Offset_Defined
     }
     /// <summary>
     /// Defines enumeration of Sampler device type
@@ -118,7 +126,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         /// </summary>
         Source_Washport,
         // Names the sampler module access uses for these values.
-        Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Air = Source_Air, Tray1 = Source_ActPosPlusLocationOffset, Rack2 = Source_Washport
+        Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Air = Source_Air, Tray1 = Source_ActPosPlusLocationOffset, Rack2 = Source_Washport,
+        // Names the method migration uses for these sources.
+        CurrentSampler = Source_ActPos, Tray = Source_ActPosPlusLocationOffset, Sampler = Source_Location, WashVial = Source_Location, MeteringDevice = Source_Seat, WashEx = Source_Washport
     }
     /// <summary>
     /// Defines enumeration of needlte destination in Mix and Wash operation
@@ -132,7 +142,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Dest_Seat,
         Dest_Upmost,
         // Names the sampler module access uses for these values.
-        Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Seat, Rack3 = Dest_Upmost
+        Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Seat, Rack3 = Dest_Upmost,
+        // Names the method migration uses for these destinations.
+        Tray = Dest_ActPosPlusLocationOffset, Sampler = Dest_Location
     }
 
 
@@ -150,7 +162,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Needle_Seat,
         Needle_Vial,
         // Names the sampler module access uses for these values.
-        Inject = Needle_Up, Load = Needle_Seat, Wash = Needle_Vial
+        Inject = Needle_Up, Load = Needle_Seat, Wash = Needle_Vial,
+        // Names the method migration uses for these functions: needle up, into the seat (injection, metering device), to a vial or location.
+        Up = Needle_Up, Injection = Needle_Seat, MeteringDeviceExchange = Needle_Seat, Move = Needle_Vial, SamplerExchange = Needle_Vial
     }
     /// <summary>
     /// Defines enumeration of needle wash locations
@@ -161,7 +175,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         WashVial,
         FlushTheSeat,
         // Names the sampler module access uses for these values.
-        Out = FlushPort, In = WashVial
+        Out = FlushPort, In = WashVial,
+        // Names the method migration uses for these locations.
+        External = FlushPort, UI = WashVial, External1 = WashVial
     }
     /// <summary>
     /// Defines enumeration of valvefunction
@@ -173,7 +189,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         ValveBypass,
         ValveMainpassTime,
         // Names the sampler module access uses for these values.
-        Default = ValveMainpass, FillLoop = ValveMainpassStartPulse, FlushNeedle = ValveBypass, FlushLoop = ValveMainpassTime
+        Default = ValveMainpass, FillLoop = ValveMainpassStartPulse, FlushNeedle = ValveBypass, FlushLoop = ValveMainpassTime,
+        // Names the method migration uses for these functions: inject (mainpass with start pulse), continue in mainpass, load or back to bypass, mainpass for a time.
+        Injection = ValveMainpassStartPulse, Inject = ValveMainpassStartPulse, Continue = ValveMainpass, BackToBypass = ValveBypass, Load = ValveBypass, Mainpass = ValveMainpassTime, Time = ValveMainpassTime
     }
     /// <summary>
     /// Defines enumeration of valveposition
@@ -199,7 +217,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Source_Air,
         Source_ActPosPlusLocationOffset,
         // Names the sampler module access uses for these values.
-        Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Rack2 = Source_Air, Tray1 = Source_ActPosPlusLocationOffset
+        Default = Source_ActPos, Vial = Source_ActPosPlusVial, Position = Source_Location, Rack0 = Source_Seat, Rack2 = Source_Air, Tray1 = Source_ActPosPlusLocationOffset,
+        // Names the method migration uses for these sources.
+        SampleVial = Source_ActPos, CurrentSampler = Source_ActPos, Tray = Source_ActPosPlusLocationOffset, Sampler = Source_Location, MeteringDevice = Source_Seat, SeatBackflush = Source_Seat
     }
     /// <summary>
     /// Defines enumeration of RemoteLine states
@@ -215,7 +235,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         RemoteLine_Stop,
         RemoteLine_StartRequest,
         // Names the sampler module access uses for these values.
-        Line1 = RemoteLine_Prepare, Line2 = RemoteLine_Start, Line3 = RemoteLine_Shutdown, Line4 = RemoteLine_Unimplemented, Line5 = RemoteLine_PowerOn, Line9 = RemoteLine_NotReady, Line7 = RemoteLine_Stop, Line8 = RemoteLine_StartRequest
+        Line1 = RemoteLine_Prepare, Line2 = RemoteLine_Start, Line3 = RemoteLine_Shutdown, Line4 = RemoteLine_Unimplemented, Line5 = RemoteLine_PowerOn, Line9 = RemoteLine_NotReady, Line7 = RemoteLine_Stop, Line8 = RemoteLine_StartRequest,
+        // Names the method migration uses for these lines; ready is the not-ready line.
+        Start = RemoteLine_Start, Prepare = RemoteLine_Prepare, Shutdown = RemoteLine_Shutdown, Stop = RemoteLine_Stop, Stoptime = RemoteLine_Stop, Power = RemoteLine_PowerOn, NotReady = RemoteLine_NotReady, NotReadyOut = RemoteLine_NotReady, Ready = RemoteLine_NotReady, ReadyThermostat = RemoteLine_NotReady
     }
 
     /// <summary>
@@ -299,7 +321,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         // A mode the sampler module access names that these business objects do not hold.
         ConditionalOverlappedIL,
         // Names the sampler module access uses for these values (its injector list numbers).
-        StandardSingle = Standard, Overlapped = Standard, DrawWash = NeedleWash, Metering = NeedleWash
+        StandardSingle = Standard, Overlapped = Standard, DrawWash = NeedleWash, Metering = NeedleWash,
+        // Names the method migration uses for these modes.
+        StandardInjection = Standard, ExtendedWash = NeedleWash
     }
     /// <summary>
     /// Defines enumeration of overlap state

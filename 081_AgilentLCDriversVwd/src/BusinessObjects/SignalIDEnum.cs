@@ -14,6 +14,8 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         SigG,
         SigH,
         // The name the method migration uses for the first signal.
-        A = SigA
+        A = SigA,
+        // Names the method migration uses for these signals: the one sample signal.
+        Sample = SigA
     }
 }

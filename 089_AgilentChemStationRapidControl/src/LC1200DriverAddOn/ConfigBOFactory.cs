@@ -79,7 +79,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			// Every config method passes the shared provider, so all config BOs see the same
 			// storage and definition services. The cast throws InvalidCastException if Create
 			// returns a different type.
-			return (PumpConfigBO)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (PumpConfigBO)((IConfigBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -90,7 +90,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// Same pattern as the pump: the shared provider goes in and the result is cast to the
 			// concrete config type.
-			return (ColumnCompConfigBO)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (ColumnCompConfigBO)((IConfigBOService)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 dad config BO</returns>
 		public static DadConfigBO DadConfigBO()
 		{
-			return (DadConfigBO)Agilent.LCDrivers.Dad.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (DadConfigBO)((IConfigBOService)Agilent.LCDrivers.Dad.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -108,7 +108,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 sampler config BO</returns>
 		public static SamplerConfigBO SamplerConfigBO()
 		{
-			return (SamplerConfigBO)Agilent.LCDrivers.Sampler.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (SamplerConfigBO)((IConfigBOService)Agilent.LCDrivers.Sampler.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The cluster config is created by its own Service class, separate from the single
 			// column compartment above.
-			return (ColumnCompClusterConfigBO)Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (ColumnCompClusterConfigBO)((IConfigBOService)Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 RID config BO</returns>
 		public static RidConfigBO RidConfigBO()
 		{
-			return (RidConfigBO)Agilent.LCDrivers.Rid.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (RidConfigBO)((IConfigBOService)Agilent.LCDrivers.Rid.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -137,7 +137,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 FLD config BO</returns>
 		public static FldConfigBO FldConfigBO()
 		{
-			return (FldConfigBO)Agilent.LCDrivers.Fld.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (FldConfigBO)((IConfigBOService)Agilent.LCDrivers.Fld.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -146,7 +146,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 VWD config BO</returns>
 		public static VwdConfigBO VwdConfigBO()
 		{
-			return (VwdConfigBO)Agilent.LCDrivers.Vwd.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (VwdConfigBO)((IConfigBOService)Agilent.LCDrivers.Vwd.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -157,7 +157,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The pump-valve cluster has its own Service class, distinct from the pump and valve
 			// ones.
-			return (PumpValveClusterConfigBO)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (PumpValveClusterConfigBO)((IConfigBOService)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 valve config BO</returns>
 		public static ValveConfigBO ValveConfigBO()
 		{
-			return (ValveConfigBO)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (ValveConfigBO)((IConfigBOService)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -177,7 +177,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The ELSD is created from the non-LC driver assembly, yet it still receives the same
 			// provider.
-			return (ElsdConfigBO)Agilent.NonLCDrivers.Elsd.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (ElsdConfigBO)((IConfigBOService)Agilent.NonLCDrivers.Elsd.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -186,7 +186,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 CE config BO</returns>
 		public static CEConfigBO CEConfigBO()
 		{
-			return (CEConfigBO)Agilent.LCDrivers.CE.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (CEConfigBO)((IConfigBOService)Agilent.LCDrivers.CE.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 
 		/// <summary>
@@ -197,7 +197,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// Like the other config methods, this one depends on the static provider having been
 			// initialized before the first call.
-			return (FractionCollectorConfigBO)Agilent.LCDrivers.FractionCollector.BusinessObjects.Services.Service.Create(m_ServiceProvider);
+			return (FractionCollectorConfigBO)((IConfigBOService)Agilent.LCDrivers.FractionCollector.BusinessObjects.Services.Service).Create(m_ServiceProvider);
 		}
 		
 	}

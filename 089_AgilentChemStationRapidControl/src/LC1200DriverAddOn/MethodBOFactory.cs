@@ -45,7 +45,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			// Method BOs are built from the config passed in, not from the provider field. The
 			// caller must pass the pump config, and a mismatched config or an unexpected result
 			// type makes the cast throw.
-			return (PumpMethodBO)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(config);
+			return (PumpMethodBO)((IMethodBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -57,7 +57,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The config passed in should come from ConfigBOFactory.ColumnCompConfigBO so the
 			// method matches its configuration.
-			return (ColumnCompMethodBO)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service.Create(config);
+			return (ColumnCompMethodBO)((IMethodBOService)Agilent.LCDrivers.ColumnComp.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		public static DadMethodBO DadMethodBO(IConfiguration config)
 		{
 			// The DAD method is created from the DAD config, as in the class example.
-			return (DadMethodBO)Agilent.LCDrivers.Dad.BusinessObjects.Services.Service.Create(config);
+			return (DadMethodBO)((IMethodBOService)Agilent.LCDrivers.Dad.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			// pretreatment call casts the config to ILCConfiguration. That selects a different
 			// Create overload, and the cast throws InvalidCastException if the config does not
 			// implement ILCConfiguration.
-			return (SamplerMethodBO)Agilent.LCDrivers.Sampler.BusinessObjects.Services.Service.Create(config);
+			return (SamplerMethodBO)((IMethodBOService)Agilent.LCDrivers.Sampler.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			// The explicit ILCConfiguration cast is what makes Create return a pretreatment BO
 			// instead of a sampler method BO. Removing it changes the overload and breaks the cast
 			// on the result.
-			return (SamplerPretreatmentBO)Agilent.LCDrivers.Sampler.BusinessObjects.Services.Service.Create((ILCConfiguration)config);
+			return (SamplerPretreatmentBO)((IPretreatmentBOService)Agilent.LCDrivers.Sampler.BusinessObjects.Services.Service).Create((ILCConfiguration)config);
 		}
 		
 
@@ -108,7 +108,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The result is cast to the cluster method type, so only a column compartment cluster
 			// config should be passed.
-			return (ColumnCompClusterMethodBO)Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Services.Service.Create(config);
+			return (ColumnCompClusterMethodBO)((IMethodBOService)Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -118,7 +118,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 RID method BO</returns>
 		public static RidMethodBO RidMethodBO(IConfiguration config)
 		{
-			return (RidMethodBO)Agilent.LCDrivers.Rid.BusinessObjects.Services.Service.Create(config);
+			return (RidMethodBO)((IMethodBOService)Agilent.LCDrivers.Rid.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 FLD method BO</returns>
 		public static FldMethodBO FldMethodBO(IConfiguration config)
 		{
-			return (FldMethodBO)Agilent.LCDrivers.Fld.BusinessObjects.Services.Service.Create(config);
+			return (FldMethodBO)((IMethodBOService)Agilent.LCDrivers.Fld.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 VWD method BO</returns>
 		public static VwdMethodBO VwdMethodBO(IConfiguration config)
 		{
-			return (VwdMethodBO)Agilent.LCDrivers.Vwd.BusinessObjects.Services.Service.Create(config);
+			return (VwdMethodBO)((IMethodBOService)Agilent.LCDrivers.Vwd.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -150,7 +150,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The pump-valve cluster config should be passed here, not a separate pump or valve
 			// config.
-			return (PumpValveClusterMethodBO)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service.Create(config);
+			return (PumpValveClusterMethodBO)((IMethodBOService)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service).Create(config);
 		}
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
         public static ValveMethodBO ValveMethodBO(IConfiguration config)
         {
             // The valve method BO is created from the valve config supplied by the caller.
-            return (ValveMethodBO)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service.Create(config);
+            return (ValveMethodBO)((IMethodBOService)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service).Create(config);
         }
 
 		/// <summary>
@@ -173,7 +173,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The ELSD method comes from the non-LC driver assembly but follows the same config-in
 			// pattern.
-			return (ElsdMethodBO)Agilent.NonLCDrivers.Elsd.BusinessObjects.Services.Service.Create(config);
+			return (ElsdMethodBO)((IMethodBOService)Agilent.NonLCDrivers.Elsd.BusinessObjects.Services.Service).Create(config);
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		/// <returns>LC1200 CE method BO</returns>
 		public static CEMethodBO CEMethodBO(IConfiguration config)
 		{
-			return (CEMethodBO)Agilent.LCDrivers.CE.BusinessObjects.Services.Service.Create(config);
+			return (CEMethodBO)((IMethodBOService)Agilent.LCDrivers.CE.BusinessObjects.Services.Service).Create(config);
 		}
 		/// <summary>
 		/// This method returns the LC1200 FractionCollector method BO
@@ -194,7 +194,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 		{
 			// The cast throws InvalidCastException if the supplied config yields a different BO
 			// type.
-			return (FractionCollectorMethodBO)Agilent.LCDrivers.FractionCollector.BusinessObjects.Services.Service.Create(config);
+			return (FractionCollectorMethodBO)((IMethodBOService)Agilent.LCDrivers.FractionCollector.BusinessObjects.Services.Service).Create(config);
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Agilent.ChemStation.RapidControl.MethodConverter;
 using Agilent.ChemStation.RapidControl.LC1200DriverAddOn;  // for migration codes
 using Agilent.ChemStation.hpcoreApi;
-using Agilent.PonyFrame.InstrumentStatus;
 using Agilent.DriverBase.DriverBaseBO;
 
 namespace Agilent.ChemStation.RapidControl.MethodMigration

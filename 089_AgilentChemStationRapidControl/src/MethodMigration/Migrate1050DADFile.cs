@@ -357,15 +357,15 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     break;
 
                                 case 3:
-                                    dadMethodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraOnMax;
+                                    dadMethodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexBaseline;
                                     break;
 
                                 case 4:
-                                    dadMethodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraOnPeak;
+                                    dadMethodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexSlopes;
                                     break;
 
                                 case 5:
-                                    dadMethodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAround;
+                                    dadMethodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexSlopesBaseline;
                                     break;
 
 
@@ -609,15 +609,15 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                         break;
 
                                     case 3:
-                                        tte.SpectraAcqMode = SpectraAcqModeEnum.SpectraOnMax;
+                                        tte.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexBaseline;
                                         break;
 
                                     case 4:
-                                        tte.SpectraAcqMode = SpectraAcqModeEnum.SpectraOnPeak;
+                                        tte.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexSlopes;
                                         break;
 
                                     case 5:
-                                        tte.SpectraAcqMode = SpectraAcqModeEnum.SpectraAround;
+                                        tte.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexSlopesBaseline;
                                         break;
 
 

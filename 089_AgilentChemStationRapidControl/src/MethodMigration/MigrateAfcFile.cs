@@ -428,7 +428,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 if (iTriggerMode == 0)
                                 {
                                     //OnTheTrack
-                                    instructionReference.Mode = MethodTriggerModeEnum.OnTheTrackPeaks;
+                                    instructionReference.Mode = MethodTriggerModeEnum.Peak_Based;
                                 }
                                 else if (iTriggerMode == 1)
                                 {

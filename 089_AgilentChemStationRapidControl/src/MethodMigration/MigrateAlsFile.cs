@@ -157,7 +157,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             oSamplerMethodBO.Method.Injection.InjectionMode = InjectionModeEnum.StandardInjection;
                             break;
                         case 2:	//Purge/Pump
-                            oSamplerMethodBO.Method.Injection.InjectionMode = InjectionModeEnum.PartialFill;
+                            oSamplerMethodBO.Method.Injection.InjectionMode = InjectionModeEnum.NeedleWash;
                             // In mode 2 the wash settings are fixed at one cycle and a wash time
                             // of 1. Only the wash position comes from the old method.
                             oSamplerMethodBO.Method.Injection.NeedleWash.NeedleWashLocation = NeedleWashLocationEnum.UI;
@@ -194,12 +194,12 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             break;
                         case 1:	//overlap, start after run, wait
                             oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.OverlapEnabled = true;
-                            oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.AfterRun;
+                            oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.AfterPeriodOfTime;
                             oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.WaitTime = MyConvert.ToDouble(obj(1).ndr("OverlapTime").Value);
                             break;
                         case 2:	//overlap, injection at "after sampler phase" event
                             oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.OverlapEnabled = true;
-                            oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.AfterEvent;
+                            oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.WhenSampleIsFlushedOut;
                             oSamplerMethodBO.Method.HighThroughput.OverlappedInjection.WaitTime = MyConvert.ToDouble(obj(1).ndr("OverlapTime").Value);
                             break;
                     }
@@ -271,14 +271,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     // Any other negative value keeps the partial-fill default set
                                     // here. The checks use exact equality, so a value must parse
                                     // to exactly -0.1 or -0.2 to match.
-                                    oInstructionDraw.Volume.VolumeMode = VolumeModeEnum.PartialFill;
+                                    oInstructionDraw.Volume.VolumeMode = VolumeModeEnum.Default;
                                     if (dParam_0 == -0.1)
                                     {
-                                        oInstructionDraw.Volume.VolumeMode = VolumeModeEnum.PartialFill;
+                                        oInstructionDraw.Volume.VolumeMode = VolumeModeEnum.Default;
                                     }
                                     if (dParam_0 == -0.2)
                                     {
-                                        oInstructionDraw.Volume.VolumeMode = VolumeModeEnum.StandardInjection;
+                                        oInstructionDraw.Volume.VolumeMode = VolumeModeEnum.Max;
                                     }
                                     if (dParam_0 >= 0)
                                     {
@@ -299,7 +299,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                             oInstructionDraw.VialPlus.VialNumber = iParam_2; //=vial position
                                             break;
                                         case 2: //Tray
-                                            oInstructionDraw.Source = DrawSourceEnum.Tray;
+                                            oInstructionDraw.Source = DrawSourceEnum.Position;
                                             // The tray location is the double value of Param_2
                                             // turned into text, so 12 becomes "12". A fractional
                                             // value would keep its decimal part in the string.
@@ -324,7 +324,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     }
                                     if (dParam_3 == 8)
                                     {
-                                        oInstructionDraw.Speed.SpeedMode = SpeedModeEnum.Optimal;
+                                        oInstructionDraw.Speed.SpeedMode = SpeedModeEnum.Maximum;
                                     }
                                     if (dParam_3 > 9)
                                     {
@@ -353,14 +353,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     InstructionEject oInstructionEject = (InstructionEject)(oSamplerPretreatmentBO.Pretreatment.CreateInstruction(typeof(InstructionEject)));
                                     // Eject uses the same volume, speed and offset encodings as
                                     // Draw. Its destination codes stop at 3.
-                                    oInstructionEject.Volume.VolumeMode = VolumeModeEnum.PartialFill;
+                                    oInstructionEject.Volume.VolumeMode = VolumeModeEnum.Default;
                                     if (dParam_0 == -0.1)
                                     {
-                                        oInstructionEject.Volume.VolumeMode = VolumeModeEnum.PartialFill;
+                                        oInstructionEject.Volume.VolumeMode = VolumeModeEnum.Default;
                                     }
                                     if (dParam_0 == -0.2)
                                     {
-                                        oInstructionEject.Volume.VolumeMode = VolumeModeEnum.StandardInjection;
+                                        oInstructionEject.Volume.VolumeMode = VolumeModeEnum.Max;
                                     }
                                     if (dParam_0 >= 0)
                                     {
@@ -378,7 +378,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                             oInstructionEject.VialPlus.VialNumber = iParam_2; //=vial position
                                             break;
                                         case 2: //Tray
-                                            oInstructionEject.Source = EjectDestinationEnum.Tray;
+                                            oInstructionEject.Source = EjectDestinationEnum.Position;
                                             oInstructionEject.SamplerPosition.UILocationString = dParam_2.ToString(); //=vial position
                                             break;
                                         case 3: //Wash Vial
@@ -393,7 +393,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     }
                                     if (dParam_3 == 8)
                                     {
-                                        oInstructionEject.Speed.SpeedMode = SpeedModeEnum.Optimal;
+                                        oInstructionEject.Speed.SpeedMode = SpeedModeEnum.Maximum;
                                     }
                                     if (dParam_3 > 9)
                                     {
@@ -420,14 +420,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     // source codes 3 and 4 are mapped, and it has no offset.
                                     // Param_4 is the repetition count.
                                     InstructionMix oInstructionMix = (InstructionMix)(oSamplerPretreatmentBO.Pretreatment.CreateInstruction(typeof(InstructionMix)));
-                                    oInstructionMix.Volume.VolumeMode = VolumeModeEnum.PartialFill;
+                                    oInstructionMix.Volume.VolumeMode = VolumeModeEnum.Default;
                                     if (dParam_0 == -0.1)
                                     {
-                                        oInstructionMix.Volume.VolumeMode = VolumeModeEnum.PartialFill;
+                                        oInstructionMix.Volume.VolumeMode = VolumeModeEnum.Default;
                                     }
                                     if (dParam_0 == -0.2)
                                     {
-                                        oInstructionMix.Volume.VolumeMode = VolumeModeEnum.StandardInjection;
+                                        oInstructionMix.Volume.VolumeMode = VolumeModeEnum.Max;
                                     }
                                     if (dParam_0 >= 0)
                                     {
@@ -452,7 +452,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     }
                                     if (dParam_3 == 8)
                                     {
-                                        oInstructionMix.Speed.SpeedMode = SpeedModeEnum.Optimal;
+                                        oInstructionMix.Speed.SpeedMode = SpeedModeEnum.Maximum;
                                     }
                                     if (dParam_3 > 9)
                                     {
@@ -494,7 +494,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                             oInstructionValve.ValveFunc = ValveFuncEnum.Inject;
                                             break;
                                         case 2: //Toggel
-                                            oInstructionValve.ValveFunc = ValveFuncEnum.Toggle;
+                                            oInstructionValve.ValveFunc = ValveFuncEnum.ValveMainpass;
                                             break;
                                         case 3: //Time
                                             oInstructionValve.ValveFunc = ValveFuncEnum.Time;
@@ -509,14 +509,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                                     oInstructionValve.VialPlus.VialNumber = iParam_2; //=vial position
                                                     break;
                                                 case 2: //Tray
-                                                    oInstructionValve.Source = ValveSourceEnum.Tray;
+                                                    oInstructionValve.Source = ValveSourceEnum.Position;
                                                     oInstructionValve.SamplerPosition.UILocationString = dParam_2.ToString();
                                                     break;
                                                 case 3: //Seat Backflush
                                                     oInstructionValve.Source = ValveSourceEnum.SeatBackflush;
                                                     break;
                                                 case 4: //Belt Purge
-                                                    oInstructionValve.Source = ValveSourceEnum.BeltPurge;
+                                                    oInstructionValve.Source = ValveSourceEnum.Source_Air;
                                                     break;
                                             }
                                             break;
@@ -571,7 +571,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                                 {
                                                     case 1: //Vial
                                                         oInstructionNeedle.NeedleFunc = NeedleFuncEnum.Move;
-                                                        oInstructionNeedle.Source = NeedleDestinationEnum.Sample;
+                                                        oInstructionNeedle.Source = NeedleDestinationEnum.Vial;
                                                         oInstructionNeedle.VialPlus.VialNumber = iParam_2; //=vial position
                                                         break;
                                                     case 2: //Tray

@@ -302,15 +302,15 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 					{
 						case 0	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_AQ_NONE;
 							break;
-						case 1	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_AQ_1_NM;
+						case 1	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexBaseline;
 							break;
-						case 2	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_AQ_2_NM;
+						case 2	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_ApexSlopesBaseline;
 							break;
-						case 3	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_SCAN_NM;
+						case 3	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_AllInPeak;
 							break;
-						case 4	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_SCAN_NORM;
+						case 4	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_Every_2ndSpectrum;
 							break;
-						case 5	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_SCAN_DSET;
+						case 5	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_All;
 							break;
 						default	:	methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpectraAcqMode_AQ_NONE;
 							break;
@@ -547,15 +547,15 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 							{
 								case 1 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_AQ_NONE	; 
 									break; 
-								case 2 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_AQ_1_NM	; 
+								case 2 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpecAcq_ApexBaseline	; 
 									break; 
-								case 3 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_AQ_2_NM	; 
+								case 3 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpecAcq_ApexSlopesBaseline	; 
 									break; 
-								case 4 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_SCAN_NM	; 
+								case 4 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpecAcq_AllInPeak	; 
 									break; 
-								case 5 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_SCAN_NORM; 
+								case 5 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpecAcq_Every_2ndSpectrum; 
 									break; 
-								case 6 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_SCAN_DSET; 
+								case 6 :	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpecAcq_All; 
 									break; 
 								default	:	chngSpectra.SpectraAcqMode		= SpectraAcqModeEnum.SpectraAcqMode_AQ_NONE	; 
 									break; 

@@ -266,11 +266,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                 try
                 {
                     // In the method, a contact value of 0 means off and any other value means
-                    // closed (Greater).
-                    vwdMethodBO.Method.ExtContacts.Contact1 = (Convert.ToDouble(obj(1).ndr("Contact_1").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.Greater);
-                    vwdMethodBO.Method.ExtContacts.Contact2 = (Convert.ToDouble(obj(1).ndr("Contact_2").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.Greater);
-                    vwdMethodBO.Method.ExtContacts.Contact3 = (Convert.ToDouble(obj(1).ndr("Contact_3").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.Greater);
-                    vwdMethodBO.Method.ExtContacts.Contact4 = (Convert.ToDouble(obj(1).ndr("Contact_4").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.Greater);
+                    // closed (On).
+                    vwdMethodBO.Method.ExtContacts.Contact1 = (Convert.ToDouble(obj(1).ndr("Contact_1").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.On);
+                    vwdMethodBO.Method.ExtContacts.Contact2 = (Convert.ToDouble(obj(1).ndr("Contact_2").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.On);
+                    vwdMethodBO.Method.ExtContacts.Contact3 = (Convert.ToDouble(obj(1).ndr("Contact_3").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.On);
+                    vwdMethodBO.Method.ExtContacts.Contact4 = (Convert.ToDouble(obj(1).ndr("Contact_4").Value) == 0.0 ? ExtContactsModeEnum.Off : ExtContactsModeEnum.On);
                 }
                 catch (Exception e)
                 {
@@ -296,11 +296,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             LCDrivers.LCBaseBO.ChangeExternalContacts instruction_contact1 =
                                 (LCDrivers.LCBaseBO.ChangeExternalContacts)vwdMethodBO.Method.Timetable.CreateInstruction(typeof(LCDrivers.LCBaseBO.ChangeExternalContacts));
                             instruction_contact1.Time = Time;
-                            instruction_contact1.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.One;
+                            instruction_contact1.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Contact1;
                             // In the timetable the encoding differs from the method settings: 1
                             // means off and any other non-zero value means closed. So a row with
                             // Contact_1 = 2 closes contact one.
-                            if (Contact1 == 1) instruction_contact1.ContactState = ExtContactsModeEnum.Off; else instruction_contact1.ContactState = ExtContactsModeEnum.Greater;
+                            if (Contact1 == 1) instruction_contact1.ContactState = ExtContactsModeEnum.Off; else instruction_contact1.ContactState = ExtContactsModeEnum.On;
                             vwdMethodBO.Method.Timetable.TimetableEntry.Add(instruction_contact1);
                         }
                         if (Contact2 != 0)
@@ -308,8 +308,8 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             LCDrivers.LCBaseBO.ChangeExternalContacts instruction_contact2 =
                                 (LCDrivers.LCBaseBO.ChangeExternalContacts)vwdMethodBO.Method.Timetable.CreateInstruction(typeof(LCDrivers.LCBaseBO.ChangeExternalContacts));
                             instruction_contact2.Time = Time;
-                            instruction_contact2.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Two;
-                            if (Contact2 == 1) instruction_contact2.ContactState = ExtContactsModeEnum.Off; else instruction_contact2.ContactState = ExtContactsModeEnum.Greater;
+                            instruction_contact2.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Contact2;
+                            if (Contact2 == 1) instruction_contact2.ContactState = ExtContactsModeEnum.Off; else instruction_contact2.ContactState = ExtContactsModeEnum.On;
                             vwdMethodBO.Method.Timetable.TimetableEntry.Add(instruction_contact2);
                         }
                         if (Contact3 != 0)
@@ -317,8 +317,8 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             LCDrivers.LCBaseBO.ChangeExternalContacts instruction_contact3 =
                                 (LCDrivers.LCBaseBO.ChangeExternalContacts)vwdMethodBO.Method.Timetable.CreateInstruction(typeof(LCDrivers.LCBaseBO.ChangeExternalContacts));
                             instruction_contact3.Time = Time;
-                            instruction_contact3.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Three;
-                            if (Contact3 == 1) instruction_contact3.ContactState = ExtContactsModeEnum.Off; else instruction_contact3.ContactState = ExtContactsModeEnum.Greater;
+                            instruction_contact3.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Contact3;
+                            if (Contact3 == 1) instruction_contact3.ContactState = ExtContactsModeEnum.Off; else instruction_contact3.ContactState = ExtContactsModeEnum.On;
                             vwdMethodBO.Method.Timetable.TimetableEntry.Add(instruction_contact3);
                         }
                         if (Contact4 != 0)
@@ -326,8 +326,8 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             LCDrivers.LCBaseBO.ChangeExternalContacts instruction_contact4 =
                                 (LCDrivers.LCBaseBO.ChangeExternalContacts)vwdMethodBO.Method.Timetable.CreateInstruction(typeof(LCDrivers.LCBaseBO.ChangeExternalContacts));
                             instruction_contact4.Time = Time;
-                            instruction_contact4.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Four;
-                            if (Contact4 == 1) instruction_contact4.ContactState = ExtContactsModeEnum.Off; else instruction_contact4.ContactState = ExtContactsModeEnum.Greater;
+                            instruction_contact4.Contact = LCDrivers.LCBaseBO.ExtContactsEnum.Contact4;
+                            if (Contact4 == 1) instruction_contact4.ContactState = ExtContactsModeEnum.Off; else instruction_contact4.ContactState = ExtContactsModeEnum.On;
                             vwdMethodBO.Method.Timetable.TimetableEntry.Add(instruction_contact4);
                         }
                     }

@@ -2,21 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using Agilent.LCDrivers.DriverBO;
-using Agilent.LCDrivers.FacadeMergedBusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 
-using Agilent.ChemStation.DriverBase.BusinessObject;
-using Agilent.ChemStation.DriverBase.CoreAutoContainers;
-using Agilent.ChemStation.DriverBase.LCBaseLineBreakDownBOLib;
-using Agilent.ChemStation.DriverBase.Result;
 
-using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.MethodConverter;
-using Agilent.ChemStation.RapidControl.SchemaMapper.LC1200;
 using Agilent.ChemStation.RapidControl.LC1200DriverAddOn;
 using Agilent.ChemStation.RapidControl.MethodMigration; // for tostring extension
-using Agilent.ChemBasket.Utilities.MyMath;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 
 using MyConvert = Agilent.ChemStation.RapidControl.LC1200DriverAddOn.MyConvert;

@@ -540,7 +540,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 							}
 							else//else use limit setting.
 							{
-								PumpMethod.Method.ColumnFlowReadyCondition.ColumnFlowReadyConditionMode = Agilent.LCDrivers.Pump.BusinessObjects.ColumnFlowReadyConditionModeEnum.Always;
+								PumpMethod.Method.ColumnFlowReadyCondition.ColumnFlowReadyConditionMode = Agilent.LCDrivers.Pump.BusinessObjects.ColumnFlowReadyConditionModeEnum.Deviation_Set;
 								PumpMethod.Method.ColumnFlowReadyCondition.Deviation = LC1200DriverAddOn.MyConvert.ToDouble(obj(1).ndr("notreadylimit").Value);
 							}
 							// auxmainflow is read as an integer and then widened to double, so any
@@ -630,17 +630,17 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 				try
 				{
 					// Ext Contacts
-					PumpMethod.Method.ExtContacts.Contact1 = Convert.ToDouble(obj(1).ndr(("Contact_1")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V
-																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+					PumpMethod.Method.ExtContacts.Contact1 = Convert.ToDouble(obj(1).ndr(("Contact_1")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off
+																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 
-					PumpMethod.Method.ExtContacts.Contact2 = Convert.ToDouble(obj(1).ndr(("Contact_2")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V
-																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+					PumpMethod.Method.ExtContacts.Contact2 = Convert.ToDouble(obj(1).ndr(("Contact_2")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off
+																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 
-					PumpMethod.Method.ExtContacts.Contact3 = Convert.ToDouble(obj(1).ndr(("Contact_3")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V
-																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+					PumpMethod.Method.ExtContacts.Contact3 = Convert.ToDouble(obj(1).ndr(("Contact_3")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off
+																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 
-					PumpMethod.Method.ExtContacts.Contact4 = Convert.ToDouble(obj(1).ndr(("Contact_4")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V
-																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+					PumpMethod.Method.ExtContacts.Contact4 = Convert.ToDouble(obj(1).ndr(("Contact_4")).Value) == 0 ? Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off
+																										 : Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 				}
 				catch (Exception ex1)
 				{
@@ -660,7 +660,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 						double contact4 = LC1200DriverAddOn.MyConvert.ToDouble(srcContactTable[i, "Contact_4"]);
 
 						// In the contact table, 0 means no change and adds no entry. 1 maps to
-						// External0To5V, and every other nonzero value maps to External24V. Each
+						// Off, and every other nonzero value maps to On. Each
 						// contact that changes gets its own instruction with the same time.
 						if (contact1 != 0)
 						{
@@ -669,11 +669,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 							Instruction.Contact = Agilent.LCDrivers.LCBaseBO.ExtContactsEnum.Contact1;
 							if (contact1 == 1)
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off;
 							}
 							else
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 							}
 
 							PumpMethod.Method.Timetable.TimetableEntry.Add(Instruction);
@@ -686,11 +686,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 							Instruction.Contact = Agilent.LCDrivers.LCBaseBO.ExtContactsEnum.Contact2;
 							if (contact2 == 1)
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off;
 							}
 							else
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 							}
 
 							PumpMethod.Method.Timetable.TimetableEntry.Add(Instruction);
@@ -702,11 +702,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 							Instruction.Contact = Agilent.LCDrivers.LCBaseBO.ExtContactsEnum.Contact3;
 							if (contact3 == 1)
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off;
 							}
 							else
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 							}
 
 							PumpMethod.Method.Timetable.TimetableEntry.Add(Instruction);
@@ -718,11 +718,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 							Instruction.Contact = Agilent.LCDrivers.LCBaseBO.ExtContactsEnum.Contact4;
 							if (contact4 == 1)
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External0To5V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.Off;
 							}
 							else
 							{
-								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.External24V;
+								Instruction.ContactState = Agilent.LCDrivers.LCBaseBO.ExtContactsModeEnum.On;
 							}
 
 							PumpMethod.Method.Timetable.TimetableEntry.Add(Instruction);

@@ -5,11 +5,9 @@ using Agilent.ChemStation.Util.DopFacade;
 using Agilent.ChemStation.RapidControl.MethodConverter;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using System.Windows.Forms;
-using Agilent.LCDrivers.LCValveBO;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
 using Agilent.ChemStation.RapidControl.LC1200DriverAddOn;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.PumpInterfaces.BusinessObjectInfo;
 using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.ChemStation.RapidControl.MethodMigration

@@ -4,6 +4,7 @@ using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.LC1200DriverAddOn;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.ChemStation.RapidControl.MethodMigration
 {

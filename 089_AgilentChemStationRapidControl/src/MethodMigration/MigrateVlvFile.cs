@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.Util;
+using DopFacade = Agilent.ChemStation.Util.DopFacade;
 
 #region Methodmigration interface
 

@@ -1,7 +1,6 @@
 using System;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.MethodConverter;
-using Agilent.ChemStation.RapidControl.Migration;
 using Agilent.ChemStation.RapidControl.LC1200DriverAddOn;
 using Agilent.ChemStation.Util.DopFacade;
 
@@ -246,11 +245,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     {
                         case 1:
                             xSamplerMethod.Method.HighThroughput.OverlappedInjection.OverlapEnabled = true;
-                            xSamplerMethod.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.EndOfEquilibration;
+                            xSamplerMethod.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.WhenSampleIsFlushedOut;
                             break;
                         case 2:
                             xSamplerMethod.Method.HighThroughput.OverlappedInjection.OverlapEnabled = true;
-                            xSamplerMethod.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.StartOfCompletion;
+                            xSamplerMethod.Method.HighThroughput.OverlappedInjection.OverlapStartMode = OverlapStartModeEnum.AfterPeriodOfTime;
                             xSamplerMethod.Method.HighThroughput.OverlappedInjection.WaitTime = MyConvert.ToDouble(obj(1).ndr("OVLP_Time").Value);
                             break;
                     }
@@ -415,7 +414,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 }
                                 if (dParam0Dbl == -0.02)
                                 {
-                                    XDraw.Volume.VolumeMode = VolumeModeEnum.Min;
+                                    XDraw.Volume.VolumeMode = VolumeModeEnum.Default;
                                 }
                                 if (dParam0Dbl >= 0)
                                 {
@@ -482,7 +481,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 }
                                 if (dParam0Dbl == -0.02)
                                 {
-                                    XEject.Volume.VolumeMode = VolumeModeEnum.Min;
+                                    XEject.Volume.VolumeMode = VolumeModeEnum.Default;
                                 }
                                 if (dParam0Dbl >= 0)
                                 {
@@ -549,7 +548,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 }
                                 if (dParam0Dbl == -0.02)
                                 {
-                                    XMix.Volume.VolumeMode = VolumeModeEnum.Min;
+                                    XMix.Volume.VolumeMode = VolumeModeEnum.Default;
                                 }
                                 if (dParam0Dbl >= 0)
                                 {

@@ -55,6 +55,8 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
 
         // Names the driver uses: no spectra, all spectra, every second spectrum.
         OFF = SpecAcq_None, Off = SpecAcq_None, StoreFixed = SpecAcq_All, MaxSpectra = SpecAcq_Every_2ndSpectrum,
+        // Names the method migration uses for these modes.
+        SpectraAcqMode_AQ_NONE = SpecAcq_None, SpectraPerAll = SpecAcq_All, SpectraPerPeak = SpecAcq_AllInPeak, SpectraOnApex = SpecAcq_Apex
     }
 
     /// <summary>
@@ -104,6 +106,8 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         Item4x_Peakwidth,
 
         Item8x_Peakwidth,
+        // Names the method migration uses for these peak widths, from the narrowest up.
+        LessThan001 = as_Peakwidth, PEAKWIDTH_0_0625_MIN = as_Peakwidth, PEAKWIDTH_0_25_MIN = Item2x_Peakwidth, PEAKWIDTH_0_5_MIN = Item4x_Peakwidth, PEAKWIDTH_GT_0_5_MIN = Item8x_Peakwidth
 
     }
 }

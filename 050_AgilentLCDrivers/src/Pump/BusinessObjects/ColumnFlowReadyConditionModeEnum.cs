@@ -9,6 +9,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Deviation_Set, /* = 1 */
 
         // Names the module access uses for these values.
-        Off = Always_Ready, On = Deviation_Set
+        Off = Always_Ready, On = Deviation_Set,
+        // Names the method migration uses for these modes: the ready condition ignored.
+        Ignore = Always_Ready
     }
 }

@@ -10,6 +10,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         NoCompensation, /* = 2 */
 
         // Names the module access uses for these values.
-        Off = NoCompensation, Auto = AutomaticCompensation, UseDefault = AutomaticCompensation, ManualSetting = CompressibilityValueSet, SetValue = CompressibilityValueSet
+        Off = NoCompensation, Auto = AutomaticCompensation, UseDefault = AutomaticCompensation, ManualSetting = CompressibilityValueSet, SetValue = CompressibilityValueSet,
+        // Names the method migration uses for these modes.
+        CompressibilityModeUserSpecified = CompressibilityValueSet
     }
 }

@@ -9,6 +9,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         FastCompositionChange_Off, /* = 1 */
 
         // Names the module access uses for these values.
-        Minimize = FastCompositionChange_On, BestFWEffort = FastCompositionChange_Off
+        Minimize = FastCompositionChange_On, BestFWEffort = FastCompositionChange_Off,
+        // Names the method migration uses for these settings.
+        FastReconditionUse = FastCompositionChange_On, FastReconditionNotUse = FastCompositionChange_Off
     }
 }

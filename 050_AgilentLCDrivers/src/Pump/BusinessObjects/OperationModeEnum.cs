@@ -13,7 +13,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Micro_Mode,
 
         // Names the module access uses for these values.
-        Continuous = Normal_Mode
+        Continuous = Normal_Mode,
+        // Names the method migration uses for these modes: column flow control is the micro mode.
+        OperationModeColumnFlow = Micro_Mode, OperationModeCapillary = Normal_Mode
     }
 }
 

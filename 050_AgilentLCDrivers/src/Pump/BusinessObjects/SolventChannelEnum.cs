@@ -14,6 +14,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Channel_C,
         
         Channel_D,
+        // Names the method migration uses for these channels.
+        ChannelA = Channel_A, ChannelB = Channel_B, ChannelC = Channel_C, ChannelD = Channel_D
     }
 }
 
