@@ -47,7 +47,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// values.
 		/// </summary>
 		ValvePos_UseCurrent,
-		ValvePos_NextAfterRun
+		ValvePos_NextAfterRun,
+		// Names the method migration uses for the column valve: left and right of the two-position valve, ports 1-5 and the bypass (6) of the selection valve, no action (use current), switch to the next position after the run.
+		NO_ACTION_VP = ValvePos_UseCurrent, LEFT_VP = ValvePos_1, RIGHT_VP = ValvePos_2, PORT1_VP = ValvePos_1, PORT2_VP = ValvePos_2, PORT3_VP = ValvePos_3, PORT4_VP = ValvePos_4, PORT5_VP = ValvePos_5, BYPASS_VP = ValvePos_6, SNV_VP = ValvePos_NextAfterRun
 	}
 
 	/// <summary>
@@ -90,7 +92,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		ValvePos_29,
 		ValvePos_30,
 		ValvePos_31,
-		ValvePos_Next
+		ValvePos_Next,
+		// Names the method migration uses for the column valve in the timetable (as above).
+		LEFT_VP_TT = ValvePos_1, RIGHT_VP_TT = ValvePos_2, PORT1_VP_TT = ValvePos_1, PORT2_VP_TT = ValvePos_2, PORT3_VP_TT = ValvePos_3, PORT4_VP_TT = ValvePos_4, PORT5_VP_TT = ValvePos_5, BYPASS_VP_TT = ValvePos_6
 	}
 
 
