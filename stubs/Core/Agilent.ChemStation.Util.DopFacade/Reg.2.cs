@@ -46,11 +46,12 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         /// <summary>
         /// Appends objects of a register file (as SaveObj writes them), from the 1-based object firstObj on,
-        /// numObjs of them (0: all); false when there is no such file.
+        /// numObjs of them (0: all); false when there is no such file (names are found whatever their case, as the core finds them).
         /// </summary>
         public bool LoadObj(string fileName, int firstObj, int numObjs)
         {
-            if (!File.Exists(fileName))
+            fileName = RegisterFile.Find(fileName);
+            if (fileName == null)
             {
                 return false;
             }

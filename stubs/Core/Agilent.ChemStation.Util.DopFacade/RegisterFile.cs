@@ -53,6 +53,18 @@ namespace Agilent.ChemStation.Util.DopFacade
             new XDocument(register).Save(fileName);
         }
 
+        /// <summary>The existing file or folder of that path, its names matched whatever their case as the core's file system does; null when there is none.</summary>
+        public static string Find(string path)
+        {
+            if (File.Exists(path) || Directory.Exists(path))
+            {
+                return path;
+            }
+            var name = Path.GetFileName(path);
+            var folder = string.IsNullOrEmpty(name) ? null : Find(Path.GetDirectoryName(path) is string parent && parent.Length > 0 ? parent : ".");
+            return folder == null ? null : Directory.GetFileSystemEntries(folder).FirstOrDefault(e => string.Equals(Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase));
+        }
+
         public static List<Obj> Load(string fileName, int firstObj, int numObjs)
         {
             var loaded = new List<Obj>();

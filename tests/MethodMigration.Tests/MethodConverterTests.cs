@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using Agilent.ChemStation.RapidControl.MethodConverter;
+using Agilent.ChemStation.Util.DopFacade;
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.CE.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.Pump.BusinessObjects;
+using Agilent.LCDrivers.Rid.BusinessObjects;
+using Xunit;
+
+namespace MethodMigration.Tests
+{
+    /// <summary>
+    /// The method converter as the host runs it on loading and saving a method: old method files in
+    /// the method folder become module method XML, and saving retires them.
+    /// </summary>
+    public class MethodConverterTests : IDisposable
+    {
+        // The converter matches the files by their upper-cased full paths; on a file system that
+        // tells case apart the CE method folder is therefore named in capitals (relative to the
+        // test's folder).
+        private readonly string folder = "MM" + Guid.NewGuid().ToString("N").ToUpperInvariant();
+
+        public void Dispose()
+        {
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private string MethodFolder(string name)
+        {
+            var path = Path.Combine(folder, name);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>An old register file: one object with the named values.</summary>
+        private static void WriteRegisterFile(string path, params object[] namesAndValues)
+        {
+            var obj = new Obj(Obj.ObjType.ObjTypeTable);
+            for (var i = 0; i < namesAndValues.Length; i += 2)
+            {
+                obj.Append(new Ndr((string)namesAndValues[i], namesAndValues[i + 1]));
+            }
+            var reg = new Reg(Path.GetFileNameWithoutExtension(path));
+            reg.Append(obj);
+            reg.SaveObj(path, Reg.RegSaveMode.Selected, 1, 0);
+        }
+
+        private static IConversionInfo Load(string moduleID, string methodFolder, string configXML, out string methodXML, out IAuxTraceStorage[] auxTraces)
+        {
+            var converter = Host.Create<IChemStationLoadMethodConverter>(Host.ConverterClass);
+            methodXML = null;
+            string pretreatXML = null;
+            auxTraces = null;
+            IConversionInfo info;
+            converter.LoadAndConvert(new Host.Module(moduleID, 1), methodFolder, configXML, ref methodXML, ref pretreatXML, ref auxTraces, out info);
+            return info;
+        }
+
+        [Fact]
+        public void LoadAndConvert_turns_the_register_files_of_an_LC_method_into_module_methods()
+        {
+            Host.SetProductType("LC");
+            var method = MethodFolder("ISO.M");
+            WriteRegisterFile(Path.Combine(method, "lpmp1.reg"), "PumpType", 1.0, "Flow", 1.5, "Stoptime", 12.0, "Posttime", 0.0, "Store_Press", 1.0, "Store_Flow", 0.0);
+            WriteRegisterFile(Path.Combine(method, "lrid1.reg"), "Stoptime", 7.5, "StoptimeAsPump", 0.0, "Posttime", 2.0, "Store", 2.0 + 8.0);
+
+            var pumpConfig = Host.CreatePumpConfigBO();
+            string methodXML;
+            IAuxTraceStorage[] auxTraces;
+            var info = Load("PMP", method, pumpConfig.SerializeCurrentConfig(), out methodXML, out auxTraces);
+
+            Assert.True(info.MethodConverted && info.AuxTracesConverted && !info.PretreatConverted);
+            var pumpMethod = Host.CreatePumpMethodBO(pumpConfig);
+            pumpMethod.DeserializeCurrentMethod(methodXML);
+            Assert.Equal(1.5, pumpMethod.Method.Flow);
+            Assert.Equal(StopTimeModeEnum.StopTime_Set, pumpMethod.Method.StopTime.StopTimeMode);
+            Assert.Equal(12.0, pumpMethod.Method.StopTime.StopTimeValue);
+            Assert.Equal(PostTimeModeEnum.PostTime_Off, pumpMethod.Method.PostTime.PostTimeMode);
+            Assert.True(auxTraces[0].Store);
+            Assert.False(auxTraces[1].Store);
+
+            var ridConfig = (RidConfigBO)((IConfigBOService)Agilent.LCDrivers.Rid.BusinessObjects.Services.Service).Create(Host.CreateStorage(), "G1362A");
+            info = Load("RID", method, ridConfig.SerializeCurrentConfig(), out methodXML, out auxTraces);
+
+            Assert.True(info.MethodConverted);
+            var ridMethod = (RidMethodBO)((IMethodBOService)Agilent.LCDrivers.Rid.BusinessObjects.Services.Service).Create(ridConfig.Config);
+            ridMethod.DeserializeCurrentMethod(methodXML);
+            Assert.Equal(StopTimeModeEnum.StopTime_Set, ridMethod.Method.StopTime.StopTimeMode);
+            Assert.Equal(7.5, ridMethod.Method.StopTime.StopTimeValue);
+            Assert.Equal(PostTimeModeEnum.PostTime_Set, ridMethod.Method.PostTime.PostTimeMode);
+            Assert.Equal(2.0, ridMethod.Method.PostTime.PostTimeValue);
+            Assert.Equal(new[] { true, false, true, false, false }, Array.ConvertAll(auxTraces, a => a.Store));
+        }
+
+        [Fact]
+        public void LoadAndConvert_turns_a_CE_method_file_into_the_CE_method()
+        {
+            Host.SetProductType("CE");
+            var method = MethodFolder("CEMETHOD.M");
+            File.WriteAllLines(Path.Combine(method, "HPCE1.MTH"), new[] { "StopTime=NoLimit", "PostTime=3", "Voltage=25", "RawdataCassTemp=On", "at 2.00 Voltage=20" });
+
+            var configBO = (CEConfigBO)((IConfigBOService)Agilent.LCDrivers.CE.BusinessObjects.Services.Service).Create(null, "G7150A");
+            string methodXML;
+            IAuxTraceStorage[] auxTraces;
+            var info = Load("CE", method, configBO.SerializeCurrentConfig(), out methodXML, out auxTraces);
+
+            Assert.True(info.MethodConverted && info.AuxTracesConverted);
+            var methodBO = (CEMethodBO)((IMethodBOService)Agilent.LCDrivers.CE.BusinessObjects.Services.Service).Create(configBO.Config);
+            methodBO.DeserializeCurrentMethod(methodXML);
+            Assert.Equal(StopTimeModeEnum.StopTime_NoLimit, methodBO.Method.StopTime.StopTimeMode);
+            Assert.Equal(3.0, methodBO.Method.PostTime.PostTimeValue);
+            Assert.Equal(25.0, methodBO.Method.Voltage.VoltageValue);
+            var entry = Assert.IsType<ChangeVoltageType>(Assert.Single(methodBO.Method.Timetable.TimetableEntry));
+            Assert.Equal(2.0, entry.Time);
+            Assert.Equal(20.0, entry.Voltage.VoltageValue);
+            Assert.True(auxTraces[1].Store);
+            Assert.Equal(25, auxTraces[1].AuxTraceNumber);
+        }
+
+        [Fact]
+        public void LoadAndConvert_leaves_the_default_method_alone()
+        {
+            Host.SetProductType("LC");
+            var method = MethodFolder("DEF_LC.M");
+            WriteRegisterFile(Path.Combine(method, "lpmp1.reg"), "PumpType", 1.0, "Flow", 1.5);
+
+            string methodXML;
+            IAuxTraceStorage[] auxTraces;
+            var info = Load("PMP", method, Host.CreatePumpConfigBO().SerializeCurrentConfig(), out methodXML, out auxTraces);
+
+            Assert.False(info.MethodConverted || info.AuxTracesConverted || info.PretreatConverted);
+            Assert.Equal(string.Empty, methodXML);
+        }
+
+        [Fact]
+        public void SaveAndConvert_renames_the_old_method_file()
+        {
+            Host.SetProductType("CE");
+            var method = MethodFolder("CEMETHOD.M");
+            File.WriteAllText(Path.Combine(method, "HPCE1.MTH"), "Voltage=25");
+            File.WriteAllText(Path.Combine(method, "DA50D1.MTH"), "");
+
+            var converter = Host.Create<IChemStationSaveMethodConverter>(Host.ConverterClass);
+            IConversionInfo info;
+            converter.SaveAndConvert(new Host.Module("CE", 1), method, "", "", "", new IAuxTraceStorage[0], out info);
+
+            Assert.False(File.Exists(Path.Combine(method, "HPCE1.MTH")));
+            Assert.Equal("Voltage=25", File.ReadAllText(Path.Combine(method, "HPCE1.BAK")));
+            Assert.True(File.Exists(Path.Combine(method, "DA50D1.MTH")));
+        }
+    }
+}
