@@ -11,7 +11,10 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         Append,
         Free,
         Zero,
-        // Names the method migration uses for these modes.
-        BaselineBehaviourModeZero = Zero, BaselineBehaviourModeOffset = Append, BaselineBehaviourModeAuto = Free
+        // Names the module access (firmware codes 0, 1, 2 of BBEH and of the timetable) and the
+        // method migration use.
+        Active = Append, Silent = Free, Depending = Zero,
+        CorrectAutomatically = Append, ZeroMean = Free, Fixed = Zero,
+        BaselineBehaviourModeAuto = Append, BaselineBehaviourModeOffset = Free, BaselineBehaviourModeZero = Zero,
     }
 }
