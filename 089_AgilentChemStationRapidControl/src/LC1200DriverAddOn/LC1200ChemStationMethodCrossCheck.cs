@@ -244,7 +244,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
                                 result = Agilent.ChemStation.RapidControl.LC1200DriverAddOn.Properties.Resources.STR_TEMPCTRL_COMBINED;
                                 break;
                             }
-                        case TemperatureControlModeEnum.eNotControlled:
+                        case TemperatureControlModeEnum.NotControlled:
                             {
                                 result = Agilent.ChemStation.RapidControl.LC1200DriverAddOn.Properties.Resources.STR_TEMPCTRL_NOTCONTROLLED;
                                 break;

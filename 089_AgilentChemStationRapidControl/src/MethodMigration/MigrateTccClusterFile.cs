@@ -100,7 +100,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         bool bColumn1AFound = false;
                         foreach (var itemRow in Config.Config.PlumbingTable)
                         {
-                            if (itemRow.Usage == Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column1A)
+                            if (itemRow.Usage == Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column)
                             {
                                 bColumn1AFound = true;
                                 break;
@@ -112,7 +112,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         {
                             if (Config.Config.PlumbingTable.Count > 0)
                             {
-                                Config.Config.PlumbingTable[0].Usage = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column1A;
+                                Config.Config.PlumbingTable[0].Usage = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column;
                             }
                         }
                     }
@@ -121,7 +121,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         bool bColumn1BFound = false;
                         foreach (var itemRow in Config.Config.PlumbingTable)
                         {
-                            if (itemRow.Usage == Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column1B)
+                            if (itemRow.Usage == Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column)
                             {
                                 bColumn1BFound = true;
                                 break;
@@ -131,7 +131,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         {
                             if (Config.Config.PlumbingTable.Count > 0)
                             {
-                                Config.Config.PlumbingTable[0].Usage = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column1B;
+                                Config.Config.PlumbingTable[0].Usage = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column;
                             }
                         }
                     }
@@ -227,11 +227,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     }
                     else if (Convert.ToDouble(obj(1).ndr("CSV_Usage").Value) == 2)
                     {
-                        Method.Method.SelectedColumn.ColumnType = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column1A;
+                        Method.Method.SelectedColumn.ColumnType = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column;
                     }
                     else
                     {
-                        Method.Method.SelectedColumn.ColumnType = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column1B;
+                        Method.Method.SelectedColumn.ColumnType = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ColumnTypeEnum.Column;
                     }
                 }
                 catch (Exception e)
@@ -248,12 +248,12 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     if (Convert.ToDouble(obj(1).ndr("Temp").Value) == -274)
                     {
                         Method.Method.ColumnCompMethod.TemperatureControl.TemperatureControlMode =
-                            Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StandByTemperatureControlModeEnum.Off;
+                            Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StandByTemperatureControlModeEnum.NotControlled;
                     }
                     else
                     {
                         Method.Method.ColumnCompMethod.TemperatureControl.TemperatureControlMode =
-                            Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StandByTemperatureControlModeEnum.On;
+                            Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StandByTemperatureControlModeEnum.TemperatureSet;
                         Method.Method.ColumnCompMethod.TemperatureControl.Temperature = MyConvert.ToDouble(obj(1).ndr("LeftTemp").Value);
                     }
                     // A ready limit of zero disables the not-ready limit; any other value enables
@@ -313,7 +313,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 (Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ChangeTemperature)Method.Method.Timetable.CreateInstruction(typeof(Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ChangeTemperature));
                             tabRow.Time = time;
                             tabRow.TemperatureControl.Temperature = temp;
-                            tabRow.TemperatureControl.TemperatureControlMode = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StandByTemperatureControlModeEnum.On;
+                            tabRow.TemperatureControl.TemperatureControlMode = Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StandByTemperatureControlModeEnum.TemperatureSet;
                             Method.Method.Timetable.TimetableEntry.Add(tabRow);
                         }
                     }

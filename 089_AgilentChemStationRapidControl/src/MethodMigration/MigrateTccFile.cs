@@ -131,7 +131,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     }
                     else if ( Convert.ToDouble(obj(1).ndr("LeftTemp").Value) == (-274) )
                     {
-                        columnCompMethodBO.Method.LeftTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.TCCONTROLMODE_OFF;
+                        columnCompMethodBO.Method.LeftTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                     }
                     else
                     {
@@ -170,7 +170,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     }
                     else if ( Convert.ToDouble(obj(1).ndr("RightTemp").Value) == (-274) )
                     {
-                        columnCompMethodBO.Method.RightTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.TCCONTROLMODE_OFF;
+                        columnCompMethodBO.Method.RightTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                     }
                     else
                     {
