@@ -100,7 +100,11 @@ namespace Agilent.LCDrivers.LCBaseBO
         LC11001200,
         LC1120,
         // Names the driver base uses: the 1200 series, and a series that is not set yet.
-        Series_1200 = LC11001200, NOT_SET = LC1120 + 1
+        Series_1200 = LC11001200, NOT_SET = LC1120 + 1,
+        // Names the pump driver (065) uses: the 1100 series and the mid-range series have the 1120
+        // help, the 1200 series is the 1100/1200 series; two series that no module here reports.
+        Series1100 = LC1120, The1100Series = LC1120, Series_1100 = LC1120, _1100 = LC1120, LCMIDRANGE = LC1120,
+        Series1200 = LC11001200, _1200 = LC11001200, Cobra = NOT_SET + 1, InfinityIIDevice = NOT_SET + 2
     }
 
     public enum EMFStateEnum
@@ -125,7 +129,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these contacts.
         Zero = ExtContact_A, One = ExtContact_B, Two = ExtContact_C, Three = ExtContact_D,
         // Names the interface box business objects and the method migration use.
-        Contact1 = ExtContact_A, Contact2 = ExtContact_B, Contact3 = ExtContact_C, Contact4 = ExtContact_D
+        Contact1 = ExtContact_A, Contact2 = ExtContact_B, Contact3 = ExtContact_C, Contact4 = ExtContact_D,
+        // Names the pump driver uses.
+        ContactA = ExtContact_A, ContactB = ExtContact_B, ContactC = ExtContact_C, ContactD = ExtContact_D,
+        External_Contact_1 = ExtContact_A, External_Contact_2 = ExtContact_B, External_Contact_3 = ExtContact_C, External_Contact_4 = ExtContact_D
     }
 
     /// <summary>
@@ -139,7 +146,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these modes.
         Off = ExtCont_Open, On = ExtCont_Closed, Undefined = ExtCont_NotSet,
         // Names the interface box module access uses for the contact states it reads back.
-        Make = ExtCont_Closed, Break = ExtCont_Open
+        Make = ExtCont_Closed, Break = ExtCont_Open,
+        // Names the pump driver uses.
+        ExtContactsMode_Open = ExtCont_Open, ExtContactsMode_Close = ExtCont_Closed, ExtContactsMode_NotAvailable = ExtCont_NotSet
     }
 
     public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */ }

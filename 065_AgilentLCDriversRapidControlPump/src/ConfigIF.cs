@@ -3,7 +3,6 @@ using System.Runtime.Remoting;
 using System.Windows.Forms;
 
 using Agilent.LabDeviceToolkit.IO;
-using DataHelper;
 
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.ConfigInterfaces;

@@ -59,7 +59,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
 
 			// The type ID list depends on series and device type. Any other series, or a device
 			// type not listed below, leaves the list empty.
-			if (ConfigBO.Config.DeviceCapability.DeviceSeries == DeviceSeriesEnum.LC1120)
+			if (ConfigBO.Config.DeviceCapability.DeviceSeries == DeviceSeriesEnum.LC11001200)
 			{
 				switch (ConfigBO.Config.DeviceCapability.SupportedPumpCapabilities.DeviceType)
 				{
@@ -156,7 +156,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
         {
             // The dialog is modal, and its result is not checked. Any edits go through the shared
             // ConfigBO.
-            var ui = new SolventTypeList(ConfigBO);
+            var ui = new SolventTypeEdit(ConfigBO);
             ui.ShowDialog();
         }
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using AgilentLC = Agilent.LCDrivers.Pump.ModuleAccess.AgilentLC;
 
 using DriverBase = Agilent.DriverBase;
 using LCBaseBO = Agilent.LCDrivers.LCBaseBO;
@@ -15,7 +14,7 @@ using DriverResources = Agilent.LCDrivers.RapidControl.Resources.DriverResources
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinEditors;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.RapidControl.Pump
 {

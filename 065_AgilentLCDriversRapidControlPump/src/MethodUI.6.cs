@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.Resources;
 

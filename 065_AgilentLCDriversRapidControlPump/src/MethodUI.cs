@@ -5,20 +5,12 @@ using System.Windows.Forms;
 
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCBaseBO.BusinessObjects;
-using Agilent.LCDrivers.LCBaseBO.Base;
-using Agilent.LCDrivers.LCBaseBO.Interfaces;
-using Agilent.LCDrivers.LCBaseBO.UIControls;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.LCDrivers.RapidControl.QuaternaryPump.Shared;
 using Agilent.LCDrivers.Pump.ModuleAccess;
-using Agilent.LCDrivers.RapidControl.ParameterLinking;
 using Agilent.LCDrivers.RapidControl.Pump.UIComtrols;
-using Agilent.LCDrivers.RapidControl.Pump.UIComtrols.CougarPmpInstControl;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.ApplicationCustomization;
-using Agilent.LCDrivers.ApplicationCustomization.BusinessObjects;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -28,7 +20,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using MessageBox = System.Windows.Forms.MessageBox;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.LCDrivers.Pump.SolventTypeMain;
 using Agilent.Shared.CustomEnterpriseLogging;
 
 namespace Agilent.LCDrivers.RapidControl.Pump
@@ -138,6 +129,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
 
         #endregion
 
+#if PARAMETER_LINKING // the parameter-linking form of this UI; MethodUI.2.cs holds the constructor that is built
         #region constructor
 
         /// <summary>
@@ -536,6 +528,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
             return true;
         }
 
+#endif
         #region IDeafaultFocusControl implementation
         /// <summary>
         /// The flow rate editor receives focus by default when the form is shown.

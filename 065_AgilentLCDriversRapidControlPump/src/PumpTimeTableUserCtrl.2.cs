@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Agilent.LCDrivers.RapidControl.DAL;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using Agilent.Shared.CustomEnterpriseLogging;
 
-using Agilent.LCDrivers.RapidControl.BusinessObjects.Utilities;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.Resources;
 using Agilent.LCDrivers.RapidControl.UIControls;

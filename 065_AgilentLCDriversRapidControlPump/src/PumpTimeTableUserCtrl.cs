@@ -7,7 +7,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.LCDrivers.RapidControl.DataHelper.Enums;
 using Agilent.LCDrivers.RapidControl.Resources;
 using Agilent.LCDrivers.RapidControl.UIControls;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.Common;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Infragistics.Win.Misc;

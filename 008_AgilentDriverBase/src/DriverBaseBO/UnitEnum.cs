@@ -51,5 +51,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     Angstrom,
     Compress_1_GPa,
     None, // no unit preference: a unit lookup with it, as with Undefined, gives the base unit
+    // Names the pump drivers' unit helpers use for the pressure units.
+    Bar = Pressure_bar, psi = Pressure_psi, mbar = Pressure_mbar, MPa = Pressure_MPa,
   }
 }

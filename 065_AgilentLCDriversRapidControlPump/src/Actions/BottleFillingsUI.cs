@@ -4,15 +4,10 @@ using System.Windows.Forms;
 using System.Reflection;
 using Agilent.LCDrivers;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.LCDrivers.RapidControl.Pump.Properties;
-using Agilent.LCDrivers.RapidControl.Pump.Range;
 using Agilent.LCDrivers.RapidControl.Resources;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using Agilent.LCDrivers.RapidControl.UIControls.Base;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.Extensions;
-using Agilent.LCDrivers.RapidControl.Pump.Commands;
 using System.IO;
 using Agilent.DriverBase.DriverBaseBO;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Interfaces;
 using Agilent.LCDrivers.RapidControl.Resources;
 
 namespace Agilent.LCDrivers.RapidControl.Pump.Actions

@@ -737,7 +737,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
             this.ultraOptionSetPrime = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             this.ultraGroupBoxFastCompositionChange = new Infragistics.Win.Misc.UltraGroupBox();
             this.ultraOptionSetFastCompositionChange = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
-            this.purge = new Agilent.LCDrivers.RapidControl.Pump.Actions.Purge();
+            this.purge = new Agilent.LCDrivers.RapidControl.Pump.Purge();
             this.ultraButtonHelp = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonCancel = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonOK = new Infragistics.Win.Misc.UltraButton();

@@ -4,7 +4,6 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
     using System.Collections.Generic;
 
     using Agilent.LCDrivers.ApplicationCustomization;
-    using Agilent.LCDrivers.ApplicationCustomization.Icons;
     using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
     using Agilent.LCDrivers.RapidControl.Resources;
 

@@ -1,6 +1,5 @@
 using System;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.ApplicationCustomization.Icons;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;

@@ -1,7 +1,6 @@
 using System;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Interfaces;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;

@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Agilent.DriverBase.DialogLIB;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using Agilent.LCDrivers.RapidControl.Pump.UIControls.Properties;
 using Agilent.LCDrivers.RapidControl.UIControls;
 
 using Infragistics.Win.UltraWinEditors;

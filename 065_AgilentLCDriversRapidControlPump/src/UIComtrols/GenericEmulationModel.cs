@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.Pump.ModuleAccess;
 using Agilent.LCDrivers.Pump.BusinessObjects;
-using Agilent.LCDrivers.RCDriver.AdapterLibrary;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.RapidControl.DataHelper;

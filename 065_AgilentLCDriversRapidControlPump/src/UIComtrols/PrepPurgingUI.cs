@@ -136,7 +136,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrepPurgingUI));
             this.helpProviderPrepPurging = new System.Windows.Forms.HelpProvider();
-            this.commandPrepPurging = new Agilent.LCDrivers.RapidControl.Pump.CommandPrepPurging();
+            this.commandPrepPurging = new Agilent.LCDrivers.RapidControl.Pump.UIComtrols.CommandPrepPurging();
             this.ultraButtonHelp = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonCancel = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonStart = new Infragistics.Win.Misc.UltraButton();

@@ -8,7 +8,6 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
     using Agilent.LCDrivers.Pump.BusinessObjects;
     using Agilent.LCDrivers.RapidControl.Resources;
     using Agilent.LCDrivers.RapidControl.UIControls;
-    using Infragistics.Shared;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;

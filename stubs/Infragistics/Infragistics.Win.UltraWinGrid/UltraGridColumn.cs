@@ -93,6 +93,34 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The bound items' property this column shows, or null for a column without data.</summary>
         internal PropertyDescriptor Property { get; set; }
 
+        /// <summary>The input mask the column's cells are edited with.</summary>
+        public string MaskInput { get; set; }
+
+        /// <summary>The position of the column in its band.</summary>
+        public int Index
+        {
+            get { return Band != null ? Band.Columns.IndexOf(this) : -1; }
+        }
+
+        /// <summary>The first, last, next or previous visible column of the band, seen from this one.</summary>
+        public UltraGridColumn GetRelatedVisibleColumn(VisibleRelation relation)
+        {
+            if (Band == null)
+                return null;
+            var visible = new System.Collections.Generic.List<UltraGridColumn>();
+            foreach (UltraGridColumn column in Band.Columns)
+                if (!column.Hidden)
+                    visible.Add(column);
+            int position = visible.IndexOf(this);
+            switch (relation)
+            {
+                case VisibleRelation.First: return visible.Count > 0 ? visible[0] : null;
+                case VisibleRelation.Last: return visible.Count > 0 ? visible[visible.Count - 1] : null;
+                case VisibleRelation.Next: return position >= 0 && position + 1 < visible.Count ? visible[position + 1] : null;
+                default: return position > 0 ? visible[position - 1] : null;
+            }
+        }
+
         /// <summary>Sizes the column to fit its header and the texts of its cells.</summary>
         public void PerformAutoResize(PerformAutoSizeType autoSizeType)
         {

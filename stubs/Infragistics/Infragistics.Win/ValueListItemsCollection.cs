@@ -28,6 +28,12 @@ namespace Infragistics.Win
             return item;
         }
 
+        /// <summary>Removes the item at the given position.</summary>
+        public void Remove(int index)
+        {
+            RemoveAt(index);
+        }
+
         public void AddRange(ValueListItem[] items)
         {
             foreach (ValueListItem item in items)

@@ -9,6 +9,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PurgeStatus_Purging, /* = 1 */
 
         // Names the module access uses for these values.
-        NotPurging = PurgeStatus_Idle, Purging = PurgeStatus_Purging
+        NotPurging = PurgeStatus_Idle, Purging = PurgeStatus_Purging,
+        // Names the pump driver (065) uses for these values.
+        Off = PurgeStatus_Idle, On = PurgeStatus_Purging
     }
 }

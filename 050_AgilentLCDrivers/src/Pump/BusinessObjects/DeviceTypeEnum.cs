@@ -13,6 +13,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PrepPump, /* = 5 */
 
         // Names the module access uses for these values.
-        Analytical = IsoPump, InfinityBinaryPump = BinPump, HighPressureModifier = GradPump, PrepPumpCluster = PrepPump
+        Analytical = IsoPump, InfinityBinaryPump = BinPump, HighPressureModifier = GradPump, PrepPumpCluster = PrepPump,
+        // Names the pump driver (065) uses for these values.
+        G1310 = IsoPump, G1311 = QuatPump, G1312 = BinPump, G1376 = CapPump, G1361 = PrepPump, G5610 = GradPump, Nano = CapPump, Bin = BinPump, Quat = QuatPump, BpsSl = BinPump, CapillaryBinaryChip = CapPump
     }
 }

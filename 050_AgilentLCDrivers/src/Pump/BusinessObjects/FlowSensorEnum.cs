@@ -10,6 +10,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         FS3_4microl, /* = 2 */
 
         // Names the module access uses for these values.
-        FS1 = FS1_20microl, FS2 = FS2_100microl, FS3 = FS3_4microl
+        FS1 = FS1_20microl, FS2 = FS2_100microl, FS3 = FS3_4microl,
+        // Names the pump driver (065) uses for these values.
+        _1100 = FS1_20microl, _1200_DF_Std_LF = FS2_100microl, _1200_High_LF = FS3_4microl
     }
 }

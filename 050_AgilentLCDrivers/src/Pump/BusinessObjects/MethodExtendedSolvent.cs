@@ -17,6 +17,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     // </summary>
     public sealed class MethodExtendedSolvent : MethodPart, IMethodExtendedSolvent
     {
+        /// <summary>The pump method this part belongs to.</summary>
+        [NoLimitCheck(true), IncludeIntoReport(false)]
+        new public PumpMethod Root { get { return (PumpMethod)base.Root; } }
+
         /// <summary>
         /// Returns a new string list of all values of the associated enumeration type.
         /// Uses a custom order for the strings.

@@ -11,7 +11,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PurgeStatus_Purging,
 
         // Names the module access uses for these values.
-        Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging
+        Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging,
+        // Names the pump driver (065) uses for these values.
+        Off = PurgeStatus_Idle, PrepPurgeOn = PurgeStatus_Purging
     }
 }
 

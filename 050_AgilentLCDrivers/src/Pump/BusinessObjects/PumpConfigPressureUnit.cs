@@ -13,6 +13,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Unit_Psi,
         
         Unit_MPa,
+        // Names the pump driver (065) uses for these values.
+        Bar = Unit_Bar, psi = Unit_Psi, MPa = Unit_MPa
     }
 }
 

@@ -17,7 +17,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Pump_Init,
 
         // Names the module access uses for these values.
-        Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init
+        Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init,
+        // Names the pump driver (065) uses for these values.
+        Off = Pump_Off, On = Pump_On, PowerOn = Pump_On, Transitioning = Pump_Init
     }
 }
 

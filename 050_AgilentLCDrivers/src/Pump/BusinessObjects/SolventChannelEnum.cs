@@ -14,6 +14,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Channel_C,
         
         Channel_D,
+        // Names the pump driver (065) uses for these values.
+        A = Channel_A, B = Channel_B, C = Channel_C, D = Channel_D, SolventA = Channel_A, SolventB = Channel_B, SolventC = Channel_C, SolventD = Channel_D
     }
 }
 

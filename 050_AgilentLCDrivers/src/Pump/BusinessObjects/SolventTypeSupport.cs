@@ -36,7 +36,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         NotSupported = None,
 
         // Names the module access uses for these values.
-        Supported = Standard, Configurable = Standard, StandardAndOptional = Standard, ExtendedList = Extended, Quaternary = Extended, Binary = Extended, FSS = ExtendedWithoutGeneric, FSSInverted = None
+        Supported = Standard, Configurable = Standard, StandardAndOptional = Standard, ExtendedList = Extended, Quaternary = Extended, Binary = Extended, FSS = ExtendedWithoutGeneric, FSSInverted = None,
+        // Names the pump driver (065) uses for these values.
+        Basic = Standard, Simple = Standard, Type1 = Standard, Full = Standard, Advanced = Extended, Type2 = Extended, Preset = Extended, Single = ExtendedWithoutGeneric, Type3 = ExtendedWithoutGeneric, AdvancedPlus = ExtendedWithoutGeneric, ExtendedWithQuickMix = ExtendedWithoutGeneric
     }
 }
 

@@ -15,7 +15,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Test_Mode,
 
         // Names the module access uses for these values.
-        Isocratic = Normal_Mode, Gradient = Normal_Mode, ControlModeLocked = Test_Mode
+        Isocratic = Normal_Mode, Gradient = Normal_Mode, ControlModeLocked = Test_Mode,
+        // Names the pump driver (065) uses for these values.
+        Active = Normal_Mode, LowFlow = Micro_Mode
     }
 }
 

@@ -15,7 +15,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         None = Synchronized,
 
         // Names the module access uses for these values.
-        StrokeA = Synchronized, StrokeBMinusStrokeA = NotSynchronized
+        StrokeA = Synchronized, StrokeBMinusStrokeA = NotSynchronized,
+        // Names the pump driver (065) uses for these values.
+        SynchronousWithA = Synchronized, IndependentStrokeSpecificationForA = NotSynchronized
     }
 }
 
