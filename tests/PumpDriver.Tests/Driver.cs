@@ -21,11 +21,16 @@ namespace PumpDriver.Tests
     {
         public const string AssemblyFile = "Agilent.LCDrivers.RapidControl.Pump.dll";
 
-        public static T Create<T>(string className)
+        public static Type Type(string className)
         {
             string path = Path.Combine(Path.GetDirectoryName(typeof(Driver).Assembly.Location), AssemblyFile);
             Assembly assembly = Assembly.LoadFrom(path);
-            return (T)Activator.CreateInstance(assembly.GetType("Agilent.LCDrivers.RapidControl.Pump." + className, true));
+            return assembly.GetType("Agilent.LCDrivers.RapidControl.Pump." + className, true);
+        }
+
+        public static T Create<T>(string className, params object[] args)
+        {
+            return (T)Activator.CreateInstance(Type(className), args);
         }
 
         /// <summary>A binary pump configuration that names the stand-in pump of the given host.</summary>
