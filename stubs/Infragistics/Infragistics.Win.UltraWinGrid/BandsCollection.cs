@@ -13,6 +13,17 @@ namespace Infragistics.Win.UltraWinGrid
             this.layout = layout;
         }
 
+        /// <summary>The band at the position; the root band exists before the grid is bound, without columns.</summary>
+        public new UltraGridBand this[int index]
+        {
+            get
+            {
+                if (index == 0 && Count == 0)
+                    Add(new UltraGridBand(string.Empty, -1));
+                return base[index];
+            }
+        }
+
         public UltraGridBand this[string key]
         {
             get
