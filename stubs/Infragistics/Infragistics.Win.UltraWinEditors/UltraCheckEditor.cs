@@ -12,6 +12,21 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraCheckEditor()
         {
             Appearance = new Appearance();
+            DataBindings.CollectionChanged += DataBindings_CollectionChanged;
+        }
+
+        /// <summary>
+        /// The check state binds to a bool of the data source as the editor's own binding allows
+        /// (Mono's binding does not convert between the two).
+        /// </summary>
+        private void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
+        {
+            Binding binding = e.Element as Binding;
+            if (e.Action == CollectionChangeAction.Add && binding != null && binding.PropertyName == "CheckState")
+            {
+                binding.Format += (s, args) => { if (args.Value is bool) args.Value = (bool)args.Value ? CheckState.Checked : CheckState.Unchecked; };
+                binding.Parse += (s, args) => { if (args.Value is CheckState && args.DesiredType == typeof(bool)) args.Value = (CheckState)args.Value == CheckState.Checked; };
+            }
         }
 
         public Appearance Appearance

@@ -100,7 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
             object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
             list = ListBindingHelper.GetList(source) as IList;
             if (Bands.Count == 0)
-                Bands.Add(new UltraGridBand(string.IsNullOrEmpty(dataMember) ? ListBindingHelper.GetListItemType(source).Name : dataMember, -1));
+                Bands.Add(new UltraGridBand(!string.IsNullOrEmpty(dataMember) ? dataMember : source is ITypedList ? ((ITypedList)source).GetListName(null) : ListBindingHelper.GetListItemType(source).Name, -1));
             UltraGridBand band = Band;
             foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
             {
