@@ -21,7 +21,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// properties and passes commands, requests, log entries and status between the item and the
     /// host.
     /// </summary>
-    public abstract class GenericItem : IRCGenericItem
+    public abstract class GenericItem : IRCGenericItem, IRCGenericIFCommonControl
     {
         #region fields
         
@@ -307,8 +307,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             if(m_currentActionUI != null)
             {
-                m_currentActionUI.Dispose();
                 m_currentActionUI = null;
+                ((IDisposable)sender).Dispose();
             }
         }
 

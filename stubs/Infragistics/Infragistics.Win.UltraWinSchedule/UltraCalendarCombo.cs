@@ -29,15 +29,30 @@ namespace Infragistics.Win.UltraWinSchedule
             set { CustomFormat = value; }
         }
 
-        /// <summary>The date shown; a value that is no date leaves it as it is.</summary>
+        /// <summary>
+        /// The date shown; a value that is no date leaves it as it is. A date before or after the
+        /// dates the picker can show (such as an unset one) is kept as given until the user picks one.
+        /// </summary>
         public new object Value
         {
-            get { return base.Value; }
+            get { return unshownDate ?? (object)base.Value; }
             set
             {
-                if (value is DateTime)
-                    base.Value = (DateTime)value;
+                if (!(value is DateTime))
+                    return;
+                DateTime date = (DateTime)value;
+                unshownDate = date < MinDate || date > MaxDate ? (DateTime?)date : null;
+                if (unshownDate == null)
+                    base.Value = date;
             }
+        }
+
+        private DateTime? unshownDate;
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            unshownDate = null;
+            base.OnValueChanged(eventargs);
         }
 
         void ISupportInitialize.BeginInit()
