@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -58,6 +59,46 @@ namespace PumpDriver.Tests
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs open, which shows modal dialogs, and hands each dialog to answer as it appears;
+        /// a dialog still open after ten seconds is cancelled and fails the test.
+        /// </summary>
+        public static void Answer(Action open, Action<Form> answer)
+        {
+            var answered = new List<Form>();
+            string timedOut = null;
+            Exception failure = null;
+            DateTime end = DateTime.Now.AddSeconds(10);
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (!answered.Contains(dialog))
+                        {
+                            answered.Add(dialog);
+                            dialog.BeginInvoke((Action)(() =>
+                            {
+                                try { answer(dialog); }
+                                catch (Exception ex) { failure = failure ?? ex; }
+                            }));
+                        }
+                        else if (DateTime.Now > end)
+                        {
+                            timedOut = dialog.GetType().Name;
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+            Assert.True(timedOut == null, timedOut + " was not answered in time");
         }
 
         public static void WaitFor(Func<bool> condition)

@@ -100,7 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
             object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
             list = ListBindingHelper.GetList(source) as IList;
             if (Bands.Count == 0)
-                Bands.Add(new UltraGridBand(!string.IsNullOrEmpty(dataMember) ? dataMember : source is ITypedList ? ((ITypedList)source).GetListName(null) : ListBindingHelper.GetListItemType(source).Name, -1));
+                Bands.Add(new UltraGridBand(BandKey(dataSource, dataMember), -1));
             UltraGridBand band = Band;
             foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
             {
@@ -109,6 +109,21 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridColumn column = band.Columns.Exists(property.Name) ? band.Columns[property.Name] : band.Columns.Add(property.Name);
                 column.Property = property;
             }
+        }
+
+        /// <summary>
+        /// The root band's key: the data member, that of a binding source, else the name of the
+        /// typed list or of its item type.
+        /// </summary>
+        private static string BandKey(object dataSource, string dataMember)
+        {
+            BindingSource bindingSource = dataSource as BindingSource;
+            if (string.IsNullOrEmpty(dataMember) && bindingSource != null)
+                dataMember = bindingSource.DataMember;
+            if (!string.IsNullOrEmpty(dataMember))
+                return dataMember;
+            ITypedList typedList = dataSource as ITypedList;
+            return typedList != null ? typedList.GetListName(null) : ListBindingHelper.GetListItemType(dataSource).Name;
         }
 
         internal UltraGridRow RowOf(object item)
