@@ -2,8 +2,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using Agilent.LCDrivers.RapidControl.UIControls;
+using Agilent.RapidControl.ConfigInterfaces;
+using Agilent.RapidControl.UI.ConfigInterfaces;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace PumpDriver.Tests
@@ -38,6 +42,47 @@ namespace PumpDriver.Tests
             stored.Reload();
             FlowSensorSolventCalibrationDefinitionType added = stored.FlowSensorSolventCalibrationDefinitions.FlowSensorSolventCalibrationArray.Single(c => c.FlowSensorSolventCalibrationName == "ACN");
             Assert.Equal(1.25, added.CorrectionValue_50_Percent);
+        }
+
+        /// <summary>
+        /// The configuration UI's ISET button opens the ISET configuration, whose list shows the
+        /// known system descriptions; the sampler edited there reaches the configuration on OK.
+        /// </summary>
+        [Fact]
+        public void ISETConfigurationShowsTheDescriptionsAndEditsTheEmulatedSampler()
+        {
+            string xml;
+            Driver.Create<IRCConfigIFBase>("BinPumpConfigIF").GetDefaultConfigSettings(out xml);
+            string edited;
+            string descriptions = null;
+            using (var form = new Form())
+            {
+                var configUI = Driver.Create<Control>("BinPumpConfigUI");
+                form.Controls.Add(configUI);
+                ((IRCUIConfigBase)configUI).SetConfigSettings(xml);
+                form.Show();
+                Application.DoEvents();
+
+                Driver.Answer(() => Driver.Find<UltraButton>(configUI, "ultraButtonISETConfiguration").PerformClick(), dialog =>
+                {
+                    if (dialog.GetType().Name == "ISETDescriptionList")
+                    {
+                        UltraGrid grid = Driver.Find<UltraGrid>(dialog, "ISETDescriptionGrid");
+                        descriptions = string.Join(",", grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells["Name"].Value));
+                        Driver.Find<UltraButton>(dialog, "ultraButtonCancel").PerformClick();
+                        return;
+                    }
+                    Driver.Find<UltraButton>(dialog, "ultraButton1").PerformClick();
+                    Driver.Find<TallalorNumericEditor>(dialog, "tallalorNumericEditorSyringe").Value = 40;
+                    Driver.Find<UltraButton>(dialog, "ultraButtonOK").PerformClick();
+                });
+                ((IRCUIConfigBase)configUI).GetConfigSettings(out edited);
+            }
+
+            Assert.Contains("G1311A", descriptions);
+            PumpConfigBO configBO = Driver.CreateConfigBO("unused", "unused");
+            configBO.DeserializeCurrentConfig(edited);
+            Assert.Equal(40, configBO.Config.EmulationTargetSampler.Syringe);
         }
     }
 }

@@ -58,7 +58,9 @@ namespace PumpDriver.Tests
 
         public static T Find<T>(Control root, string name) where T : Control
         {
-            return (T)root.Controls.Find(name, true).Single();
+            Control[] found = root.Controls.Find(name, true);
+            Assert.True(found.Length == 1, root.GetType().Name + " \"" + root.Text + "\" holds no single " + name);
+            return (T)found[0];
         }
 
         /// <summary>

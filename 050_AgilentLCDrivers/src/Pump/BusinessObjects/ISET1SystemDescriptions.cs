@@ -74,9 +74,18 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         }
 
         /// <summary>
+        /// The list of available emulations and their characterizations, taken at the time it is read
+        /// (a binding source copies it without resetting an iterator, which Mono's would do).
+        /// </summary>
+        public List<SingleDisplayDescription> DescriptionsDisplayList
+        {
+            get { return new List<SingleDisplayDescription>(DisplayDescriptions); }
+        }
+
+        /// <summary>
         /// This computes the list of available emulations and their characterizations.
         /// </summary>
-        public IEnumerable<SingleDisplayDescription> DescriptionsDisplayList
+        private IEnumerable<SingleDisplayDescription> DisplayDescriptions
         {
             get
             {
