@@ -84,5 +84,28 @@ namespace PumpDriver.Tests
             configBO.DeserializeCurrentConfig(edited);
             Assert.Equal(40, configBO.Config.EmulationTargetSampler.Syringe);
         }
+
+        /// <summary>
+        /// The configuration UI's solvent type dialogs open for the pump and close again; the
+        /// extended one lists the solvent types of the pump's library.
+        /// </summary>
+        [Fact]
+        public void SolventTypeDialogsOpenForThePumpAndListTheLibrary()
+        {
+            PumpConfigBO configBO = Driver.CreateConfigBO("unused", "unused");
+            ((IExtendedSolventTypeDefinitionsService)configBO.Config.ServiceProvider.GetService(typeof(IExtendedSolventTypeDefinitionsService))).Reload();
+            var solventTypes = Driver.Create<Form>("SolventTypeEdit", configBO);
+            Driver.Answer(() => solventTypes.ShowDialog(), dialog => Driver.Find<UltraButton>(dialog, "ultraButtonOk").PerformClick());
+
+            string listed = null;
+            var extendedSolventTypes = Driver.Create<Form>("ExtendedSolventTypeList", configBO);
+            Driver.Answer(() => extendedSolventTypes.ShowDialog(), dialog =>
+            {
+                listed = string.Join(",", Driver.Find<UltraGrid>(dialog, "ultraGridSolventTypes").Rows.Cast<UltraGridRow>().Select(r => r.Cells["Name"].Value));
+                Driver.Find<UltraButton>(dialog, "ultraButtonClose").PerformClick();
+            });
+
+            Assert.Equal("Water,Acetonitrile,Methanol", listed);
+        }
     }
 }
