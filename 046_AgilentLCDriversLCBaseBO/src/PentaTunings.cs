@@ -92,7 +92,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         Not_Ready_Happy = eRStandby, Not_Ready_Analysis = eRPrerun, Spinning = eRPrerun, Aborting = eRInjecting, Reserved = eRRun, Test = eRPostrun, Stopping = eRPostrun,
         None = eUnknown, NotRun = eRIdle, Prepare = eRPrerun,
         // Names the driver base maps to the host's run states.
-        NotReady = eRStandby, PrepareForRun = eRInjecting, Starting = eUnknown, Offline = eUnknown
+        NotReady = eRStandby, PrepareForRun = eRInjecting, Starting = eUnknown, Offline = eUnknown,
+        // The state the detector drivers' diagnostic tests wait for: the detector idle and ready.
+        RampDown = eRIdle
     }
 
     public enum DeviceSeriesEnum
@@ -104,7 +106,11 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the pump driver (065) uses: the 1100 series and the mid-range series have the 1120
         // help, the 1200 series is the 1100/1200 series; two series that no module here reports.
         Series1100 = LC1120, The1100Series = LC1120, Series_1100 = LC1120, _1100 = LC1120, LCMIDRANGE = LC1120,
-        Series1200 = LC11001200, _1200 = LC11001200, Cobra = NOT_SET + 1, InfinityIIDevice = NOT_SET + 2
+        Series1200 = LC11001200, _1200 = LC11001200, Cobra = NOT_SET + 1, InfinityIIDevice = NOT_SET + 2,
+        // Names the diode array detector driver (060) uses: the 1120 series (its own help file), the
+        // 1100/1200 series (1200 help, key slot 108900); three series that no module here reports.
+        Series1120 = LC1120, Rapid1100 = LC1120, G2LC = LC11001200, Balda = LC11001200,
+        MS1200Device = NOT_SET + 3, Ardus = NOT_SET + 4, InfinityI = NOT_SET + 5
     }
 
     public enum EMFStateEnum
@@ -149,7 +155,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Open = ExtCont_Open, Closed = ExtCont_Closed, Close = ExtCont_Closed, EXTMODE_Off = ExtCont_Open, EXTMODE_On = ExtCont_Closed, ExtContactsModeOff = ExtCont_Open, ExtContactsModeOn = ExtCont_Closed, ExtContactsMode_Open = ExtCont_Open, ExtContactsMode_Close = ExtCont_Closed, ExtContactsMode_NotAvailable = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo, PE = Nucleus + 1 /* a platform of the diode array detector driver that no module here reports */ }
 
     #endregion
 }

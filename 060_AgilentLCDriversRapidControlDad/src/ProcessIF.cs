@@ -1,15 +1,11 @@
 using System;
 using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.DriverIF;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.Dad.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.DriverBase.DriverLibrary.Main;
-using Agilent.DriverBase.DriverLibrary.Doc;
-using Agilent.LCDrivers.Dad.DeviceClient.AgilentLC;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using System.Globalization;

@@ -8,7 +8,7 @@ partial class TTSignalParamSet
     /// Clean up any resources being used.
     /// </summary>
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-    protected override void Dispose(Boolean disposing)
+    protected override void Dispose(bool disposing)
     {
         if (disposing && (components != null))
         {

@@ -3,10 +3,8 @@ using System.Windows.Forms;
 
 
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.Utility;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.Resources;
 using Agilent.LCDrivers.RapidControl.Dad.Resources;
 using Agilent.LCDrivers.Dad.BusinessObjects;
 

@@ -31,11 +31,11 @@ namespace Agilent.LCDrivers.RapidControl.Dad.Actions
             if (! ((DadStatus)StatusBO.Status).VISLampOn)
                 return false;
 
-            // Disabled mode always allows the action, Prepared never does, and Direct or any other
+            // AlwaysEnabled mode always allows the action, Prepared never does, and Direct or any other
             // mode allows it only while no acquisition job runs.
             switch (ManualControlMode)
             {
-                case ManualControlModeEnum.Disabled:
+                case ManualControlModeEnum.AlwaysEnabled:
                     return true;
                 case ManualControlModeEnum.Prepared:
                     return false;

@@ -18,7 +18,10 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         Dad,
         CEDad,
         // Names the driver and the dashboard use for these devices.
-        MWD = Mwd, DAD = Dad, CEDAD = CEDad
+        MWD = Mwd, DAD = Dad, CEDAD = CEDad,
+        // Names the driver's configuration interface uses, and a variant of the Mwd that no module
+        // here reports.
+        Detector = Dad, Multiwavelength = Mwd, MwdVL = CEDad + 1
 
         #endregion enum values
     }
