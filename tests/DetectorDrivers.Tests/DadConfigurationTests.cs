@@ -1,7 +1,9 @@
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Dad.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.ProcessInterfaces;
 using Xunit;
 
 namespace DetectorDrivers.Tests
@@ -53,6 +55,34 @@ namespace DetectorDrivers.Tests
             Assert.Equal("lc-dad", config.ConnectionInfo.Hostname);
             Assert.True(config.IsExternalContactsBoardInstalled);
             Assert.Equal(8, ((IRCConfigIFChromTrace)configIF).GetTotalNumberOfChromTraces());
+        }
+
+        [Fact]
+        public void ProcessIFDescribesTheSignalAndSpectrumTracesOfTheMethod()
+        {
+            var configBO = (DadConfigBO)((IConfigBOService)Services.Service).Create(null, "G1315C");
+            var methodBO = (DadMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
+            methodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
+            methodBO.Method.StopTime.StopTimeValue = 5;
+            methodBO.Method.SpectraAcquisition.SpectraAcqMode = SpectraAcqModeEnum.SpecAcq_All;
+            methodBO.Method.SpectraAcquisition.SpectraRangeFrom = 220;
+            var processIF = Driver.Dad.Create<IRCProcessIFBase>("ProcessIF");
+            processIF.SetConfigSettings(configBO.SerializeCurrentConfig());
+            ((IRCProcessIFMethod)processIF).SetMethodSettings(methodBO.SerializeCurrentMethod());
+
+            IRCChromTraceRunInfo signalA, signalB;
+            ((IRCProcessIFChromTrace)processIF).GetChromTraceRunInfo(1, out signalA);
+            ((IRCProcessIFChromTrace)processIF).GetChromTraceRunInfo(2, out signalB);
+            IRCUVSpectrumTraceRunInfo spectra;
+            ((IRCProcessIFUVSpectrumTrace)processIF).GetUVSpectrumTraceRunInfo(1, out spectra);
+
+            Assert.True(signalA.Acquire);
+            Assert.False(signalB.Acquire);
+            Assert.Equal(300, signalA.RunTime);
+            Assert.Contains("254", signalA.TraceName);
+            Assert.Contains("360", signalA.TraceName);
+            Assert.True(spectra.Acquire);
+            Assert.Equal(220, spectra.FromWavelength);
         }
     }
 }

@@ -1,17 +1,29 @@
-using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.Dad.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.RapidControl.ControlInterfaces;
 using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.Types;
+using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
 namespace DetectorDrivers.Tests
 {
     public class DadControlTests
     {
+        private static DadConfigBO Config(string host, string serial)
+        {
+            var configBO = (DadConfigBO)((IConfigBOService)Services.Service).Create(null, "G1315C");
+            configBO.Config.ConnectionInfo.ConnectionType = ConnectionTypeEnum.ConnectionType_Hostname;
+            configBO.Config.ConnectionInfo.Hostname = host;
+            configBO.Config.SerialNumber = serial;
+            return configBO;
+        }
+
         /// <summary>
         /// The control interface connects to the detector its configuration names, downloads the
         /// method, runs it, reports the states and delivers the signal and the spectra of the run.
@@ -19,22 +31,10 @@ namespace DetectorDrivers.Tests
         [Fact]
         public void ControlIFConnectsDownloadsRunsAndDeliversSignalAndSpectra()
         {
-            var configBO = (DadConfigBO)((IConfigBOService)Services.Service).Create(null, "G1315C");
-            configBO.Config.ConnectionInfo.ConnectionType = ConnectionTypeEnum.ConnectionType_Hostname;
-            configBO.Config.ConnectionInfo.Hostname = "dad-driver-run";
-            configBO.Config.SerialNumber = "DE00000901";
-            var control = Driver.Dad.Create<IRCControlIFBase>("ControlIF");
-            var runStates = new List<EDeviceRunStates>();
-            var connectionStates = new List<EDeviceConnectionStates>();
-            ((IRCControlBasicRunStatesEvents)control).SetDeviceRunState += s => { lock (runStates) runStates.Add(s); };
-            ((IRCControlBasicRunStatesEvents)control).SetDeviceConnectionState += s => { lock (connectionStates) connectionStates.Add(s); };
-
-            control.SetConfigSettings(configBO.SerializeCurrentConfig());
-            control.InitializeDevice();
-            try
+            DadConfigBO configBO = Config("dad-driver-run", "DE00000901");
+            using (var host = new Host(Driver.Dad, configBO.SerializeCurrentConfig()))
             {
-                Driver.WaitFor(() => { lock (connectionStates) return connectionStates.Contains(EDeviceConnectionStates.eConnected); });
-
+                IRCControlIFBase control = host.Control;
                 var methodBO = (DadMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
                 methodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
                 methodBO.Method.StopTime.StopTimeValue = 0.02;
@@ -52,7 +52,7 @@ namespace DetectorDrivers.Tests
 
                 ((IRCControlRun)control).InitializeDeviceForRun(new InitializeDeviceFlags());
                 control.StartRun();
-                Driver.WaitFor(() => { lock (runStates) return runStates.Contains(EDeviceRunStates.eRun); });
+                Driver.WaitFor(() => host.HasRunState(EDeviceRunStates.eRun));
                 Driver.WaitFor(() => ((IRCControlRun)control).IsDeviceRunComplete());
 
                 double[] time;
@@ -68,9 +68,71 @@ namespace DetectorDrivers.Tests
                 Assert.Equal(200, spectra[0].SpectrumWavelengthStart);
                 Assert.Equal(101, spectra[0].DataStream.Length);
             }
+        }
+
+        /// <summary>
+        /// The generic interface's lamp and balance items send their commands to the detector.
+        /// </summary>
+        [Fact]
+        public void GenericIFActionItemsSwitchTheLampAndBalance()
+        {
+            using (var host = new Host(Driver.Dad, Config("dad-driver-actions", "DE00000902").SerializeCurrentConfig()))
+            {
+                host.CreateGenericIF(Driver.Dad);
+                host.PushStatus();
+
+                var lampOn = host.Item<IRCGenericItemAction>("SwitchUVLampOnItem");
+                Assert.True(lampOn.Enabled);
+                lampOn.Execute();
+                Driver.WaitFor(() => host.Status.Contains("<UVLampState>On</UVLampState>"));
+
+                host.PushStatus();
+                Assert.False(lampOn.Enabled);
+                var balance = host.Item<IRCGenericItemAction>("BalanceItem");
+                Assert.True(balance.Enabled);
+                balance.Execute();
+                Driver.WaitFor(() => host.Status.Contains("<Balancing>true</Balancing>"));
+                Assert.True(host.HasCommand("Balance"));
+            }
+        }
+
+        /// <summary>
+        /// The holmium test item opens its dialog; once the test confirms the prerequisites and
+        /// continues, the test runs on the detector and its result is reported.
+        /// </summary>
+        [Fact]
+        public void GenericIFHolmiumTestDialogRunsTheTestWhenConfirmed()
+        {
+            bool diagnostics = ApplicationCustomization.Settings.DiagnosticsEnabled;
+            ApplicationCustomization.Settings.DiagnosticsEnabled = true;
+            try
+            {
+                using (var host = new Host(Driver.Dad, Config("dad-driver-actions", "DE00000902").SerializeCurrentConfig()))
+                {
+                    host.CreateGenericIF(Driver.Dad);
+                    host.PushStatus();
+                    host.Item<IRCGenericItemAction>("SwitchUVLampOnItem").Execute();
+                    Driver.WaitFor(() => host.Status.Contains("<RunState>eRIdle</RunState>"));
+                    host.PushStatus();
+
+                    var holmium = host.Item<IRCGenericItemUI>("DiagnosticUIItemHolmiumTest");
+                    Assert.True(holmium.Enabled);
+                    using (var form = new Form())
+                    {
+                        var dialog = (Control)holmium.CreateControl();
+                        form.Controls.Add(dialog);
+                        form.Show();
+                        var confirm = Driver.Find<UltraCheckEditor>(dialog, "ultraCheckBoxConfirmPrerequisits");
+                        Driver.WaitFor(() => confirm.Enabled);
+                        confirm.Checked = true;
+                        Driver.Find<Button>(dialog, "ultraButtonOK").PerformClick();
+                        Driver.WaitFor(() => host.HasMessage("Holmium (-oxide) filter test passed."));
+                    }
+                }
+            }
             finally
             {
-                control.TerminateDevice();
+                ApplicationCustomization.Settings.DiagnosticsEnabled = diagnostics;
             }
         }
     }

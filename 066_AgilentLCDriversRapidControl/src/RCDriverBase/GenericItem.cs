@@ -307,8 +307,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             if(m_currentActionUI != null)
             {
-                m_currentActionUI.Dispose();
+                // Cleared first: disposing destroys the handle, which raises this event again.
+                ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
+                actionUI.Dispose();
             }
         }
 
