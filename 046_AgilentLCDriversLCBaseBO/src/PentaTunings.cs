@@ -46,7 +46,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         eOnline,
         eOffline,
         // Names the module access code uses for these states.
-        Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline,
+        Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline, DeviceConnectionState_Connect = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
         Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
     }
@@ -94,7 +94,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the driver base maps to the host's run states.
         NotReady = eRStandby, PrepareForRun = eRInjecting, Starting = eUnknown, Offline = eUnknown,
         // The state the detector drivers' diagnostic tests wait for: the detector idle and ready.
-        RampDown = eRIdle
+        RampDown = eRIdle, DeviceRunState_Ready = eRIdle
     }
 
     public enum DeviceSeriesEnum
@@ -107,10 +107,12 @@ namespace Agilent.LCDrivers.LCBaseBO
         // help, the 1200 series is the 1100/1200 series; two series that no module here reports.
         Series1100 = LC1120, The1100Series = LC1120, Series_1100 = LC1120, _1100 = LC1120, LCMIDRANGE = LC1120,
         Series1200 = LC11001200, _1200 = LC11001200, Cobra = NOT_SET + 1, InfinityIIDevice = NOT_SET + 2,
-        // Names the diode array detector driver (060) uses: the 1120 series (its own help file), the
-        // 1100/1200 series (1200 help, key slot 108900); three series that no module here reports.
-        Series1120 = LC1120, Rapid1100 = LC1120, G2LC = LC11001200, Balda = LC11001200,
-        MS1200Device = NOT_SET + 3, Ardus = NOT_SET + 4, InfinityI = NOT_SET + 5
+        // Names the detector drivers (060, 072) use: the 1120 (compact) series has its own help file
+        // and key slot 1200, the 1100/1200 series the 1200 help and key slot 108900; two series that
+        // no module here reports.
+        Series1120 = LC1120, Rapid1100 = LC1120, RC1100 = LC1120, RapidControl = LC1120, MS1200Device = LC1120, DeviceSeries_1200 = LC1120,
+        G2LC = LC11001200, Balda = LC11001200, OpenLab = LC11001200, DeviceSeries_1290_1260 = LC11001200,
+        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4
     }
 
     public enum EMFStateEnum
@@ -155,7 +157,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Open = ExtCont_Open, Closed = ExtCont_Closed, Close = ExtCont_Closed, EXTMODE_Off = ExtCont_Open, EXTMODE_On = ExtCont_Closed, ExtContactsModeOff = ExtCont_Open, ExtContactsModeOn = ExtCont_Closed, ExtContactsMode_Open = ExtCont_Open, ExtContactsMode_Close = ExtCont_Closed, ExtContactsMode_NotAvailable = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo, PE = Nucleus + 1 /* a platform of the diode array detector driver that no module here reports */ }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo, PE = Nucleus + 1, Fw45 = Nucleus + 2 /* platforms of the detector drivers that no module here reports */ }
 
     #endregion
 }

@@ -37,11 +37,11 @@ namespace Agilent.LCDrivers.RapidControl.Vwd
          itemList.Add(typeof(UVLampContainerItem));
 			// Scan and diagnostics entries appear only when the application customization enables
 			// them; control, balance and UV lamp items are always listed.
-			if (ApplicationCustomization.Settings.VWDScanEnabled)
+			if (ApplicationCustomization.ApplicationCustomization.Settings.VWDScanEnabled)
 			{
 				itemList.Add(typeof (ScanContainerItem));
 			}
-			if (ApplicationCustomization.Settings.DiagnosticsEnabled)
+			if (ApplicationCustomization.ApplicationCustomization.Settings.DiagnosticsEnabled)
 			{
 				itemList.Add(typeof(DiagnosticUIContainerItem));
 			}

@@ -10,7 +10,6 @@ using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.DataInterfaces.Traces;
 using Agilent.LCDrivers.RapidControl.Vwd.Resources;
 using Agilent.Shared.CustomEnterpriseLogging;
 

@@ -7,7 +7,6 @@ using Agilent.LCDrivers.Vwd.BusinessObjects;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using CommonValues = Agilent.LCDrivers.Common.ModuleAccess.CommonValues;
 using Agilent.Shared.CustomEnterpriseLogging;
 
 namespace Agilent.LCDrivers.RapidControl.Vwd

@@ -104,7 +104,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd
          this.ultraNumericEditorWavelength.Name = "ultraNumericEditorWavelength";
          this.ultraNumericEditorWavelength.PromptChar = ' ';
          this.helpProviderTTUI.SetShowHelp(this.ultraNumericEditorWavelength, ((bool)(resources.GetObject("ultraNumericEditorWavelength.ShowHelp"))));
-         this.ultraNumericEditorWavelength.SpinButtonDisplayStyle = ButtonDisplayStyle.Always;
+         this.ultraNumericEditorWavelength.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
          // 
          // ultraLabel1
          // 

@@ -17,6 +17,7 @@ namespace DetectorDrivers.Tests
     internal sealed class Driver
     {
         public static readonly Driver Dad = new Driver("Agilent.LCDrivers.RapidControl.Dad");
+        public static readonly Driver Vwd = new Driver("Agilent.LCDrivers.RapidControl.Vwd");
 
         private readonly string m_name;
 

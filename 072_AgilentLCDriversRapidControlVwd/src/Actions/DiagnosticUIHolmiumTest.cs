@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinStatusBar;
 using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.LCDrivers.LCBaseBO;

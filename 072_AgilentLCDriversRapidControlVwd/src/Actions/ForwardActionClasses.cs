@@ -65,7 +65,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd.Actions
             StatusBO.Status.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
 
             // The command is built once against the current config and reused on every Execute.
-            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_AbortScanType(ConfigBO.Config);
+            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_AbortScanType((VwdConfig)ConfigBO.Config);
         }
 
         private void Status_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)

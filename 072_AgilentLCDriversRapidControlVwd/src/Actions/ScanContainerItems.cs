@@ -92,7 +92,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd.Actions
             StatusBO.Status.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
 
             // Built once and reused for every blank scan request.
-            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_TakeBlankScanType(ConfigBO.Config);
+            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_TakeBlankScanType((VwdConfig)ConfigBO.Config);
         }
 
         private void Status_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -195,7 +195,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd.Actions
             StatusBO.Status.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
 
             // One command instance serves every Execute call.
-            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_TakeSampleScanType(ConfigBO.Config);
+            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_TakeSampleScanType((VwdConfig)ConfigBO.Config);
         }
 
         private void Status_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)

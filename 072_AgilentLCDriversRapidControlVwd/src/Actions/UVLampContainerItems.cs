@@ -104,7 +104,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd.Actions
             UpdateEnabledState();
             StatusBO.Status.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
 
-            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_SwitchUVLampType(ConfigBO.Config);
+            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_SwitchUVLampType((VwdConfig)ConfigBO.Config);
             // The same command type serves both switches; this flag makes it the off command.
             m_Action.SwitchOn = false;
         }
@@ -223,7 +223,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd.Actions
             UpdateEnabledState();
             StatusBO.Status.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
 
-            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_SwitchUVLampType(ConfigBO.Config);
+            m_Action = new Agilent.LCDrivers.Vwd.BusinessObjects.VwdCommand_SwitchUVLampType((VwdConfig)ConfigBO.Config);
             // This flag makes the shared command type the on command.
             m_Action.SwitchOn = true;
         }
