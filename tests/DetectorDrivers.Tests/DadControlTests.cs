@@ -107,7 +107,7 @@ namespace DetectorDrivers.Tests
             ApplicationCustomization.Settings.DiagnosticsEnabled = true;
             try
             {
-                using (var host = new Host(Driver.Dad, Config("dad-driver-actions", "DE00000902").SerializeCurrentConfig()))
+                using (var host = new Host(Driver.Dad, Config("dad-driver-diagnostics", "DE00000903").SerializeCurrentConfig()))
                 {
                     host.CreateGenericIF(Driver.Dad);
                     host.PushStatus();

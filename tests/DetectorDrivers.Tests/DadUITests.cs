@@ -1,6 +1,8 @@
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.Dad.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.UI.ConfigInterfaces;
@@ -66,6 +68,31 @@ namespace DetectorDrivers.Tests
             XDocument method = XDocument.Parse(xml);
             Assert.Equal("280", method.Descendants("Signal").First().Element("Wavelength").Value);
             Assert.Equal("3", method.Descendants("Slitwidth").Single().Value);
+        }
+
+        /// <summary>
+        /// The time table editor of a signal change edits its entry's signal.
+        /// </summary>
+        [Fact]
+        public void SignalTimeTableEditorEditsItsEntry()
+        {
+            var configBO = (DadConfigBO)((IConfigBOService)Services.Service).Create(null, "G1315C");
+            var methodBO = (DadMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
+            var entry = (ChangeSignal)methodBO.Method.Timetable.CreateInstruction(typeof(ChangeSignal));
+            methodBO.Method.Timetable.TimetableEntry.Add(entry);
+            using (var form = new Form())
+            using (var grid = new UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.Dad.Create<Control>("TTSignalParamSet", entry, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                Driver.Find<TallalorNumericEditor>(editor, "tallalorNumericEditorWavelength").Value = 230.0;
+            }
+
+            Assert.Equal(230, entry.Signal.Wavelength);
         }
     }
 }
