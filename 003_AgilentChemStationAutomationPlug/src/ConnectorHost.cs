@@ -129,8 +129,8 @@ namespace Agilent.ChemStation.AutomationPlugin
                 //get the DirectorySeparatorChar
                 Agilent.ChemStation.hpcoreApi.HpCore core = Agilent.ChemStation.hpcoreApi.HpCore.getInstance();
                 IServiceProvider objectKeeper = (IServiceProvider)( (System.Collections.Hashtable)core.GetObjectKeeper() )["EcmServices"];
-                Agilent.ChemStation.Services.IVcsService vcsService =
-                          (Agilent.ChemStation.Services.IVcsService)objectKeeper.GetService( typeof( Agilent.ChemStation.Services.IVcsService ) );
+                Agilent.ClientServices.Storage.IVcsService vcsService =
+                          (Agilent.ClientServices.Storage.IVcsService)objectKeeper.GetService( typeof( Agilent.ClientServices.Storage.IVcsService ) );
                 return vcsService.VcsPath.DirectorySeparatorChar.ToString( CultureInfo.InvariantCulture );
             }
         }

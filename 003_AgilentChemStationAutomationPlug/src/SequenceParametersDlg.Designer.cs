@@ -1172,7 +1172,7 @@ namespace Agilent.ChemStation.AutomationPlugin
     {
       HpCore hpCore = HpCore.getInstance();
       var servicesProvider = (System.IServiceProvider)((System.Collections.Hashtable)hpCore.GetObjectKeeper())["EcmServices"];
-      var vcsService = (Services.IVcsService)servicesProvider.GetService(typeof(Services.IVcsService));
+      var vcsService = (ClientServices.Storage.IVcsService)servicesProvider.GetService(typeof(ClientServices.Storage.IVcsService));
       string s = vcsService.VcsPath.DirectorySeparatorChar.ToString(CultureInfo.InvariantCulture);
       string[] fileNameSplitted = ECMPath.Split(new[] {s}, StringSplitOptions.RemoveEmptyEntries);
       LocationCabinet.Text = string.Join(s, new[] { fileNameSplitted[0], fileNameSplitted[1] });
@@ -1184,7 +1184,7 @@ namespace Agilent.ChemStation.AutomationPlugin
     {
       HpCore hpCore = HpCore.getInstance();
       var servicesProvider = (System.IServiceProvider)((System.Collections.Hashtable)hpCore.GetObjectKeeper())["EcmServices"];
-      var vcsService = (Services.IVcsService)servicesProvider.GetService(typeof(Services.IVcsService));
+      var vcsService = (ClientServices.Storage.IVcsService)servicesProvider.GetService(typeof(ClientServices.Storage.IVcsService));
       string s = vcsService.VcsPath.DirectorySeparatorChar.ToString(CultureInfo.InvariantCulture);
       return string.Join(s, new[] { LocationCabinet.Text, DrawerBox.Text, FolderBox.Text });
     }

@@ -81,6 +81,7 @@ namespace Dialogs.Tests
         public IVcsWorkingCopyItem Lock(string workingCopyLocation) { throw new NotSupportedException(); }
         public IVcsRepositoryItemInfo GetRepositoryItemInfo(string workingCopyLocation) { throw new NotSupportedException(); }
         public IVcsRepositoryItemInfo GetRepositoryItemInfo(string workingCopyLocation, string version) { throw new NotSupportedException(); }
+        public IEnumerable<string> LeafFolders { get { throw new NotSupportedException(); } }
         public IVcsPath VcsPath { get { throw new NotSupportedException(); } }
         public ServiceInfo ServiceInfo { get { throw new NotSupportedException(); } }
         public event EventHandler<IsAttachedChangeEventArgs> IsAttachedChanged { add { } remove { } }

@@ -3,6 +3,8 @@ namespace Agilent.ChemStation.Util.BspProxyLib
 {
     public class BspLink
     {
+        public delegate void BspLinkHandler(object sender, BspEventArgs e);
+
         public BspLink(string subject)
         {
             Subject = subject;
@@ -15,7 +17,7 @@ namespace Agilent.ChemStation.Util.BspProxyLib
 
         public string Subject { get; private set; }
 
-        public event BspEventHandler MySubjectChanged;
+        public event BspLinkHandler MySubjectChanged;
 
         internal void OnSubjectChanged()
         {

@@ -6,7 +6,7 @@ using Agilent.ChemStation.hpcoreApi;
 
 namespace Agilent.ChemStation.Util.BspProxyLib
 {
-    public class BspProxy
+    public partial class BspProxy
     {
         private const string CpPrefix = "CP:";
         private readonly CommandProcessor processor;

@@ -28,6 +28,9 @@ namespace Agilent.ChemStation.Util.CpProxyLib
         private readonly Dictionary<string, KeyValuePair<CmdBase, CmdHandler>> commands = new Dictionary<string, KeyValuePair<CmdBase, CmdHandler>>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> hooks = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>Stands for an argument left out of a command line.</summary>
+        private static readonly object Omitted = new object();
+
         private CommandProcessor()
         {
         }
@@ -254,7 +257,7 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             for (var i = 0; i < command.ParamList.Count; i++)
             {
                 var param = command.ParamList[i].CreateCopy();
-                if (i < arguments.Count)
+                if (i < arguments.Count && arguments[i] != Omitted)
                 {
                     param.Value = param.Convert(arguments[i]);
                 }
@@ -398,7 +401,10 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 while (true)
                 {
                     var isRegObj = command != null && arguments.Count < command.ParamList.Count && command.ParamList[arguments.Count] is CmdRegObjParam;
-                    arguments.Add(isRegObj ? RegObjReference() : Expression());
+                    SkipBlanks();
+                    // An argument left out (",,") takes the parameter's default.
+                    var omitted = Peek() == ',' || Peek() == closing || position >= text.Length;
+                    arguments.Add(omitted ? Omitted : isRegObj ? RegObjReference() : Expression());
                     SkipBlanks();
                     if (Peek() == ',')
                     {

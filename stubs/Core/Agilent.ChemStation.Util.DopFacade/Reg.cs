@@ -34,8 +34,8 @@ namespace Agilent.ChemStation.Util.DopFacade
             }
         }
 
-        /// <summary>Waits until the register can be locked for reading or writing.</summary>
-        public void Lock(bool forWrite)
+        /// <summary>Waits until the register can be locked for reading or writing; 1 when it is locked.</summary>
+        public int Lock(bool forWrite)
         {
             if (forWrite)
             {
@@ -45,6 +45,7 @@ namespace Agilent.ChemStation.Util.DopFacade
             {
                 registerLock.EnterReadLock();
             }
+            return 1;
         }
 
         public void Unlock()

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Agilent.ChemStation.Facades
 {
     /// <summary>
@@ -11,5 +13,11 @@ namespace Agilent.ChemStation.Facades
         /// taken from or given to the storage.
         /// </summary>
         bool IsLocallyChanged(string workingCopyLocation);
+
+        /// <summary>
+        /// The folders of the storage that hold no further folders; a data path's drawer and folder
+        /// are picked from them.
+        /// </summary>
+        IEnumerable<string> LeafFolders { get; }
     }
 }
