@@ -23,12 +23,9 @@ namespace Agilent.ChemStation.AutomationPlugin
             }
             if( !Path.EndsWith( ".M", StringComparison.OrdinalIgnoreCase ) )
                 Path += ".M";
-            Name = System.IO.Path.GetFileNameWithoutExtension( Path.TrimEnd( '\\' ) );
             BarcodeReaderPresent = bBarcodeReaderPresent;
             MethodInjectors = ReadMethodInjectors( System.IO.Path.Combine( Path, "injector.mth" ) );
         }
-
-        public string Name { get; private set; }
 
         /// <summary>
         /// The method's folder.

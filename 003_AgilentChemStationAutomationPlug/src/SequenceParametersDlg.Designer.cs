@@ -1039,7 +1039,7 @@ namespace Agilent.ChemStation.AutomationPlugin
 
             if (!Directory.Exists(path))
             {
-              if (MessageBox.Show(this, String.Format(Localizable.Msg_DataSubdirectoryDoesNotExistCreate, path), Text,
+              if (MessageBox.Show(this, String.Format(Localizable.Msg_DataSubdirectoryDoesNotExistCreate, subDirectory, selectedPath.Text), Text,
                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                   == DialogResult.Yes)
               {

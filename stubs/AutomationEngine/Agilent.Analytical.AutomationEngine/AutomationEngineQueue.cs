@@ -1,13 +1,13 @@
 // Stand-in for the automation engine's queue: hands its items one after the other to the host's run control on a worker thread, moves on when the host reports the run idle, stops at pauses and while the host permits no download, and keeps the waiting items in the host's storage.
 using System;
 using System.Collections.Generic;
-using Agilent.ChemStation.Automation.Interfaces;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 using Agilent.Analytical.PluginServices.UI.Sequence.Data;
+using Agilent.ChemStation.Automation.Interfaces;
 
 namespace Agilent.Analytical.AutomationEngine
 {
@@ -16,6 +16,7 @@ namespace Agilent.Analytical.AutomationEngine
         private static readonly AEStorageInfo QueueStorage = new AEStorageInfo("Queue");
 
         private readonly object sync = new object();
+        private readonly object storeSync = new object();
         private readonly IAutomationEngineHost host;
         private readonly List<QueuedElement> waiting = new List<QueuedElement>();
         private readonly List<QueuedElement> history = new List<QueuedElement>();
@@ -31,6 +32,8 @@ namespace Agilent.Analytical.AutomationEngine
             Restore();
             host.RunControlInterface.SequenceStateChangeEvent += OnSequenceStateChange;
             host.RunControlInterface.SequenceDownloadPermittedEvent += OnSequenceDownloadPermitted;
+            host.RunControlInterface.SequenceRunStateChangedEvent += OnSequenceRunStateChanged;
+            host.RunControlInterface.RunningSequenceChangedEvent += OnRunningSequenceChanged;
             new Thread(Work) { IsBackground = true, Name = "Automation engine queue" }.Start();
         }
 
@@ -123,6 +126,8 @@ namespace Agilent.Analytical.AutomationEngine
             disposed = true;
             host.RunControlInterface.SequenceStateChangeEvent -= OnSequenceStateChange;
             host.RunControlInterface.SequenceDownloadPermittedEvent -= OnSequenceDownloadPermitted;
+            host.RunControlInterface.SequenceRunStateChangedEvent -= OnSequenceRunStateChanged;
+            host.RunControlInterface.RunningSequenceChangedEvent -= OnRunningSequenceChanged;
             signal.Set();
         }
 
@@ -265,6 +270,25 @@ namespace Agilent.Analytical.AutomationEngine
             }
         }
 
+        /// <summary>Shows the run of the running item the host reports.</summary>
+        private void OnSequenceRunStateChanged(object sender, SequenceRunStateChangedEventArgs e)
+        {
+            lock (sync)
+            {
+                if (running == null)
+                {
+                    return;
+                }
+                running.State = string.Format(System.Globalization.CultureInfo.InvariantCulture, "Running (run {0}: {1}{2})", e.RunNumber, e.State, string.Concat(e.Runs.Select(r => ", " + r.Injector + " " + r.Sample).ToArray()));
+            }
+            OnChanged();
+        }
+
+        private void OnRunningSequenceChanged(object sender, RunningSequenceChangedEventArgs e)
+        {
+            OnChanged();
+        }
+
         private void OnSequenceDownloadPermitted(object sender, SequenceDownloadPermittedEventArgs e)
         {
             lock (sync)
@@ -294,24 +318,27 @@ namespace Agilent.Analytical.AutomationEngine
         /// <summary>Keeps the waiting items in the host's storage.</summary>
         private void Store()
         {
-            var queue = new XElement("Queue");
-            lock (sync)
+            lock (storeSync)
             {
-                foreach (var element in waiting)
+                var queue = new XElement("Queue");
+                lock (sync)
                 {
-                    var item = new XElement("Element", new XAttribute("id", element.Id), new XAttribute("type", element.Type), new XAttribute("name", element.Name ?? string.Empty), new XAttribute("payload", element.Payload ?? string.Empty));
-                    if (element.SampleSet != null)
+                    foreach (var element in waiting)
                     {
-                        item.Add(new XAttribute("sampleSetName", element.SampleSet.Name), new XAttribute("sampleSet", element.SampleSet.StorageLocator));
+                        var item = new XElement("Element", new XAttribute("id", element.Id), new XAttribute("type", element.Type), new XAttribute("name", element.Name ?? string.Empty), new XAttribute("payload", element.Payload ?? string.Empty));
+                        if (element.SampleSet != null)
+                        {
+                            item.Add(new XAttribute("sampleSetName", element.SampleSet.Name), new XAttribute("sampleSet", element.SampleSet.StorageLocator));
+                        }
+                        if (element.DataPath != null)
+                        {
+                            item.Add(new XAttribute("dataPath", element.DataPath.StorageLocator));
+                        }
+                        queue.Add(item);
                     }
-                    if (element.DataPath != null)
-                    {
-                        item.Add(new XAttribute("dataPath", element.DataPath.StorageLocator));
-                    }
-                    queue.Add(item);
                 }
+                host.PersistenceInterface.Save(AutomationEnginePersistableType.Queue, QueueStorage, Encoding.UTF8.GetBytes(queue.ToString()));
             }
-            host.PersistenceInterface.Save(AutomationEnginePersistableType.Queue, QueueStorage, Encoding.UTF8.GetBytes(queue.ToString()));
         }
 
         /// <summary>Takes up the items that waited when the engine last stopped.</summary>

@@ -3,6 +3,5 @@ namespace Agilent.Analytical.PluginServices
 {
     public interface IMethodDescription
     {
-        string Name { get; }
     }
 }

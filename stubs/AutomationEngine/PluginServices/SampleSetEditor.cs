@@ -215,6 +215,7 @@ namespace PluginServices
         /// <summary>The sample set as stored: data location, sequence parameters and rows, each value as its column reads it.</summary>
         private byte[] Serialize()
         {
+            var capabilities = core.Host.HostConfiguration.PlatformCapabilities;
             var rows = new XElement("Rows");
             foreach (DataGridViewRow row in grid.Rows)
             {
@@ -226,6 +227,10 @@ namespace PluginServices
                     if (value == null)
                     {
                         throw new AutomationEngineException(string.Format(CultureInfo.InvariantCulture, "Row {0}: \"{1}\" is no valid {2}.", row.Index + 1, text, fields[i].Name));
+                    }
+                    if (fields[i].Role == PlatformFieldRole.MethodName && value.Length > 0 && !capabilities.IsMethodValidForInjectionPosition(new AEStorageInfo(value, value), capabilities.InstalledInjectionPositions))
+                    {
+                        throw new AutomationEngineException(string.Format(CultureInfo.InvariantCulture, "Row {0}: the method {1} does not inject at the instrument's injection position.", row.Index + 1, value));
                     }
                     values.Add(new XElement(fields[i].Role.ToString(), value));
                 }

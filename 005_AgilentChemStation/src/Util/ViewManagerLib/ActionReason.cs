@@ -30,6 +30,6 @@ namespace Agilent.ChemStation.Util.ViewManagerLib
         /// <summary>
         /// The view manager took the window out of its view or put it back.
         /// </summary>
-        Unhost
+        Unhost = VWM_REQUEST + 1
     } ;
 }
