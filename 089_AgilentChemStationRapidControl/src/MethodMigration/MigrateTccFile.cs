@@ -4,6 +4,7 @@ using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.LC1200DriverAddOn;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.ChemStation.RapidControl.MethodMigration
 {
@@ -130,7 +131,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     }
                     else if ( Convert.ToDouble(obj(1).ndr("LeftTemp").Value) == (-274) )
                     {
-                        columnCompMethodBO.Method.LeftTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.TCCONTROLMODE_OFF;
+                        columnCompMethodBO.Method.LeftTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                     }
                     else
                     {
@@ -169,7 +170,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     }
                     else if ( Convert.ToDouble(obj(1).ndr("RightTemp").Value) == (-274) )
                     {
-                        columnCompMethodBO.Method.RightTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.TCCONTROLMODE_OFF;
+                        columnCompMethodBO.Method.RightTemperatureControl.TemperatureControlMode = TemperatureControlModeEnum.NotControlled;
                     }
                     else
                     {
