@@ -21,6 +21,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         Pump_On = 1,
         Pump_Standby = 2,
         Pump_Init = 3,
+        // Names the module access and the driver use for these values.
+        Off = Pump_Off, On = Pump_On, OnRun = Pump_On, OnNoRun = Pump_Init, Standby = Pump_Standby,
     }
 
     /// <summary>
@@ -31,6 +33,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         On = 0,
         Off = 1,
         Standby = 2,
+        // Name the module access uses for this value.
+        Stop = Standby,
     }
 
     public enum PurgeModeEnum
@@ -38,18 +42,24 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         Off = 0,
         DurationValueSet = 1,
         DurationInfinite = 2,
+        // Names the module access uses for these values.
+        Automatic = DurationInfinite, Timed = DurationValueSet,
     }
 
     public enum PurgeStateEnum
     {
         PurgeState_Idle = 0,
         PurgeState_Purging = 1,
+        // Names the module access and the driver use for these values.
+        Idle = PurgeState_Idle, Purging = PurgeState_Purging, ValveToColumn = PurgeState_Idle, ValveToPurge = PurgeState_Purging,
     }
 
     public enum PurgeTimeStateEnum
     {
         PurgeTimeState_DefinedDuration = 0,
         PurgeTimeState_InfinitePurging = 1,
+        // Names the module access and the dashboard use for these values.
+        TimeLeftNonzero = PurgeTimeState_DefinedDuration, TimeLeftZero = PurgeTimeState_InfinitePurging, Infinite = PurgeTimeState_InfinitePurging,
     }
 
     public enum SealWashOptionEnum
@@ -57,6 +67,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         Off = 0,
         SingleWash = 1,
         PeriodicWash = 2,
+        // Names the module access uses for these values.
+        On = SingleWash, PartialTime = PeriodicWash,
     }
 
     public enum TraceTypeEnum
@@ -64,5 +76,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         AuxTraces = 0,
         MonitorTraces = 1,
         ChromTraces = 2,
+        // Names the module access uses for these values.
+        Aux = AuxTraces, Monitor = MonitorTraces,
     }
 }

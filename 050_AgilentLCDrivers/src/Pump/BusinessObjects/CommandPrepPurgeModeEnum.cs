@@ -10,6 +10,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         NoTimeLimit, /* = 2 */
 
         // Names the module access uses for these values.
-        InternalOrManual = Off, DurationBased = DefinedDuration, ExternalContactOrContinuous = NoTimeLimit
+        InternalOrManual = Off, DurationBased = DefinedDuration, ExternalContactOrContinuous = NoTimeLimit,
+        Automatic = NoTimeLimit, Timed = DefinedDuration
     }
 }

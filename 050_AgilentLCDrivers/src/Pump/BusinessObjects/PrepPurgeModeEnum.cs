@@ -13,6 +13,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         DefinedDuration,
         
         NoTimeLimit,
+        // Names the prep pump cluster module access uses for these values.
+        Automatic = NoTimeLimit, Timed = DefinedDuration
     }
 }
 

@@ -13,7 +13,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PurgeTimeStatus_InfinitePurging,
 
         // Names the module access uses for these values.
-        RemaingTimeRunning = PurgeTimeStatus_DefinedDuration, NotPurging = PurgeTimeStatus_InfinitePurging
+        RemaingTimeRunning = PurgeTimeStatus_DefinedDuration, NotPurging = PurgeTimeStatus_InfinitePurging,
+        TimeLeftNonzero = PurgeTimeStatus_DefinedDuration, TimeLeftZero = PurgeTimeStatus_InfinitePurging
     }
 }
 

@@ -11,7 +11,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PurgeStatus_Purging,
 
         // Names the module access uses for these values.
-        Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging
+        Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging,
+        ValveToColumn = PurgeStatus_Idle, ValveToPurge = PurgeStatus_Purging
     }
 }
 

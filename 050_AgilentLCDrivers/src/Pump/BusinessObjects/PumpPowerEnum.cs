@@ -17,7 +17,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Pump_Init,
 
         // Names the module access uses for these values.
-        Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init
+        Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init,
+        // Names the prep pump cluster module access uses for these values.
+        Off = Pump_Off, OnRun = Pump_On, OnNoRun = Pump_Init
     }
 }
 

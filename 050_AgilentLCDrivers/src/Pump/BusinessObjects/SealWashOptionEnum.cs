@@ -15,7 +15,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         PeriodicWash,
 
         // Names the module access uses for these values.
-        Once = SingleWash, Periodic = PeriodicWash
+        Once = SingleWash, Periodic = PeriodicWash,
+        On = SingleWash, PartialTime = PeriodicWash
     }
 }
 
