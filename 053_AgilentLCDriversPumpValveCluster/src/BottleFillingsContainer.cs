@@ -9,6 +9,8 @@ using Agilent.LCDrivers.Pump.ModuleAccess;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.Common.ModuleAccess;
+using IPumpStatus = Agilent.LCDrivers.Pump.BusinessObjects.IPumpStatus;
+using BottleFillingsType = Agilent.LCDrivers.PumpValveCluster.BusinessObjects.BottleFillingsType;
 
 namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
 {

@@ -66,7 +66,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
         {
             List<ILCConfiguration> subConfigs = new List<ILCConfiguration>();
             // Pump
-            IConfigBOService subService = Agilent.LCDrivers.Pump.BusinessObjects.Services.Service;
+            IConfigBOService subService = (IConfigBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service;
             // A default pump config is created from the service and then overwritten with the
             // cluster's pump part. Values the cluster does not carry keep their service defaults.
             LCConfigBaseType subConfig = (LCConfigBaseType) subService.Create(config.ServiceProvider).Config;
@@ -75,7 +75,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             // Valve(s)
             foreach (ValveSubConfig valveConfig in config.ValveConfigs)
             {
-                subService = Agilent.LCDrivers.Valve.BusinessObjects.Services.Service;
+                subService = (IConfigBOService)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service;
                 subConfig = (LCConfigBaseType) subService.Create(config.ServiceProvider).Config;
                 valveConfig.CopyToSubConfig(subConfig);
                 subConfigs.Add((ILCConfiguration) subConfig);
@@ -194,12 +194,12 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             List<ILCMethod> subMethods = new List<ILCMethod>();
 
             // Pump
-            subMethods.Add((ILCMethod) Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(PumpConfig).Method);
+            subMethods.Add((ILCMethod) ((IMethodBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(PumpConfig).Method);
 
             // Valve(s)
             foreach (ValveConfig valveSubConfig in GetValveConfigArray(base.SubConfigs))
             {
-                subMethods.Add((ILCMethod) Agilent.LCDrivers.Valve.BusinessObjects.Services.Service.Create(valveSubConfig).Method);
+                subMethods.Add((ILCMethod) ((IMethodBOService)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service).Create(valveSubConfig).Method);
             }
 
             return subMethods;
@@ -440,7 +440,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             // Update cluster module with new software config (also of the sub modules)
             
 
-            IConfigBOService subService = Agilent.LCDrivers.Pump.BusinessObjects.Services.Service;
+            IConfigBOService subService = (IConfigBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service;
             // Only the pump gets the new software config here. The valves are then reached through
             // SetValidValvePositions, which downloads methods to every sub-module.
             IConfiguration subConfig = subService.Create(config.ServiceProvider).Config;
@@ -451,7 +451,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
 
         protected override void OnSoftwareConfigurationChanged()
         {
-            IGenericConfigBO cboNew = Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service.Create(DeviceConfig.ServiceProvider);
+            IGenericConfigBO cboNew = ((IConfigBOService)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service).Create(DeviceConfig.ServiceProvider);
             cboNew.Config.CopyFrom(DeviceConfig);
             PumpValveClusterConfig newConfig = (PumpValveClusterConfig) cboNew.Config;
 
@@ -609,7 +609,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             }
 
             // copy pump and valve methods to pvc method object
-            var method = (PumpValveClusterMethod)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service.Create(config).Method;
+            var method = (PumpValveClusterMethod)((IMethodBOService)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service).Create(config).Method;
             method.CopyFromSubMethods(GetPumpMethod(subMethods), GetValveMethodArray(subMethods));
 
             // re-add valve positions to pump and valve methods
@@ -693,9 +693,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
         protected override void DownloadDeviceSettings(ILCDeviceSettings deviceSettings)
         {
             // update config of pump
-            var subConfigService = Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(DeviceConfig.ServiceProvider, PumpConfig.ModuleType);
+            var subConfigService = ((IConfigBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(DeviceConfig.ServiceProvider, PumpConfig.ModuleType);
             subConfigService.Config.CopyFrom(PumpConfig);
-            PumpDeviceSettings subDeviceSettings = (PumpDeviceSettings) Agilent.LCDrivers.Pump.BusinessObjects.Services.Service.Create(subConfigService).DeviceSettings;
+            PumpDeviceSettings subDeviceSettings = (PumpDeviceSettings) ((IDeviceSettingsBOService)Agilent.LCDrivers.Pump.BusinessObjects.Services.Service).Create(subConfigService).DeviceSettings;
 
             PumpValveClusterDeviceSettings pvcDeviceSettings = (PumpValveClusterDeviceSettings) deviceSettings;
             subDeviceSettings.AutomaticTurnOn.CopyFrom(pvcDeviceSettings.AutomaticTurnOn);
@@ -773,9 +773,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
         {
             // Settings are created from a copy of DeviceConfig so the cluster's Specified flags
             // follow the current configuration.
-            IGenericConfigBO pvcConfig = Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service.Create(DeviceConfig.ServiceProvider);
+            IGenericConfigBO pvcConfig = ((IConfigBOService)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service).Create(DeviceConfig.ServiceProvider);
             pvcConfig.Config.CopyFrom(DeviceConfig);
-            deviceSettingsTarget = (ILCDeviceSettings)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service.Create(pvcConfig).DeviceSettings;
+            deviceSettingsTarget = (ILCDeviceSettings)((IDeviceSettingsBOService)Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service).Create(pvcConfig).DeviceSettings;
             PumpValveClusterDeviceSettings pvcDeviceSettings = (PumpValveClusterDeviceSettings) deviceSettingsTarget;
 
             ILCDeviceSettings upload;

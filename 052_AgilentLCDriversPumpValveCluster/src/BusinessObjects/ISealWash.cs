@@ -17,6 +17,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		Off = 0,
 		SingleWash = 1,
 		PeriodicWash = 2,
+		// Names the module access uses for these values.
+		NoWash = Off, AfterRun = SingleWash, Periodic = PeriodicWash
 	}
 	
 	/// <summary>

@@ -14,5 +14,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
       AnyMixer=5,
       V380JetWeaver=6,
       UseNoMixer=7,
+      // Names the module access uses for these values.
+      Binary = StdJetWeaver, Micro = TFAJetWeaver, Custom = CustomMixer
 	}
 }

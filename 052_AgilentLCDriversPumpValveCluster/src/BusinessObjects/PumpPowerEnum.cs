@@ -9,5 +9,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		Pump_On = 1,
 		Pump_Standby = 2,
 		Pump_Init = 3,
+		// Names the module access and the dashboard use for these values.
+		Off = Pump_Off, On = Pump_On, AuxPwr = Pump_Standby, Error = Pump_Init, WaitingForConfirm = Pump_Init
 	}
 }

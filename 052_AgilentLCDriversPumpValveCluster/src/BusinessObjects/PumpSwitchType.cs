@@ -8,5 +8,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		On = 0,
 		Off = 1,
 		Standby = 2,
+		// Name the module access uses for this value.
+		AuxPwr = Standby
 	}
 }

@@ -8,5 +8,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		Off = 0,
 		WhenPumpIsOn = 1,
 		AllTheTime = 2,
+		// Names the module access uses for these values.
+		Inhibit = Off, Automatic = WhenPumpIsOn, Force = AllTheTime
 	}
 }

@@ -44,7 +44,10 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             GoOnline = 0,
             ResolveWithOptionalUpdateConfig = 1,
             ResolveWithMandatoryUpdateConfig = 2,
-            GoOffline = 3
+            GoOffline = 3,
+            // Names the pump valve cluster module access uses: corrections that keep the cluster online,
+            // differences taken over without and with a new initialization of the modules.
+            cmrcoOnlineModeAlwaysRequired = GoOnline, cmrcoNoTerminateInit = ResolveWithOptionalUpdateConfig, cmrcoNeed2TerminateInit = ResolveWithMandatoryUpdateConfig
         }
 
         protected interface IConfigComparisonContext

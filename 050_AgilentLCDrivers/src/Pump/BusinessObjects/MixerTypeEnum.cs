@@ -28,7 +28,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         None = NoCheck,
 
         // Names the module access uses for these values.
-        Unknown = NoMixerInstalled, ModuleDefined = CustomMixer, Unavailable = NoCheck
+        Unknown = NoMixerInstalled, ModuleDefined = CustomMixer, Unavailable = NoCheck,
+        Binary = StdJetWeaver, Micro = TFAJetWeaver, Custom = CustomMixer
     }
 }
 

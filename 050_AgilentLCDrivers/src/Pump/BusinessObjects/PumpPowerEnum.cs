@@ -19,7 +19,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         // Names the module access uses for these values.
         Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init,
         // Names the prep pump cluster module access uses for these values.
-        Off = Pump_Off, OnRun = Pump_On, OnNoRun = Pump_Init
+        Off = Pump_Off, OnRun = Pump_On, OnNoRun = Pump_Init,
+        On = Pump_On, AuxPwr = Pump_Standby, Error = Pump_Init
     }
 }
 

@@ -24,7 +24,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Standby,
 
         // Names the module access uses for these values.
-        Stand_By = Standby
+        Stand_By = Standby,
+        AuxPwr = Standby
     }
 }
 

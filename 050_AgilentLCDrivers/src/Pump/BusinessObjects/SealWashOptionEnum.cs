@@ -16,7 +16,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
         // Names the module access uses for these values.
         Once = SingleWash, Periodic = PeriodicWash,
-        On = SingleWash, PartialTime = PeriodicWash
+        On = SingleWash, PartialTime = PeriodicWash,
+        NoWash = Off, AfterRun = SingleWash
     }
 }
 

@@ -15,7 +15,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         AllTheTime,
 
         // Names the module access uses for these values.
-        NormalFlow = Off, Auto = WhenPumpIsOn, Washmode = AllTheTime
+        NormalFlow = Off, Auto = WhenPumpIsOn, Washmode = AllTheTime,
+        Inhibit = Off, Automatic = WhenPumpIsOn, Force = AllTheTime
     }
 }
 
