@@ -20,9 +20,9 @@ namespace PumpClusters.Tests
             return configBO;
         }
 
-        public static PumpValveClusterMethodBO CreateMethodBO(PumpValveClusterConfigBO configBO)
+        public static PumpValveClusterMethodBO CreateMethodBO(PumpValveClusterConfig config)
         {
-            return (PumpValveClusterMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
+            return (PumpValveClusterMethodBO)((IMethodBOService)Services.Service).Create(config);
         }
     }
 }

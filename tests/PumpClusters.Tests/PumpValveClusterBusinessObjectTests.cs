@@ -42,7 +42,7 @@ namespace PumpClusters.Tests
         [Fact]
         public void MethodXmlIsReadWrittenAndCheckedAgainstItsLimits()
         {
-            PumpValveClusterMethodBO methodBO = PumpValveCluster.CreateMethodBO(PumpValveCluster.CreateConfigBO(true));
+            PumpValveClusterMethodBO methodBO = PumpValveCluster.CreateMethodBO(PumpValveCluster.CreateConfigBO(true).Config);
             string xml = methodBO.SerializeCurrentMethod().Replace("<Flow>1</Flow>", "<Flow>2.5</Flow>");
 
             methodBO.DeserializeCurrentMethod(xml);
@@ -59,7 +59,7 @@ namespace PumpClusters.Tests
         public void TimetableEntriesAreWrittenReadAndChecked()
         {
             PumpValveClusterConfigBO configBO = PumpValveCluster.CreateConfigBO(true);
-            PumpValveClusterMethodBO methodBO = PumpValveCluster.CreateMethodBO(configBO);
+            PumpValveClusterMethodBO methodBO = PumpValveCluster.CreateMethodBO(configBO.Config);
             var flow = (ChangeFlowType)methodBO.Method.Timetable.CreateInstruction(typeof(ChangeFlowType));
             flow.Time = 2;
             flow.Flow = 1.5;
@@ -69,7 +69,7 @@ namespace PumpClusters.Tests
             pressure.HighPressureLimit = 300;
             methodBO.Method.Timetable.TimetableEntry.Add(pressure);
 
-            PumpValveClusterMethodBO readBack = PumpValveCluster.CreateMethodBO(configBO);
+            PumpValveClusterMethodBO readBack = PumpValveCluster.CreateMethodBO(configBO.Config);
             readBack.DeserializeCurrentMethod(methodBO.SerializeCurrentMethod());
 
             Assert.Equal(2, readBack.Method.Timetable.TimetableEntry.Count);
