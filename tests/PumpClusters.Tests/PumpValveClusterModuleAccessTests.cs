@@ -61,7 +61,7 @@ namespace PumpClusters.Tests
             }
         }
         [Fact]
-        public void DownloadsTheDeviceSettingsToThePump()
+        public void DownloadsTheDeviceSettingsAndSwitchesThePump()
         {
             using (var instrument = Connect("pvc-settings", "DE00000202", "DE11600202"))
             {
@@ -77,6 +77,9 @@ namespace PumpClusters.Tests
                 Assert.True(((CommonResponse_DownloadResult)response).Result);
                 Assert.Equal("RA 0000 SNRL 1,500000", instrument.Send(0, "SNRL?"));
                 Assert.Equal("RA 0000 ESER 1", instrument.Send(0, "ESER?"));
+
+                instrument.Access.SendDirectControlCommand(new PumpValveClusterCommand_SwitchType((PumpValveClusterConfig)instrument.Config) { State = PumpSwitchType.On });
+                Assert.Equal("RA 0000 PUMP 1", instrument.Send(0, "PUMP?"));
             }
         }
 

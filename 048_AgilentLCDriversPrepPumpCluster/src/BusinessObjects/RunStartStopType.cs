@@ -4,7 +4,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 {
     /// <summary>
     /// Pressure and flow of the cluster at run start or run stop. Pressure is held in bar; the
-    /// Pressure_* members show it in the configured unit.
+    /// Pressure_* members show it in the configured unit (their setters take nothing).
     /// </summary>
     public sealed class RunStartStopType : DiagPart, IRunStartStop
     {
@@ -46,6 +46,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         public string Pressure_Unit
         {
             get { return ConversionHelper.GetConfiguredPressureUnit((PrepPumpClusterConfig)Root.Configuration); }
+            set { }
         }
 
         [NoLimitCheck(true)]
@@ -53,6 +54,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         public string Pressure_FormatString
         {
             get { return ConversionHelper.GetConfiguredPressureUnitFormat(this, "Pressure", (PrepPumpClusterConfig)Root.Configuration); }
+            set { }
         }
 
         [NoLimitCheck(true)]
@@ -60,6 +62,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         public string Pressure_InputMask
         {
             get { return ConversionHelper.GetConfiguredPressureUnitInputMask(this, "Pressure", (PrepPumpClusterConfig)Root.Configuration); }
+            set { }
         }
 
         public double Flow

@@ -5,7 +5,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.Serializer
 
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute("PrepPumpClusterDeviceSettings", Namespace="", IsNullable=false)]
-    public partial class PrepPumpClusterDeviceSettings : Agilent.LCDrivers.LCBaseBO.Serializer.DeviceSettingsBaseType
+    public partial class PrepPumpClusterDeviceSettings 
     {
         
         /// <summary>
