@@ -47,7 +47,9 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             GoOffline = 3,
             // Names the pump valve cluster module access uses: corrections that keep the cluster online,
             // differences taken over without and with a new initialization of the modules.
-            cmrcoOnlineModeAlwaysRequired = GoOnline, cmrcoNoTerminateInit = ResolveWithOptionalUpdateConfig, cmrcoNeed2TerminateInit = ResolveWithMandatoryUpdateConfig
+            cmrcoOnlineModeAlwaysRequired = GoOnline, cmrcoNoTerminateInit = ResolveWithOptionalUpdateConfig, cmrcoNeed2TerminateInit = ResolveWithMandatoryUpdateConfig,
+            // The names the column compartment cluster's module access uses.
+            Identical = GoOnline, JustAdapted = ResolveWithOptionalUpdateConfig, CatastrophicConfigMismatch = GoOffline
         }
 
         protected interface IConfigComparisonContext

@@ -1,17 +1,17 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.Vwd.BusinessObjects;
+using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 
 // The driver base keeps its XML settings per business object type in one shared dictionary, which
 // the program fills from one thread; the tests do the same.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-namespace VwdRid.Tests
+namespace ColumnComp.Tests
 {
     /// <summary>
-    /// The services the detector drivers hand their configuration: the driver data storage.
+    /// The services the column compartment driver hands its configuration: the driver data storage.
     /// </summary>
-    internal sealed class DriverServices : IServiceProvider
+    internal sealed class ColumnCompServices : IServiceProvider
     {
         private readonly IDriverStorageService m_storage = new TransientDriverStorageService();
 
@@ -20,10 +20,10 @@ namespace VwdRid.Tests
             return serviceType == typeof(IDriverStorageService) ? m_storage : null;
         }
 
-        /// <summary>A configuration business object of the given detector type, through the part's service.</summary>
-        public static VwdConfigBO CreateVwdConfigBO(string moduleType)
+        /// <summary>A configuration business object of a column compartment, through the part's service.</summary>
+        public static ColumnCompConfigBO CreateConfigBO(string moduleType)
         {
-            return (VwdConfigBO)((IConfigBOService)Services.Service).Create(new DriverServices(), moduleType);
+            return (ColumnCompConfigBO)((IConfigBOService)Services.Service).Create(new ColumnCompServices(), moduleType);
         }
     }
 }
