@@ -94,6 +94,25 @@ namespace PumpClusters.Tests
             }
         }
 
+        /// <summary>
+        /// Purging reaches the master only, which owns the purge valve; switching reaches every pump.
+        /// </summary>
+        [Fact]
+        public void PurgesThroughTheMasterAndSwitchesEveryPump()
+        {
+            using (var instrument = Connect("prep-commands", "DE00000307", "DE00000308"))
+            {
+                var config = (PrepPumpClusterConfig)instrument.Config;
+                instrument.Access.SendDirectControlCommand(new PrepPumpClusterCommand_PurgeType(config) { PurgeOn = true });
+                Assert.Equal("RA 0000 PURG 1", instrument.Send(0, "PURG?"));
+                Assert.Equal("RA 0000 PURG 0", instrument.Send(1, "PURG?"));
+
+                instrument.Access.SendDirectControlCommand(new PrepPumpClusterCommand_SwitchType(config) { State = PumpSwitchType.On });
+                Assert.Equal("RA 0000 PUMP 1", instrument.Send(0, "PUMP?"));
+                Assert.Equal("RA 0000 PUMP 1", instrument.Send(1, "PUMP?"));
+            }
+        }
+
         [Fact]
         public void FollowsTheReadyAndRunStatesOfThePumps()
         {
