@@ -32,6 +32,7 @@ namespace Agilent.DriverBase.DriverLibrary
 
         ResolutionRequired = Resolvable, // the name the pump module access uses
         Compatible = Consistent, ResolutionNeeded = Resolvable, Uncorrectable = NotResolvable, // the names the driver base uses
+        Ok = Consistent, // the name the sampler driver uses
     }
     
     /// <summary>

@@ -16,7 +16,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Item0,
 		Item90,
 		Item180,
-		Item270
+		Item270,
+		// Name the sampler driver uses for an unrotated tray.
+		NoRotation = Item0
 	}
 
 	/// <summary>

@@ -1,4 +1,3 @@
-using Agilent.LCDrivers.RapidControl.Sampler.ModuleAccess;
 
 namespace Agilent.LCDrivers.RapidControl.Sampler
 {

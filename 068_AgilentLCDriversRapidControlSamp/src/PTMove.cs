@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Infragistics.Win.UltraWinGrid;
-using Agilent.LCDrivers.RapidControl.MultiTray;
 
 
 namespace Agilent.LCDrivers.RapidControl.Sampler

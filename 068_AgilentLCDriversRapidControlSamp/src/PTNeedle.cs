@@ -5,7 +5,6 @@ using Agilent.LCDrivers.RapidControl.Channel;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Agilent.LCDrivers.Sampler.ModuleAccess;
-using Infragistics.Shared;
 using Agilent.DriverBase.DriverBaseBO;
 using Infragistics.Win;
 

@@ -280,10 +280,10 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
         private Infragistics.Win.UltraWinEditors.UltraOptionSet ultraOptionSetRemote;
         private Infragistics.Win.Misc.UltraLabel ultraLabelRemote;
         private Infragistics.Win.Misc.UltraLabel ultraLabelDuration;
-        private UIControls.TallalorNumericEditor tallalorNumericEditorDuration;
+        private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor tallalorNumericEditorDuration;
         private Infragistics.Win.Misc.UltraLabel ultraLabelDurationMultiplier;
         private Infragistics.Win.Misc.UltraLabel ultraLabelDurationUnit;
-        private UIControls.TallalorNumericEditor tallalorNumericEditorDurationDisplayValue;
+        private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor tallalorNumericEditorDurationDisplayValue;
 
 
 

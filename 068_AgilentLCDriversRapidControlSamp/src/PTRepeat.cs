@@ -141,7 +141,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
     private System.ComponentModel.IContainer components;
     private UltraGroupBox ultraGroupBox1;
     private UltraLabel ultraLabelRepeat;
-    private UIControls.TallalorNumericEditor ultraNumericEditorRepeat;
+    private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor ultraNumericEditorRepeat;
     private UltraLabel ultraLabelRepeatUnit;
     private System.Windows.Forms.HelpProvider helpProviderPTUI;
     #endregion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Agilent.LCDrivers.RapidControl.DriverIF;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.UIControls;

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Agilent.RapidControl.ProcessInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.EventInterfaces;
 using Agilent.RapidControl.Types;
-using Agilent.RapidControl.ModuleInterfaces;
 using Agilent.RapidControl;
 
 using Agilent.LCDrivers.RapidControl;
@@ -108,7 +106,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
             // If pretreatment is created use it otherwise create it.
             if (m_pretreatmentBO == null)
             {
-                m_pretreatmentBO = (SamplerPretreatmentBO)Services.Service.Create((ILCConfiguration)ConfigBO.Config);
+                m_pretreatmentBO = (SamplerPretreatmentBO)((IPretreatmentBOService)Services.Service).Create((ILCConfiguration)ConfigBO.Config);
             }
             else
             {
@@ -149,7 +147,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
         /// are supported between the driver and the framework - this method should be overriden in the derived class to add any new services in
         /// addition to the base services provided in the DriverBase.
         /// </summary>
-        protected override void OnAddServices( DriverBaseBO.ServiceProvider provider)
+        protected override void OnAddServices( Agilent.DriverBase.DriverBaseBO.ServiceProvider provider)
         {
             base.OnAddServices(provider);
 
@@ -730,7 +728,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
                 }
 
                 // Deserialize using the current config_xml.
-                SamplerPretreatmentBO preTreatmentBoTemp = (SamplerPretreatmentBO)Services.Service.Create((ILCConfiguration)ConfigBO.Config);
+                SamplerPretreatmentBO preTreatmentBoTemp = (SamplerPretreatmentBO)((IPretreatmentBOService)Services.Service).Create((ILCConfiguration)ConfigBO.Config);
                 preTreatmentBoTemp.DeserializeCurrentPretreatment(migratedPretreat);
 
                 // Resolve with the new pretreatments_xml.
@@ -757,10 +755,10 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
                 }
 
                 // Create temporary config and pretreatment.
-                SamplerConfigBO tmpConfigBO = (SamplerConfigBO)Services.Service.Create(ServiceProvider, preTreatmentBoTemp.Pretreatment.ModuleType);
+                SamplerConfigBO tmpConfigBO = (SamplerConfigBO)((IConfigBOService)Services.Service).Create(ServiceProvider, preTreatmentBoTemp.Pretreatment.ModuleType);
                 tmpConfigBO.DeserializeCurrentConfig(newConfigXml);
 
-                SamplerPretreatmentBO tmpPretreatmentBO = (SamplerPretreatmentBO)Services.Service.Create(tmpConfigBO.Config);
+                SamplerPretreatmentBO tmpPretreatmentBO = (SamplerPretreatmentBO)((IPretreatmentBOService)Services.Service).Create(tmpConfigBO.Config);
                 // The migrated XML is deserialized a second time, now against the temporary
                 // configuration, and it is this object that is returned.
                 tmpPretreatmentBO.DeserializeCurrentPretreatment(migratedPretreat);

@@ -6,7 +6,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using UIControl = Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.RapidControl.UIControls;
 

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Threading;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
-using Agilent.LCDrivers.ApplicationCustomization.FormatProvider;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

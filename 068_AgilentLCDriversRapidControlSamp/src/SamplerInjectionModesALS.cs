@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using Agilent.LCDrivers.ApplicationCustomization.FormatProvider;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Agilent.LCDrivers.RapidControl.UIControls;
-using Agilent.LCDrivers.RapidControl.DataHelper.DevConfiguration;
 using Agilent.LCDrivers.RapidControl.Sampler.Resources;
 
 namespace Agilent.LCDrivers.RapidControl.Sampler

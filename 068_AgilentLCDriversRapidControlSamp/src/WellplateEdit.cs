@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.DriverBase;
+using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
 
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;

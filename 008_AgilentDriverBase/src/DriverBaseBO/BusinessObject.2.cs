@@ -328,6 +328,8 @@ namespace Agilent.DriverBase.DriverBaseBO
         Read,
         ReadWrite,
         ReadOnly = Read, // the name the pump services use
+        Sequence = Read, // the names the sampler's pretreatment dialog maps the host's modes to
+        Method = ReadWrite,
     }
 
     /// <summary>
@@ -340,6 +342,9 @@ namespace Agilent.DriverBase.DriverBaseBO
         UserLocal,
         Instrument = InstrumentLocal, // the name the pump services use
         Acquisition = UserLocal, // the name the driver base maps the host's acquisition scope to
+        StoreCharts = Global, // the names the sampler's pretreatment dialog maps the host's scopes to
+        StorePerUser = UserLocal,
+        StoreInstances = InstrumentLocal,
     }
 
     public interface IDriverStorageService

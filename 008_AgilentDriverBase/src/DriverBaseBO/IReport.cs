@@ -1,6 +1,6 @@
 namespace Agilent.DriverBase.DriverBaseBO
 {
-  public enum ReportFormat { Text, XML }
+  public enum ReportFormat { Text, XML, TextFormat = Text, XmlFormat = XML /* the names the sampler driver uses */ }
 
   public interface IReport : IReportSection
   {

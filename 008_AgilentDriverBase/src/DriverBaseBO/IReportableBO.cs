@@ -8,6 +8,9 @@ namespace Agilent.DriverBase.DriverBaseBO
         XML,
         // Name the driver base uses for the text format.
         PlainText = Text,
+        // Names the sampler driver uses for the two formats.
+        TextFormat = Text,
+        XmlFormat = XML,
     }
 
     /// <summary>

@@ -11,6 +11,9 @@ namespace Agilent.DriverBase.DriverItems
     Disabled = Control,
     SimCalc = Process,
     RRC = Config,
+    // Names the sampler driver uses for the engines of its control and process interfaces.
+    PreInitialized = Control,
+    Online = Process,
   }
 
 

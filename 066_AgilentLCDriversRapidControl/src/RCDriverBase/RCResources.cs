@@ -21,7 +21,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase {
 		#region AsyncResourceEvents
 
 		protected enum ResourceEventType {
-			DescriptionsChanged, ValuesChanged
+			DescriptionsChanged, ValuesChanged,
+			InstalledWellplatesChanged = ValuesChanged // the name the sampler's installed wellplates resources use
 		}
 
 		/// <summary>

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Forms;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Infragistics.Win.Misc;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
@@ -120,7 +120,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 			// The pump link is offered only when overlapped injection is enabled in the
 			// application settings and the sampler is HiP ALS. OnDeviceSettingsChanged binds it
 			// under the same test.
-			if (ApplicationCustomization.Settings.OverlappedInjectionSupported && configBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
+			if (ApplicationCustomization.ApplicationCustomization.Settings.OverlappedInjectionSupported && configBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
 			{
 				ultraGroupBoxLinkedPump.Visible = true;
 			}
@@ -339,7 +339,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 			#endregion
 
 			#region Overlapped Pump link
-			if (ApplicationCustomization.Settings.OverlappedInjectionSupported && configBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
+			if (ApplicationCustomization.ApplicationCustomization.Settings.OverlappedInjectionSupported && configBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
 			{
 				this.ultraComboLinkedPump.DataBindings.Clear();
 				this.ultraComboLinkedPump.DataSource =

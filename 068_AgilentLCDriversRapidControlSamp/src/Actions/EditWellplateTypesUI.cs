@@ -15,7 +15,6 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 
-using Agilent.LCDrivers.LCBaseBO.ModuleAccess;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.Sampler.Resources;

@@ -2,9 +2,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 {
   using System;
   using System.Windows.Forms;
-  using Infragistics.Win.UltraWinToolbars;
 
-  using Agilent.Shared.Logging;
   using Agilent.LCDrivers.RapidControl.RCDriverBase;
   using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
   using Agilent.LCDrivers.LCBaseBO;

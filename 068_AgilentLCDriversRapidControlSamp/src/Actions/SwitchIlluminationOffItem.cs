@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.LCDrivers.RapidControl.Sampler.Resources;
 using Agilent.LCDrivers.Sampler.BusinessObjects;

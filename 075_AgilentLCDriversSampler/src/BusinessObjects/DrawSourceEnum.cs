@@ -74,6 +74,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// The sample is injected into the waste port.
     /// </summary>
     Dest_Waste,
+    // Names the driver's eject editor uses for these destinations.
+    Sample = Dest_ActPos, Location = Dest_Location, Well = Dest_ActPosPlusLocationOffset, Waste = Dest_Waste, Seat = Dest_Seat,
     // Names the sampler module access uses for these values.
     Default = Dest_ActPos, Vial = Dest_ActPosPlusVial, Position = Dest_Location, Rack0 = Dest_Seat, Tray1 = Dest_ActPosPlusLocationOffset, Rack2 = Dest_Waste
   }

@@ -35,6 +35,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Vol_Max = 0,
         Vol_Default,
         Vol_Specified,
+        // Name the driver's pretreatment editors use for a given volume.
+        Value = Vol_Specified,
         // Names the sampler module access uses for these values.
         HalfVolume = Vol_Max, Default = Vol_Default, Specified = Vol_Specified
     }
@@ -57,6 +59,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Speed_Default,
         Speed_Specified,
         Speed_Rinse,
+        // Names the driver's pretreatment editors use: the fastest speed, the rinse speed as the
+        // lowest, a given speed.
+        Maximum = Speed_Max, Minimum = Speed_Rinse, Value = Speed_Specified,
         // Names the sampler module access uses for these values.
         Fast = Speed_Max, Default = Speed_Default, Specified = Speed_Specified, SplitFlush = Speed_Rinse
     }
@@ -80,6 +85,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Offset_Defined = 0,
         Offset_Method,
         Offset_Default,
+        // Names the driver's pretreatment editors use: a given offset, no offset of its own.
+        Value = Offset_Defined, None = Offset_Method,
         // Names the sampler module access uses for these values.
         Default = Offset_Default, Specified = Offset_Defined, SixPortWashPosition = Offset_Method
     }
@@ -97,6 +104,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         MicroHipAls,
         DualLoopHipAls,
         PrepAls,
+        // Names the sampler driver uses: by the module types and by the sampler kinds.
+        G1313A = Als, G1389A = MicroAls, G1367A = HipAls, G1377A = MicroHipAls, G2258A = DualLoopHipAls, G2260A = PrepAls,
+        VialSampler = Als, WellPlateSampler = HipAls, PassiveWellPlateSampler = PrepAls, HipAlsMicroAlis = MicroHipAls, HipAlsMacroAlis = DualLoopHipAls,
         // Names the sampler module access uses for these values.
         Autosampler = Als, ULA = Als, BenchtopAutosampler = MicroAls, MicroALS = MicroAls, NotApplicable = PrepAls, RFALS = PrepAls, MediumCapacityAutosampler = HipAls, HipALS = HipAls, HipASX = MicroHipAls, HighCapacityAutosampler = DualLoopHipAls, MCIALS = DualLoopHipAls
     }

@@ -17,6 +17,45 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
     /// </summary>
     public sealed class SamplerPretreatment : PretreatmentBaseType
     {
+        #region Option positions
+        /// <summary>
+        /// Positions of the draw sources in the list GetSamplerDrawSourceEnumStringList gives:
+        /// sample, location, seat, air, vial plus, sample plus, flush solvent, plug position.
+        /// </summary>
+        public enum SamplerDrawSourceEnumType
+        {
+            Wasteposition,
+            Location,
+            Standardbottle,
+            Compressedair,
+            Secondaryneedlewash,
+            Sample,
+            Flushport,
+            Transportposition
+        }
+
+        /// <summary>
+        /// Positions of the speeds in the list GetSamplerSpeedEnumStringList gives: default,
+        /// maximum, value, rinse.
+        /// </summary>
+        public enum SamplerSpeedEnumType
+        {
+            Speed10,
+            Speed50,
+            Fixed,
+            Speedoptimized
+        }
+
+        /// <summary>
+        /// Positions of the offsets in the list GetSamplerOffsetEnumStringList gives: default, value.
+        /// </summary>
+        public enum SamplerOffsetEnumType
+        {
+            None,
+            UseOffset
+        }
+        #endregion
+
         #region Type specific
         /// <summary>
         /// The typed accessors below hide the base members with new and cast the base values. They

@@ -1,8 +1,6 @@
 using System;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.DriverCustomizationServices;
-using Agilent.LCDrivers.SamplerCustomization;
 using Agilent.RapidControl.InterfaceAccess;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
