@@ -59,7 +59,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		// The names the column compartment cluster uses: its eight valve positions, a position it has no
 		// location for, and a position it does not care about (use the current one).
 		I = ValvePos_1, II = ValvePos_2, III = ValvePos_3, IV = ValvePos_4, V = ValvePos_5, VI = ValvePos_6, VII = ValvePos_7, VIII = ValvePos_8,
-		Undefined = Unknown, Unspecified = ValvePos_UseCurrent, dontcare = ValvePos_UseCurrent
+		Undefined = Unknown, Unspecified = ValvePos_UseCurrent, dontcare = ValvePos_UseCurrent,
+		// Names the method migration uses for the column valve: left and right of the two-position valve, ports 1-5 of the selection valve, the bypass (as the module access codes it), no action (use current), switch to the next position after the run.
+		NO_ACTION_VP = ValvePos_UseCurrent, LEFT_VP = ValvePos_1, RIGHT_VP = ValvePos_2, PORT1_VP = ValvePos_1, PORT2_VP = ValvePos_2, PORT3_VP = ValvePos_3, PORT4_VP = ValvePos_4, PORT5_VP = ValvePos_5, BYPASS_VP = Bypass, SNV_VP = ValvePos_NextAfterRun
 	}
 
 	/// <summary>
@@ -109,7 +111,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		None,
 		// The names the column compartment's module access reads timetable positions into; Unknown is the next position.
 		Pos1 = ValvePos_1, Pos2 = ValvePos_2, Pos3 = ValvePos_3, Pos4 = ValvePos_4, Pos5 = ValvePos_5, Pos6 = ValvePos_6, Pos7 = ValvePos_7, Pos8 = ValvePos_8, Pos9 = ValvePos_9, Pos10 = ValvePos_10, Pos11 = ValvePos_11, Pos12 = ValvePos_12, Pos13 = ValvePos_13, Pos14 = ValvePos_14, Pos15 = ValvePos_15, Pos16 = ValvePos_16, Pos17 = ValvePos_17, Pos18 = ValvePos_18, Pos19 = ValvePos_19, Pos20 = ValvePos_20, Pos21 = ValvePos_21, Pos22 = ValvePos_22, Pos23 = ValvePos_23, Pos24 = ValvePos_24, Pos25 = ValvePos_25, Pos26 = ValvePos_26, Pos27 = ValvePos_27, Pos28 = ValvePos_28, Pos29 = ValvePos_29, Pos30 = ValvePos_30,
-		Unknown = ValvePos_Next
+		Unknown = ValvePos_Next,
+		// Names the method migration uses for the column valve in the timetable (as above; the bypass after the five ports).
+		LEFT_VP_TT = ValvePos_1, RIGHT_VP_TT = ValvePos_2, PORT1_VP_TT = ValvePos_1, PORT2_VP_TT = ValvePos_2, PORT3_VP_TT = ValvePos_3, PORT4_VP_TT = ValvePos_4, PORT5_VP_TT = ValvePos_5, BYPASS_VP_TT = ValvePos_6
 	}
 
 
