@@ -103,7 +103,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         LC1120,
         // Names the sampler driver uses: the series with the 1120 help files and the 1100/1200 series;
         // the two series with a licence key slot.
-        LC1100 = LC1120, I1100 = LC1120, G1120 = LC1120, Series1100 = LC1120, G1100Series = LC1120, C1100 = LC1120, OnePointTwo = LC1120,
+        LC1100 = LC1120, I1100 = LC1120, G1120 = LC1120, G1100Series = LC1120, C1100 = LC1120, OnePointTwo = LC1120,
         InfinityGen1OrGen2 = LC1120, G1200Series = LC11001200, Infinity1260 = LC11001200, Infinity1290 = LC1120,
         // Names the driver base uses: the 1200 series, and a series that is not set yet.
         Series_1200 = LC11001200, NOT_SET = LC1120 + 1,

@@ -67,7 +67,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         // Names the sampler module access uses for these values.
         Fast = Speed_Max, Default = Speed_Default, Specified = Speed_Specified, SplitFlush = Speed_Rinse,
         // Names the method migration uses for these modes.
-        Maximum = Speed_Max, Standard = Speed_Default, UserDefined = Speed_Specified, SpeedValue = Speed_Specified
+        Standard = Speed_Default, UserDefined = Speed_Specified, SpeedValue = Speed_Specified
     }
     /// <summary>
     /// Defines enumeration of source seat in wash and mix operation for wellplate
