@@ -40,7 +40,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		OnPeak = All_in_peak, OnPeak_Integration = All_in_peak, OnValley_Integration = Valley, OnValley_UnregTrans_Integration = Valley,
 		OnInBandEvent_Integration = All_in_peak, OnInBandEvent_UnregTrans_Integration = All_in_peak, OnInBandEvent_UnregTrans_Integration_FordDecay = All_in_peak,
 		OnInBandEventCollision_UnregTrans_Integration = All_in_peak, OnOutOfBandEvent_UnregTrans_Integration = Periodic,
-		OnOutOfBandEvent_UnregTrans_Integration_FordDecay = Periodic, OnOutOfBandEventCollision_UnregTrans_Integration = Periodic, OffBaseline = Unknown
+		OnOutOfBandEvent_UnregTrans_Integration_FordDecay = Periodic, OnOutOfBandEventCollision_UnregTrans_Integration = Periodic, OffBaseline = Unknown,
+		// The name the fluorescence driver uses.
+		All = All_in_peak
 	}
 
 	/// <summary>
@@ -51,6 +53,8 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Excitation,
 		Emission,
 		Scan,
+		// A spectrum taken outside a run, which the fluorescence driver reports without run time.
+		Background,
 		// Names the signal buffer uses for the spectrum kinds of raw data.
 		Profile = Excitation, PeakPicked = Emission
 	}

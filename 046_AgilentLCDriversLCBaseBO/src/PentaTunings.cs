@@ -48,7 +48,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
-        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
+        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline,
+        // The name the detector drivers use for a connected module.
+        Ready = eOnline
     }
 
     public enum DeviceErrorStates
@@ -149,7 +151,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         Open = ExtCont_Open, Closed = ExtCont_Closed, Close = ExtCont_Closed, EXTMODE_Off = ExtCont_Open, EXTMODE_On = ExtCont_Closed, ExtContactsModeOff = ExtCont_Open, ExtContactsModeOn = ExtCont_Closed, ExtContactsMode_Open = ExtCont_Open, ExtContactsMode_Close = ExtCont_Closed, ExtContactsMode_NotAvailable = ExtCont_NotSet
     }
 
-    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo }
+    public enum FirmwarePlatformEnum { Unknown, Leonardo, Nucleus, LEONARDO = Leonardo, NUCLEUS = Nucleus, F3 = Leonardo, F1 = Nucleus, Platform2020 = Leonardo, Quaternary = Nucleus, LCInfinity = Nucleus, Binary = Leonardo, VWD = Nucleus, DD6000 = Leonardo, DD7000 = Nucleus, G4288_V4_X = Leonardo, Firmware2D = Unknown /* the detector's third platform, which no module here reports */, FW_1140 = Leonardo, FW_2203 = Nucleus, ErrorBasedFramework = Nucleus, FW2 = Leonardo, G1315E = 3 /* the platform the fluorescence driver asks for, which no module here reports */ }
 
     #endregion
 }

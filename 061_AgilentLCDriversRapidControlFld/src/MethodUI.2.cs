@@ -5,11 +5,7 @@ namespace Agilent.LCDrivers.RapidControl.Fld
     using System.Windows.Forms;
     using Infragistics.Win.UltraWinExplorerBar;
     using Agilent.LCDrivers.RapidControl.RCDriverBase;
-    using Agilent.LCDrivers.Fld.Method;
-    using Agilent.LCDrivers.RapidControl.Strings;
     using Agilent.LCDrivers.RapidControl.DataHelper;
-    using Agilent.LCDrivers.LCBase;
-    using Agilent.LabDeviceToolkit.Core.Base.Implementation;
     using Agilent.LCDrivers.RapidControl.UIControls;
 
     public partial class MethodUI : LCMethodUIBase

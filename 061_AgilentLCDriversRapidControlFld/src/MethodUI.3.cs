@@ -15,7 +15,6 @@ namespace Agilent.LCDrivers.RapidControl.Fld
 {
     public partial class MethodUI : LCMethodUIBase
     {
-        private TallalorNumericEditor ultraNumericEditorThreshold;
 
         #region constructors
 

@@ -213,7 +213,7 @@ namespace Agilent.LCDrivers.RapidControl.Fld
 		{
 			switch( ultraOptionSetPhosphorescenceDetectionMode.CheckedIndex )
 			{
-				case ((int)PhosphorescenceDetectionModeEnum.FLUORESCENCE):						//0
+				case ((int)AcquisitionModeEnum.Fluorescence_Mode):						//0
 					ultraLabelDelay.Enabled						= false;
 					ultraNumericEditorDelay.Enabled				= false;
 					ultraLabelDelayUnit.Enabled					= false;
@@ -222,7 +222,7 @@ namespace Agilent.LCDrivers.RapidControl.Fld
 					ultraNumericEditorGate.Enabled				= false;
 					ultraLabelDelay.Enabled						= false;
 					break;
-				case ((int)PhosphorescenceDetectionModeEnum.PHOSPHORESCENCE):					//1
+				case ((int)AcquisitionModeEnum.Phosphorescence_Mode):					//1
 					ultraLabelDelay.Enabled						= true;
 					ultraNumericEditorDelay.Enabled				= true;
 					ultraLabelDelayUnit.Enabled					= true;

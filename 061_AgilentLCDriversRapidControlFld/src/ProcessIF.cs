@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.HardwareInterfaces;
 using Agilent.RapidControl.ProcessInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.RapidControl.Drivers;
 
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;

@@ -3,7 +3,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Shared;
 using Agilent.LCDrivers.RapidControl.UIControls;
 
 namespace Agilent.LCDrivers.RapidControl.Fld

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Shared;
 
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Fld.BusinessObjects;

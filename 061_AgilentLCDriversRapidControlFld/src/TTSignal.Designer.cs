@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Shared;
 using Agilent.LCDrivers.RapidControl.UIControls;
 
 namespace Agilent.LCDrivers.RapidControl.Fld

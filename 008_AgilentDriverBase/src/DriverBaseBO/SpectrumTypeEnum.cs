@@ -9,5 +9,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     /// </summary>
     Spectrum2D,
     Spectrum3D,
+    // The name the fluorescence driver uses.
+    UV3D = Spectrum3D,
   }
 }

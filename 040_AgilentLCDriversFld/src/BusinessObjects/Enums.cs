@@ -55,6 +55,9 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         SpectrumA = None, SpectrumB = Apex, SpectrumC = AllInPeak, SpectrumD = All,
         SelectedPeakHeights = None, MaximumPeakHeight = Apex, FullRange = AllInPeak, SelectedPeakShapes = All,
         SpectraAcquisitionModeOff = None, SpectraAcquisitionModeOn = Apex, SpectraAcquisitionModeTime = AllInPeak, SpectraAcquisitionModePeak = All,
+        // Names the fluorescence driver uses: spectra at fixed intervals (all), at the peak (apex),
+        // at fixed intervals within peaks (all in peak, several spectra linked to one peak).
+        Fixed = All, Peak = Apex, FixedAndPeak = AllInPeak, Linked_Multiple = AllInPeak,
     }
 
     public enum WavelengthModeEnum : int

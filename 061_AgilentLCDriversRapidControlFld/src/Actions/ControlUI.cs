@@ -18,7 +18,6 @@ using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
-using Agilent.LCDrivers.RapidControl.Interface;
 using Agilent.LCDrivers.Fld.BusinessObjects;
 
 #endregion
