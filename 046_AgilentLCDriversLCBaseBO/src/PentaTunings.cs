@@ -48,7 +48,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
-        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
+        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline,
+        // The name the CE driver's action items test for a connected module.
+        Ready = eOnline
     }
 
     public enum DeviceErrorStates
@@ -104,7 +106,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the pump driver (065) uses: the 1100 series and the mid-range series have the 1120
         // help, the 1200 series is the 1100/1200 series; two series that no module here reports.
         Series1100 = LC1120, The1100Series = LC1120, Series_1100 = LC1120, _1100 = LC1120, LCMIDRANGE = LC1120,
-        Series1200 = LC11001200, _1200 = LC11001200, Cobra = NOT_SET + 1, InfinityIIDevice = NOT_SET + 2
+        Series1200 = LC11001200, _1200 = LC11001200, Cobra = NOT_SET + 1, InfinityIIDevice = NOT_SET + 2,
+        // Names the CE driver (055) uses: series A (key slot 1200) is the 1120 series, series B (key
+        // slot 108900) the 1100/1200 series; an Infinity LC is an Infinity II device.
+        SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice
     }
 
     public enum EMFStateEnum

@@ -7,7 +7,6 @@ namespace Agilent.LCDrivers.RapidControl.CE
     using Agilent.LCDrivers.RapidControl.UIControls;
     using Agilent.LCDrivers.RapidControl.DataHelper;
     using Agilent.LCDrivers.RapidControl.CE.Resources;
-    using Agilent.RapidControl.Common;
     using Agilent.RapidControl.ResourceInterfaces;    
     using Agilent.RapidControl.KeyValueInterfaces;
 

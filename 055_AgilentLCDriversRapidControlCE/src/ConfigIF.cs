@@ -8,7 +8,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ScanInterfaces;
 using Agilent.RapidControl.SampleExtensionInterfaces;
 using Agilent.RapidControl.KeyValueIdentificationInterfaces;
 using Agilent.LCDrivers.CE.BusinessObjects;
@@ -39,6 +38,14 @@ namespace Agilent.LCDrivers.RapidControl.CE
             {
                 return Services.Service;
             }
+        }
+
+        /// <summary>
+        /// The CE configuration the business object holds.
+        /// </summary>
+        private CEConfig Config
+        {
+            get { return ConfigBO.Config; }
         }
 
         /// <summary>

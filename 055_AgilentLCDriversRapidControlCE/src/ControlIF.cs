@@ -37,7 +37,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
         /// </summary>
         protected override IBOService BOService
         {
-            get { return BusinessObjects.Services.Service; }
+            get { return Agilent.LCDrivers.CE.BusinessObjects.Services.Service; }
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
             // changes are forwarded to the module.
             if (!firstSetConfigSettings)
             {
-                ModuleAccess.UpdateConfig(ConfigBO.Config);
+                ((IGenericModuleAccess)ModuleAccess).UpdateConfig(ConfigBO.Config);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
         /// <returns></returns>
         protected override bool OnIsDeviceReadyForInjection()
         {
-            IStatus iStatus = ModuleAccess.GetDeviceStatus();
+            IStatus iStatus = ((IGenericModuleAccess)ModuleAccess).GetDeviceStatus();
             // The module's status is fetched before the base check, and the device counts as ready
             // only if the base check passes and no instrument action is running.
             return base.OnIsDeviceReadyForInjection() && !((CEStatus)iStatus).ActionExecutionInfo.IsRunning;
@@ -157,7 +157,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
                 CustomLogger.AddDebugLog(string.Format("PerformInjection: Module:[{0}]; Injectionlocation:[{1}]", UniqueIdentifier, vial));
                 // The run is started only after the injection command succeeded; any failure in
                 // these steps is logged and rethrown as a start failure.
-                ModuleAccess.StartRun();
+                ((IGenericModuleAccess)ModuleAccess).StartRun();
             }
             catch (Exception e)
             {

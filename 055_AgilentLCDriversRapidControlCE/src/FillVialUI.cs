@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 
-using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Services;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.CE.BusinessObjects;
 

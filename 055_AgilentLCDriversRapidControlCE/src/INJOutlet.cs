@@ -2,11 +2,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using Agilent.DriverBase.ModuleAccess;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.CE.BusinessObjects.Helper;
 
 
 namespace Agilent.LCDrivers.RapidControl.CE

@@ -9,9 +9,6 @@ using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.RapidControl.CE.UIControls;
 using Infragistics.Win.Misc;
 
-using Agilent.LCDrivers.RapidControl.RCBaseLib;
-using Agilent.LabDeviceToolkit.ModuleBase;
-using Agilent.LabDeviceToolkit.ModuleAccess;
 
 using System.Resources;
 

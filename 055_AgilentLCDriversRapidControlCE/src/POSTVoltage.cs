@@ -46,14 +46,14 @@ namespace Agilent.LCDrivers.RapidControl.CE
             // The list, display member and value member are set before the Value binding is added,
             // so the bound vial number is matched against a filled list. Clearing first drops any
             // binding left from the designer.
-            this.vialEditorInlet.DataSource = Agilent.LCDrivers.RapidControl.DataHelper.VialTableAccessProvider.Vialtable.StringList_VialRangeWithSpecialVialsAndVialType;
+            this.vialEditorInlet.DataSource = Agilent.LCDrivers.RapidControl.CE.VialTableAccessProvider.Vialtable.StringList_VialRangeWithSpecialVialsAndVialType;
             this.vialEditorInlet.DisplayMember = "DisplayText";
             this.vialEditorInlet.ValueMember = "Value";
             this.vialEditorInlet.DataBindings.Add(new System.Windows.Forms.Binding("Value", InBS, "Vialnumber", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 
             this.vialEditorOutlet.DataBindings.Clear();
             // The outlet uses the same vial list as the inlet, so both offer the same choices.
-            this.vialEditorOutlet.DataSource = Agilent.LCDrivers.RapidControl.DataHelper.VialTableAccessProvider.Vialtable.StringList_VialRangeWithSpecialVialsAndVialType;
+            this.vialEditorOutlet.DataSource = Agilent.LCDrivers.RapidControl.CE.VialTableAccessProvider.Vialtable.StringList_VialRangeWithSpecialVialsAndVialType;
             this.vialEditorOutlet.DisplayMember = "DisplayText";
             this.vialEditorOutlet.ValueMember = "Value";
             this.vialEditorOutlet.DataBindings.Add(new System.Windows.Forms.Binding("Value", OutBS, "Vialnumber", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));

@@ -7,7 +7,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
     /// Adapts a double-valued sample extension descriptor to the host's key identification
     /// interface, exposing its limits and formatting.
     /// </summary>
-    public class SampleExtensionConfigHelperDouble : SampleExtensionConfigHelper, IRCKeyIdentificationDouble
+    public class SampleExtensionConfigHelperDouble : SampleExtensionConfigHelper, IRCKeyIdentificationDouble, IRCKeyIdentificationLimitDouble, IRCKeyIdentificationFormattingDouble
     {
         #region Member Variables
         private double m_MaxValue;

@@ -27,7 +27,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
         /// </summary>
         protected override IBOService BOService
         {
-            get { return BusinessObjects.Services.Service; }
+            get { return Agilent.LCDrivers.CE.BusinessObjects.Services.Service; }
         }
 
         /// <summary>

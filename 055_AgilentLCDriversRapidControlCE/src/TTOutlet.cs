@@ -46,7 +46,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
             this.vialEditorOutlet.DataBindings.Clear();
 
             // Bind the weird "StringList_VialRangeWithSpecialVialsAndVialType" to the dataLookup part of the control
-            this.vialEditorOutlet.DataSource = Agilent.LCDrivers.CE.ModuleAccess.VialTableAccessProvider.Vialtable.StringList_VialRangeWithSpecialVialsAndVialType;
+            this.vialEditorOutlet.DataSource = Agilent.LCDrivers.RapidControl.CE.VialTableAccessProvider.Vialtable.StringList_VialRangeWithSpecialVialsAndVialType;
             // DisplayText is the text the list shows and Value is what the binding writes to
             // Vialnumber. These names must match the members of the vial table list.
             this.vialEditorOutlet.DisplayMember = "DisplayText";

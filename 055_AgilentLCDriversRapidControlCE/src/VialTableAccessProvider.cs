@@ -4,7 +4,6 @@ using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.KeyValueInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.LCDrivers.ApplicationCustomization;
-using Agilent.LCDrivers.CE.ModuleAccess.LAI;
 using System.ComponentModel;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.LCDrivers.CE.BusinessObjects;
@@ -746,7 +745,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
 		void AddUserVials(BindingList<EnumerationValueWithVialTypeForUI> stringList)
 		{
 			//check for sample extensions option - display user vials only, if option is enabled
-			if (ApplicationCustomization.Settings.SampleExtensionsSupported)
+			if (ApplicationCustomization.ApplicationCustomization.Settings.SampleExtensionsSupported)
 			{
 				// User vials are listed from 5 down to 1, then true user vials from 5 down to 1.
 				stringList.Add(new EnumerationValueWithVialTypeForUI(

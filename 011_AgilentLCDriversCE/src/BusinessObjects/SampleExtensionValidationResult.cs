@@ -16,7 +16,12 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
             eInvalidType = 1,
             eInvalidValue = 2,
             eUnknownID = 3,
-            eInvalidArgument = 4
+            eInvalidArgument = 4,
+            // Names the CE driver maps to the host's results: a passed validation, an ID the
+            // configuration does not know, a value out of its range; two results the checks here
+            // never give.
+            OK = eOK, Success = eOK, Configuration = eUnknownID, Error = eInvalidValue,
+            Undefined = 5, Warning = 6
         }
 
         private string m_ResultString;

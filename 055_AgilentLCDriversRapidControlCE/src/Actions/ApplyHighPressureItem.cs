@@ -1,6 +1,5 @@
 using System;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.CE.UserInterface;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;

@@ -29,9 +29,9 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 		private UltraLabel ultraLabel2;
 		private UltraLabel ultraLabel5;
 		private UltraLabel ultraLabelPressureUnit;
-		private UIControls.TallalorNumericEditor tallalorNumericEditorPressure;
+		private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor tallalorNumericEditorPressure;
 		private UltraLabel ultraLabelForUnit;
-		private UIControls.TallalorNumericEditor ultraNumericEditorFor;
+		private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor ultraNumericEditorFor;
 		private UltraLabel ultraLabel1;
 	    private HelpProvider helpProviderActionUI;
         private UltraButton ultraButtonCancel;
@@ -44,7 +44,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 		public override void Initialize(Agilent.LCDrivers.LCBaseBO.IGenericLCConfigBO configBO, Agilent.LCDrivers.LCBaseBO.IGenericLCStatusBO statusBO, IServiceProvider serviceProvider)
 		{
 			base.Initialize (configBO, statusBO, serviceProvider);
-			m_Pressure = new  CECommand_ApplyPressure(ConfigBO.Config);
+			m_Pressure = new  CECommand_ApplyPressure((CEConfig)ConfigBO.Config);
             // Units must be set up before Pressure is assigned, so that the value and its unit
             // label agree.
             m_Pressure.SetupUnits();

@@ -1,7 +1,6 @@
 using System;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Services;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.CE.Resources;
 

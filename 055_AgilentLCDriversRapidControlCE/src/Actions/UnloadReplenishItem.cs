@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.RapidControl.CE.Common;
 using Agilent.LCDrivers.RapidControl.CE.Resources;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.RapidControl.UIControls;

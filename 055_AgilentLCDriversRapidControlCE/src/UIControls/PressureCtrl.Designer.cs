@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.RapidControl.CE.UIControls
 {

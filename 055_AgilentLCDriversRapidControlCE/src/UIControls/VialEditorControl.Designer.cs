@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.ComponentModel;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.RapidControl.CE.UIControls;
 
 namespace Agilent.LCDrivers.RapidControl.CE.UIControls

@@ -2,8 +2,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.ComponentModel;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
-using Agilent.LCDrivers.RapidControl.DataHelper.Storage.Enumerations;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.RapidControl.CE.UIControls;
 using System.Drawing;
 
