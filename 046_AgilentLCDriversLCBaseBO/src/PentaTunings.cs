@@ -45,14 +45,12 @@ namespace Agilent.LCDrivers.LCBaseBO
         eUnknown,
         eOnline,
         eOffline,
-        // Name the sampler driver's items use for the connected state.
+        // Name the sampler, detector and CE drivers use for the connected state.
         Ready = eOnline,
         // Names the module access code uses for these states.
         Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline, DeviceConnectionState_Connect = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
-        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline,
-        // The name the detector drivers use for a connected module.
-        Ready = eOnline
+        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
     }
 
     public enum DeviceErrorStates
@@ -120,7 +118,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         // no module here reports.
         Series1120 = LC1120, Rapid1100 = LC1120, RC1100 = LC1120, RapidControl = LC1120, MS1200Device = LC1120, DeviceSeries_1200 = LC1120,
         G2LC = LC11001200, Balda = LC11001200, OpenLab = LC11001200, DeviceSeries_1290_1260 = LC11001200,
-        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4
+        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice
     }
 
     public enum EMFStateEnum
