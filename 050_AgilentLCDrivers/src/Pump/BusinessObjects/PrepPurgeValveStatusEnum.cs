@@ -12,6 +12,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
         // Names the module access uses for these values.
         Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging,
+        ValveToColumn = PurgeStatus_Idle, ValveToPurge = PurgeStatus_Purging,
         // Names the pump driver (065) uses for these values.
         Off = PurgeStatus_Idle, PrepPurgeOn = PurgeStatus_Purging
     }
