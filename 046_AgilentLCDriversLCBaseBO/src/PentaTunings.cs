@@ -50,7 +50,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline, DeviceConnectionState_Connect = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
-        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
+        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline,
+        // Name the valve driver uses for the connected state.
+        OnlineReady = eOnline
     }
 
     public enum DeviceErrorStates

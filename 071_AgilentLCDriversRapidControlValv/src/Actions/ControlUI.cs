@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using IBusinessObject;
 using Infragistics.Win.UltraWinEditors;
 using System.ComponentModel;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
@@ -13,8 +12,6 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Valve.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.LCDrivers.LCBaseBO.BusinessObject;
-using Agilent.LCDrivers.Valve.Exceptions;
 
 namespace Agilent.LCDrivers.RapidControl.Valve.Actions
 {

@@ -5,7 +5,6 @@ using Agilent.LCDrivers.RapidControl.Valve.Resources;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.LCBaseBO.BusinessObject;
 
 
 namespace Agilent.LCDrivers.RapidControl.Valve.Actions
