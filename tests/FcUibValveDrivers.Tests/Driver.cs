@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Agilent.LabDeviceToolkit.IO;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -94,12 +95,32 @@ namespace FcUibValveDrivers.Tests
             Assert.True(timedOut == null, timedOut + " was not answered in time");
         }
 
-        public static void WaitFor(Func<bool> condition)
+        /// <summary>
+        /// Asks the stand-in module at the host, through a connection of its own, as a service
+        /// tool would; gives the reply's parameters.
+        /// </summary>
+        public static string Query(string host, string instruction)
+        {
+            var connector = new AgilentLICOPConnector { Address = "Device=" + host + ";Timeout=30" };
+            Assert.True(connector.Connect());
+            try
+            {
+                var devDrv = new AgilentLCDevDrv { Connection = connector };
+                return devDrv.Send(devDrv.Modules[0], instruction).Reply;
+            }
+            finally
+            {
+                connector.Disconnect();
+            }
+        }
+
+        /// <summary>Waits for the condition; the state, when given, tells what there was instead.</summary>
+        public static void WaitFor(Func<bool> condition, Func<string> state = null)
         {
             DateTime end = DateTime.Now.AddSeconds(10);
             while (!condition())
             {
-                Assert.True(DateTime.Now < end, "condition not reached in time");
+                Assert.True(DateTime.Now < end, "condition not reached in time" + (state != null ? ": " + state() : string.Empty));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }

@@ -42,6 +42,16 @@ namespace FcUibValveDrivers.Tests
             lock (m_runStates) return m_runStates.Contains(state);
         }
 
+        /// <summary>The run and connection states reported so far, for failure messages.</summary>
+        public string States
+        {
+            get
+            {
+                lock (m_runStates) lock (m_connectionStates)
+                    return string.Join(",", m_runStates) + " / " + string.Join(",", m_connectionStates);
+            }
+        }
+
         public bool HasMessage(string text)
         {
             lock (m_messages) return m_messages.Any(m => m.Contains(text));

@@ -22,6 +22,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DisplayLayout = new UltraGridLayout(this);
             dropDownStyle = UltraComboStyle.DropDown;
+            // The combo's selection is its own: it does not move the position of the list that
+            // grids and other combos show too.
+            BindingContext = new BindingContext();
         }
 
         public UltraGridLayout DisplayLayout { get; private set; }
@@ -66,15 +69,38 @@ namespace Infragistics.Win.UltraWinGrid
             get { return dataSource; }
             set
             {
+                if (dataSource is System.ComponentModel.IBindingList)
+                    ((System.ComponentModel.IBindingList)dataSource).ListChanged -= DataSource_ListChanged;
                 dataSource = value;
+                if (value is System.ComponentModel.IBindingList)
+                    ((System.ComponentModel.IBindingList)value).ListChanged += DataSource_ListChanged;
                 DisplayLayout.Bind(value, string.Empty);
-                base.DataSource = value;
+                base.DataSource = OwnList(value);
                 if (InitializeLayout != null)
                     InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
                 if (InitializeRow != null)
                     foreach (UltraGridRow row in Rows)
                         InitializeRow(this, new InitializeRowEventArgs(row, false));
             }
+        }
+
+        /// <summary>A list that is reset or changes its item properties (a binding source given its data later) gives the columns again.</summary>
+        private void DataSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset || e.ListChangedType == System.ComponentModel.ListChangedType.PropertyDescriptorAdded
+                || e.ListChangedType == System.ComponentModel.ListChangedType.PropertyDescriptorChanged)
+            {
+                DisplayLayout.Bind(dataSource, string.Empty);
+                if (!ReferenceEquals(base.DataSource, OwnList(dataSource)))
+                    base.DataSource = OwnList(dataSource);
+            }
+        }
+
+        /// <summary>The list of a binding source, which the combo's own binding context keeps a position of its own in.</summary>
+        private static object OwnList(object value)
+        {
+            BindingSource bindingSource = value as BindingSource;
+            return bindingSource != null ? bindingSource.List : value;
         }
 
         public RowsCollection Rows
