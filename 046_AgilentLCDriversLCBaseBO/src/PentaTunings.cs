@@ -120,7 +120,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         // no module here reports.
         Series1120 = LC1120, Rapid1100 = LC1120, RC1100 = LC1120, RapidControl = LC1120, MS1200Device = LC1120, DeviceSeries_1200 = LC1120,
         G2LC = LC11001200, Balda = LC11001200, OpenLab = LC11001200, DeviceSeries_1290_1260 = LC11001200,
-        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice
+        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice,
+        // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
+        // the detector drivers have them; a series that no module here reports.
+        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 5
     }
 
     public enum EMFStateEnum

@@ -19,6 +19,7 @@ namespace FcUibValveDrivers.Tests
     internal sealed class Driver
     {
         public static readonly Driver Valve = new Driver("Agilent.LCDrivers.RapidControl.Valve");
+        public static readonly Driver Uid = new Driver("Agilent.LCDrivers.RapidControl.UID");
 
         private readonly string m_name;
 

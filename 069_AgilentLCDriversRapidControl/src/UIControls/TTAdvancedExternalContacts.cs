@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
             BindingSource bs = CreateBindingSource(entry);
 
             // init the list dropdown
-            List<Agilent.LCDrivers.UID.BusinessObjects.EnumWithDisplay> list;
+            List<Agilent.DriverBase.DriverLibrary.DataBindingHelper.EnumerationValue> list;
             // The entry must be a MethodPart whose Root is a UIDMethod, or these casts throw. The
             // contacts offered come from that method.
             list = ((UIDMethod)((MethodPart)entry).Root).GetAdvancedExtContactShortNameList();

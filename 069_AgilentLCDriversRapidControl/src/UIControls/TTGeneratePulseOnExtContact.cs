@@ -20,7 +20,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 
             // Same casts as the contacts panel: the entry must be a MethodPart whose Root is a
             // UIDMethod.
-            List<Agilent.LCDrivers.UID.BusinessObjects.EnumWithDisplay> listContact = ((UIDMethod)((MethodPart)entry).Root).GetAdvancedExtContactShortNameList();
+            List<Agilent.DriverBase.DriverLibrary.DataBindingHelper.EnumerationValue> listContact = ((UIDMethod)((MethodPart)entry).Root).GetAdvancedExtContactShortNameList();
             this.ultraOptionSetContact.DataSource = listContact;
             this.ultraOptionSetContact.DisplayMember = "DisplayText";
             this.ultraOptionSetContact.ValueMember = "Value";

@@ -47,7 +47,7 @@ namespace Agilent.LCDrivers.RapidControl.UID
                 Agilent.LCDrivers.RapidControl.DataHelper.ChromTraceRunInfoHelper chromTraceInfo
                     = new Agilent.LCDrivers.RapidControl.DataHelper.ChromTraceRunInfoHelper();
                 Agilent.DriverBase.DriverBaseBO.IConfigSignalProperties trace
-                    = MethodBO.Method.ChromTraces[traceNumber - 1];
+                    = ConfigBO.Config.ChromTraces[traceNumber - 1];
 
                 chromTraceInfo.TraceName = trace.TraceName;
                 // Trace 1 is the analog input, so its axis title is the free text unit from the

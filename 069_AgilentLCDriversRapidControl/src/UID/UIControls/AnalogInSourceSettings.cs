@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.CodeDom.Compiler;
 using System.Drawing.Printing;
-using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using System.Resources;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.UID.BusinessObjects;
