@@ -542,15 +542,17 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
             base.OnAdaptToConfig();
 
             // Only the lower and upper limit instances copy the configured range into MinValue and
-            // MaxValue, so limits follow the configuration while normal method data keeps its own
-            // values unless it had no valid source.
+            // MaxValue (the lower limits its lower end, the upper limits its upper end), so limits
+            // follow the configuration while normal method data keeps its own values unless it had
+            // no valid source.
             if( TypeOfData == Agilent.DriverBase.DriverBaseBO.MethodPart.DataType.Lower ||
                 TypeOfData == Agilent.DriverBase.DriverBaseBO.MethodPart.DataType.Upper )
             {
                 if (AnalogOutSourceSpecified)
                 {
-					AnalogOutSource.MinValue = Configuration.AnalogOutSource.LowerLimit;
-					AnalogOutSource.MaxValue = Configuration.AnalogOutSource.UpperLimit;
+					double limit = TypeOfData == Agilent.DriverBase.DriverBaseBO.MethodPart.DataType.Lower ? Configuration.AnalogOutSource.LowerLimit : Configuration.AnalogOutSource.UpperLimit;
+					AnalogOutSource.MinValue = limit;
+					AnalogOutSource.MaxValue = limit;
 				}
             }
 
