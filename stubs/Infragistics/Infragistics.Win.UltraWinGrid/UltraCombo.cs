@@ -22,6 +22,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DisplayLayout = new UltraGridLayout(this);
             dropDownStyle = UltraComboStyle.DropDown;
+            // Its own selection: two combos over one list (the inlet and outlet vial editors) do not
+            // select together through a shared currency manager.
+            BindingContext = new BindingContext();
         }
 
         public UltraGridLayout DisplayLayout { get; private set; }
