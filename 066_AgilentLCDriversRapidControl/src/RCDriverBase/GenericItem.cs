@@ -301,14 +301,16 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         
         /// <summary>
         /// The control is disposed and the reference cleared once its window handle is gone. The
-        /// null check guards against a second destroy notification.
+        /// reference is cleared before the dispose, so the null check guards against the destroy
+        /// notification that disposing the control raises again.
         /// </summary>
         void m_CurrentActionUI_HandleDestroyed(object sender, EventArgs e)
         {
             if(m_currentActionUI != null)
             {
-                m_currentActionUI.Dispose();
+                ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
+                actionUI.Dispose();
             }
         }
 
