@@ -301,13 +301,13 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         
         /// <summary>
         /// The control is disposed and the reference cleared once its window handle is gone. The
-        /// reference is cleared before the dispose, so the null check guards against the destroy
-        /// notification that disposing the control raises again.
+        /// null check guards against a second destroy notification.
         /// </summary>
         void m_CurrentActionUI_HandleDestroyed(object sender, EventArgs e)
         {
             if(m_currentActionUI != null)
             {
+                // Cleared first: disposing destroys the handle, which raises this event again.
                 ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
                 actionUI.Dispose();
