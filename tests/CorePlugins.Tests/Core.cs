@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
-using Agilent.ChemStation.Util.PluginServices;
+using Agilent.ChemStation.Util.PluginManager;
 using Xunit;
 
 namespace CorePlugins.Tests

@@ -1,4 +1,4 @@
-// Stand-in for the core's plug-in manager: installs the [Plugin] classes of the assemblies in the Plugins folder of the program.
+// Stand-in for the core's plug-in manager: installs the [Plugin] classes of the assemblies in the Plugins folder of the program (or in a folder it is given).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -24,7 +24,13 @@ namespace Agilent.ChemStation.Util.PluginManager
         /// <summary>The installed plug-ins: their description and instance.</summary>
         public static IList<KeyValuePair<PluginAttribute, ICommandPlugin>> Plugins
         {
-            get { return plugins.AsReadOnly(); }
+            get
+            {
+                lock (plugins)
+                {
+                    return plugins.ToList().AsReadOnly();
+                }
+            }
         }
 
         /// <summary>
@@ -45,20 +51,7 @@ namespace Agilent.ChemStation.Util.PluginManager
                 {
                     foreach (var type in Assembly.LoadFrom(file).GetTypes())
                     {
-                        var attribute = (PluginAttribute)Attribute.GetCustomAttribute(type, typeof(PluginAttribute));
-                        if (attribute == null || !typeof(ICommandPlugin).IsAssignableFrom(type) || type.IsAbstract)
-                        {
-                            continue;
-                        }
-                        var validation = type.GetMethod("LoadValidation", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
-                        if (validation != null && !(bool)validation.Invoke(null, null))
-                        {
-                            traceSource.TraceInformation("Plug-in {0} declined to load.", attribute.Name);
-                            continue;
-                        }
-                        var plugin = (ICommandPlugin)Activator.CreateInstance(type);
-                        plugin.Install();
-                        plugins.Add(new KeyValuePair<PluginAttribute, ICommandPlugin>(attribute, plugin));
+                        Install(type);
                     }
                 }
                 catch (Exception ex)
@@ -70,11 +63,46 @@ namespace Agilent.ChemStation.Util.PluginManager
             return loaded;
         }
 
+        /// <summary>
+        /// Installs each [Plugin] class of the folder's assemblies (those that use the core) that is not
+        /// installed yet; gives the number of plug-ins installed by this call.
+        /// </summary>
+        public static int InstallPlugins(string folder)
+        {
+            var count = 0;
+            var ownName = typeof(PluginAttribute).Assembly.GetName().Name;
+            foreach (var file in Directory.GetFiles(folder, "*.dll"))
+            {
+                Assembly assembly;
+                try
+                {
+                    assembly = Assembly.LoadFrom(file);
+                    if (!assembly.GetReferencedAssemblies().Any(a => a.Name == ownName))
+                    {
+                        continue;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    traceSource.TraceEvent(TraceEventType.Warning, 0, "{0}: {1}", file, ex.Message);
+                    continue;
+                }
+                foreach (var type in assembly.GetExportedTypes())
+                {
+                    if (Install(type))
+                    {
+                        count++;
+                    }
+                }
+            }
+            return count;
+        }
+
         /// <summary>Shows the installed plug-ins; with all, also their assemblies.</summary>
         public static void ShowPluginInfo(IWin32Window owner, bool all)
         {
             var text = new StringBuilder();
-            foreach (var plugin in plugins)
+            foreach (var plugin in Plugins)
             {
                 text.AppendFormat("{0} {1}.{2}: {3}", plugin.Key.Name, plugin.Key.MajorVersion, plugin.Key.MinorVersion, plugin.Key.Description);
                 if (all)
@@ -84,6 +112,39 @@ namespace Agilent.ChemStation.Util.PluginManager
                 text.AppendLine();
             }
             MessageBox.Show(owner, text.Length > 0 ? text.ToString() : "No plug-ins installed.", "Plug-ins");
+        }
+
+        /// <summary>
+        /// Creates and installs a [Plugin] class that is not installed yet, unless its static
+        /// LoadValidation() answers false.
+        /// </summary>
+        private static bool Install(Type type)
+        {
+            var attribute = (PluginAttribute)Attribute.GetCustomAttribute(type, typeof(PluginAttribute));
+            if (attribute == null || !typeof(ICommandPlugin).IsAssignableFrom(type) || type.IsAbstract)
+            {
+                return false;
+            }
+            lock (plugins)
+            {
+                if (plugins.Any(p => p.Value.GetType() == type))
+                {
+                    return false;
+                }
+            }
+            var validation = type.GetMethod("LoadValidation", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
+            if (validation != null && validation.ReturnType == typeof(bool) && !(bool)validation.Invoke(null, null))
+            {
+                traceSource.TraceInformation("Plug-in {0} declined to load.", attribute.Name);
+                return false;
+            }
+            var plugin = (ICommandPlugin)Activator.CreateInstance(type);
+            plugin.Install();
+            lock (plugins)
+            {
+                plugins.Add(new KeyValuePair<PluginAttribute, ICommandPlugin>(attribute, plugin));
+            }
+            return true;
         }
     }
 }

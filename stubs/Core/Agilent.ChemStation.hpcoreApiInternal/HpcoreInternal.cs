@@ -162,7 +162,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
             CSApplication.StartupState = ApplicationState.CpAvailable;
-            Agilent.ChemStation.Util.PluginServices.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
+            Agilent.ChemStation.Util.PluginManager.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
             core.OnPreMacroStart(new CoreEventArgs());
             core.OnStartup(new CoreEventArgs());
             core.OnCpFullReady(new CoreEventArgs());

@@ -6,5 +6,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         event Agilent.ChemStation.hpcoreApi.CoreEventHandler CoreReadyEvent;
 
         event Agilent.ChemStation.hpcoreApi.CoreEventHandler CoreQuitEvent;
+
+        event Agilent.ChemStation.hpcoreApi.CoreEventHandler CpMsgLineOutputEvent;
     }
 }

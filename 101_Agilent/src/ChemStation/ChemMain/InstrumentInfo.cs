@@ -7,7 +7,6 @@ using Agilent.ChemStation.Util;
 using Agilent.ChemStation.hpcoreApi;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.BspProxyLib;
-using Agilent.ChemStation.UI.InstConfigEditor;
 
 namespace Agilent.ChemStation.ChemMain
 {
