@@ -31,9 +31,16 @@ namespace Agilent.ChemStation.hpcoreApiInternal
 
         public event EventHandler QuitRequested;
 
+        /// <summary>Set once the core quits: the window may then close with its parent.</summary>
+        public bool Quitting { get; set; }
+
         protected override void OnClosing(CancelEventArgs e)
         {
             // Closing the core's window quits the core; the core disposes the window.
+            if (Quitting)
+            {
+                return;
+            }
             e.Cancel = true;
             OnQuitRequested();
         }

@@ -22,6 +22,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         private volatile bool quit;
         private bool quitting;
         private ApplicationContext loop;
+        private CoreWindow window;
 
         public HpcoreInternal(HpCore core)
         {
@@ -109,7 +110,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             CSApplication.StartupState = ApplicationState.CoreStarting;
 
             var processor = CommandProcessor.Main;
-            var window = new CoreWindow(processor);
+            window = new CoreWindow(processor);
             var parent = Control.FromHandle(hwndParent);
             if (parent != null)
             {
@@ -164,6 +165,11 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             CSApplication.StartupState = ApplicationState.CpAvailable;
             Agilent.ChemStation.Util.PluginManager.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
             core.OnPreMacroStart(new CoreEventArgs());
+            if (quit)
+            {
+                // Bye during the pre-macro start (an early shutdown) ends the start.
+                return;
+            }
             core.OnStartup(new CoreEventArgs());
             core.OnCpFullReady(new CoreEventArgs());
             CSApplication.StartupState = ApplicationState.Ready;
@@ -216,6 +222,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 return;
             }
             quitting = true;
+            window.Quitting = true;
             CSApplication.StartupState = ApplicationState.ShuttingDown;
             core.OnShutdown(new CoreEventArgs());
             Raise(coreQuit, new CoreEventArgs());

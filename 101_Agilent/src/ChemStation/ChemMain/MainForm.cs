@@ -1318,6 +1318,7 @@ namespace Agilent.ChemStation.ChemMain
 
         private void ShutdownImmediate()
         {
+            SetEarlyShutdownFlag();
             Program.TerminateSplashScreen();
             Application.Exit();
         }
