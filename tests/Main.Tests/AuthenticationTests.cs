@@ -81,17 +81,20 @@ namespace Main.Tests
         public void LockedSessionIsUnlockedByLoggingOnAgain()
         {
             LoginAs("anna", "secret");
+            // The main window stays hidden behind the licence check; a window open on its thread is locked.
+            var window = CoreFixture.OnThreadOf(core.MainForm, () => { var form = new Form { Text = "Method" }; form.Show(); return form; });
 
             Assert.True(core.Execute("ECM_LockSession 1"));
             var lockDialog = CoreFixture.WaitForForm("LockDialog");
-            Assert.False(CoreFixture.OnThreadOf(core.MainForm, () => core.MainForm.Enabled));
+            Assert.False(CoreFixture.OnThreadOf(window, () => window.Enabled));
 
             lockDialog.Invoke(new MethodInvoker(() => ((Button)lockDialog.Controls["unlockButton"]).PerformClick()));
             CoreFixture.LogOn("anna", "secret");
 
-            WaitUntil(() => !CoreFixture.IsOpen("LockDialog") && !CoreFixture.IsOpen("ModalHelperDialog") && CoreFixture.OnThreadOf(core.MainForm, () => core.MainForm.Enabled));
+            WaitUntil(() => !CoreFixture.IsOpen("LockDialog") && !CoreFixture.IsOpen("ModalHelperDialog") && CoreFixture.OnThreadOf(window, () => window.Enabled));
             Assert.True(core.Execute("me$ = WhoAmI$()"));
             Assert.Equal("anna@localhost", core.Text("me$"));
+            window.Invoke(new MethodInvoker(window.Close));
         }
 
         [Fact]

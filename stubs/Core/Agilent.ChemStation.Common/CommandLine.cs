@@ -12,10 +12,11 @@ namespace Agilent.ChemStation.Common
             InstrumentNumber = 1;
             OnlineInstrument = true;
             CoreCommandLine = string.Join(" ", arguments);
-            foreach (var argument in arguments)
+            for (var i = 0; i < arguments.Length; i++)
             {
+                var argument = arguments[i];
                 int number;
-                if (int.TryParse(argument, NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
+                if (i == 0 && int.TryParse(argument, NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
                 {
                     InstrumentNumber = number;
                     continue;
