@@ -1,4 +1,3 @@
-using Agilent.ChemStation.DataInterfaces;
 using Agilent.ChemStation.LogicalInstrument.Contract;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.ChemStation.RapidControl.ObveTo;

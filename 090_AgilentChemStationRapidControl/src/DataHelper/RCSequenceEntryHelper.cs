@@ -1,6 +1,6 @@
 using System.Windows;
-using Agilent.ChemStation.RapidControl.Common.PartialSequence;
-using Agilent.ChemStation.RapidControl.Common.SequenceContext.SequenceTable;
+using static Agilent.ChemStation.RapidControl.Common.PartialSequence;
+using static Agilent.ChemStation.RapidControl.Common.SequenceContext.SequenceTable;
 
 namespace Agilent.ChemStation.RapidControl.DataHelper
 {

@@ -1,6 +1,6 @@
 using System.Collections;
 using Agilent.RapidControl.SequenceInterfaces;
-using Agilent.ChemStation.RapidControl.Common.SequenceContext;
+using static Agilent.ChemStation.RapidControl.Common.SequenceContext;
 
 namespace Agilent.ChemStation.RapidControl.DataHelper
 {

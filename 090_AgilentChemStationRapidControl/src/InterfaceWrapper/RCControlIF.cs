@@ -1,7 +1,5 @@
 using System;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.Types;
-using Agilent.ChemStation.RapidControl.DirectControl.Types;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.RapidControl.AnalyticalResults;
 

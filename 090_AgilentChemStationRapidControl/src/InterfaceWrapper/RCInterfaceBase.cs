@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting;
-using Agilent.RapidControl.BwFM.ArchitecturalBuildingBlocksPatterns.ClCore;
 
 namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 {
@@ -311,7 +310,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCBookmark", "CreateBookmark", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCBookmark", "CreateBookmark", ex);
+					throw new RCCallException("IRCBookmark", "CreateBookmark", ex);
 				}
 			}
 		}
@@ -329,7 +328,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCBookmark", "NavigateTo", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCBookmark", "NavigateTo", ex);
+					throw new RCCallException("IRCBookmark", "NavigateTo", ex);
 				}
 			}
 		}
@@ -350,7 +349,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCInterfaceAccessConsumer", "SetInterfaceAccessProvider", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCInterfaceAccessConsumer", "SetInterfaceAccessProvider", ex);
+					throw new RCCallException("IRCInterfaceAccessConsumer", "SetInterfaceAccessProvider", ex);
 				}
 			}
 		}
@@ -374,7 +373,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResourceDescriptions", "GetResourceDescriptions", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResourceDescriptions", "GetResourceDescriptions", ex);
+					throw new RCCallException("IRCResourceDescriptions", "GetResourceDescriptions", ex);
 				}
 			}
 			return ResourceDescriptions;
@@ -400,7 +399,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResourcesProvider", "GetResourceDescriptionsInterface", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResourcesProvider", "GetResourceDescriptionsInterface", ex);
+					throw new RCCallException("IRCResourcesProvider", "GetResourceDescriptionsInterface", ex);
 				}
 			}
 			return pIface as Agilent.RapidControl.ResourceInterfaces.IRCResourceDescriptions;
@@ -420,7 +419,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResourcesProvider", "GetResourceInterface", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResourcesProvider", "GetResourceInterface", ex);
+					throw new RCCallException("IRCResourcesProvider", "GetResourceInterface", ex);
 				}
 			}
 			return pIface;
@@ -442,7 +441,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "CheckResource", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "CheckResource", ex);
+					throw new RCCallException("IRCResources", "CheckResource", ex);
 				}
 			}
 			return pResourceResult;
@@ -464,7 +463,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "CheckResources", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "CheckResources", ex);
+					throw new RCCallException("IRCResources", "CheckResources", ex);
 				}
 			}
 			return bStatus;
@@ -486,7 +485,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "ExecuteResourceAction", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "ExecuteResourceAction", ex);
+					throw new RCCallException("IRCResources", "ExecuteResourceAction", ex);
 				}
 			}
 			return pResourceResult;
@@ -506,7 +505,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "GetResourceProperties", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "GetResourceProperties", ex);
+					throw new RCCallException("IRCResources", "GetResourceProperties", ex);
 				}
 			}
 			return bStatus;
@@ -526,7 +525,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "GetResourceProperty", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "GetResourceProperty", ex);
+					throw new RCCallException("IRCResources", "GetResourceProperty", ex);
 				}
 			}
 			return pResourceResult;
@@ -546,7 +545,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "SetResourceProperties", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "SetResourceProperties", ex);
+					throw new RCCallException("IRCResources", "SetResourceProperties", ex);
 				}
 			}
 			return bStatus;
@@ -566,7 +565,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCResources", "SetResourceProperty", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCResources", "SetResourceProperty", ex);
+					throw new RCCallException("IRCResources", "SetResourceProperty", ex);
 				}
 			}
 			return pResourceResult;
@@ -592,7 +591,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCUnifiedControlResourcesProvider", "GetResourceDescriptionsInterface", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCUnifiedControlResourcesProvider", "GetResourceDescriptionsInterface", ex);
+					throw new RCCallException("IRCUnifiedControlResourcesProvider", "GetResourceDescriptionsInterface", ex);
 				}
 			}
 			return pIface as Agilent.RapidControl.ResourceInterfaces.IRCResourceDescriptions;
@@ -612,7 +611,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCUnifiedControlResourcesProvider", "GetResourceInterface", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCUnifiedControlResourcesProvider", "GetResourceInterface", ex);
+					throw new RCCallException("IRCUnifiedControlResourcesProvider", "GetResourceInterface", ex);
 				}
 			}
 			return pIface;
@@ -633,7 +632,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				catch (Exception ex)
 				{
 					HandleException("IRCUnifiedInterfaceAccessConsumer", "SetInterfaceAccessProvider", ex);
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCCallException("IRCUnifiedInterfaceAccessConsumer", "SetInterfaceAccessProvider", ex);
+					throw new RCCallException("IRCUnifiedInterfaceAccessConsumer", "SetInterfaceAccessProvider", ex);
 				}
 			}
 		}
@@ -770,7 +769,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 				if (!CheckRequiredInterfaces(ref strMissingInterfaces))
 				{
 					// Fail.
-					throw new Agilent.ChemStation.RapidControl.Exceptions.RCRequiredInterfaceNotSuportedException(strMissingInterfaces, strAssemblyName, strClassName);
+					throw new RCRequiredInterfaceNotSuportedException(strMissingInterfaces, strAssemblyName, strClassName);
 				}
 			}
 		}

@@ -1,5 +1,4 @@
 using System;
-using Agilent.ChemStation.RapidControl.InterfaceWrapper.Properties;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.RapidControl.UI.PretreatInterfaces;
 using Agilent.RapidControl.DataInterfaces;

@@ -2,11 +2,11 @@ using System;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.ChemStation.RapidControl.Sequencer;
 using Agilent.RapidControl.FractionCollectorInterfaces;
 using Agilent.RapidControl.SequenceInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.AnalyticalResults;
+using Agilent.RapidControl.SampleExtensionInterfaces;
 
 namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 {

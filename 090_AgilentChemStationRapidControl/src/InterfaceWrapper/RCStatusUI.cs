@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using Agilent.ChemStation.RapidControl.BaseDataTypes;
-using Agilent.ChemStation.RapidControl.DataTypes;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-using Agilent.ChemStation.RapidControl.Utility;
 
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.UI.StatusInterfaces;

@@ -1,7 +1,6 @@
 using System.Collections;
 
 using Agilent.ChemStation.hpcoreApi;
-using Agilent.RapidControl.Plugins.ControllerInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

@@ -10,7 +10,6 @@ using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.Registration;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.DataInterfaces;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

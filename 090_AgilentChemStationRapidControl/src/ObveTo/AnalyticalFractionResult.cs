@@ -5,21 +5,15 @@ using Agilent.RapidControl.AnalyticalResults;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.AnalyticalFractionResults;
 
-using Agilent.ChemStation.RapidControl.Attributes;
 using Agilent.ChemStation.RapidControl.Common;
-using Agilent.ChemStation.RapidControl.Exceptions;
 
 using Agilent.ChemStation.Instrument.Utils.DataFiles;
-using Agilent.CommonResourceHandling;
 using Agilent.ChemStation.RapidControl.Registration;
 
 using System.IO;
 using System.Runtime.Remoting.Contexts;
-using Agilent.CommonResourceHandling.Versioning;
 using Agilent.Configuration;
-using Agilent.ChemStation.RapidControl.ChemPolicy;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.ElraLin;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
-using Agilent.ChemStation.OpenADF.Admin.Adapter;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.KeyValueInterfaces;

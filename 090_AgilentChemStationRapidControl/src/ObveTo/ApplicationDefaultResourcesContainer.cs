@@ -6,7 +6,6 @@ using Agilent.RapidControl.KeyValueInterfaces;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 
-using Agilent.CommonResourceHandling;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

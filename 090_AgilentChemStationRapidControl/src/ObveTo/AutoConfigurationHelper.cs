@@ -4,9 +4,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using Agilent.ChemStation.Instrument.Utils;
-using Agilent.ChemStation.Leased.Contract;
 using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
-using Agilent.ChemStation.RapidControl.ObveTo.Utilities;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.Diagnostics;
@@ -14,7 +12,6 @@ using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.Registration;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.Types;
-using ChemStationHPCore;
 
 
 namespace Agilent.ChemStation.RapidControl.ObveTo {
@@ -24,7 +21,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo {
     /// setting into module configuration XML.
     /// </summary>
     internal class AutoConfigurationHelper {
-        readonly Instrument m_InstrumentInfo;
+        readonly Registration.Instrument m_InstrumentInfo;
         protected static TraceSource m_TraceSource = new TraceSource("ObveTo.RapidControlAdapter");
 
         Exception m_AutoConfigException;

@@ -2,7 +2,6 @@ using System;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-using Agilent.ChemStation.RapidControl.Utilities;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.Types;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;

@@ -2,7 +2,6 @@ using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.PersistStorage;
-using Agilent.RapidControl.ModuleRegistration;
 using Agilent.RapidControl.ProcessInterfaces;
 using System;
 using System.Collections.Generic;

@@ -1,15 +1,11 @@
 using System.Windows.Forms;
 
-using Agilent.ChemStation.Core.Utilities;
-using Agilent.ChemStation.FrameworkWrapper;
-using Agilent.ChemStation.Scripting.Object;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.PersistStorage;
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.ChemStationPlugIn.Interface;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.Types;
 

@@ -13,9 +13,8 @@ using Agilent.ChemStation.Util.DopFacade;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.PersistStorage;
-using Agilent.ChemStation.RapidControl.ResourceReservation;
-using Agilent.ChemStation.RapidControl.ObbeViaRCNetUtility;
 using Agilent.RapidControl.SequenceInterfaces;
+using Agilent.ChemStation.RapidControl.ObbeViaRCNetUtility;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

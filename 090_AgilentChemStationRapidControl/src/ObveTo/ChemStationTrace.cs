@@ -2,7 +2,6 @@ using System.Linq;
 
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.LogicalInstrument.Contract;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

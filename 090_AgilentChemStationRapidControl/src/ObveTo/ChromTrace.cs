@@ -37,7 +37,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
       #region Constructors
 
-      public ChromTrace(int traceNumber, ObbeViaRCModuleInfo.ModuleInfo moduleInfo)
+      public ChromTrace(int traceNumber, ModuleInfo moduleInfo)
          :
          base(traceNumber, moduleInfo)
       {
@@ -424,7 +424,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
          {
             // Logging errors are recorded and never thrown on, so a failing trace file cannot stop
             // data processing.
-            Common.AppContext.getInstance().LogException(ex);
+            RapidControl.Common.AppContext.getInstance().LogException(ex);
          }
       }
    } //public class ChromTrace : ChemStationTrace

@@ -11,17 +11,13 @@ using Agilent.ChemStation.Configuration;                            // BatchAcce
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.Xml;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 
 using Agilent.RapidControl.Types;
 using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.JobQueueInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 
-using Agilent.ChemStation.UI.MrcView.MainMrcContainer;
-using Agilent.ChemStation.RapidControl.ObveTo.RapidEventViewer;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

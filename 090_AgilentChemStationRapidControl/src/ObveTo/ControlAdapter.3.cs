@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.ConfigApi;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.KeyValueInterfaces;
 using Agilent.RapidControl.SequenceInterfaces;
-using Agilent.RapidControl.SignalCanvasInterfaces;
-using Agilent.RapidControl.SignalDetectionInterfaces;
 
 using Agilent.ChemStation.LogicalInstrument.Contract.DataTypes;
 
@@ -17,11 +14,8 @@ using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-using Agilent.ChemStation.RapidControl.NetInterface;
 
 using Agilent.ChemStation.OfflineMethodAccess;
-using Agilent.ChemStation.OfflineMethodAccess.Module;
-using Agilent.ChemStation.OfflineMethodAccess.ModuleView;
 using Agilent.ChemStation.Instrument.Utils;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

@@ -555,7 +555,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                         catch (System.Exception e)
                         {
-                            Common.AppContext.getInstance().LogException(e);
+                            RapidControl.Common.AppContext.getInstance().LogException(e);
                             returnCode = BGM_RETURN_CODES.BGM_GENERIC_ERROR;
                         }
                     }
@@ -586,7 +586,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                         catch (System.Exception e)
                         {
-                            Common.AppContext.getInstance().LogException(e);
+                            RapidControl.Common.AppContext.getInstance().LogException(e);
                             returnCode = BGM_RETURN_CODES.BGM_GENERIC_ERROR;
                         }
                     }
@@ -620,7 +620,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                         catch (System.Exception e)
                         {
-                            Common.AppContext.getInstance().LogException(e);
+                            RapidControl.Common.AppContext.getInstance().LogException(e);
                             returnCode = BGM_RETURN_CODES.BGM_GENERIC_ERROR;
                         }
                     }

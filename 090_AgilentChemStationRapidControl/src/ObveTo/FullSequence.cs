@@ -4,12 +4,10 @@ using Agilent.RapidControl.Types;
 using Agilent.RapidControl.SequenceInterfaces;
 
 using Agilent.ChemStation.RapidControl.Common;
-using Agilent.ChemStation.RapidControl.ModuleInfo;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.SequenceInfo;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.DataHelper;
-using Agilent.ChemStation.RapidControl.Common.PartialSequence;
+using static Agilent.ChemStation.RapidControl.Common.PartialSequence;
 using Agilent.ChemStation.RapidControl.PersistStorage;
 
 using Agilent.ChemStation.Util.DopFacade;
@@ -177,7 +175,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		/// as true, and the run type is not a regular sample. A missing or unparsable option never
 		/// avoids pretreatment.
 		/// </summary>
-		internal bool AvoidPretreatment(PersistStorage.MethodFile method, Common.SequenceContext.ESeqSampleRunType runType)
+		internal bool AvoidPretreatment(PersistStorage.MethodFile method, RapidControl.Common.SequenceContext.ESeqSampleRunType runType)
 		{
 			// Calculate the correct option for skipping pretreatment deppending on the run type
 			using( ScopeTracer tracer = new ScopeTracer(m_TraceSource, "FullSequence::AvoidPretreatment"))
@@ -198,32 +196,32 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 					{
 						switch (runType)
 						{
-							case (Common.SequenceContext.ESeqSampleRunType.eNotSepcified):
+							case (RapidControl.Common.SequenceContext.ESeqSampleRunType.eNotSepcified):
 								/// runType unknown, assume default file to be used, therefore avoid pretreatment
 								pretreatAvoidanceEnabled = true;
 								break;
 
-							case (Common.SequenceContext.ESeqSampleRunType.eSampleRun):
+							case (RapidControl.Common.SequenceContext.ESeqSampleRunType.eSampleRun):
 								/// This is a sample: Activate pretreat handling regular, therefore deactivate pretreat avoidance
 								pretreatAvoidanceEnabled = false;
 								break;
 
-							case (Common.SequenceContext.ESeqSampleRunType.eBlankRun):
+							case (RapidControl.Common.SequenceContext.ESeqSampleRunType.eBlankRun):
 								/// This is a blank: Avoid pretreatment
 								pretreatAvoidanceEnabled = true;
 								break;
 
-							case (Common.SequenceContext.ESeqSampleRunType.eCalibrationRun):
+							case (RapidControl.Common.SequenceContext.ESeqSampleRunType.eCalibrationRun):
 								/// This is a calibration: Avoid pretreatment
 								pretreatAvoidanceEnabled = true;
 								break;
 
-							case (Common.SequenceContext.ESeqSampleRunType.eControlSample):
+							case (RapidControl.Common.SequenceContext.ESeqSampleRunType.eControlSample):
 								/// This is a control sample: Avoid pretreatment
 								pretreatAvoidanceEnabled = true;
 								break;
 
-							case (Common.SequenceContext.ESeqSampleRunType.eControlCalibration):
+							case (RapidControl.Common.SequenceContext.ESeqSampleRunType.eControlCalibration):
 								/// This is a control calibration: Avoid pretreatment
 								pretreatAvoidanceEnabled = true;
 								break;
@@ -251,7 +249,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 			using( ScopeTracer tracer = new ScopeTracer(m_TraceSource, "FullSequence::CreateCollections"))
 			{
 				tracer.TraceInfo("Starting with run number " + nStartWithRunNumber);
-				SequenceContext context = Common.AppContext.getInstance().Sequence;
+				SequenceContext context = RapidControl.Common.AppContext.getInstance().Sequence;
 				SequenceContext.SequenceTable.SequenceLine seqTableFrontLine = null;
 				SequenceContext.SequenceTable.SequenceLine seqTableBackLine = null;
 				string strMethodFrontMessage	= string.Empty;		

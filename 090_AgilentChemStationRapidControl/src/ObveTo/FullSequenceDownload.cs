@@ -4,7 +4,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
     using Agilent.ChemStation.Instrument.Utils;
     using Agilent.ChemStation.Util.DopFacade;
-    using Agilent.ChemStation.Util.UtilErrorManagement;
     using Agilent.RapidControl.SequenceInterfaces;
 
     using SequenceContext = Agilent.ChemStation.RapidControl.Common.SequenceContext;
@@ -83,7 +82,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                 // to get informed about a changed sequence
                 // to be sent to the RC.Net
-                Common.AppContext.getInstance().Sequence.OnSequenceTableChanged += new SequenceContext.SequenceTableChangedHandler(Sequence_OnSequenceTableChanged);
+                RapidControl.Common.AppContext.getInstance().Sequence.OnSequenceTableChanged += new SequenceContext.SequenceTableChangedHandler(Sequence_OnSequenceTableChanged);
 
                 // to get informed about the current status during a run
                 m_ControlIF.sequenceLock += new SequenceLockEventHandler(ControlIF_sequenceLock);
@@ -119,13 +118,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     m_SequenceHelper = new DataHelper.RCSequenceHelper(sampleIDMismatch, strSequenceID);
 
                     // Check if Partial Sequence is running
-                    if (Common.AppContext.getInstance().Instrument.PartialSequenceRunning)
+                    if (RapidControl.Common.AppContext.getInstance().Instrument.PartialSequenceRunning)
                     {
                         // During a partial sequence the collections are built from the partial
                         // sequence table, not from the two sequence tables.
                         m_PartialSequenceTable = new PartialSequence.PartialSequenceTable();
                         if (!CreateCollections(m_PartialSequenceTable,
-                                              Common.AppContext.getInstance().Sequence,
+                                              RapidControl.Common.AppContext.getInstance().Sequence,
                                               m_MethodCollection,
                                               m_PretreatCollection,
                                               m_SequenceHelper,
@@ -138,14 +137,14 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     {
                         // The run-number check applies only when both tables exist and have lines;
                         // with a single table or an empty one the sequence is accepted without it.
-                        if (Common.AppContext.getInstance().Sequence.SequenceTable1 != null &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable1.NumberOfSequenceLines >0 &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable2 != null &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable2.NumberOfSequenceLines >0
+                        if (RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1 != null &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1.NumberOfSequenceLines >0 &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2 != null &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2.NumberOfSequenceLines >0
                             )
                         {
-                            if (!Common.AppContext.getInstance().Sequence.SequenceTable1.RunNumberAvailable ||
-                                !Common.AppContext.getInstance().Sequence.SequenceTable2.RunNumberAvailable
+                            if (!RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1.RunNumberAvailable ||
+                                !RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2.RunNumberAvailable
                             )
                             {
                                 // Both tables having lines but either lacking run numbers is
@@ -159,8 +158,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
 
                         // The collections are built starting at line 1 of both tables.
-                        if (!CreateCollections(Common.AppContext.getInstance().Sequence.SequenceTable1,
-                                               Common.AppContext.getInstance().Sequence.SequenceTable2,
+                        if (!CreateCollections(RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1,
+                                               RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2,
                                                m_MethodCollection,
                                                m_PretreatCollection,
                                                m_SequenceHelper,
@@ -357,7 +356,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             using (Diagnostics.ScopeTracer traceScope = new Diagnostics.ScopeTracer(m_TraceSource, "FullSequenceDownload::UpdateSequence"))
             {
                 // During a partial sequence the lines are not compared or re-sent.
-                if (Common.AppContext.getInstance().Instrument.PartialSequenceRunning == false) // No update needed while partial sequence is running
+                if (RapidControl.Common.AppContext.getInstance().Instrument.PartialSequenceRunning == false) // No update needed while partial sequence is running
                 {
                     bool bSeqTableChanged = false;
                     bool bValidSequence = true;
@@ -366,14 +365,14 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                     if (m_bFullSequenceModeStarted)
                     {
-                        if (Common.AppContext.getInstance().Sequence.SequenceTable1 != null &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable1.NumberOfSequenceLines > 0 &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable2 != null &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable2.NumberOfSequenceLines > 0
+                        if (RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1 != null &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1.NumberOfSequenceLines > 0 &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2 != null &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2.NumberOfSequenceLines > 0
                             )
                         {
-                            if (!Common.AppContext.getInstance().Sequence.SequenceTable1.RunNumberAvailable ||
-                                !Common.AppContext.getInstance().Sequence.SequenceTable2.RunNumberAvailable
+                            if (!RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1.RunNumberAvailable ||
+                                !RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2.RunNumberAvailable
                             )
                             {
                                 bValidSequence = false;
@@ -385,11 +384,11 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             // Both tables are compared from line 1 even though only unlocked lines
                             // can still change; any relevant difference in either table triggers a
                             // full re-download.
-                            if (HasSequenceTableChanged(Common.AppContext.getInstance().Sequence.SequenceTable1, m_SeqTableFront, nStartLine))
+                            if (HasSequenceTableChanged(RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1, m_SeqTableFront, nStartLine))
                             {
                                 bSeqTableChanged = true;
                             }
-                            if (HasSequenceTableChanged(Common.AppContext.getInstance().Sequence.SequenceTable2, m_SeqTableBack, nStartLine))
+                            if (HasSequenceTableChanged(RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2, m_SeqTableBack, nStartLine))
                             {
                                 bSeqTableChanged = true;
                             }
@@ -405,8 +404,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             // The existing method and pretreat collections are reused, so only
                             // methods and pretreatments whose HasChanged is set are sent again
                             // further down.
-                            if (!CreateCollections(Common.AppContext.getInstance().Sequence.SequenceTable1,
-                                                   Common.AppContext.getInstance().Sequence.SequenceTable2,
+                            if (!CreateCollections(RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1,
+                                                   RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2,
                                                    m_MethodCollection,
                                                    m_PretreatCollection,
                                                    m_SequenceHelper,
@@ -475,7 +474,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             {
                 // to get informed about a changed sequence
                 // to be sent to the RC.Net
-                Common.AppContext.getInstance().Sequence.OnSequenceTableChanged -= new SequenceContext.SequenceTableChangedHandler(Sequence_OnSequenceTableChanged);
+                RapidControl.Common.AppContext.getInstance().Sequence.OnSequenceTableChanged -= new SequenceContext.SequenceTableChangedHandler(Sequence_OnSequenceTableChanged);
 
                 // to get informed about the current status during a run
                 m_ControlIF.sequenceLock -= new SequenceLockEventHandler(ControlIF_sequenceLock);
@@ -644,7 +643,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 {
                     // During a partial sequence the service's line number is passed unchanged for
                     // both tables.
-                    if (Common.AppContext.getInstance().Instrument.PartialSequenceRunning)
+                    if (RapidControl.Common.AppContext.getInstance().Instrument.PartialSequenceRunning)
                     {
                         FireLockSequenceLines(lockedLineNumber, lockedLineNumber);
                     } 
@@ -661,15 +660,15 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         // A table counts as available when it exists and has at least one line;
                         // dual injection means both tables are available, which GetSequenceLine
                         // uses to map the service line number to a table line.
-                        if (Common.AppContext.getInstance().Sequence.SequenceTable1 != null &&
-                             Common.AppContext.getInstance().Sequence.SequenceTable1.SequenceLines.Length > 0)
+                        if (RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1 != null &&
+                             RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1.SequenceLines.Length > 0)
                         {
                             // SequenceTable1 is available
                             bSequenceTable1Available = true;
                         }
 
-                        if (Common.AppContext.getInstance().Sequence.SequenceTable2 != null &&
-                            Common.AppContext.getInstance().Sequence.SequenceTable2.SequenceLines.Length > 0)
+                        if (RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2 != null &&
+                            RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2.SequenceLines.Length > 0)
                         {
                             // SequenceTable2 is available
                             bSequenceTable2Available = true;
@@ -686,13 +685,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         if (bSequenceTable1Available)                            
                         {
                             // SequenceTable1 is available
-                            seqline1 = GetSequenceLine(Common.AppContext.getInstance().Sequence.SequenceTable1, lockedLineNumber, bDualInjection, false);    
+                            seqline1 = GetSequenceLine(RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable1, lockedLineNumber, bDualInjection, false);    
                         }
 
                         if (bSequenceTable2Available)
                         {
                             // SequenceTable2 is available
-                            seqline2 = GetSequenceLine(Common.AppContext.getInstance().Sequence.SequenceTable2, lockedLineNumber, bDualInjection, false);
+                            seqline2 = GetSequenceLine(RapidControl.Common.AppContext.getInstance().Sequence.SequenceTable2, lockedLineNumber, bDualInjection, false);
                         }
 
                         // A table with no matching line reports 0, so an editor can tell "nothing

@@ -2,8 +2,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 {
 	using System;
 	using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-	using Agilent.ChemStation.RapidControl.TallalorModMethod;
-	using Agilent.ChemStation.RapidControl.TallalorModPretreat;
 	using Agilent.ChemStation.RapidControl.DataHelper;
 	using Agilent.ChemStation.RapidControl.Diagnostics;
 	using Agilent.ChemStation.RapidControl.Common;

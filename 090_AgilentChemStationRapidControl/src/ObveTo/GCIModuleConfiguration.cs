@@ -464,7 +464,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         /// <param name="module"></param>
         /// <param name="moduleInstance"></param>
         /// <param name="deviceInfo"></param>
-        private void GetConfigDeviceInfo(ModuleConfig moduleConfig, Instrument instrument, Module module, int moduleInstance, out CONFIG_DEVICEINFO deviceInfo)
+        private void GetConfigDeviceInfo(ModuleConfig moduleConfig, Registration.Instrument instrument, Module module, int moduleInstance, out CONFIG_DEVICEINFO deviceInfo)
         {
             deviceInfo = new CONFIG_DEVICEINFO();
 

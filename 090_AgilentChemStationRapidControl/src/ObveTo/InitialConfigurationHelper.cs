@@ -17,7 +17,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         protected static TraceSource m_TraceSource = new TraceSource("ObveTo.RapidControlAdapter");
 
         private readonly int m_InstrumentID;
-        private readonly Instrument m_InstrumentInfo;
+        private readonly Registration.Instrument m_InstrumentInfo;
         private readonly Module m_ModuleInfo;
         private InterfaceWrapper.RCCombinedConfigUI m_tmpCombinedConfigUI;
         private InterfaceWrapper.RCConfigUI m_tmpConfigUI;
@@ -175,7 +175,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
         public static void GetModuleInfoFromRCRegistration(ModuleConfig moduleConfig,
                                                              out Module module,
-                                                             out Instrument inst)
+                                                             out Registration.Instrument inst)
         {
             // Throws when the ImportID is not registered, so callers never receive unset module or
             // instrument data.
@@ -576,7 +576,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         {
             ModuleInfo moduleInfo = new ModuleInfo(-1)
             {
-                ChemStationInstrumentInfo = new Common.ChemStationInstrumentInfo(m_InstrumentID),
+                ChemStationInstrumentInfo = new RapidControl.Common.ChemStationInstrumentInfo(m_InstrumentID),
                 ChemStationProductWithOrdinal = null,
                 RCModuleRegistration = m_ModuleInfo,
                 RCInstrumentRegistration = m_InstrumentInfo,
@@ -613,9 +613,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             {
                 // A new default callback and handler are created for every request, so no state is
                 // kept between calls.
-                Common.DriverRequestCallback callback = new Common.DriverRequestCallback();
+                RapidControl.Common.DriverRequestCallback callback = new RapidControl.Common.DriverRequestCallback();
 
-                Common.DriverRequestHandler handler = new Common.DriverRequestHandler(callback.DefaultDriverRequestCallback);
+                RapidControl.Common.DriverRequestHandler handler = new RapidControl.Common.DriverRequestHandler(callback.DefaultDriverRequestCallback);
                 handler.HandleRequest(identifiers, ref DriverRequestList);
             }
         }

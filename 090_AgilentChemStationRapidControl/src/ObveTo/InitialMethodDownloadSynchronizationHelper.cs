@@ -1,6 +1,5 @@
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {
-    using Agilent.ChemStation.RapidControl.Common.Exceptions;
     using Agilent.ChemStation.RapidControl.DriverAddon;
     using Agilent.ChemStation.RapidControl.DriverAddon.MethodCrossCheck;
     using Agilent.ChemStation.RapidControl.Registration;

@@ -4,14 +4,11 @@ using System.IO;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
-using Agilent.ChemStation.RapidControl.Control;
 using Agilent.ChemStation.RapidControl.DriverAddon;
-using Agilent.ChemStation.RapidControl.DriverAddon.SampleLocationConverter;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.ChemStation.RapidControl.Utility;
 using Agilent.RapidControl.DataInterfaces;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

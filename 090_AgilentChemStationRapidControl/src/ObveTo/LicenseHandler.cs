@@ -142,7 +142,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             }
         }
 
-		private static void ChekoutInstrumentLicense(Instrument instrument)
+		private static void ChekoutInstrumentLicense(Registration.Instrument instrument)
 		{
 			if (instrument.AppFilter == null)
 				return;

@@ -5,19 +5,13 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Agilent.ChemStation.RapidControl.Registration;
 using Agilent.ChemStation.RapidControl.Common;
-using Agilent.ChemStation.RapidControl.ObbeViaRCNetInterfaces;
 using Agilent.RapidControl.ControlInterfaces;
 using Agilent.RapidControl.UnifiedControlInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.StateManagement;
-using Agilent.RapidControl.DownloadInterfaces;
 using Instrument = Agilent.ChemStation.RapidControl.Registration.Instrument;
 using System.ServiceModel;
-using Agilent.Exceptions;
 using Agilent.ChemStation.LogicalInstrument.Contract.DataTypes;
-using Agilent.ChemStation.RapidControl.Event.ObbeViaRCNetComm.TallalorRRCWorkerThread;
-using Agilent.ChemStation.RapidControl.ObveTo.CommandsHandling;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

@@ -30,7 +30,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
       #region Constructors
 
-      public MonitorTrace(int traceNumber, ObbeViaRCModuleInfo.ModuleInfo moduleInfo)
+      public MonitorTrace(int traceNumber, ModuleInfo moduleInfo)
          :
          base(traceNumber, moduleInfo)
       {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Agilent.ChemStation.RapidControl.AdapterApi;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.Instrument.Utils.Method;
-using Agilent.ChemStation.RapidControl.ObveTo.Injectors;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.ChemStation.RapidControl.DataHelper;
 

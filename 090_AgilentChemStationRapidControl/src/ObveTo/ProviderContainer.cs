@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.ResourcesCommon;
 using Agilent.RapidControl.KeyValueInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.KeyValueIdentificationInterfaces;

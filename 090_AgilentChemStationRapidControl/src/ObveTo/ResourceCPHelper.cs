@@ -70,9 +70,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
         public ResourceCPHelper(
             ModuleInfo moduleInfo, 
-            Instrument control,
-            Instrument config,
-            Instrument process)
+            RCInterfaceBase control,
+            RCInterfaceBase config,
+            RCInterfaceBase process)
             : base(moduleInfo, control, config, process)
         {
             m_ModuleInfo = moduleInfo;

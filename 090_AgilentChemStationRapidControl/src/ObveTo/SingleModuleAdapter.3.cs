@@ -3,18 +3,10 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.RapidControl.Common;
-using Agilent.ChemStation.RapidControl.Common.SampleContext;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.Messaging;
-using Agilent.ChemStation.RapidControl.Exceptions;
-using Agilent.ChemStation.RapidControl.Interfaces;
 using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
-using Agilent.ChemStation.RapidControl.Wrappers;
-using Agilent.ChemStation.RapidControl.Common.InjectorContext;
 using Agilent.ChemStation.Instrument.Utils;
-using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces.MethodSetupPage;
-using Agilent.RapidControl.Misc;
 using Agilent.RapidControl.Types;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Threading;
 using System.Diagnostics;
 
-using GCDeviceInterface;
-using ACMDeviceInterface;
 
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.Instrument.Utils;
@@ -15,12 +13,9 @@ using Agilent.ChemStation.RapidControl.Diagnostics;
 
 
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.RapidControl.IRCConfigDataIF.Common;
-using Agilent.RapidControl.IRCConfig2IF.Common;
 using Agilent.RapidControl.KeyValueIdentificationInterfaces;
 using Agilent.RapidControl.KeyValueInterfaces;
 using Agilent.RapidControl.SampleExtensionInterfaces;
-using Agilent.RapidControl.ScriptSessionInterfaces;
 using Agilent.RapidControl.Types;
 
 using Str = Agilent.ChemStation.RapidControl.ObveTo.Properties.Resources;

@@ -5,7 +5,6 @@ using System.Globalization;
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.Prompter;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 

@@ -4,26 +4,16 @@ using System.Globalization;
 using System.Windows.Interop;
 
 using Agilent.ChemStation.GCIDotNetInterface;
-using Agilent.ChemStation.DeviceCpAccess;
-using Agilent.ChemStation.Corelib.Configuration;
-using Agilent.ChemStation.DopFacade;
 using Agilent.ChemStation.Configuration;
-using Agilent.ChemStation.Contracts.PluginManager;
 using Agilent.ChemStation.Util.PluginServices;
-using Agilent.ChemStation.Contracts.HelpSystem;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.Configuration;
-using Agilent.ChemStation.RapidControl.Instrument;
-using Agilent.ChemStation.RapidControl.IO;
-using Agilent.ChemStation.RapidControl.Runtime;
-using Agilent.ChemStation.ChromToSqlDotNetInterface;
 using Inter = Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.hpcoreApi;
-using InstConfig = Agilent.ChemStation.Configuration.InstrumentConfig;
+using InstConfig = Agilent.ChemStation.RapidControl.Configuration.InstrumentConfig;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
-using Agilent.ChemStation.Qualification.Contracts.Qualification;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

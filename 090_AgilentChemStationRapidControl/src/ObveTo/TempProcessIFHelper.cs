@@ -1,7 +1,6 @@
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {
     using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-    using Agilent.ChemStation.RapidControl.Utility.Message;
     using Agilent.RapidControl.DataInterfaces;
     using Agilent.RapidControl.Types;
     using System;

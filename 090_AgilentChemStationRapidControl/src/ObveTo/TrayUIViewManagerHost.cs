@@ -5,9 +5,6 @@ using System.Drawing.Imaging;
 using Agilent.ChemStation.Util.ViewManagerLib;
 using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
 using Agilent.ChemStation.RapidControl.Common;
-using Agilent.ChemStation.RapidControl.Common.Statistics;
-using Agilent.ChemStation.RapidControl.Common.Utility;
-using Agilent.ChemStation.RapidControl.Common.Utility.Collections;
 
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

@@ -328,7 +328,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		/// </summary>
 		public override void UpdateRawDataInfo(ChemStation.RapidControl.InterfaceWrapper.RCConfigIF ConfigIF, ChemStation.RapidControl.InterfaceWrapper.RCProcessIF ProcessIF)
 		{
-			using (new Diagnostics.ScopeTracer(Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::UpdateRawDataInfo"))
+			using (new Diagnostics.ScopeTracer(RapidControl.Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::UpdateRawDataInfo"))
 			{
 				// save old info: Will be required, to compare for changes.
 				DataInterfaces.IRCUVSpectrumTraceInfo OldUVSpectrumTraceInfo = m_UVSpectrumTraceInfo;
@@ -392,7 +392,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 					m_ModuleInfo.ModuleAdapterInstance.LogError(
 						Agilent.RapidControl.Types.ELogErrorCodes.eMethodOrParamChangedDuringRun,
 						string.Format(RapidControl.ObveTo.Properties.Resources.STR_MTHCHANGED_ACQ_STOPPED, m_TraceInfo.TraceName));
-					StopCollectingData(Common.RawDataBase.ERawdataStopReason.eStopped);
+					StopCollectingData(RapidControl.Common.RawDataBase.ERawdataStopReason.eStopped);
 					return;
 				}
 			}
@@ -405,7 +405,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		/// </summary>
 		protected void Fire_OnNewTraceData(DataInterfaces.IRCUVSpectra[] UVSpectra)
 		{
-			using (Diagnostics.ScopeTracer Tracer = new Diagnostics.ScopeTracer(Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::Fire_OnNewTraceData"))
+			using (Diagnostics.ScopeTracer Tracer = new Diagnostics.ScopeTracer(RapidControl.Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::Fire_OnNewTraceData"))
 			{
 				if (UVSpectra != null && UVSpectra.Length != 0)
 				{
@@ -424,7 +424,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
 		protected override void ProcessNewData(object objTraceData, object objTraceDataInfo)
 		{
-			using (new Diagnostics.ScopeTracer(Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::ProcessNewData"))
+			using (new Diagnostics.ScopeTracer(RapidControl.Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::ProcessNewData"))
 			{
 				// This is a hard cast, so any payload other than UVSpectrumTraceData throws
 				// InvalidCastException. The data info uses "as" instead and becomes null on a type
@@ -464,7 +464,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		/// </summary>
 		void ProcessNewData(DataInterfaces.IRCUVSpectra[] UVSpectra, DataInterfaces.IRCUVSpectrumTraceDataInfo TraceDataInfo)
 		{
-			using (new Diagnostics.ScopeTracer(Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::ProcessNewData"))
+			using (new Diagnostics.ScopeTracer(RapidControl.Common.RawDataBase.m_TraceSource, "UVSpectrumTrace::ProcessNewData"))
 			{
 				// counting of rapidcontrol data points?
 				// only if no dataInfo supplied by the device
@@ -512,7 +512,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 				if (localEndOfData == true)
 				{
 					// ...on EndOfData ==> Eject EndOfData flag ==> Stop Collecting
-					StopCollectingData(Common.RawDataBase.ERawdataStopReason.eEndOfData);
+					StopCollectingData(RapidControl.Common.RawDataBase.ERawdataStopReason.eEndOfData);
 				}
 			}
 		}

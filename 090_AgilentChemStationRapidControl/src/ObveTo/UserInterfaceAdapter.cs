@@ -10,20 +10,17 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Agilent.ChemStation.Instrument.Utils;
-using Agilent.ChemStation.LogicalInstrument.Contract.Logic;
 using Agilent.ChemStation.OfflineMethodAccess;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
-using Agilent.ChemStation.RapidControl.ObveTo.Utilities;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.Types;
+using Agilent.RapidControl.ProcessInterfaces;
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.ChemStation.UI.MrcView;
-using Agilent.RapidControl.StatusDashboard.Common;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Agilent.ChemStation.hpcoreApi;
-using Agilent.ChemStation.UI.MrcView;
 
 using Agilent.ChemStation.Util.PluginServices;
 using Agilent.ChemStation.Util.CpProxyLib;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using Agilent.ChemStation.Contract.DeviceCollection;
 using Agilent.ChemStation.Instrument.Utils.DataFiles;
 using Agilent.ChemStation.Instrument.Utils.DiagnoseResultsDataFile;
 using Agilent.ChemStation.RapidControl.ObveTo.DiagResult;

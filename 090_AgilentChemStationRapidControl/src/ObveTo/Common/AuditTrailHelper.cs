@@ -1,6 +1,5 @@
 using System;
 using Agilent.ChemStation.Util.AuditTrailLib;
-using Agilent.ChemStation.RapidControl.AuditTrail;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.Common
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.Adapter.Control;
 using System.Windows.Forms;
 using Agilent.ChemStation.RapidControl.PersistStorage;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;

@@ -3,7 +3,6 @@ using Agilent.ChemStation.hpcoreApi;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.RapidControl.KeyValueInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.SideBandInterfaces;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.Common
 {

@@ -24,7 +24,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
     using Agilent.RapidControl.DataInterfaces;
     using Agilent.RapidControl.ProcessInterfaces;
     using Agilent.RapidControl.ResourceInterfaces;
-    using Agilent.RapidControl.UserInterfaces.Common;
 
     #endregion
 

@@ -12,7 +12,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
     /// </summary>
     internal class OfflineModuleConfig : IModuleInfo
     {
-        OfflineMethodEditing.DriverResources.ResourcesProvider resourcesProvider = null;
+        DriverResources.ResourcesProvider resourcesProvider = null;
 
         /// <summary>
         /// Runs the registration lookup again and loads a separate config interface rather than
@@ -84,7 +84,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
                     // Created on the first successful access and reused after that.
                     if (resourcesProvider == null)
                     {
-                        resourcesProvider = new OfflineMethodEditing.DriverResources.ResourcesProvider(ConfigIfc.IRCUnknown as Agilent.RapidControl.ResourceInterfaces.IRCResourcesProvider, OfflineMethodEditing.DriverResources.ResourcesProvider.ConfigProviderId);
+                        resourcesProvider = new DriverResources.ResourcesProvider(ConfigIfc.IRCUnknown as Agilent.RapidControl.ResourceInterfaces.IRCResourcesProvider, DriverResources.ResourcesProvider.ConfigProviderId);
                     }
                     return resourcesProvider;
                 }
@@ -106,7 +106,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
                 {
                     return false;
                 }
-                if (string.IsNullOrEmpty(OfflineMethodEditing.DriverResources.ResourcesProvider.ConfigProviderId))
+                if (string.IsNullOrEmpty(DriverResources.ResourcesProvider.ConfigProviderId))
                 {
                     return false;
                 }
@@ -115,7 +115,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
                 try
                 {
                     Agilent.RapidControl.ResourceInterfaces.IRCResources ifc;
-                    (ConfigIfc.IRCUnknown as Agilent.RapidControl.ResourceInterfaces.IRCResourcesProvider).GetResourceInterface(OfflineMethodEditing.DriverResources.ResourcesProvider.ConfigProviderId, out ifc);
+                    (ConfigIfc.IRCUnknown as Agilent.RapidControl.ResourceInterfaces.IRCResourcesProvider).GetResourceInterface(DriverResources.ResourcesProvider.ConfigProviderId, out ifc);
                     if (ifc == null)
                     {
                         return false;

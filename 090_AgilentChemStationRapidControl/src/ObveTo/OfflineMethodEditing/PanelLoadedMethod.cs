@@ -7,7 +7,6 @@ using Agilent.ChemStation.OfflineMethodAccess;
 using Agilent.ChemStation.OfflineMethodAccess.Interface;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
 using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
-using Agilent.ChemStation.RapidControl.ObbeViaRCNetInterfaces.F2F;
 using Agilent.ChemStation.RapidControl.Common;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing

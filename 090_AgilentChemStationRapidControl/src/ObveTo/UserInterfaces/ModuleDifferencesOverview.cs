@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
 using System.Drawing;
-using Agilent.ChemStation.CPCCommon;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.UI.Dialogs;
-using Agilent.RapidControl.ClientFramework;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 using Agilent.RapidControl.Types;
 

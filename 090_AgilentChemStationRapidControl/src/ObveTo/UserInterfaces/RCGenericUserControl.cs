@@ -2,10 +2,6 @@ using System.Windows.Forms;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.Interfaces;
 using Agilent.RapidControl.GenericInterfaces;
-using Agilent.ChemStation.RapidControl.ObveTo.Types;
-using Agilent.ChemStation.RapidControl.ObveTo.Resources;
-using Agilent.ChemStation.RapidControl.ObveTo.Tools;
-using ObveTo;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces

@@ -3,17 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-using Agilent.ChemStation.RapidControl.ObveTo.Types;
-using Agilent.ChemStation.RapidControl.ObveTo.Resources;
-using Agilent.ChemStation.RapidControl.ObveTo.Tools;
-using ObveTo;
 using Agilent.RapidControl.ComponentProvider;
 using Agilent.RapidControl.Types;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Implementation.Common4;
-using Agilent.RapidControl.UI.CommonInterfaces;
 using Agilent.RapidControl.UI.PlugInProviderInterfaces;
-using Agilent.RapidControl.UI.ResourceProvider;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 {

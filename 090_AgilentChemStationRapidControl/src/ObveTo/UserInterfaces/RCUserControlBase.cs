@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.CommonInterfaces;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 {

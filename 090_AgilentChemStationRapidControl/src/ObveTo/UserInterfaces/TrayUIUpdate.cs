@@ -4,7 +4,6 @@ using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using System.Drawing;
-using Agilent.ChemStation.RapidControl.UI.Rendering;
 using Agilent.RapidControl.DataInterfaces;
 using System.ComponentModel;
 using Agilent.RapidControl.UI.TrayInterfaces;

@@ -9,16 +9,14 @@ using System.Net.NetworkInformation;
 using System.Drawing;
 
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.ConfigParameters;
 using Agilent.ChemStation.Util.InstConfig.Interface;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.ChemStation.RapidControl.ObbeViaRCNetUtility;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
+using Agilent.ChemStation.RapidControl.ObbeViaRCNetUtility;
 using Agilent.ChemStation.RapidControl.ObveTo;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
-using Agilent.ChemStation.Util.Framework.InstrumentContext;
 using Agilent.ChemStation.VersionInfo;
 
 namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
@@ -228,9 +226,9 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                                 var autoconfigHelper = new AutoConfigurationHelper(instrumentTypeId);
                                 IModuleConfiguration[] moduleConfigurations = null;
 
-                                RCNetRegistrationHelper.Module[] configuredModules;
+                                Module[] configuredModules;
                                 string[] moduleConfiguration;
-                                RCNetRegistrationHelper.Module[] combinedModules;
+                                Module[] combinedModules;
                                 string[] combinedConfiguration;
 
                                 autoconfigHelper.DoSilentAutoConfiguration(
@@ -415,8 +413,8 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
             /// </summary>
             private void UpdateCombinedConfigFromSingleConfig(ModuleConfig combinedModuleConfig, InstrumentConfig instrumentConfig)
             {
-                RCNetRegistrationHelper.Module module;
-                RCNetRegistrationHelper.Instrument instrument;
+                Module module;
+                RapidControl.Registration.Instrument instrument;
                 InitialConfigurationHelper.GetModuleInfoFromRCRegistration(combinedModuleConfig, out module, out instrument);
                 RCConfigIF ConfigIF = InitialConfigurationHelper.GetConfigIF(combinedModuleConfig, true);
 
@@ -449,8 +447,8 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                 {
                     if (moduleConfig != null)
                     {
-                        RCNetRegistrationHelper.Module module;
-                        RCNetRegistrationHelper.Instrument instrument;
+                        Module module;
+                        RapidControl.Registration.Instrument instrument;
 
                         InitialConfigurationHelper.GetModuleInfoFromRCRegistration(moduleConfig, out module, out instrument);
                         deviceIDList.Add(module.AutoConfigID);
@@ -492,9 +490,9 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                     var autoconfigHelper = new AutoConfigurationHelper(InstrumentTypeID);
 
                     IRCConnectionInfo connectionInfo;
-                    RCNetRegistrationHelper.Module[] configuredModules;
+                    Module[] configuredModules;
                     string[] moduleConfiguration;
-                    RCNetRegistrationHelper.Module[] combinedModules;
+                    Module[] combinedModules;
                     string[] combinedConfiguration;
 
                     string xmlAutoConfigInfo;
@@ -597,7 +595,7 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                                 {
                                     foreach (IRCCombinedConfigModuleInfo moduleConfigInfo in moduleConfigs)
                                     {
-                                        RCNetRegistrationHelper.Module module = rcnetRegistration.GetInstrumentModuleForAutoConfiguration(arrConfiguredModules[i].InstrumentTypeID, moduleConfigInfo.ModuleDeviceID);
+                                        Module module = rcnetRegistration.GetInstrumentModuleForAutoConfiguration(arrConfiguredModules[i].InstrumentTypeID, moduleConfigInfo.ModuleDeviceID);
 
                                         // Members whose module is disabled are dropped and are not
                                         // saved with the combined entry.
@@ -1019,7 +1017,7 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                     return icon;
                 }
 
-                private void LoadIconInfo(RCNetRegistrationHelper.Module module, out IIconInfo IconInfoConfigured, out IIconInfo IconInfoUnconfigured)
+                private void LoadIconInfo(Module module, out IIconInfo IconInfoConfigured, out IIconInfo IconInfoUnconfigured)
                 {
                     Icon configuredModuleIconSmall = LoadIcon(module.ModuleIconSmall);
                     Icon configuredModuleIconLarge = LoadIcon(module.ModuleIconLarge);
@@ -1032,10 +1030,10 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                     IconInfoUnconfigured = new IconInfoHelper(IconInfoConfigured.Key, unconfiguredModuleIconSmall, unconfiguredModuleIconLarge);
                 }
 
-                private void LoadModules(string UniqueInstID, RCNetRegistrationHelper.Module[] modules, out List<IInstrumentModule> instrumentModules)
+                private void LoadModules(string UniqueInstID, Module[] modules, out List<IInstrumentModule> instrumentModules)
                 {
                     instrumentModules = new List<IInstrumentModule>();
-                    foreach (RCNetRegistrationHelper.Module module in modules)
+                    foreach (Module module in modules)
                     {
                         if (!module.IsHidden && module.IsInstalled && !string.IsNullOrEmpty(module.UniqueModuleID) && !string.IsNullOrEmpty(module.NLSModuleName) && CheckAppFilter(module.AppFilter))
                         {
@@ -1060,8 +1058,8 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
 
                         foreach (var moduleConfig in configuredModules)
                         {
-                            RCNetRegistrationHelper.Module module;
-                            RCNetRegistrationHelper.Instrument instrument;
+                            Module module;
+                            RapidControl.Registration.Instrument instrument;
 
                             // Modules no longer found in the RC registration are dropped from the
                             // configuration.
@@ -1084,8 +1082,8 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                 /// combined module give a 3-element array.
                 /// </summary>
                 private void TransformConfigurations(string InstrumentTypeID, string xmlAutoConfigInfo, IRCConnectionInfo connectionInfo,
-                                                    RCNetRegistrationHelper.Module[] configuredModules, string[] moduleConfiguration,
-                                                    RCNetRegistrationHelper.Module[] combinedModules, string[] combinedConfiguration,
+                                                    Module[] configuredModules, string[] moduleConfiguration,
+                                                    Module[] combinedModules, string[] combinedConfiguration,
                                                     out IModuleConfiguration[] moduleConfigurations)
                 {
                     moduleConfigurations = null;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Practices.ServiceLocation;
 
-namespace Agilent.SoldaTor.RapidControl.ObveTo.UserInterfaces
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 {
     /// <summary>
     /// UI Child control to dynamically add/remove.

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Agilent.SoldaTor.RapidControl.ObveTo.Common;
-using Agilent.SoldaTor.RapidControl.ObveTo.Properties;
+using Agilent.ChemStation.RapidControl.ObveTo.Common;
+using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 
-namespace Agilent.SoldaTor.RapidControl.ObveTo.UserInterfaces
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 {
     /// <summary>
     /// Lists modules in two groups, with and without method differences, and shows the selected

@@ -6,7 +6,7 @@ using Agilent.RapidControl.StatusDashboard;
 using Agilent.RapidControl.UI.PlugInProviderInterfaces;
 using Agilent.RapidControl.UI.StatusDashboardInterfaces;
 
-namespace Agilent.SoldaTor.RapidControl.ObveTo.UserInterfaces
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 {
     /// <summary>
     /// Builds the status dashboard from the unified status managers that ModuleManager reports. It

@@ -1,0 +1,6 @@
+namespace Agilent.ChemStation.RapidControl.DataHelper
+{
+    public class RCConnectionInfoHelper : DataHelperBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Agilent.ChemStation.RapidControl.Diagnostics
+{
+    public class LogFile
+    {
+    }
+}

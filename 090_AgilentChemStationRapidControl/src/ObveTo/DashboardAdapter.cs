@@ -1,0 +1,6 @@
+namespace Agilent.ChemStation.RapidControl.ObveTo
+{
+    internal class DashboardAdapter
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
+{
+    internal class PanelInformation : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
+{
+    internal class AuditTrailTable : System.Windows.Forms.UserControl
+    {
+    }
+}

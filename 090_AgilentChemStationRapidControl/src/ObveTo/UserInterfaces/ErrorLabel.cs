@@ -1,0 +1,6 @@
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
+{
+    internal class ErrorLabel : System.Windows.Forms.Label
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
+{
+    internal class TextDiffHelper
+    {
+        internal class Item
+        {
+        }
+    }
+}

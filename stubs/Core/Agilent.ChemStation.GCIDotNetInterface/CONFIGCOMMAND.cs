@@ -1,0 +1,9 @@
+// Stand-in for the core's driver interface structure CONFIGCOMMAND.
+namespace Agilent.ChemStation.GCIDotNetInterface
+{
+    public struct CONFIGCOMMAND
+    {
+        public int nCommandID;
+        public string strMenuText;
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the core's driver interface: what the core calls on a device driver.
+namespace Agilent.ChemStation.GCIDotNetInterface
+{
+    public interface IGCINetDriver
+    {
+        void Initialize(DEVICEPARAMS DeviceParamsDesc, INITIALIZATION_MODE Mode);
+
+        void Uninitialize();
+
+        void Connect(string strConnectionInfo);
+
+        void Disconnect();
+
+        void GetSerialNumber(ref string strSerNo);
+
+        void GetFirmwareRevision(ref string strFwRev);
+
+        void NewMethod();
+
+        void LoadMethod(string strPath, bool bPreLoadCheck);
+
+        void SaveMethod(string strPath);
+
+        void PrepareRun();
+
+        void StartRun();
+
+        void StopRun();
+
+        void AbortRun();
+
+        void GetDriverItem(string strKey, ITEM_TYPE Type, out object objVal);
+
+        void SetDriverItem(string strKey, ITEM_TYPE Type, object objVal);
+    }
+}

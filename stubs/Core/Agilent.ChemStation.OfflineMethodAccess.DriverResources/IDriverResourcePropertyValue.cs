@@ -1,0 +1,8 @@
+// Stand-in for the offline method access driver resource contract IDriverResourcePropertyValue.
+namespace Agilent.ChemStation.OfflineMethodAccess.DriverResources
+{
+    public interface IDriverResourcePropertyValue
+    {
+        string ID { get; }
+    }
+}

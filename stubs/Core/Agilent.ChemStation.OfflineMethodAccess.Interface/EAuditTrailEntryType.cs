@@ -1,0 +1,7 @@
+// Stand-in for the offline method access enum EAuditTrailEntryType.
+namespace Agilent.ChemStation.OfflineMethodAccess.Interface
+{
+    public enum EAuditTrailEntryType
+    {
+    }
+}

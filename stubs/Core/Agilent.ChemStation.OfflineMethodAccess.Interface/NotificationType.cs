@@ -1,0 +1,7 @@
+// Stand-in for the offline method access enum NotificationType.
+namespace Agilent.ChemStation.OfflineMethodAccess.Interface
+{
+    public enum NotificationType
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the configuration XML of a configured module.
+namespace Agilent.ChemStation.RapidControl.Configuration
+{
+    public class ConfigData
+    {
+        public string Data { get; set; }
+    }
+}

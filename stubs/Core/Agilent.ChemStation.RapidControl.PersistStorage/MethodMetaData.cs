@@ -1,0 +1,23 @@
+// Stand-in for the meta data of a module's method files: which registered module and instance saved them, its options and auxiliary trace choices.
+using System.Xml.Serialization;
+
+namespace Agilent.ChemStation.RapidControl.PersistStorage
+{
+    [XmlRoot("MethodMetaData")]
+    public class MethodMetaData
+    {
+        public string ImportID { get; set; }
+
+        public string ImportSource { get; set; }
+
+        public long ModuleInstanceNumber { get; set; }
+
+        public string ModuleStorageName { get; set; }
+
+        [XmlArrayItem("Option")]
+        public MethodOption[] Options { get; set; } = new MethodOption[0];
+
+        [XmlArrayItem("Trace")]
+        public MethodOption[] AuxTraces { get; set; } = new MethodOption[0];
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for the module types of the module registration (the host names some of them in several ways).
+namespace Agilent.ChemStation.RapidControl.Registration
+{
+    public enum EModuleType
+    {
+        RcGenericModule,
+        RcDetectorModule,
+        RcAutoSamplerModule,
+        RcVialSamplerModule,
+        RcPumpModule,
+        RcThermostatModule,
+        RcMultiPortValveModule,
+        RcADConverterModule,
+        RcFractionCollectorModule,
+        RcCESamplerModule,
+        RcSampleSamplerModule,
+        RcTrayModule,
+        RcDegasserModule,
+        DataHandling,
+        Monitor,
+        PowerSupply,
+        StreamMuxer,
+        Synchronizer,
+        SolventSelection,
+        SeriesControl,
+        Chemmelter,
+        eLC,
+        eGC,
+        eLC_FlourescenceDetector,
+        eLC_OncoligInstrument,
+        eGC_Externals,
+        Pump = RcPumpModule,
+        ePump = RcPumpModule,
+        eLC_Pump = RcPumpModule,
+        Sampler = RcAutoSamplerModule,
+        eAutomaticLiquidSampler = RcAutoSamplerModule,
+        eLC_Autosampler = RcAutoSamplerModule,
+        Thermostat = RcThermostatModule,
+        eValve = RcMultiPortValveModule,
+        ePreparativeFractionCollector = RcFractionCollectorModule,
+        eModuleTypeFractionCollector = RcFractionCollectorModule,
+        eLC_FractionCollector = RcFractionCollectorModule,
+        eLC_VariableWavelengthDetector = RcDetectorModule,
+        eLC_SolventSelectionValve = SolventSelection,
+        eLC_DegasserUnit = RcDegasserModule
+    }
+}

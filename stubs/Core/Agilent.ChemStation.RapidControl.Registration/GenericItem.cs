@@ -1,0 +1,23 @@
+// Stand-in for the registered placement of a driver's generic action item in the host's menus.
+using System.Xml.Serialization;
+
+namespace Agilent.ChemStation.RapidControl.Registration
+{
+    public class GenericItem
+    {
+        [XmlAttribute]
+        public string ID { get; set; }
+
+        [XmlAttribute]
+        public EChemMenuType MenuType { get; set; }
+
+        [XmlAttribute]
+        public EChemRootMenus RootMenu { get; set; }
+
+        [XmlAttribute]
+        public EChemViews View { get; set; }
+
+        [XmlAttribute]
+        public int OrderID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.Common.IRCBookmark (members as the project calls them).
+namespace Agilent.RapidControl.UI.Common
+{
+    public interface IRCBookmark
+    {
+    }
+}
