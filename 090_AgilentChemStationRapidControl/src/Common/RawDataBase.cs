@@ -26,7 +26,8 @@ namespace Agilent.ChemStation.RapidControl.Common
             eNotInitialized,
             eWaitingForData,
             eAcquisition,
-            eAcquisitionDone
+            eAcquisitionDone,
+            eIsEmpty = eNotInitialized
         }
         public enum ERawdataStopReason
         {

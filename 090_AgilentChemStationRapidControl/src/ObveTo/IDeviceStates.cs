@@ -110,7 +110,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         /// <summary>
         /// Last member.
         /// </summary>
-        eDisconnected2 = 11
+        eDisconnected2 = 11,
+        eRunStarted = eRunStarted1
     }
 
     /// <summary>

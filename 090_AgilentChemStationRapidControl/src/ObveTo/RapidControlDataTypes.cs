@@ -11,7 +11,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         ConfigXml = 0,
         MethodXml = 1,
         PretreatXml = 2,
-        StatusXml = 3
+        StatusXml = 3,
+        None = -1
     }
 
     /// <summary>
@@ -26,7 +27,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         LoadedFromFile = 1,
         LoadedFromDevice = 2,
         EditedByUser = 3,
-        Resolved = 4
+        Resolved = 4,
+        NotDefined = -1
     }
 
     /// <summary>

@@ -4,13 +4,11 @@ namespace Agilent.ChemStation.GCIDotNetInterface
     public struct RAWDATA_SIGNAL
     {
         public int nSignalID;
-        public int nDataFormat;
         public string strDescription;
         public string strDetectorName;
         public string strStorageName;
         public string strUnit;
         public float fPointsPerSec;
         public double dSlope;
-        public double dIntercept;
     }
 }

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Agilent.ChemStation.Instrument.Utils.ChemStationIni
 {
-    public class ChemStationIni
+    public partial class ChemStationIni : IApplicationInfo
     {
         private readonly string m_FileName;
 
@@ -66,6 +66,9 @@ namespace Agilent.ChemStation.Instrument.Utils.ChemStationIni
                     InstrumentPath = System.IO.Path.Combine(chemStationPath, number.ToString(CultureInfo.InvariantCulture));
                 }
                 TempPath = System.IO.Path.Combine(InstrumentPath, "TEMP");
+                DataPath = Folder(section, "_DATAPATH$", "DATA");
+                MethodPath = Folder(section, "_METHPATH$", "METHODS");
+                SequencePath = Folder(section, "_SEQPATH$", "SEQUENCE");
                 ProductType = ReadProductType(section.ReadValue("_PRODUCT$"));
             }
 
@@ -84,6 +87,19 @@ namespace Agilent.ChemStation.Instrument.Utils.ChemStationIni
             public string InstrumentPath { get; private set; }
 
             public string TempPath { get; private set; }
+
+            public string DataPath { get; private set; }
+
+            public string MethodPath { get; private set; }
+
+            public string SequencePath { get; private set; }
+
+            /// <summary>The folder the section names under that key, else the sub-folder of the instrument's folder.</summary>
+            private string Folder(InstPcsSection section, string key, string subFolder)
+            {
+                var folder = section.ReadValue(key);
+                return folder.Length > 0 ? folder : System.IO.Path.Combine(InstrumentPath, subFolder);
+            }
 
             /// <summary>The product is the third '-' part of _PRODUCT$ (the first when there are fewer): GC, CE and UV products, LC otherwise.</summary>
             private static EProductType ReadProductType(string product)

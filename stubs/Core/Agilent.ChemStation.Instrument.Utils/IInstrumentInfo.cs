@@ -18,5 +18,11 @@ namespace Agilent.ChemStation.Instrument.Utils
         string InstrumentPath { get; }
 
         string TempPath { get; }
+
+        string DataPath { get; }
+
+        string MethodPath { get; }
+
+        string SequencePath { get; }
     }
 }

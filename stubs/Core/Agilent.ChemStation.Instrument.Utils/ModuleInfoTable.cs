@@ -5,7 +5,7 @@ using Agilent.ChemStation.Util.DopFacade;
 
 namespace Agilent.ChemStation.Instrument.Utils
 {
-    public class ModuleInfoTable
+    public partial class ModuleInfoTable
     {
         private const string RolloutColumn = "RolloutPos";
         private static readonly List<Entry> entries = new List<Entry>();

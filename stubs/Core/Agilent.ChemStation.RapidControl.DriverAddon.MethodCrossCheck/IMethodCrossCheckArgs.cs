@@ -12,5 +12,9 @@ namespace Agilent.ChemStation.RapidControl.DriverAddon.MethodCrossCheck
         string ActiveMethodXML { get; }
 
         void SetResultingMethodXML(string xmlResultingMethod);
+
+        bool ResultingMethodXMLAvailable { get; }
+
+        string ResultingMethodXML { get; }
     }
 }

@@ -7,5 +7,8 @@ namespace Agilent.ChemStation.RapidControl.Registration
     {
         [XmlAttribute]
         public bool StoreAllAsDefault { get; set; }
+
+        [XmlElement("AuxTrace")]
+        public AuxTrace[] AuxTrace { get; set; }
     }
 }

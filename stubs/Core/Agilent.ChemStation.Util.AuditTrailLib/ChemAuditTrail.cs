@@ -1,7 +1,7 @@
 // Stand-in for the audit trail library of the core (one per process).
 namespace Agilent.ChemStation.Util.AuditTrailLib
 {
-    public class ChemAuditTrail
+    public partial class ChemAuditTrail
     {
         private static readonly ChemAuditTrail instance = new ChemAuditTrail();
 

@@ -1,7 +1,7 @@
 // Stand-in for a link on a core variable: "CP:name" names a variable of the command processor.
 namespace Agilent.ChemStation.Util.BspProxyLib
 {
-    public class BspLink
+    public partial class BspLink
     {
         public BspLink(string subject)
         {
@@ -15,7 +15,7 @@ namespace Agilent.ChemStation.Util.BspProxyLib
 
         public string Subject { get; private set; }
 
-        public event BspEventHandler MySubjectChanged;
+        public event BspLinkHandler MySubjectChanged;
 
         internal void OnSubjectChanged()
         {

@@ -1,9 +1,9 @@
 // Stand-in for the link types of the core's link service: a Subject names what a link watches; cpvar names a variable of the command processor ("CP:name").
 namespace Agilent.ChemStation.Util.BspProxyLib
 {
-    public class BspTypes
+    public partial class BspTypes
     {
-        public class Subject
+        public partial class Subject
         {
             private string text = string.Empty;
 

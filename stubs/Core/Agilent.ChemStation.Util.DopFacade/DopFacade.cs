@@ -6,7 +6,8 @@ namespace Agilent.ChemStation.Util.DopFacade
         public enum NdrTypeEnum
         {
             UNS1BITS_8,
-            UNS1BITS_32
+            UNS1BITS_32,
+            DATETIME
         }
     }
 }

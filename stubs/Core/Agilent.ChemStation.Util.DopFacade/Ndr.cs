@@ -4,7 +4,7 @@ using System.Globalization;
 
 namespace Agilent.ChemStation.Util.DopFacade
 {
-    public class Ndr
+    public partial class Ndr
     {
         private object value;
         private bool exists = true;
@@ -40,7 +40,7 @@ namespace Agilent.ChemStation.Util.DopFacade
 
         public DopFacade.NdrTypeEnum Type
         {
-            get { return value is string ? DopFacade.NdrTypeEnum.UNS1BITS_8 : DopFacade.NdrTypeEnum.UNS1BITS_32; }
+            get { return value is string ? DopFacade.NdrTypeEnum.UNS1BITS_8 : value is System.DateTime ? DopFacade.NdrTypeEnum.DATETIME : DopFacade.NdrTypeEnum.UNS1BITS_32; }
         }
 
         /// <summary>A value the object does not hold; setting it adds it to the object.</summary>

@@ -15,7 +15,13 @@ namespace Agilent.ChemStation.Util.DopFacade
             ChromObj,
             SignalObj,
             WvlMtrxObj,
-            objChromatogram
+            objChromatogram,
+            o_NORMAL,
+            o_LONG_ARRAY,
+            o_VAR_LONG_ARRAY,
+            eDataCurve,
+            eLongDataCurve,
+            objRegister
         }
 
         public Obj(ObjType type)

@@ -6,6 +6,13 @@ namespace Agilent.ChemStation.Util.InstConfig.Interface
         pGC,
         pLC,
         pCE,
-        pUV
+        pUV,
+        LCMSD,
+        GCMSD,
+        CEMSD,
+        HPLC = pLC,
+        GC = pGC,
+        CE = pCE,
+        UVVis = pUV
     }
 }

@@ -26,6 +26,9 @@ namespace Agilent.ChemStation.Util.InstConfig.Interface
 
         bool IsOnline { get; }
 
+        /// <summary>Whether the instrument runs (a configuration saved now applies after the run).</summary>
+        bool IsRunning { get; }
+
         bool IsEmbedded { get; }
 
         /// <summary>The window that the providers' dialogs belong to.</summary>

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Agilent.ChemStation.Util.InstConfig.Interface
 {
-    public class InstrumentContextInfoHelper : IInstrumentContextInfo
+    public partial class InstrumentContextInfoHelper : IInstrumentContextInfo
     {
         public InstrumentContextInfoHelper(string instrumentName, int instrumentNumber, EInstrumentProductType productType,
                                            string instType, string instTypeRC, string instTypeOL, string instrumentPath, string tempPath,

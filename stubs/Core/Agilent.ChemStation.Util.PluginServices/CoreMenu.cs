@@ -1,11 +1,16 @@
 // Stand-in for a menu entry that a plug-in adds to the core's menus: the menu's path, the item's text and the command the item runs.
 namespace Agilent.ChemStation.Util.PluginServices
 {
-    public class CoreMenu
+    public partial class CoreMenu
     {
         public enum MENUTYPE
         {
-            REGULAR
+            REGULAR,
+            ROOT,
+            CHECK,
+            RADIO,
+            GCI,
+            SWING_MENU_MAIN
         }
 
         public CoreMenu(string menu, string item, string command)

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Agilent.ChemStation.Util.WinSDKLib
 {
-    public static class WinSDK
+    public static partial class WinSDK
     {
         public const int WM_CLOSE = 0x0010;
         public const int GWL_STYLE = -16;

@@ -6,7 +6,7 @@ using Agilent.ChemStation.hpcoreApiInternal;
 
 namespace Agilent.ChemStation.hpcoreApi
 {
-    public class HpCore : IHPCore
+    public partial class HpCore : IHPCore
     {
         private static readonly HpCore instance = new HpCore();
         private readonly ObjectKeeper objectKeeper = new ObjectKeeper();

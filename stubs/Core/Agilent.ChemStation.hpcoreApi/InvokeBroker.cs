@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Agilent.ChemStation.hpcoreApi
 {
-    public class InvokeBroker : ISynchronizeInvoke
+    public partial class InvokeBroker : ISynchronizeInvoke
     {
         private readonly Control threadWindow = new Control();
 

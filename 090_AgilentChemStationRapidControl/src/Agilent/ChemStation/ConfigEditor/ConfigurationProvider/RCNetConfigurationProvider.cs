@@ -704,7 +704,7 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
                 {
                     moduleRequired = IsModuleRequired(appFilter);
                     moduleRequired = CheckInstType(moduleRequired, appFilter.InstTypeFilter, m_InstrumentContextInfo.InstType);
-                    moduleRequired = CheckInstType(moduleRequired, appFilter.OLInstTypeFilter, m_InstrumentContextInfo.OLInstType);
+                    moduleRequired = CheckInstType(moduleRequired, appFilter.OLInstTypeFilter, m_InstrumentContextInfo.InstTypeOL);
                     moduleRequired = CheckMinimumProductVersion(moduleRequired, appFilter.MinimumProductVersion);
                 }
                 return moduleRequired;
