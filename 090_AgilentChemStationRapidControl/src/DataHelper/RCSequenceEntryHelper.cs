@@ -77,7 +77,7 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
 
 			RCInjectionTypeHelper injection = new RCInjectionTypeHelper();
 
-			SampleLocationData sampleLocation = seqLine.SampleLocation;
+			Instrument.Utils.SampleLocation sampleLocation = seqLine.SampleLocation;
 			// A location that is neither blank, plate nor vial leaves InjectionVial at the
 			// helper's default rather than null.
 			if (sampleLocation.IsBlank)
@@ -130,7 +130,7 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
 
 			RCInjectionTypeHelper injection = new RCInjectionTypeHelper();
 
-			SampleLocationData sampleLocation = seqLine.SampleLocation;
+			Instrument.Utils.SampleLocation sampleLocation = seqLine.SampleLocation;
 			if (sampleLocation.IsBlank)
 			{
 				injection.InjectionVial = null;
@@ -181,7 +181,7 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
 			//------------------------// 
 			RCInjectionTypeHelper injectionFront = new RCInjectionTypeHelper();
 
-			SampleLocationData sampleLocation = seqLineFront.SampleLocation;
+			Instrument.Utils.SampleLocation sampleLocation = seqLineFront.SampleLocation;
 			if (sampleLocation.IsBlank)
 			{
 				injectionFront.InjectionVial = null;
@@ -210,7 +210,7 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
 			//------------------------// 
 			RCInjectionTypeHelper injectionBack = new RCInjectionTypeHelper();
 
-			SampleLocationData sampleLocation2 = seqLineBack.SampleLocation;
+			Instrument.Utils.SampleLocation sampleLocation2 = seqLineBack.SampleLocation;
 			if (sampleLocation2.IsBlank)
 			{
 				injectionBack.InjectionVial = null;

@@ -8,6 +8,7 @@ using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.RapidControl.Types;
+using static Agilent.ChemStation.RapidControl.Common.SampleContext;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {

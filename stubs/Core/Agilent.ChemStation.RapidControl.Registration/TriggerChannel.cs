@@ -10,5 +10,11 @@ namespace Agilent.ChemStation.RapidControl.Registration
 
         [XmlAttribute]
         public string TriggerToken { get; set; }
+
+        [XmlAttribute]
+        public string ModuleShortName { get; set; }
+
+        [XmlAttribute]
+        public EExternalDelayTime ExternalDelayTime { get; set; }
     }
 }
