@@ -95,7 +95,25 @@ namespace Agilent.ChemStation.RapidControl.Common
             eInstConfigEditor,
 
             /// <summary>Executing in a client process.</summary>
-            eOther
+            eOther,
+
+            ChemStation = eChemMain
+        }
+
+        /// <summary>
+        /// The contexts under the names some callers use: the local UI and the logical instrument
+        /// are the ChemStation process, a server plug-in runs in another process.
+        /// </summary>
+        public static class EApplicationContext
+        {
+            public const EAppContext eLocalUI = EAppContext.eChemMain;
+            public const EAppContext LogicalInstrument = EAppContext.eChemMain;
+            public const EAppContext AodServerPlugin = EAppContext.eOther;
+        }
+
+        public static class ApplicationContEType
+        {
+            public const EAppContext kACONLINEINSTRUMENT = EAppContext.eChemMain;
         }
 
         protected delegate int ExecuteCPCommand2Delegate(string strCP, string strCommand, bool bWait);

@@ -5,6 +5,7 @@ using Agilent.ChemStation.hpcoreApi;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.LogicalInstrument.Contract;
 using Agilent.ChemStation.Util.BspProxyLib;
+using static Agilent.ChemStation.Util.BspProxyLib.BspTypes;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.ChemStation.VersionInfo;
@@ -814,7 +815,9 @@ namespace Agilent.ChemStation.RapidControl.Common
             /// <summary>
             /// Manager rights.
             /// </summary>
-            eManager
+            eManager,
+
+            eUserLevel = eOperator
         }
 
         /// <summary>

@@ -23,7 +23,9 @@ namespace Agilent.ChemStation.RapidControl.Common
             /// <summary>
             /// Back position
             /// </summary>
-            Back
+            Back,
+
+            Not_Specified = Front
         }
 
         /// <summary>
@@ -213,6 +215,14 @@ namespace Agilent.ChemStation.RapidControl.Common
         /// </summary>
         public class PartialSequenceLine : IPartialSequenceLine
         {
+            /// <summary>
+            /// The injector of a line under the name some callers use.
+            /// </summary>
+            public static class ESelectedInjector
+            {
+                public const EInjector eFrontInj = EInjector.Front;
+            }
+
             /// <summary>
             /// These are column names in the sequence table. The mixed case is kept exactly as it
             /// appears in the table.

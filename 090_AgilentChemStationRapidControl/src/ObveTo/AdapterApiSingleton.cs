@@ -40,6 +40,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         // set while the exception propagates.
                         instanceAdapterApi = new Agilent.ChemStation.RapidControl.ObveTo.AdapterApi();
                         ((Hashtable)Agilent.ChemStation.hpcoreApi.HpCore.getInstance().GetObjectKeeper()).Add(cObjectKeeperID, instanceAdapterApi);
+                        Agilent.ChemStation.RapidControl.AdapterApi.AdapterSingleton.Instance = instanceAdapterApi;
                     }
                 }
             }
@@ -62,6 +63,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     // This sits in finally so the singleton is cleared even when the keeper access
                     // throws. The next Instance call then creates a fresh adapter.
                     instanceAdapterApi = null;
+                    Agilent.ChemStation.RapidControl.AdapterApi.AdapterSingleton.Instance = null;
                 }
             }
         }

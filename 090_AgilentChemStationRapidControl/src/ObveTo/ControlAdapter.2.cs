@@ -295,7 +295,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 m_UnifiedControlIF.IRCUnifiedControlIFBase_InitializeDevice();
                             }
 
-                            if (hm != null) hm();
+                            if (OnUnifiedControlInitialized != null) OnUnifiedControlInitialized();
                         } // else: no stuff for a slave
                     }
                     else

@@ -147,7 +147,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 					{
 						// A standalone device runs the phase only when it is configured to want it
 						// and also supports the interface.
-						bSupportsPrePostSequencePhases = (GetConfigModuleInfo().WantPrePostSequencePhases == EWantSequencePhases.eWantSequencePhasesYes) && m_ControlIF.IsIRCControlPreSequencePhaseSupported();
+						bSupportsPrePostSequencePhases = (GetConfigModuleInfo().WantPrePostSequencePhases == Common.ConfigModuleInfo.DeviceOption.True) && m_ControlIF.IsIRCControlPreSequencePhaseSupported();
 					}
 
 					if (bSupportsPrePostSequencePhases)
@@ -310,7 +310,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 					}
 					else
 					{
-						bSupportsPrePostSequencePhases = (GetConfigModuleInfo().WantPrePostSequencePhases == EWantSequencePhases.eWantSequencePhasesYes) && m_ControlIF.IsIRCControlPostSequencePhaseSupported();
+						bSupportsPrePostSequencePhases = (GetConfigModuleInfo().WantPrePostSequencePhases == Common.ConfigModuleInfo.DeviceOption.True) && m_ControlIF.IsIRCControlPostSequencePhaseSupported();
 
 					}
 					
@@ -890,9 +890,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 				{
             
 					// Optional hook, invoked only when assigned.
-					if (hk != null)
+					if (OnRogueStartRun != null)
 					{
-						hk();
+						OnRogueStartRun();
 					}
 				}
 				catch(Exception ex)

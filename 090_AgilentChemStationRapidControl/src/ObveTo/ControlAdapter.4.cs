@@ -915,9 +915,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                 }
 
-                if (null != hi)
+                if (null != OnRunTracePollingStarted)
                 {
-                    hi();
+                    OnRunTracePollingStarted();
                 }
             } // end using
         }
@@ -1008,9 +1008,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                     }
 
-                    if (null != hj)
+                    if (null != OnRunTracePollingStopped)
                     {
-                        hj();
+                        OnRunTracePollingStopped();
                     }
                 }
                 finally

@@ -618,8 +618,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                             // The handler is fired only while in Run, and only at the poll rate,
                             // so listeners see stepped times rather than a continuous clock.
-                            if (hf != null)
-                                hf(runTimeDelta);
+                            if (OnRuntimeChanged != null)
+                                OnRuntimeChanged(runTimeDelta);
                         }
                         else if (m_DeviceStates.RunState == EDeviceRunStates.PostRun)
                         {
@@ -628,8 +628,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             // which lets everyone know the time.
                             var postRunTimeDelta = DateTime.Now - m_TimeAtStartOfPostRun;
 
-                            if (hg != null)
-                                hg(postRunTimeDelta);
+                            if (OnPostRuntimeChanged != null)
+                                OnPostRuntimeChanged(postRunTimeDelta);
                         }
                     }
                 }

@@ -20,14 +20,17 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         private enum ENrdySyncType
         {
             eBlockPrepRun,
-            eOverwriteNrdySate
+            eOverwriteNrdySate,
+            eUndefined,
+            eSync = eBlockPrepRun
         }
 
         private enum EPollAndWaitResult
         {
             eWaitHandleSignaled,
             ePollingDone,
-            eTimeout
+            eTimeout,
+            eHandleWaited = eWaitHandleSignaled
         }
 
         public delegate void OnRogueStartRunHandler();
@@ -186,7 +189,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 if (!IsUnifiedControlMaster())
                     throw new InvalidOperationException("Object is not the UnifiedControl Master");
 
-                if (hl != null)
+                if (OnDeviceSpecificOperation != null)
                 {
                     // In synchronous mode the handlers run one after another on this thread. An
                     // exception from one of them stops the remaining handlers and leaves this
@@ -198,7 +201,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         List<IAsyncResult> rgInvocationResults = new List<IAsyncResult>();
                         // BeginInvoke works only on single-target delegates, so each entry of the
                         // multicast list is started separately.
-                        Delegate[] rgDelegates = hl.GetInvocationList();
+                        Delegate[] rgDelegates = OnDeviceSpecificOperation.GetInvocationList();
                         foreach (Delegate del in rgDelegates)
                         {
                             DeviceSpecificOperationHandler handler = (DeviceSpecificOperationHandler)del;
@@ -251,7 +254,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     else
                     {
                         //Synchronous, sequential invokation
-                        hl(code, args);
+                        OnDeviceSpecificOperation(code, args);
                     }
                 }
 

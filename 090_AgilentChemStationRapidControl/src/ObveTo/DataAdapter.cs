@@ -1141,7 +1141,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                     // Any option other than using the disk values asks for the current instrument
                     // settings. A null value means the instrument has nothing for that part.
-                    if (EMethodOption.eUseValuesFromDiskFile != MethodOptionHandler.ActiveInstance.SelectedOption)
+                    if (MethodOptionHandler.MethodLoadOptions.eLoadToInstrument != MethodOptionHandler.ActiveInstance.SelectedOption)
                     {
                         String strInstrumentMethodSettings, strInstrumentPretreatSettings;
                         MethodOptionHandler.ActiveInstance.GetModuleInstrumentSettings(m_ModuleInfo.ModuleInstanceID, out strInstrumentMethodSettings, out strInstrumentPretreatSettings);

@@ -175,7 +175,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
     {
       data = string.Empty;
       // Check if ChemStation is the client
-      if (AppContext.getInstance().ApplicationContext != EAppContext.ChemStation)
+      if (AppContext.getInstance().ApplicationContext != AppContext.EAppContext.ChemStation)
       {
         // Outside ChemStation there is no host registry, so false is returned with empty data.
         return false;

@@ -452,7 +452,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                     // The interface access provider is passed on only when running as the
                     // AodServerPlugin, and only if the editor supports receiving it.
-                    if (AppContext.getInstance().ApplicationContext == EApplicationContext.AodServerPlugin)
+                    if (AppContext.getInstance().ApplicationContext == AppContext.EApplicationContext.AodServerPlugin)
                     {
                         var defaultResourceContainer = new ApplicationDefaultResourcesContainer();
                         var applicationInterfaceAccessProvider = new ApplicationInterfaceAccessProvider(defaultResourceContainer);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Agilent.ChemStation.RapidControl.AdapterApi;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.Instrument.Utils.Method;
+using static Agilent.ChemStation.RapidControl.ObveTo.Injectors;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.ChemStation.RapidControl.DataHelper;
 

@@ -94,9 +94,19 @@ namespace Agilent.ChemStation.Instrument.Utils
 
             public int Number { get; private set; }
 
+            public int VialNumber
+            {
+                get { return Number; }
+            }
+
             public string VialString
             {
                 get { return Number.ToString(CultureInfo.InvariantCulture); }
+            }
+
+            public string VialDisplayName
+            {
+                get { return "Vial " + VialString; }
             }
         }
 
@@ -111,9 +121,19 @@ namespace Agilent.ChemStation.Instrument.Utils
 
             public int PlateNumber { get; private set; }
 
+            public int Plate
+            {
+                get { return PlateNumber; }
+            }
+
             public int Row { get; private set; }
 
             public int Column { get; private set; }
+
+            public int Col
+            {
+                get { return Column; }
+            }
 
             /// <summary>"P1-A-01".</summary>
             public string DisplayName

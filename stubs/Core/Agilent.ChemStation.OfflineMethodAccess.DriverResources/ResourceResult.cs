@@ -3,5 +3,12 @@ namespace Agilent.ChemStation.OfflineMethodAccess.DriverResources
 {
     public enum ResourceResult
     {
+        Success,
+        SuccessWithChangedValues,
+        NotAdded,
+        NotChanged,
+        NotFound,
+        NotRemoved,
+        UnknownError
     }
 }

@@ -3,5 +3,9 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public enum EAuditTrailEntryType
     {
+        OffMthEditAuditEntryTypeAdd,
+        OffMthEditAuditEntryTypeChange,
+        OffMthEditAuditEntryTypeDelete,
+        OffMthEditAuditEntryTypeError
     }
 }

@@ -3,5 +3,11 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public enum EConsistencyState
     {
+        Unknown,
+        IsConsistent,
+        IsInconsistent,
+        ConsistentAndValid = IsConsistent,
+        InconsistentAutoResolvable = IsInconsistent,
+        InconsistentSettings = IsInconsistent
     }
 }

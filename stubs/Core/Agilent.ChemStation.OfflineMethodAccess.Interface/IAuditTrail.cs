@@ -3,5 +3,8 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public interface IAuditTrail
     {
+        bool GetAuditTrailEntries(out System.Collections.Generic.IEnumerable<IAuditTrailEntry> entries);
+
+        bool GetAuditTrailText(out string auditTrail);
     }
 }

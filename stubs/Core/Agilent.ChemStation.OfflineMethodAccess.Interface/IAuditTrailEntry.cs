@@ -3,5 +3,8 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public interface IAuditTrailEntry
     {
+        EAuditTrailEntryType EntryType { get; }
+
+        string AuditTrailText { get; }
     }
 }

@@ -3,5 +3,8 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public interface IModuleSettings
     {
+        EResolutionState ResolutionState { get; }
+
+        EConsistencyState CheckConsistency(out System.Collections.Generic.IEnumerable<string> inconsistencies);
     }
 }

@@ -3,5 +3,8 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public interface INotification
     {
+        NotificationType Type { get; }
+
+        string Info { get; }
     }
 }

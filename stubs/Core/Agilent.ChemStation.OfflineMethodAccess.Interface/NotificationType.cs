@@ -3,5 +3,8 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public enum NotificationType
     {
+        Information,
+        Warning,
+        Error
     }
 }

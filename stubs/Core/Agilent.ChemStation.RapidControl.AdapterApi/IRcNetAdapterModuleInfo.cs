@@ -3,5 +3,16 @@ namespace Agilent.ChemStation.RapidControl.AdapterApi
 {
     public interface IRcNetAdapterModuleInfo
     {
+        string ModuleID { get; }
+
+        string ModuleName { get; }
+
+        string ProductID { get; }
+
+        string SerialNumber { get; }
+
+        string FirmwareRevision { get; }
+
+        string Manufacturer { get; }
     }
 }

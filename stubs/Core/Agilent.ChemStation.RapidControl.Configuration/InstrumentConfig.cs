@@ -41,6 +41,12 @@ namespace Agilent.ChemStation.RapidControl.Configuration
             config.m_FileName = fileName;
         }
 
+        /// <summary>Writes the configuration to that file.</summary>
+        public void SaveToXML(string fileName)
+        {
+            SaveToXML(fileName, this);
+        }
+
         /// <summary>Writes the configuration back to the file it was read from.</summary>
         public void SaveToXML()
         {

@@ -22,6 +22,6 @@ namespace Agilent.ChemStation.RapidControl.Configuration
 
         public ConnectionInfo ConnectionInfo { get; set; }
 
-        public ConfigData ConfigData { get; set; }
+        public RCConfigData ConfigData { get; set; }
     }
 }

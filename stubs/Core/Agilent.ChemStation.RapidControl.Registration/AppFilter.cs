@@ -15,10 +15,16 @@ namespace Agilent.ChemStation.RapidControl.Registration
         public bool CE { get; set; } = true;
 
         [XmlAttribute]
-        public bool UV { get; set; } = true;
+        public bool UVVis { get; set; } = true;
 
         [XmlAttribute]
-        public bool MS { get; set; } = true;
+        public bool LCMS { get; set; } = true;
+
+        [XmlAttribute]
+        public bool GCMS { get; set; } = true;
+
+        [XmlAttribute]
+        public bool CEMS { get; set; } = true;
 
         [XmlAttribute]
         public string InstTypeFilter { get; set; }

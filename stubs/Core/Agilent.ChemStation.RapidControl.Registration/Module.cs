@@ -36,6 +36,13 @@ namespace Agilent.ChemStation.RapidControl.Registration
         [XmlAttribute]
         public bool WantUploadSettingsSupport { get; set; }
 
+        [XmlAttribute]
+        public EConfigurationMode ConfigurationMode { get; set; }
+
+        /// <summary>Whether the module holds the modules of a combined configuration.</summary>
+        [XmlAttribute]
+        public bool IsCombinedContainer { get; set; }
+
         public AppFilter AppFilter { get; set; }
 
         public Interfaces Interfaces { get; set; }

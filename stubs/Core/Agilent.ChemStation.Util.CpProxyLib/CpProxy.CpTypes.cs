@@ -8,6 +8,8 @@ namespace Agilent.ChemStation.Util.CpProxyLib
             public const uint CP_NOTYPE = 0;
 
             public const uint UNKNOWN = CP_NOTYPE;
+
+            public const uint TYPE_NA = CP_NOTYPE;
         }
     }
 }

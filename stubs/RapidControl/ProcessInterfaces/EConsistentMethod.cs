@@ -1,13 +1,11 @@
-// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentMethod (members as the project calls them).
+// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentMethod (members as the project calls them; the names of a consistent method or pretreatment are one value).
 namespace Agilent.RapidControl.ProcessInterfaces
 {
     public enum EConsistentMethod
     {
         Changed,
-        cmFullConsistent,
         Consistent,
         Corrected,
-        eConsistency,
         eInconsistentData,
         eNotAssigned,
         eNotAssignedAndOtherAssigned,
@@ -21,5 +19,7 @@ namespace Agilent.RapidControl.ProcessInterfaces
         NeedsManualResolution,
         Uncorrectable,
         Unknown,
+        cmFullConsistent = Consistent,
+        eConsistency = Consistent,
     }
 }

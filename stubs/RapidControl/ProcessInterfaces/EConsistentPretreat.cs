@@ -1,17 +1,15 @@
-// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentPretreat (members as the project calls them).
+// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentPretreat (members as the project calls them; the names of a consistent method or pretreatment are one value).
 namespace Agilent.RapidControl.ProcessInterfaces
 {
     public enum EConsistentPretreat
     {
         Consistent,
-        cpFullConsistent,
         eInconsistentData,
         ePCCorrected,
         ePCFailed,
         ePCOk,
         ePCResolved,
         ePCSchemaError,
-        ePretreatConsistency,
         ePretreatNotAssigned,
         ePretreatNotAssignedAndOtherAssigned,
         eRepairableByDriver,
@@ -27,5 +25,7 @@ namespace Agilent.RapidControl.ProcessInterfaces
         NotConsistentManualResolutionRequired,
         SubmodulesNotAvailable,
         Undefined,
+        cpFullConsistent = Consistent,
+        ePretreatConsistency = Consistent,
     }
 }

@@ -14,7 +14,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
         /// <summary>
         /// Value 1; these are the only two kinds that SettingsType exposes.
         /// </summary>
-        Pretreatment = 1
+        Pretreatment = 1,
+        Methods = Method
     }
 
     /// <summary>

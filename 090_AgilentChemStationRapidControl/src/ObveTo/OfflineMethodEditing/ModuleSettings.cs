@@ -407,7 +407,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
                     string inconsistency;
 
                     // Always checks the original settings, never the edited ones.
-                    consistencyState = this.processIfc.IRCProcessIFMethodResolution_IsConsistentMethod(this.OriginalSettingsXml, out inconsistency);
+                    consistencyState = this.processIfc.IRCProcessIFMethodResolution_IsConsistentMethod(this.OriginalSettingsXml, out inconsistency) == EConsistentMethod.Consistent ? EConsistencyState.IsConsistent : EConsistencyState.IsInconsistent;
                     if (!string.IsNullOrEmpty(inconsistency))
                     {
                         inconsistencyList.Add(inconsistency);
@@ -420,7 +420,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
                 {
                     string inconsistency;
 
-                    consistencyState = this.processIfc.IRCProcessIFPretreatResolution_IsConsistentPretreat(this.OriginalSettingsXml, out inconsistency);
+                    consistencyState = this.processIfc.IRCProcessIFPretreatResolution_IsConsistentPretreat(this.OriginalSettingsXml, out inconsistency) == EConsistentPretreat.Consistent ? EConsistencyState.IsConsistent : EConsistencyState.IsInconsistent;
 
                     if (!string.IsNullOrEmpty(inconsistency))
                     {
