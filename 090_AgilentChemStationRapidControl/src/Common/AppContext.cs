@@ -701,7 +701,7 @@ namespace Agilent.ChemStation.RapidControl.Common
         /// <returns>An IWin32Window of the top level ChemStation window.</returns>
         public static IWin32Window GetTopWindow()
         {
-            return new Win32Window(GetTopWindowHandle());
+            return new ObveTo.Win32WindowWrapper(GetTopWindowHandle());
         }
 
         /// <summary>

@@ -154,7 +154,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                                     }
 
-                                    return new RCResourceResultHelper(EResourceResult.Success);
+                                    return new RCResourceResultHelper(EResourceResult.Success, string.Empty);
                                 }
                                 else
                                 {
@@ -245,7 +245,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 kvcTable.Add(kvc);
                             }
                             value = kvcTable;
-                            return new RCResourceResultHelper(EResourceResult.Success);
+                            return new RCResourceResultHelper(EResourceResult.Success, string.Empty);
                         }
                     }
                     catch (Exception exc)
@@ -350,11 +350,11 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             {
                                 cda.SetValueDouble("_FIAON", 0.0);
                             }
-                            return new RCResourceResultHelper(EResourceResult.Success);
+                            return new RCResourceResultHelper(EResourceResult.Success, string.Empty);
                         }
                         catch
                         {
-                            return new RCResourceResultHelper(EResourceResult.Error);
+                            return new RCResourceResultHelper(EResourceResult.Error, string.Empty);
                         }
 
                     }
@@ -506,7 +506,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                     return new RCResourceResultHelper(EResourceResult.BadValue, string.Empty);
                                 }
                             }
-                            return new RCResourceResultHelper(EResourceResult.Success);
+                            return new RCResourceResultHelper(EResourceResult.Success, string.Empty);
                         }
                         else
                         {

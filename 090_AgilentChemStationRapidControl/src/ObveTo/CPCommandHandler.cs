@@ -14,6 +14,7 @@ using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.PersistStorage;
 using Agilent.RapidControl.SequenceInterfaces;
+using Agilent.ChemStation.RapidControl.ResourceReservation;
 using Agilent.ChemStation.RapidControl.ObbeViaRCNetUtility;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo

@@ -645,7 +645,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     if (Raw_UploadSettings(ref strMethodXML))
                     {
                         m_CurrentMethodXML = strMethodXML;
-                        Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.MethodXml, m_CurrentMethodXML, EDataTypeChangeReason.LoadedFromDevice);
+                        Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.MethodXml, m_CurrentMethodXML, EDataTypeChangeReason.LoadedFromDevice, null);
                     }
                 }
                 catch (Exception e)
@@ -663,7 +663,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         if (Raw_UploadPretreatSettings(ref strPretreatXML))
                         {
                             m_CurrentPretreatXML = strPretreatXML;
-                            Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.PretreatXml, m_CurrentPretreatXML, EDataTypeChangeReason.LoadedFromDevice);
+                            Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.PretreatXml, m_CurrentPretreatXML, EDataTypeChangeReason.LoadedFromDevice, null);
                         }
                     }
                 }

@@ -251,7 +251,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             using (ScopeTracer t = new ScopeTracer(AdapterBase.staticTraceSource, "ControlAdapter::GetIsBarcodeModeActive"))
             {
                 // only if runtime barcode is available and mode is active
-                return SampleIdentification.OptionalBarcodeInMethod == GetConfigModuleInfo().SampleIdentification && GetBarcodeMode() != "";
+                return Common.ConfigModuleInfo.DeviceOption.True == GetConfigModuleInfo().SampleIdentification && GetBarcodeMode() != "";
             }
         }
 
@@ -259,7 +259,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         {
             using (ScopeTracer t = new ScopeTracer(AdapterBase.staticTraceSource, "ControlAdapter::GetIsSeqBarcodeModeActive"))
             {
-                return SampleIdentification.OptionalBarcodeInMethod == GetConfigModuleInfo().SampleIdentification && GetSeqBarcodeMode() != "";
+                return Common.ConfigModuleInfo.DeviceOption.True == GetConfigModuleInfo().SampleIdentification && GetSeqBarcodeMode() != "";
             }
         }
 

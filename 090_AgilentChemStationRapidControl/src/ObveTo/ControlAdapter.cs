@@ -341,7 +341,26 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
         private void HandleRCControlError(Agilent.RapidControl.Types.RCControlException.RCActions action, string errorText, string errorTextENU)
         {
-            Fire_OnLogError(CreateEventInfo(), action, errorText, errorTextENU);
+            Fire_OnLogError(CreateEventInfo(), ToLogErrorCode(action), errorText, errorTextENU);
+        }
+
+        /// <summary>
+        /// The log error code that carries the action a control exception asks for: aborting the
+        /// run, the sequence after the run or the sequence at once; any other action is only logged.
+        /// </summary>
+        private static Agilent.RapidControl.Types.ELogErrorCodes ToLogErrorCode(Agilent.RapidControl.Types.RCControlException.RCActions action)
+        {
+            switch (action)
+            {
+                case Agilent.RapidControl.Types.RCControlException.RCActions.Abort:
+                    return Agilent.RapidControl.Types.ELogErrorCodes.eLogAndAbortCurrentRunOnly;
+                case Agilent.RapidControl.Types.RCControlException.RCActions.AbortSequence:
+                    return Agilent.RapidControl.Types.ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes;
+                case Agilent.RapidControl.Types.RCControlException.RCActions.AbortSequenceImmediately:
+                    return Agilent.RapidControl.Types.ELogErrorCodes.eLogAndAbortSequence;
+                default:
+                    return Agilent.RapidControl.Types.ELogErrorCodes.eLogOnly;
+            }
         }
 
         /// <summary>

@@ -2622,7 +2622,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         }
 
         //========================================================================
-        private string GetMethodStorageName()
+        internal string GetMethodStorageName()
         {
             String strModuleStorageName;
             Int32 nModuleInstanceNumber;

@@ -142,7 +142,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         foreach (ModuleConfig moduleConfig in instrumentConfig.ConfiguredModules)
                         {
                             Module module;
-                            Instrument instrument;
+                            Registration.Instrument instrument;
 
                             // Modules missing from the registration are skipped without an error.
                             // This leaves nDriverCount lower than the array length.
@@ -557,7 +557,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         RCNetRegistrationHelper registrationHelper = RCNetEnvironment.GetRCNetModuleRegistration();
                         // A non-null instrument means the module ID is already registered as an
                         // instrument, and the device is skipped entirely.
-                        Instrument instrument = registrationHelper.GetInstrument(kv.Value.ModuleID);
+                        Registration.Instrument instrument = registrationHelper.GetInstrument(kv.Value.ModuleID);
 
                         if (instrument == null)
                         {

@@ -187,7 +187,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 					}
 				}
 
-				if (m_ModuleInfo.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.WantUploadMethodSupport == ConfigModuleInfoStructure.EUploadMethodSupport.eUploadWholeMethodSupport)
+				if (m_ModuleInfo.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.WantUploadMethodSupport == Common.ConfigModuleInfo.DeviceOption.True)
 				{
 					// Uploading a whole method is offered only on an online instrument.
 					if (AppContext.getInstance().Instrument.IsOfflineInstrument == false)

@@ -158,7 +158,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         public static InterfaceWrapper.RCConfigIF GetConfigIF(ModuleConfig moduleConfig, bool setConfig)
         {
             Module moduleInfo;
-            Instrument rcInstrumentRegistration;
+            Registration.Instrument rcInstrumentRegistration;
 
             GetModuleInfoFromRCRegistration(moduleConfig, out moduleInfo, out rcInstrumentRegistration);
 

@@ -3,7 +3,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
     using Agilent.ChemStation.RapidControl.DriverAddon;
     using Agilent.ChemStation.RapidControl.DriverAddon.MethodCrossCheck;
     using Agilent.ChemStation.RapidControl.Registration;
-    using Common;
+    using Agilent.ChemStation.RapidControl.Common;
     using System;
     using System.Collections.Generic;
     using System.Threading;

@@ -5,6 +5,8 @@ using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Agilent.ChemStation.RapidControl.DriverAddon;
+using Agilent.ChemStation.RapidControl.DriverAddon.SampleLocationConverter;
+using Agilent.ChemStation.RapidControl.Utility;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;

@@ -95,7 +95,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 string strInjectionSource = "EXTERNAL";
                 string strMethodDefinedInjector = String.Empty;
                 bool bFoundInjector = false;
-                Agilent.ChemStation.RapidControl.Injectors.InjectorChannels oInjectors = null;
+                Agilent.ChemStation.RapidControl.ObveTo.Injectors.InjectorChannels oInjectors = null;
 
                 if (File.Exists(strInjectorFile))
                 {
@@ -696,7 +696,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     // The plug-in assembly is resolved relative to the driver path and created in
                     // the current AppDomain.
                     IChemStationLoadMethodConverter iconverter = (IChemStationLoadMethodConverter)AppDomain.CurrentDomain.CreateInstanceFromAndUnwrap(strAssemblyFilePath, m_ModuleInfo.RCModuleRegistration.MethodConversion.LoadMethodConverterPlugIn.Class);
-                    iconverter.LoadAndConvert(moduleInstanceInfo, strMethodDirectory, strConfigXML, ref strNewMethodXML, ref strNewPretreatXML, ref newAuxTraces, ref conversionInfo);
+                    iconverter.LoadAndConvert(moduleInstanceInfo, strMethodDirectory, strConfigXML, ref strNewMethodXML, ref strNewPretreatXML, ref newAuxTraces, out conversionInfo);
                     
                     if (conversionInfo != null)
                     {
@@ -770,7 +770,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                     string strAssemblyFilePath = Path.Combine(RCNetEnvironment.GetRCNetDriverPath(), m_ModuleInfo.RCModuleRegistration.MethodConversion.SaveMethodConverterPlugIn.Assembly);
                     IChemStationSaveMethodConverter iconverter = (IChemStationSaveMethodConverter)AppDomain.CurrentDomain.CreateInstanceFromAndUnwrap(strAssemblyFilePath, m_ModuleInfo.RCModuleRegistration.MethodConversion.SaveMethodConverterPlugIn.Class);
-                    iconverter.SaveAndConvert(moduleInstanceInfo, strConvMethodDirectory, strConfigXML, strMethodXML, strPretreatXML, newAuxTraces, ref conversionInfo);
+                    iconverter.SaveAndConvert(moduleInstanceInfo, strConvMethodDirectory, strConfigXML, strMethodXML, strPretreatXML, newAuxTraces, out conversionInfo);
 
                     if (conversionInfo != null)
                     {

@@ -6,7 +6,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 {
     internal partial class SingleModuleAdapter
     {
-        private static readonly TraceSource m_TraceSource = new TraceSource("ObveTo.RapidControlAdapter");
+        private TraceSource m_TraceSource = new TraceSource("ObveTo.RapidControlAdapter");
 
         internal enum EApplicationMode
         {

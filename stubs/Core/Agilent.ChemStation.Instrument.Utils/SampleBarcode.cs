@@ -14,5 +14,15 @@ namespace Agilent.ChemStation.Instrument.Utils
         {
             get { return !string.IsNullOrEmpty(Barcode); }
         }
+
+        public bool BarcodeSpecified
+        {
+            get { return IsSpecified; }
+        }
+
+        public string BarcodeString
+        {
+            get { return Barcode; }
+        }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the offline method access contract IMethodSettings.
 namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
-    public interface IMethodSettings : IModuleSettings
+    public interface IMethodSettings : IResolvableModuleSettings
     {
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the offline method access contract IModuleInfo.
 namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
-    public interface IModuleInfo
+    public interface IModuleInfo : IModuleSettings
     {
     }
 }

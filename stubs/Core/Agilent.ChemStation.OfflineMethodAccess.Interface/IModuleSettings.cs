@@ -3,8 +3,5 @@ namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
     public interface IModuleSettings
     {
-        EResolutionState ResolutionState { get; }
-
-        EConsistencyState CheckConsistency(out System.Collections.Generic.IEnumerable<string> inconsistencies);
     }
 }

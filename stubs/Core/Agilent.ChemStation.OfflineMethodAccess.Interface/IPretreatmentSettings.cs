@@ -1,7 +1,7 @@
 // Stand-in for the offline method access contract IPretreatmentSettings.
 namespace Agilent.ChemStation.OfflineMethodAccess.Interface
 {
-    public interface IPretreatmentSettings : IModuleSettings
+    public interface IPretreatmentSettings : IResolvableModuleSettings
     {
     }
 }

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 namespace Agilent.ChemStation.RapidControl.Configuration
 {
     [XmlRoot("InstrumentConfig")]
-    public class InstrumentConfig
+    public partial class InstrumentConfig
     {
         private string m_FileName;
 

@@ -4,16 +4,8 @@ using System.Xml.Serialization;
 namespace Agilent.ChemStation.RapidControl.PersistStorage
 {
     [XmlRoot("MethodMetaData")]
-    public class MethodMetaData
+    public class MethodMetaData : MetaDataBase
     {
-        public string ImportID { get; set; }
-
-        public string ImportSource { get; set; }
-
-        public long ModuleInstanceNumber { get; set; }
-
-        public string ModuleStorageName { get; set; }
-
         [XmlArrayItem("Option")]
         public MethodOption[] Options { get; set; } = new MethodOption[0];
 

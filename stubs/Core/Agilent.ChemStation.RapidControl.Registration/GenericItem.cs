@@ -19,5 +19,13 @@ namespace Agilent.ChemStation.RapidControl.Registration
 
         [XmlAttribute]
         public int OrderID { get; set; }
+
+        /// <summary>The submenu under the root menu; may hold the token @InstMore.</summary>
+        [XmlAttribute]
+        public string SubMenu { get; set; }
+
+        /// <summary>The view manager window the item opens in; 0 or less for the default placement.</summary>
+        [XmlAttribute]
+        public int ViewMgrWndNumber { get; set; }
     }
 }

@@ -18,6 +18,9 @@ namespace Agilent.ChemStation.RapidControl.Registration
 
         public Interfaces Interfaces { get; set; }
 
+        /// <summary>The cross check of the methods of the instrument's modules, when the instrument has one.</summary>
+        public MethodCrossCheck MethodCrossCheck { get; set; }
+
         [XmlElement("Module")]
         public Module[] Module { get; set; }
 

@@ -3,5 +3,6 @@ namespace Agilent.RapidControl.SampleExtensionInterfaces
 {
     public interface IRCProcessIFSampleExtension
     {
+        IRCSampleExtensionValidationResult ValidateSampleExtensionValues(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] sampleExtensionValues, out IRCSampleExtensionValidationResult[] validationResults);
     }
 }

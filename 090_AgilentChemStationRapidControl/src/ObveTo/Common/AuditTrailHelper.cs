@@ -1,5 +1,6 @@
 using System;
 using Agilent.ChemStation.Util.AuditTrailLib;
+using Agilent.ChemStation.RapidControl.AuditTrail;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.Common
 {
@@ -59,7 +60,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
 
             // use disableAuditTrailLog as false because we are explicitly logging into
             // audit trail log here and want the logging to succeed
-            AppContext.getInstance().ExecuteCPCommand(auditTrailCommand, false);
+            RapidControl.Common.AppContext.getInstance().ExecuteCPCommand(auditTrailCommand, false);
         }
 
         /// <summary>

@@ -138,7 +138,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
         {
             get
             {
-                return (Module.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.EnablePretreatment != Configuration.ConfigModuleInfo.DeviceOption.False
+                return (Module.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.EnablePretreatment != ConfigModuleInfo.DeviceOption.False
 				    && Module.ModuleAdapterInstance.DataAdapter.ProcessIF.IsIRCProcessIFPretreatSupported());
             }
         }

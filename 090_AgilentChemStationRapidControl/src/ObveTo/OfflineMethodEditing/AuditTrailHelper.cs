@@ -5,7 +5,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
     using System.ComponentModel;
     using Agilent.ChemStation.OfflineMethodAccess.Helper;
     using Agilent.ChemStation.OfflineMethodAccess.Interface;
-    using Agilent.ChemStation.Util.AuditTrailLib;
+    using Agilent.ChemStation.RapidControl.AuditTrail;
     using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 
     ////////////////////////////////////////////////////////////////////////////////////

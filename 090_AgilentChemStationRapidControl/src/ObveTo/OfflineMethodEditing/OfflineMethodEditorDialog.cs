@@ -263,7 +263,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
 
                 OfflineMethodFile method = new OfflineMethodFile();
 
-                if (openItemOptions == MethodTreeViewBrowser.EOpenItemOptions.Default)
+                if (openItemOptions == MethodTreeViewBrowser.EOpenItemOptions.UseMethodConfig)
                 {
                     method.LoadMethod(itemPath);
                 }

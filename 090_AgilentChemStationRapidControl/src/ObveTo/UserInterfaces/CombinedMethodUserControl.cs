@@ -165,8 +165,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 		{
 			InstrumentContext instrument = AppContext.getInstance().Instrument;
 
-			// The run check applies only at Manual access level.
-			if(instrument.AccessLevel == InstrumentContext.EnumAccessLevel.Manual)
+			// The run check applies only at operator access level.
+			if(instrument.AccessLevel == InstrumentContext.EAccessLevel.eOperator)
 			{
 				if (instrument.MethodRunning || instrument.SequenceRunning)
 				{

@@ -6,6 +6,7 @@ using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.UI.Dialogs;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 using Agilent.RapidControl.Types;
+using Agilent.RapidControl.ClientFramework;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 {

@@ -3,5 +3,8 @@ namespace Agilent.RapidControl.UI.AutoConfigInterfaces
 {
     public interface IRCUIPostAutoConfig
     {
+        void GetDeviceInformation(out string[] deviceID, out string[] autoConfigSettings);
+        void SetDeviceInformation(string[] deviceID, string[] autoConfigSettings);
+        void ShowHelp();
     }
 }

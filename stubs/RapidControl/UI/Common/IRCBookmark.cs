@@ -3,5 +3,7 @@ namespace Agilent.RapidControl.UI.Common
 {
     public interface IRCBookmark
     {
+        void CreateBookmark(out string xmlBookmark);
+        void NavigateTo(string xmlBookmark);
     }
 }

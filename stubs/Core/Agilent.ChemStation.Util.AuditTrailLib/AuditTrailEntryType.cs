@@ -1,7 +1,0 @@
-// Stand-in for an entry of the audit trail XML a driver gives.
-namespace Agilent.ChemStation.Util.AuditTrailLib
-{
-    public class AuditTrailEntryType
-    {
-    }
-}

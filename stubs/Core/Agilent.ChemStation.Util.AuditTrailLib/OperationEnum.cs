@@ -1,7 +1,0 @@
-// Stand-in for the operation of an audit trail entry.
-namespace Agilent.ChemStation.Util.AuditTrailLib
-{
-    public enum OperationEnum
-    {
-    }
-}
