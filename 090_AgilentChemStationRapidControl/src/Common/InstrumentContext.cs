@@ -460,13 +460,13 @@ namespace Agilent.ChemStation.RapidControl.Common
             switch (permissions)
             {
                 case EPermissions.eInstrumentConfigurationEdit:
-                    bRetVal = m_AuthService.IsPermitted(Privileges.feature_configuration_manual_mode);
+                    bRetVal = m_AuthService.IsPermitted(Privileges.InstrumentConfigurationEdit);
                     break;
                 case EPermissions.eInstrumentSetupEdit:
-                    bRetVal = m_AuthService.IsPermitted(Privileges.feature_access_instrument_setup);
+                    bRetVal = m_AuthService.IsPermitted(Privileges.InstrumentSetupEdit);
                     break;
                 case EPermissions.eStartRun:
-                    bRetVal = m_AuthService.IsPermitted(Privileges.feature_run_sample);
+                    bRetVal = m_AuthService.IsPermitted(Privileges.RunRun);
                     break;
             }
 

@@ -1,4 +1,4 @@
-// Stand-in for the internal controller of the native core: CoreWinMain runs the core (window with command line, command processor, registers) and raises its start and quit events.
+// Stand-in for the internal controller of the native core: CoreWinMain runs the core (window with command line, command processor, registers, GCI drivers) and raises its start and quit events.
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -157,6 +157,11 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         {
             RegisterStore.Reset();
             processor.SetVariable("_OFFLINE", m_OnlineInstrument ? 0.0 : 1.0);
+            processor.SetVariable("_INSTRUMENT", (double)m_InstrumentNumber);
+            processor.SetVariable("_PRODUCTTYPE$", ReadInstrumentValue("_PRODUCT$", string.Empty));
+            processor.SetVariable("_OPERATOR$", string.Empty);
+            processor.SetVariable("_METHODON", 0.0);
+            processor.SetVariable("_SEQUENCEON", 0.0);
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
 
             Raise(preAcqInit, new CoreEventArgs());
@@ -165,6 +170,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             Agilent.ChemStation.Util.PluginServices.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
             core.OnPreMacroStart(new CoreEventArgs());
             core.OnStartup(new CoreEventArgs());
+            GciDriverHost.Start(m_InstrumentNumber, m_OnlineInstrument);
             core.OnCpFullReady(new CoreEventArgs());
             CSApplication.StartupState = ApplicationState.Ready;
             Raise(coreReady, new CoreEventArgs());
@@ -182,9 +188,14 @@ namespace Agilent.ChemStation.hpcoreApiInternal
 
         private string ReadInstrumentName()
         {
-            var name = new StringBuilder(256);
-            WinSDK.GetPrivateProfileString("PCS," + m_InstrumentNumber, "InstName", "Instrument " + m_InstrumentNumber, name, (uint)name.Capacity, Agilent.ChemStation.Util.netutil.FileSystem.GetChemIniFile());
-            return name.ToString();
+            return ReadInstrumentValue("InstName", "Instrument " + m_InstrumentNumber);
+        }
+
+        private string ReadInstrumentValue(string key, string defaultValue)
+        {
+            var value = new StringBuilder(256);
+            WinSDK.GetPrivateProfileString("PCS," + m_InstrumentNumber, key, defaultValue, value, (uint)value.Capacity, Agilent.ChemStation.Util.netutil.FileSystem.GetChemIniFile());
+            return value.ToString();
         }
 
         private void ServeUntilQuit()
@@ -217,6 +228,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             }
             quitting = true;
             CSApplication.StartupState = ApplicationState.ShuttingDown;
+            GciDriverHost.Stop();
             core.OnShutdown(new CoreEventArgs());
             Raise(coreQuit, new CoreEventArgs());
             quit = true;

@@ -55,9 +55,5 @@ namespace Agilent.ChemStation.AuthorizationService
         ENABLE_ChangeUser = 30187,
         CommandMacro = 30191,
         MSDataCollectionView = 30195,
-        // Names the instrument host (part 090) uses.
-        feature_configuration_manual_mode = InstrumentConfigurationEdit,
-        feature_access_instrument_setup = InstrumentSetupEdit,
-        feature_run_sample = RunRun,
     }
 }
