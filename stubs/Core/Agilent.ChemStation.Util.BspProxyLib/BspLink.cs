@@ -1,7 +1,7 @@
 // Stand-in for a link on a core variable: "CP:name" names a variable of the command processor.
 namespace Agilent.ChemStation.Util.BspProxyLib
 {
-    public class BspLink
+    public partial class BspLink
     {
         public delegate void BspLinkHandler(object sender, BspEventArgs e);
 
