@@ -107,6 +107,11 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
             return null;
         }
 
+        protected override IAutoConfigResolver GetAutoConfigResolver()
+        {
+            return new SamplerAutoConfigResolver(ServiceProvider, FireLogEntry);
+        }
+
         /// <summary>
         /// Gets a localized log text and its English version.
         /// </summary>

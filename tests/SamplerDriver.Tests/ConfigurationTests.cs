@@ -23,5 +23,26 @@ namespace SamplerDriver.Tests
 
             Assert.Equal("G1313A", Read(xml).ModuleType);
         }
+
+        [Fact]
+        public void ConfigIFTurnsTheAutoConfigurationIntoTheInstalledOptions()
+        {
+            var configIF = Driver.Create<IRCConfigIFBase>("ConfigIF");
+            const string autoConfig = "<AutoConfigResult>" +
+                "<MainModuleConfigResult><ConnectionInfo><ConnectionType>ConnectionType_Hostname</ConnectionType><Hostname>lc-als</Hostname></ConnectionInfo>" +
+                "<DisplayName>Sampler</DisplayName><SerialNumber>DE10000999</SerialNumber><ModuleType>G1313A</ModuleType>" +
+                "<FirmwareRevision>A.06.01</FirmwareRevision><Options>THERMOSTAT</Options><Options>MIO</Options></MainModuleConfigResult>" +
+                "</AutoConfigResult>";
+
+            ((IRCConfigIFAutoCFGBase)configIF).SetAutoConfigSettings(autoConfig);
+            string xml;
+            ((IRCConfigIFAutoCFGBase)configIF).GetConfigSettings(out xml);
+
+            SamplerConfig config = Read(xml);
+            Assert.Equal("DE10000999", config.SerialNumber);
+            Assert.Equal("lc-als", config.ConnectionInfo.Hostname);
+            Assert.True(config.IsThermostatInstalled);
+            Assert.False(config.IsExternalContactsBoardInstalled);
+        }
     }
 }
