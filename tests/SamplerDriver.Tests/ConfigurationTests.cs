@@ -16,7 +16,7 @@ namespace SamplerDriver.Tests
         [Fact]
         public void ConfigIFGivesTheDefaultConfigurationOfTheStandardSampler()
         {
-            var configIF = Driver.Create<IRCConfigIFBase>("ConfigIF");
+            var configIF = Driver.Create<IRCConfigIFBase>("AlsConfigIF");
             string xml;
             configIF.GetDefaultConfigSettings(out xml);
             configIF.SetConfigSettings(xml);
@@ -27,7 +27,7 @@ namespace SamplerDriver.Tests
         [Fact]
         public void ConfigIFTurnsTheAutoConfigurationIntoTheInstalledOptions()
         {
-            var configIF = Driver.Create<IRCConfigIFBase>("ConfigIF");
+            var configIF = Driver.Create<IRCConfigIFBase>("AlsConfigIF");
             const string autoConfig = "<AutoConfigResult>" +
                 "<MainModuleConfigResult><ConnectionInfo><ConnectionType>ConnectionType_Hostname</ConnectionType><Hostname>lc-als</Hostname></ConnectionInfo>" +
                 "<DisplayName>Sampler</DisplayName><SerialNumber>DE10000999</SerialNumber><ModuleType>G1313A</ModuleType>" +
