@@ -154,7 +154,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
         /// </summary>
         protected BindingSource CreateBindingSource()
         {
-            BindingSource bindingSource = new BindingSource(m_components);
+            BindingSource bindingSource = new MonoBindingSource(m_components);
             ErrorProvider errorProvider = new ErrorProvider(m_components);
             ((ISupportInitialize)errorProvider).BeginInit();
             errorProvider.ContainerControl = this;
