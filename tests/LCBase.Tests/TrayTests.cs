@@ -79,7 +79,7 @@ namespace LCBase.Tests
 
             Assert.Equal(96, plate.NumRows * plate.NumCols);
             Assert.True(plate.IsWellPlate);
-            Assert.False(TrayUnitDefinitionsHelper.FindInPredefinedTrayUnits("**Vial2ml40").IsWellPlate);
+            Assert.False(TrayUnitDefinitionsHelper.FindInPredefinedTrayUnits("**40Vials**").IsWellPlate);
             Assert.Null(TrayUnitDefinitionsHelper.FindInPredefinedTrayUnits("unknown"));
             Assert.Contains(TrayUnitDefinitionsHelper.PredefinedTrayUnits, u => u.Identifier == "**Tube215");
             Assert.True(TrayUnitDefinitionsHelper.TrayUnitLowerLimits.NumRows <= TrayUnitDefinitionsHelper.TrayUnitDefaults.NumRows);
@@ -95,7 +95,7 @@ namespace LCBase.Tests
             first.Span = 7;
 
             Assert.Equal(1, definitions.GetByType(TrayType.Item15Vials).Span);
-            Assert.Equal("**Vial6ml15", Assert.Single(first.UnitPosition).UnitIdentifier);
+            Assert.Equal("**15Vials**", Assert.Single(first.UnitPosition).UnitIdentifier);
             Assert.Null(new TrayDefinitionsBO().GetByType((TrayType)99));
         }
     }
