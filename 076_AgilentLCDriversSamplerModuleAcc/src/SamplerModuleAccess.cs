@@ -2427,7 +2427,6 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
         DeviceStatus.InjectionMode = GetInjectionMode(currentInjection, DeviceMethod);
         if (IsBlankRun(currentInjection))
         {
-          // A blank run builds a vial command, but only injCmd is sent below.
           Agilent.Shared.CustomEnterpriseLogging.CustomLogger.AddDebugLog("PerformInjection with blank run", LoggingPriorities.Low);
           if (CurrentDeviceCapability.SupportedSamplerCapabilities.IsAls)
             vialCmd = "VIAL 0;";
@@ -2505,6 +2504,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             injCmd += string.Format("IPRG {0}", InjectionMode.IPRGFromMethod(samplerMethod));
           }
         }
+        injCmd = vialCmd + injCmd;
         DownloadSampleName(currentInjection);
         // Without an explicit volume, the master method takes the device method volume. With one,
         // it is rounded to two decimals, for example 5.126 becomes 5.13.
