@@ -21,7 +21,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// properties and passes commands, requests, log entries and status between the item and the
     /// host.
     /// </summary>
-    public abstract class GenericItem : IRCGenericItem
+    public abstract class GenericItem : IRCGenericItem, IRCGenericIFCommonControl
     {
         #region fields
         
@@ -300,15 +300,16 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         }
         
         /// <summary>
-        /// The control is disposed and the reference cleared once its window handle is gone. The
-        /// null check guards against a second destroy notification.
+        /// The reference is cleared and the control disposed once its window handle is gone. The
+        /// null check guards against a second destroy notification, which the dispose itself raises on Mono.
         /// </summary>
         void m_CurrentActionUI_HandleDestroyed(object sender, EventArgs e)
         {
             if(m_currentActionUI != null)
             {
-                m_currentActionUI.Dispose();
+                ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
+                actionUI.Dispose();
             }
         }
 
