@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
 using Agilent.RapidControl.CommnicationInterfaces;
@@ -36,9 +37,10 @@ namespace SamplerDriver.Tests
             return (IRCGenericItem)item;
         }
 
-        private static void WithConnectedSampler(System.Action<IRCGenericIF, IRCControlIFBase, IRCDirectDeviceCommunication> test)
+        private static void WithConnectedSampler(string host, string serial, bool thermostat, System.Action<IRCGenericIF, IRCControlIFBase, IRCDirectDeviceCommunication> test)
         {
-            SamplerConfigBO configBO = Driver.CreateConfigBO("als-driver-actions", "DE10000302");
+            SamplerConfigBO configBO = Driver.CreateConfigBO(host, serial);
+            configBO.Config.IsThermostatInstalled = thermostat;
             var control = Driver.Create<IRCControlIFBase>("ControlIF");
             var connectionStates = new List<EDeviceConnectionStates>();
             ((IRCControlBasicRunStatesEvents)control).SetDeviceConnectionState += s => { lock (connectionStates) connectionStates.Add(s); };
@@ -60,7 +62,7 @@ namespace SamplerDriver.Tests
         [Fact]
         public void ActionItemsSendTheirCommandsToTheSampler()
         {
-            WithConnectedSampler((genericIF, control, module) =>
+            WithConnectedSampler("als-driver-actions", "DE10000302", false, (genericIF, control, module) =>
             {
                 Assert.StartsWith("RE", module.Execute("RSET?"));
 
@@ -74,13 +76,28 @@ namespace SamplerDriver.Tests
             });
         }
 
+        [Fact]
+        public void ThermostatItemOfItsContainerSwitchesTheThermostatOn()
+        {
+            WithConnectedSampler("als-driver-thermostat", "DE10000303", true, (genericIF, control, module) =>
+            {
+                var container = (IRCGenericItemContainer)Item(genericIF, control, "ThermostatContainerItem");
+                var switchOn = container.ChildItems.Cast<IRCGenericItem>().Single(i => i.ID == Actions + "SwitchThermostatOnItem");
+                ((IRCGenericIFCommonControl)switchOn).DirectControl += xml => ((IRCControlDeviceControl)control).DoDirectControl(xml);
+
+                ((IRCGenericItemAction)switchOn).Execute();
+
+                Assert.Equal("RA 0000 THRM:PWR 1", module.Execute("THRM:PWR?"));
+            });
+        }
+
         /// <summary>
         /// The control dialog shows the sampler's device settings and sends the edited ones on OK.
         /// </summary>
         [Fact]
         public void ControlDialogSendsTheEditedDeviceSettingsOnOk()
         {
-            WithConnectedSampler((genericIF, control, module) =>
+            WithConnectedSampler("als-driver-actions", "DE10000302", false, (genericIF, control, module) =>
             {
                 var item = (IRCGenericItemUI)Item(genericIF, control, "ControlUIItem");
                 bool closed = false;
