@@ -300,13 +300,14 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         }
         
         /// <summary>
-        /// The reference is cleared and the control disposed once its window handle is gone. The
-        /// null check guards against a second destroy notification, which the dispose itself raises on Mono.
+        /// The control is disposed and the reference cleared once its window handle is gone. The
+        /// null check guards against a second destroy notification.
         /// </summary>
         void m_CurrentActionUI_HandleDestroyed(object sender, EventArgs e)
         {
             if(m_currentActionUI != null)
             {
+                // Cleared first: disposing destroys the handle, which raises this event again.
                 ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
                 actionUI.Dispose();
