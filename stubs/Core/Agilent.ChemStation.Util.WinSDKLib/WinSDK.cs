@@ -26,6 +26,21 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         private static readonly Dictionary<KeyValuePair<IntPtr, int>, int> windowLongs = new Dictionary<KeyValuePair<IntPtr, int>, int>();
         private static readonly object iniSync = new object();
+        private static readonly Dictionary<IntPtr, Control> movedWindows = new Dictionary<IntPtr, Control>();
+
+        /// <summary>The control of the handle, also under a handle it had before it was moved to another parent.</summary>
+        private static Control FromHandle(IntPtr hwnd)
+        {
+            var control = Control.FromHandle(hwnd);
+            if (control == null)
+            {
+                lock (movedWindows)
+                {
+                    movedWindows.TryGetValue(hwnd, out control);
+                }
+            }
+            return control;
+        }
 
         public static int LoWord(int value)
         {
@@ -121,7 +136,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         /// <summary>Queues the message for the window's WndProc on the window's thread.</summary>
         public static bool PostMessage(IntPtr hwnd, int message, IntPtr wParam, IntPtr lParam)
         {
-            var control = Control.FromHandle(hwnd);
+            var control = FromHandle(hwnd);
             if (control == null || control.IsDisposed)
             {
                 return false;
@@ -133,7 +148,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         /// <summary>Hands the message to the window's WndProc on the window's thread and returns its result.</summary>
         public static IntPtr SendMessage(IntPtr hwnd, int message, IntPtr wParam, IntPtr lParam)
         {
-            var control = Control.FromHandle(hwnd);
+            var control = FromHandle(hwnd);
             if (control == null || control.IsDisposed)
             {
                 return IntPtr.Zero;
@@ -168,7 +183,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
 
         public static IntPtr GetParent(IntPtr hwnd)
         {
-            var control = Control.FromHandle(hwnd);
+            var control = FromHandle(hwnd);
             return control != null && control.Parent != null ? control.Parent.Handle : IntPtr.Zero;
         }
 
@@ -182,19 +197,33 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         /// <summary>Moves the window into the new parent; returns the previous parent.</summary>
         public static IntPtr SetParent(IntPtr child, IntPtr newParent)
         {
-            var control = Control.FromHandle(child);
+            var control = FromHandle(child);
             if (control == null)
             {
                 return IntPtr.Zero;
             }
             var previous = control.Parent != null ? control.Parent.Handle : IntPtr.Zero;
-            var parent = Control.FromHandle(newParent);
+            var parent = FromHandle(newParent);
             var form = control as Form;
-            if (form != null)
+            if (form != null && parent != null)
             {
-                form.TopLevel = parent == null;
+                form.TopLevel = false;
             }
             control.Parent = parent;
+            if (form != null && parent == null)
+            {
+                // A form becomes top-level again only once it has left its parent.
+                form.TopLevel = true;
+            }
+            if (control.Handle != child)
+            {
+                // WinForms gives a form that changes between top-level and child a new handle;
+                // the window keeps answering to the handle it had, as a window does.
+                lock (movedWindows)
+                {
+                    movedWindows[child] = control;
+                }
+            }
             return previous;
         }
 
@@ -222,7 +251,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
 
         public static bool SetWindowPos(IntPtr hwnd, IntPtr insertAfter, int x, int y, int width, int height, uint flags)
         {
-            var control = Control.FromHandle(hwnd);
+            var control = FromHandle(hwnd);
             if (control == null)
             {
                 return false;
@@ -245,7 +274,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         /// <summary>The window's bounds in screen coordinates.</summary>
         public static bool GetWindowRect(IntPtr hwnd, ref RECT rect)
         {
-            var control = Control.FromHandle(hwnd);
+            var control = FromHandle(hwnd);
             if (control == null)
             {
                 return false;
@@ -261,7 +290,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         /// <summary>Places the window at screen coordinates.</summary>
         public static bool MoveWindow(IntPtr hwnd, int x, int y, int width, int height, bool repaint)
         {
-            var control = Control.FromHandle(hwnd);
+            var control = FromHandle(hwnd);
             if (control == null)
             {
                 return false;
