@@ -73,9 +73,16 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void LoadServiceChemInvadersEmbedsTheGameUntilUnEmbedClosesIt()
+        public void ServiceCommandTypedInTheCommandLineEmbedsChemInvadersUntilUnEmbedClosesIt()
         {
-            Assert.True(core.Execute("_LoadServiceChemInvaders"));
+            // ":name" typed in the main window's command line runs _LoadServicename.
+            var commandLine = (Control)((ToolStripControlHost)CoreFixture.Field<Bar>(core.MainForm, "CmdBar").Items[0]).Control;
+            CoreFixture.OnThreadOf(commandLine, () =>
+            {
+                commandLine.Text = ":ChemInvaders";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(commandLine, new object[] { new KeyEventArgs(Keys.Return) });
+                return commandLine.Text;
+            });
             var game = CoreFixture.OnThreadOf(ChemStationControl, () => ChemStationControl.Controls.OfType<Form>().Single());
             Assert.Equal("ChemInvadersForm", game.GetType().Name);
 
