@@ -1,8 +1,5 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using Agilent.ClientServices;
-using Agilent.Diagnostics;
 using Agilent.OpenLab.SharedServices;
 using Xunit;
 
@@ -44,20 +41,7 @@ namespace Main.Tests
             Assert.True(core.Execute("AuthenticationService_Authenticate \"http://localhost/\", \"\", \"anna\", \"secret\""));
             using (var licenses = new OlssLicenseService(core.Services))
             {
-                var text = new StringWriter();
-                var listener = new TextWriterTraceListener(TextWriter.Synchronized(text));
-                SystemStateManager.TraceSource.Switch.Level = SourceLevels.All;
-                SystemStateManager.TraceSource.Listeners.Add(listener);
-                try
-                {
-                    SystemStateManager.Gather();
-                }
-                finally
-                {
-                    SystemStateManager.TraceSource.Listeners.Remove(listener);
-                }
-
-                var state = text.ToString();
+                var state = CoreFixture.GatherSystemState();
                 Assert.Contains("<UserName>anna</UserName>", state);
                 Assert.Contains("<HostUrl>http://localhost/</HostUrl>", state);
                 Assert.Contains("<HostName>localhost</HostName>", state);

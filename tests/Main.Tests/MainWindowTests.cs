@@ -1,15 +1,12 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Agilent.ChemStation.ChemMain;
 using Agilent.ChemStation.Common;
 using Agilent.ChemStation.UI.Toolbars;
 using Agilent.ChemStation.Util.PluginManager;
-using Agilent.Diagnostics;
 using Agilent.OpenLab.SharedServices;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -166,20 +163,7 @@ namespace Main.Tests
         [Fact]
         public void SystemStateWritesTheMainProgramsRecords()
         {
-            var text = new StringWriter();
-            var listener = new TextWriterTraceListener(TextWriter.Synchronized(text));
-            SystemStateManager.TraceSource.Switch.Level = SourceLevels.All;
-            SystemStateManager.TraceSource.Listeners.Add(listener);
-            try
-            {
-                SystemStateManager.Gather();
-            }
-            finally
-            {
-                SystemStateManager.TraceSource.Listeners.Remove(listener);
-            }
-
-            var state = text.ToString();
+            var state = CoreFixture.GatherSystemState();
             Assert.Contains("<EnvironmentTraceRecord xmlns=\"http://agilent.diagnostics/2009/01/EnvironmentTraceRecord\">", state);
             Assert.Contains("<MachineName>" + Environment.MachineName + "</MachineName>", state);
             Assert.Contains("<ApplicationTraceRecord xmlns=\"http://agilent.diagnostics/2009/01/ApplicationTraceRecord\">", state);

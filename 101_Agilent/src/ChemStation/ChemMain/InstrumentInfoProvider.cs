@@ -3,29 +3,22 @@ namespace Agilent.ChemStation.ChemMain
 	/// <summary>
 	/// Displays the instrument's name; the bar item is enabled while the instrument is online and connected.
 	/// </summary>
-	internal class InstrumentInfoProvider : BarItemInfoProvider
+	internal class InstrumentInfoProvider : InfoObjectProvider
 	{
-		private readonly InstrumentInfo info = new InstrumentInfo();
+		private readonly InstrumentInfo info;
 
 		public InstrumentInfoProvider()
+			: this( new InstrumentInfo() )
 		{
-			this.info.PropertyChanged += ( sender, e ) => this.Show();
 		}
 
-		public override DevExpress.XtraBars.BarItem BarItem
+		private InstrumentInfoProvider( InstrumentInfo info )
+			: base( info )
 		{
-			get
-			{
-				return base.BarItem;
-			}
-			set
-			{
-				base.BarItem = value;
-				this.Show();
-			}
+			this.info = info;
 		}
 
-		private void Show()
+		protected override void Show()
 		{
 			this.BarItemFacade.Caption = this.info.Name;
 			this.BarItemFacade.Enabled = this.info.Enabled && this.info.IsConnected;

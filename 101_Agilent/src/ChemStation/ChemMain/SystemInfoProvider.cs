@@ -6,29 +6,22 @@ namespace Agilent.ChemStation.ChemMain
 	/// <summary>
 	/// Displays the computer and the state of the application; enabled once the application is ready.
 	/// </summary>
-	internal class SystemInfoProvider : BarItemInfoProvider
+	internal class SystemInfoProvider : InfoObjectProvider
 	{
-		private readonly CSInfo info = new CSInfo();
+		private readonly CSInfo info;
 
 		public SystemInfoProvider()
+			: this( new CSInfo() )
 		{
-			this.info.PropertyChanged += ( sender, e ) => this.Show();
 		}
 
-		public override DevExpress.XtraBars.BarItem BarItem
+		private SystemInfoProvider( CSInfo info )
+			: base( info )
 		{
-			get
-			{
-				return base.BarItem;
-			}
-			set
-			{
-				base.BarItem = value;
-				this.Show();
-			}
+			this.info = info;
 		}
 
-		private void Show()
+		protected override void Show()
 		{
 			string state = Resources.ResourceManager.GetString( "ApplicationState" + this.info.State, Resources.Culture );
 			this.BarItemFacade.Caption = string.Format( Resources.Culture, Resources.SystemInfoCaption, this.info.SystemName, state );

@@ -3,29 +3,22 @@ namespace Agilent.ChemStation.ChemMain
 	/// <summary>
 	/// Displays the signed-in user; the bar item is shown only while a user is signed in.
 	/// </summary>
-	internal class UserInfoProvider : BarItemInfoProvider
+	internal class UserInfoProvider : InfoObjectProvider
 	{
-		private readonly UserInfo info = new UserInfo();
+		private readonly UserInfo info;
 
 		public UserInfoProvider()
+			: this( new UserInfo() )
 		{
-			this.info.PropertyChanged += ( sender, e ) => this.Show();
 		}
 
-		public override DevExpress.XtraBars.BarItem BarItem
+		private UserInfoProvider( UserInfo info )
+			: base( info )
 		{
-			get
-			{
-				return base.BarItem;
-			}
-			set
-			{
-				base.BarItem = value;
-				this.Show();
-			}
+			this.info = info;
 		}
 
-		private void Show()
+		protected override void Show()
 		{
 			this.BarItemFacade.Caption = this.info.UserName;
 			this.BarItemFacade.Visible = this.info.IsAuthenticated;
