@@ -45,6 +45,9 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             ResolveWithOptionalUpdateConfig = 1,
             ResolveWithMandatoryUpdateConfig = 2,
             GoOffline = 3,
+            // Names the pump valve cluster module access uses: corrections that keep the cluster online,
+            // differences taken over without and with a new initialization of the modules.
+            cmrcoOnlineModeAlwaysRequired = GoOnline, cmrcoNoTerminateInit = ResolveWithOptionalUpdateConfig, cmrcoNeed2TerminateInit = ResolveWithMandatoryUpdateConfig,
             // The names the column compartment cluster's module access uses.
             Identical = GoOnline, JustAdapted = ResolveWithOptionalUpdateConfig, CatastrophicConfigMismatch = GoOffline
         }
