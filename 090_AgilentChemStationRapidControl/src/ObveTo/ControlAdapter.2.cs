@@ -11,17 +11,13 @@ using Agilent.ChemStation.Configuration;                            // BatchAcce
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.Xml;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 
 using Agilent.RapidControl.Types;
 using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.JobQueueInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 
-using Agilent.ChemStation.UI.MrcView.MainMrcContainer;
-using Agilent.ChemStation.RapidControl.ObveTo.RapidEventViewer;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {
@@ -299,7 +295,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 m_UnifiedControlIF.IRCUnifiedControlIFBase_InitializeDevice();
                             }
 
-                            if (hm != null) hm();
+                            if (OnUnifiedControlInitialized != null) OnUnifiedControlInitialized();
                         } // else: no stuff for a slave
                     }
                     else
@@ -649,7 +645,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     if (Raw_UploadSettings(ref strMethodXML))
                     {
                         m_CurrentMethodXML = strMethodXML;
-                        Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.MethodXml, m_CurrentMethodXML, EDataTypeChangeReason.LoadedFromDevice);
+                        Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.MethodXml, m_CurrentMethodXML, EDataTypeChangeReason.LoadedFromDevice, null);
                     }
                 }
                 catch (Exception e)
@@ -667,7 +663,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         if (Raw_UploadPretreatSettings(ref strPretreatXML))
                         {
                             m_CurrentPretreatXML = strPretreatXML;
-                            Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.PretreatXml, m_CurrentPretreatXML, EDataTypeChangeReason.LoadedFromDevice);
+                            Fire_OnDataChanged(CreateEventInfo(), ERapidControlDataType.PretreatXml, m_CurrentPretreatXML, EDataTypeChangeReason.LoadedFromDevice, null);
                         }
                     }
                 }
