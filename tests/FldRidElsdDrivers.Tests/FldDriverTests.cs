@@ -1,6 +1,14 @@
+using System.Collections.Generic;
+using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Fld.BusinessObjects;
+using Agilent.LCDrivers.LCBaseBO;
 using Agilent.RapidControl.ConfigInterfaces;
+using Agilent.RapidControl.ControlInterfaces;
+using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.GenericInterfaces;
+using System.Windows.Forms;
+using Agilent.RapidControl.Types;
 using Xunit;
 
 namespace FldRidElsdDrivers.Tests
@@ -13,9 +21,18 @@ namespace FldRidElsdDrivers.Tests
         private const string Assembly = "Agilent.LCDrivers.RapidControl.Fld.dll";
         private const string Ns = "Agilent.LCDrivers.RapidControl.Fld.";
 
-        private static FldConfigBO ConfigBO()
+        private static FldConfigBO ConfigBO(string host = "unused", string serial = "DE00000600")
         {
-            return (FldConfigBO)((IConfigBOService)Services.Service).Create(null, "G1321A");
+            var configBO = (FldConfigBO)((IConfigBOService)Services.Service).Create(null, "G1321A");
+            configBO.Config.ConnectionInfo.ConnectionType = ConnectionTypeEnum.ConnectionType_Hostname;
+            configBO.Config.ConnectionInfo.Hostname = host;
+            configBO.Config.SerialNumber = serial;
+            return configBO;
+        }
+
+        private static FldMethodBO MethodBO(FldConfigBO configBO)
+        {
+            return (FldMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
         }
 
         [Fact]
@@ -39,6 +56,130 @@ namespace FldRidElsdDrivers.Tests
             Assert.Equal("DE00000911", configBO.Config.SerialNumber);
             Assert.Equal("lc-fld", configBO.Config.ConnectionInfo.Hostname);
             Assert.True(configBO.Config.IsExternalContactsBoardInstalled);
+        }
+    
+        /// <summary>
+        /// The control interface connects to the detector its configuration names, downloads the
+        /// method, runs it, reports the states and delivers the signal of the run.
+        /// </summary>
+        [Fact]
+        public void ControlIFConnectsDownloadsRunsAndDeliversTheSignal()
+        {
+            FldConfigBO configBO = ConfigBO("fld-driver-run", "DE00000601");
+            var control = Driver.Create<IRCControlIFBase>(Assembly, Ns + "ControlIF");
+            var runStates = new List<EDeviceRunStates>();
+            var connectionStates = new List<EDeviceConnectionStates>();
+            ((IRCControlBasicRunStatesEvents)control).SetDeviceRunState += s => { lock (runStates) runStates.Add(s); };
+            ((IRCControlBasicRunStatesEvents)control).SetDeviceConnectionState += s => { lock (connectionStates) connectionStates.Add(s); };
+
+            control.SetConfigSettings(configBO.SerializeCurrentConfig());
+            control.InitializeDevice();
+            try
+            {
+                Driver.WaitFor(() => { lock (connectionStates) return connectionStates.Contains(EDeviceConnectionStates.eConnected); });
+
+                FldMethodBO methodBO = MethodBO(configBO);
+                methodBO.Method.PMTGain = 12;
+                methodBO.Method.FldSignalA.Emission.WavelengthValue = 440;
+                methodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
+                methodBO.Method.StopTime.StopTimeValue = 0.02;
+                ((IRCControlRun)control).DownloadSettings(methodBO.SerializeCurrentMethod(), new DownloadInfo { DownloadOnly = false });
+
+                string uploaded;
+                ((IRCControlMethodUpload)control).UploadSettings(out uploaded);
+                FldMethodBO deviceMethod = MethodBO(configBO);
+                deviceMethod.DeserializeCurrentMethod(uploaded);
+                Assert.Equal(12, deviceMethod.Method.PMTGain);
+                Assert.Equal(440, deviceMethod.Method.FldSignalA.Emission.WavelengthValue);
+
+                ((IRCControlRun)control).InitializeDeviceForRun(new InitializeDeviceFlags());
+                Driver.WaitFor(() => { lock (runStates) return runStates.Contains(EDeviceRunStates.eReady); });
+                control.StartRun();
+                Driver.WaitFor(() => { lock (runStates) return runStates.Contains(EDeviceRunStates.eRun); });
+                Driver.WaitFor(() => ((IRCControlRun)control).IsDeviceRunComplete());
+
+                var signal = new List<double>();
+                Driver.WaitFor(() =>
+                {
+                    double[] time, data;
+                    IRCChromTraceDataInfo info;
+                    ((IRCControlChromTraces)control).GetChromTraceData(1, out time, out data, out info);
+                    signal.AddRange(data);
+                    return info.EndOfData;
+                });
+                Assert.Equal(100, signal[0]);
+                Assert.Equal(5100, signal.Max());
+            }
+            finally
+            {
+                control.TerminateDevice();
+            }
+        }
+    
+        private static FldStatus Status(Host host)
+        {
+            var statusBO = (FldStatusBO)((IStatusBOService)Services.Service).Create(ConfigBO());
+            statusBO.DeserializeCurrentStatus(host.Status);
+            return statusBO.Status;
+        }
+
+        /// <summary>
+        /// The generic interface's lamp and balance items, handed the device status, send their
+        /// commands to the detector: the lamp goes on and off, the detector balances.
+        /// </summary>
+        [Fact]
+        public void GenericIFLampAndBalanceItemsSendTheirCommands()
+        {
+            using (var host = new Host(Assembly, Ns, ConfigBO("fld-driver-actions", "DE00000602").SerializeCurrentConfig()))
+            {
+                host.CreateGenericIF();
+                var lampOn = host.Item<IRCGenericItemAction>("SwitchLampOnItem");
+                var lampOff = host.Item<IRCGenericItemAction>("SwitchLampOffItem");
+                Assert.True(lampOn.Enabled);
+                Assert.False(lampOff.Enabled);
+
+                lampOn.Execute();
+                Driver.WaitFor(() => Status(host).FlashLampState != FldLampStateEnum.Off);
+                host.PushStatus();
+                Assert.False(lampOn.Enabled);
+                Assert.True(lampOff.Enabled);
+                lampOff.Execute();
+                Driver.WaitFor(() => Status(host).FlashLampState == FldLampStateEnum.Off);
+
+                var balance = host.Item<IRCGenericItemAction>("BalanceItem");
+                Assert.True(balance.Enabled);
+                balance.Execute();
+                Driver.WaitFor(() => Status(host).Balancing);
+            }
+        }
+
+        /// <summary>
+        /// The control dialog of the generic interface shows the detector's settings; the lamp
+        /// switched on there and confirmed with OK reaches the detector, and the dialog closes.
+        /// </summary>
+        [Fact]
+        public void GenericIFControlDialogSwitchesTheLampOn()
+        {
+            using (var host = new Host(Assembly, Ns, ConfigBO("fld-driver-dialog", "DE00000603").SerializeCurrentConfig()))
+            {
+                host.CreateGenericIF();
+                var item = host.Item<IRCGenericItemUI>("ControlUIItem");
+                bool closed = false;
+                item.Close += () => closed = true;
+                using (var messages = new MessageBoxes())
+                using (var form = new Form())
+                {
+                    var dialog = (Control)item.CreateControl();
+                    form.Controls.Add(dialog);
+                    form.Show();
+                    var lamp = Driver.Find<Infragistics.Win.UltraWinEditors.UltraOptionSet>(dialog, "ultraOptionSetControl");
+                    Driver.WaitFor(() => lamp.CheckedIndex == 1);
+                    lamp.CheckedIndex = 0;
+                    Driver.Find<Infragistics.Win.Misc.UltraButton>(dialog, "ultraButtonOK").PerformClick();
+                    Driver.WaitFor(() => closed);
+                }
+                Driver.WaitFor(() => Status(host).FlashLampState != FldLampStateEnum.Off);
+            }
         }
     }
 }
