@@ -9,6 +9,8 @@ using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.GenericInterfaces;
 using System.Windows.Forms;
 using Agilent.RapidControl.Types;
+using Agilent.RapidControl.UI.MethodInterfaces;
+using Agilent.LCDrivers.RapidControl.UIControls;
 using Xunit;
 
 namespace FldRidElsdDrivers.Tests
@@ -180,6 +182,35 @@ namespace FldRidElsdDrivers.Tests
                 }
                 Driver.WaitFor(() => Status(host).FlashLampState != FldLampStateEnum.Off);
             }
+        }
+    
+        /// <summary>
+        /// The method UI shows the method of the configuration (signal A, PMT gain, peak width)
+        /// and writes the edits back as method XML.
+        /// </summary>
+        [Fact]
+        public void MethodUIShowsTheMethodAndWritesEditsBackAsMethodXml()
+        {
+            string xml;
+            using (var form = new Form())
+            {
+                var methodUI = Driver.Create<Control>(Assembly, Ns + "MethodUI");
+                form.Controls.Add(methodUI);
+                ((IRCUIMethodBase)methodUI).SetConfigSettings(ConfigBO().SerializeCurrentConfig());
+                form.Show();
+                Application.DoEvents();
+
+                var emission = Driver.Find<TallalorNumericEditor>(methodUI, "ultraNumericEditorEmission");
+                Assert.Equal(330.0, System.Convert.ToDouble(emission.Value));
+                emission.Value = 440.0;
+                Driver.Find<TallalorNumericEditor>(methodUI, "ultraNumericEditor1").Value = 14.0;
+                ((IRCUIMethodBase)methodUI).GetMethodSettings(out xml);
+            }
+
+            FldMethodBO methodBO = MethodBO(ConfigBO());
+            methodBO.DeserializeCurrentMethod(xml);
+            Assert.Equal(440, methodBO.Method.FldSignalA.Emission.WavelengthValue);
+            Assert.Equal(14, methodBO.Method.PMTGain);
         }
     }
 }
