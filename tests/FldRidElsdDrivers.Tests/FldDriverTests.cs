@@ -7,6 +7,7 @@ using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.ControlInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.GenericInterfaces;
+using Agilent.RapidControl.ProcessInterfaces;
 using System.Windows.Forms;
 using Agilent.RapidControl.Types;
 using Agilent.RapidControl.UI.MethodInterfaces;
@@ -211,6 +212,32 @@ namespace FldRidElsdDrivers.Tests
             methodBO.DeserializeCurrentMethod(xml);
             Assert.Equal(440, methodBO.Method.FldSignalA.Emission.WavelengthValue);
             Assert.Equal(14, methodBO.Method.PMTGain);
+        }
+    
+        /// <summary>
+        /// The process interface describes the signal trace of a method: acquired, named after
+        /// the detector, with the run time of the method and the data rate of its peak width.
+        /// </summary>
+        [Fact]
+        public void ProcessIFDescribesTheSignalTraceOfTheMethod()
+        {
+            FldConfigBO configBO = ConfigBO();
+            configBO.Config.DisplayName = "FLD 1";
+            FldMethodBO methodBO = MethodBO(configBO);
+            methodBO.Method.Peakwidth = 2;
+            methodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
+            methodBO.Method.StopTime.StopTimeValue = 7;
+            var process = Driver.Create<IRCProcessIFBase>(Assembly, Ns + "ProcessIF");
+            process.SetConfigSettings(configBO.SerializeCurrentConfig());
+            ((IRCProcessIFMethod)process).SetMethodSettings(methodBO.SerializeCurrentMethod());
+
+            IRCChromTraceRunInfo trace;
+            ((IRCProcessIFChromTrace)process).GetChromTraceRunInfo(1, out trace);
+
+            Assert.True(trace.Acquire);
+            Assert.Equal(7 * 60, trace.RunTime);
+            Assert.Equal(74.08, trace.SampleFreq);
+            Assert.StartsWith("FLD 1: ", trace.TraceName);
         }
     }
 }
