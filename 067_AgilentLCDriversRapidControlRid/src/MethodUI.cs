@@ -10,7 +10,7 @@ using System.IO;
 using Agilent.LCDrivers.Rid.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 using BusinessObject=Agilent.LCDrivers.Rid.BusinessObjects;
 

@@ -176,9 +176,10 @@ namespace FldRidElsdDrivers.Tests
                     form.Controls.Add(dialog);
                     form.Show();
                     var lamp = Driver.Find<Infragistics.Win.UltraWinEditors.UltraOptionSet>(dialog, "ultraOptionSetControl");
-                    Driver.WaitFor(() => lamp.CheckedIndex == 1);
+                    var ok = Driver.Find<Infragistics.Win.Misc.UltraButton>(dialog, "ultraButtonOK");
+                    Driver.WaitFor(() => ok.Enabled && lamp.CheckedIndex == 1);
                     lamp.CheckedIndex = 0;
-                    Driver.Find<Infragistics.Win.Misc.UltraButton>(dialog, "ultraButtonOK").PerformClick();
+                    ok.PerformClick();
                     Driver.WaitFor(() => closed);
                 }
                 Driver.WaitFor(() => Status(host).FlashLampState != FldLampStateEnum.Off);

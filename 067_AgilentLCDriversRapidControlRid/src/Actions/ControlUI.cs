@@ -10,7 +10,6 @@ using Agilent.LCDrivers.RapidControl.Rid.Resources;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.BusinessObjects;
 using Infragistics.Win.UltraWinEditors;
 
 namespace Agilent.LCDrivers.RapidControl.Rid.Actions
@@ -122,7 +121,7 @@ namespace Agilent.LCDrivers.RapidControl.Rid.Actions
             //Determine Purge and Ref cell is On or Off            
             if (ultraOptionSetPurgeReferenceCell.CheckedIndex != 0)
             {
-                RidCommand_SwitchPurgeValveType cmdSwitchPurgeValve = new RidCommand_SwitchPurgeValveType(base.ConfigBO.Config);
+                RidCommand_SwitchPurgeValveType cmdSwitchPurgeValve = new RidCommand_SwitchPurgeValveType((RidConfig)base.ConfigBO.Config);
 
                 // The cases rely on the option set items being ordered Off, Timed, LC events, On.
                 // Reordering the items changes which mode is sent.
@@ -153,7 +152,7 @@ namespace Agilent.LCDrivers.RapidControl.Rid.Actions
             //Recycling Value
             if (ultraOptionSetRecyclingValve.CheckedIndex != 0)
             {
-                RidCommand_SwitchRecyclingValveType cmdSwitchRecyclingValve = new RidCommand_SwitchRecyclingValveType(base.ConfigBO.Config);
+                RidCommand_SwitchRecyclingValveType cmdSwitchRecyclingValve = new RidCommand_SwitchRecyclingValveType((RidConfig)base.ConfigBO.Config);
 
                 switch (ultraOptionSetRecyclingValve.CheckedIndex)
                 {
@@ -176,7 +175,7 @@ namespace Agilent.LCDrivers.RapidControl.Rid.Actions
             }
 
             //Heater On/Off
-            RidCommand_SwitchHeaterType cmdSwitchHeater = new RidCommand_SwitchHeaterType(base.ConfigBO.Config);
+            RidCommand_SwitchHeaterType cmdSwitchHeater = new RidCommand_SwitchHeaterType((RidConfig)base.ConfigBO.Config);
             // The heater command is sent on every OK, even when the heater selection was not
             // changed. Index 0 means on, which matches Initialize.
             cmdSwitchHeater.SwitchOn = controlHeater.UltraOptionSetControl.CheckedIndex == 0 ? true : false;
