@@ -1714,7 +1714,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
                             false, false);
                     }
                     m_statusBO.Status.RunState = DeviceRunStates.PostRun;
-                    states.RunStateType = EnumRunStates.PostRun;
+                    states.RunStateType = EnumRunStates.BusyPostRun;
                     break;
                 // All of these module states are treated as "not running". Leaving Run or PostRun
                 // into any of them ends the analysis. After that, the state shown is PreRun while

@@ -41,7 +41,12 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
 
         // The connection state is not determined by the driver yet.
         // E.g. not after first instance created.
-        Unknown
+        Unknown,
+
+        // Names the detector driver uses: a connection being opened, which the module access
+        // does not report, and no connection.
+        Connecting,
+        NotConnected = Offline
     }
 
     public enum EnumErrorStates
@@ -53,14 +58,26 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         NoError,
 
         // It is not determined yet if error is active or not.
-        Unknown
+        Unknown,
+
+        // Names the detector driver uses: an error of the additional level, which the module
+        // access does not report, an error, and none.
+        AdditionalError,
+        CriticalError = Error,
+        None = NoError
     }
 
     public enum EnumNotReadyStates
     {
         NotReady,
         Ready,
-        Unknown
+        Unknown,
+
+        // Names the detector driver uses: initializing, which the module access does not report,
+        // ready and not ready.
+        Initializing,
+        None = Ready,
+        NotReadyOffline = NotReady
     }
 
 
@@ -73,7 +90,17 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         PreRun,
         Standby,
         Run,
-        Unknown
+        Unknown,
+
+        // Names the detector driver uses (those of the run states this enum copies): the post run
+        // in progress, which the module access reports, and the preparing of a run, which it does
+        // not; the others name the states above.
+        BusyPostRun,
+        PreparingRun,
+        BusyInjecting = Injecting,
+        BusyPreRun = PreRun,
+        ActiveRun = Run,
+        NoRun = Idle
     }
 
     #endregion Device States

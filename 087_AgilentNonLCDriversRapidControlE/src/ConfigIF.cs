@@ -4,7 +4,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.NonLCDrivers.RapidControl.Elsd
 {

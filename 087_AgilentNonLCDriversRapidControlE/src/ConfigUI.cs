@@ -46,7 +46,7 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
 
         protected override IBOService BOService
         {
-            get { return BusinessObjects.Services.Service; }
+            get { return Agilent.NonLCDrivers.Elsd.BusinessObjects.Services.Service; }
         }
       
         // DataBindings CreateBindings

@@ -392,10 +392,10 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
 
             // Trace numbers from the framework start at 1, so configuration entries are indexed
             // with nTraceNumber - 1.
-            string unit = UnitHelper.GetUnitString(ElsdDataConverter.ElsdHelper.GetDisplayUnit(m_ConfigBO.Config.MonitorTraces[nTraceNumber - 1].YAxisUnit, m_ConfigBO));
+            string unit = UnitHelper.GetUnitString(ElsdHelper.GetDisplayUnit(m_ConfigBO.Config.MonitorTraces[nTraceNumber - 1].YAxisUnit, m_ConfigBO));
             helper.TraceName = m_ConfigBO.Config.DisplayName + ": " + m_ConfigBO.Config.MonitorTraces[nTraceNumber - 1].TraceName + @" (" + unit + ")";
             helper.YAxisTitle = unit;
-            helper.YAxisMult = ElsdDataConverter.ElsdHelper.GetMonitorTraceYMultiplier(nTraceNumber - 1, m_ConfigBO);
+            helper.YAxisMult = ElsdHelper.GetMonitorTraceYMultiplier(nTraceNumber - 1, m_ConfigBO);
             helper.ContainsStart = containsStart;
             helper.StartIndex = startIndex;
             helper.SignalIndex = m_ConfigBO.Config.MonitorTraces[nTraceNumber - 1].SignalIndex;

@@ -242,13 +242,13 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
                 foreach (TimetableFunctionMapping tfm in tlist)
                 {
                     if (tfm.FunctionType == typeof(ChangeOffsetType))
-                        tfm.FunctionEditor = typeof(TimetableEditors.TTOffset);
+                        tfm.FunctionEditor = typeof(TTOffset);
                     else if (tfm.FunctionType == typeof(ChangeNoiseFilterType))
-                        tfm.FunctionEditor = typeof(TimetableEditors.TTFilter);
+                        tfm.FunctionEditor = typeof(TTFilter);
                     else if (tfm.FunctionType == typeof(ChangeGainType))
-                        tfm.FunctionEditor = typeof(TimetableEditors.TTGain);
+                        tfm.FunctionEditor = typeof(TTGain);
                     else if (tfm.FunctionType == typeof(ChangeTemperatureType))
-                        tfm.FunctionEditor = typeof(TimetableEditors.TTTemperature);
+                        tfm.FunctionEditor = typeof(TTTemperature);
                     else
                         tfm.FunctionEditor = null;
                 }
@@ -256,7 +256,7 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
                 this.ultraLabelDevice.Text = string.Format(DriverResources.String_DeviceCaption, this.ConfigBO.Config.DisplayName, this.ConfigBO.Config.DeviceCapability.ModuleType);
                 // The text of the device label changes here, so the right-aligned layout is
                 // recomputed.
-                this.ultraLabelDevice.UpdateRightAlignedText();
+                CommonBaseControl.UpdateRightAlignedText(this.ultraLabelDevice);
                 // StopTime and PostTime modes.
                 this.stopTimeUserCtrl.SetData(this.MethodBO.Method.Stoptime);
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Agilent.DriverBase.DriverBaseBO;
 using Infragistics.Win.UltraWinEditors;
 using Agilent.LCDrivers.RapidControl.UIControls;

@@ -316,7 +316,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         /// <param name="categories"></param>
         /// <param name="priority"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Boolean AddDebugLog(string message, string[] categories, LoggingPriorities priority)
+        public static Boolean AddDebugLog(string message, string[] categories, LoggingPriorities priority = LoggingPriorities.Normal)
         {
             return AddLogEntry(LoggingCategoryEnum.Debug, categories, message, priority, TraceEventType.Verbose, Assembly.GetCallingAssembly().FullName.Split(',')[0]);
         }

@@ -51,9 +51,12 @@ namespace Agilent.DriverBase.DriverBaseBO
     Angstrom,
     Compress_1_GPa,
     None, // no unit preference: a unit lookup with it, as with Undefined, gives the base unit
+    Ntrm, // the pressure unit the light scattering detector driver names, which no trace reports
     // Names the pump drivers' unit helpers use for the pressure units.
     Bar = Pressure_bar, psi = Pressure_psi, mbar = Pressure_mbar, MPa = Pressure_MPa,
     // Names the CE driver's unit helper uses for the pressure units of the signals it converts.
     PUMPPRESSURE_BAR = Pressure_bar, PUMPPRESSURE_PSI = Pressure_psi, PUMPTORQUE = Pressure_mbar, PUMPEXITPRESSURE = Pressure_kPa,
+    // The name the light scattering detector driver gives the kPa it shows the gas pressure in.
+    inHg = Pressure_kPa,
   }
 }

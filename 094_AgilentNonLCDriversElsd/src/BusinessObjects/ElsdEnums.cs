@@ -115,6 +115,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       PSIRelative,
       // Names the module access and the driver use.
       Bar = Unit_Bar, Psi = Unit_Psi, PSIAbsolute = Unit_Psi,
+      // The name the detector driver uses for kPa (its display multiplier is 100 times that of bar).
+      InHgHigh = Unit_KPa,
    }
 
    /// <summary>
@@ -139,6 +141,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       eNotReady,
       // Names the module access uses.
       Unknown = eUnknown, Ready = eReady, NotReady = eNotReady,
+      // The name the detector driver uses for no not-ready condition.
+      None = eReady,
    }
 
    public enum DeviceErrorStates
@@ -148,6 +152,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       eNoError,
       // Names the module access uses.
       Unknown = eUnknown, Error = eError, NoError = eNoError,
+      // The name the detector driver uses for no error.
+      None = eNoError,
    }
 
    public enum DeviceRunStates
@@ -170,5 +176,7 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       eOffline,
       // Names the module access uses.
       Unknown = eUnknown, Online = eOnline, Offline = eOffline,
+      // The name the detector driver uses for a detector without connection.
+      NotConnected = eOffline,
    }
 }

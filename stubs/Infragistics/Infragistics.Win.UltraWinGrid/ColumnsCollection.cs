@@ -24,6 +24,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        public new ColumnEnumerator GetEnumerator()
+        {
+            return new ColumnEnumerator(base.GetEnumerator());
+        }
+
         public bool Exists(string key)
         {
             return Find(key) != null;
