@@ -61,7 +61,11 @@ namespace Agilent.LCDrivers.LCBaseBO
 		I = ValvePos_1, II = ValvePos_2, III = ValvePos_3, IV = ValvePos_4, V = ValvePos_5, VI = ValvePos_6, VII = ValvePos_7, VIII = ValvePos_8,
 		Undefined = Unknown, Unspecified = ValvePos_UseCurrent, dontcare = ValvePos_UseCurrent,
 		// Names the method migration uses for the column valve: left and right of the two-position valve, ports 1-5 of the selection valve, the bypass (as the module access codes it), no action (use current), switch to the next position after the run.
-		NO_ACTION_VP = ValvePos_UseCurrent, LEFT_VP = ValvePos_1, RIGHT_VP = ValvePos_2, PORT1_VP = ValvePos_1, PORT2_VP = ValvePos_2, PORT3_VP = ValvePos_3, PORT4_VP = ValvePos_4, PORT5_VP = ValvePos_5, BYPASS_VP = Bypass, SNV_VP = ValvePos_NextAfterRun
+		NO_ACTION_VP = ValvePos_UseCurrent, LEFT_VP = ValvePos_1, RIGHT_VP = ValvePos_2, PORT1_VP = ValvePos_1, PORT2_VP = ValvePos_2, PORT3_VP = ValvePos_3, PORT4_VP = ValvePos_4, PORT5_VP = ValvePos_5, BYPASS_VP = Bypass, SNV_VP = ValvePos_NextAfterRun,
+		// Names the column compartment driver's valve picture uses: the numbered positions, and a position that
+		// names no position.
+		Pos1 = ValvePos_1, Pos2 = ValvePos_2, Pos3 = ValvePos_3, Pos4 = ValvePos_4, Pos5 = ValvePos_5, Pos6 = ValvePos_6, Pos7 = ValvePos_7, Pos8 = ValvePos_8, Pos9 = ValvePos_9, Pos10 = ValvePos_10, Pos11 = ValvePos_11, Pos12 = ValvePos_12,
+		NotUsed = Unknown
 	}
 
 	/// <summary>
@@ -153,6 +157,17 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Item8Port2Positions600Bar,
 		Item10Port2Positions600Bar,
 		// The name the valve driver uses for a head it knows only by pressure, ports and positions.
-		G1170AWR = GenericValve
+		G1170AWR = GenericValve,
+		// The names the column compartment driver uses: the valve options its auto-configuration reads (6 port/2
+		// position, 10 port/2 position, 9 port/8 position, a valve it does not know), and the heads of its valve
+		// picture, one name per head of each kind in the order above.
+		G1311A = Item6Port2Positions, G1311B = Item10Port2Positions, G1312A = Item9Port8Positions, UnknownSwitchingValve = GenericValve,
+		_6Port2Pos_Av1_RefrigeratedColumnComp = Item6Port2Positions, _6Port2Pos_Av2_HighTempColumnComp = Item6Port2Positions1200Bar, _6Port2Pos_Av6_RefrigeratedColumnComp = Item6Port2PositionsBioInert600Bar, _6Port2Pos_Av7_HighTempColumnComp = Item6Port2PositionsMicro600Bar,
+		_10Port2Pos_Av1_RefrigeratedColumnComp = Item10Port2Positions, _10Port2Pos_Av2_RefrigeratedColumnComp = Item10Port2PositionsBioInert600Bar, _10Port2Pos_Av3_HighTempColumnComp = Item10Port2Positions1200Bar, _10Port2Pos_Av4_HighTempColumnComp = Item10Port2PositionsMicro1200Bar,
+		_9Port8Pos_Av1_RefrigeratedColumnComp = Item9Port8Positions, _9Port8Pos_Av2_HighTempColumnComp = Item9Port8Positions400Bar, _9Port8Pos_Av3_HighTempColumnComp = Item9Port8Positions1200Bar, Dual9Port8Pos_Av1_RefrigeratedColumnComp = Item9Port8PositionsBioInert600Bar,
+		_14Port6Pos_Av1_RefrigeratedColumnComp = Item14Port6Positions600Bar, _14Port6Pos_Av2_HighTempColumnComp = Item14Port6Positions1200Bar, _14Port6Pos_Av3_HighTempColumnComp = Item14Port6PositionsBioInert600Bar,
+		_12Pos13Port_Av1_RefrigeratedColumnComp = Item13Port12Positions200Bar, _12Pos13Port_Av2_HighTempColumnComp = Item13Port12PositionsBioInert200Bar,
+		_4Pos10Port_Av1_HighTempColumnComp = Item10Port4PositionsBioInert600Bar,
+		_8Port2Pos_Av1_RefrigeratedColumnComp = Item8Port2Positions1200Bar, _8Port2Pos_Av2_RefrigeratedColumnComp = Item8Port2Positions600Bar
 	}
 }

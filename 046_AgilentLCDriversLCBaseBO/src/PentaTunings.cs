@@ -118,7 +118,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         // no module here reports.
         Series1120 = LC1120, Rapid1100 = LC1120, RC1100 = LC1120, RapidControl = LC1120, MS1200Device = LC1120, DeviceSeries_1200 = LC1120,
         G2LC = LC11001200, Balda = LC11001200, OpenLab = LC11001200, DeviceSeries_1290_1260 = LC11001200,
-        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice
+        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice,
+        // Names the column compartment driver (057) uses: the series with the 1120 help files and key slot 1200, and
+        // the 1100/1200 series with key slot 108900.
+        RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200
     }
 
     public enum EMFStateEnum

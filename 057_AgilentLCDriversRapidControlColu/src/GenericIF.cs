@@ -7,7 +7,6 @@ using Agilent.RapidControl.ResourceInterfaces;
 using Agilent.DriverBase.DriverItems;
 
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCBaseItems;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;

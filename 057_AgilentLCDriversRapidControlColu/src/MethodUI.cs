@@ -11,10 +11,9 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.RapidControl.ColumnComp.Resources;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.UIControls;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Shared;
 using MyControls=Agilent.LCDrivers.RapidControl.UIControls;
 using MyValveControl=Agilent.LCDrivers.RapidControl.ColumnComp.UIControls.ValveControl;
 

@@ -8,7 +8,6 @@ using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.Shared.CustomEnterpriseLogging;
-using Agilent.Shared.CustomEnterpriseLogging.Diagnostics;
 
 namespace Agilent.LCDrivers.RapidControl.ColumnComp
 {

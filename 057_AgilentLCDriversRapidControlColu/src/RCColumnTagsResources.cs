@@ -1,6 +1,5 @@
 using System;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.LCDrivers.LCBaseItems;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.LCDrivers.ColumnComp.DriverItems;
 using Agilent.DriverBase.DriverBaseBO;

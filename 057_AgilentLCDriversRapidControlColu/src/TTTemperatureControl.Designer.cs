@@ -134,7 +134,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp
 
         private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
         private Infragistics.Win.UltraWinEditors.UltraOptionSet ultraOptionSet1;
-        private UIControls.TallalorNumericEditor ultraNumericEditorTemperature;
+        private Agilent.LCDrivers.RapidControl.UIControls.TallalorNumericEditor ultraNumericEditorTemperature;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraLabel ultraLabelTemperature;
         private System.Windows.Forms.HelpProvider helpProviderTTUI;

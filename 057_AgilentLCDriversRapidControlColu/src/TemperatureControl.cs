@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.RapidControl.ColumnComp
 {

@@ -14,6 +14,8 @@ namespace Agilent.DriverBase.DriverItems
     // Names the sampler driver uses for the engines of its control and process interfaces.
     PreInitialized = Control,
     Online = Process,
+    // Name the column compartment driver uses for the engine of its control interface's column tag resources.
+    Direct = Control,
   }
 
 

@@ -227,10 +227,10 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp.Actions
         private System.Windows.Forms.HelpProvider helpProviderControlUI;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxColumnSwitchingValve10_1_2;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private UIControls.ControlOnOff controlThermostat;
-        private UIControls.AutomaticTurnOn automaticTurnOn;
+        private Agilent.LCDrivers.RapidControl.UIControls.ControlOnOff controlThermostat;
+        private Agilent.LCDrivers.RapidControl.UIControls.AutomaticTurnOn automaticTurnOn;
         private LeakDetection leakDetection;
-        private UIControls.AtPowerOn atPowerOn;
+        private Agilent.LCDrivers.RapidControl.UIControls.AtPowerOn atPowerOn;
         private Agilent.LCDrivers.RapidControl.RCDriverBase.DefinePressureLimitCluster definePressureLimitCluster;
     }
 }

@@ -1,7 +1,6 @@
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.RapidControl.ColumnComp.BusinessObjects;
 
 namespace Agilent.LCDrivers.RapidControl.ColumnComp.Actions
 {

@@ -1,10 +1,7 @@
 using System;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.RapidControl.ColumnComp.BusinessObjects;
-using Agilent.LCDrivers.RapidControl.ColumnComp.BusinessObjects.ParamValueTypes;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.ColumnComp.Resources;
-using Agilent.LCDrivers.RapidControl.ColumnComp.ApplicationSupport;
 using System.ComponentModel;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 
