@@ -118,7 +118,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         // no module here reports.
         Series1120 = LC1120, Rapid1100 = LC1120, RC1100 = LC1120, RapidControl = LC1120, MS1200Device = LC1120, DeviceSeries_1200 = LC1120,
         G2LC = LC11001200, Balda = LC11001200, OpenLab = LC11001200, DeviceSeries_1290_1260 = LC11001200,
-        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice
+        Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice,
+        // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
+        // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
+        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5
     }
 
     public enum EMFStateEnum

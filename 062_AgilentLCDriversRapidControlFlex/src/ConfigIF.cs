@@ -1,21 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.Activation;
 using Agilent.RapidControl.DataInterfaces;
 using System.Diagnostics;
-using Infragistics.Shared;
-using Agilent.RapidControl.Control;
 
-using Agilent.RapidControl.Control.LCButtonBar;
-using Agilent.RapidControl.Control.DialogData;
-using Agilent.RapidControl.Control.InfoBox;
-using Agilent.RapidControl.Control.Driver;
-using Agilent.RapidControl.Control.Driver.ConfigUCInterface;
-using Agilent.RapidControl.Control.ActionList;
 
-using Agilent.RapidControl.DataInterfaces.InstrumentStatus.Param;
-using Agilent.RapidControl.DataInterfaces.InstrumentStatus;
 
 using System.Diagnostics.CodeAnalysis;
 
@@ -24,18 +13,12 @@ using Microsoft.Win32;
 
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.Resources;
-using Agilent.DriverBase.DriverLibrary.Config;
 
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.RapidControl.DataInterfaces.InstrumentStatus.Traces;
 
 using Agilent.LCDrivers.FlexCube.ModuleAccess;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
-using Agilent.RapidControl.DataInterfaces.InstrumentStatus.Traces.Data;
-using Agilent.LCDrivers.LCChannelUtils;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.RapidControl.Control.Driver.ExpectedTrace;
 
 namespace Agilent.LCDrivers.RapidControl.FlexCube
 {

@@ -4,7 +4,6 @@ using Agilent.LCDrivers.RapidControl.FlexCube.Resources;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
-using Agilent.DriverBase.IO.AgilentLC;
 using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
 
 namespace Agilent.LCDrivers.RapidControl.FlexCube

@@ -6,8 +6,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
 using DriverBaseBO = Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.IO.AgilentLC;
-using Agilent.LCDrivers.FlexCube.ModuleAccess.EditControl;
 
 namespace Agilent.LCDrivers.RapidControl.FlexCube
 {

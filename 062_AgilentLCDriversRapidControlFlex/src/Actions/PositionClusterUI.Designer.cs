@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using RapidControl.StandardUI;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.FlexCube.UIControls;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using RapidControl.StandardUI;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.FlexCube.UIControls;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;

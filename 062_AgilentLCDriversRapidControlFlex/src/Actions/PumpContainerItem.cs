@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;

@@ -10,18 +10,13 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.FlexCube.Resources;
 using Agilent.LCDrivers.RapidControl.FlexCube.UIControls;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
-using Agilent.RapidControl.Control;
 using Agilent.RapidControl.DataInterfaces;
 using Infragistics.Win.UltraWinGrid;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.History;
 using Agilent.LCDrivers.Common.ModuleAccess;
-using Agilent.DriverBase.DriverLibrary.Config;
-using Agilent.DriverBase.DriverLibrary.Resources;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
-using Agilent.LCDrivers.LCChannelUtils;
 
 namespace Agilent.LCDrivers.RapidControl.FlexCube.Actions
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
-using Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
+using static Agilent.LCDrivers.FlexCube.BusinessObjects.Helper;
 using Agilent.LCDrivers.RapidControl.UIControls;
 
 

@@ -28,6 +28,13 @@ namespace Infragistics.Win.UltraWinEditors
             set { base.Image = value as Image; }
         }
 
+        /// <summary>The space around the image, given as its width and height.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
+
         public new UIElementBorderStyle BorderStyle
         {
             get { return borderStyle; }

@@ -282,6 +282,12 @@ namespace Agilent.LCDrivers.RapidControl.DataHelper
 
     public class TraceRunInfoScaling : IRCTraceRunInfoScaling
     {
+        /// <summary>The scale types of a trace as the host reads them (2: between the minimum and maximum scale range).</summary>
+        public enum TraceScaleTypeConstants
+        {
+            tsTraceMinMax = 2
+        }
+
         private double m_MaxScaleRange;
 
         private double m_MinScaleRange;
