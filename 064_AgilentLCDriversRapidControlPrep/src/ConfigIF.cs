@@ -4,11 +4,11 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using Services = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Services;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.IFBase;
 using JetBrains.Annotations;
 
 namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using Services = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Services;
 using Agilent.LCDrivers.RapidControl.PrepPumpCluster.UserControls;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using JetBrains.Annotations;

@@ -3,6 +3,7 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
 using Agilent.LCDrivers.PrepPumpCluster.ModuleAccess;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using Services = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Services;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.RapidControl.ControlInterfaces;
 using JetBrains.Annotations;

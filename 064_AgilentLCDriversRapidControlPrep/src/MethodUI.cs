@@ -15,6 +15,9 @@ using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using ChangeFlowType = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.ChangeFlowType;
+using ChangePressureType = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.ChangePressureType;
+using ChangeSolventCompositionType = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.ChangeSolventCompositionType;
 
 using Agilent.DriverBase.DriverBaseBO;
 

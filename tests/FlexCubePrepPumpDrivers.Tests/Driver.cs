@@ -17,6 +17,7 @@ namespace FlexCubePrepPumpDrivers.Tests
     internal sealed class Driver
     {
         public static readonly Driver FlexCube = new Driver("Agilent.LCDrivers.RapidControl.FlexCube");
+        public static readonly Driver PrepPumpCluster = new Driver("Agilent.LCDrivers.RapidControl.PrepPumpCluster");
 
         private readonly string m_name;
 

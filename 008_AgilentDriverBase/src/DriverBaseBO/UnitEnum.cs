@@ -55,5 +55,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     Bar = Pressure_bar, psi = Pressure_psi, mbar = Pressure_mbar, MPa = Pressure_MPa,
     // Names the CE driver's unit helper uses for the pressure units of the signals it converts.
     PUMPPRESSURE_BAR = Pressure_bar, PUMPPRESSURE_PSI = Pressure_psi, PUMPTORQUE = Pressure_mbar, PUMPEXITPRESSURE = Pressure_kPa,
+    // Names the prep pump cluster driver's unit helper uses for the pressure units (hPa is mbar).
+    hPa = Pressure_mbar, kPa = Pressure_kPa, PSI = Pressure_psi,
   }
 }

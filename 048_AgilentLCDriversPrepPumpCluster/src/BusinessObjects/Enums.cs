@@ -9,6 +9,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         Unit_Bar = 0,
         Unit_Psi = 1,
         Unit_MPa = 2,
+        // Names the prep pump cluster driver (064) uses for these units.
+        bar = Unit_Bar, PSI = Unit_Psi, bar_10MPa = Unit_MPa,
     }
 
     /// <summary>
@@ -23,6 +25,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         Pump_Init = 3,
         // Names the module access and the driver use for these values.
         Off = Pump_Off, On = Pump_On, OnRun = Pump_On, OnNoRun = Pump_Init, Standby = Pump_Standby,
+        // Names the prep pump cluster driver (064) uses: the initializing pump is switching on, its power not known yet.
+        SwitchingOn = Pump_Init, Unknown = Pump_Init,
     }
 
     /// <summary>

@@ -149,9 +149,9 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions
             this.ultraButtonOK = new Infragistics.Win.Misc.UltraButton();
             this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.helpProviderControlUI = new System.Windows.Forms.HelpProvider();
-            this.pumpControl = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions.PumpControl();
-            this.sealWash = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions.SealWash();
-            this.purge = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions.Purge();
+            this.pumpControl = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.PumpControl();
+            this.sealWash = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.SealWash();
+            this.purge = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.Purge();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).BeginInit();
             this.ultraGroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBoxWait)).BeginInit();

@@ -93,7 +93,7 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions
             this.ultraButtonStart = new Infragistics.Win.Misc.UltraButton();
             this.ultraGroupBoxPurgeUI = new Infragistics.Win.Misc.UltraGroupBox();
             this.ultraGroupBoxPurgeParameters = new Infragistics.Win.Misc.UltraGroupBox();
-            this.purgeControl = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions.Purge();
+            this.purgeControl = new Agilent.LCDrivers.RapidControl.PrepPumpCluster.Purge();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBoxWait)).BeginInit();
             this.ultraGroupBoxWait.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBoxPurgeUI)).BeginInit();

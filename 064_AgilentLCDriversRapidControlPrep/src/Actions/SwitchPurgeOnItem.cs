@@ -29,11 +29,11 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions
 
 			if (((PrepPumpClusterStatus)StatusBO.Status).ClusterPurgeStatus.PurgeState == PurgeStateEnum.Purging) return false;
 
-			// Disabled manual control leaves the item always available, passive mode never allows
-			// it, and active mode allows it only while no acquisition job is running.
+			// Always-enabled manual control leaves the item always available, passive mode never
+			// allows it, and active mode allows it only while no acquisition job is running.
 			switch (ManualControlMode)
 			{
-				case ManualControlModeEnum.Disabled:
+				case ManualControlModeEnum.AlwaysEnabled:
 					return true;
 
 				case ManualControlModeEnum.Passive:

@@ -1,0 +1,33 @@
+using Agilent.LCDrivers.RapidControl.PrepPumpCluster.Resources;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+
+namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster.Actions
+{
+    /// <summary>
+    /// Menu entry that opens the bottle fillings dialog of the cluster's pumps; enabled as the
+    /// control dialog is.
+    /// </summary>
+    public class BottleFillingsItem : ControlUIBaseItem
+    {
+        protected override ActionUIBase GetControl()
+        {
+            return new BottleFillingsUI();
+        }
+
+        public override string Caption
+        {
+            get { return DriverResources.String_Item_BottleFillingsCaption; }
+        }
+
+        public override string Description
+        {
+            get { return DriverResources.String_Item_BottleFillingsDescription; }
+        }
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_BottleFillingsName; }
+        }
+    }
+}
