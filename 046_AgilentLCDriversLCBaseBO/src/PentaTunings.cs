@@ -123,7 +123,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice,
         // Names the column compartment driver (057) uses: the series with the 1120 help files and key slot 1200, and
         // the 1100/1200 series with key slot 108900.
-        RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200
+        RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200,
+        // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
+        // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
+        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5
     }
 
     public enum EMFStateEnum
