@@ -33,7 +33,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ConnectionType_Hostname,
         ConnectionType_IPAddress,
         // Names the driver base uses for these connection types.
-        Hostname = ConnectionType_Hostname, IPAddress = ConnectionType_IPAddress, ConnectHostname = ConnectionType_Hostname, ConnectIPAddress = ConnectionType_IPAddress
+        Hostname = ConnectionType_Hostname, IPAddress = ConnectionType_IPAddress, ConnectHostname = ConnectionType_Hostname, ConnectIPAddress = ConnectionType_IPAddress,
+        // Names the auto-configuration uses: a LAN address and the host name option are host names.
+        LAN = ConnectionType_Hostname, HostName = ConnectionType_Hostname
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace Agilent.LCDrivers.RapidControl.AutoConfiguration
 
         protected override List<System.Resources.ResourceManager> GetXmlSchemaResources()
         {
-            return ResourceHierarchy.GetXmlSchemaResources();
+            return LCBaseBO.ResourceHierarchy.GetXmlSchemaResources();
 
         }
 

@@ -13,8 +13,6 @@ using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.RapidControl.Types;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.LCDrivers.RapidControl.Common;
-using Agilent.RCDriverInterface.AutoConfigApplicationNotes.BO;
 
 
 namespace Agilent.LCDrivers.RapidControl.AutoConfiguration

@@ -229,7 +229,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         /// <param name="message"></param>
         /// <param name="priority"></param>
         [MethodImpl( MethodImplOptions.NoInlining )]
-        public static Boolean AddErrorLog(string message, LoggingPriorities priority)
+        public static Boolean AddErrorLog(string message, LoggingPriorities priority = LoggingPriorities.Normal)
         {
             return AddLogEntry(LoggingCategoryEnum.Error, message, priority, TraceEventType.Error, Assembly.GetCallingAssembly().FullName.Split(',')[0]);
         }

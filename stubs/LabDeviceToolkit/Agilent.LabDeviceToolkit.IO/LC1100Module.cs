@@ -15,6 +15,7 @@ namespace Agilent.LabDeviceToolkit.IO
             ModuleOptions = string.Empty;
             ModuleLongName = moduleType;
             ModuleLongNameLocalized = moduleType;
+            ModuleClassNameLocalized = moduleType;
         }
 
         public string ModuleType { get; private set; }
@@ -61,6 +62,11 @@ namespace Agilent.LabDeviceToolkit.IO
         public string ModuleLongName { get; internal set; }
 
         public string ModuleLongNameLocalized { get; internal set; }
+
+        /// <summary>
+        /// The localized name of the module's class (e.g. "Quaternary Pump").
+        /// </summary>
+        public string ModuleClassNameLocalized { get; internal set; }
 
         public override string ToString()
         {

@@ -86,6 +86,7 @@ namespace Agilent.LabDeviceToolkit.IO
             m_ident.IsCANSlave = Attr(definition, "CANSlave", "false") == "true";
             m_ident.ModuleLongName = Attr(definition, "LongName", m_ident.ModuleType);
             m_ident.ModuleLongNameLocalized = m_ident.ModuleLongName;
+            m_ident.ModuleClassNameLocalized = Attr(definition, "ClassName", m_ident.ModuleLongName);
             m_nucleus = string.Equals(Attr(definition, "Platform", "Leonardo"), "Nucleus", StringComparison.OrdinalIgnoreCase);
             m_sampleInterval = int.Parse(Attr(definition, "SampleInterval", "100"), CultureInfo.InvariantCulture);
             m_sequenceEntries = Attr(definition, "SequenceReply", string.Empty) == "Entry";

@@ -1,7 +1,7 @@
 // Stand-in for the RapidControl contract interface Agilent.RapidControl.UI.AutoConfigInterfaces.IRCUIAutoConfigCombined (members as the project calls them).
 namespace Agilent.RapidControl.UI.AutoConfigInterfaces
 {
-    public interface IRCUIAutoConfigCombined
+    public interface IRCUIAutoConfigCombined : IRCUIAutoConfig
     {
         void UsingCombinedConfigUI();
     }

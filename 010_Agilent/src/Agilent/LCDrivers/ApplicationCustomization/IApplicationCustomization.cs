@@ -110,7 +110,9 @@ namespace Agilent.LCDrivers.ApplicationCustomization
         /// <summary>
         /// Modern .NET
         /// </summary>
-        DotNetLicop
+        DotNetLicop,
+        // Name the auto-configuration uses.
+        DotNet = DotNetLicop
     }
     #endregion
 
