@@ -111,8 +111,8 @@ namespace Agilent.LCDrivers.ApplicationCustomization
         /// Modern .NET
         /// </summary>
         DotNetLicop,
-        // Name the auto-configuration uses.
-        DotNet = DotNetLicop
+        // Names the auto-configuration and the unified control use.
+        DotNet = DotNetLicop, NETLicop = DotNetLicop
     }
     #endregion
 
