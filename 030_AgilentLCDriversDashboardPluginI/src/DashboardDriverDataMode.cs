@@ -8,5 +8,6 @@ namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
     {
         Read,
         ReadWrite,
+        Data = Read, Method = ReadWrite, Bypass = Read, Active = ReadWrite, // the names the plug-in bases map
     }
 }

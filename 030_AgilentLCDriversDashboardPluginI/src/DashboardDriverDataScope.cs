@@ -8,5 +8,7 @@ namespace Agilent.LCDrivers.Dashboard.PluginInterfaces
         Global,
         InstrumentLocal,
         UserLocal,
+        Never = Global, Single = InstrumentLocal, Continuously = UserLocal, // the names the plug-in bases map
+        LAS = Global, LC = InstrumentLocal, System = UserLocal,
     }
 }

@@ -330,6 +330,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         ReadOnly = Read, // the name the pump services use
         Sequence = Read, // the names the sampler's pretreatment dialog maps the host's modes to
         Method = ReadWrite,
+        Data = Read, Bypass = Read, Active = ReadWrite, // the names the dashboard plug-ins map
     }
 
     /// <summary>
@@ -345,6 +346,8 @@ namespace Agilent.DriverBase.DriverBaseBO
         StoreCharts = Global, // the names the sampler's pretreatment dialog maps the host's scopes to
         StorePerUser = UserLocal,
         StoreInstances = InstrumentLocal,
+        Never = Global, Single = InstrumentLocal, Continuously = UserLocal, // the names the dashboard plug-ins map
+        LAS = Global, LC = InstrumentLocal, System = UserLocal,
     }
 
     public interface IDriverStorageService

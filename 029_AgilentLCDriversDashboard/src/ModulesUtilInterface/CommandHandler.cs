@@ -20,7 +20,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         /// This is the WPF command bound to the button. CreateCommand returns the driver's own
         /// ICommand type, which is a different interface.
         /// </summary>
-        public abstract ICommand Command { get; }
+        public abstract System.Windows.Input.ICommand Command { get; }
 
         protected abstract Agilent.DriverBase.DriverBaseBO.ICommand CreateCommand();
 

@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         /// Mapping runs on every read, so an EMF state without a case in MapState makes this getter
         /// throw.
         /// </summary>
-        RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum IRCEMFInformation.EMFState { get { return MapState(m_emfState); } }
+        Agilent.RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum IRCEMFInformation.EMFState { get { return MapState(m_emfState); } }
 
         string IRCEMFInformation.Description { get { return m_emfDescription; } }
 
@@ -50,16 +50,16 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         /// <summary>
         /// Map the EMF States
         /// </summary>
-        private static RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum MapState(EMFStateEnum emfStateEnum)
+        private static Agilent.RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum MapState(EMFStateEnum emfStateEnum)
         {
             switch (emfStateEnum)
             {
                 case EMFStateEnum.Ok:
-                    return RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum.Ok;
+                    return Agilent.RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum.Ok;
                 case EMFStateEnum.Warning:
-                    return RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum.Warning;
+                    return Agilent.RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum.Warning;
                 case EMFStateEnum.Unknown:
-                    return RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum.Unknown;
+                    return Agilent.RapidControl.UI.DashboardPlugInInterfaces.EMFStateEnum.Unknown;
                 default:
                     // Every member of the driver EMFStateEnum needs a case above, otherwise
                     // reading the interface EMFState throws.

@@ -3,5 +3,8 @@ namespace Agilent.RapidControl.UI.DashboardPlugInInterfaces
 {
     public enum EMFStateEnum
     {
+        Ok,
+        Warning,
+        Unknown,
     }
 }
