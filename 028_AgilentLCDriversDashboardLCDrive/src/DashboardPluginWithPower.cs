@@ -20,12 +20,12 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
         /// </summary>
         void IRCStatusDashboardPlugInPowerControl.StandBy()
         {
-            this.ControlCommandService.DoDirectControl(new CommonCommand_ShutdownSystem(ConfigBo.Config));
+            this.ControlCommandService.DoDirectControl(new CommonCommand_ShutdownSystem((LCConfigBaseType)ConfigBo.Config));
         }
 
         void IRCStatusDashboardPlugInPowerControl.TurnOn()
         {
-            this.ControlCommandService.DoDirectControl(new CommonCommand_GetSystemReady(ConfigBo.Config));
+            this.ControlCommandService.DoDirectControl(new CommonCommand_GetSystemReady((LCConfigBaseType)ConfigBo.Config));
         }
 
         #endregion

@@ -5,7 +5,7 @@ using Agilent.LCDrivers.Dashboard.PluginInterfaces;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.RapidControl.UI.PlugInProviderInterfaces;
 using Agilent.LCDrivers.LCBaseBO;
-using LCStatusBarInformation = Agilent.LCDrivers.LCBaseBO.LCStatusBarInformation;
+using LCStatusBarInformation = Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.LCStatusBarInformation;
 
 namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
 {

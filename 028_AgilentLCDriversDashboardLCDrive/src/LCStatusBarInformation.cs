@@ -67,9 +67,6 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
 				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.PowerUp:
 					return EDeviceRunStates.PowerUp;
 					
-				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.NotReady:
-					return EDeviceRunStates.NotReady;
-					
 				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Ready:
 					return EDeviceRunStates.Ready;
 					

@@ -2,6 +2,7 @@ using System.Windows;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using System.Windows.Input;
+using ICommand = System.Windows.Input.ICommand;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;

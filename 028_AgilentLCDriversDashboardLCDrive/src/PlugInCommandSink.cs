@@ -1,6 +1,7 @@
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Dashboard.PluginInterfaces;
 using System.Windows.Input;
+using ICommand = System.Windows.Input.ICommand;
 using Agilent.DriverBase.DriverBaseBO;
 using System;
 using System.Collections.Generic;

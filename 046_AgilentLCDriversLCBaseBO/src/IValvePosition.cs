@@ -153,6 +153,10 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Item8Port2Positions600Bar,
 		Item10Port2Positions600Bar,
 		// The name the valve driver uses for a head it knows only by pressure, ports and positions.
-		G1170AWR = GenericValve
+		G1170AWR = GenericValve,
+		// The valve heads the dashboard plug-ins map to their layouts.
+		VIAL_4_L_USER, VIAL_10_L_USER, VIAL_200_L_USER, VIAL_100_L_USER, WASTE_4_L_USER, WASTE_10_L_USER, WASTE_200_L_USER, WASTE_100_L_USER,
+		BLOCK_4_L_USER, BLOCK_10_L_USER, BLOCK_200_L_USER, BLOCK_100_L_USER, TWOPOSITIONSWITCH, TURN_8_L_USER, TURN_10_L_USER, TURN_200_L_USER,
+		SWITCH_300_L_USER, SWITCH_1000_L_USER, THREE_WAY_800_TYPE_B, FOURCOLUMNSWITCH, FOURCOLUMNSWITCH_WITH_BLEEDDOWN
 	}
 }

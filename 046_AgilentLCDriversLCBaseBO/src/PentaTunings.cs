@@ -50,7 +50,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline, DeviceConnectionState_Connect = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
-        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
+        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline,
+        // Names the dashboard plug-ins map.
+        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown
     }
 
     public enum DeviceErrorStates
@@ -72,7 +74,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady, None = eUnknown,
         // Names the driver base uses; locked is a state no module access reports.
-        Offline = eUnknown, Locked = eNotReady + 1
+        Offline = eUnknown, Locked = eNotReady + 1,
+        Busy = Locked, // the name the dashboard plug-ins map
     }
 
     /// <summary>
@@ -96,7 +99,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the driver base maps to the host's run states.
         NotReady = eRStandby, PrepareForRun = eRInjecting, Starting = eUnknown, Offline = eUnknown,
         // The state the detector drivers' diagnostic tests wait for: the detector idle and ready.
-        RampDown = eRIdle, DeviceRunState_Ready = eRIdle
+        RampDown = eRIdle, DeviceRunState_Ready = eRIdle,
+        // Names the dashboard plug-ins map; power down/up are states no module access reports.
+        PostRunning = eRPostrun, Ready = eRIdle, PowerDown = eRPostrun + 1, PowerUp = eRPostrun + 2
     }
 
     public enum DeviceSeriesEnum
@@ -127,7 +132,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         Warning,
         Unknown,
         // Names the cluster module access uses for these states.
-        Off = Ok, Low = Warning, High = Unknown
+        Off = Ok, Low = Warning, High = Unknown,
+        On = Unknown, // the name the dashboard plug-ins map
     }
 
     /// <summary>

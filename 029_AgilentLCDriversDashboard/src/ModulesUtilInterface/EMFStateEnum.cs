@@ -7,6 +7,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
     {
         Ok,
         Warning,
-        Unknown
+        Unknown,
+        Off = Ok, Low = Warning, On = Unknown // the names the LC plug-in base maps
     }
 }

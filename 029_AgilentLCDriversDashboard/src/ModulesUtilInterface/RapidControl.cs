@@ -18,5 +18,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         /// Fallback layout used when no known port and position combination applies.
         /// </summary>
         ItemGenericValve = 7,//Generic question mark icon
+        // The layouts the LC plug-in base and the shared controls name.
+        C_2_L_8, C_2_L_12, C_4_S_USER, C_4_S_WASTE, C_2_S_USER, C_6_S_USER, C_3_W_USER, C_2_L_4, LeftValve, RightFlow,
     }
 }
