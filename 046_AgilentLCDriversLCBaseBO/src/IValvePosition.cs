@@ -168,6 +168,10 @@ namespace Agilent.LCDrivers.LCBaseBO
 		_14Port6Pos_Av1_RefrigeratedColumnComp = Item14Port6Positions600Bar, _14Port6Pos_Av2_HighTempColumnComp = Item14Port6Positions1200Bar, _14Port6Pos_Av3_HighTempColumnComp = Item14Port6PositionsBioInert600Bar,
 		_12Pos13Port_Av1_RefrigeratedColumnComp = Item13Port12Positions200Bar, _12Pos13Port_Av2_HighTempColumnComp = Item13Port12PositionsBioInert200Bar,
 		_4Pos10Port_Av1_HighTempColumnComp = Item10Port4PositionsBioInert600Bar,
-		_8Port2Pos_Av1_RefrigeratedColumnComp = Item8Port2Positions1200Bar, _8Port2Pos_Av2_RefrigeratedColumnComp = Item8Port2Positions600Bar
+		_8Port2Pos_Av1_RefrigeratedColumnComp = Item8Port2Positions1200Bar, _8Port2Pos_Av2_RefrigeratedColumnComp = Item8Port2Positions600Bar,
+		// The valve heads the dashboard plug-ins map to their layouts.
+		VIAL_4_L_USER = Item10Port2Positions600Bar + 1, VIAL_10_L_USER, VIAL_200_L_USER, VIAL_100_L_USER, WASTE_4_L_USER, WASTE_10_L_USER, WASTE_200_L_USER, WASTE_100_L_USER,
+		BLOCK_4_L_USER, BLOCK_10_L_USER, BLOCK_200_L_USER, BLOCK_100_L_USER, TWOPOSITIONSWITCH, TURN_8_L_USER, TURN_10_L_USER, TURN_200_L_USER,
+		SWITCH_300_L_USER, SWITCH_1000_L_USER, THREE_WAY_800_TYPE_B, FOURCOLUMNSWITCH, FOURCOLUMNSWITCH_WITH_BLEEDDOWN
 	}
 }
