@@ -34,8 +34,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         ConnectionType_IPAddress,
         // Names the driver base uses for these connection types.
         Hostname = ConnectionType_Hostname, IPAddress = ConnectionType_IPAddress, ConnectHostname = ConnectionType_Hostname, ConnectIPAddress = ConnectionType_IPAddress,
-        // Names the auto-configuration uses: a LAN address and the host name option are host names.
-        LAN = ConnectionType_Hostname, HostName = ConnectionType_Hostname
+        // Names the auto-configuration and the combined configuration use: a LAN address and the host name option are host names.
+        LAN = ConnectionType_Hostname, HostName = ConnectionType_Hostname, hostName = ConnectionType_Hostname, ipAddress = ConnectionType_IPAddress
     }
 
     /// <summary>

@@ -20,6 +20,7 @@ namespace InstrumentDrivers.Tests
     {
         public static readonly Driver AutoConfiguration = new Driver("Agilent.LCDrivers.RapidControl.AutoConfiguration");
         public static readonly Driver UnifiedControl = new Driver("Agilent.LCDrivers.RapidControl.UnifiedControl");
+        public static readonly Driver CombinedConfig = new Driver("Agilent.LCDrivers.RapidControl.CombinedConfig");
         public static readonly Driver Pump = new Driver("Agilent.LCDrivers.RapidControl.Pump");
         public static readonly Driver Dad = new Driver("Agilent.LCDrivers.RapidControl.Dad");
 
