@@ -176,19 +176,12 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
         }
 
         /// <summary>
-        /// The module type a configuration names (its ModuleType element or attribute), else the
-        /// name of its root element.
+        /// The module type of a configuration is the name of its root element (PumpConfig,
+        /// SamplerConfig, ...), which the mapping table's module ids are part of.
         /// </summary>
         private static string GetModuleType(string xmlConfigSettings)
         {
-            XElement root = XElement.Parse(xmlConfigSettings);
-            XElement element = root.DescendantsAndSelf().FirstOrDefault(e => e.Name.LocalName == "ModuleType");
-            if (element != null)
-            {
-                return element.Value;
-            }
-            XAttribute attribute = root.DescendantsAndSelf().Attributes().FirstOrDefault(a => a.Name.LocalName == "ModuleType");
-            return attribute != null ? attribute.Value : root.Name.LocalName;
+            return XElement.Parse(xmlConfigSettings).Name.LocalName;
         }
     }
 }

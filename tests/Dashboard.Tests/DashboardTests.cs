@@ -60,12 +60,12 @@ namespace Dashboard.Tests
         [Fact]
         public void MappingTableNamesOnePlugInClassPerModuleAndTheLongerModuleNameWins()
         {
-            DashboardPluginsInformationDeviceInfo row = DashboardPluginsInformation.GetDeviceInfo("PumpValveClusterConfiguration");
+            DashboardPluginsInformationDeviceInfo row = DashboardPluginsInformation.GetDeviceInfo("PumpValveClusterConfig");
             Assert.Equal("Agilent.LCDrivers.Dashboard.PumpValveCluster.dll", row.AssemblyNameControl);
             Assert.Equal("Agilent.LCDrivers.Dashboard.PumpValveCluster.PumpValveClusterControl", row.ClassNameControl);
-            Assert.Equal("PumpValveClusterConfiguration", row.ModuleId);
+            Assert.Equal("PumpValveClusterConfig", row.ModuleId);
 
-            Assert.Equal("Agilent.LCDrivers.Dashboard.Pump.PumpControl", DashboardPluginsInformation.GetDeviceInfo("PumpConfiguration").ClassNameControl);
+            Assert.Equal("Agilent.LCDrivers.Dashboard.Pump.PumpControl", DashboardPluginsInformation.GetDeviceInfo("PumpConfig").ClassNameControl);
             Assert.Throws<InvalidOperationException>(() => DashboardPluginsInformation.GetDeviceInfo("Toaster"));
         }
 
@@ -84,7 +84,7 @@ namespace Dashboard.Tests
         public void ProviderRefusesAModuleTheMappingTableDoesNotName()
         {
             IRCStatusDashboardPlugInProviderControl provider = new DashboardPlugInProvider();
-            Assert.Throws<InvalidOperationException>(() => provider.SetConfigSettings(1, "<Config><ModuleType>Toaster</ModuleType></Config>"));
+            Assert.Throws<InvalidOperationException>(() => provider.SetConfigSettings(1, "<ToasterConfig><ModuleType>G1311A</ModuleType></ToasterConfig>"));
         }
     }
 
