@@ -69,6 +69,12 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
 					
 				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Ready:
 					return EDeviceRunStates.Ready;
+				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Unknown:
+					return EDeviceRunStates.Unknown;
+				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Injecting:
+					return EDeviceRunStates.Injecting;
+				case global::Agilent.LCDrivers.LCBaseBO.DeviceRunStates.Run:
+					return EDeviceRunStates.Run;
 					
 				default:
 					throw new System.ArgumentOutOfRangeException(string.Format("unknown enum {0}", deviceRunStates));
@@ -93,6 +99,8 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
 					
 				case global::Agilent.LCDrivers.LCBaseBO.DeviceErrorStates.Ok:
 					return EDeviceErrorStates.Ok;
+				case global::Agilent.LCDrivers.LCBaseBO.DeviceErrorStates.Unknown:
+					return EDeviceErrorStates.ERROR_UNKNOWN;
 					
 				default:
 					throw new System.ArgumentOutOfRangeException(string.Format("unknown enum {0}", deviceErrorStates));
@@ -117,6 +125,8 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
 					
 				case global::Agilent.LCDrivers.LCBaseBO.DeviceReadyStates.Busy:
 					return EDeviceReadyStates.Busy;
+				case global::Agilent.LCDrivers.LCBaseBO.DeviceReadyStates.Unknown:
+					return EDeviceReadyStates.Unknown;
 					
 				default:
 					throw new System.ArgumentOutOfRangeException(string.Format("unknown enum {0}", deviceReadyStates));
