@@ -25,7 +25,8 @@ namespace Dashboard.Tests
         public readonly BasicStateInfoHelper Infos = new BasicStateInfoHelper();
 
         IDashboardPlugIn IPlugInWrapper.PlugIn { get { return this; } }
-        public IRCDeviceStatusBarInformation StatusBarInformation { get { return this; } }
+        public IRCDeviceStatusBarInformation StatusBar;
+        public IRCDeviceStatusBarInformation StatusBarInformation { get { return StatusBar ?? this; } }
         public IRCBasicStateInfos DeviceStateInfos { get { return Infos; } }
         public IRCBasicStates DeviceStates { get { return States; } }
         public IRCEMFInformation EMFInformation { get { return null; } }

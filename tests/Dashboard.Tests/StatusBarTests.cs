@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.Dashboard.PlugInProvider;
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
@@ -26,6 +28,12 @@ namespace Dashboard.Tests
 
             Assert.True(statusBar.DeviceStates.RunState == EDeviceRunStates.Run, xml);
             Assert.Equal(EDeviceReadyStates.NotReady, statusBar.DeviceStates.ReadyState);
+
+            // The provider's aggregation reads the LC status bar's states under its own names.
+            var aggregated = new AggregatedStatusInformation();
+            aggregated.Update(new List<IPlugInWrapper> { new FakePlugIn("<PumpConfig/>", null) { StatusBar = statusBar } });
+            Assert.Equal(EDeviceRunStates.RUNNING, aggregated.BasicStates.BasicStates.RunState);
+            Assert.Equal(EDeviceReadyStates.NOT_READY, aggregated.BasicStates.BasicStates.ReadyState);
         }
     }
 }

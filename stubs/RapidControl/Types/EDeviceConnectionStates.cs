@@ -3,7 +3,6 @@ namespace Agilent.RapidControl.Types
 {
     public enum EDeviceConnectionStates
     {
-        Available,
         COMPLETE_CONNECTED,
         Connected,
         Connecting,
@@ -34,6 +33,6 @@ namespace Agilent.RapidControl.Types
         STATE_DISCONNECTED,
         STATE_FAULT,
         SystemOnline,
-        Unavailable,
+        Available = COMPLETE_CONNECTED, Unavailable = DISCONNECTED, // one state under the dashboard plug-ins' two names
     }
 }

@@ -14,14 +14,13 @@ namespace Agilent.RapidControl.Types
         ERROR_ERROR,
         ERROR_NONE,
         ERROR_UNKNOWN,
-        Error,
         eWarning,
         HARD_ERROR_STATE,
         NO_ERROR_STATE,
         noError,
         None,
-        Ok,
         SOFT_ERROR_STATE,
         Warning,
+        Ok = NO_ERROR_STATE, Error = SOFT_ERROR_STATE, // one state under the dashboard plug-ins' two names
     }
 }

@@ -3,7 +3,6 @@ namespace Agilent.RapidControl.Types
 {
     public enum EDeviceReadyStates
     {
-        Busy,
         CHECKING,
         eDSNotReady,
         eLocked,
@@ -12,13 +11,12 @@ namespace Agilent.RapidControl.Types
         eReadyNotReady,
         Initialize,
         NOT_READY,
-        NotReady,
         NotReadyOffline,
         READY_DESIRED,
         READY_NOT,
         READY_REACHED,
-        Ready,
         READY,
         Unknown,
+        Ready = READY, NotReady = NOT_READY, Busy = CHECKING, // one state under the dashboard plug-ins' two names
     }
 }

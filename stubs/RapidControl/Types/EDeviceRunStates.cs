@@ -43,11 +43,11 @@ namespace Agilent.RapidControl.Types
         RUN_SHUTTINGDOWN,
         RUN_SLEEPING,
         RUN_WARMINGUP,
-        Run,
         RUNNING_ESTIMATING,
         RUNNING,
         Standby,
         STOPPING,
         Unknown,
+        Run = RUNNING, // one state under the dashboard plug-ins' two names
     }
 }
