@@ -4,14 +4,8 @@ using Agilent.ChemStation.OfflineMethodAccess.Interface;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using Agilent.ChemStation.RapidControl.Diagnostics;
-using Agilent.ChemStation.RapidControl.DopFacadeInterfaces;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
-using Agilent.ChemStation.RapidControl.Logging;
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.ChemStation.RapidControl.ServerAlert.Consumer;
-using Agilent.ChemStation.RapidControl.ServerCapabilities;
-using Agilent.ChemStation.RapidControl.Stockroom;
-using Agilent.Instrument.OperationalPhases;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.Types;
 using System;
@@ -257,7 +251,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             using (ScopeTracer t = new ScopeTracer(AdapterBase.staticTraceSource, "ControlAdapter::GetIsBarcodeModeActive"))
             {
                 // only if runtime barcode is available and mode is active
-                return SampleIdentification.OptionalBarcodeInMethod == GetConfigModuleInfo().SampleIdentification && GetBarcodeMode() != "";
+                return Common.ConfigModuleInfo.DeviceOption.True == GetConfigModuleInfo().SampleIdentification && GetBarcodeMode() != "";
             }
         }
 
@@ -265,7 +259,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         {
             using (ScopeTracer t = new ScopeTracer(AdapterBase.staticTraceSource, "ControlAdapter::GetIsSeqBarcodeModeActive"))
             {
-                return SampleIdentification.OptionalBarcodeInMethod == GetConfigModuleInfo().SampleIdentification && GetSeqBarcodeMode() != "";
+                return Common.ConfigModuleInfo.DeviceOption.True == GetConfigModuleInfo().SampleIdentification && GetSeqBarcodeMode() != "";
             }
         }
 
@@ -921,9 +915,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                 }
 
-                if (null != hi)
+                if (null != OnRunTracePollingStarted)
                 {
-                    hi();
+                    OnRunTracePollingStarted();
                 }
             } // end using
         }
@@ -1014,9 +1008,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                     }
 
-                    if (null != hj)
+                    if (null != OnRunTracePollingStopped)
                     {
-                        hj();
+                        OnRunTracePollingStopped();
                     }
                 }
                 finally

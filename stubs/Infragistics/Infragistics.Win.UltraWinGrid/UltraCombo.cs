@@ -22,8 +22,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DisplayLayout = new UltraGridLayout(this);
             dropDownStyle = UltraComboStyle.DropDown;
-            // The combo's selection is its own: it does not move the position of the list that
-            // grids and other combos show too.
+            // Its own selection: two combos over one list (the inlet and outlet vial editors) do not
+            // select together through a shared currency manager.
             BindingContext = new BindingContext();
         }
 

@@ -110,7 +110,9 @@ namespace Agilent.LCDrivers.ApplicationCustomization
         /// <summary>
         /// Modern .NET
         /// </summary>
-        DotNetLicop
+        DotNetLicop,
+        // Names the auto-configuration and the unified control use.
+        DotNet = DotNetLicop, NETLicop = DotNetLicop
     }
     #endregion
 
