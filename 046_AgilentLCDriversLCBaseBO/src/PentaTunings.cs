@@ -128,18 +128,15 @@ namespace Agilent.LCDrivers.LCBaseBO
         Series1120 = LC1120, Rapid1100 = LC1120, RC1100 = LC1120, RapidControl = LC1120, MS1200Device = LC1120, DeviceSeries_1200 = LC1120,
         G2LC = LC11001200, Balda = LC11001200, OpenLab = LC11001200, DeviceSeries_1290_1260 = LC11001200,
         Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice,
-<<<<<<< HEAD
-        // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
-        // the detector drivers have them; a series that no module here reports.
-        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 5
-=======
         // Names the column compartment driver (057) uses: the series with the 1120 help files and key slot 1200, and
         // the 1100/1200 series with key slot 108900.
         RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200,
         // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
         // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
-        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5
->>>>>>> main
+        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
+        // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
+        // the detector drivers have them; a series that no module here reports.
+        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6
     }
 
     public enum EMFStateEnum

@@ -201,10 +201,6 @@ namespace Agilent.LCDrivers.RapidControl.Valve
                 this.ultraLabelDevice.Text = string.Format(DriverResources.String_DeviceCaption, ConfigBO.Config.DisplayName, ConfigBO.Config.ModuleDisplayType);
                 Agilent.LCDrivers.RapidControl.UIControls.CommonBaseControl.UpdateRightAlignedText(ultraLabelDevice);
 
-                // The method is first added to the typed list, so the position names' child binding
-                // source finds a current item (Mono's binding reads the parent's current item while
-                // the new list has no position yet).
-                this.m_bindingSourceMethod.Add(MethodBO.Method);
                 this.m_bindingSourceMethod.DataSource = MethodBO.Method;
                 this.timeTableUserCtrl1.SetFunctionList(functionList);
                 this.timeTableUserCtrl1.SetData(MethodBO.Method.Timetable);

@@ -57,13 +57,6 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         /// </summary>
         public void SetData(IPressureClusterPartner pressureClusterPartner)
         {
-            // The first partner is added to the typed list before, so the partners' child binding
-            // source finds a current item (Mono's binding reads the parent's current item while the
-            // new list has no position yet).
-            if (m_bsPressureLimitCluster.DataSource is Type)
-            {
-                m_bsPressureLimitCluster.Add(pressureClusterPartner);
-            }
             m_bsPressureLimitCluster.DataSource = pressureClusterPartner;
 
             int totHeight = 0;
