@@ -8,7 +8,9 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
     /// </summary>
     public class FractionInfo
     {
-        public enum EnumFractionType { BeginnOfFraction, EndOfFraction };
+        public enum EnumFractionType { BeginnOfFraction, EndOfFraction,
+            // Names the fraction collector driver uses for the drop start and end of a fraction.
+            DropStart = BeginnOfFraction, DropEnd = EndOfFraction };
         
         /// <summary>
         /// This initializer yields the first enum value, BeginnOfFraction, but the constructor

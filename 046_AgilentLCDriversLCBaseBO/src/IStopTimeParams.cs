@@ -18,7 +18,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		StopTime_AsCE = StopTime_NoLimit,
 		// Names the method migration uses for these modes (no own limit, as the pump or the longest module, or the stop time given).
 		StopTimeModeOff = StopTime_NoLimit, StopTimeNoLimit = StopTime_NoLimit, STOPTIME_AUTO = StopTime_NoLimit, StopWithLongestTime = StopTime_NoLimit, AsPump = StopTime_NoLimit, None = StopTime_NoLimit, STOPMODE_AS_PUMP = StopTime_NoLimit, StopTimeModeOpt = StopTime_NoLimit,
-		StopTimeModeOn = StopTime_Set, StopTimeUseInputs = StopTime_Set, STOPTIME_TIMED = StopTime_Set, StopAtTimeValue = StopTime_Set, ByTime = StopTime_Set, System = StopTime_Set, STOPMODE_GIVEN = StopTime_Set, StopTimeModeExt = StopTime_Set, Time = StopTime_Set, Set = StopTime_Set, TimeValue = StopTime_Set, Manual = StopTime_Set, SpecifyNewStopTime = StopTime_Set, FixedTime = StopTime_Set
+		StopTimeModeOn = StopTime_Set, StopTimeUseInputs = StopTime_Set, STOPTIME_TIMED = StopTime_Set, StopAtTimeValue = StopTime_Set, ByTime = StopTime_Set, System = StopTime_Set, STOPMODE_GIVEN = StopTime_Set, StopTimeModeExt = StopTime_Set, Time = StopTime_Set, Set = StopTime_Set, TimeValue = StopTime_Set, Manual = StopTime_Set, SpecifyNewStopTime = StopTime_Set, FixedTime = StopTime_Set,
+		// Name the fraction collector driver uses for the stop time given.
+		SetValue = StopTime_Set
 	}
 
 	/// <summary>

@@ -32,7 +32,11 @@ namespace Agilent.LCDrivers.LCBaseBO
 		Item2WellsLowPlus10Vials,
 		Item20Funnels,
 		Item40Funnels,
-		Item20VialsExt
+		Item20VialsExt,
+		// Names the fraction collector driver uses: no tray, and the well plate carousels and tube
+		// trays of collectors that no module access here reports.
+		None = NoTray,
+		RearCarousel = Item20VialsExt + 1, FrontCarousel, FrontRearCarousel, FCC, Cartridge2, Tray_24x60, Tray_24x8, Universal_Tray_
 	}
 
     public enum UnitCategoryEnum

@@ -11,7 +11,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         Paused,
         Running,
         // Names the module access code uses for these states.
-        Started = Running, Busy = Running, NotBusy = Idle, Ended = Idle, Off = Idle, AcquisitionJobPaused = Paused
+        Started = Running, Busy = Running, NotBusy = Idle, Ended = Idle, Off = Idle, AcquisitionJobPaused = Paused,
+        // Name the fraction collector driver uses for a running job.
+        BUSY = Running
     }
 
     public enum AlignmentEnum
@@ -56,7 +58,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Name the valve driver uses for the connected state.
         OnlineReady = eOnline,
         // Names the dashboard plug-ins map.
-        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown
+        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
+        // Name the fraction collector driver uses for the connected state.
+        CONNECTED = eOnline
     }
 
     public enum DeviceErrorStates

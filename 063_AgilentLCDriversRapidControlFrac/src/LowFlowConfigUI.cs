@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.UI;
 using Agilent.LCDrivers.FractionCollector.BusinessObjects;
 using Infragistics.Win.UltraWinGrid;
 using Agilent.LCDrivers.LCBaseBO;

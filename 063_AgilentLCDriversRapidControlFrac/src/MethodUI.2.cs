@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Agilent.DriverBase.DriverLibrary.UI;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.RapidControl.FractionCollector.Resources;
 using Agilent.DriverBase.DriverBaseBO;
@@ -20,14 +19,6 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
         Agilent.RapidControl.InterfaceAccess.IRCInterfaceAccessConsumer
     {
         #region internal implementation
-        enum PreviewMode
-        {
-            None,
-            UpSlope,
-            DownSlope,
-            Threshold,
-            UpperThreshold
-        }
 
         protected override void OnUpdateReadOnlyState()
         {

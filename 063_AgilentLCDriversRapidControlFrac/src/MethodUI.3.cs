@@ -9,15 +9,8 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
     using System.Windows.Input;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinTabControl;
-    using Agilent.Science.ChemistryDataTypes;
-    using Agilent.LCDrivers.RapidControl.DeviceMethodBase;
-    using Agilent.LCDrivers.RapidControl.DeviceMethodBase.Resources;
-    using Agilent.LCDrivers.RapidControl.DeviceMethodBase.BusinessObjects;
-    using Agilent.LCDrivers.RapidControl.FractionCollector.AnalogChannel;
-    using Agilent.LCDrivers.RapidControl.FractionCollector.ModuleAccess;
     using Agilent.LCDrivers.FractionCollector.BusinessObjects;
     using Agilent.LCDrivers.LCBaseBO;
-    using Agilent.LCDrivers.RapidControl.RCDriverBase.DataContainers;
     using Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl;
     using Agilent.LCDrivers.RapidControl.FractionCollector.CommonPlotControl;
     using Agilent.LCDrivers.RapidControl.FractionCollector.CommonPlotControl.GraphObjects;
@@ -32,15 +25,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
 
     public partial class MethodUI
     {
-        /// <summary>
-        /// The state of the find peak machine.
-        /// </summary>
-        enum EnumState { PS_BASELINE, PS_UPDOWNSLOPE, PS_WAITFOREND };
 
-        /// <summary>
-        /// Modes for the preview
-        /// </summary>
-        enum PreviewMode { Disabled, CreateUpSlope, CreateDownSlope, CreateThreshold, CreateUpperThreshold, ModifyThreshold, ModifyUpperThreshold }
 
         #region Private methodes
         /// <summary>

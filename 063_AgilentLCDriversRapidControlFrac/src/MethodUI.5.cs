@@ -1,21 +1,10 @@
 using System.Windows.Forms;
 using Agilent.LCDrivers.FractionCollector.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.OpenLab.RapidControl.FrameworkInterface.Configuration;
-using Agilent.Shared.DeviceInterface;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.LC.BusinessObjects.SignalCollection;
 using Agilent.RapidControl.InterfaceAccess;
-using Agilent.Shared.Logging;
-using Agilent.LCDrivers.RapidControl.FractionCollector.Modules.ModuleAccess;
-using Agilent.LCDrivers.RapidControl.FractionCollector.InterfaceIF;
-using Agilent.LCDrivers.RapidControl.RapidControlInterface;
 using Infragistics.Win.UltraWinGrid;
-using Agilent.LCDrivers.RapidControl.MultiTrayLib.Helper;
-using Agilent.LCDrivers.RapidControl.UI_Controls;
-using Agilent.OpenLab.Framework.UIControls;
 using Infragistics.Win;
-using Agilent.LCDrivers.RapidControl.Common.UserControlls;
 
 namespace Agilent.LCDrivers.RapidControl.FractionCollector
 {
@@ -46,7 +35,9 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
             UpSlope,
             DownSlope,
             UpperThreshold,
-            Threshold
+            Threshold,
+            // Name MethodUI.2 uses for no preview.
+            None = Disabled
         };
         #endregion
     }

@@ -11,13 +11,11 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Agilent.LCDrivers.FractionCollector.BusinessObjects;
-using Agilent.DriverBase.UI;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.LCDrivers.RapidControl.FractionCollector.Resources;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.RapidControl.FractionCollector.CommonPlotControl.PlotControl;
 using Agilent.LCDrivers.RapidControl.FractionCollector.CommonPlotControl.GraphObjects;
 using Agilent.LCDrivers.FractionCollector.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.UIControls;
@@ -26,7 +24,6 @@ using Agilent.RapidControl.UI.TraceRequest;
 using Agilent.RapidControl.InterfaceAccess;
 using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
-using Agilent.RapidControl.ApplicationCustomization;
 
 namespace Agilent.LCDrivers.RapidControl.FractionCollector
 {

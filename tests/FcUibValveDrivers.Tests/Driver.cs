@@ -20,6 +20,7 @@ namespace FcUibValveDrivers.Tests
     {
         public static readonly Driver Valve = new Driver("Agilent.LCDrivers.RapidControl.Valve");
         public static readonly Driver Uid = new Driver("Agilent.LCDrivers.RapidControl.UID");
+        public static readonly Driver FractionCollector = new Driver("Agilent.LCDrivers.RapidControl.FractionCollector");
 
         private readonly string m_name;
 

@@ -16,6 +16,8 @@ namespace Agilent.DriverBase.DriverItems
     Online = Process,
     // Name the column compartment driver uses for the engine of its control interface's column tag resources.
     Direct = Control,
+    // Name the fraction collector driver uses for the engine of its control interface's installed wellplates resources.
+    OnPremise = Control,
   }
 
 

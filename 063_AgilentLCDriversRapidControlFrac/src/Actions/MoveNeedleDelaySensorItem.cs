@@ -10,7 +10,6 @@ using Agilent.LCDrivers.LCBaseBO;
 using System.Timers;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Agilent.LCDrivers.RapidControl.MultiTray;
 using Agilent.LCDrivers.FractionCollector.ModuleAccess;
 
 namespace Agilent.LCDrivers.RapidControl.FractionCollector.Actions

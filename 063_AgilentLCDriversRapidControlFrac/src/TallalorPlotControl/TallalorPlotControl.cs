@@ -83,7 +83,12 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl
             /// Positioned on right corners. Plot area x range is modified to
             /// display data results not inside the legend.
             /// </summary>
-            RightNonOverlaid
+            RightNonOverlaid,
+
+            /// <summary>
+            /// No legend.
+            /// </summary>
+            None
         }
 
         private SelectionElement _movableElement = new SelectionElement();
@@ -2406,101 +2411,6 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl
 
     #region Helper classes
 
-    #region MouseWheelInfo
-
-    /// <summary>
-    /// MouseWheelInfo holds the signal object that accepted the last wheel step. A thread-pool
-    /// callback then hands it the wheel action after a delay.
-    /// </summary>
-    internal class MouseWheelInfo
-    {
-        #region timer
-
-        // Timing stuff to only process MouseWheel every 250 ms for continuum.
-        private System.Threading.ManualResetEvent reset
-            = new System.Threading.ManualResetEvent(true);
-
-        private System.Threading.WaitOrTimerCallback waitOrTimerCallback
-            = new System.Threading.WaitOrTimerCallback(MouseWheelTimerCallback);
-
-        #endregion
-        
-        #region members
-
-        internal TallalorPaneManager AssociatedPaneManager;
-        internal GraphBaseObject SignalGraphObject;
-        internal System.Drawing.Point LastPosition;
-
-        #endregion
-
-        #region c'tors & d'tors
-
-        public MouseWheelInfo()
-        {
-            // start a timer
-            System.Threading.ThreadPool.RegisterWaitForSingleObject(reset, waitOrTimerCallback, this, 400, false);
-        }
-        #endregion
-
-        #region public helper functions
-
-        public void Initialize(TallalorPaneManager paneManager, 
-            GraphBaseObject signalGraphObject)
-        {
-            this.AssociatedPaneManager = paneManager;
-            this.SignalGraphObject = signalGraphObject;
-        }
-
-        public void Reset()
-        {
-            // A zero position marks the info as idle. The callback checks X and Y against 0, so a
-            // wheel event at client point 0 on either axis is never delivered.
-            this.LastPosition = new Point();
-            this.AssociatedPaneManager = null;
-            this.SignalGraphObject = null;
-        }
-
-        #endregion
-
-        #region helper functions
-
-        /// <summary>
-        /// Timer callback handler for mouse wheel.
-        /// </summary>
-        private static void MouseWheelTimerCallback(Object state, Boolean timedOut)
-        {
-            // sanity check
-            if ((state == null) || !(state is MouseWheelInfo))
-            {
-                return;
-            }
-
-
-            // cast
-            MouseWheelInfo info = state as MouseWheelInfo;
-
-
-            // check if has been initialized
-            if ((info.LastPosition.X != 0) && 
-                (info.LastPosition.Y != 0) &&
-                (info.AssociatedPaneManager != null) &&
-                (info.SignalGraphObject != null))
-            {
-                // inform signal object
-                info.SignalGraphObject.ProcessMouseWheel(
-                    info.AssociatedPaneManager, 
-                    info.LastPosition.X, info.LastPosition.Y);
-                // reset values
-                info.LastPosition.X = 0;
-                info.LastPosition.Y = 0;
-            }
-
-            // reset the event control object
-            info.reset.Set();
-        }
-        #endregion
-    }
-    #endregion
 
     #endregion
 }

@@ -23,7 +23,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase {
 		protected enum ResourceEventType {
 			DescriptionsChanged, ValuesChanged,
 			InstalledWellplatesChanged = ValuesChanged, // the name the sampler's installed wellplates resources use
-			CurrentChanged = ValuesChanged // the name the column compartment's column tag resources use
+			CurrentChanged = ValuesChanged, // the name the column compartment's column tag resources use
+			Write = ValuesChanged // the name the fraction collector's installed wellplates resources use
 		}
 
 		/// <summary>

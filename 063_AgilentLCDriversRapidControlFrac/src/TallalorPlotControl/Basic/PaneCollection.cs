@@ -66,7 +66,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.B
 						{
 							p = panes[i, j];
 							if (ReferenceEquals(p, value))
-								throw new InvalidOperationException(Resources.Exp_PaneAlreadyExists);
+								throw new InvalidOperationException(Properties.Resources.Exp_PaneAlreadyExists);
 						}
 					}
 					value.SetIndices(row, column);

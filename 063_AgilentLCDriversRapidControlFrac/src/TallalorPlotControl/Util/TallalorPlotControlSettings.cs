@@ -17,7 +17,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.U
         /// column. The other flags start false, and ScaleMode starts at its default value.
         /// </summary>
         private bool m_showAxisAnnotations = true;
-        private LegendMode m_legendMode = LegendMode.LeftNonOverlaid;
+        private TallalorPlotControl.LegendMode m_legendMode = TallalorPlotControl.LegendMode.LeftNonOverlaid;
         /// <summary>
         /// Not validated; zero or negative counts are stored as given.
         /// </summary>
@@ -61,7 +61,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.U
             get { return m_showAxisAnnotations; }
             set { m_showAxisAnnotations = value; }
         }
-        public LegendMode LegendMode
+        public TallalorPlotControl.LegendMode LegendMode
         {
             get { return m_legendMode; }
             set { m_legendMode = value; }
