@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.RapidControl.ControlInterfaces;
+using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.DriverStorageInterfaces;
 using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.Types;
 
@@ -11,7 +13,7 @@ namespace FcUibValveDrivers.Tests
     /// <summary>
     /// Plays the host of one driver: its control interface connected to the stand-in module
     /// the configuration names, and its generic interface whose items send their
-    /// commands and requests through the control interface.
+    /// commands and requests through the control interface and whose data the host stores.
     /// </summary>
     internal sealed class Host : IDisposable
     {
@@ -19,6 +21,7 @@ namespace FcUibValveDrivers.Tests
         private readonly List<EDeviceConnectionStates> m_connectionStates = new List<EDeviceConnectionStates>();
         private readonly List<string> m_commands = new List<string>();
         private readonly List<string> m_messages = new List<string>();
+        private readonly Dictionary<string, string> m_storage = new Dictionary<string, string>();
         private IRCGenericItemBase[] m_items;
 
         public Host(Driver driver, string configXml)
@@ -76,6 +79,16 @@ namespace FcUibValveDrivers.Tests
         public void CreateGenericIF(Driver driver)
         {
             var genericIF = driver.Create<IRCGenericIF>("GenericIF");
+            // The host keeps the driver's stored data (well plate types and the like).
+            var storage = (IRCDriverDataEventsIF)genericIF;
+            storage.RequestDriverData += (string id, IRCDriverDataOptions options, ref IRCDriverData data, ref int cookie) =>
+            {
+                string stored;
+                lock (m_storage) m_storage.TryGetValue(id, out stored);
+                data.DriverData = stored;
+            };
+            storage.StoreDriverData += (id, options, data, cookie) => { lock (m_storage) m_storage[id] = data.DriverData; };
+            storage.UnlockDriverData += (id, options, cookie) => { };
             genericIF.SetConfigSettings(ConfigXml);
             genericIF.GetAllItems(out m_items);
             foreach (GenericItem item in All(m_items))

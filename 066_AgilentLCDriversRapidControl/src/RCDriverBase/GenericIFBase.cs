@@ -19,7 +19,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// one service provider among them, and routes status, driver requests and stored-data events
     /// to and from the host.
     /// </summary>
-    public abstract class GenericIFBase : RCComponentIFBase, IRCGenericIF, IRCGenericIFCommonEvents
+    public abstract class GenericIFBase : RCComponentIFBase, IRCGenericIF, IRCGenericIFCommonEvents, IRCDriverDataEventsIF
     {
         #region fields
 

@@ -141,6 +141,9 @@ namespace Agilent.LabDeviceToolkit.IO
                     case "Spectrum":
                         m_spectra[int.Parse(Attr(element, "Channel", "0"), CultureInfo.InvariantCulture)] = element;
                         break;
+                    case "Fraction":
+                        m_fractions.Add(element);
+                        break;
                 }
             }
         }
@@ -505,6 +508,10 @@ namespace Agilent.LabDeviceToolkit.IO
                     {
                         SendData(elapsed, output);
                     }
+                    if (m_run == LC1100RunSTM.Run)
+                    {
+                        SendFractions(elapsed, output);
+                    }
                 }
                 else if (m_run == LC1100RunSTM.Postrun && now >= m_postRunEnd)
                 {
@@ -525,12 +532,14 @@ namespace Agilent.LabDeviceToolkit.IO
             m_run = LC1100RunSTM.Run;
             output.Add(Event("EI", EventRunStarted, m_analysisId));
             AddRecord(LCSignalDataBase.RecordTypes.RUN_START, output);
+            StartFractions(output);
         }
 
         private void EndRun(DateTime now, List<LCLabDeviceData> output)
         {
             SendData(Math.Min((now - m_runStart).TotalMilliseconds, SettingMinutes("STPT") > 0 ? SettingMinutes("STPT") * 60000.0 : double.MaxValue), output);
             AddRecord(LCSignalDataBase.RecordTypes.RUN_STOP, output);
+            EndFractions((now - m_runStart).TotalMilliseconds, output);
             output.Add(Event("EI", EventStopTimeReached, m_analysisId));
             double postTime = SettingMinutes("POST");
             if (postTime > 0)
