@@ -12,6 +12,7 @@ using Agilent.RapidControl.AnalyticalResults;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.ControlInterfaces;
 using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.FractionCollectorInterfaces;
 using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.InterfaceAccess;
 using Agilent.RapidControl.Types;
@@ -248,6 +249,28 @@ namespace FcUibValveDrivers.Tests
                     Assert.Equal(types + 1, Driver.Find<UltraGrid>(dialog, "WellplateUltraGrid").Rows.Count);
                 }
             }
+        }
+
+        /// <summary>
+        /// The process interface gives the host the collector's first location, checks locations
+        /// and advances them.
+        /// </summary>
+        [Fact]
+        public void ProcessIFChecksAndAdvancesTheFractionLocations()
+        {
+            var processIF = Driver.FractionCollector.Create<Agilent.RapidControl.ProcessInterfaces.IRCProcessIFBase>("ProcessIF");
+            processIF.SetConfigSettings(Config("unused", "DE64000010").SerializeCurrentConfig());
+            var locations = (IRCProcessIFFractionCollector)processIF;
+
+            string first;
+            locations.GetDefaultVial(out first);
+            string error;
+            Assert.True(locations.ValidateVial(first, out error), error);
+            string next;
+            Assert.True(locations.IncrementVial(first, 1, out next));
+            Assert.NotEqual(first, next);
+            Assert.True(locations.ValidateVial(next, out error), error);
+            Assert.False(locations.ValidateVial("no location", out error));
         }
 
         /// <summary>The host's trace provider: one chromatogram with a peak.</summary>

@@ -84,13 +84,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>A list that is reset or changes its item properties (a binding source given its data later) gives the columns again.</summary>
+        /// <summary>A list whose columns are none of its items' properties once it is reset (a binding source given its data later) gives its columns again; the combo follows the source's new list.</summary>
         private void DataSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
             if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset || e.ListChangedType == System.ComponentModel.ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == System.ComponentModel.ListChangedType.PropertyDescriptorChanged)
             {
-                DisplayLayout.Bind(dataSource, string.Empty);
+                if (!DisplayLayout.HasColumnsOf(dataSource, string.Empty))
+                    DisplayLayout.Bind(dataSource, string.Empty);
                 if (!ReferenceEquals(base.DataSource, OwnList(dataSource)))
                     base.DataSource = OwnList(dataSource);
             }

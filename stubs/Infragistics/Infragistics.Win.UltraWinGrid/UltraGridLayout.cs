@@ -111,6 +111,18 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Whether the root band has a column for any item property of the list.</summary>
+        internal bool HasColumnsOf(object dataSource, string dataMember)
+        {
+            if (dataSource == null || Bands.Count == 0)
+                return false;
+            object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
+            foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
+                if (Band.Columns.Exists(property.Name))
+                    return true;
+            return false;
+        }
+
         /// <summary>
         /// The root band's key: the data member, that of a binding source, else the name of the
         /// typed list or of its item type.
