@@ -238,7 +238,7 @@ namespace FldRidElsdDrivers.Tests
             Assert.True(trace.Acquire);
             Assert.Equal(7 * 60, trace.RunTime);
             Assert.Equal(74.08, trace.SampleFreq);
-            Assert.StartsWith("FLD 1: ", trace.TraceName);
+            Assert.Equal("FLD 1: Signal A", trace.TraceName);
         }
     }
 }

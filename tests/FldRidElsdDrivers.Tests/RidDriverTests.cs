@@ -247,7 +247,7 @@ namespace FldRidElsdDrivers.Tests
             Assert.True(trace.Acquire);
             Assert.Equal(5 * 60, trace.RunTime);
             Assert.Equal(18.51851851851852, trace.SampleFreq, 6);
-            Assert.StartsWith("RID 1: ", trace.TraceName);
+            Assert.Equal("RID 1: RI signal", trace.TraceName);
         }
     }
 }
