@@ -10,6 +10,7 @@ using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.ProcessInterfaces;
 using System.Windows.Forms;
 using Agilent.RapidControl.Types;
+using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Xunit;
@@ -239,6 +240,35 @@ namespace FldRidElsdDrivers.Tests
             Assert.Equal(7 * 60, trace.RunTime);
             Assert.Equal(74.08, trace.SampleFreq);
             Assert.Equal("FLD 1: Signal A", trace.TraceName);
+        }
+    
+        /// <summary>
+        /// The configuration UI shows the module of the configuration and writes the external
+        /// contacts option edited there back into the configuration XML.
+        /// </summary>
+        [Fact]
+        public void ConfigUIShowsTheModuleAndWritesTheOptionBack()
+        {
+            string xml;
+            using (var form = new Form())
+            {
+                var configUI = Driver.Create<Control>(Assembly, Ns + "ConfigUI");
+                form.Controls.Add(configUI);
+                ((IRCUIConfigBase)configUI).SetConfigSettings(ConfigBO("lc-fld", "DE00000608").SerializeCurrentConfig());
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal("DE00000608", Driver.Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(configUI, "ultraTextEditorSerialNumber").Text);
+                var contacts = Driver.Find<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(configUI, "ultraCheckEditorExternalContacts");
+                Assert.True(contacts.Visible);
+                contacts.Checked = true;
+                ((IRCUIConfigBase)configUI).GetConfigSettings(out xml);
+            }
+
+            FldConfigBO configBO = ConfigBO();
+            configBO.DeserializeCurrentConfig(xml);
+            Assert.True(configBO.Config.IsExternalContactsBoardInstalled);
+            Assert.Equal("DE00000608", configBO.Config.SerialNumber);
         }
     }
 }
