@@ -270,5 +270,71 @@ namespace FldRidElsdDrivers.Tests
             Assert.True(configBO.Config.IsExternalContactsBoardInstalled);
             Assert.Equal("DE00000608", configBO.Config.SerialNumber);
         }
+    
+        /// <summary>
+        /// The scan items of the generic interface start a 3D scan on the detector and abort it.
+        /// </summary>
+        [Fact]
+        public void GenericIFScanItemsStartAndAbortAScan()
+        {
+            using (var host = new Host(Assembly, Ns, ConfigBO("fld-driver-scan", "DE00000604").SerializeCurrentConfig()))
+            {
+                host.CreateGenericIF();
+                var take = host.Item<IRCGenericItemAction>("Take3DScanActionItem");
+                var abort = host.Item<IRCGenericItemAction>("AbortScanActionItem");
+                Assert.True(take.Enabled);
+                Assert.False(abort.Enabled);
+
+                take.Execute();
+                Driver.WaitFor(() => Status(host).IsScanRunning);
+                host.PushStatus();
+                Assert.False(take.Enabled);
+                Assert.True(abort.Enabled);
+                abort.Execute();
+                Driver.WaitFor(() => !Status(host).IsScanRunning);
+            }
+        }
+    
+        /// <summary>
+        /// With a method that acquires emission spectra, the control interface delivers the
+        /// spectra of a run as fluorescence spectra in the method's range and steps.
+        /// </summary>
+        [Fact]
+        public void ControlIFDeliversTheSpectraOfARun()
+        {
+            FldConfigBO configBO = ConfigBO("fld-driver-spectra", "DE00000605");
+            using (var host = new Host(Assembly, Ns, configBO.SerializeCurrentConfig()))
+            {
+                FldMethodBO methodBO = MethodBO(configBO);
+                methodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
+                methodBO.Method.StopTime.StopTimeValue = 0.02;
+                methodBO.Method.MultiWavelengthSettings.MultiWavelengthMode = MultiWavelengthModeEnum.MultiEmission;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.Mode = SpectraAcquisitionModeEnum.AllInPeak;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.WavelengthFrom = 300;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.WavelengthTo = 500;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.WavelengthStep = 10;
+                ((IRCControlRun)host.Control).DownloadSettings(methodBO.SerializeCurrentMethod(), new DownloadInfo { DownloadOnly = false });
+                ((IRCControlRun)host.Control).InitializeDeviceForRun(new InitializeDeviceFlags());
+                host.Control.StartRun();
+                Driver.WaitFor(() => host.HasRunState(EDeviceRunStates.eRun));
+                Driver.WaitFor(() => ((IRCControlRun)host.Control).IsDeviceRunComplete());
+
+                var spectra = new List<IRCUVSpectra>();
+                Driver.WaitFor(() =>
+                {
+                    IRCUVSpectra[] data;
+                    IRCUVSpectrumTraceDataInfo info;
+                    ((IRCControlUVSpectrumTraces)host.Control).GetUVSpectrumRunTraceData(1, out data, out info);
+                    spectra.AddRange(data);
+                    return info.EndOfData;
+                });
+                Assert.NotEmpty(spectra);
+                var spectrum = (IRCUVSpectraFLD)spectra[0];
+                Assert.Equal(300, spectrum.SpectrumWavelengthStart);
+                Assert.Equal(500, spectrum.SpectrumWavelengthTo);
+                Assert.Equal(10, spectrum.SpectrumWavelengthStep);
+                Assert.Equal(510, spectrum.DataStream.Max());
+            }
+        }
     }
 }
