@@ -336,5 +336,29 @@ namespace FldRidElsdDrivers.Tests
                 Assert.Equal(510, spectrum.DataStream.Max());
             }
         }
+    
+        /// <summary>
+        /// The time table editor of a PMT gain change edits its entry.
+        /// </summary>
+        [Fact]
+        public void PMTGainTimeTableEditorEditsItsEntry()
+        {
+            FldMethodBO methodBO = MethodBO(ConfigBO());
+            var entry = (ChangePMTGain)methodBO.Method.Timetable.CreateInstruction(typeof(ChangePMTGain));
+            methodBO.Method.Timetable.TimetableEntry.Add(entry);
+            using (var form = new Form())
+            using (var grid = new Infragistics.Win.UltraWinGrid.UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.Create<Control>(Assembly, Ns + "TTPMT", entry, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                Driver.Find<TallalorNumericEditor>(editor, "ultraNumericEditorPMTGain").Value = 13.0;
+            }
+
+            Assert.Equal(13, entry.PMTGain);
+        }
     }
 }

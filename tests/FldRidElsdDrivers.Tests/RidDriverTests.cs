@@ -249,5 +249,29 @@ namespace FldRidElsdDrivers.Tests
             Assert.Equal(18.51851851851852, trace.SampleFreq, 6);
             Assert.Equal("RID 1: RI signal", trace.TraceName);
         }
+    
+        /// <summary>
+        /// The time table editor of a polarity change edits its entry.
+        /// </summary>
+        [Fact]
+        public void PolarityTimeTableEditorEditsItsEntry()
+        {
+            RidMethodBO methodBO = MethodBO(ConfigBO());
+            var entry = (ChangePolarity)methodBO.Method.Timetable.CreateInstruction(typeof(ChangePolarity));
+            methodBO.Method.Timetable.TimetableEntry.Add(entry);
+            using (var form = new Form())
+            using (var grid = new UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.Create<Control>(Assembly, Ns + "TTPolarity", entry, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                Driver.Find<UltraOptionSet>(editor, "ultraOptionSetPolarity").Value = (int)PolarityEnum.Negative;
+            }
+
+            Assert.Equal((int)PolarityEnum.Negative, entry.Polarity);
+        }
     }
 }
