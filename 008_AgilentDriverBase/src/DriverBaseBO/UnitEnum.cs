@@ -58,5 +58,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     PUMPPRESSURE_BAR = Pressure_bar, PUMPPRESSURE_PSI = Pressure_psi, PUMPTORQUE = Pressure_mbar, PUMPEXITPRESSURE = Pressure_kPa,
     // The name the light scattering detector driver gives the kPa it shows the gas pressure in.
     inHg = Pressure_kPa,
+    // Names the prep pump cluster driver's unit helper uses for the pressure units (hPa is mbar).
+    hPa = Pressure_mbar, kPa = Pressure_kPa, PSI = Pressure_psi,
   }
 }

@@ -1,7 +1,6 @@
 using System.Collections;
 
 using Agilent.ChemStation.hpcoreApi;
-using Agilent.RapidControl.Plugins.ControllerInterfaces;
 using Agilent.RapidControl.ResourceInterfaces;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
@@ -41,6 +40,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         // set while the exception propagates.
                         instanceAdapterApi = new Agilent.ChemStation.RapidControl.ObveTo.AdapterApi();
                         ((Hashtable)Agilent.ChemStation.hpcoreApi.HpCore.getInstance().GetObjectKeeper()).Add(cObjectKeeperID, instanceAdapterApi);
+                        Agilent.ChemStation.RapidControl.AdapterApi.AdapterSingleton.Instance = instanceAdapterApi;
                     }
                 }
             }
@@ -63,6 +63,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     // This sits in finally so the singleton is cleared even when the keeper access
                     // throws. The next Instance call then creates a fresh adapter.
                     instanceAdapterApi = null;
+                    Agilent.ChemStation.RapidControl.AdapterApi.AdapterSingleton.Instance = null;
                 }
             }
         }
