@@ -5,7 +5,6 @@ using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Binding = System.Windows.Data.Binding;
-using ActualsBO = Agilent.LCDrivers.Pump.BusinessObjects.Actuals;
 
 namespace Agilent.LCDrivers.Dashboard.Pump
 {

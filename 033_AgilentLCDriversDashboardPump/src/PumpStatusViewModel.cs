@@ -2,6 +2,7 @@ using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
+using StatusViewModelBase = Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.StatusViewModelBase;
 
 namespace Agilent.LCDrivers.Dashboard.Pump
 {

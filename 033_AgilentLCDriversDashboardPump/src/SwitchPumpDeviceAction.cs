@@ -8,6 +8,7 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.Pump.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using ICommand = System.Windows.Input.ICommand;
 
 namespace Agilent.LCDrivers.Dashboard.Pump
 {

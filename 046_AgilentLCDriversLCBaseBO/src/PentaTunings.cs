@@ -133,7 +133,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200,
         // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
         // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
-        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5
+        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
+        // Name the pump dashboard (033) uses for the 1100/1120/1125 series.
+        SeriesOneThousand = LC1120
     }
 
     public enum EMFStateEnum

@@ -11,6 +11,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         // Names the module access uses for these values.
         NotPurging = PurgeStatus_Idle, Purging = PurgeStatus_Purging,
         // Names the pump driver (065) uses for these values.
-        Off = PurgeStatus_Idle, On = PurgeStatus_Purging
+        Off = PurgeStatus_Idle, On = PurgeStatus_Purging,
+        FillPlusAirPurge = PurgeStatus_Purging
     }
 }

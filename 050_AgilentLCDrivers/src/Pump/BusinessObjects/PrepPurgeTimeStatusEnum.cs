@@ -14,7 +14,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
         // Names the module access uses for these values.
         RemaingTimeRunning = PurgeTimeStatus_DefinedDuration, NotPurging = PurgeTimeStatus_InfinitePurging,
-        TimeLeftNonzero = PurgeTimeStatus_DefinedDuration, TimeLeftZero = PurgeTimeStatus_InfinitePurging
+        TimeLeftNonzero = PurgeTimeStatus_DefinedDuration, TimeLeftZero = PurgeTimeStatus_InfinitePurging,
+        Active = PurgeTimeStatus_DefinedDuration, Complete = PurgeTimeStatus_InfinitePurging
     }
 }
 

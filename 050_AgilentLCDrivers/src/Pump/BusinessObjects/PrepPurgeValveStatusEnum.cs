@@ -14,7 +14,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Ok = PurgeStatus_Idle, DoPurging = PurgeStatus_Purging,
         ValveToColumn = PurgeStatus_Idle, ValveToPurge = PurgeStatus_Purging,
         // Names the pump driver (065) uses for these values.
-        Off = PurgeStatus_Idle, PrepPurgeOn = PurgeStatus_Purging
+        Off = PurgeStatus_Idle, PrepPurgeOn = PurgeStatus_Purging,
+        PurgeWash = PurgeStatus_Purging, Enabled = PurgeStatus_Purging
     }
 }
 

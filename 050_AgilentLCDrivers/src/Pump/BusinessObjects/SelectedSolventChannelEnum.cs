@@ -12,7 +12,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         Channel2,
 
         // Names the module access uses for these values.
-        Channel = Channel1, A = Channel1, AlternativeReservoir = Channel2
+        Channel = Channel1, A = Channel1, AlternativeReservoir = Channel2,
+        First = Channel1, Second = Channel2
     }
 }
 
