@@ -19,7 +19,7 @@ namespace ColumnCompDrivers.Tests
         private readonly List<EDeviceConnectionStates> m_connectionStates = new List<EDeviceConnectionStates>();
         private readonly List<string> m_commands = new List<string>();
         private readonly List<string> m_messages = new List<string>();
-        private IRCGenericItemBase[] m_items;
+        private IRCGenericItemBase[] m_items = new IRCGenericItemBase[0];
 
         public Host(Driver driver, string configXml)
         {
@@ -70,19 +70,33 @@ namespace ColumnCompDrivers.Tests
             genericIF.GetAllItems(out m_items);
             foreach (GenericItem item in All(m_items))
             {
-                GenericItem current = item;
-                current.DirectControl += xml =>
-                {
-                    lock (m_commands) m_commands.Add(xml);
-                    ((IRCControlDeviceControl)Control).DoDirectControl(xml);
-                };
-                current.RequestResponse += xml =>
-                {
-                    string response;
-                    ((IRCControlDeviceControl)Control).DoRequestResponse(xml, out response);
-                    current.ReturnedRequestResponse(response);
-                };
+                Hook(item);
             }
+        }
+
+        /// <summary>
+        /// Takes an item that the generic interface does not offer (a dashboard's item, wrapped
+        /// as the generic interface wraps its own) and hooks it to the control interface.
+        /// </summary>
+        public void Adopt(GenericItem item)
+        {
+            m_items = m_items.Concat(new IRCGenericItemBase[] { item }).ToArray();
+            Hook(item);
+        }
+
+        private void Hook(GenericItem current)
+        {
+            current.DirectControl += xml =>
+            {
+                lock (m_commands) m_commands.Add(xml);
+                ((IRCControlDeviceControl)Control).DoDirectControl(xml);
+            };
+            current.RequestResponse += xml =>
+            {
+                string response;
+                ((IRCControlDeviceControl)Control).DoRequestResponse(xml, out response);
+                current.ReturnedRequestResponse(response);
+            };
         }
 
         /// <summary>Hands the current device status to every item that follows it.</summary>
