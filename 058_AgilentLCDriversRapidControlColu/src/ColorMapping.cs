@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.RapidControl.ColumnCompCluster.Resources;
 
 namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster

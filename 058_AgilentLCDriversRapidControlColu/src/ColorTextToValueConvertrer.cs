@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Win;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 
 namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
 {

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;

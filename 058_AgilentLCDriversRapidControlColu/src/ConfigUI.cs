@@ -8,7 +8,6 @@ using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Agilent.LCDrivers.ColumnCompCluster.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.DriverBase.DriverBaseBO;
-using RapidControlIF;
 using Agilent.DriverBase.DriverLibrary;
 using System.Collections.Generic;
 using Agilent.LCDrivers.RapidControl.ColumnCompCluster.Resources;

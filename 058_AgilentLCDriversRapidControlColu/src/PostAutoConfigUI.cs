@@ -15,11 +15,12 @@ using Agilent.Shared.CustomEnterpriseLogging;
 using Agilent.DriverBase.DriverBaseBO;
 using Infragistics.Win.UltraWinTabControl;
 using Agilent.LCDrivers.ColumnComp.BusinessObjects;
+using Agilent.RapidControl.UI.AutoConfigInterfaces;
 
 namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
 {
     [System.ComponentModel.DesignerCategory("Code"), ToolboxItem(false)]
-    public partial class PostAutoConfigUI : CommonUIControl, IPostAutoConfigUIInterface
+    public partial class PostAutoConfigUI : CommonUIControl, IRCUIPostAutoConfig
     {
         readonly IServiceProvider m_serviceProvider;
         readonly ColumnCompClusterConfigBO m_configBO;
@@ -114,7 +115,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
             List<BOValidationError> pValidationErrors = base.OnPerformBusinessValidation();
 
             //perform basic RC driver validation
-            pValidationErrors.AddRange(m_configBO.IsConfigConsistent(m_configBO.Config));
+            pValidationErrors.AddRange(((IGenericConfigBO)m_configBO).IsConfigConsistent(m_configBO.Config));
 
             foreach (BOValidationError oneValidationError in pValidationErrors)
             {
@@ -146,7 +147,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
         /// Returns a single device id, "c1", with the whole current config serialized as its
         /// settings.
         /// </summary>
-        void IPostAutoConfigUIInterface.GetDeviceInformation(out string[] deviceIDs, out string[] autoConfigSettings)
+        void IRCUIPostAutoConfig.GetDeviceInformation(out string[] deviceIDs, out string[] autoConfigSettings)
         {
             deviceIDs = new[] { "c1" };
             autoConfigSettings = new[] { m_configBO.SerializeCurrentConfig() };
@@ -157,7 +158,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
         /// one id or none, the sub-module list is not cleared and the modules control is only
         /// refreshed.
         /// </summary>
-        void IPostAutoConfigUIInterface.SetDeviceInformation(string[] deviceIDs, string[] autoConfigSettings)
+        void IRCUIPostAutoConfig.SetDeviceInformation(string[] deviceIDs, string[] autoConfigSettings)
         {
             CheckDeviceIds(deviceIDs);
 
@@ -211,7 +212,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
         }
 
 
-        void IPostAutoConfigUIInterface.ShowHelp()
+        void IRCUIPostAutoConfig.ShowHelp()
         {
             base.ShowHelp();
         }
@@ -220,7 +221,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
         /// The screen counts as valid only when validation returns no errors at all, warnings
         /// included.
         /// </summary>
-        bool IPostAutoConfigUIInterface.ValidateConfigSettings()
+        bool IRCUIPostAutoConfig.ValidateConfigSettings()
         {
             // generate validation errors for the displayed setting
             return base.PerformBusinessValidation().Count == 0;

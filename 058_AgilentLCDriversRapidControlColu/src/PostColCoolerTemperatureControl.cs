@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using System.ComponentModel;
 using Agilent.LCDrivers.RapidControl.UIControls;
 

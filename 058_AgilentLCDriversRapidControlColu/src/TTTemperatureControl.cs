@@ -6,10 +6,6 @@ using Agilent.LCDrivers.ColumnComp.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.ColumnComp;
-using Agilent.LCDrivers.RapidControl.Common;
-using Agilent.LCDrivers.RapidControl.DataAccess;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.TTControls;
-using Agilent.LCDrivers.RapidControl.UIResources;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 

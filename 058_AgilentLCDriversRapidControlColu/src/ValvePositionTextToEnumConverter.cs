@@ -1,4 +1,4 @@
-using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using static Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Infragistics.Win;
 

@@ -17,6 +17,7 @@ namespace ColumnCompDrivers.Tests
     internal sealed class Driver
     {
         public static readonly Driver ColumnComp = new Driver("Agilent.LCDrivers.RapidControl.ColumnComp");
+        public static readonly Driver ColumnCompCluster = new Driver("Agilent.LCDrivers.RapidControl.ColumnCompCluster");
 
         private readonly string m_name;
 

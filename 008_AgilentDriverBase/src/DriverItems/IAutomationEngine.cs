@@ -14,8 +14,9 @@ namespace Agilent.DriverBase.DriverItems
     // Names the sampler driver uses for the engines of its control and process interfaces.
     PreInitialized = Control,
     Online = Process,
-    // Name the column compartment driver uses for the engine of its control interface's column tag resources.
+    // Names the column compartment drivers use for the engine of their control interfaces' column tag resources.
     Direct = Control,
+    RunMode = Control,
   }
 
 

@@ -45,6 +45,20 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             RegisterNestedObjectList(m_minimumRequiredFirmwareRevisionMap);
         }
 
+        /// <summary>
+        /// The sample interval (in seconds) of an aux trace whose configuration names none. The
+        /// cluster's capabilities name no such interval, so its aux traces carry their own.
+        /// </summary>
+        public string DefaultSampleIntervalStr
+        {
+            get { return null; }
+        }
+
+        public double DefaultSampleInterval
+        {
+            get { return System.Convert.ToDouble(DefaultSampleIntervalStr, System.Globalization.CultureInfo.InvariantCulture); }
+        }
+
         public SupportedColumnCompClusterCapabilitiesType SupportedCapabilities
         {
             get

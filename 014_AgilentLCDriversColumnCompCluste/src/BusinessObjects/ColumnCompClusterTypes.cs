@@ -28,6 +28,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         None,
         // The names the cluster's module access uses for a valve position without column.
         UsageUnMapped = None, UsageSolventSelectionValve = Bypass,
+        // The name the cluster driver's visualization uses for a valve position that leads to a column.
+        Analytical = Column,
     }
 
     /// <summary>

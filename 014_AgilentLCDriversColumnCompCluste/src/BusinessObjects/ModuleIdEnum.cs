@@ -29,6 +29,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         TCC3,
         // The name the cluster's signal buffer uses for no module.
         Invalid = None,
+        // The name the cluster driver's visualization uses for no module.
+        XT0 = None,
     }
 }
 

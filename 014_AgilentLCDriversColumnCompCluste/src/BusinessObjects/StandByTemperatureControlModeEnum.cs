@@ -17,6 +17,9 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         /// There are no comments for StandByTemperatureControlModeEnum::TemperatureSet in the schema.
         /// </summary>
         TemperatureSet,
+        
+        // The name the cluster driver's standby temperature control uses for a set temperature.
+        SetValue = TemperatureSet,
     }
 }
 

@@ -78,7 +78,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster.Actions
         {
             base.OnOkClicked();
 
-            ColumnCompClusterCommand_TemperatureControlType theCommand = new ColumnCompClusterCommand_TemperatureControlType(ConfigBO.Config);
+            ColumnCompClusterCommand_TemperatureControlType theCommand = new ColumnCompClusterCommand_TemperatureControlType((ColumnCompClusterConfig)ConfigBO.Config);
 
             // CheckedIndex 0 is On, matching the items chosen in Initialize; any other index,
             // including no selection, sends Off.
@@ -317,7 +317,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster.Actions
         }
     }
 
-    public class SwitchThermostatOffItem : ActionItemBase
+    public class SwitchAllThermostatOffItem : ActionItemBase
     {
         protected override bool IsEnabled()
         {
@@ -387,7 +387,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster.Actions
 
             // The command is built once per Initialize from the current config and reused on every
             // Execute; SwitchOn false makes this item always switch all thermostats off.
-            m_Action = new ColumnCompClusterCommand_TemperatureControlType(ConfigBO.Config);
+            m_Action = new ColumnCompClusterCommand_TemperatureControlType((ColumnCompClusterConfig)ConfigBO.Config);
 
             m_Action.SwitchOn = false;
         }
@@ -518,7 +518,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster.Actions
 
             // Same reused command as the Off item, with SwitchOn true so Execute always switches
             // all thermostats on.
-            m_Action = new ColumnCompClusterCommand_TemperatureControlType(ConfigBO.Config);
+            m_Action = new ColumnCompClusterCommand_TemperatureControlType((ColumnCompClusterConfig)ConfigBO.Config);
             
             m_Action.SwitchOn = true;
         }
@@ -588,7 +588,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster.Actions
         {
             System.Collections.Generic.List<System.Type> theList = new System.Collections.Generic.List<System.Type>();
             theList.Add(typeof(SwitchAllThermostatOnItem));
-            theList.Add(typeof(SwitchThermostatOffItem));
+            theList.Add(typeof(SwitchAllThermostatOffItem));
             return theList;
         }
 
