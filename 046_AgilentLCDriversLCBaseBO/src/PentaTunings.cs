@@ -135,7 +135,10 @@ namespace Agilent.LCDrivers.LCBaseBO
         // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
         G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
         // Name the pump dashboard (033) uses for the 1100/1120/1125 series.
-        SeriesOneThousand = LC1120
+        SeriesOneThousand = LC1120,
+        // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
+        // the detector drivers have them; a series that no module here reports.
+        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6
     }
 
     public enum EMFStateEnum
