@@ -1,6 +1,5 @@
 using System.Windows;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.ApplicationCustomization.ViewControl;
 using Agilent.LCDrivers.Dad.BusinessObjects;
 using Agilent.LCDrivers.Dashboard.DashboardControlLib;
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;

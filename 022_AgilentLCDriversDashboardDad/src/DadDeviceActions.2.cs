@@ -10,6 +10,7 @@ namespace Agilent.LCDrivers.Dashboard.Dad
     using Agilent.DriverBase.DriverBaseBO;
     using Agilent.LCDrivers.ApplicationCustomization;
     using System.Windows.Input;
+    using ICommand = System.Windows.Input.ICommand;
 
     /// <summary>
     /// Dashboard action that switches the VIS lamp on. It stays collapsed unless the device

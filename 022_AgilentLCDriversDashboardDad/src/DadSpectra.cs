@@ -1,7 +1,6 @@
 namespace Agilent.LCDrivers.Dashboard.Dad
 {
     using Agilent.LCDrivers.Dad.BusinessObjects;
-    using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.CommonControls;
     using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
     using System.Windows;
 

@@ -4,6 +4,7 @@ using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.LCBaseBO;
 using System.Windows;
+using StatusViewModelBase = Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.StatusViewModelBase;
 
 namespace Agilent.LCDrivers.Dashboard.Dad
 {

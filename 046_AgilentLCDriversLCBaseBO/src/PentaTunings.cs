@@ -56,7 +56,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Name the valve driver uses for the connected state.
         OnlineReady = eOnline,
         // Names the dashboard plug-ins map.
-        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown
+        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
+        // Name the DAD dashboard uses for the connected state.
+        connected = eOnline
     }
 
     public enum DeviceErrorStates
@@ -133,7 +135,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200,
         // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
         // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
-        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5
+        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
+        // Name the DAD dashboard (022) uses for the series with the 1120 help files.
+        SSeries = LC1120
     }
 
     public enum EMFStateEnum

@@ -8,6 +8,9 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         Inactive,
         Activate,
         Active,
-        Deactivate
+        Deactivate,
+        // Names the module plug-ins use: a lamp or heater on, off or changing; a utility ready,
+        // busy, or absent while the module is not connected.
+        On = Active, Off = Inactive, Changing = Activate, Ready = Inactive, Busy = Active, Absent = Deactivate
     }
 }

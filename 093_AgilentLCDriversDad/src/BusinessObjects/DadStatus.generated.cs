@@ -10,6 +10,14 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
 {
     public sealed class DadStatus : LCStatusBaseType, IDadStatus
     {
+        /// <summary>
+        /// The property names this status raises PropertyChanged with.
+        /// </summary>
+        public static class Property
+        {
+            public const string LampTagSpecified = "LampTagSpecified";
+        }
+
         private DadStatusSignals signalsField;
         private DadUVLampStateEnum uVLampStateField;
         private bool vISLampOnField;

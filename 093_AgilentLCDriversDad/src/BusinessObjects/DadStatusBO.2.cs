@@ -384,6 +384,24 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects {
         }
         #endregion
 
+
+        /// <summary>
+        /// The property names this record raises PropertyChanged with.
+        /// </summary>
+        public static class Property {
+            public const string BurnTime = "BurnTime";
+            public const string BurnTime_Unit = "BurnTime_Unit";
+            public const string LastPassedTestIntensity = "LastPassedTestIntensity";
+            public const string LastPassedTestIntensity_Unit = "LastPassedTestIntensity_Unit";
+            public const string MinimumLifeTime = "MinimumLifeTime";
+            public const string MinimumLifeTime_Unit = "MinimumLifeTime_Unit";
+            public const string NumberOfIgnitions = "NumberOfIgnitions";
+            public const string NumberOfIgnitions_Unit = "NumberOfIgnitions_Unit";
+            public const string ProductNumber = "ProductNumber";
+            public const string ProductionDate = "ProductionDate";
+            public const string SerialNumber = "SerialNumber";
+            public const string LastPassedTestDate = "LastPassedTestDate";
+        }
     }
 
 

@@ -18,7 +18,9 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         Ignition,
         On,
         // Names the module access, the driver and the dashboard use for these states.
-        OFF = Off, IGNITION = Ignition, ON = On, UVLampOff = Off, Igniting = Ignition, off = Off, on = On
+        OFF = Off, IGNITION = Ignition, ON = On, UVLampOff = Off, Igniting = Ignition, off = Off, on = On,
+        // Lamp error, a state the dashboard (022) tells apart; no module access here reports it.
+        error
 
         #endregion enum values
     }
