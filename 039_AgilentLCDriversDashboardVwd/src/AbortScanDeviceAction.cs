@@ -1,6 +1,5 @@
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCConfigurationLib;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.RapidControl.Vwd.Actions;
 using System.Windows.Input;

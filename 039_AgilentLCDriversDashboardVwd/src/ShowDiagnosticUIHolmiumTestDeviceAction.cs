@@ -3,7 +3,6 @@ using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.RapidControl.Vwd.Actions;
 using System.Windows.Input;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.LCConfigurationLib;
 using Agilent.LCDrivers.ApplicationCustomization;
 using System.Windows;
 

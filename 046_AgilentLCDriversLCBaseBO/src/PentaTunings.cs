@@ -137,7 +137,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
         G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
         // Name the DAD dashboard (022) uses for the series with the 1120 help files.
-        SSeries = LC1120
+        SSeries = LC1120,
+        // Name the VWD dashboard (039) uses for the 1100/1200 series.
+        LC1100or1200 = LC11001200
     }
 
     public enum EMFStateEnum

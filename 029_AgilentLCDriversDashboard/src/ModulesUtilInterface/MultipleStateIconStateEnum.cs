@@ -11,6 +11,8 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         Deactivate,
         // Names the module plug-ins use: a lamp or heater on, off or changing; a utility ready,
         // busy, or absent while the module is not connected.
-        On = Active, Off = Inactive, Changing = Activate, Ready = Inactive, Busy = Active, Absent = Deactivate
+        On = Active, Off = Inactive, Changing = Activate, Ready = Inactive, Busy = Active, Absent = Deactivate,
+        // Colour names: gray off, green on, gold changing or busy.
+        Gray = Inactive, Green = Active, Gold = Activate
     }
 }
