@@ -56,7 +56,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Name the valve driver uses for the connected state.
         OnlineReady = eOnline,
         // Names the dashboard plug-ins map.
-        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown
+        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
+        // Name the DAD dashboard uses for the connected state.
+        connected = eOnline
     }
 
     public enum DeviceErrorStates
@@ -138,7 +140,11 @@ namespace Agilent.LCDrivers.LCBaseBO
         SeriesOneThousand = LC1120,
         // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
         // the detector drivers have them; a series that no module here reports.
-        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6
+        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6,
+        // Name the DAD dashboard (022) uses for the series with the 1120 help files.
+        SSeries = LC1120,
+        // Name the VWD dashboard (039) uses for the 1100/1200 series.
+        LC1100or1200 = LC11001200
     }
 
     public enum EMFStateEnum
