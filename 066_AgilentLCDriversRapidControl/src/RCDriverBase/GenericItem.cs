@@ -21,7 +21,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// properties and passes commands, requests, log entries and status between the item and the
     /// host.
     /// </summary>
-    public abstract class GenericItem : IRCGenericItem
+    public abstract class GenericItem : IRCGenericItem, IRCGenericIFCommonControl
     {
         #region fields
         
