@@ -94,5 +94,45 @@ namespace DriverUI.Tests
                 Assert.Empty(method.Timetable.TimetableEntry);
             }
         }
+
+        [Fact]
+        public void ExternalContactsControlWritesTheContactModes()
+        {
+            PumpMethod method = (PumpMethod)Pump.CreateMethodBO(Pump.CreateConfigBO()).Method;
+            using (var form = new Form())
+            {
+                var control = new ExternalContacts();
+                form.Controls.Add(control);
+                control.SetData(method.ExtContacts);
+                form.Show();
+                Application.DoEvents();
+
+                var contact3 = Find<UltraOptionSet>(control, "ultraOptionSetContact3");
+                object other = contact3.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DataValue).First(v => !Equals(v, method.ExtContacts.Contact3));
+                contact3.Value = other;
+                Assert.Equal(other, method.ExtContacts.Contact3);
+            }
+        }
+
+        [Fact]
+        public void PostTimeControlWritesTheModeAndTime()
+        {
+            PumpMethod method = (PumpMethod)Pump.CreateMethodBO(Pump.CreateConfigBO()).Method;
+            using (var form = new Form())
+            {
+                var control = new PostTimeUserCtrl();
+                form.Controls.Add(control);
+                control.SetData(method.PostTime);
+                form.Show();
+                Application.DoEvents();
+
+                Find<UltraOptionSet>(control, "ultraOptionSetPostTimeMode").Value = PostTimeModeEnum.PostTime_Set;
+                Application.DoEvents();
+                Find<TallalorNumericEditor>(control, "ultraNumericEditorPosttime").Value = 7.0;
+            }
+
+            Assert.Equal(PostTimeModeEnum.PostTime_Set, method.PostTime.PostTimeMode);
+            Assert.Equal(7.0, method.PostTime.PostTimeValue);
+        }
     }
 }
