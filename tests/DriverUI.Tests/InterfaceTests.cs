@@ -87,7 +87,7 @@ namespace DriverUI.Tests
                 genericIF.SetConfigSettings(Pump.CreateConfigBO().SerializeCurrentConfig());
                 IRCGenericItemBase[] items;
                 genericIF.GetAllItems(out items);
-                Assert.Equal(3, items.Length);
+                Assert.Equal(4, items.Length);
 
                 var setError = items.OfType<IRCGenericItemAction>().Single(i => i.ID.Contains("SetErrorMethod"));
                 string sent = null;

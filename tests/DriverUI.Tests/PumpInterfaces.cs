@@ -88,7 +88,7 @@ namespace DriverUI.Tests
 
         protected override List<Type> OnGetItemTypeList()
         {
-            return new List<Type> { typeof(SetErrorMethodItem), typeof(ClearErrorMethodItem), typeof(IdentifyDeviceItem) };
+            return new List<Type> { typeof(SetErrorMethodItem), typeof(ClearErrorMethodItem), typeof(IdentifyDeviceItem), typeof(IntensityTestItem) };
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.Actions;
@@ -100,6 +101,63 @@ namespace DriverUI.Tests
         {
             ((PumpDeviceSettings)DeviceSettingsBO.DeviceSettings).BottleSolventNotReadyLimit.NotReadyLimitValue = (double)Limit.Value;
             UpdateDeviceSettings();
+        }
+    }
+
+    /// <summary>A soft configuration screen showing the pump's communication settings.</summary>
+    internal sealed class PumpSoftConfigUI : SoftConfigUIBase
+    {
+        public readonly CommunicationSettings Communication = new CommunicationSettings();
+
+        public PumpSoftConfigUI() : base(Pump.ModuleType)
+        {
+            Controls.Add(Communication);
+            Initialize(new HelpProvider(), "help.chm", "page.htm");
+        }
+
+        protected override IBOService BOService
+        {
+            get { return Services.Service; }
+        }
+
+        protected override void OnAddServices(ServiceProvider provider)
+        {
+            base.OnAddServices(provider);
+            var storage = (IDriverStorageService)provider.GetService(typeof(IDriverStorageService));
+            provider.Add(typeof(ISolventTypeDefinitionsService), new SolventTypeDefinitionsService(storage));
+            provider.Add(typeof(IExtendedSolventTypeDefinitionsService), new ExtendedSolventTypeDefinitionsService(storage));
+            provider.Add(typeof(IFlowSensorSolventCalibrationService), new FlowSensorSolventCalibrationDefinitionsService(storage));
+            provider.Add(typeof(IISET1SystemDescriptionsService), new ISET1SystemDescriptionsService(storage));
+        }
+
+        protected override void OnCreateBindings()
+        {
+            base.OnCreateBindings();
+            Communication.SetData(((LCConfigBaseType)ConfigBO.Config).ConnectionInfo);
+        }
+    }
+
+    /// <summary>The intensity test item of the generic interface, with its diagnostic dialog.</summary>
+    public sealed class IntensityTestItem : DiagnosticUIItemIntensityTestBase
+    {
+        protected override Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base.ActionUIBase GetControl()
+        {
+            return new IntensityTestUI();
+        }
+    }
+
+    /// <summary>A diagnostic dialog that starts the intensity test on OK.</summary>
+    internal sealed class IntensityTestUI : DiagnosticUIBase
+    {
+        public IntensityTestUI()
+        {
+            InitializeControlsAndPresetHelpFile("help.chm", "page.htm");
+        }
+
+        protected override void OnOkClicked()
+        {
+            base.OnOkClicked();
+            DirectControl(new CommonCommand_DiagnosticLampIntensity((ILCConfiguration)ConfigBO.Config));
         }
     }
 }

@@ -1,12 +1,17 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.UIControls;
+using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
 namespace DriverUI.Tests
@@ -127,6 +132,90 @@ namespace DriverUI.Tests
             var sent = (PumpDeviceSettingsBO)((IDeviceSettingsBOService)Services.Service).Create(configBO);
             sent.DeserializeCurrentSettings(update.DeviceSettings);
             Assert.Equal(1.25, sent.DeviceSettings.BottleSolventNotReadyLimit.NotReadyLimitValue);
+        }
+    
+        /// <summary>
+        /// The soft configuration UI shows the configuration, marks itself dirty on an edit and
+        /// hands the edited configuration and connection back.
+        /// </summary>
+        [Fact]
+        public void SoftConfigUIShowsTheConfigurationAndReturnsTheEdits()
+        {
+            PumpConfigBO configBO = Pump.CreateConfigBO();
+            configBO.Config.ConnectionInfo.ConnectionType = ConnectionTypeEnum.ConnectionType_Hostname;
+            configBO.Config.ConnectionInfo.Hostname = "lc-old";
+            using (var form = new Form())
+            using (var ui = new PumpSoftConfigUI())
+            {
+                form.Controls.Add(ui);
+                form.Show();
+                bool dirty = false;
+                ((IRCUIConfigModifyStateEvents)ui).DirtyEvent += () => dirty = true;
+                ((IRCUIConfigBase)ui).SetConfigSettings(configBO.SerializeCurrentConfig());
+                Application.DoEvents();
+                var hostname = UIControlTests.Find<UltraTextEditor>(ui.Communication, "ultraTextEditorHostname");
+                Assert.Equal("lc-old", hostname.Text);
+
+                hostname.Text = "lc-new";
+                Assert.True(dirty);
+                IRCConnectionInfo connection;
+                ((IRCUIConfigBase)ui).GetConnectionInfo(out connection);
+                Assert.Equal("lc-new", connection.Address);
+                string xml;
+                ((IRCUIConfigBase)ui).GetConfigSettings(out xml);
+                Assert.False(((IRCUIConfigModifyState)ui).IsDirty());
+                PumpConfigBO edited = Pump.CreateConfigBO();
+                edited.DeserializeCurrentConfig(xml);
+                Assert.Equal("lc-new", edited.Config.ConnectionInfo.Hostname);
+            }
+        }
+
+        /// <summary>
+        /// A diagnostic item of the generic interface opens its dialog, which gets the device
+        /// settings from the host, lets the test start only once the prerequisites are confirmed,
+        /// sends the test command and closes.
+        /// </summary>
+        [Fact]
+        public void DiagnosticDialogStartsTheTestOnceThePrerequisitesAreConfirmed()
+        {
+            PumpConfigBO configBO = Pump.CreateConfigBO();
+            string settings = ((IDeviceSettingsBOService)Services.Service).Create(configBO).SerializeCurrentSettings();
+            IGenericCommandBO commandBO = ((ICommandBOService)Services.Service).Create(configBO.Config);
+            using (var genericIF = new PumpGenericIF())
+            {
+                genericIF.SetConfigSettings(configBO.SerializeCurrentConfig());
+                IRCGenericItemBase[] items;
+                genericIF.GetAllItems(out items);
+                IRCGenericItemUI item = items.OfType<IRCGenericItemUI>().Single();
+                var host = (IRCGenericIFCommonControl)item;
+                var sent = new List<string>();
+                bool closed = false;
+                host.DirectControl += xml => sent.Add(xml);
+                host.RequestResponse += xml =>
+                {
+                    var reply = new CommonResponse_ReturnDeviceSettingsType(configBO.Config) { DeviceSettings = settings };
+                    reply.RequestID = ((IRequest)commandBO.Deserialize(xml)).RequestID;
+                    host.ReturnedRequestResponse(commandBO.Serialize(reply));
+                };
+                item.Close += () => closed = true;
+
+                using (var form = new Form())
+                {
+                    var ui = (Control)item.CreateControl();
+                    form.Controls.Add(ui);
+                    form.Show();
+                    Application.DoEvents();
+                    var ok = UIControlTests.Find<UltraButton>(ui, "ultraButtonOK");
+                    Assert.False(ok.Enabled);
+
+                    UIControlTests.Find<UltraCheckEditor>(ui, "ultraCheckBoxConfirmPrerequisits").Checked = true;
+                    Assert.True(ok.Enabled);
+                    ok.PerformClick();
+                }
+
+                Assert.Contains("DiagnosticLampIntensity", Assert.Single(sent));
+                Assert.True(closed);
+            }
         }
     }
 }

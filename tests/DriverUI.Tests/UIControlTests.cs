@@ -1,11 +1,16 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using CE = Agilent.LCDrivers.CE.BusinessObjects;
+using Dad = Agilent.LCDrivers.Dad.BusinessObjects;
+using Sampler = Agilent.LCDrivers.Sampler.BusinessObjects;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -133,6 +138,97 @@ namespace DriverUI.Tests
 
             Assert.Equal(PostTimeModeEnum.PostTime_Set, method.PostTime.PostTimeMode);
             Assert.Equal(7.0, method.PostTime.PostTimeValue);
+        }
+        [Fact]
+        public void ProgramControlAppendsEntriesOfTheDefaultFunctionAndDeletesThem()
+        {
+            var method = Modules.CreateCEMethod();
+            ProgramType program = method.InjectionProgram;
+            using (var form = new Form())
+            {
+                var control = new ProgramUserCtrl();
+                form.Controls.Add(control);
+                control.SetFunctionList(program.GetFunctionMappings());
+                control.SetData(program, typeof(CE.ProgramInstructionApplyPressureType));
+                form.Show();
+                Application.DoEvents();
+                int count = program.ProgramInstructions.Count;
+
+                Find<Button>(control, "ultraButtonAppend").PerformClick();
+                Assert.Equal(count + 1, program.ProgramInstructions.Count);
+                Assert.IsType<CE.ProgramInstructionApplyPressureType>(program.ProgramInstructions[count]);
+
+                var grid = Find<UltraGrid>(control, "ProgramUltraGrid");
+                grid.Rows[count].Selected = true;
+                Find<Button>(control, "ultraButtonDelete").PerformClick();
+                Assert.Equal(count, program.ProgramInstructions.Count);
+            }
+        }
+
+        [Fact]
+        public void PretreatmentControlAppendsEntriesChangesTheirFunctionAndMovesThem()
+        {
+            IGenericLCPretreatmentBO pretreatmentBO = Modules.CreateSamplerPretreatmentBO();
+            var pretreatment = (PretreatmentBaseType)pretreatmentBO.Pretreatment;
+            List<PretreatmentFunctionMapping> mappings = pretreatment.GetFunctionMappings();
+            using (var form = new Form())
+            {
+                var control = new PretreatmentUserCtrl();
+                form.Controls.Add(control);
+                control.SetData(mappings, pretreatment);
+                form.Show();
+                Application.DoEvents();
+
+                var append = Find<Button>(control, "ultraButtonAppend");
+                append.PerformClick();
+                append.PerformClick();
+                Assert.Equal(2, pretreatment.PretreatmentInstruction.Count);
+                Assert.IsType<Sampler.InstructionDraw>(pretreatment.PretreatmentInstruction[1]);
+
+                var grid = Find<UltraGrid>(control, "PretreatmentUltraGrid");
+                UltraGridCell function = grid.Rows[1].Cells["Function"];
+                function.Activate();
+                grid.PerformAction(UltraGridAction.ExitEditMode);
+                function.Value = typeof(Sampler.InstructionInject).ToString();
+                Assert.IsType<Sampler.InstructionInject>(pretreatment.PretreatmentInstruction[1]);
+
+                grid.Rows[0].Selected = false;
+                grid.Rows[1].Selected = true;
+                Find<Button>(control, "ultraButtonMoveUp").PerformClick();
+                Assert.IsType<Sampler.InstructionInject>(pretreatment.PretreatmentInstruction[0]);
+                Assert.IsType<Sampler.InstructionDraw>(pretreatment.PretreatmentInstruction[1]);
+            }
+        }
+
+        [Fact]
+        public void AnalogOutputControlsWriteAttenuationZeroOffsetAndRange()
+        {
+            IGenericConfigBO configBO = Modules.CreateDadConfigBO();
+            var method = (Dad.DadMethod)Modules.CreateDadMethodBO(configBO).Method;
+            var deviceSettings = (Dad.DadDeviceSettings)Modules.CreateDadDeviceSettingsBO(configBO).DeviceSettings;
+            var attenuations = Dad.DadMethod.GetAttenuation1EnumStringList((Dad.IDadConfiguration)configBO.Config);
+            using (var form = new Form())
+            {
+                var output = new AnalogOutput();
+                var range = new AnalogOutputRange();
+                form.Controls.Add(output);
+                form.Controls.Add(range);
+                output.SetData(method.AnalogOutput1, attenuations);
+                range.SetData(deviceSettings, "Output1");
+                form.Show();
+                Application.DoEvents();
+
+                object other = attenuations.Select(a => a.Value).First(v => !Equals(v, method.AnalogOutput1.AnalogAtt));
+                Find<UltraCombo>(output, "ultraComboAttenuation").Value = other;
+                Find<TallalorNumericEditor>(output, "ultraNumericEditorZeroOffset").Value = 20;
+                AnalogOutputRangeEnum otherRange = deviceSettings.Output1 == AnalogOutputRangeEnum.Item1V
+                    ? AnalogOutputRangeEnum.Item100mV : AnalogOutputRangeEnum.Item1V;
+                Find<UltraOptionSet>(range, "ultraOptionSetAnalogOutputRange").Value = otherRange;
+
+                Assert.Equal(other, method.AnalogOutput1.AnalogAtt);
+                Assert.Equal(20, method.AnalogOutput1.AnalogZero);
+                Assert.Equal(otherRange, deviceSettings.Output1);
+            }
         }
     }
 }

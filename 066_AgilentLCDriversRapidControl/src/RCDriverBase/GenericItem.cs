@@ -307,8 +307,9 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             if(m_currentActionUI != null)
             {
-                m_currentActionUI.Dispose();
+                ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
+                actionUI.Dispose();
             }
         }
 

@@ -34,7 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
             set { activation = value; Show(); }
         }
 
-        /// <summary>The value of the column's property of the row's item; setting it writes the item.</summary>
+        /// <summary>The value of the column's property of the row's item; setting it offers the value to BeforeCellUpdate, then writes the item.</summary>
         public object Value
         {
             get
@@ -51,6 +51,8 @@ namespace Infragistics.Win.UltraWinGrid
                     Grid.NotifyCurrentCellDirty(true);
                     return;
                 }
+                if (Grid != null && !Grid.OnBeforeCellUpdate(this, value))
+                    return;
                 if (Column.Property == null)
                     unboundValue = value;
                 else

@@ -70,6 +70,17 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.Actions
         }
 
         /// <summary>
+        /// The settings validation of the base enables the OK button; it stays disabled until the
+        /// prerequisites are confirmed.
+        /// </summary>
+        protected override System.Collections.Generic.List<BOValidationError> OnPerformBusinessValidation()
+        {
+            System.Collections.Generic.List<BOValidationError> errors = base.OnPerformBusinessValidation();
+            ChangeOkButtonEnableState(this.ultraButtonOK.Enabled && this.ultraCheckBoxConfirmPrerequisits.Checked);
+            return errors;
+        }
+
+        /// <summary>
         /// Enables or disables the OK button.
         /// </summary>
         /// <param name="state">The new enabled state.</param>
