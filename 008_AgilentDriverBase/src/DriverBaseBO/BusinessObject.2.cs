@@ -328,6 +328,9 @@ namespace Agilent.DriverBase.DriverBaseBO
         Read,
         ReadWrite,
         ReadOnly = Read, // the name the pump services use
+        Sequence = Read, // the names the sampler's pretreatment dialog maps the host's modes to
+        Method = ReadWrite,
+        Data = Read, Bypass = Read, Active = ReadWrite, // the names the dashboard plug-ins map
     }
 
     /// <summary>
@@ -340,6 +343,11 @@ namespace Agilent.DriverBase.DriverBaseBO
         UserLocal,
         Instrument = InstrumentLocal, // the name the pump services use
         Acquisition = UserLocal, // the name the driver base maps the host's acquisition scope to
+        StoreCharts = Global, // the names the sampler's pretreatment dialog maps the host's scopes to
+        StorePerUser = UserLocal,
+        StoreInstances = InstrumentLocal,
+        Never = Global, Single = InstrumentLocal, Continuously = UserLocal, // the names the dashboard plug-ins map
+        LAS = Global, LC = InstrumentLocal, System = UserLocal,
     }
 
     public interface IDriverStorageService

@@ -11,6 +11,11 @@ namespace Agilent.DriverBase.DriverItems
     Disabled = Control,
     SimCalc = Process,
     RRC = Config,
+    // Names the sampler driver uses for the engines of its control and process interfaces.
+    PreInitialized = Control,
+    Online = Process,
+    // Name the column compartment driver uses for the engine of its control interface's column tag resources.
+    Direct = Control,
   }
 
 

@@ -307,6 +307,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             if(m_currentActionUI != null)
             {
+                // Cleared first: disposing destroys the handle, which raises this event again.
                 ActionUIBase actionUI = m_currentActionUI;
                 m_currentActionUI = null;
                 actionUI.Dispose();

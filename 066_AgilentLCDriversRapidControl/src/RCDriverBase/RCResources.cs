@@ -21,7 +21,9 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase {
 		#region AsyncResourceEvents
 
 		protected enum ResourceEventType {
-			DescriptionsChanged, ValuesChanged
+			DescriptionsChanged, ValuesChanged,
+			InstalledWellplatesChanged = ValuesChanged, // the name the sampler's installed wellplates resources use
+			CurrentChanged = ValuesChanged // the name the column compartment's column tag resources use
 		}
 
 		/// <summary>

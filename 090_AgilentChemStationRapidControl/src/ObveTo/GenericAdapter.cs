@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Agilent.ChemStation.hpcoreApi;
 using Agilent.ChemStation.Instrument.Utils;
-using Agilent.ChemStation.Plugin.UI.Utils;
 using Agilent.ChemStation.RapidControl.ObveTo.Properties;
 using Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces;
-using Agilent.ChemStation.RapidControl.ObbeViaRCNetInterfaces.InterfaceDefinitions.ClientAccessInterfaces;
-using Agilent.ChemStation.RapidControl.ObbeViaRCNetInterfaces.InterfaceEvents;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Diagnostics;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
 using Agilent.ChemStation.RapidControl.Registration;
-using Agilent.ChemStation.RapidControl.Utility;
 using Agilent.ChemStation.Util.PluginServices;
 using Agilent.ChemStation.Util.ViewManagerLib;
 using Agilent.RapidControl.DataInterfaces;
@@ -191,7 +187,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 					}
 				}
 
-				if (m_ModuleInfo.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.WantUploadMethodSupport == ConfigModuleInfoStructure.EUploadMethodSupport.eUploadWholeMethodSupport)
+				if (m_ModuleInfo.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.WantUploadMethodSupport == Common.ConfigModuleInfo.DeviceOption.True)
 				{
 					// Uploading a whole method is offered only on an online instrument.
 					if (AppContext.getInstance().Instrument.IsOfflineInstrument == false)
