@@ -98,7 +98,7 @@ namespace Agilent.LCDrivers.Dashboard.Fld
 			var status = (FldStatusBO) genericStatusBo;
 
 			// Create the PMT Gain entry.
-			mSingleActuals.PMTGain = new Actual<int>(Properties.Resources.resPMTGain, status.Status.PMTGain_Unit, status.Status.PMTGain, status.Status.PMTGain_FormatString);
+			mSingleActuals.PMTGain = new Actual<int>(Properties.Resources.resPMTGain, status.Status.PMTGain_Unit, status.Status.PMTGain, status.Status.PMTGain_FormatString, false);
 			// The gain entry is added before the signals, so it is always the first actual in the
 			// collection.
 			Add(mSingleActuals.PMTGain);
@@ -308,6 +308,15 @@ namespace Agilent.LCDrivers.Dashboard.Fld
 
 		// Property Signal Name.
 		public string SignalName
+		{
+			get
+			{
+				return mSignalName;
+			}
+		}
+
+		// Property Signal Short Name: the signal's letter, the base name it was created with.
+		public string SignalShortName
 		{
 			get
 			{

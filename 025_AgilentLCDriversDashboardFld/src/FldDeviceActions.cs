@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
+using ICommand = System.Windows.Input.ICommand;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ApplicationCustomization;
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;

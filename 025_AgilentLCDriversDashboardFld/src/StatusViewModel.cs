@@ -6,6 +6,7 @@ using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.Fld.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Dashboard.Fld.Properties;
+using StatusViewModelBase = Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.StatusViewModelBase;
 
 namespace Agilent.LCDrivers.Dashboard.Fld
 {

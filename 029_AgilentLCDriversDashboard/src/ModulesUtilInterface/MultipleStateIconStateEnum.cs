@@ -13,6 +13,8 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         // busy, or absent while the module is not connected.
         On = Active, Off = Inactive, Changing = Activate, Ready = Inactive, Busy = Active, Absent = Deactivate,
         // Colour names: gray off, green on, gold changing or busy.
-        Gray = Inactive, Green = Active, Gold = Activate
+        Gray = Inactive, Green = Active, Gold = Activate,
+        // Names the fluorescence plug-in uses: normal (off) and a lamp that is on or balancing.
+        Normal = Inactive, StartupInProgress = Active
     }
 }
