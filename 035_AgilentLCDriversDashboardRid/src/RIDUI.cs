@@ -1,5 +1,4 @@
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
-using Agilent.LCDrivers.Dashboard.PluginInterfaces.Externals;
 using Agilent.LCDrivers.Rid.BusinessObjects;
 using System.Windows;
 using System.Windows.Controls;

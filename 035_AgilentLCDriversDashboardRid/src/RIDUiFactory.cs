@@ -1,6 +1,5 @@
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
-using Agilent.LCDrivers.Dashboard.PluginInterfaces.Externals;
 using Agilent.LCDrivers.Rid.BusinessObjects;
 using System.Collections.Generic;
 using System.Windows.Input;

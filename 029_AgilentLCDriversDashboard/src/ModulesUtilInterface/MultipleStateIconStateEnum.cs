@@ -15,6 +15,8 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         // Colour names: gray off, green on, gold changing or busy.
         Gray = Inactive, Green = Active, Gold = Activate,
         // Names the fluorescence plug-in uses: normal (off) and a lamp that is on or balancing.
-        Normal = Inactive, StartupInProgress = Active
+        Normal = Inactive, StartupInProgress = Active,
+        // Names the refractive index plug-in uses: a valve closed or unknown, and open.
+        Unknown = Inactive, Status2 = Active
     }
 }
