@@ -4,6 +4,7 @@ using Agilent.LCDrivers.Dashboard.FlexCube.Properties;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.LCBaseBO;
 
 namespace Agilent.LCDrivers.Dashboard.FlexCube
 {
@@ -51,6 +52,20 @@ namespace Agilent.LCDrivers.Dashboard.FlexCube
             // Init only adds rows; this pass applies visibility and current values, so every row
             // must already be indexed.
             SetValues(status);
+        }
+
+        public override void Update(IGenericStatusBO genericStatusBo)
+        {
+            var status = (FlexCubeStatus)genericStatusBo.Status;
+            if (status.ConnectionState == DeviceConnectionStates.ONLINE)
+            {
+                SetActualsOnline();
+                SetValues(status);
+            }
+            else
+            {
+                SetActualsOffline();
+            }
         }
 
         /// <summary>

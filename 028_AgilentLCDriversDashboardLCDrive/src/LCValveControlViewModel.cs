@@ -193,6 +193,8 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
                 case ValveVersionEnum.FOURCOLUMNSWITCH:
                 case ValveVersionEnum.FOURCOLUMNSWITCH_WITH_BLEEDDOWN:
                     return ValveLayoutEnum.C_2_L_4;
+                case ValveVersionEnum.F18674ExchangeableValveHeadDefault:
+                    return ValveLayoutEnum.ItemGenericValve;
                 default:
                     throw new ArgumentOutOfRangeException(string.Format("unknown enum {0}", valveVersionEnum));
             }

@@ -172,6 +172,9 @@ namespace Agilent.LCDrivers.LCBaseBO
 		// The valve heads the dashboard plug-ins map to their layouts.
 		VIAL_4_L_USER = Item10Port2Positions600Bar + 1, VIAL_10_L_USER, VIAL_200_L_USER, VIAL_100_L_USER, WASTE_4_L_USER, WASTE_10_L_USER, WASTE_200_L_USER, WASTE_100_L_USER,
 		BLOCK_4_L_USER, BLOCK_10_L_USER, BLOCK_200_L_USER, BLOCK_100_L_USER, TWOPOSITIONSWITCH, TURN_8_L_USER, TURN_10_L_USER, TURN_200_L_USER,
-		SWITCH_300_L_USER, SWITCH_1000_L_USER, THREE_WAY_800_TYPE_B, FOURCOLUMNSWITCH, FOURCOLUMNSWITCH_WITH_BLEEDDOWN
+		SWITCH_300_L_USER, SWITCH_1000_L_USER, THREE_WAY_800_TYPE_B, FOURCOLUMNSWITCH, FOURCOLUMNSWITCH_WITH_BLEEDDOWN,
+		// The FlexCube valve heads the FlexCube dashboard (026) names.
+		F18674ExchangeableValveHeadDefault, G5116V2108Valve, ExchangeableValveHeadStandard, F18676ExchangeableValveHeadFor6WayValveV2, F18670ExchangeableValveHeadFor2SwitchingValves,
+		F18678ExchangeableValveHeadFor17WayValve, F18679ExchangeableValveHeadFor7AnalyticalWorkflow, F18672ExchangeableValveHeadForHiDockSystem
 	}
 }

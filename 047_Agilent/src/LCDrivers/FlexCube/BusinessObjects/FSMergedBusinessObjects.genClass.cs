@@ -479,6 +479,10 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         Generic,
         Pod_8_2,
         Pod_7_3,
+        // The valve heads the FlexCube dashboard (026) maps to its layouts; the generic valve is its default head.
+        V2108ValveWithStatorBoard, F18670ExchangeableValveHeadDefault, F18670ExchangeableValveHeadFor6WayValve, F18670ExchangeableValveHeadFor2SwitchingValves,
+        F18670ExchangeableValveHeadFor17WayValve, F18670ExchangeableValveHeadFor7AnalyticalWorkflow, F18670ExchangeableValveHeadForHiDockSystem, SwitchingValveInDynamicMissingValve,
+        Default = Generic,
     }
     public enum SwitchPositionEnum
     {
