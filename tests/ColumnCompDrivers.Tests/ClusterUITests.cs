@@ -16,21 +16,10 @@ namespace ColumnCompDrivers.Tests
 {
     public class ClusterUITests
     {
-        /// <summary>The driver data storage the cluster's configuration asks its services for.</summary>
-        private sealed class DriverServices : IServiceProvider
-        {
-            private readonly IDriverStorageService m_storage = new TransientDriverStorageService();
-
-            public object GetService(Type serviceType)
-            {
-                return serviceType == typeof(IDriverStorageService) ? m_storage : null;
-            }
-        }
-
         /// <summary>
-        /// A cluster of two compartments with a 6 port/2 position valve each (the first the
-        /// inlet); the second position of the inlet's valve leads to the bypass, the column at the
-        /// first position has the ID "C18".
+        /// A cluster of two compartments with a 9 port/8 position valve each, the first the
+        /// inlet, the second the outlet: the first valve position leads to the column "C18" at
+        /// the upper left of the first compartment, the second to the bypass.
         /// </summary>
         internal static ColumnCompClusterConfigBO Config(string host, params string[] serials)
         {
