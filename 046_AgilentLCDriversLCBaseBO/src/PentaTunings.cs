@@ -33,7 +33,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         ConnectionType_Hostname,
         ConnectionType_IPAddress,
         // Names the driver base uses for these connection types.
-        Hostname = ConnectionType_Hostname, IPAddress = ConnectionType_IPAddress, ConnectHostname = ConnectionType_Hostname, ConnectIPAddress = ConnectionType_IPAddress
+        Hostname = ConnectionType_Hostname, IPAddress = ConnectionType_IPAddress, ConnectHostname = ConnectionType_Hostname, ConnectIPAddress = ConnectionType_IPAddress,
+        // Names the auto-configuration and the combined configuration use: a LAN address and the host name option are host names.
+        LAN = ConnectionType_Hostname, HostName = ConnectionType_Hostname, hostName = ConnectionType_Hostname, ipAddress = ConnectionType_IPAddress
     }
 
     /// <summary>
@@ -50,7 +52,13 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Online = eOnline, Offline = eOffline, Connected = eOnline, DeviceConnectionState_Connect = eOnline,
         // Names the driver base maps to the host's states; the error state is one no module access reports.
-        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline
+        Disconnected = eOffline, Error, Idle = eOnline, ONLINE = eOnline,
+        // Name the valve driver uses for the connected state.
+        OnlineReady = eOnline,
+        // Names the dashboard plug-ins map.
+        Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
+        // Name the DAD dashboard uses for the connected state.
+        connected = eOnline
     }
 
     public enum DeviceErrorStates
@@ -72,7 +80,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the module access code uses for these states.
         Unknown = eUnknown, Ready = eReady, NotReady = eNotReady, Not_ready = eNotReady, Unready = eNotReady, None = eUnknown,
         // Names the driver base uses; locked is a state no module access reports.
-        Offline = eUnknown, Locked = eNotReady + 1
+        Offline = eUnknown, Locked = eNotReady + 1,
+        Busy = Locked, // the name the dashboard plug-ins map
     }
 
     /// <summary>
@@ -96,7 +105,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the driver base maps to the host's run states.
         NotReady = eRStandby, PrepareForRun = eRInjecting, Starting = eUnknown, Offline = eUnknown,
         // The state the detector drivers' diagnostic tests wait for: the detector idle and ready.
-        RampDown = eRIdle, DeviceRunState_Ready = eRIdle
+        RampDown = eRIdle, DeviceRunState_Ready = eRIdle,
+        // Names the dashboard plug-ins map; power down/up are states no module access reports.
+        PostRunning = eRPostrun, Ready = eRIdle, PowerDown = eRPostrun + 1, PowerUp = eRPostrun + 2
     }
 
     public enum DeviceSeriesEnum
@@ -121,7 +132,19 @@ namespace Agilent.LCDrivers.LCBaseBO
         Ardus = NOT_SET + 3, InfinityI = NOT_SET + 4, SeriesA = LC1120, SeriesB = LC11001200, Infinity_LC = InfinityIIDevice,
         // Names the column compartment driver (057) uses: the series with the 1120 help files and key slot 1200, and
         // the 1100/1200 series with key slot 108900.
-        RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200
+        RC = LC1120, Lc1100Series = LC1120, AgilentOneSeries = LC1120, PICOSeries = LC11001200,
+        // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
+        // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
+        G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
+        // Name the pump dashboard (033) uses for the 1100/1120/1125 series.
+        SeriesOneThousand = LC1120,
+        // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
+        // the detector drivers have them; a series that no module here reports.
+        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6,
+        // Name the DAD dashboard (022) uses for the series with the 1120 help files.
+        SSeries = LC1120,
+        // Name the VWD dashboard (039) uses for the 1100/1200 series.
+        LC1100or1200 = LC11001200
     }
 
     public enum EMFStateEnum
@@ -130,7 +153,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         Warning,
         Unknown,
         // Names the cluster module access uses for these states.
-        Off = Ok, Low = Warning, High = Unknown
+        Off = Ok, Low = Warning, High = Unknown,
+        On = Unknown, // the name the dashboard plug-ins map
     }
 
     /// <summary>

@@ -4,9 +4,8 @@ using Agilent.ChemStation.AuthorizationService;
 using Agilent.ChemStation.hpcoreApi;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.LogicalInstrument.Contract;
-using Agilent.ChemStation.UI.MrcView.MainMrcContainer;
 using Agilent.ChemStation.Util.BspProxyLib;
-using Agilent.ChemStation.Util.BspProxyLib.BspTypes;
+using static Agilent.ChemStation.Util.BspProxyLib.BspTypes;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.ChemStation.VersionInfo;
@@ -461,13 +460,13 @@ namespace Agilent.ChemStation.RapidControl.Common
             switch (permissions)
             {
                 case EPermissions.eInstrumentConfigurationEdit:
-                    bRetVal = m_AuthService.IsPermitted(Privileges.feature_configuration_manual_mode);
+                    bRetVal = m_AuthService.IsPermitted(Privileges.InstrumentConfigurationEdit);
                     break;
                 case EPermissions.eInstrumentSetupEdit:
-                    bRetVal = m_AuthService.IsPermitted(Privileges.feature_access_instrument_setup);
+                    bRetVal = m_AuthService.IsPermitted(Privileges.InstrumentSetupEdit);
                     break;
                 case EPermissions.eStartRun:
-                    bRetVal = m_AuthService.IsPermitted(Privileges.feature_run_sample);
+                    bRetVal = m_AuthService.IsPermitted(Privileges.RunRun);
                     break;
             }
 
@@ -816,7 +815,9 @@ namespace Agilent.ChemStation.RapidControl.Common
             /// <summary>
             /// Manager rights.
             /// </summary>
-            eManager
+            eManager,
+
+            eUserLevel = eOperator
         }
 
         /// <summary>

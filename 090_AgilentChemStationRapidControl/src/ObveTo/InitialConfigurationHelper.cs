@@ -17,7 +17,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         protected static TraceSource m_TraceSource = new TraceSource("ObveTo.RapidControlAdapter");
 
         private readonly int m_InstrumentID;
-        private readonly Instrument m_InstrumentInfo;
+        private readonly Registration.Instrument m_InstrumentInfo;
         private readonly Module m_ModuleInfo;
         private InterfaceWrapper.RCCombinedConfigUI m_tmpCombinedConfigUI;
         private InterfaceWrapper.RCConfigUI m_tmpConfigUI;
@@ -158,7 +158,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         public static InterfaceWrapper.RCConfigIF GetConfigIF(ModuleConfig moduleConfig, bool setConfig)
         {
             Module moduleInfo;
-            Instrument rcInstrumentRegistration;
+            Registration.Instrument rcInstrumentRegistration;
 
             GetModuleInfoFromRCRegistration(moduleConfig, out moduleInfo, out rcInstrumentRegistration);
 
@@ -175,7 +175,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
         public static void GetModuleInfoFromRCRegistration(ModuleConfig moduleConfig,
                                                              out Module module,
-                                                             out Instrument inst)
+                                                             out Registration.Instrument inst)
         {
             // Throws when the ImportID is not registered, so callers never receive unset module or
             // instrument data.
@@ -452,7 +452,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                     // The interface access provider is passed on only when running as the
                     // AodServerPlugin, and only if the editor supports receiving it.
-                    if (AppContext.getInstance().ApplicationContext == EApplicationContext.AodServerPlugin)
+                    if (AppContext.getInstance().ApplicationContext == AppContext.EApplicationContext.AodServerPlugin)
                     {
                         var defaultResourceContainer = new ApplicationDefaultResourcesContainer();
                         var applicationInterfaceAccessProvider = new ApplicationInterfaceAccessProvider(defaultResourceContainer);
@@ -576,7 +576,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         {
             ModuleInfo moduleInfo = new ModuleInfo(-1)
             {
-                ChemStationInstrumentInfo = new Common.ChemStationInstrumentInfo(m_InstrumentID),
+                ChemStationInstrumentInfo = new RapidControl.Common.ChemStationInstrumentInfo(m_InstrumentID),
                 ChemStationProductWithOrdinal = null,
                 RCModuleRegistration = m_ModuleInfo,
                 RCInstrumentRegistration = m_InstrumentInfo,
@@ -613,9 +613,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             {
                 // A new default callback and handler are created for every request, so no state is
                 // kept between calls.
-                Common.DriverRequestCallback callback = new Common.DriverRequestCallback();
+                RapidControl.Common.DriverRequestCallback callback = new RapidControl.Common.DriverRequestCallback();
 
-                Common.DriverRequestHandler handler = new Common.DriverRequestHandler(callback.DefaultDriverRequestCallback);
+                RapidControl.Common.DriverRequestHandler handler = new RapidControl.Common.DriverRequestHandler(callback.DefaultDriverRequestCallback);
                 handler.HandleRequest(identifiers, ref DriverRequestList);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.Adapter.Control;
 using System.Windows.Forms;
 using Agilent.ChemStation.RapidControl.PersistStorage;
 using Agilent.ChemStation.RapidControl.InterfaceWrapper;
@@ -139,7 +138,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
         {
             get
             {
-                return (Module.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.EnablePretreatment != Configuration.ConfigModuleInfo.DeviceOption.False
+                return (Module.ModuleAdapterInstance.DataAdapter.ConfigModuleInfo.EnablePretreatment != ConfigModuleInfo.DeviceOption.False
 				    && Module.ModuleAdapterInstance.DataAdapter.ProcessIF.IsIRCProcessIFPretreatSupported());
             }
         }
