@@ -24,11 +24,19 @@ namespace ColumnCompDrivers.Tests
             configIF.SetConfigSettings(xml);
             int[] slots;
             configIF.GetKeySlots(out slots);
+            var compactIF = Driver.ColumnComp.Create<IRCConfigIFBase>("CompactLCConfigIF");
+            string compactXml;
+            compactIF.GetDefaultConfigSettings(out compactXml);
+            compactIF.SetConfigSettings(compactXml);
+            int[] compactSlots;
+            compactIF.GetKeySlots(out compactSlots);
 
             ColumnCompConfig config = Read(xml);
             Assert.Equal("G1316A", config.ModuleType);
             Assert.False(config.IsColumnSwitchingValveInstalled);
             Assert.Equal(new[] { 108900 }, slots);
+            Assert.Equal("G4283A", Read(compactXml).ModuleType);
+            Assert.Equal(new[] { 1200 }, compactSlots);
         }
 
         /// <summary>
