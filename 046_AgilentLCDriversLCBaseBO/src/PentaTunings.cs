@@ -11,7 +11,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         Paused,
         Running,
         // Names the module access code uses for these states.
-        Started = Running, Busy = Running, NotBusy = Idle, Ended = Idle, Off = Idle, AcquisitionJobPaused = Paused
+        Started = Running, Busy = Running, NotBusy = Idle, Ended = Idle, Off = Idle, AcquisitionJobPaused = Paused,
+        // Name the fraction collector driver uses for a running job.
+        BUSY = Running
     }
 
     public enum AlignmentEnum
@@ -58,7 +60,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the dashboard plug-ins map.
         Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
         // Name the DAD dashboard uses for the connected state.
-        connected = eOnline
+        connected = eOnline, CONNECTED = eOnline
     }
 
     public enum DeviceErrorStates

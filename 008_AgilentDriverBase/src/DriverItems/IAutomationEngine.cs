@@ -16,7 +16,7 @@ namespace Agilent.DriverBase.DriverItems
     Online = Process,
     // Names the column compartment drivers use for the engine of their control interfaces' column tag resources.
     Direct = Control,
-    RunMode = Control,
+    RunMode = Control, OnPremise = Control
   }
 
 
