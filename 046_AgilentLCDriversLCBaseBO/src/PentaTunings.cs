@@ -59,8 +59,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         OnlineReady = eOnline,
         // Names the dashboard plug-ins map.
         Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
-        // Name the fraction collector driver uses for the connected state.
-        CONNECTED = eOnline
+        // Name the DAD dashboard uses for the connected state.
+        connected = eOnline, CONNECTED = eOnline
     }
 
     public enum DeviceErrorStates
@@ -138,9 +138,15 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Names the FlexCube driver (062) uses: G1200 the series with key slot 1200, LC1200 and Infinity the
         // 1100/1200 series (key slot 108900, the FlexCube's own); an LC/MS system series that no module here reports.
         G1200 = LC1120, LC1200 = LC11001200, Infinity = LC11001200, AgilentLCMSSystem = NOT_SET + 5,
+        // Name the pump dashboard (033) uses for the 1100/1120/1125 series.
+        SeriesOneThousand = LC1120,
         // Names the interface box driver (069) uses: the series of its key slots 1200 and 108900, as
         // the detector drivers have them; a series that no module here reports.
-        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6
+        InfinitySeries = LC1120, InfinityIISeries = LC11001200, UltraLite = NOT_SET + 6,
+        // Name the DAD dashboard (022) uses for the series with the 1120 help files.
+        SSeries = LC1120,
+        // Name the VWD dashboard (039) uses for the 1100/1200 series.
+        LC1100or1200 = LC11001200
     }
 
     public enum EMFStateEnum

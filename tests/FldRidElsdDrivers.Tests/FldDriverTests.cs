@@ -10,6 +10,7 @@ using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.ProcessInterfaces;
 using System.Windows.Forms;
 using Agilent.RapidControl.Types;
+using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Xunit;
@@ -238,7 +239,126 @@ namespace FldRidElsdDrivers.Tests
             Assert.True(trace.Acquire);
             Assert.Equal(7 * 60, trace.RunTime);
             Assert.Equal(74.08, trace.SampleFreq);
-            Assert.StartsWith("FLD 1: ", trace.TraceName);
+            Assert.Equal("FLD 1: Signal A", trace.TraceName);
+        }
+    
+        /// <summary>
+        /// The configuration UI shows the module of the configuration and writes the external
+        /// contacts option edited there back into the configuration XML.
+        /// </summary>
+        [Fact]
+        public void ConfigUIShowsTheModuleAndWritesTheOptionBack()
+        {
+            string xml;
+            using (var form = new Form())
+            {
+                var configUI = Driver.Create<Control>(Assembly, Ns + "ConfigUI");
+                form.Controls.Add(configUI);
+                ((IRCUIConfigBase)configUI).SetConfigSettings(ConfigBO("lc-fld", "DE00000608").SerializeCurrentConfig());
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal("DE00000608", Driver.Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(configUI, "ultraTextEditorSerialNumber").Text);
+                var contacts = Driver.Find<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(configUI, "ultraCheckEditorExternalContacts");
+                Assert.True(contacts.Visible);
+                contacts.Checked = true;
+                ((IRCUIConfigBase)configUI).GetConfigSettings(out xml);
+            }
+
+            FldConfigBO configBO = ConfigBO();
+            configBO.DeserializeCurrentConfig(xml);
+            Assert.True(configBO.Config.IsExternalContactsBoardInstalled);
+            Assert.Equal("DE00000608", configBO.Config.SerialNumber);
+        }
+    
+        /// <summary>
+        /// The scan items of the generic interface start a 3D scan on the detector and abort it.
+        /// </summary>
+        [Fact]
+        public void GenericIFScanItemsStartAndAbortAScan()
+        {
+            using (var host = new Host(Assembly, Ns, ConfigBO("fld-driver-scan", "DE00000604").SerializeCurrentConfig()))
+            {
+                host.CreateGenericIF();
+                var take = host.Item<IRCGenericItemAction>("Take3DScanActionItem");
+                var abort = host.Item<IRCGenericItemAction>("AbortScanActionItem");
+                Assert.True(take.Enabled);
+                Assert.False(abort.Enabled);
+
+                take.Execute();
+                Driver.WaitFor(() => Status(host).IsScanRunning);
+                host.PushStatus();
+                Assert.False(take.Enabled);
+                Assert.True(abort.Enabled);
+                abort.Execute();
+                Driver.WaitFor(() => !Status(host).IsScanRunning);
+            }
+        }
+    
+        /// <summary>
+        /// With a method that acquires emission spectra, the control interface delivers the
+        /// spectra of a run as fluorescence spectra in the method's range and steps.
+        /// </summary>
+        [Fact]
+        public void ControlIFDeliversTheSpectraOfARun()
+        {
+            FldConfigBO configBO = ConfigBO("fld-driver-spectra", "DE00000605");
+            using (var host = new Host(Assembly, Ns, configBO.SerializeCurrentConfig()))
+            {
+                FldMethodBO methodBO = MethodBO(configBO);
+                methodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
+                methodBO.Method.StopTime.StopTimeValue = 0.02;
+                methodBO.Method.MultiWavelengthSettings.MultiWavelengthMode = MultiWavelengthModeEnum.MultiEmission;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.Mode = SpectraAcquisitionModeEnum.AllInPeak;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.WavelengthFrom = 300;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.WavelengthTo = 500;
+                methodBO.Method.MultiWavelengthSettings.EmissionSpectra.WavelengthStep = 10;
+                ((IRCControlRun)host.Control).DownloadSettings(methodBO.SerializeCurrentMethod(), new DownloadInfo { DownloadOnly = false });
+                ((IRCControlRun)host.Control).InitializeDeviceForRun(new InitializeDeviceFlags());
+                host.Control.StartRun();
+                Driver.WaitFor(() => host.HasRunState(EDeviceRunStates.eRun));
+                Driver.WaitFor(() => ((IRCControlRun)host.Control).IsDeviceRunComplete());
+
+                var spectra = new List<IRCUVSpectra>();
+                Driver.WaitFor(() =>
+                {
+                    IRCUVSpectra[] data;
+                    IRCUVSpectrumTraceDataInfo info;
+                    ((IRCControlUVSpectrumTraces)host.Control).GetUVSpectrumRunTraceData(1, out data, out info);
+                    spectra.AddRange(data);
+                    return info.EndOfData;
+                });
+                Assert.NotEmpty(spectra);
+                var spectrum = (IRCUVSpectraFLD)spectra[0];
+                Assert.Equal(300, spectrum.SpectrumWavelengthStart);
+                Assert.Equal(500, spectrum.SpectrumWavelengthTo);
+                Assert.Equal(10, spectrum.SpectrumWavelengthStep);
+                Assert.Equal(510, spectrum.DataStream.Max());
+            }
+        }
+    
+        /// <summary>
+        /// The time table editor of a PMT gain change edits its entry.
+        /// </summary>
+        [Fact]
+        public void PMTGainTimeTableEditorEditsItsEntry()
+        {
+            FldMethodBO methodBO = MethodBO(ConfigBO());
+            var entry = (ChangePMTGain)methodBO.Method.Timetable.CreateInstruction(typeof(ChangePMTGain));
+            methodBO.Method.Timetable.TimetableEntry.Add(entry);
+            using (var form = new Form())
+            using (var grid = new Infragistics.Win.UltraWinGrid.UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.Create<Control>(Assembly, Ns + "TTPMT", entry, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                Driver.Find<TallalorNumericEditor>(editor, "ultraNumericEditorPMTGain").Value = 13.0;
+            }
+
+            Assert.Equal(13, entry.PMTGain);
         }
     }
 }

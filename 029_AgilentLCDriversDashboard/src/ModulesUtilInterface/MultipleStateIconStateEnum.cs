@@ -8,6 +8,15 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         Inactive,
         Activate,
         Active,
-        Deactivate
+        Deactivate,
+        // Names the module plug-ins use: a lamp or heater on, off or changing; a utility ready,
+        // busy, or absent while the module is not connected.
+        On = Active, Off = Inactive, Changing = Activate, Ready = Inactive, Busy = Active, Absent = Deactivate,
+        // Colour names: gray off, green on, gold changing or busy.
+        Gray = Inactive, Green = Active, Gold = Activate,
+        // Names the fluorescence plug-in uses: normal (off) and a lamp that is on or balancing.
+        Normal = Inactive, StartupInProgress = Active,
+        // Names the refractive index plug-in uses: a valve closed or unknown, and open.
+        Unknown = Inactive, Status2 = Active
     }
 }

@@ -6,5 +6,6 @@ namespace Agilent.RapidControl.UI.AutoConfigInterfaces
         void GetDeviceInformation(out string[] deviceID, out string[] autoConfigSettings);
         void SetDeviceInformation(string[] deviceID, string[] autoConfigSettings);
         void ShowHelp();
+        bool ValidateConfigSettings();
     }
 }
