@@ -99,10 +99,12 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridRow row = SelectedRow;
                 if (row == null)
                     return dataSource == null && !string.IsNullOrEmpty(Text) ? Text : null;
+                BindValueColumn();
                 return string.IsNullOrEmpty(ValueMember) ? row.ListObject : row.Cells[ValueMember].Value;
             }
             set
             {
+                BindValueColumn();
                 for (int i = 0; i < Rows.Count; i++)
                 {
                     object rowValue = string.IsNullOrEmpty(ValueMember) ? Rows[i].ListObject : Rows[i].Cells[ValueMember].Value;
@@ -115,6 +117,32 @@ namespace Infragistics.Win.UltraWinGrid
                 SelectedIndex = -1;
                 if (value != null && base.DropDownStyle != ComboBoxStyle.DropDownList)
                     Text = value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Reads the columns again when the value member has none: a list bound by a data member
+        /// of a binding source that holds only a type shows its items' properties once it gets its
+        /// object.
+        /// </summary>
+        private void BindValueColumn()
+        {
+            if (dataSource != null && !string.IsNullOrEmpty(ValueMember) && DisplayLayout.Bands.Count > 0 && !DisplayLayout.Bands[0].Columns.Exists(ValueMember))
+                DisplayLayout.Bind(dataSource, string.Empty);
+        }
+
+        /// <summary>
+        /// The selected row. A binding source of the driver controls moves to its new list's first
+        /// item before it reports the new list, so the position can name a row the combo does not
+        /// show yet; the selection follows once the rows are there.
+        /// </summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (value < Items.Count)
+                    base.SelectedIndex = value;
             }
         }
 

@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.FlexCube.BusinessObjects;
+using Agilent.RapidControl.ConfigInterfaces;
+using Agilent.RapidControl.UI.ConfigInterfaces;
+using Agilent.RapidControl.UI.MethodInterfaces;
+using Infragistics.Win.UltraWinEditors;
+using Xunit;
+
+namespace FlexCubePrepPumpDrivers.Tests
+{
+    public class FlexCubeUITests
+    {
+        internal static string DefaultConfigXml()
+        {
+            string xml;
+            Driver.FlexCube.Create<IRCConfigIFBase>("ConfigIF").GetDefaultConfigSettings(out xml);
+            return xml;
+        }
+
+        /// <summary>
+        /// The configuration UI offers the FlexCube's module type, shows the configuration the host
+        /// hands in and gives it back as XML with the user's edit.
+        /// </summary>
+        [Fact]
+        public void ConfigUIShowsTheConfigurationAndWritesTheEditBack()
+        {
+            string edited;
+            using (var form = new Form())
+            {
+                var configUI = Driver.FlexCube.Create<Control>("ConfigUI");
+                form.Controls.Add(configUI);
+                ((IRCUIConfigBase)configUI).SetConfigSettings(DefaultConfigXml());
+                form.Show();
+                Application.DoEvents();
+
+                var typeID = Driver.Find<UltraComboEditor>(configUI, "ultraComboTypeID");
+                Assert.Equal("G4227A", string.Join(",", typeID.Items.Cast<object>().Select(i => i.ToString())));
+                var rightValve = Driver.Find<UltraCheckEditor>(configUI, "ultraCheckEditorIsRightValveInstalled");
+                Assert.True(rightValve.Checked);
+                rightValve.Checked = false;
+                ((IRCUIConfigBase)configUI).GetConfigSettings(out edited);
+            }
+
+            FlexCubeConfig config = FlexCubeConfigurationTests.Read(edited);
+            Assert.False(config.IsRightValveInstalled);
+            Assert.True(config.IsLeftValveInstalled);
+        }
+    
+        internal static FlexCubeConfigBO ConfigBO(string xml)
+        {
+            var configBO = (FlexCubeConfigBO)((IConfigBOService)Services.Service).Create(null, "G4227A");
+            configBO.DeserializeCurrentConfig(xml);
+            return configBO;
+        }
+
+        internal static FlexCubeMethodBO MethodBO(FlexCubeConfigBO configBO)
+        {
+            return (FlexCubeMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
+        }
+
+        /// <summary>
+        /// The method UI shows the pump flow and the use of the pump of the method and hands the
+        /// edits back in the method XML.
+        /// </summary>
+        [Fact]
+        public void MethodUIShowsTheMethodAndWritesTheEditsBackAsMethodXml()
+        {
+            FlexCubeConfigBO configBO = ConfigBO(DefaultConfigXml());
+            FlexCubeMethodBO methodBO = MethodBO(configBO);
+            methodBO.Method.UsePump = true;
+            methodBO.Method.Pump.Flow = 1.5;
+            string xml;
+            using (var form = new Form())
+            {
+                var ui = Driver.FlexCube.Create<Control>("MethodUI");
+                form.Controls.Add(ui);
+                ((IRCUIMethodBase)ui).SetConfigSettings(configBO.SerializeCurrentConfig());
+                ((IRCUIMethodBase)ui).SetMethodSettings(methodBO.SerializeCurrentMethod());
+                form.Show();
+                Application.DoEvents();
+
+                var flow = Driver.Find<UltraComboEditor>(ui, "ultraComboEditorFlow");
+                Assert.Equal(1.5, Convert.ToDouble(flow.Value));
+                Assert.True(Driver.Find<UltraCheckEditor>(ui, "ultraCheckEditorUsePump").Checked);
+                flow.Value = 3.0;
+                Driver.Find<UltraCheckEditor>(ui, "ultraCheckEditorUseValveRight").Checked = false;
+                ((IRCUIMethodBase)ui).GetMethodSettings(out xml);
+            }
+
+            FlexCubeMethodBO edited = MethodBO(configBO);
+            edited.DeserializeCurrentMethod(xml);
+            Assert.Equal(3.0, edited.Method.Pump.Flow);
+            Assert.True(edited.Method.UsePump);
+            Assert.False(edited.Method.UseValveRight);
+        }
+    }
+}
