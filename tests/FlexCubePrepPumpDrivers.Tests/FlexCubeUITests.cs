@@ -7,6 +7,7 @@ using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace FlexCubePrepPumpDrivers.Tests
@@ -95,6 +96,63 @@ namespace FlexCubePrepPumpDrivers.Tests
             Assert.Equal(3.0, edited.Method.Pump.Flow);
             Assert.True(edited.Method.UsePump);
             Assert.False(edited.Method.UseValveRight);
+        }
+    
+        /// <summary>
+        /// The editor of a pump-for-time entry edits its pump time and, through its pump options,
+        /// its flow.
+        /// </summary>
+        [Fact]
+        public void PumpForTimeTimeTableEditorEditsItsEntry()
+        {
+            FlexCubeMethodBO methodBO = MethodBO(ConfigBO(DefaultConfigXml()));
+            var entry = (PumpForTime)methodBO.Method.Timetable.CreateInstruction(typeof(PumpForTime));
+            methodBO.Method.Timetable.TimetableEntry.Add(entry);
+            using (var form = new Form())
+            using (var grid = new UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.FlexCube.Create<Control>("TTPumpForTime", entry, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                Driver.Find<UltraNumericEditor>(editor, "ultraNumericEditorDuration").Value = 7;
+                Driver.Find<UltraCheckEditor>(editor, "ultraCheckEditorFlow").Checked = true;
+                Driver.Find<UltraComboEditor>(editor, "ultraComboEditorFlow").Value = 2.5;
+            }
+
+            Assert.Equal(7, entry.PumpOnTime);
+            Assert.True(entry.FlowSpecified);
+            Assert.Equal(2.5, entry.Flow);
+        }
+
+        /// <summary>
+        /// The editor of a valve position change offers the positions of the method's valve and
+        /// edits the entry's position.
+        /// </summary>
+        [Fact]
+        public void PositionTimeTableEditorEditsItsEntry()
+        {
+            FlexCubeMethodBO methodBO = MethodBO(ConfigBO(DefaultConfigXml()));
+            var entry = (ChangePositionValveLeft)methodBO.Method.Timetable.CreateInstruction(typeof(ChangePositionValveLeft));
+            methodBO.Method.Timetable.TimetableEntry.Add(entry);
+            entry.PositionSwitchMode = SwitchPositionEnum.PositionValueSpecified;
+            using (var form = new Form())
+            using (var grid = new UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.FlexCube.Create<Control>("TTPosition", entry, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                var position = Driver.Find<UltraCombo>(editor, "ultraComboPosition");
+                Assert.Equal(methodBO.Method.ValveLeft.PositionDescription.Count, position.Rows.Count);
+                position.Value = 2;
+            }
+
+            Assert.Equal(2, entry.Position);
         }
     }
 }
