@@ -1,6 +1,7 @@
 using Agilent.LCDrivers.FlexCube.BusinessObjects;
 using Agilent.RapidControl.ControlInterfaces;
 using Agilent.RapidControl.DataInterfaces;
+using Agilent.RapidControl.ProcessInterfaces;
 using Agilent.RapidControl.Types;
 using Xunit;
 
@@ -44,6 +45,35 @@ namespace FlexCubePrepPumpDrivers.Tests
                 Driver.WaitFor(() => host.HasRunState(EDeviceRunStates.eRun));
                 Driver.WaitFor(() => ((IRCControlRun)host.Control).IsDeviceRunComplete());
             }
+        }
+    }
+
+    public class FlexCubeProcessTests
+    {
+        /// <summary>
+        /// The process interface takes the configuration and method the host hands in, validates
+        /// the method and gives the expected traces their min/max scaling.
+        /// </summary>
+        [Fact]
+        public void ProcessIFValidatesTheMethodAndScalesTheExpectedTraces()
+        {
+            FlexCubeConfigBO configBO = FlexCubeUITests.ConfigBO(FlexCubeUITests.DefaultConfigXml());
+            FlexCubeMethodBO methodBO = FlexCubeUITests.MethodBO(configBO);
+            methodBO.Method.Pump.Flow = 2.5;
+            var processIF = Driver.FlexCube.Create<IRCProcessIFBase>("ProcessIF");
+            processIF.SetConfigSettings(configBO.SerializeCurrentConfig());
+            ((IRCProcessIFMethod)processIF).SetMethodSettings(methodBO.SerializeCurrentMethod());
+
+            Assert.True(((IRCProcessIFMethod)processIF).ValidateEntireMethod());
+            string xml;
+            ((IRCProcessIFMethod)processIF).GetMethodSettings(out xml);
+            FlexCubeMethodBO read = FlexCubeUITests.MethodBO(configBO);
+            read.DeserializeCurrentMethod(xml);
+            Assert.Equal(2.5, read.Method.Pump.Flow);
+            int scaleType;
+            double min, max;
+            ((IRCProcessIFExpectedTrace)processIF).GetExpectedTraceScaling(1, out scaleType, out min, out max);
+            Assert.Equal(2, scaleType);
         }
     }
 
