@@ -1,9 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -42,6 +43,47 @@ namespace FlexCubePrepPumpDrivers.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// Runs open, which shows modal dialogs, and hands each dialog to answer as it appears;
+        /// a dialog still open after ten seconds is cancelled and fails the test.
+        /// </summary>
+        public static void Answer(Action open, Action<Form> answer)
+        {
+            var answered = new List<Form>();
+            string timedOut = null;
+            Exception failure = null;
+            DateTime end = DateTime.Now.AddSeconds(10);
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (!answered.Contains(dialog))
+                        {
+                            answered.Add(dialog);
+                            dialog.BeginInvoke((Action)(() =>
+                            {
+                                try { answer(dialog); }
+                                catch (Exception ex) { failure = failure ?? ex; }
+                            }));
+                        }
+                        else if (DateTime.Now > end)
+                        {
+                            timedOut = dialog.GetType().Name;
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+            Assert.True(timedOut == null, timedOut + " was not answered in time");
+            Assert.True(answered.Count > 0, "no dialog was shown");
+        }
+
         public static void WaitFor(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(10);
@@ -49,7 +91,7 @@ namespace FlexCubePrepPumpDrivers.Tests
             {
                 Assert.True(DateTime.Now < end, "condition not reached in time");
                 Application.DoEvents();
-                Thread.Sleep(20);
+                System.Threading.Thread.Sleep(20);
             }
         }
     }

@@ -43,5 +43,26 @@ namespace FlexCubePrepPumpDrivers.Tests
             Assert.Equal("PrepPumpCluster", config.ModuleType);
             Assert.Equal(new[] { 1200 }, slots);
         }
+    
+        /// <summary>
+        /// The auto-configuration the host hands in is the cluster's configuration as its module
+        /// access found it: the configuration interface takes its pumps over.
+        /// </summary>
+        [Fact]
+        public void ConfigIFTakesTheAutoConfiguredPumpsOver()
+        {
+            var configIF = Driver.PrepPumpCluster.Create<IRCConfigIFBase>("ConfigIF");
+            PrepPumpClusterConfigBO found = PrepPumpClusterUITests.ConfigBO("lc-prep", "DE00000411", "DE00000412");
+
+            ((IRCConfigIFAutoCFGBase)configIF).SetAutoConfigSettings(found.SerializeCurrentConfig());
+            string xml;
+            ((IRCConfigIFAutoCFGBase)configIF).GetConfigSettings(out xml);
+
+            PrepPumpClusterConfig config = Read(xml);
+            Assert.Equal("lc-prep", config.ConnectionInfo.Hostname);
+            Assert.Equal(2, config.PumpSubConfigs.NumberOfConfiguredModules);
+            Assert.Equal("DE00000412", config.PumpSubConfigs.PumpSubConfig[1].SerialNumber);
+            Assert.True(config.PumpSubConfigs.PumpSubConfig[0].IsClusterMaster);
+        }
     }
 }
