@@ -1,0 +1,43 @@
+using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
+using Agilent.RapidControl.ControlInterfaces;
+using Agilent.RapidControl.Types;
+using Xunit;
+
+namespace FlexCubePrepPumpDrivers.Tests
+{
+    public class PrepPumpClusterControlTests
+    {
+        /// <summary>
+        /// The control interface joins the cluster's pumps its configuration names, downloads the
+        /// method to the master, runs it and reports the states and the pumps' actuals.
+        /// </summary>
+        [Fact]
+        public void ControlIFConnectsDownloadsRunsAndReportsStates()
+        {
+            const string hostName = "prep-driver-run";
+            PrepPumpClusterConfigBO configBO = PrepPumpClusterUITests.ConfigBO(hostName, "DE00000501", "DE00000502");
+            using (var host = new Host(Driver.PrepPumpCluster, configBO.SerializeCurrentConfig()))
+            {
+                Assert.Equal("RA 0000 CCFG \"G1361A:DE00000501;G1361A:DE00000502\"", Module.Send(hostName, "CCFG?"));
+
+                PrepPumpClusterMethodBO methodBO = PrepPumpClusterUITests.MethodBO(configBO);
+                methodBO.Method.Flow = 2.5;
+                methodBO.Method.StopTime.StopTimeValue = 0.02;
+                ((IRCControlRun)host.Control).DownloadSettings(methodBO.SerializeCurrentMethod(), new DownloadInfo { DownloadOnly = false });
+                Assert.Equal("RA 0000 FLOW 2.500", Module.Send(hostName, "FLOW?"));
+
+                string uploaded;
+                ((IRCControlMethodUpload)host.Control).UploadSettings(out uploaded);
+                PrepPumpClusterMethodBO deviceMethod = PrepPumpClusterUITests.MethodBO(configBO);
+                deviceMethod.DeserializeCurrentMethod(uploaded);
+                Assert.Equal(2.5, deviceMethod.Method.Flow);
+                Driver.WaitFor(() => host.Status.Contains("<Flow>2.5</Flow>") && host.Status.Contains("<Pressure>98.7</Pressure>"));
+
+                ((IRCControlRun)host.Control).InitializeDeviceForRun(new InitializeDeviceFlags());
+                host.Control.StartRun();
+                Driver.WaitFor(() => host.HasRunState(EDeviceRunStates.eRun));
+                Driver.WaitFor(() => ((IRCControlRun)host.Control).IsDeviceRunComplete());
+            }
+        }
+    }
+}
