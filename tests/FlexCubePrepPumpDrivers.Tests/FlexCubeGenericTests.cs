@@ -11,7 +11,7 @@ namespace FlexCubePrepPumpDrivers.Tests
     public class FlexCubeGenericTests
     {
         /// <summary>Opens the item's dialog on a form, lets the test edit it and presses OK once the dialog has the module's settings.</summary>
-        internal static void AnswerDialog(IRCGenericItemUI item, System.Action<Control> edit)
+        internal static void AnswerDialog(IRCGenericItemUI item, System.Action<Control> edit, string okButton = "ultraButtonOK")
         {
             bool closed = false;
             item.Close += () => closed = true;
@@ -20,7 +20,7 @@ namespace FlexCubePrepPumpDrivers.Tests
                 var dialog = (Control)item.CreateControl();
                 form.Controls.Add(dialog);
                 form.Show();
-                var ok = Driver.Find<UltraButton>(dialog, "ultraButtonOK");
+                var ok = Driver.Find<UltraButton>(dialog, okButton);
                 Driver.WaitFor(() => ok.Enabled);
                 edit(dialog);
                 ok.PerformClick();

@@ -25,8 +25,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         Pump_Init = 3,
         // Names the module access and the driver use for these values.
         Off = Pump_Off, On = Pump_On, OnRun = Pump_On, OnNoRun = Pump_Init, Standby = Pump_Standby,
-        // Names the prep pump cluster driver (064) uses: the initializing pump is switching on, its power not known yet.
-        SwitchingOn = Pump_Init, Unknown = Pump_Init,
+        // Names the prep pump cluster driver (064) uses: the initializing pump is switching on; a power no module
+        // here reports.
+        SwitchingOn = Pump_Init, Unknown = Pump_Init + 1,
     }
 
     /// <summary>
