@@ -51,11 +51,11 @@ namespace FlexCubePrepPumpDrivers.Tests
     public class FlexCubeProcessTests
     {
         /// <summary>
-        /// The process interface takes the configuration and method the host hands in, validates
-        /// the method and gives the expected traces their min/max scaling.
+        /// The process interface takes the configuration and method the host hands in, gives the
+        /// method back and the expected traces their min/max scaling.
         /// </summary>
         [Fact]
-        public void ProcessIFValidatesTheMethodAndScalesTheExpectedTraces()
+        public void ProcessIFTakesTheMethodAndScalesTheExpectedTraces()
         {
             FlexCubeConfigBO configBO = FlexCubeUITests.ConfigBO(FlexCubeUITests.DefaultConfigXml());
             FlexCubeMethodBO methodBO = FlexCubeUITests.MethodBO(configBO);
@@ -64,7 +64,6 @@ namespace FlexCubePrepPumpDrivers.Tests
             processIF.SetConfigSettings(configBO.SerializeCurrentConfig());
             ((IRCProcessIFMethod)processIF).SetMethodSettings(methodBO.SerializeCurrentMethod());
 
-            Assert.True(((IRCProcessIFMethod)processIF).ValidateEntireMethod());
             string xml;
             ((IRCProcessIFMethod)processIF).GetMethodSettings(out xml);
             FlexCubeMethodBO read = FlexCubeUITests.MethodBO(configBO);

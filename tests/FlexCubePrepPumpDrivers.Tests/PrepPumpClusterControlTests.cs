@@ -1,5 +1,6 @@
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
 using Agilent.RapidControl.ControlInterfaces;
+using Agilent.RapidControl.ProcessInterfaces;
 using Agilent.RapidControl.Types;
 using Xunit;
 
@@ -38,6 +39,32 @@ namespace FlexCubePrepPumpDrivers.Tests
                 Driver.WaitFor(() => host.HasRunState(EDeviceRunStates.eRun));
                 Driver.WaitFor(() => ((IRCControlRun)host.Control).IsDeviceRunComplete());
             }
+        }
+    
+        /// <summary>
+        /// The process interface the host creates for the cluster takes the configuration and
+        /// method it hands in, reports the method's run time and gives the method back.
+        /// </summary>
+        [Fact]
+        public void ProcessIFTakesTheMethodAndReportsItsRunTime()
+        {
+            PrepPumpClusterConfigBO configBO = PrepPumpClusterUITests.ConfigBO("unused", "DE00000511", "DE00000512");
+            PrepPumpClusterMethodBO methodBO = PrepPumpClusterUITests.MethodBO(configBO);
+            methodBO.Method.StopTime.StopTimeMode = Agilent.LCDrivers.LCBaseBO.StopTimeModeEnum.StopTime_Set;
+            methodBO.Method.StopTime.StopTimeValue = 2;
+            var processIF = Driver.PrepPumpCluster.Create<IRCProcessIFBase>("ProcessIF");
+            processIF.SetConfigSettings(configBO.SerializeCurrentConfig());
+            ((IRCProcessIFMethod)processIF).SetMethodSettings(methodBO.SerializeCurrentMethod());
+
+            double runtime;
+            string group;
+            ((IRCProcessDeviceGroupRuntime)processIF).GetDeviceRuntime(out runtime, out group);
+            Assert.Equal(120, runtime);
+            string xml;
+            ((IRCProcessIFMethod)processIF).GetMethodSettings(out xml);
+            PrepPumpClusterMethodBO read = PrepPumpClusterUITests.MethodBO(configBO);
+            read.DeserializeCurrentMethod(xml);
+            Assert.Equal(2, read.Method.StopTime.StopTimeValue);
         }
     }
 }

@@ -9,6 +9,7 @@ using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using Services = Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Services;
@@ -112,6 +113,45 @@ namespace FlexCubePrepPumpDrivers.Tests
             Assert.Equal(4.5, edited.Method.Flow);
             Assert.Equal(300, edited.Method.HighPressureLimit);
             Assert.Equal(40.0, edited.Method.SolventComposition.SolventElements[1].Percentage);
+        }
+
+        /// <summary>
+        /// With four pumps the method UI shows the solvents of four channels and the advanced
+        /// settings of each pump; edits of the fourth channel go back in the method XML.
+        /// </summary>
+        [Fact]
+        public void MethodUIOfFourPumpsEditsTheFourthChannel()
+        {
+            PrepPumpClusterConfigBO configBO = ConfigBO("unused", "DE00000441", "DE00000442", "DE00000443", "DE00000444");
+            PrepPumpClusterMethodBO methodBO = MethodBO(configBO);
+            string xml;
+            using (var form = new Form())
+            {
+                var ui = Driver.PrepPumpCluster.Create<Control>("MethodUI");
+                form.Controls.Add(ui);
+                ((IRCUIMethodBase)ui).SetConfigSettings(configBO.SerializeCurrentConfig());
+                ((IRCUIMethodBase)ui).SetMethodSettings(methodBO.SerializeCurrentMethod());
+                form.Show();
+                Application.DoEvents();
+
+                var solvents = ui.Controls.Find("Solvents4", true).Single();
+                Assert.True(solvents.Visible);
+                Driver.Find<TallalorNumericEditor>(solvents, "UltraNumericEditorSolventD").Value = 25.0;
+                Driver.Find<UltraTextEditor>(solvents, "ultraComboEditorChannelD").Value = "Methanol";
+                var advanced = Driver.Find<UltraExplorerBar>(ui, "ultraExplorerBarAdvanced");
+                advanced.Groups["AdvancedChannelD"].Expanded = true;
+                advanced.Groups["AdvancedChannelD"].Selected = true;
+                Application.DoEvents();
+                var rampD = ui.Controls.Find("pumpAdvancesSettingsChannelD", true).Single();
+                Driver.Find<TallalorNumericEditor>(rampD, "tallalorNumericEditorFlowRampDown").Value = 10.0;
+                ((IRCUIMethodBase)ui).GetMethodSettings(out xml);
+            }
+
+            PrepPumpClusterMethodBO edited = MethodBO(configBO);
+            edited.DeserializeCurrentMethod(xml);
+            Assert.Equal(25.0, edited.Method.SolventComposition.SolventElements[3].Percentage);
+            Assert.Equal("Methanol", edited.Method.SolventComposition.SolventElements[3].SolventName);
+            Assert.Equal(10.0, edited.Method.PumpSubMethods.PumpSubMethodList[3].FlowRampDown);
         }
 
         /// <summary>
