@@ -94,27 +94,13 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Takes the rows from the data source and a column for each of its item properties.</summary>
         internal void Bind(object dataSource, string dataMember)
         {
-            IBindingList bindingList = list as IBindingList;
-            if (bindingList != null)
-                bindingList.ListChanged -= List_ListChanged;
             list = null;
-            source = null;
             if (dataSource == null)
                 return;
-            source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
+            object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
             list = ListBindingHelper.GetList(source) as IList;
             if (Bands.Count == 0)
                 Bands.Add(new UltraGridBand(BandKey(dataSource, dataMember), -1));
-            BindColumns();
-            bindingList = list as IBindingList;
-            if (bindingList != null)
-                bindingList.ListChanged += List_ListChanged;
-        }
-
-        private object source;
-
-        private void BindColumns()
-        {
             UltraGridBand band = Band;
             foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
             {
@@ -123,17 +109,6 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridColumn column = band.Columns.Exists(property.Name) ? band.Columns[property.Name] : band.Columns.Add(property.Name);
                 column.Property = property;
             }
-        }
-
-        /// <summary>
-        /// A list bound by a data member of a binding source that holds only a type shows its items'
-        /// properties once it gets its object (on Mono it reports the list's own properties before);
-        /// the columns follow.
-        /// </summary>
-        private void List_ListChanged(object sender, ListChangedEventArgs e)
-        {
-            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
-                BindColumns();
         }
 
         /// <summary>
