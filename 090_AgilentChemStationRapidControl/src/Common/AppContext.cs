@@ -380,9 +380,11 @@ namespace Agilent.ChemStation.RapidControl.Common
         {
             get
             {
-                // The environment is decided only by the executable name, compared
+                // The environment is decided by the executable name, compared
                 // case-insensitively and read again on every call.
-                if (String.Compare(Process.GetCurrentProcess().ProcessName, "ChemMain", true) == 0)
+                // The core running in this process also means ChemMain (a host that starts the
+                // core under another executable name).
+                if (String.Compare(Process.GetCurrentProcess().ProcessName, "ChemMain", true) == 0 || HpCore.getInstance().hAppChemInst != 0)
                     return AppContext.EAppContext.eChemMain;
                 else if (String.Compare(Process.GetCurrentProcess().ProcessName, "InstConfigEditor", true) == 0)
                     return AppContext.EAppContext.eInstConfigEditor;
@@ -1104,6 +1106,26 @@ namespace Agilent.ChemStation.RapidControl.Common
             catch
             {
             }
+
+            // The contexts link to the core's variables through the BSP proxy set here; when the
+            // application reported ready before, their links are set up now.
+            if (m_ApplicationReady)
+            {
+                InitContextsOnAppReady();
+            }
+        }
+
+        private void InitContextsOnAppReady()
+        {
+            try
+            {
+                m_InstrumentContext.InitOnAppReady();
+                m_MethodContext.InitOnAppReady();
+                m_SampleContext.InitOnAppReady();
+                m_SequenceContext.InitOnAppReady();
+                m_ChemDataAccess.InitOnAppReady();
+            }
+            catch { }
         }
 
         /// <summary>The ApplicationPreMacroReady event is passed on to handlers.</summary>
@@ -1141,15 +1163,12 @@ namespace Agilent.ChemStation.RapidControl.Common
             // subscribers are still notified.
             m_ApplicationReady = true;
 
-            try
+            // Without the BSP proxy (the command processor is not fully ready yet) the links are
+            // set up when it becomes ready.
+            if (m_BspProxy != null)
             {
-                m_InstrumentContext.InitOnAppReady();
-                m_MethodContext.InitOnAppReady();
-                m_SampleContext.InitOnAppReady();
-                m_SequenceContext.InitOnAppReady();
-                m_ChemDataAccess.InitOnAppReady();
+                InitContextsOnAppReady();
             }
-            catch { }
 
             try
             {

@@ -1,16 +1,16 @@
 using System;
-using System.Windows;
 
 namespace Agilent.ChemStation.RapidControl.ObveTo
 {
     /// <summary>
     /// The instrument status dashboard of the host, when there is one: it holds the control shown
     /// in the dashboard. Instance stays null until the host creates the dashboard, and the module
-    /// adapters then use their own status panels instead.
+    /// adapters then use their own status panels instead. The control is a WPF element; it is
+    /// held as an object so that this class loads where WPF is not available.
     /// </summary>
     internal class DashboardAdapter
     {
-        private FrameworkElement dashboardControl;
+        private object dashboardControl;
 
         private DashboardAdapter()
         {
@@ -20,7 +20,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
         public event EventHandler DashboardControlChanged;
 
-        public FrameworkElement DashboardControl
+        public object DashboardControl
         {
             get { return dashboardControl; }
             set

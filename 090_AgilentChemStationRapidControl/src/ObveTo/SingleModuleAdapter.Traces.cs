@@ -32,7 +32,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 signal.strDetectorName = Trace.DetectorName;
                 signal.strStorageName = m_ModuleInfo.UniqueStorageName;
                 signal.strUnit = Trace.YAxisTitle;
-                signal.fPointsPerSec = (float)Trace.SampleFreq;
+                // Until the run information arrives the rate is not known; it is registered again then.
+                signal.fPointsPerSec = Trace.IsTraceRunInfoAvailable ? (float)Trace.SampleFreq : 0f;
                 signal.dSlope = 1.0;
 
                 m_ChemStationDataExchange.SigRegister(signal);
@@ -57,7 +58,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 signal.strDetectorName = Trace.DetectorName;
                 signal.strStorageName = m_ModuleInfo.UniqueStorageName;
                 signal.strUnit = Trace.YAxisTitle;
-                signal.fPointsPerSec = (float)Trace.SampleFreq;
+                // Until the run information arrives the rate is not known; it is registered again then.
+                signal.fPointsPerSec = Trace.IsTraceRunInfoAvailable ? (float)Trace.SampleFreq : 0f;
                 signal.dSlope = 1.0;
 
                 m_ChemStationDataExchange.SigRegister(signal);

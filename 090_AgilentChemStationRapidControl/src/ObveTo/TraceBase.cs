@@ -74,6 +74,15 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 			}
 		}
 
+		/// <summary>
+		/// True once the trace has its run information (run time, sample frequency); until then
+		/// those properties throw.
+		/// </summary>
+		public bool IsTraceRunInfoAvailable
+		{
+			get { return m_TraceRunInfo != null; }
+		}
+
 		public virtual double SampleFreq
 		{
 			get

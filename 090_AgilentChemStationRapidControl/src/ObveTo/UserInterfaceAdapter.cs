@@ -578,40 +578,51 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                     else
                     {
-                        if (DashboardAdapter.Instance.DashboardControl == null)
-                        {
-                            // A configured dashboard control takes precedence over hosting the
-                            // unified status UI.
-                            if (RcStatusDashboardControl.IsRcsStatusDashboardControlConfigured())
-                            {
-                                // Dashboard control has been registered, but may have not been initialized yet
-                                DashboardAdapter.Instance.DashboardControl = RcStatusDashboardControl.GetRcsStatusDashboardControl();
-                            }
-                            else if (m_ModuleInfo.HasUnifiedStatusUI())
-                            {
-                                // Connect to unified status manager
-                                ModuleManager moduleManager = ModuleManager.GetInstance();
-                                lock (moduleManager)
-                                {
-                                    IUnifiedStatusManager manager = null;
-                                    // get RCUnifiedStatusUserControl. it should've been created previously by another UI adapter
-                                    if (moduleManager.IsUnifiedStatusRegistered(m_ModuleInfo.GetUnifiedStatusIdentifier()))
-                                    {
-                                        manager = moduleManager.GetUnifiedStatusManager(m_ModuleInfo.GetUnifiedStatusIdentifier());
-                                        // This assumes the registered manager is the
-                                        // RCUnifiedStatusUserControl created in Initialize.
-                                        RCUnifiedStatusUserControl unifiedStatusUserControl = manager as RCUnifiedStatusUserControl;
-                                        unifiedStatusUserControl.LoadHostedControl();
-                                        DashboardAdapter.Instance.DashboardControl = unifiedStatusUserControl.GetHostedUI().GetFrameworkElement();
-                                    }
-                                }
-                            }
-                        }
+                        ConnectDashboard();
                     }
                 }
                 catch (Exception ex)
                 {
                     logTracer.TraceException(ex);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives the dashboard its control: the configured dashboard control, else the unified
+        /// status UI of the module. Kept apart from OnApplicationInitialized because it touches
+        /// WPF types, which only load where WPF is available.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ConnectDashboard()
+        {
+            if (DashboardAdapter.Instance.DashboardControl == null)
+            {
+                // A configured dashboard control takes precedence over hosting the
+                // unified status UI.
+                if (RcStatusDashboardControl.IsRcsStatusDashboardControlConfigured())
+                {
+                    // Dashboard control has been registered, but may have not been initialized yet
+                    DashboardAdapter.Instance.DashboardControl = RcStatusDashboardControl.GetRcsStatusDashboardControl();
+                }
+                else if (m_ModuleInfo.HasUnifiedStatusUI())
+                {
+                    // Connect to unified status manager
+                    ModuleManager moduleManager = ModuleManager.GetInstance();
+                    lock (moduleManager)
+                    {
+                        IUnifiedStatusManager manager = null;
+                        // get RCUnifiedStatusUserControl. it should've been created previously by another UI adapter
+                        if (moduleManager.IsUnifiedStatusRegistered(m_ModuleInfo.GetUnifiedStatusIdentifier()))
+                        {
+                            manager = moduleManager.GetUnifiedStatusManager(m_ModuleInfo.GetUnifiedStatusIdentifier());
+                            // This assumes the registered manager is the
+                            // RCUnifiedStatusUserControl created in Initialize.
+                            RCUnifiedStatusUserControl unifiedStatusUserControl = manager as RCUnifiedStatusUserControl;
+                            unifiedStatusUserControl.LoadHostedControl();
+                            DashboardAdapter.Instance.DashboardControl = unifiedStatusUserControl.GetHostedUI().GetFrameworkElement();
+                        }
+                    }
                 }
             }
         }

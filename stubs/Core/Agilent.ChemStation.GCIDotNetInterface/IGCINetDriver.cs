@@ -21,6 +21,9 @@ namespace Agilent.ChemStation.GCIDotNetInterface
 
         void SaveMethod(string strPath);
 
+        /// <summary>Makes the device ready for the next run (the core calls it before PrepareRun).</summary>
+        void DoReadyForRun();
+
         void PrepareRun();
 
         void StartRun();

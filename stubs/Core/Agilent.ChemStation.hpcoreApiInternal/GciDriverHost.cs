@@ -1,11 +1,13 @@
-// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
+// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals and logbook entries) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Agilent.ChemStation.GCIDotNetInterface;
+using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.Instrument.Utils.ChemStationIni;
 
 namespace Agilent.ChemStation.hpcoreApiInternal
@@ -13,6 +15,50 @@ namespace Agilent.ChemStation.hpcoreApiInternal
     public static class GciDriverHost
     {
         private static readonly List<IGCINetDriver> drivers = new List<IGCINetDriver>();
+        private static readonly Dictionary<object, Dictionary<ACTUAL_TYPE, List<object>>> actuals = new Dictionary<object, Dictionary<ACTUAL_TYPE, List<object>>>();
+        private static readonly List<string> logbook = new List<string>();
+        private static readonly Dictionary<object, Dictionary<string, object[]>> lastEvents = new Dictionary<object, Dictionary<string, object[]>>();
+
+        /// <summary>The arguments of the driver's last event of that name (e.g. NotifyDeviceReadyState); null when none came yet.</summary>
+        public static object[] GetLastEvent(IGCINetDriver driver, string name)
+        {
+            lock (lastEvents)
+            {
+                Dictionary<string, object[]> events;
+                object[] arguments;
+                return lastEvents.TryGetValue(driver, out events) && events.TryGetValue(name, out arguments) ? arguments : null;
+            }
+        }
+
+        /// <summary>The logbook entries the drivers sent.</summary>
+        public static IList<string> Logbook
+        {
+            get
+            {
+                lock (logbook)
+                {
+                    return logbook.ToArray();
+                }
+            }
+        }
+
+        /// <summary>The last actual of that type the driver sent (its run state, run time, error state, ...); null when none came yet.</summary>
+        public static object GetActual(IGCINetDriver driver, ACTUAL_TYPE type)
+        {
+            var history = GetActuals(driver, type);
+            return history.Count == 0 ? null : history[history.Count - 1];
+        }
+
+        /// <summary>The actuals of that type the driver sent, oldest first.</summary>
+        public static IList<object> GetActuals(IGCINetDriver driver, ACTUAL_TYPE type)
+        {
+            lock (actuals)
+            {
+                Dictionary<ACTUAL_TYPE, List<object>> values;
+                List<object> history;
+                return actuals.TryGetValue(driver, out values) && values.TryGetValue(type, out history) ? history.ToArray() : new object[0];
+            }
+        }
 
         /// <summary>The drivers of the configured devices, in device order.</summary>
         public static IList<IGCINetDriver> Drivers
@@ -93,7 +139,9 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         /// <summary>Creates the driver of a device by its ProgId and initializes it for analysis; Stop uninitializes it.</summary>
         public static IGCINetDriver StartDevice(string progId, DEVICEPARAMS device, bool online)
         {
+            EnterGciModule();
             var driver = (IGCINetDriver)Create(progId);
+            ConnectEvents(driver);
             driver.Initialize(device, online ? INITIALIZATION_MODE.ANALYSIS_ONLINE : INITIALIZATION_MODE.ANALYSIS_OFFLINE);
             lock (drivers)
             {
@@ -119,6 +167,80 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 {
                     disposable.Dispose();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Connects the core to the driver's events (its COM connection point): every event of an
+        /// IGCINetDriverEvents_* delegate type, public or not, reaches OnDriverEvent.
+        /// </summary>
+        private static void ConnectEvents(object driver)
+        {
+            foreach (var driverEvent in driver.GetType().GetEvents(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                var handlerType = driverEvent.EventHandlerType;
+                if (!handlerType.Name.StartsWith("IGCINetDriverEvents_", StringComparison.Ordinal))
+                {
+                    continue;
+                }
+                var invoke = handlerType.GetMethod("Invoke");
+                var parameters = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+                var arguments = Expression.NewArrayInit(typeof(object), parameters.Select(p => (Expression)Expression.Convert(p, typeof(object))));
+                var call = Expression.Call(typeof(GciDriverHost).GetMethod("OnDriverEvent", BindingFlags.Static | BindingFlags.NonPublic),
+                    Expression.Constant(driver), Expression.Constant(driverEvent.Name), arguments);
+                Expression body = invoke.ReturnType == typeof(void) ? (Expression)call : Expression.Block(call, Expression.Default(invoke.ReturnType));
+                var handler = Expression.Lambda(handlerType, body, parameters).Compile();
+                driverEvent.GetAddMethod(true).Invoke(driver, new object[] { handler });
+            }
+        }
+
+        /// <summary>Keeps what the core shows of a driver: its actuals, its logbook entries and the last call of each event.</summary>
+        private static object OnDriverEvent(object driver, string name, object[] arguments)
+        {
+            lock (lastEvents)
+            {
+                Dictionary<string, object[]> events;
+                if (!lastEvents.TryGetValue(driver, out events))
+                {
+                    lastEvents[driver] = events = new Dictionary<string, object[]>();
+                }
+                events[name] = arguments;
+            }
+            if (name == "SendActual" && arguments.Length == 2)
+            {
+                lock (actuals)
+                {
+                    Dictionary<ACTUAL_TYPE, List<object>> values;
+                    if (!actuals.TryGetValue(driver, out values))
+                    {
+                        actuals[driver] = values = new Dictionary<ACTUAL_TYPE, List<object>>();
+                    }
+                    var type = (ACTUAL_TYPE)Convert.ToInt32(arguments[0]);
+                    List<object> history;
+                    if (!values.TryGetValue(type, out history))
+                    {
+                        values[type] = history = new List<object>();
+                    }
+                    history.Add(arguments[1]);
+                }
+            }
+            else if (name == "LogEvent" && arguments.Length == 1)
+            {
+                lock (logbook)
+                {
+                    logbook.Add(Convert.ToString(arguments[0]));
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The core hosts its GCI drivers as one module of the module info table, "GCI"; the drivers enter their modules below it.</summary>
+        private static void EnterGciModule()
+        {
+            int address, platform;
+            if (!new ModuleInfoTable().GetModuleParams("GCI", "GCI", "GCI", out address, out platform))
+            {
+                ModuleInfoTable.Add("GCI", 0, string.Empty, string.Empty, string.Empty, "GCI");
             }
         }
 

@@ -162,6 +162,13 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             processor.SetVariable("_OPERATOR$", string.Empty);
             processor.SetVariable("_METHODON", 0.0);
             processor.SetVariable("_SEQUENCEON", 0.0);
+            // The run's injection: no injector of the method and no vial until a method or a
+            // sequence sets them.
+            processor.SetVariable("_methodinjectors", 0.0);
+            processor.SetVariable("_AlsBottle1", 0.0);
+            processor.SetVariable("_AlsBottle2", 0.0);
+            processor.SetVariable("_runtype1", 0.0);
+            processor.SetVariable("_runtype2", 0.0);
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
 
             Raise(preAcqInit, new CoreEventArgs());

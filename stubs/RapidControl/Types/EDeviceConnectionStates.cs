@@ -17,7 +17,6 @@ namespace Agilent.RapidControl.Types
         eConnectionOffline,
         eConnectionOnline,
         eDCConnected,
-        eDCDisconnected,
         eDeviceConnectionStateOnline,
         eDisconnected,
         eDisconnecting,
@@ -35,5 +34,7 @@ namespace Agilent.RapidControl.Types
         STATE_FAULT,
         SystemOnline,
         Unavailable,
+        // Alias: the host's name for the disconnected state the drivers report (eDCConnected, a connection only for monitoring, stays apart).
+        eDCDisconnected = eDisconnected,
     }
 }

@@ -6,10 +6,6 @@ namespace Agilent.RapidControl.Types
         AdditionalErrorLevel,
         CriticalError,
         eError,
-        eErrorErrorState,
-        eErrorPresent,
-        eESError,
-        eNoError,
         eOK,
         ERROR_ERROR,
         ERROR_NONE,
@@ -23,5 +19,10 @@ namespace Agilent.RapidControl.Types
         Ok,
         SOFT_ERROR_STATE,
         Warning,
+        // Aliases: the host's names for the error states the drivers report.
+        eNoError = eOK,
+        eErrorPresent = eError,
+        eESError = eError,
+        eErrorErrorState = eError,
     }
 }

@@ -5,11 +5,9 @@ namespace Agilent.RapidControl.Types
     {
         Busy,
         CHECKING,
-        eDSNotReady,
         eLocked,
         eNotReady,
         eReady,
-        eReadyNotReady,
         Initialize,
         NOT_READY,
         NotReady,
@@ -20,5 +18,8 @@ namespace Agilent.RapidControl.Types
         Ready,
         READY,
         Unknown,
+        // Aliases: the host's names for the not-ready state the drivers report.
+        eDSNotReady = eNotReady,
+        eReadyNotReady = eNotReady,
     }
 }
