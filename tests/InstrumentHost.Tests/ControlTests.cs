@@ -47,7 +47,7 @@ namespace InstrumentHost.Tests
             driver.PrepareRun();
             driver.StartRun();
             Assert.True(CoreFixture.WaitFor(() => GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN).Contains(ACTUAL_RUN_STATE.RUN)),
-                "run states: " + string.Join(", ", GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN))));
+                "run states: " + string.Join(", ", GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN)));
         }
 
         private static string Between(string text, string start, string end)
