@@ -11,8 +11,7 @@ using Xunit;
 
 namespace InstrumentHost.Tests
 {
-    [Collection("Core")]
-    [EndsTheCore]
+    [Collection(CoreEndingCollection.Name)]
     public class LicenceTests
     {
         private readonly CoreFixture core;

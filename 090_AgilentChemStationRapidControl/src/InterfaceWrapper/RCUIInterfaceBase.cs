@@ -210,7 +210,20 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
             {
                 return m_IRCUnknown as UserControl;
             }
-            else if (this.IsFrameworkElement())
+            else
+            {
+                return GetWinFormsControlOfWpfObject();
+            }
+        }
+
+        /// <summary>
+        /// The WPF part of GetWinFormsControl, kept apart so that WinForms objects are served
+        /// where WPF does not load.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private Control GetWinFormsControlOfWpfObject()
+        {
+            if (this.IsFrameworkElement())
             {
                 // With a WPF object each call creates a new ElementHost around the same element.
                 return this.ConvertFrameworkElementToWinFormsControl((FrameworkElement)m_IRCUnknown);

@@ -74,11 +74,15 @@ namespace Agilent.ChemStation.RapidControl.PersistStorage
             return MethodXMLAvailable;
         }
 
-        /// <summary>Reads the module's files named by a meta data file of the method folder.</summary>
+        /// <summary>Reads the module's files of a meta data file of the method folder (they share its storage name, "&lt;storage name&gt;.MethodMetaData.xml").</summary>
         public bool LoadMethodFromMetaFile(string directory, string metaDataFileName)
         {
-            var metaData = ReadMetaData(Path.Combine(directory, metaDataFileName));
-            return !string.IsNullOrEmpty(metaData.ModuleStorageName) && LoadMethod(directory, metaData.ModuleStorageName);
+            var suffix = "." + MetaDataKind;
+            if (!File.Exists(Path.Combine(directory, metaDataFileName)) || !metaDataFileName.EndsWith(suffix, StringComparison.OrdinalIgnoreCase))
+            {
+                return false;
+            }
+            return LoadMethod(directory, metaDataFileName.Substring(0, metaDataFileName.Length - suffix.Length));
         }
 
         /// <summary>Writes the XML that is set and the meta data; files of XML that is not set are removed.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals and logbook entries) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
+// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals and logbook entries, answering its questions for the instrument's folders and name) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -185,11 +185,24 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 }
                 var invoke = handlerType.GetMethod("Invoke");
                 var parameters = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                var arguments = Expression.NewArrayInit(typeof(object), parameters.Select(p => (Expression)Expression.Convert(p, typeof(object))));
-                var call = Expression.Call(typeof(GciDriverHost).GetMethod("OnDriverEvent", BindingFlags.Static | BindingFlags.NonPublic),
-                    Expression.Constant(driver), Expression.Constant(driverEvent.Name), arguments);
-                Expression body = invoke.ReturnType == typeof(void) ? (Expression)call : Expression.Block(call, Expression.Default(invoke.ReturnType));
-                var handler = Expression.Lambda(handlerType, body, parameters).Compile();
+                // The arguments go to OnDriverEvent as an array; what it puts back in the array
+                // for a ref parameter is the core's answer.
+                var arguments = Expression.Variable(typeof(object[]), "arguments");
+                var body = new List<Expression>
+                {
+                    Expression.Assign(arguments, Expression.NewArrayInit(typeof(object), parameters.Select(p => (Expression)Expression.Convert(p, typeof(object))))),
+                    Expression.Call(typeof(GciDriverHost).GetMethod("OnDriverEvent", BindingFlags.Static | BindingFlags.NonPublic),
+                        Expression.Constant(driver), Expression.Constant(driverEvent.Name), arguments),
+                };
+                for (int i = 0; i < parameters.Length; i++)
+                {
+                    if (parameters[i].IsByRef)
+                    {
+                        body.Add(Expression.Assign(parameters[i], Expression.Convert(Expression.ArrayIndex(arguments, Expression.Constant(i)), parameters[i].Type)));
+                    }
+                }
+                body.Add(invoke.ReturnType == typeof(void) ? (Expression)Expression.Empty() : Expression.Default(invoke.ReturnType));
+                var handler = Expression.Lambda(handlerType, Expression.Block(new[] { arguments }, body), parameters).Compile();
                 driverEvent.GetAddMethod(true).Invoke(driver, new object[] { handler });
             }
         }
@@ -222,6 +235,28 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                         values[type] = history = new List<object>();
                     }
                     history.Add(arguments[1]);
+                }
+            }
+            else if (name == "QueryInformation" && arguments.Length == 2)
+            {
+                // The core answers the driver's question about its folders and name.
+                string variable;
+                switch ((QUERY_CODE)Convert.ToInt32(arguments[0]))
+                {
+                    case QUERY_CODE.QUERY_DATADIR:
+                        variable = "_DATAPATH$";
+                        break;
+                    case QUERY_CODE.QUERY_METHODDIR:
+                        variable = "_METHPATH$";
+                        break;
+                    default:
+                        variable = "_INSTNAME$";
+                        break;
+                }
+                object value;
+                if (Util.CpProxyLib.CommandProcessor.Main.TryGetVariable(variable, out value))
+                {
+                    arguments[1] = value;
                 }
             }
             else if (name == "LogEvent" && arguments.Length == 1)

@@ -169,6 +169,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             processor.SetVariable("_AlsBottle2", 0.0);
             processor.SetVariable("_runtype1", 0.0);
             processor.SetVariable("_runtype2", 0.0);
+            SetPathVariables(processor);
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
 
             Raise(preAcqInit, new CoreEventArgs());
@@ -191,6 +192,20 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             {
                 Marshal.FreeHGlobal(title);
             }
+        }
+
+        /// <summary>The instrument's folders as the core keeps them: data, methods (_METHPATH$ and the configured _CONFIGMETPATH$) and sequences.</summary>
+        private void SetPathVariables(CommandProcessor processor)
+        {
+            Agilent.ChemStation.Instrument.Utils.IInstrumentInfo instrument;
+            if (!new Agilent.ChemStation.Instrument.Utils.ChemStationIni.ChemStationIni().GetInstrument(m_InstrumentNumber, out instrument))
+            {
+                return;
+            }
+            processor.SetVariable("_DATAPATH$", instrument.DataPath);
+            processor.SetVariable("_METHPATH$", instrument.MethodPath);
+            processor.SetVariable("_CONFIGMETPATH$", instrument.MethodPath);
+            processor.SetVariable("_SEQPATH$", instrument.SequencePath);
         }
 
         private string ReadInstrumentName()

@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinGrid
             SortedColumns = new SortedColumnsCollection(this);
         }
 
-        public string Key { get; private set; }
+        public string Key { get; internal set; }
         public UltraGridLayout Layout { get; internal set; }
         public ColumnsCollection Columns { get; private set; }
         public UltraGridOverride Override { get; private set; }

@@ -99,8 +99,11 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
             list = ListBindingHelper.GetList(source) as IList;
+            string key = string.IsNullOrEmpty(dataMember) ? ListName(source) : dataMember;
             if (Bands.Count == 0)
-                Bands.Add(new UltraGridBand(string.IsNullOrEmpty(dataMember) ? ListBindingHelper.GetListItemType(source).Name : dataMember, -1));
+                Bands.Add(new UltraGridBand(key, -1));
+            else if (string.IsNullOrEmpty(Bands[0].Key))
+                Bands[0].Key = key; // the root band made before binding takes the name of the bound list
             UltraGridBand band = Band;
             foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
             {
@@ -109,6 +112,18 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridColumn column = band.Columns.Exists(property.Name) ? band.Columns[property.Name] : band.Columns.Add(property.Name);
                 column.Property = property;
             }
+        }
+
+        /// <summary>The name of the bound list: its item type's name (a binding source names the items of its own data source).</summary>
+        private static string ListName(object source)
+        {
+            var bindingSource = source as BindingSource;
+            if (bindingSource != null && bindingSource.DataSource != null)
+            {
+                var type = bindingSource.DataSource as Type;
+                return type != null ? type.Name : ListBindingHelper.GetListItemType(bindingSource.DataSource, bindingSource.DataMember).Name;
+            }
+            return ListBindingHelper.GetListItemType(source).Name;
         }
 
         internal UltraGridRow RowOf(object item)

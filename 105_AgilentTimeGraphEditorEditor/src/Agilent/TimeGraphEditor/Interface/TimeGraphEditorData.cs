@@ -171,6 +171,8 @@ namespace Agilent.TimeGraphEditor.Interface
                 GraphTextColumn = AddColumn("GraphText", typeof(string));
                 AttributeColumn = AddColumn("Attribute", typeof(string));
                 VisibleColumn = AddColumn("Visible", typeof(bool));
+                // A graph is shown unless it is hidden.
+                VisibleColumn.DefaultValue = true;
                 UnitTextColumn = AddColumn("UnitText", typeof(string));
                 MinimumColumn = AddColumn("Minimum", typeof(double));
                 MaximumColumn = AddColumn("Maximum", typeof(double));

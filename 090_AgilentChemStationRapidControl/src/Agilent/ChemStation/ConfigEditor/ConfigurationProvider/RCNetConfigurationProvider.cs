@@ -29,10 +29,16 @@ namespace Agilent.ChemStation.ConfigEditor.ConfigurationProvider
             private IInstrumentContextInfo m_InstrumentContextInfo;
             private RCNetRegistrationHelper m_Registration;
 
-        #region Unsafe Methods
-            [DllImport("KERNEL32.DLL", EntryPoint = "WritePrivateProfileString", SetLastError = true)]
-            private static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpValue, string lpFileName);
-            #endregion // #region Unsafe Methods
+        #region Ini file
+            /// <summary>
+            /// Writes the key as kernel32's WritePrivateProfileString does (Mono has none); nonzero
+            /// when written.
+            /// </summary>
+            private static int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpValue, string lpFileName)
+            {
+                return Agilent.ChemStation.Util.WinSDKLib.WinSDK.WritePrivateProfileString(lpAppName, lpKeyName, lpValue, lpFileName) ? 1 : 0;
+            }
+            #endregion // #region Ini file
 
 
             #region Constructor

@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace InstrumentHost.Tests
+{
+    [Collection("Core")]
+    public class MethodEditingTests
+    {
+        private readonly CoreFixture core;
+
+        public MethodEditingTests(CoreFixture core)
+        {
+            this.core = core;
+        }
+
+        /// <summary>
+        /// The acquisition method viewer lists the instrument's methods; opening one shows the
+        /// pump driver's method editor with the method's flow.
+        /// </summary>
+        [Fact]
+        public void OfflineMethodViewerShowsTheStoredMethodInTheDriversEditor()
+        {
+            var method = SaveMethod("VIEW.M", "1.75");
+            var command = Task.Run(() => core.Execute("RCShowOfflineEditor"));
+            var dialog = NextForm("OfflineMethodEditorDialog");
+            try
+            {
+                On(dialog, () =>
+                {
+                    var tree = (TreeView)dialog.Controls.Find("treeView1", true).Single();
+                    var node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => string.Equals((string)n.Tag, method, StringComparison.OrdinalIgnoreCase));
+                    // The user double-clicks the method.
+                    typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                });
+                Assert.Equal(1.75, FlowInEditor(dialog, 1.75));
+            }
+            finally
+            {
+                On(dialog, () => dialog.Close());
+            }
+            Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        /// <summary>The method editor of the module shows the loaded method's flow in the pump driver's editor.</summary>
+        [Fact]
+        public void MethodEditorShowsTheLoadedMethodInTheDriversEditor()
+        {
+            core.Driver.LoadMethod(SaveMethod("EDIT.M", "0.85"), false);
+            var command = Task.Run(() => core.Execute("RCEditMethod \"G1312A1\", 1"));
+            var dialog = NextForm("ContainerDialog");
+            try
+            {
+                Assert.Equal(0.85, FlowInEditor(dialog, 0.85));
+            }
+            finally
+            {
+                On(dialog, () => dialog.Close());
+            }
+            Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        /// <summary>A method of the pump in the instrument's method folder with that flow.</summary>
+        private string SaveMethod(string name, string flow)
+        {
+            var method = Path.Combine(core.InstrumentPath, "METHODS", name);
+            Directory.CreateDirectory(method);
+            core.Driver.NewMethod();
+            core.Driver.SaveMethod(method);
+            var file = Directory.GetFiles(method, "*.MethodXML.xml").Single();
+            var xml = File.ReadAllText(file);
+            int from = xml.IndexOf("<Flow>", StringComparison.Ordinal);
+            int to = xml.IndexOf("</Flow>", from, StringComparison.Ordinal);
+            File.WriteAllText(file, xml.Substring(0, from) + "<Flow>" + flow + xml.Substring(to));
+            return method;
+        }
+
+        /// <summary>
+        /// The flow of the method the pump driver's method editor in the window holds, once it
+        /// holds the expected one (the editor gets the method after it loads).
+        /// </summary>
+        private static double FlowInEditor(Form dialog, double expected)
+        {
+            double flow = double.NaN;
+            CoreFixture.WaitFor(() => On(dialog, () =>
+            {
+                var editor = All(dialog).FirstOrDefault(control => control.GetType().FullName == "Agilent.LCDrivers.RapidControl.Pump.MethodUI");
+                if (editor == null)
+                {
+                    return false;
+                }
+                var methodBO = editor.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(p => p.Name == "MethodBO").GetValue(editor, null);
+                if (methodBO == null)
+                {
+                    return false;
+                }
+                var method = methodBO.GetType().GetProperty("Method").GetValue(methodBO, null);
+                flow = Convert.ToDouble(method.GetType().GetProperty("Flow").GetValue(method, null));
+                return flow == expected;
+            }));
+            return flow;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var descendant in All(child))
+                {
+                    yield return descendant;
+                }
+            }
+        }
+
+        private static Form NextForm(string typeName)
+        {
+            Form form = null;
+            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
+                typeName + " did not open");
+            return form;
+        }
+
+        private static void On(Control control, Action action)
+        {
+            On(control, () =>
+            {
+                action();
+                return true;
+            });
+        }
+
+        /// <summary>Runs the action on the window's thread; a window that is just (re)creating its handle is waited for.</summary>
+        private static T On<T>(Control control, Func<T> action)
+        {
+            var deadline = DateTime.Now.AddSeconds(10);
+            while (true)
+            {
+                try
+                {
+                    return (T)control.Invoke(action);
+                }
+                catch (InvalidOperationException) when (!control.IsDisposed && DateTime.Now < deadline)
+                {
+                    Thread.Sleep(50);
+                }
+            }
+        }
+    }
+}
