@@ -11,6 +11,12 @@ namespace Agilent.DriverBase.DriverItems
     Disabled = Control,
     SimCalc = Process,
     RRC = Config,
+    // Names the sampler driver uses for the engines of its control and process interfaces.
+    PreInitialized = Control,
+    Online = Process,
+    // Names the column compartment drivers use for the engine of their control interfaces' column tag resources.
+    Direct = Control,
+    RunMode = Control, OnPremise = Control
   }
 
 

@@ -3,6 +3,8 @@ namespace Agilent.ChemStation.Util.BspProxyLib
 {
     public partial class BspLink
     {
+        public delegate void BspLinkHandler(object sender, BspEventArgs e);
+
         public BspLink(string subject)
         {
             Subject = subject;

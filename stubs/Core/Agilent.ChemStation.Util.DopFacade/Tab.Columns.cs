@@ -1,5 +1,6 @@
-// Stand-in for a table of a core register object (continued): column types (the type of a column's default value), column and header lists, deleting headers and rows, its link subject.
+// Stand-in for a table of a core register object (continued): columns addressed by their 1-based number, column types (the type of a column's default value), column and header lists, deleting headers and rows, its link subject.
 using System;
+using System.Globalization;
 using System.Collections;
 using System.Collections.Generic;
 using Agilent.ChemStation.Util.BspProxyLib;
@@ -89,12 +90,12 @@ namespace Agilent.ChemStation.Util.DopFacade
             return ColTypes.t_FASTSTRING;
         }
 
-        /// <summary>The 1-based position of the column.</summary>
+        /// <summary>The 1-based number of the column, 0 when the table has no such column.</summary>
         public int GetColIndex(string column)
         {
             lock (rows)
             {
-                return ColumnIndex(column) + 1;
+                return columns.FindIndex(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase)) + 1;
             }
         }
 
@@ -153,6 +154,22 @@ namespace Agilent.ChemStation.Util.DopFacade
                 RowIndex(startRow);
                 rows.RemoveRange(startRow - 1, Math.Min(count, rows.Count - startRow + 1));
                 UpdateNumberOfRows();
+            }
+        }
+
+        /// <summary>The cell in the row and the column of that 1-based number.</summary>
+        public object this[int row, int column]
+        {
+            get
+            {
+                lock (rows)
+                {
+                    if (column < 1 || column > columns.Count)
+                    {
+                        throw new DopFacadeException(string.Format(CultureInfo.InvariantCulture, "Table {0} has no column {1}", Name, column));
+                    }
+                    return this[row, columns[column - 1].Key];
+                }
             }
         }
     }

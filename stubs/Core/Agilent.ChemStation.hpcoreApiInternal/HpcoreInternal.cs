@@ -22,6 +22,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         private volatile bool quit;
         private bool quitting;
         private ApplicationContext loop;
+        private CoreWindow window;
 
         public HpcoreInternal(HpCore core)
         {
@@ -109,7 +110,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             CSApplication.StartupState = ApplicationState.CoreStarting;
 
             var processor = CommandProcessor.Main;
-            var window = new CoreWindow(processor);
+            window = new CoreWindow(processor);
             var parent = Control.FromHandle(hwndParent);
             if (parent != null)
             {
@@ -175,8 +176,13 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
             CSApplication.StartupState = ApplicationState.CpAvailable;
-            Agilent.ChemStation.Util.PluginServices.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
+            Agilent.ChemStation.Util.PluginManager.PluginManager.InstallPlugins(AppDomain.CurrentDomain.BaseDirectory);
             core.OnPreMacroStart(new CoreEventArgs());
+            if (quit)
+            {
+                // Bye during the pre-macro start (an early shutdown) ends the start.
+                return;
+            }
             core.OnStartup(new CoreEventArgs());
             GciDriverHost.Start(m_InstrumentNumber, m_OnlineInstrument);
             core.OnCpFullReady(new CoreEventArgs());
@@ -249,6 +255,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 return;
             }
             quitting = true;
+            window.Quitting = true;
             CSApplication.StartupState = ApplicationState.ShuttingDown;
             GciDriverHost.Stop();
             core.OnShutdown(new CoreEventArgs());

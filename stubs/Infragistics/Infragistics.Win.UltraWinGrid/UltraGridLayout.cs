@@ -99,7 +99,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
             list = ListBindingHelper.GetList(source) as IList;
-            string key = string.IsNullOrEmpty(dataMember) ? ListName(source) : dataMember;
+            string key = BandKey(dataSource, dataMember);
             if (Bands.Count == 0)
                 Bands.Add(new UltraGridBand(key, -1));
             else if (string.IsNullOrEmpty(Bands[0].Key))
@@ -114,16 +114,22 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>The name of the bound list: its item type's name (a binding source names the items of its own data source).</summary>
-        private static string ListName(object source)
+        /// <summary>
+        /// The root band's key: the data member, that of a binding source, else the name of the
+        /// typed list or of its item type.
+        /// </summary>
+        private static string BandKey(object dataSource, string dataMember)
         {
-            var bindingSource = source as BindingSource;
-            if (bindingSource != null && bindingSource.DataSource != null)
-            {
-                var type = bindingSource.DataSource as Type;
-                return type != null ? type.Name : ListBindingHelper.GetListItemType(bindingSource.DataSource, bindingSource.DataMember).Name;
-            }
-            return ListBindingHelper.GetListItemType(source).Name;
+            BindingSource bindingSource = dataSource as BindingSource;
+            if (string.IsNullOrEmpty(dataMember) && bindingSource != null)
+                dataMember = bindingSource.DataMember;
+            if (!string.IsNullOrEmpty(dataMember))
+                return dataMember;
+            // A binding source over a type names the type (Mono's binding source names "Object").
+            if (bindingSource != null && bindingSource.DataSource is Type)
+                return ((Type)bindingSource.DataSource).Name;
+            ITypedList typedList = dataSource as ITypedList;
+            return typedList != null ? typedList.GetListName(null) : ListBindingHelper.GetListItemType(dataSource).Name;
         }
 
         internal UltraGridRow RowOf(object item)

@@ -3,7 +3,6 @@ namespace Agilent.RapidControl.Types
 {
     public enum EDeviceConnectionStates
     {
-        Available,
         COMPLETE_CONNECTED,
         Connected,
         Connecting,
@@ -33,8 +32,8 @@ namespace Agilent.RapidControl.Types
         STATE_DISCONNECTED,
         STATE_FAULT,
         SystemOnline,
-        Unavailable,
         // Alias: the host's name for the disconnected state the drivers report (eDCConnected, a connection only for monitoring, stays apart).
         eDCDisconnected = eDisconnected,
+        Available = COMPLETE_CONNECTED, Unavailable = DISCONNECTED, // one state under the dashboard plug-ins' two names
     }
 }

@@ -10,13 +10,11 @@ namespace Agilent.RapidControl.Types
         ERROR_ERROR,
         ERROR_NONE,
         ERROR_UNKNOWN,
-        Error,
         eWarning,
         HARD_ERROR_STATE,
         NO_ERROR_STATE,
         noError,
         None,
-        Ok,
         SOFT_ERROR_STATE,
         Warning,
         // Aliases: the host's names for the error states the drivers report.
@@ -24,5 +22,6 @@ namespace Agilent.RapidControl.Types
         eErrorPresent = eError,
         eESError = eError,
         eErrorErrorState = eError,
+        Ok = NO_ERROR_STATE, Error = SOFT_ERROR_STATE, // one state under the dashboard plug-ins' two names
     }
 }

@@ -3,23 +3,21 @@ namespace Agilent.RapidControl.Types
 {
     public enum EDeviceReadyStates
     {
-        Busy,
         CHECKING,
         eLocked,
         eNotReady,
         eReady,
         Initialize,
         NOT_READY,
-        NotReady,
         NotReadyOffline,
         READY_DESIRED,
         READY_NOT,
         READY_REACHED,
-        Ready,
         READY,
         Unknown,
         // Aliases: the host's names for the not-ready state the drivers report.
         eDSNotReady = eNotReady,
         eReadyNotReady = eNotReady,
+        Ready = READY, NotReady = NOT_READY, Busy = CHECKING, // one state under the dashboard plug-ins' two names
     }
 }

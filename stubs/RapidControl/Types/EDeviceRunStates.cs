@@ -34,7 +34,6 @@ namespace Agilent.RapidControl.Types
         RUN_SHUTTINGDOWN,
         RUN_SLEEPING,
         RUN_WARMINGUP,
-        Run,
         RUNNING_ESTIMATING,
         RUNNING,
         Standby,
@@ -50,5 +49,6 @@ namespace Agilent.RapidControl.Types
         eNotPrepared = eNotReady,
         ePreRunning = ePrepareForRun,
         eRunning = eRun,
+        Run = RUNNING, // one state under the dashboard plug-ins' two names
     }
 }

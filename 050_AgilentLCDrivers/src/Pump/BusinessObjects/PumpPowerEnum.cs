@@ -18,8 +18,11 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
         // Names the module access uses for these values.
         Standby = Pump_Standby, Switching = Pump_Init, Ready = Pump_On, Delayed = Pump_Init,
+        // Names the prep pump cluster module access uses for these values.
+        Off = Pump_Off, OnRun = Pump_On, OnNoRun = Pump_Init,
+        On = Pump_On, AuxPwr = Pump_Standby, Error = Pump_Init,
         // Names the pump driver (065) uses for these values.
-        Off = Pump_Off, On = Pump_On, PowerOn = Pump_On, Transitioning = Pump_Init
+        PowerOn = Pump_On, Transitioning = Pump_Init
     }
 }
 
