@@ -99,8 +99,11 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             object source = string.IsNullOrEmpty(dataMember) ? dataSource : ListBindingHelper.GetList(dataSource, dataMember);
             list = ListBindingHelper.GetList(source) as IList;
+            string key = BandKey(dataSource, dataMember);
             if (Bands.Count == 0)
-                Bands.Add(new UltraGridBand(BandKey(dataSource, dataMember), -1));
+                Bands.Add(new UltraGridBand(key, -1));
+            else if (string.IsNullOrEmpty(Bands[0].Key))
+                Bands[0].Key = key; // the root band made before binding takes the name of the bound list
             UltraGridBand band = Band;
             foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
             {
@@ -134,6 +137,9 @@ namespace Infragistics.Win.UltraWinGrid
                 dataMember = bindingSource.DataMember;
             if (!string.IsNullOrEmpty(dataMember))
                 return dataMember;
+            // A binding source over a type names the type (Mono's binding source names "Object").
+            if (bindingSource != null && bindingSource.DataSource is Type)
+                return ((Type)bindingSource.DataSource).Name;
             ITypedList typedList = dataSource as ITypedList;
             return typedList != null ? typedList.GetListName(null) : ListBindingHelper.GetListItemType(dataSource).Name;
         }

@@ -16,7 +16,6 @@ namespace Agilent.RapidControl.Types
         eConnectionOffline,
         eConnectionOnline,
         eDCConnected,
-        eDCDisconnected,
         eDeviceConnectionStateOnline,
         eDisconnected,
         eDisconnecting,
@@ -33,6 +32,8 @@ namespace Agilent.RapidControl.Types
         STATE_DISCONNECTED,
         STATE_FAULT,
         SystemOnline,
+        // Alias: the host's name for the disconnected state the drivers report (eDCConnected, a connection only for monitoring, stays apart).
+        eDCDisconnected = eDisconnected,
         Available = COMPLETE_CONNECTED, Unavailable = DISCONNECTED, // one state under the dashboard plug-ins' two names
     }
 }

@@ -6,10 +6,6 @@ namespace Agilent.RapidControl.Types
         AdditionalErrorLevel,
         CriticalError,
         eError,
-        eErrorErrorState,
-        eErrorPresent,
-        eESError,
-        eNoError,
         eOK,
         ERROR_ERROR,
         ERROR_NONE,
@@ -21,6 +17,11 @@ namespace Agilent.RapidControl.Types
         None,
         SOFT_ERROR_STATE,
         Warning,
+        // Aliases: the host's names for the error states the drivers report.
+        eNoError = eOK,
+        eErrorPresent = eError,
+        eESError = eError,
+        eErrorErrorState = eError,
         Ok = NO_ERROR_STATE, Error = SOFT_ERROR_STATE, // one state under the dashboard plug-ins' two names
     }
 }

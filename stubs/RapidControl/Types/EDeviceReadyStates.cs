@@ -4,11 +4,9 @@ namespace Agilent.RapidControl.Types
     public enum EDeviceReadyStates
     {
         CHECKING,
-        eDSNotReady,
         eLocked,
         eNotReady,
         eReady,
-        eReadyNotReady,
         Initialize,
         NOT_READY,
         NotReadyOffline,
@@ -17,6 +15,9 @@ namespace Agilent.RapidControl.Types
         READY_REACHED,
         READY,
         Unknown,
+        // Aliases: the host's names for the not-ready state the drivers report.
+        eDSNotReady = eNotReady,
+        eReadyNotReady = eNotReady,
         Ready = READY, NotReady = NOT_READY, Busy = CHECKING, // one state under the dashboard plug-ins' two names
     }
 }

@@ -4,23 +4,14 @@ namespace Agilent.RapidControl.Types
     public enum EDeviceRunStates
     {
         Disposing,
-        eAwaitingInitialize,
-        eNotPrepared,
         eNotReady,
         eOff,
         ePostRun,
         ePrepareForRun,
         ePreRun,
-        ePreRunning,
         eReady,
-        eRIdle,
         eRInject,
-        eRPostrun,
-        eRPrerun,
-        eRRun,
-        eRStandby,
         eRun,
-        eRunning,
         Idle,
         IDLE,
         INITIALIZING,
@@ -48,6 +39,16 @@ namespace Agilent.RapidControl.Types
         Standby,
         STOPPING,
         Unknown,
+        // Aliases: the host's names for the run states the drivers report (idle is eReady, not ready eNotReady).
+        eRStandby = eReady,
+        eRIdle = eNotReady,
+        eRPrerun = ePreRun,
+        eRRun = eRun,
+        eRPostrun = ePostRun,
+        eAwaitingInitialize = eOff,
+        eNotPrepared = eNotReady,
+        ePreRunning = ePrepareForRun,
+        eRunning = eRun,
         Run = RUNNING, // one state under the dashboard plug-ins' two names
     }
 }
