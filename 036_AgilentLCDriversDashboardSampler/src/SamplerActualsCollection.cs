@@ -1,4 +1,5 @@
 using System.Windows;
+using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.Dashboard.Sampler.Properties;
 using Agilent.LCDrivers.LCBaseBO;
