@@ -12,7 +12,7 @@ namespace Agilent.LCDrivers.Dashboard.PrepPumpCluster
     {
 
         public ClusterActual(string name, string unit)
-            : base(name, unit, new ComparableActualList<ActualType>())
+            : base(name, unit, new ComparableActualList<ActualType>(), string.Empty)
         {
         }
 

@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
     /// Base of the plug-in command sinks: keeps for each registered command its CanExecute and
     /// Execute handlers and dispatches the commands that reach the sink to them.
     /// </summary>
-    public abstract class CommandSink : ICommandSink
+    public abstract class CommandSink : NotifyPropertyChangedImpl, ICommandSink
     {
         private readonly Dictionary<ICommand, Predicate<object>> m_canExecuteHandlers = new Dictionary<ICommand, Predicate<object>>();
         private readonly Dictionary<ICommand, Action<object>> m_executeHandlers = new Dictionary<ICommand, Action<object>>();
