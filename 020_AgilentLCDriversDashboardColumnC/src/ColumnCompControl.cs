@@ -45,5 +45,11 @@ namespace Agilent.LCDrivers.Dashboard.ColumnComp
                 return new ColumnCompExternalResources();
             }
         }
+
+        protected override void OnGetEnuHelpInformation(IConfiguration configuration, out string helpFileName, out string helpLink)
+        {
+            helpFileName = "RCDashboard1200ColumnCompEnu.chm";
+            helpLink = "LC_Dashboard_1200_ColumnComp.htm";
+        }
     }
 }

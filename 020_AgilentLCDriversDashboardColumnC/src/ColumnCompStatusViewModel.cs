@@ -3,6 +3,7 @@ using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
+using StatusViewModelBase = Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.StatusViewModelBase;
 
 namespace Agilent.LCDrivers.Dashboard.ColumnComp
 {

@@ -6,7 +6,6 @@ using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Agilent.DriverBase.DriverBaseBO;
 using System.Windows;
 using System.Windows.Controls;
-using Agilent.LCDrivers.Dashboard.Common;
 #endregion 
 
 namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster

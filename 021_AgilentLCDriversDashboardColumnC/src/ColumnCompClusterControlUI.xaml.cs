@@ -1,11 +1,8 @@
 using System.Windows.Controls;
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
-using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.ConfigBOs;
-using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.StatusBOs;
 using System.Windows;
 using Agilent.LCDrivers.RapidControl.ColumnCompCluster;
 using Agilent.LCDrivers.Common;
-using Agilent.LCDrivers.Dashboard.Common;
 
 namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster
 {

@@ -3,6 +3,7 @@ using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
 using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.LCBaseBO;
+using StatusViewModelBase = Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.StatusViewModelBase;
 
 namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster
 {

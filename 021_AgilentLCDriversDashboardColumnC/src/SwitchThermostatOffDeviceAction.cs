@@ -6,6 +6,7 @@ using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.ColumnCompCluster.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using ICommand = System.Windows.Input.ICommand;
 using ItemBase = Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base.ItemBase;
 
 namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster
@@ -22,7 +23,7 @@ namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster
 
 	  protected override ItemBase CreateDeviceAction()
 	  {
-		  return new SwitchThermostatOffItem();
+		  return new SwitchAllThermostatOffItem();
 	  }
 
 	  protected override void OnInitializeItems(IGenericLCConfigBO configBo, IGenericLCStatusBO statusBo)

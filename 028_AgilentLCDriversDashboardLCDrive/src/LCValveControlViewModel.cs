@@ -195,6 +195,37 @@ namespace Agilent.LCDrivers.Dashboard.LCDriversModulesUtil
                     return ValveLayoutEnum.C_2_L_4;
                 case ValveVersionEnum.F18674ExchangeableValveHeadDefault:
                     return ValveLayoutEnum.ItemGenericValve;
+                // The column switching valve heads, by their ports and positions.
+                case ValveVersionEnum.Item6Port2Positions:
+                case ValveVersionEnum.Item6Port2Positions1200Bar:
+                case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
+                    return ValveLayoutEnum.Item6Ports2Pos;
+                case ValveVersionEnum.Item10Port2Positions:
+                case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item10Port2Positions1200Bar:
+                case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
+                case ValveVersionEnum.Item10Port2Positions600Bar:
+                    return ValveLayoutEnum.Item10Ports2Pos;
+                case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
+                    return ValveLayoutEnum.Item10Ports4Pos;
+                case ValveVersionEnum.Item9Port8Positions:
+                case ValveVersionEnum.Item9Port8Positions400Bar:
+                case ValveVersionEnum.Item9Port8Positions1200Bar:
+                case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
+                    return ValveLayoutEnum.Item9Ports8Pos;
+                case ValveVersionEnum.Item13Port12Positions200Bar:
+                case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
+                    return ValveLayoutEnum.Item13Ports12Pos;
+                case ValveVersionEnum.Item14Port6Positions600Bar:
+                case ValveVersionEnum.Item14Port6Positions1200Bar:
+                case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
+                    return ValveLayoutEnum.Item14Ports6Pos;
+                case ValveVersionEnum.Item8Port2Positions1200Bar:
+                case ValveVersionEnum.Item8Port2Positions600Bar:
+                    return ValveLayoutEnum.Item8Ports2Pos;
+                case ValveVersionEnum.GenericValve:
+                    return ValveLayoutEnum.ItemGenericValve;
                 default:
                     throw new ArgumentOutOfRangeException(string.Format("unknown enum {0}", valveVersionEnum));
             }

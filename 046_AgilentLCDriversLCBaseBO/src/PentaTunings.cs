@@ -59,6 +59,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         OnlineReady = eOnline,
         // Names the dashboard plug-ins map.
         Available = eOnline, Unavailable = eOffline, Disabled = eUnknown,
+        // Name the column compartment cluster dashboard uses for the connected state.
+        Connected_To_G = eOnline,
         // Name the DAD dashboard uses for the connected state.
         connected = eOnline, CONNECTED = eOnline
     }

@@ -11,6 +11,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         Inserted,
         ReadingData,
         Undefined,
+        // The names the cluster dashboard uses for a tag that is there and one being read.
+        Present = Inserted, New = ReadingData,
     }
 
     public enum ColumnTagStateEnum
@@ -30,6 +32,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         UsageUnMapped = None, UsageSolventSelectionValve = Bypass,
         // The name the cluster driver's visualization uses for a valve position that leads to a column.
         Analytical = Column,
+        // The names the cluster dashboard uses: a column inside the compartment, a bypass capillary, a line out (waste).
+        Internal = Column, Fused = Bypass, External = Waste,
     }
 
     /// <summary>

@@ -64,6 +64,9 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         None = Undefined,
         
         Unknown = Undefined,
+        
+        // The names the cluster dashboard uses for the main column place of each zone (the upper one).
+        PrecoolerMainLeftColumn = UpperLeft, PrecoolerMainRightColumn = UpperRight,
     }
 }
 

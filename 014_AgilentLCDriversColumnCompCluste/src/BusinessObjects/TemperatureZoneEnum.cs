@@ -24,6 +24,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         All,
         // The names the cluster's module access and signal buffer use.
         LeftColumnCompartment = Left, RightColumnCompartment = Right, Column2 = Right,
+        // The names the cluster dashboard uses: a column across both zones, and the right (post-column) zone.
+        ColumnZone = All, PostColumn = Right,
     }
 }
 
