@@ -1,0 +1,37 @@
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
+using Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources;
+
+namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
+{
+    /// <summary>
+    /// Stops conditioning; enabled only while the status reports running conditioning.
+    /// </summary>
+    public class SwitchConditioningOffItem : SwitchItemBase
+    {
+        protected override ICommand CreateCommand(PumpValveClusterConfig config)
+        {
+            return new PumpValveClusterCommand_ConditioningType(config) { ConditioningOn = false };
+        }
+
+        protected override string StatusPropertyName
+        {
+            get { return "IsConditioningExecuting"; }
+        }
+
+        protected override bool IsSwitchAllowed(IPumpStatus status)
+        {
+            return status.IsConditioningExecutingSpecified && status.IsConditioningExecuting;
+        }
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_SwitchConditioningOffName; }
+        }
+
+        public override string Description
+        {
+            get { return DriverResources.String_Item_SwitchConditioningOffDescription; }
+        }
+    }
+}
