@@ -52,7 +52,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
             m_actualIndexMap[PumpValveClusterActualsEnum.Flow] = Count-1;
             // this[0] relies on Flow being the first actual added; reordering the Add calls breaks
             // this.
-            m_pumpActuals.Flow = this[0];
+            m_pumpActuals.Flow = (ISimpleActual)this[0];
 
             // Starts at 0; SetValues fills it from Pressure_DisplayValue.
             Add(new Actual<double>(Properties.Resources.PressureActualName,
@@ -61,7 +61,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
                                                             status.Pressure_FormatString, false));
             m_actualIndexMap[PumpValveClusterActualsEnum.Pressure] = Count - 1;
             // this[1] relies on Pressure being the second actual added.
-            m_pumpActuals.Pressure = this[1];
+            m_pumpActuals.Pressure = (ISimpleActual)this[1];
 
             Add(new Actual<double>(Properties.Resources.RippleActualName,
                                         status.Ripple_Unit,
@@ -96,7 +96,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
             m_actualIndexMap[PumpValveClusterActualsEnum.MaxPressureLimit] = Count - 1;
             // Default target is the plain limit actual; replaced below by the annotated one when
             // pressure control is supported.
-            m_pumpActuals.MaxPressureMethodLimit = this[Count - 1];
+            m_pumpActuals.MaxPressureMethodLimit = (ISimpleActual)this[Count - 1];
 
             // Annotated twin of the previous actual; SetValues shows exactly one of the two,
             // depending on IsOperatingPressureControlSupported.
@@ -109,7 +109,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
             if (status.Configuration.SupportedPumpCapabilities.IsOperatingPressureControlSupported)
             {
                 // assign Max. P limit actual to the one that has annotation
-                m_pumpActuals.MaxPressureMethodLimit = this[Count - 1];
+                m_pumpActuals.MaxPressureMethodLimit = (ISimpleActual)this[Count - 1];
             }
             // Index is taken after the annotated actual is added, so it points to that one, not
             // the plain limit.

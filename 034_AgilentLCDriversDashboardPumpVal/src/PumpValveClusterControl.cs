@@ -27,7 +27,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
         {
             get
             {
-                return Services.Service;
+                return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service;
             }
         }
 

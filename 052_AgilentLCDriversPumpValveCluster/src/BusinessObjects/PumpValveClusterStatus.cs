@@ -17,6 +17,14 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     /// </summary>
     public sealed class PumpValveClusterStatus : LCStatusBaseType, IPumpStatus
     {
+        /// <summary>The cluster configuration this status belongs to.</summary>
+        [IncludeIntoReport(false)]
+        [NoLimitCheck(true)]
+        public new PumpValveClusterConfig Configuration
+        {
+            get { return (PumpValveClusterConfig)base.Configuration; }
+        }
+
         private double m_flow;
         private double m_pressure;
         private double m_maxPressureMethodLimit;
