@@ -4,10 +4,10 @@ namespace Agilent.RapidControl.Types
     public enum ERCDeviceActivityState
     {
         Active,
-        eActivityActive,
+        eActivityActive = Active,
         eActivityInActive,
-        Idle,
-        IncreaseActivity,
-        ReduceActivity,
+        Idle = eActivityInActive,
+        IncreaseActivity = Active,
+        ReduceActivity = eActivityInActive,
     }
 }
