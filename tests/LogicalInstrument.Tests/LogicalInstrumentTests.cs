@@ -38,6 +38,8 @@ namespace LogicalInstrument.Tests
                 provider = new TestModuleProvider();
                 ((IChemLogicalInstrumentInternal)instrument).RegisterProvider("TestModuleProvider", provider);
             }
+            // The instrument host's pump (InstrumentHostModuleTests) is not one of these modules.
+            ((IChemLogicalInstrumentInternal)instrument).UnregisterProvider("RapidControlServiceProvider");
             provider.Configure(pump, detector);
         }
 
