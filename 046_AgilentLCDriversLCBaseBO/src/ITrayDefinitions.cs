@@ -36,7 +36,12 @@ namespace Agilent.LCDrivers.LCBaseBO
 		// Names the fraction collector driver uses: no tray, and the well plate carousels and tube
 		// trays of collectors that no module access here reports.
 		None = NoTray,
-		RearCarousel = Item20VialsExt + 1, FrontCarousel, FrontRearCarousel, FCC, Cartridge2, Tray_24x60, Tray_24x8, Universal_Tray_
+		RearCarousel = Item20VialsExt + 1, FrontCarousel, FrontRearCarousel, FCC, Cartridge2, Tray_24x60, Tray_24x8, Universal_Tray_,
+		// Tube trays and well plates of the fraction collector dashboard's tray view.
+		TrayType16x4ml, TrayType64x08ml, TrayType80x16ml, WellPlate1536_5mm, WellPlate384, WellPlate96, TrayType144x8ml, TrayType24x15ml,
+		TrayType36x7ml, WellPlate1536, WellPlate1536_4mm, TrayType14x50ml, TrayType21x15ml, TrayType25x10ml, TrayType28x25ml, TrayType40x7ml,
+		TrayType42x5ml, TrayType42x8ml, TrayType48x15ml, TrayType49x10ml, TrayType50x08ml, TrayType56x30ml, TrayType60x13ml, TrayType80x7ml,
+		TrayType96x22ml, TrayType96x22ml_3, TrayType112x4ml
 	}
 
     public enum UnitCategoryEnum

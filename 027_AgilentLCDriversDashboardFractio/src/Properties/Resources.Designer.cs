@@ -73,5 +73,23 @@ namespace Agilent.LCDrivers.Dashboard.FractionCollector.Properties {
                 return ResourceManager.GetString("Thermostat", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Thermostat Off.
+        /// </summary>
+        internal static string ThermostatOffText {
+            get {
+                return ResourceManager.GetString("ThermostatOffText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Thermostat On.
+        /// </summary>
+        internal static string ThermostatOnText {
+            get {
+                return ResourceManager.GetString("ThermostatOnText", resourceCulture);
+            }
+        }
     }
 }
