@@ -40,7 +40,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         {           
             // Status changes are followed only while park is supported. Otherwise the handler is
             // removed, and removing a handler that was never added does nothing.
-            if (Configuration.IsParkSupported)
+            if (((SamplerConfig)Configuration).IsParkSupported)
             {
                 Status.PropertyChanged += Status_PropertyChanged;
             }
@@ -62,10 +62,10 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         {
             // The shared gate comes first. The running flag is checked only while the gate gives
             // Visible, so a hidden gate keeps both items hidden.
-            Visibility = ShowFlexCubeDeviceActions.GetVisibility(Configuration);
+            Visibility = ShowFlexCubeDeviceActions.GetVisibility((SamplerConfig)Configuration);
             if (Visibility == Visibility.Visible)
             {
-                SetAutoCleanVisibility(Status);
+                SetAutoCleanVisibility((ISamplerStatus)Status);
             }
         }
 

@@ -44,8 +44,8 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         {
             // The icon is visible only when the value is specified and also true; an unspecified
             // value hides it just as false does.
-            Visibility = ((ISamplerConfig)config).FlexCubeInstalledSpecified 
-            && ((ISamplerConfig)config).FlexCubeInstalled
+            Visibility = ((ISamplerConfiguration)config).FlexCubeInstalledSpecified 
+            && ((ISamplerConfiguration)config).FlexCubeInstalled
                 ? Visibility.Visible : Visibility.Collapsed;
         }
         #endregion

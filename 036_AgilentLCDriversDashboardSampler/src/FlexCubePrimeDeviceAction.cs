@@ -33,7 +33,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
        /// </summary>
        private void Init()
        {
-                if (Configuration.FlexCubeInstalled)
+                if (((SamplerConfig)Configuration).FlexCubeInstalled)
                 {
                     Status.PropertyChanged += Status_PropertyChanged;
                 }
@@ -55,9 +55,9 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
        /// </summary>
        private void SetVisiblity()
        {
-           if (Configuration.FlexCubeInstalled)
+           if (((SamplerConfig)Configuration).FlexCubeInstalled)
            {
-               SetPrimeVisibility(Status);
+               SetPrimeVisibility((ISamplerStatus)Status);
            }
            else
            {

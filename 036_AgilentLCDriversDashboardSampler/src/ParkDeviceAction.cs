@@ -33,7 +33,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         /// </summary>
         private void Init()
         {
-            Visibility = ShowParkDeviceActions.GetVisibility(Configuration);
+            Visibility = ShowParkDeviceActions.GetVisibility((ISamplerConfiguration)Configuration);
         }
     }
 

@@ -15,13 +15,13 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
             base.OnInitializeItems(configBo, statusBo);
             // During initialisation the configuration is taken from configBo, since the argument
             // is at hand.
-            Visibility = GetVisibility(configBo.Config);
+            Visibility = GetVisibility((ISamplerConfiguration)configBo.Config);
         }
 
         protected override void OnUpdateConfiguration()
         {
             base.OnUpdateConfiguration();
-            Visibility = GetVisibility(Configuration);
+            Visibility = GetVisibility((ISamplerConfiguration)Configuration);
         }
         
         /// <summary>

@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
             ExternalContactsViewModel.UpdateConfiguration(samplerConfigBo);
             // Uses StatusBO from the base constructor, so the base must have stored it before this
             // body runs.
-            ToolBarButtonsViewModel.SetConfiguration(samplerConfigBo.Config, StatusBO.Status);
+            ToolBarButtonsViewModel.SetConfiguration(samplerConfigBo.Config, (ISamplerStatus)StatusBO.Status);
             SampleControlViewModel.Configure(samplerConfigBo);
             InjectionModeViewModel.Configure(samplerConfigBo.Config);
         }
@@ -89,7 +89,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
             ExternalContactsViewModel.UpdateConfiguration(samplerConfigBo);
             // Calls UpdateConfiguration rather than the constructor's SetConfiguration, so later
             // configuration changes are applied to the existing toolbar.
-            ToolBarButtonsViewModel.UpdateConfiguration(samplerConfigBo.Config, StatusBO.Status);
+            ToolBarButtonsViewModel.UpdateConfiguration(samplerConfigBo.Config, (ISamplerStatus)StatusBO.Status);
             // Child views are reconfigured after the base update so they read the new
             // configuration.
             SampleControlViewModel.Configure(samplerConfigBo);

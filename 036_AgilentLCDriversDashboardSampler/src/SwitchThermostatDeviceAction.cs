@@ -33,7 +33,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         /// </summary>
         private void Init()
         {
-            if (Configuration.IsThermostatInstalled)
+            if (((SamplerConfig)Configuration).IsThermostatInstalled)
             {
                 Status.PropertyChanged += Status_PropertyChanged;
             }
@@ -55,9 +55,9 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         /// </summary>
         private void SetVisibility()
         {
-            if (Configuration.IsThermostatInstalled)
+            if (((SamplerConfig)Configuration).IsThermostatInstalled)
             {
-                Visibility = GetVisibility(Status);                
+                Visibility = GetVisibility((ISamplerStatus)Status);                
             }
             else
             {

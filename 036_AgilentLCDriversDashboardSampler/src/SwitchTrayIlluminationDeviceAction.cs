@@ -32,7 +32,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         /// </summary>
         private void Init()
         {
-            if (Configuration.IsTrayIlluminationInstalled)
+            if (((SamplerConfig)Configuration).IsTrayIlluminationInstalled)
             {
                 Status.PropertyChanged += Status_PropertyChanged;
             }
@@ -54,9 +54,9 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         /// </summary>
         private void SetVisibility()
         {
-            if (Configuration.IsTrayIlluminationInstalled)
+            if (((SamplerConfig)Configuration).IsTrayIlluminationInstalled)
             {
-                Visibility = GetVisibility(Status);
+                Visibility = GetVisibility((ISamplerStatus)Status);
             }
             else
             {

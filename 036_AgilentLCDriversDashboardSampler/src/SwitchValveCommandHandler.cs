@@ -22,10 +22,10 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
 
         protected override Agilent.DriverBase.DriverBaseBO.ICommand CreateCommand()
         {
-            var command = new SamplerCommand_ValvePosition(ConfigBo.Config);
+            var command = new SamplerCommand_ValvePosition((SamplerConfig)ConfigBo.Config);
             // MainPass goes to Bypass, Bypass goes to MainPass, and None goes to MainPass. Any
             // other value falls to Bypass.
-            switch (Status.ValvePosition)
+            switch (((ISamplerStatus)Status).ValvePosition)
             {
                 case ValvePositionEnum.MainPass:
                     command.ValvePosition = SetValvePositionType.Bypass;
@@ -52,7 +52,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
             // follows the valve position.
             Status.PropertyChanged += (s, e) => { DisplayText = GetDisplayText((ISamplerStatus)s); };
             // The text is set once now so it is correct before the first status event.
-            DisplayText = GetDisplayText(Status);
+            DisplayText = GetDisplayText((ISamplerStatus)Status);
         }
 
 

@@ -4,6 +4,7 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
+using ValvePositionEnum = Agilent.LCDrivers.Sampler.BusinessObjects.ValvePositionEnum;
 
 namespace Agilent.LCDrivers.Dashboard.Sampler
 {

@@ -20,7 +20,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
 
         protected override Agilent.DriverBase.DriverBaseBO.ICommand CreateCommand()
         {
-            return new SamplerCommand_HipWashNeedle(ConfigBo.Config);
+            return new SamplerCommand_HipWashNeedle((SamplerConfig)ConfigBo.Config);
         }
 
         protected override void OnConfigure()

@@ -109,7 +109,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // The state the detector drivers' diagnostic tests wait for: the detector idle and ready.
         RampDown = eRIdle, DeviceRunState_Ready = eRIdle,
         // Names the dashboard plug-ins map; power down/up are states no module access reports.
-        PostRunning = eRPostrun, Ready = eRIdle, PowerDown = eRPostrun + 1, PowerUp = eRPostrun + 2
+        PostRunning = eRPostrun, Ready = eRIdle, PowerDown = eRPostrun + 1, PowerUp = eRPostrun + 2,
+        // Names the sampler dashboard (036) uses: not ready, ready, and no run phase; a run stopped; a pause no module access reports.
+        RUN_STATE_NOT_READY = eRStandby, RUN_STATE_READY = eRIdle, RUN_STATE_NORMAL = eUnknown, Stopped = eRIdle, Paused = eRPostrun + 3
     }
 
     public enum DeviceSeriesEnum
@@ -146,7 +148,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         // Name the DAD dashboard (022) uses for the series with the 1120 help files.
         SSeries = LC1120,
         // Name the VWD dashboard (039) uses for the 1100/1200 series.
-        LC1100or1200 = LC11001200
+        LC1100or1200 = LC11001200,
+        // Name the sampler dashboard (036) uses for the series with the 1120 help files.
+        Lp_1100_Series = LC1120
     }
 
     public enum EMFStateEnum

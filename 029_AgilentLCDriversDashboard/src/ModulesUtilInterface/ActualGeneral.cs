@@ -212,7 +212,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
             : base()
         { }
 
-        public Actual(string name, string unit, ValueType value, string formatString, Boolean bEditable = false)
+        public Actual(string name, string unit, ValueType value, string formatString = "", Boolean bEditable = false)
             : base(name, value, formatString, bEditable)
         {
             mUnit = unit;

@@ -17,6 +17,8 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         // Names the fluorescence plug-in uses: normal (off) and a lamp that is on or balancing.
         Normal = Inactive, StartupInProgress = Active,
         // Names the refractive index plug-in uses: a valve closed or unknown, and open.
-        Unknown = Inactive, Status2 = Active
+        Unknown = Inactive, Status2 = Active,
+        // Names the sampler plug-in uses for its valve icon: off (bypass) and on (in the flow path).
+        OFF = Inactive, ON = Active
     }
 }

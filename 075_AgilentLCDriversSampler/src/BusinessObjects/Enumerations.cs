@@ -212,7 +212,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         MainpassPulse,
         Bypass,
         // Names the sampler module access uses for these values.
-        valvepositionmainpass = Mainpass, valvepositionbypass = Bypass
+        valvepositionmainpass = Mainpass, valvepositionbypass = Bypass,
+        // Names the sampler dashboard (036) uses: inject is mainpass with its start pulse; a position not reported.
+        MainPass = Mainpass, BYPASS = Bypass, INJECT = MainpassPulse, DRAW = Mainpass, None = Bypass + 1
     }
 
     /// <summary>
@@ -316,7 +318,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         Break,
         Resume,
         // Names the sampler module access uses for these values.
-        Idle = NotRunning, Injecting = Running
+        Idle = NotRunning, Injecting = Running,
+        // Name the sampler dashboard (036) uses for the state outside an injection.
+        Normal = NotRunning
     }
     /// <summary>
     /// Defines enumeration of injection mode
@@ -402,7 +406,9 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         InjectorProgram,
         FIA,
         // Names the sampler module access uses for these values.
-        StandardSingle = Standard, ConditionalOverlap = Standard, Pretreatment = InjectorProgram
+        StandardSingle = Standard, ConditionalOverlap = Standard, Pretreatment = InjectorProgram,
+        // Names the sampler dashboard (036) uses: the standard mode; a multi-draw mode the status does not report.
+        Normal = Standard, MultiDraw = FIA + 1
     }
     /// <summary>
     /// Defines enumeration of loop filling
