@@ -5,12 +5,9 @@ using Agilent.LCDrivers.Dashboard.PluginInterfaces;
 using Agilent.RapidControl.UI.PlugInProviderInterfaces;
 using System.Windows;
 using Agilent.RapidControl.UI.DashboardPlugInInterfaces;
-using Action = Agilent.RapidControl.UI.PlugInProviderInterfaces.Action;
 using ActionChangedEventArgs = Agilent.RapidControl.UI.PlugInProviderInterfaces.ActionChangedEventArgs;
-using ActionList = Agilent.RapidControl.UI.PlugInProviderInterfaces.ActionList;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.DriverBase.DriverBaseBO;
-using ActionListEventArgs = Agilent.RapidControl.UI.PlugInProviderInterfaces.ActionListEventArgs;
 
 namespace Agilent.LCDrivers.Dashboard.CE
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Main;
 
 namespace Agilent.LCDrivers.Dashboard.CE
 {

@@ -9,7 +9,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         /// 3.14159 gives "3.14" where the decimal mark is a dot. An invalid format falls back to
         /// ToString.
         /// </summary>
-        public static string Format<T>(string formatString, T value)
+        public static string Format<T>(this string formatString, T value)
         {
             try
             {
