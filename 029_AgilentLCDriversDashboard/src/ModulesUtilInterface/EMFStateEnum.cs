@@ -8,6 +8,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         Ok,
         Warning,
         Unknown,
-        Off = Ok, Low = Warning, On = Unknown // the names the LC plug-in base maps
+        Off = Ok, Low = Warning, On = Unknown, // the names the LC plug-in base maps
+        Normal = Ok, Limit = Warning, Critical = Unknown // the names the light scattering plug-in maps
     }
 }

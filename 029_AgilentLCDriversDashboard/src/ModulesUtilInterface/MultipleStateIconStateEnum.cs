@@ -17,6 +17,9 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         // Names the fluorescence plug-in uses: normal (off) and a lamp that is on or balancing.
         Normal = Inactive, StartupInProgress = Active,
         // Names the refractive index plug-in uses: a valve closed or unknown, and open.
-        Unknown = Inactive, Status2 = Active
+        Unknown = Inactive, Status2 = Active,
+        // Names the light scattering plug-in uses: balancing, ready to balance and not connected;
+        // a lamp on and off.
+        RedState = Active, GreenState = Inactive, YellowState = Deactivate, Enable = Active, Disable = Inactive,
     }
 }

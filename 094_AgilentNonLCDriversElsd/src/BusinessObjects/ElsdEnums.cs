@@ -129,6 +129,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       Unknown,
       // Names the module access uses.
       OK = Ok, NotAvailable = Unknown,
+      // Names the light scattering dashboard uses.
+      Normal = Ok, Limit = Warning, Critical = Unknown,
    }
 
    /// <summary>
@@ -143,6 +145,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       Unknown = eUnknown, Ready = eReady, NotReady = eNotReady,
       // The name the detector driver uses for no not-ready condition.
       None = eReady,
+      // Names the light scattering dashboard uses.
+      READY_REACHED = eReady, READY_NOT = eNotReady, READY_DESIRED = eUnknown,
    }
 
    public enum DeviceErrorStates
@@ -154,6 +158,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       Unknown = eUnknown, Error = eError, NoError = eNoError,
       // The name the detector driver uses for no error.
       None = eNoError,
+      // Names the light scattering dashboard uses.
+      ERROR_NONE = eNoError, ERROR_ERROR = eError, ERROR_UNKNOWN = eUnknown,
    }
 
    public enum DeviceRunStates
@@ -167,6 +173,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       eRPostrun,
       // Names the module access uses.
       Unknown = eUnknown, Standby = eRStandby, Idle = eRIdle, PreRun = eRPrerun, Injecting = eRInjecting, Run = eRRun, PostRun = eRPostrun,
+      // Names the light scattering dashboard uses, one for each state (injecting: not ready for the next run).
+      RUN_FAULT = eUnknown, RUN_SLEEPING = eRStandby, RUN_ONLINE = eRIdle, RUN_WARMINGUP = eRPrerun, RUN_NOTREADY = eRInjecting, RUN_RUNNING = eRRun, RUN_SHUTTINGDOWN = eRPostrun,
    }
 
    public enum DeviceConnectionStates
@@ -178,5 +186,7 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
       Unknown = eUnknown, Online = eOnline, Offline = eOffline,
       // The name the detector driver uses for a detector without connection.
       NotConnected = eOffline,
+      // Names the light scattering dashboard uses.
+      Connected = eOnline, STATE_CONNECTED = eOnline, STATE_DISCONNECTED = eOffline, STATE_FAULT = eUnknown,
    }
 }
