@@ -19,6 +19,9 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         // Names the refractive index plug-in uses: a valve closed or unknown, and open.
         Unknown = Inactive, Status2 = Active,
         // Names the sampler plug-in uses for its valve icon: off (bypass) and on (in the flow path).
-        OFF = Inactive, ON = Active
+        OFF = Inactive, ON = Active,
+        // Names the light scattering plug-in uses: balancing, ready to balance and not connected;
+        // a lamp on and off.
+        RedState = Active, GreenState = Inactive, YellowState = Deactivate, Enable = Active, Disable = Inactive
     }
 }
