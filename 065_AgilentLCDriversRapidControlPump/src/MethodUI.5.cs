@@ -162,10 +162,6 @@ namespace Agilent.LCDrivers.RapidControl.Pump
                 // The binding source switches from the type to the live method object only after
                 // the user controls are bound. The timetable function list is then built against
                 // this method.
-                // The method is first added to the typed list, so the method binding source has a
-                // current item when its mixer selection child re-reads it (Mono's binding reads the
-                // parent's current item while the new list has no position yet).
-                m_bindingSourceMethod.Add(MethodBO.Method);
                 m_bindingSourceMethod.DataSource = MethodBO.Method;
                 UpdateTimeTableDataBinding();
                 this.timeTableUserCtrl1.SetData(MethodBO.Method.Timetable);
