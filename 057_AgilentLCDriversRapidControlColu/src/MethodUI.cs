@@ -56,8 +56,6 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp
     }
 
     private readonly BindingSource m_bindingSourceMethod;
-    private BindingSource m_bindingSourceLeft;
-    private BindingSource m_bindingSourceRight;
 
     public MethodUI() : base("G1316A")
     {
@@ -88,10 +86,10 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp
 
         this.m_bindingSourceMethod = CreateBindingSource(typeof (ColumnCompMethod));
 
-        BindingSource myModel = m_bindingSourceLeft = CreateBindingSource(this.m_bindingSourceMethod, "LeftTemperatureControl");
+        BindingSource myModel = CreateBindingSource(this.m_bindingSourceMethod, "LeftTemperatureControl");
         BindingSource NotReadyLimitL = CreateBindingSource(myModel, "NotReadyLimit");
 
-        BindingSource myModel2 = m_bindingSourceRight = CreateBindingSource(this.m_bindingSourceMethod, "RightTemperatureControl");
+        BindingSource myModel2 = CreateBindingSource(this.m_bindingSourceMethod, "RightTemperatureControl");
         BindingSource NotReadyLimitR = CreateBindingSource(myModel2, "NotReadyLimit");
 
         //Left
@@ -316,12 +314,6 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp
       foreach (EnumerationValue item in ColumnCompMethod.GetValvePositionModeEnumStringList((ColumnCompConfig) this.MethodBO.Method.Configuration))
         this.m_valvePositionValues.Add(item);
       
-      // The method and its temperature controls are first added to the typed lists, so each binding
-      // source has a current item when its children re-read it (Mono's binding reads the parent's
-      // current item while the new list has no position yet).
-      this.m_bindingSourceMethod.Add(this.MethodBO.Method);
-      this.m_bindingSourceLeft.Add(this.MethodBO.Method.LeftTemperatureControl);
-      this.m_bindingSourceRight.Add(this.MethodBO.Method.RightTemperatureControl);
       this.m_bindingSourceMethod.DataSource = this.MethodBO.Method;
     }
 
