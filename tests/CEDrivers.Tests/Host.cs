@@ -18,7 +18,6 @@ namespace CEDrivers.Tests
     {
         private readonly List<EDeviceRunStates> m_runStates = new List<EDeviceRunStates>();
         private readonly List<EDeviceConnectionStates> m_connectionStates = new List<EDeviceConnectionStates>();
-        private readonly List<string> m_commands = new List<string>();
         private IRCGenericItemBase[] m_items;
 
         public Host(string configXml)
@@ -41,11 +40,6 @@ namespace CEDrivers.Tests
             lock (m_runStates) return m_runStates.Contains(state);
         }
 
-        public bool HasCommand(string text)
-        {
-            lock (m_commands) return m_commands.Any(c => c.Contains(text));
-        }
-
         public string Status
         {
             get
@@ -66,7 +60,6 @@ namespace CEDrivers.Tests
             {
                 item.DirectControl += xml =>
                 {
-                    lock (m_commands) m_commands.Add(xml);
                     ((IRCControlDeviceControl)Control).DoDirectControl(xml);
                 };
             }

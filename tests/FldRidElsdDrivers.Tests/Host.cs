@@ -89,11 +89,6 @@ namespace FldRidElsdDrivers.Tests
             return (T)(object)All(m_items).Single(i => i.ID.EndsWith("." + itemClass, StringComparison.Ordinal));
         }
 
-        public IEnumerable<string> ItemIDs
-        {
-            get { return All(m_items).Select(i => i.ID); }
-        }
-
         private static IEnumerable<IRCGenericItem> All(IEnumerable<IRCGenericItemBase> items)
         {
             foreach (IRCGenericItem item in items)

@@ -18,7 +18,6 @@ namespace FlexCubePrepPumpDrivers.Tests
         private readonly List<EDeviceRunStates> m_runStates = new List<EDeviceRunStates>();
         private readonly List<EDeviceConnectionStates> m_connectionStates = new List<EDeviceConnectionStates>();
         private readonly List<string> m_commands = new List<string>();
-        private readonly List<string> m_messages = new List<string>();
         private IRCGenericItemBase[] m_items;
 
         public Host(Driver driver, string configXml)
@@ -26,7 +25,6 @@ namespace FlexCubePrepPumpDrivers.Tests
             Control = driver.Create<IRCControlIFBase>("ControlIF");
             ((IRCControlBasicRunStatesEvents)Control).SetDeviceRunState += s => { lock (m_runStates) m_runStates.Add(s); };
             ((IRCControlBasicRunStatesEvents)Control).SetDeviceConnectionState += s => { lock (m_connectionStates) m_connectionStates.Add(s); };
-            ((IRCControlIFBaseEvents)Control).LogError += (code, localized, text) => { lock (m_messages) m_messages.Add(text); };
             Control.SetConfigSettings(configXml);
             Control.InitializeDevice();
             Driver.WaitFor(() => { lock (m_connectionStates) return m_connectionStates.Contains(EDeviceConnectionStates.eConnected); });
@@ -40,11 +38,6 @@ namespace FlexCubePrepPumpDrivers.Tests
         public bool HasRunState(EDeviceRunStates state)
         {
             lock (m_runStates) return m_runStates.Contains(state);
-        }
-
-        public bool HasMessage(string text)
-        {
-            lock (m_messages) return m_messages.Any(m => m.Contains(text));
         }
 
         public bool HasCommand(string text)
