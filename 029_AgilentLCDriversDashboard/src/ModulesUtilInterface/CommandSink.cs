@@ -28,27 +28,18 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
 
         public virtual bool CanExecuteCommand(ICommand command, object parameter, out bool handled)
         {
-            Predicate<object> canExecute;
+            Predicate<object> canExecute = null;
             handled = command != null && m_canExecuteHandlers.TryGetValue(command, out canExecute);
-            if (!handled)
-            {
-                return false;
-            }
-            canExecute = m_canExecuteHandlers[command];
-            return canExecute == null || canExecute(parameter);
+            return handled && (canExecute == null || canExecute(parameter));
         }
 
         public virtual void ExecuteCommand(ICommand command, object parameter, out bool handled)
         {
-            Action<object> execute;
+            Action<object> execute = null;
             handled = command != null && m_executeHandlers.TryGetValue(command, out execute);
-            if (handled)
+            if (handled && execute != null)
             {
-                execute = m_executeHandlers[command];
-                if (execute != null)
-                {
-                    execute(parameter);
-                }
+                execute(parameter);
             }
         }
     }
