@@ -1,6 +1,5 @@
-using System;
-using System.IO;
 using System.Text;
+using Agilent.ChemStation.Util.WinSDKLib;
 
 namespace Agilent.ChemStation.RapidControl.Common
 {
@@ -12,25 +11,9 @@ namespace Agilent.ChemStation.RapidControl.Common
     {
         public static string GetIniValue(string section, string key, string fileName)
         {
-            if (!File.Exists(fileName))
-            {
-                return string.Empty;
-            }
-            bool inSection = false;
-            foreach (string raw in File.ReadAllLines(fileName, Encoding.Default))
-            {
-                string line = raw.Trim();
-                if (line.StartsWith("[", StringComparison.Ordinal))
-                {
-                    inSection = string.Equals(line.TrimEnd(']').Substring(1).Trim(), section, StringComparison.OrdinalIgnoreCase);
-                }
-                else if (inSection && line.IndexOf('=') > 0 &&
-                         string.Equals(line.Substring(0, line.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return line.Substring(line.IndexOf('=') + 1).Trim();
-                }
-            }
-            return string.Empty;
+            var value = new StringBuilder(1024);
+            WinSDK.GetPrivateProfileString(section, key, string.Empty, value, (uint)value.Capacity, fileName);
+            return value.ToString();
         }
     }
 }
