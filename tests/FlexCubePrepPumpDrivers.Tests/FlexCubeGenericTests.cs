@@ -42,7 +42,7 @@ namespace FlexCubePrepPumpDrivers.Tests
                 host.CreateGenericIF(Driver.FlexCube);
                 // The pump is held by this instrument.
                 Module.Send(hostName, "PPMP:LCKR \"G4227A:DE62100102\"");
-                Driver.WaitFor(() => host.Status.Contains("<LockingDeviceName>G4227A:DE62100102</LockingDeviceName>"));
+                Driver.WaitFor(() => host.Status.Contains("<LockingDeviceName>G4227A:DE62100102</LockingDeviceName><LockState>Locked</LockState>"));
                 host.PushStatus();
 
                 var execute = host.Item<IRCGenericItemUI>("PumpExecuteCommandlUIItem");
@@ -82,7 +82,7 @@ namespace FlexCubePrepPumpDrivers.Tests
                 // The left valve is a member of its partner's position cluster.
                 Module.Send(hostName, "VLV1:LCKR \"G4227A:DE62100103B\"");
                 Module.Send(hostName, "VLV1:VNLL 1");
-                Driver.WaitFor(() => host.Status.Contains("<LockingDeviceName>G4227A:DE62100103B</LockingDeviceName>"));
+                Driver.WaitFor(() => host.Status.Contains("<LockingDeviceName>G4227A:DE62100103B</LockingDeviceName><LockState>Locked</LockState>"));
                 host.PushStatus();
 
                 AnswerDialog(host.Item<IRCGenericItemUI>("ControlUIItem"),
