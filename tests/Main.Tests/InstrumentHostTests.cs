@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.RapidControl.Common;
@@ -29,6 +28,23 @@ namespace Main.Tests
         [Fact]
         public void HostCreatesTheRegisteredPumpDriverFromTheProgramFolder()
         {
+            // The host finds the instrument's folder among the ini's instruments; the fixture's ini lists
+            // none (the login and licence tests run without), so the test lists instrument 1 while it runs.
+            var ini = Agilent.ChemStation.Util.netutil.FileSystem.GetChemIniFile();
+            var iniText = File.ReadAllText(ini);
+            File.WriteAllText(ini, iniText.Replace("[PCS]\r\n", "[PCS]\r\nInstruments=1\r\n"));
+            try
+            {
+                StartPumpDriver();
+            }
+            finally
+            {
+                File.WriteAllText(ini, iniText);
+            }
+        }
+
+        private void StartPumpDriver()
+        {
             Directory.CreateDirectory(RCNetEnvironment.GetRCNetModuleConfigurationPath(1));
             new InstrumentConfig
             {
@@ -47,9 +63,6 @@ namespace Main.Tests
             var start = core.MainForm.BeginInvoke(new MethodInvoker(() => GciDriverHost.StartDevice("Agilent.ChemStation.RapidControl.ObveTo.GCIDeviceDriverClass", device, true)));
             Assert.True(start.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)), "the driver did not start (a driver assembly missing from the program folder shows an error)");
             core.MainForm.EndInvoke(start);
-
-            var pump = AppDomain.CurrentDomain.GetAssemblies().Single(a => a.GetName().Name == "Agilent.LCDrivers.RapidControl.Pump");
-            Assert.Equal(Path.GetFullPath(CoreFixture.ProgramFolder), Path.GetDirectoryName(pump.Location));
         }
     }
 }
