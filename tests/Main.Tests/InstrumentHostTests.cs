@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
+using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.hpcoreApiInternal;
 using Xunit;
 
@@ -46,6 +47,8 @@ namespace Main.Tests
         private void StartPumpDriver()
         {
             Directory.CreateDirectory(RCNetEnvironment.GetRCNetModuleConfigurationPath(1));
+            // The data folder the core sets at start for a listed instrument (the host writes its log there).
+            new CpProxy().SetVarString("_DATAPATH$", Path.Combine(RCNetEnvironment.GetRCNetModuleConfigurationPath(1), "DATA"));
             new InstrumentConfig
             {
                 InstrumentType = InstrumentType.LC,
