@@ -43,12 +43,6 @@ namespace Infragistics.Win.UltraWinEditors
             dropDown.Show(at);
         }
 
-        public void CloseUp()
-        {
-            if (IsDroppedDown)
-                dropDown.Close();
-        }
-
         internal override void PerformClick()
         {
             DropDown();

@@ -4,6 +4,5 @@ namespace Infragistics.Win.UltraWinGrid
     public class EmptyRowSettings
     {
         public EmptyRowStyle Style { get; set; }
-        public bool ShowEmptyRows { get; set; }
     }
 }

@@ -15,8 +15,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public EditAsType EditAs { get; set; }
         public MaskedEditTabNavigation TabNavigation { get; set; }
-        public MaskMode DataMode { get; set; }
-        public MaskMode DisplayMode { get; set; }
 
         /// <summary>The character shown for empty mask places; the text is edited freely here.</summary>
         public new char PromptChar { get; set; }

@@ -39,7 +39,6 @@ namespace Infragistics.Win
         public Color BorderColor3DBase { get; set; }
         public Alpha BorderAlpha { get; set; }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
-        public Color ForeColorDisabled { get; set; }
         public FontData FontData { get; private set; }
         public object Image { get { return image; } set { image = value; OnChanged(); } }
         public Alpha ImageAlpha { get; set; }
