@@ -143,15 +143,6 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
         protected BindingSource CreateBindingSource(BindingSource dataSource, string dataMember)
         {
             BindingSource bindingSource = CreateBindingSource();
-            // Mono's currency manager reports the new metadata of a list that was empty (a source
-            // set to a type) before it moves to the first item; moved there first, the child reads
-            // the parent's current item instead of failing on position -1.
-            dataSource.CurrencyManager.MetaDataChanged += (sender, e) =>
-            {
-                CurrencyManager parent = (CurrencyManager)sender;
-                if (parent.Count > 0 && parent.Position < 0)
-                    parent.Position = 0;
-            };
             bindingSource.DataSource = dataSource;
             bindingSource.DataMember = dataMember;
             return (bindingSource);
