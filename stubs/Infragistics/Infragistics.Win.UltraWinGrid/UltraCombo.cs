@@ -123,12 +123,10 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridRow row = SelectedRow;
                 if (row == null)
                     return dataSource == null && !string.IsNullOrEmpty(Text) ? Text : null;
-                BindValueColumn();
                 return string.IsNullOrEmpty(ValueMember) ? row.ListObject : row.Cells[ValueMember].Value;
             }
             set
             {
-                BindValueColumn();
                 for (int i = 0; i < Rows.Count; i++)
                 {
                     object rowValue = string.IsNullOrEmpty(ValueMember) ? Rows[i].ListObject : Rows[i].Cells[ValueMember].Value;
@@ -142,17 +140,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (value != null && base.DropDownStyle != ComboBoxStyle.DropDownList)
                     Text = value.ToString();
             }
-        }
-
-        /// <summary>
-        /// Reads the columns again when the value member has none: a list bound by a data member
-        /// of a binding source that holds only a type shows its items' properties once it gets its
-        /// object.
-        /// </summary>
-        private void BindValueColumn()
-        {
-            if (dataSource != null && !string.IsNullOrEmpty(ValueMember) && DisplayLayout.Bands.Count > 0 && !DisplayLayout.Bands[0].Columns.Exists(ValueMember))
-                DisplayLayout.Bind(dataSource, string.Empty);
         }
 
         /// <summary>
