@@ -1,4 +1,4 @@
-// Stand-in for the native core (continued): its thread, further command processors by name, the sequence pause and resume events, the instance and init window handles.
+// Stand-in for the native core (continued): its thread, further command processors by name, the sequence pause and resume events (the stand-in runs no sequence of its own, so it raises neither), the instance and init window handles.
 using System;
 using Agilent.ChemStation.Util.CpProxyLib;
 
@@ -37,9 +37,5 @@ namespace Agilent.ChemStation.hpcoreApi
         {
             return new CpProxy(CommandProcessor.GetHandle(name));
         }
-
-        internal void OnPauseSeq(CoreEventArgs e) { Raise(PauseSeqEvent, e); }
-
-        internal void OnResumeSeq(CoreEventArgs e) { Raise(ResumeSeqEvent, e); }
     }
 }
