@@ -89,19 +89,14 @@ namespace Agilent.ChemStation.Instrument.Utils
         {
             internal VialLocation(int number)
             {
-                Number = number;
+                VialNumber = number;
             }
 
-            public int Number { get; private set; }
-
-            public int VialNumber
-            {
-                get { return Number; }
-            }
+            public int VialNumber { get; private set; }
 
             public string VialString
             {
-                get { return Number.ToString(CultureInfo.InvariantCulture); }
+                get { return VialNumber.ToString(CultureInfo.InvariantCulture); }
             }
 
             public string VialDisplayName
@@ -114,31 +109,21 @@ namespace Agilent.ChemStation.Instrument.Utils
         {
             internal PlateLocation(int plate, int row, int column)
             {
-                PlateNumber = plate;
+                Plate = plate;
                 Row = row;
-                Column = column;
+                Col = column;
             }
 
-            public int PlateNumber { get; private set; }
-
-            public int Plate
-            {
-                get { return PlateNumber; }
-            }
+            public int Plate { get; private set; }
 
             public int Row { get; private set; }
 
-            public int Column { get; private set; }
-
-            public int Col
-            {
-                get { return Column; }
-            }
+            public int Col { get; private set; }
 
             /// <summary>"P1-A-01".</summary>
             public string DisplayName
             {
-                get { return string.Format(CultureInfo.InvariantCulture, "P{0}-{1}-{2:00}", PlateNumber, (char)('A' + Row - 1), Column); }
+                get { return string.Format(CultureInfo.InvariantCulture, "P{0}-{1}-{2:00}", Plate, (char)('A' + Row - 1), Col); }
             }
         }
     }
