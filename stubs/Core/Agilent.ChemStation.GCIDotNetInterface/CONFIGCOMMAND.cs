@@ -3,7 +3,5 @@ namespace Agilent.ChemStation.GCIDotNetInterface
 {
     public struct CONFIGCOMMAND
     {
-        public int nCommandID;
-        public string strMenuText;
     }
 }

@@ -7,7 +7,6 @@ namespace Agilent.ChemStation.GCIDotNetInterface
         public float fWlTo;
         public float fWlStep;
         public float fExWl;
-        public float fEmWl;
         public double dTime;
     }
 }

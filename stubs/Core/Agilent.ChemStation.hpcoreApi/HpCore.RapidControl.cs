@@ -37,9 +37,5 @@ namespace Agilent.ChemStation.hpcoreApi
         {
             return new CpProxy(CommandProcessor.GetHandle(name));
         }
-
-        internal void OnPauseSeq(CoreEventArgs e) { Raise(PauseSeqEvent, e); }
-
-        internal void OnResumeSeq(CoreEventArgs e) { Raise(ResumeSeqEvent, e); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals and logbook entries, answering its questions for the instrument's folders and name) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
+// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals, answering its questions for the instrument's folders and name) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,38 +16,6 @@ namespace Agilent.ChemStation.hpcoreApiInternal
     {
         private static readonly List<IGCINetDriver> drivers = new List<IGCINetDriver>();
         private static readonly Dictionary<object, Dictionary<ACTUAL_TYPE, List<object>>> actuals = new Dictionary<object, Dictionary<ACTUAL_TYPE, List<object>>>();
-        private static readonly List<string> logbook = new List<string>();
-        private static readonly Dictionary<object, Dictionary<string, object[]>> lastEvents = new Dictionary<object, Dictionary<string, object[]>>();
-
-        /// <summary>The arguments of the driver's last event of that name (e.g. NotifyDeviceReadyState); null when none came yet.</summary>
-        public static object[] GetLastEvent(IGCINetDriver driver, string name)
-        {
-            lock (lastEvents)
-            {
-                Dictionary<string, object[]> events;
-                object[] arguments;
-                return lastEvents.TryGetValue(driver, out events) && events.TryGetValue(name, out arguments) ? arguments : null;
-            }
-        }
-
-        /// <summary>The logbook entries the drivers sent.</summary>
-        public static IList<string> Logbook
-        {
-            get
-            {
-                lock (logbook)
-                {
-                    return logbook.ToArray();
-                }
-            }
-        }
-
-        /// <summary>The last actual of that type the driver sent (its run state, run time, error state, ...); null when none came yet.</summary>
-        public static object GetActual(IGCINetDriver driver, ACTUAL_TYPE type)
-        {
-            var history = GetActuals(driver, type);
-            return history.Count == 0 ? null : history[history.Count - 1];
-        }
 
         /// <summary>The actuals of that type the driver sent, oldest first.</summary>
         public static IList<object> GetActuals(IGCINetDriver driver, ACTUAL_TYPE type)
@@ -207,18 +175,9 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             }
         }
 
-        /// <summary>Keeps what the core shows of a driver: its actuals, its logbook entries and the last call of each event.</summary>
+        /// <summary>Keeps the driver's actuals and answers its questions.</summary>
         private static object OnDriverEvent(object driver, string name, object[] arguments)
         {
-            lock (lastEvents)
-            {
-                Dictionary<string, object[]> events;
-                if (!lastEvents.TryGetValue(driver, out events))
-                {
-                    lastEvents[driver] = events = new Dictionary<string, object[]>();
-                }
-                events[name] = arguments;
-            }
             if (name == "SendActual" && arguments.Length == 2)
             {
                 lock (actuals)
@@ -257,13 +216,6 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 if (Util.CpProxyLib.CommandProcessor.Main.TryGetVariable(variable, out value))
                 {
                     arguments[1] = value;
-                }
-            }
-            else if (name == "LogEvent" && arguments.Length == 1)
-            {
-                lock (logbook)
-                {
-                    logbook.Add(Convert.ToString(arguments[0]));
                 }
             }
             return null;
