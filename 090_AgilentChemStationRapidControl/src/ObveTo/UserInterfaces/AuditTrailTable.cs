@@ -54,16 +54,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             set { titleLabel.Text = value; }
         }
 
-        public int RowCount
-        {
-            get { return grid.Rows.Count; }
-        }
-
-        public string GetCellText(int row, int column)
-        {
-            return (string)grid.Rows[row].Cells[column].Value;
-        }
-
         public void AddTableItem(string section, string text, OperationEnum operation)
         {
             grid.Rows.Add(section, OperationText(operation), text);

@@ -24,11 +24,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             set { titleLabel.Text = value; }
         }
 
-        public string Content
-        {
-            get { return textBox.Text; }
-        }
-
         public void AddItem(string section, string text)
         {
             if (textBox.TextLength > 0)

@@ -30,11 +30,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             Controls.Add(grid);
         }
 
-        public int TraceCount
-        {
-            get { return traces.Count; }
-        }
-
         /// <summary>Adds the module's traces; from the second instance on the number follows the module name.</summary>
         public void Add(string moduleDisplayName, long moduleInstanceNumber, AuxTrace[] auxTraces)
         {

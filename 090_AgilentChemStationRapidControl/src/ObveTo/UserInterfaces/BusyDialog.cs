@@ -46,11 +46,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             return instance;
         }
 
-        public int ActionCount
-        {
-            get { return actions.Count; }
-        }
-
         public void BeginAction(Action action)
         {
             actions.Add(action);

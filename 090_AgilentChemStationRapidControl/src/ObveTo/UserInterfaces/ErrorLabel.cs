@@ -25,11 +25,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 
         public bool Blink { get; set; }
 
-        public bool HasError { get; private set; }
-
         public void SetError(string text, int blinkCount, int blinkIntervalMs)
         {
-            HasError = true;
             Text = string.IsNullOrEmpty(text) ? ErrorText : text;
             Visible = true;
             if (BeepOnError)
@@ -49,7 +46,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
         public void ResetError()
         {
             blinkTimer.Stop();
-            HasError = false;
             Text = string.Empty;
             Visible = true;
         }

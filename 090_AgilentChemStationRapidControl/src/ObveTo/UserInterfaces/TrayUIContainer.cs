@@ -27,11 +27,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             Controls.Add(tabs);
         }
 
-        public int TrayUICount
-        {
-            get { return entries.Count; }
-        }
-
         public void RegisterTrayUI(string caption, IRCUserControl trayUI, string moduleInstanceID)
         {
             var old = entries.Find(entry => entry.ModuleInstanceID == moduleInstanceID);
