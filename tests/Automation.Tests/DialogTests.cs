@@ -103,7 +103,7 @@ namespace Automation.Tests
                 Find<CheckBox>(summaryDialog, "Methods").Checked = true;
             });
             Click(summaryDialog, "OK_Button");
-            WaitFor(() => summaryDialog.IsDisposed || !On(summaryDialog, () => summaryDialog.Visible), "The summary dialog stayed open.");
+            WaitFor(() => On(dialog, () => summaryDialog.IsDisposed || !summaryDialog.Visible), "The summary dialog stayed open.");
             Click(dialog, "OK_Button");
 
             Assert.True(edited.Wait(Timeout) && edited.Result);
