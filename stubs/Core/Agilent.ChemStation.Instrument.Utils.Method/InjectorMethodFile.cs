@@ -1,4 +1,4 @@
-// Stand-in for the core's injector file of a method (an ini file, INJECTOR.INI, in the method folder): the injection source and the injector channel the method uses.
+// Stand-in for the core's injector file of a method (an ini file, INJECTOR.MTH, in the method folder): the injection source and the injector channel the method uses.
 using System.Globalization;
 using System.IO;
 using Agilent.ChemStation.Instrument.Utils.ChemStationIni;
@@ -7,7 +7,7 @@ namespace Agilent.ChemStation.Instrument.Utils.Method
 {
     public class InjectorMethodFile
     {
-        public const string DefaultFileName = "INJECTOR.INI";
+        public const string DefaultFileName = "INJECTOR.MTH";
 
         private readonly string fileName;
 
