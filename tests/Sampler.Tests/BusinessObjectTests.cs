@@ -20,8 +20,7 @@ namespace Sampler.Tests
         {
             var capabilities = (SamplerDeviceCapabilities)((IBOService)Services.Service).Capabilities;
 
-            var device = (SamplerDeviceCapabilityType)capabilities.DeviceCapability.Single();
-            Assert.Equal("G1313A", device.ModuleType);
+            var device = capabilities.DeviceCapability.Cast<SamplerDeviceCapabilityType>().Single(d => d.ModuleType == "G1313A");
             Assert.True(device.SupportedSamplerCapabilities.IsAls);
             Assert.Equal(100.0, device.SupportedSamplerCapabilities.SupportedSyringe.Single().Volume);
             Assert.Equal(device.ModuleType, m_configBO.Config.DeviceCapability.ModuleType);
