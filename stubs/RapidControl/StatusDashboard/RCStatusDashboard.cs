@@ -1,5 +1,4 @@
-// Stand-in for the RapidControl status dashboard: keeps the plug-in providers and their grid positions it is configured with.
-using System.Collections.Generic;
+// Stand-in for the RapidControl status dashboard (a WPF host of the plug-ins' views, not rebuilt here): it takes the plug-in providers and their grid positions and shows nothing.
 using Agilent.RapidControl.UI.PlugInProviderInterfaces;
 using Agilent.RapidControl.UI.StatusDashboardInterfaces;
 
@@ -7,35 +6,20 @@ namespace Agilent.RapidControl.StatusDashboard
 {
     public class RCStatusDashboard : IRCStatusDashboard
     {
-        private readonly Dictionary<int, KeyValuePair<int, int>> positions = new Dictionary<int, KeyValuePair<int, int>>();
-        private IRCStatusDashboardPlugInProviderBase[] pending = new IRCStatusDashboardPlugInProviderBase[0];
-        private bool configuring;
-
-        public IRCStatusDashboardPlugInProviderBase[] PlugInProviders { get; private set; } = new IRCStatusDashboardPlugInProviderBase[0];
-
         public void BeginConfiguration()
         {
-            configuring = true;
         }
 
         public void EndConfiguration()
         {
-            configuring = false;
-            PlugInProviders = pending;
         }
 
         public void SetPlugInProviders(IRCStatusDashboardPlugInProviderBase[] plugInProviders)
         {
-            pending = plugInProviders ?? new IRCStatusDashboardPlugInProviderBase[0];
-            if (!configuring)
-            {
-                PlugInProviders = pending;
-            }
         }
 
         public void SetPlugInPosition(int deviceId, int row, int col)
         {
-            positions[deviceId] = new KeyValuePair<int, int>(row, col);
         }
     }
 }
