@@ -172,7 +172,30 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
             {
                 m_driverRequest(identifiers, ref requests);
             }
-            return (requests ?? new IRCDriverRequest[0]).OfType<IDashboardDriverRequest>().ToArray();
+            // The host answers with its own boolean requests; the plug-ins read them as dashboard requests.
+            return (requests ?? new IRCDriverRequest[0]).OfType<IRCDriverRequestBoolean>().Where(request => s_results.ContainsKey(request.ReturnValue))
+                .Select(request => (IDashboardDriverRequest)new DriverRequestBoolean(request)).ToArray();
+        }
+
+        private static readonly Dictionary<EDriverRequestReturnValue, DashboardDriverRequestReturnValue> s_results = new Dictionary<EDriverRequestReturnValue, DashboardDriverRequestReturnValue>
+        {
+            { EDriverRequestReturnValue.Succeeded, DashboardDriverRequestReturnValue.Succeeded },
+            { EDriverRequestReturnValue.DriverOfflineError, DashboardDriverRequestReturnValue.DriverOfflineError },
+            { EDriverRequestReturnValue.TimeoutError, DashboardDriverRequestReturnValue.TimeoutError }
+        };
+
+        private sealed class DriverRequestBoolean : IDashboardDriverRequestBoolean
+        {
+            private readonly IRCDriverRequestBoolean m_request;
+
+            public DriverRequestBoolean(IRCDriverRequestBoolean request)
+            {
+                m_request = request;
+            }
+
+            public string Identifier { get { return m_request.Identifier; } }
+            public DashboardDriverRequestReturnValue Result { get { return s_results[m_request.ReturnValue]; } }
+            public bool Value { get { return m_request.RequestValue; } }
         }
 
         /// <summary>
