@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Agilent.ChemStation.RapidControl.MethodConverter;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.DriverBase.DriverBaseBO;
@@ -7,6 +8,7 @@ using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Rid.BusinessObjects;
+using Elsd = Agilent.NonLCDrivers.Elsd.BusinessObjects;
 using Xunit;
 
 namespace MethodMigration.Tests
@@ -36,6 +38,9 @@ namespace MethodMigration.Tests
             Directory.CreateDirectory(path);
             return path;
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int symlink(string target, string link);
 
         /// <summary>An old register file: one object with the named values.</summary>
         private static void WriteRegisterFile(string path, params object[] namesAndValues)
@@ -120,6 +125,52 @@ namespace MethodMigration.Tests
             Assert.Equal(20.0, entry.Voltage.VoltageValue);
             Assert.True(auxTraces[1].Store);
             Assert.Equal(25, auxTraces[1].AuxTraceNumber);
+        }
+
+        [Fact]
+        public void The_ELSD_settings_file_of_a_method_is_converted_by_the_converter_its_registration_names_and_retired_on_saving()
+        {
+            Host.SetProductType("LC");
+            string[] errors;
+            var registration = Agilent.ChemStation.RapidControl.Registration.RCNetRegistrationHelper.LoadRCNetRegistrationFromDirectory(AppDomain.CurrentDomain.BaseDirectory, out errors);
+            var module = registration.GetInstrumentModule("Agilent.LC", "Agilent.LC.G4218A");
+            var method = MethodFolder("ELSD.M");
+            var oldMethod = new Agilent.Elsd.CommonClasses.Method();
+            oldMethod.m_MethodParams.Temp.dValue = 60.0;
+            oldMethod.m_MethodParams.UseMasterStoptime.dValue = 1.0;
+            oldMethod.m_MethodParams.Stoptime.dValue = 5.0;
+            oldMethod.m_TimeTable.EventsTable = new Agilent.Elsd.CommonClasses.Method.TTSetpoint[2];
+            oldMethod.m_TimeTable.EventsTable[0].Init();
+            oldMethod.m_TimeTable.EventsTable[1] = oldMethod.m_TimeTable.EventsTable[0];
+            oldMethod.m_TimeTable.EventsTable[1].Time.dValue = 2.0;
+            oldMethod.m_TimeTable.EventsTable[1].Temperature.dValue = 55.0;
+            // The converter lists the method's "Agilent" folder by a name joined with a backslash, reads and renames the
+            // files by their upper-cased paths: on Windows all one folder. Here Mono maps the backslash only on opening a
+            // file, and names keep their case, so links give the folder the other two names.
+            var agilent = Path.Combine(method, "AGILENT");
+            Directory.CreateDirectory(agilent);
+            File.WriteAllText(Path.Combine(agilent, "ELSD1.XML"), new Agilent.Elsd.CommonClasses.XMLSettingsSerializer().Serialize(oldMethod, 0));
+            symlink("ELSD.M/AGILENT", method + "\\Agilent");
+            symlink("ELSD.M/AGILENT", method + "\\AGILENT");
+
+            var configBO = (Elsd.ElsdConfigBO)((IConfigBOService)Elsd.Services.Service).Create(null, "G4218A");
+            var converter = Host.Create<IChemStationLoadMethodConverter>(module.MethodConversion.LoadMethodConverterPlugIn.Class);
+            string methodXML = null, pretreatXML = null;
+            IAuxTraceStorage[] auxTraces = null;
+            IConversionInfo info;
+            converter.LoadAndConvert(new Host.Module(module.ModuleToken, 1), method, configBO.SerializeCurrentConfig(), ref methodXML, ref pretreatXML, ref auxTraces, out info);
+
+            Assert.True(info.MethodConverted);
+            var methodBO = (Elsd.ElsdMethodBO)((IMethodBOService)Elsd.Services.Service).Create(configBO.Config);
+            methodBO.DeserializeCurrentMethod(methodXML);
+            Assert.Equal(60.0, methodBO.Method.Temperature);
+            Assert.Equal(5.0, methodBO.Method.Stoptime.StopTimeValue);
+            var step = methodBO.Method.Timetable.TimetableEntry.OfType<Elsd.ChangeTemperatureType>().Last();
+            Assert.Equal(2.0, step.Time);
+            Assert.Equal(55.0, step.Temperature);
+
+            Host.Create<IChemStationSaveMethodConverter>(module.MethodConversion.SaveMethodConverterPlugIn.Class).SaveAndConvert(new Host.Module(module.ModuleToken, 1), method, "", methodXML, "", new IAuxTraceStorage[0], out info);
+            Assert.True(File.Exists(Path.Combine(agilent, "ELSD1.BAK")));
         }
 
         [Fact]

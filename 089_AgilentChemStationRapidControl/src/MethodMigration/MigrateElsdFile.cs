@@ -56,6 +56,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     string sMethModel = sReader.ReadToEnd();
                     Agilent.Elsd.CommonClasses.XMLSettingsSerializer xmlSerializerClass = new Agilent.Elsd.CommonClasses.XMLSettingsSerializer();
                     xmlSerializerClass.Deserialize(sMethModel, ref _elsdMethod, 0);
+                    _elsdMthMethod = (Agilent.Elsd.CommonClasses.Method)_elsdMethod;
                 }
                 catch
                 {
