@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.Dashboard.LCDriversModulesUtil;
 using Agilent.LCDrivers.Dashboard.FractionCollector;
 using Agilent.LCDrivers.Dashboard.ModulesUtilInterface;
 using Agilent.LCDrivers.FractionCollector.BusinessObjects;
@@ -17,8 +19,8 @@ namespace FlexCubeFcDashboards.Tests
 {
     /// <summary>
     /// The fraction collector plug-in: its mapping row, its header from the configuration XML and its menu
-    /// actions' driver items from the status XML. (The plug-in class, its status view model and menu items
-    /// are WPF objects and cannot load under Mono.)
+    /// actions' driver items from the status XML, run by the sink's executer. (The plug-in class, its status
+    /// view model, thermostat icon, tray view model and menu items are WPF objects and cannot load under Mono.)
     /// </summary>
     public class FractionCollectorDashboardTests
     {
@@ -85,7 +87,10 @@ namespace FlexCubeFcDashboards.Tests
             statusBO.DeserializeCurrentStatus(status.ToString());
             Assert.True(item.Enabled, status.ToString());
 
-            item.Execute();
+            // PlugInCommandSink hands each DashboardDeviceAction its DeviceActionExecuter, which runs the item.
+            Type executer = typeof(LCDeviceDescription).Assembly
+                .GetType("Agilent.LCDrivers.Dashboard.LCDriversModulesUtil.DeviceActionExecuter", true);
+            executer.GetMethod("Execute").Invoke(Activator.CreateInstance(executer, true), new object[] { item });
             XElement command = XElement.Parse(Assert.Single(sent));
             Assert.Equal("true", command.Element("SwitchOn").Value);
 
