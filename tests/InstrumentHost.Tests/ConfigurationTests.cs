@@ -20,9 +20,9 @@ namespace InstrumentHost.Tests
         [Fact]
         public void LoadedConfigurationCreatesTheModuleInterfacesFromTheDriver()
         {
-            Assert.Equal("G1312A1", core.Evaluate("RCListDevices$()"));
-            Assert.Equal("DE00000401", core.Evaluate("RCGetDeviceSerialNumber$(\"G1312A1\")"));
-            Assert.Equal("Agilent Binary Pump (G1312A)", core.Evaluate("RCGetDeviceFullModuleName$(\"G1312A1\")"));
+            Assert.Equal("PMP1", core.Evaluate("RCListDevices$()"));
+            Assert.Equal("DE00000401", core.Evaluate("RCGetDeviceSerialNumber$(\"PMP1\")"));
+            Assert.Equal("Agilent Binary Pump (G1312A)", core.Evaluate("RCGetDeviceFullModuleName$(\"PMP1\")"));
         }
     }
 }

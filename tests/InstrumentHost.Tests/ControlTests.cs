@@ -28,7 +28,7 @@ namespace InstrumentHost.Tests
         {
             var driver = core.Driver;
             driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
-            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"FLOW?\")").Length > 0), "connected");
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0), "connected");
 
             var method = Path.Combine(core.Root, "METHODS", "FLOW.M");
             Directory.CreateDirectory(method);
@@ -37,12 +37,12 @@ namespace InstrumentHost.Tests
             var methodFile = Directory.GetFiles(method, "*.xml", SearchOption.AllDirectories).Single(f => File.ReadAllText(f).Contains("<Flow>"));
             File.WriteAllText(methodFile, File.ReadAllText(methodFile).Replace(Between(File.ReadAllText(methodFile), "<Flow>", "</Flow>"), "<Flow>2.5</Flow>"));
             driver.LoadMethod(method, false);
-            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"FLOW?\")").Contains("2.5")), "downloaded: " + core.Evaluate("RCSendDevice$(\"G1312A1\", \"FLOW?\")"));
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Contains("2.5")), "downloaded: " + core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")"));
 
             // The method injects nothing (the run starts at once), and the operator switches the
             // pump on, which makes it ready.
             Assert.True(core.Execute("_NoInjActive = 1"));
-            core.Evaluate("RCSendDevice$(\"G1312A1\", \"PUMP 1\")");
+            core.Evaluate("RCSendDevice$(\"PMP1\", \"PUMP 1\")");
             driver.DoReadyForRun();
             driver.PrepareRun();
             driver.StartRun();

@@ -21,7 +21,7 @@ namespace InstrumentHost.Tests
         {
             Assert.NotNull(core.Driver);
             Assert.Equal("Agilent.ChemStation.RapidControl.ObveTo.GCIDeviceDriverClass", core.Driver.GetType().FullName);
-            Assert.Equal(CoreFixture.PumpModuleID, core.Evaluate("RCGetDeviceUniqueModuleID$(\"G1312A1\")"));
+            Assert.Equal(CoreFixture.PumpModuleID, core.Evaluate("RCGetDeviceUniqueModuleID$(\"PMP1\")"));
         }
     }
 }

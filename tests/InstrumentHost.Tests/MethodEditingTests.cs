@@ -53,7 +53,7 @@ namespace InstrumentHost.Tests
         public void MethodEditorShowsTheLoadedMethodInTheDriversEditor()
         {
             core.Driver.LoadMethod(SaveMethod("EDIT.M", "0.85"), false);
-            var command = Task.Run(() => core.Execute("RCEditMethod \"G1312A1\", 1"));
+            var command = Task.Run(() => core.Execute("RCEditMethod \"PMP1\", 1"));
             var dialog = NextForm("ContainerDialog");
             try
             {

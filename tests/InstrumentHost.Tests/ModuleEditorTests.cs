@@ -30,7 +30,7 @@ namespace InstrumentHost.Tests
             core.Driver.NewMethod();
             core.Driver.SaveMethod(method);
             core.Driver.LoadMethod(method, false);
-            var command = Task.Run(() => core.Execute("RCEditMethod \"G1312A1\", 0"));
+            var command = Task.Run(() => core.Execute("RCEditMethod \"PMP1\", 0"));
             var dialog = NextForm("ContainerDialog");
             string dialogResult = null;
             bool confirmed = false;

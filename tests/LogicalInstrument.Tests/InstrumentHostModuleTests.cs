@@ -35,7 +35,7 @@ namespace LogicalInstrument.Tests
             instrument.InstrumentStatusChanged += onStatus;
             try
             {
-                var pump = instrument.Modules.Single(m => m.ModuleId == "G1312A1");
+                var pump = instrument.Modules.Single(m => m.ModuleId == "PMP1");
                 var states = (IChemModuleStatesService)pump.GetService(typeof(IChemModuleStatesService));
                 core.HostPump.Connect(CoreFixture.PumpDevice.strConnectionInfo);
                 Assert.True(CoreFixture.WaitFor(() => states.ConnectionState == ModuleConnectionStates.Connected && states.ReadyState == ModuleReadyStates.NotReady));
@@ -43,7 +43,7 @@ namespace LogicalInstrument.Tests
 
                 int eventsBefore = statusEvents;
                 Assert.True(core.Execute("LIDoOperation \"TURN_ON\", \"g1312a1\""));
-                Assert.Contains("PUMP 1", Convert.ToString(CommandProcessor.Main.Evaluate("RCSendDevice$(\"G1312A1\", \"PUMP?\")")));
+                Assert.Contains("PUMP 1", Convert.ToString(CommandProcessor.Main.Evaluate("RCSendDevice$(\"PMP1\", \"PUMP?\")")));
                 Assert.True(CoreFixture.WaitFor(() => states.ReadyState == ModuleReadyStates.Ready && statusEvents > eventsBefore));
             }
             finally

@@ -20,11 +20,21 @@ namespace Agilent.ChemStation.RapidControl.PersistStorage
 
         public string ConfigXML { get; set; }
 
-        public bool MethodXMLAvailable { get; private set; }
+        /// <summary>Whether the XML is there: read from the folder or set (as a converter's result).</summary>
+        public bool MethodXMLAvailable
+        {
+            get { return MethodXML != null; }
+        }
 
-        public bool PretreatXMLAvailable { get; private set; }
+        public bool PretreatXMLAvailable
+        {
+            get { return PretreatXML != null; }
+        }
 
-        public bool ConfigXMLAvailable { get; private set; }
+        public bool ConfigXMLAvailable
+        {
+            get { return ConfigXML != null; }
+        }
 
         /// <summary>The files carry no check sums here, so none is ever wrong.</summary>
         public bool MethodXMLCRCError
@@ -50,9 +60,6 @@ namespace Agilent.ChemStation.RapidControl.PersistStorage
             MethodXML = Read(GetFilePath(directory, storageName, MethodKind));
             PretreatXML = Read(GetFilePath(directory, storageName, PretreatKind));
             ConfigXML = Read(GetFilePath(directory, storageName, ConfigKind));
-            MethodXMLAvailable = MethodXML != null;
-            PretreatXMLAvailable = PretreatXML != null;
-            ConfigXMLAvailable = ConfigXML != null;
             var metaDataPath = GetFilePath(directory, storageName, MetaDataKind);
             MethodMetaData = File.Exists(metaDataPath) ? ReadMetaData(metaDataPath) : new MethodMetaData();
             return MethodXMLAvailable;
@@ -69,7 +76,6 @@ namespace Agilent.ChemStation.RapidControl.PersistStorage
             if (!string.IsNullOrEmpty(migrationFileName) && File.Exists(oldFile))
             {
                 MethodXML = Read(oldFile);
-                MethodXMLAvailable = true;
             }
             return MethodXMLAvailable;
         }
