@@ -42,7 +42,7 @@ namespace LogicalInstrument.Tests
                 Assert.Equal("DE00000401", pump.ModuleInfo.SerialNumber);
 
                 int eventsBefore = statusEvents;
-                Assert.True(core.Execute("LIDoOperation \"TURN_ON\", \"g1312a1\""));
+                Assert.True(core.Execute("LIDoOperation \"TURN_ON\", \"pmp1\""));
                 Assert.Contains("PUMP 1", Convert.ToString(CommandProcessor.Main.Evaluate("RCSendDevice$(\"PMP1\", \"PUMP?\")")));
                 Assert.True(CoreFixture.WaitFor(() => states.ReadyState == ModuleReadyStates.Ready && statusEvents > eventsBefore));
             }
