@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Agilent.ChemStation.Util.PluginServices;
@@ -26,7 +28,11 @@ namespace InstrumentHost.Tests
         [Fact]
         public void GenericItemUserControlShowsAndSendsThePumpsBottleSettings()
         {
-            core.Driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
+            // The core connects the driver once; a test before this one may have done so already.
+            if (!Online())
+            {
+                core.Driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
+            }
             Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER 1\")") != null
                 && core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")").Contains("1")), "connected");
             CoreMenu menu = null;
@@ -62,6 +68,79 @@ namespace InstrumentHost.Tests
             Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
             Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")").Contains("0")),
                 "ESER " + core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")"));
+        }
+
+        /// <summary>
+        /// The acquisition method viewer opens a stored pump method that uses solvent channel 2
+        /// although the configured pump has no solvent selection valve: the pump driver adapts it
+        /// to the configuration, and the details of that show the driver's inconsistency report in
+        /// the resolution info dialog.
+        /// </summary>
+        [Fact]
+        public void OfflineViewerShowsTheDriversResolutionOfAnInconsistentMethod()
+        {
+            var method = Path.Combine(core.InstrumentPath, "METHODS", "CHANNEL2.M");
+            Directory.CreateDirectory(method);
+            core.Driver.NewMethod();
+            core.Driver.SaveMethod(method);
+            var file = Directory.GetFiles(method, "*.MethodXML.xml").Single();
+            var xml = File.ReadAllText(file);
+            const string channel1 = "<SelectedSolventChannel>Channel1</SelectedSolventChannel>";
+            int at = xml.IndexOf(channel1, StringComparison.Ordinal);
+            Assert.True(at > 0, "no solvent channel in the method");
+            File.WriteAllText(file, xml.Substring(0, at) + channel1.Replace("Channel1<", "Channel2<") + xml.Substring(at + channel1.Length));
+
+            var command = Task.Run(() => core.Execute("RCShowOfflineEditor"));
+            CoreFixture.WaitFor(() => command.IsCompleted || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "OfflineMethodEditorDialog"));
+            Assert.False(command.IsCompleted, "the viewer command ended without a viewer: " + command.Exception);
+            var viewer = NextForm("OfflineMethodEditorDialog");
+            try
+            {
+                On(viewer, () =>
+                {
+                    var tree = (TreeView)viewer.Controls.Find("treeView1", true).Single();
+                    var node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => string.Equals((string)n.Tag, method, StringComparison.OrdinalIgnoreCase));
+                    typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                });
+                Button details = null;
+                Assert.True(CoreFixture.WaitFor(() => On(viewer, () =>
+                    (details = (Button)viewer.Controls.Find("buttonAction", true).FirstOrDefault()) != null && details.Visible)), "the method was not shown as adapted");
+
+                // The details open a modal dialog: the click is posted to the viewer's thread.
+                viewer.BeginInvoke(new Action(() => details.PerformClick()));
+                var info = NextForm("ResolutionInfoDialog");
+                try
+                {
+                    // The text the pump's method business object reports for this inconsistency.
+                    var channel2Used = (string)Type.GetType("Agilent.LCDrivers.Pump.BusinessObjects.Resources.PumpMethodResources, Agilent.LCDrivers.Pump.BusinessObjects", true)
+                        .GetProperty("String_Channel2_Used", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                    string report = null;
+                    Assert.True(CoreFixture.WaitFor(() => (report = On(info, () => ((RichTextBox)info.Controls.Find("richTextBoxInconsistencies", true).Single()).Text))
+                        .Contains(channel2Used)), report);
+                }
+                finally
+                {
+                    On(info, () => info.Close());
+                }
+            }
+            finally
+            {
+                On(viewer, () => viewer.Close());
+            }
+            Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        private bool Online()
+        {
+            try
+            {
+                return core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")").Length > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static Form NextForm(string typeName)
