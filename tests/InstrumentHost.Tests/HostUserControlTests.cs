@@ -131,6 +131,66 @@ namespace InstrumentHost.Tests
             Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
         }
 
+        /// <summary>
+        /// A stored method that lacks its instrument configuration is opened in the acquisition
+        /// method viewer with a configuration rebuilt from the modules' method files; the viewer's
+        /// notifications show the warning about that in the notification viewer.
+        /// </summary>
+        [Fact]
+        public void OfflineViewerListsTheNotificationsOfAMethodWithoutConfiguration()
+        {
+            var method = Path.Combine(core.InstrumentPath, "METHODS", "NOCONFIG.M");
+            Directory.CreateDirectory(method);
+            core.Driver.NewMethod();
+            core.Driver.SaveMethod(method);
+            var configFile = Path.Combine(method, "RapidControl.InstrumentConfig.xml");
+            // The driver's method files hold the modules' configurations; the instrument
+            // configuration beside them is what the viewer would prefer.
+            if (File.Exists(configFile))
+            {
+                File.Delete(configFile);
+            }
+            var warning = (string)typeof(Agilent.ChemStation.RapidControl.Common.RCNetEnvironment).Assembly
+                .GetType("Agilent.ChemStation.RapidControl.ObveTo.Properties.Resources", true)
+                .GetProperty("STR_OfflMthEdit_Instrument_configuration_information_not_available_in_method__Trying_to_load_method_with_reconstructed_instrument_configuration", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .GetValue(null);
+
+            var command = Task.Run(() => core.Execute("RCShowOfflineEditor"));
+            var viewer = NextForm("OfflineMethodEditorDialog");
+            try
+            {
+                On(viewer, () =>
+                {
+                    var tree = (TreeView)viewer.Controls.Find("treeView1", true).Single();
+                    var node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => string.Equals((string)n.Tag, method, StringComparison.OrdinalIgnoreCase));
+                    typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                });
+                ToolStripItem notifications = null;
+                Assert.True(CoreFixture.WaitFor(() => On(viewer, () => (notifications = viewer.Controls.Find("toolStrip1", true).OfType<ToolStrip>()
+                    .SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Name == "toolStripButtonNotifications")) != null && notifications.Available)),
+                    "the method's notifications were not offered");
+
+                viewer.BeginInvoke(new Action(() => notifications.PerformClick()));
+                var list = NextForm("NotificationViewer");
+                try
+                {
+                    var shown = On(list, () => ((DataGridView)list.Controls.Find("dataGridView1", true).Single()).Rows.Cast<DataGridViewRow>()
+                        .Select(r => Convert.ToString(r.Cells["ColumnDescription"].Value)).ToArray());
+                    Assert.Contains(warning, shown);
+                }
+                finally
+                {
+                    On(list, () => list.Close());
+                }
+            }
+            finally
+            {
+                On(viewer, () => viewer.Close());
+            }
+            Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
+        }
+
         private bool Online()
         {
             try
