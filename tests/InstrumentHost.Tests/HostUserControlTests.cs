@@ -33,8 +33,8 @@ namespace InstrumentHost.Tests
             {
                 core.Driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
             }
-            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER 1\")") != null
-                && core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")").Contains("1")), "connected");
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"ESER 1\")") != null
+                && core.Evaluate("RCSendDevice$(\"PMP1\", \"ESER?\")").Contains("1")), "connected");
             CoreMenu menu = null;
             Assert.True(CoreFixture.WaitFor(() => (menu = PluginServices.getInstance().Menus.Select(m => m.Value)
                 .FirstOrDefault(m => m.Command.StartsWith("RCExecuteItemAction") && m.Command.Contains("BottleFillings"))) != null), "no bottle fillings menu");
@@ -66,8 +66,8 @@ namespace InstrumentHost.Tests
                 }
             }
             Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
-            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")").Contains("0")),
-                "ESER " + core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")"));
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"ESER?\")").Contains("0")),
+                "ESER " + core.Evaluate("RCSendDevice$(\"PMP1\", \"ESER?\")"));
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace InstrumentHost.Tests
         {
             try
             {
-                return core.Evaluate("RCSendDevice$(\"G1312A1\", \"ESER?\")").Length > 0;
+                return core.Evaluate("RCSendDevice$(\"PMP1\", \"ESER?\")").Length > 0;
             }
             catch (Exception)
             {
