@@ -42,7 +42,7 @@ namespace InstrumentHost.Tests
             helperType.GetMethod("DoSilentAutoConfiguration").Invoke(helper, arguments);
 
             var pump = Assert.Single((Module[])arguments[1]);
-            Assert.Equal("Agilent.LC.G1312A", pump.UniqueModuleID);
+            Assert.Equal("Agilent.LC.1200Series.BinPump", pump.UniqueModuleID);
             Assert.Equal("DE00000501", XElement.Parse(((string[])arguments[2])[0]).Descendants().First(e => e.Name.LocalName == "SerialNumber").Value);
 
             var compact = Assert.Single((Module[])arguments[3]);

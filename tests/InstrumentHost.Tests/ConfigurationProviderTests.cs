@@ -33,13 +33,13 @@ namespace InstrumentHost.Tests
             var lc = provider.AvailableInstruments.Single(instrument => instrument.InstrumentTypeID == "Agilent.LC");
             Assert.Equal("Agilent LC", lc.InstrumentName);
             Assert.True(lc.AutoConfigurationSupported);
-            Assert.Contains("Agilent.LC.G1312A", lc.InstrumentModules.Select(module => module.ModuleID));
+            Assert.Contains("Agilent.LC.1200Series.BinPump", lc.InstrumentModules.Select(module => module.ModuleID));
             Assert.DoesNotContain(provider.AvailableInstruments, instrument => instrument.InstrumentTypeID == "Agilent.CE");
 
             IModuleConfiguration[] configured;
             provider.LoadModuleConfiguration(out configured);
             var pump = Assert.Single(configured);
-            Assert.Equal("Agilent.LC.G1312A", pump.ModuleID);
+            Assert.Equal("Agilent.LC.1200Series.BinPump", pump.ModuleID);
             Assert.Equal("DE00000401", pump.SerialNumber);
         }
     }

@@ -27,7 +27,11 @@ namespace InstrumentHost.Tests
         public void CoreConnectsDownloadsRunsAndGetsTheStates()
         {
             var driver = core.Driver;
-            driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
+            // The first method download's test (it runs first) may have connected the pump already.
+            if (!Online())
+            {
+                driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
+            }
             Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0), "connected");
 
             var method = Path.Combine(core.Root, "METHODS", "FLOW.M");
@@ -48,6 +52,18 @@ namespace InstrumentHost.Tests
             driver.StartRun();
             Assert.True(CoreFixture.WaitFor(() => GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN).Contains(ACTUAL_RUN_STATE.RUN)),
                 "run states: " + string.Join(", ", GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN)));
+        }
+
+        private bool Online()
+        {
+            try
+            {
+                return core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static string Between(string text, string start, string end)

@@ -107,7 +107,7 @@ namespace LogicalInstrument.Tests
                     nGCIInstanceNumber = 1,
                     nInstrumentID = 1,
                     strConnectionInfo = "ModuleID=PMP-CFG-1;ClusterID=RapidControl",
-                    strExtendedParam = "Agilent.LC.G1312A",
+                    strExtendedParam = "Agilent.LC.1200Series.BinPump",
                     strProductID = "G1312A",
                 };
             }
@@ -174,7 +174,7 @@ namespace LogicalInstrument.Tests
                     new ModuleConfig
                     {
                         ConfigID = "PMP-CFG-1",
-                        ImportID = "Agilent.LC.G1312A",
+                        ImportID = "Agilent.LC.1200Series.BinPump",
                         ImportSource = "RapidControl.ModuleRegistration.xml",
                         ConfigData = new RCConfigData { Data = document.ToString(SaveOptions.DisableFormatting) },
                     },

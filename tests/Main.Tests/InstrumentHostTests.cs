@@ -52,7 +52,7 @@ namespace Main.Tests
             new InstrumentConfig
             {
                 InstrumentType = InstrumentType.LC,
-                ConfiguredModules = new[] { new ModuleConfig { ConfigID = "PMP-CFG-1", ImportID = "Agilent.LC.G1312A", ImportSource = RCNetEnvironment.cRCNetModuleRegistrationFile } },
+                ConfiguredModules = new[] { new ModuleConfig { ConfigID = "PMP-CFG-1", ImportID = "Agilent.LC.1200Series.BinPump", ImportSource = RCNetEnvironment.cRCNetModuleRegistrationFile } },
             }.SaveToXML(RCNetEnvironment.GetRCNetInstrumentConfigFilePath(1));
 
             // The host keeps its application context in the program's default domain and hands it to
@@ -62,7 +62,7 @@ namespace Main.Tests
                 AppDomain.CurrentDomain.SetData("AppContext", Activator.CreateInstance(typeof(Agilent.ChemStation.RapidControl.Common.AppContext), true));
             }
 
-            var device = new DEVICEPARAMS { nDeviceID = 1, nGCIInstanceNumber = 1, nInstrumentID = 1, strConnectionInfo = "ModuleID=PMP-CFG-1;ClusterID=RapidControl", strExtendedParam = "Agilent.LC.G1312A", strProductID = "G1312A" };
+            var device = new DEVICEPARAMS { nDeviceID = 1, nGCIInstanceNumber = 1, nInstrumentID = 1, strConnectionInfo = "ModuleID=PMP-CFG-1;ClusterID=RapidControl", strExtendedParam = "Agilent.LC.1200Series.BinPump", strProductID = "G1312A" };
             var start = core.MainForm.BeginInvoke(new MethodInvoker(() => GciDriverHost.StartDevice("Agilent.ChemStation.RapidControl.ObveTo.GCIDeviceDriverClass", device, true)));
             Assert.True(start.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)), "the driver did not start (a driver assembly missing from the program folder shows an error)");
             core.MainForm.EndInvoke(start);
