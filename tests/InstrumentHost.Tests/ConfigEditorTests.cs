@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Agilent.ChemStation.RapidControl.Configuration;
+using Xunit;
+
+namespace InstrumentHost.Tests
+{
+    [Collection("Core")]
+    public class ConfigEditorTests
+    {
+        private readonly CoreFixture core;
+
+        public ConfigEditorTests(CoreFixture core)
+        {
+            this.core = core;
+        }
+
+        /// <summary>
+        /// RCEditConfig opens the module's configuration editor with the pump driver's soft
+        /// configuration showing the module's configuration; a change confirmed with OK becomes
+        /// the module's configuration the host keeps in the instrument configuration.
+        /// </summary>
+        [Fact]
+        public void ConfigEditorHandsTheEditedConfigurationBackToTheModule()
+        {
+            var command = Task.Run(() => core.Execute("RCEditConfig \"G1312A1\", 0"));
+            var dialog = NextForm("ContainerDialog");
+            bool confirmed = false;
+            object config = null;
+            try
+            {
+                Assert.True(CoreFixture.WaitFor(() => On(dialog, () =>
+                {
+                    var editor = Descendants(dialog).FirstOrDefault(c => c.GetType().FullName == "Agilent.LCDrivers.RapidControl.Pump.PumpSoftConfigUI");
+                    config = editor == null ? null : Property(Property(editor, "ConfigBO"), "Config");
+                    return config != null && (string)Property(config, "SerialNumber") == "DE00000401";
+                })), "the pump's soft configuration did not show the module's configuration");
+                Assert.Equal("G1312A", Property(config, "ModuleType"));
+                On(dialog, () =>
+                {
+                    var version = config.GetType().GetProperty("FlowSensorVersion");
+                    version.SetValue(config, Enum.Parse(version.PropertyType, "FS2_100microl"));
+                    ((Button)dialog.Controls.Find("cmdOK", true).Single()).PerformClick();
+                    confirmed = true;
+                });
+            }
+            finally
+            {
+                if (!confirmed)
+                {
+                    On(dialog, () => dialog.Close());
+                }
+            }
+            Assert.True(command.Wait(TimeSpan.FromSeconds(30)) && command.Result);
+
+            var file = Path.Combine(core.InstrumentPath, "RapidControl.InstrumentConfig.xml");
+            string data = null;
+            Assert.True(CoreFixture.WaitFor(() => (data = InstrumentConfig.LoadFromXML(file).ConfiguredModules.Single().ConfigData.Data).Contains("<FlowSensorVersion>FS2_100microl</FlowSensorVersion>")), data);
+        }
+
+        private static object Property(object target, string name)
+        {
+            return target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(p => p.Name == name).GetValue(target, null);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var descendant in Descendants(child))
+                {
+                    yield return descendant;
+                }
+            }
+        }
+
+        private static Form NextForm(string typeName)
+        {
+            Form form = null;
+            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
+                typeName + " did not open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+            return form;
+        }
+
+        private static void On(Control control, Action action)
+        {
+            On(control, () =>
+            {
+                action();
+                return true;
+            });
+        }
+
+        private static T On<T>(Control control, Func<T> action)
+        {
+            var deadline = DateTime.Now.AddSeconds(10);
+            while (true)
+            {
+                try
+                {
+                    return (T)control.Invoke(action);
+                }
+                catch (InvalidOperationException) when (!control.IsDisposed && DateTime.Now < deadline)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+            }
+        }
+    }
+}
