@@ -27,8 +27,12 @@ namespace InstrumentHost.Tests
         public void CoreConnectsDownloadsRunsAndGetsTheStates()
         {
             var driver = core.Driver;
-            driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
-            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"FLOW?\")").Length > 0), "connected");
+            // The first method download's test (it runs first) may have connected the pump already.
+            if (!Online())
+            {
+                driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
+            }
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0), "connected");
 
             var method = Path.Combine(core.Root, "METHODS", "FLOW.M");
             Directory.CreateDirectory(method);
@@ -37,17 +41,29 @@ namespace InstrumentHost.Tests
             var methodFile = Directory.GetFiles(method, "*.xml", SearchOption.AllDirectories).Single(f => File.ReadAllText(f).Contains("<Flow>"));
             File.WriteAllText(methodFile, File.ReadAllText(methodFile).Replace(Between(File.ReadAllText(methodFile), "<Flow>", "</Flow>"), "<Flow>2.5</Flow>"));
             driver.LoadMethod(method, false);
-            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"G1312A1\", \"FLOW?\")").Contains("2.5")), "downloaded: " + core.Evaluate("RCSendDevice$(\"G1312A1\", \"FLOW?\")"));
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Contains("2.5")), "downloaded: " + core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")"));
 
             // The method injects nothing (the run starts at once), and the operator switches the
             // pump on, which makes it ready.
             Assert.True(core.Execute("_NoInjActive = 1"));
-            core.Evaluate("RCSendDevice$(\"G1312A1\", \"PUMP 1\")");
+            core.Evaluate("RCSendDevice$(\"PMP1\", \"PUMP 1\")");
             driver.DoReadyForRun();
             driver.PrepareRun();
             driver.StartRun();
             Assert.True(CoreFixture.WaitFor(() => GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN).Contains(ACTUAL_RUN_STATE.RUN)),
                 "run states: " + string.Join(", ", GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN)));
+        }
+
+        private bool Online()
+        {
+            try
+            {
+                return core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static string Between(string text, string start, string end)
