@@ -27,7 +27,7 @@ namespace InstrumentHost.Tests
         [Fact]
         public void ConfigEditorHandsTheEditedConfigurationBackToTheModule()
         {
-            var command = Task.Run(() => core.Execute("RCEditConfig \"G1312A1\", 0"));
+            var command = Task.Run(() => core.Execute("RCEditConfig \"PMP1\", 0"));
             var dialog = NextForm("ContainerDialog");
             bool confirmed = false;
             object config = null;
