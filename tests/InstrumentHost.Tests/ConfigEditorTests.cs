@@ -2,8 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Agilent.ChemStation.LogicalInstrument.Contract.Internal;
+using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Xunit;
 
@@ -22,11 +25,25 @@ namespace InstrumentHost.Tests
         /// <summary>
         /// RCEditConfig opens the module's configuration editor with the pump driver's soft
         /// configuration showing the module's configuration; a change confirmed with OK becomes
-        /// the module's configuration the host keeps in the instrument configuration.
+        /// the module's configuration the host keeps in the instrument configuration, and the
+        /// module manager tells the logical instrument that the module's configuration changed.
         /// </summary>
         [Fact]
         public void ConfigEditorHandsTheEditedConfigurationBackToTheModule()
         {
+            // The host processes a user's configuration on its module data change thread, behind
+            // its busy dialog, after the command has returned; the module manager's notice ends it.
+            var manager = (IChemLogicalInstrumentModuleProviderService)typeof(RCNetEnvironment).Assembly
+                .GetType("Agilent.ChemStation.RapidControl.ObveTo.ModuleManager", true).GetMethod("GetInstance").Invoke(null, null);
+            var changed = new ManualResetEventSlim();
+            ModuleConfigurationChangedEventHandler notice = module =>
+            {
+                if (module != null)
+                {
+                    changed.Set();
+                }
+            };
+            manager.ModuleConfigurationChanged += notice;
             var command = Task.Run(() => core.Execute("RCEditConfig \"PMP1\", 0"));
             var dialog = NextForm("ContainerDialog");
             bool confirmed = false;
@@ -56,6 +73,14 @@ namespace InstrumentHost.Tests
                 }
             }
             Assert.True(command.Wait(TimeSpan.FromSeconds(30)) && command.Result);
+            try
+            {
+                Assert.True(changed.Wait(TimeSpan.FromSeconds(60)), "the module manager did not tell of the module's new configuration");
+            }
+            finally
+            {
+                manager.ModuleConfigurationChanged -= notice;
+            }
 
             var file = Path.Combine(core.InstrumentPath, "RapidControl.InstrumentConfig.xml");
             string data = null;
