@@ -9,6 +9,7 @@ using Agilent.ChemStation.LogicalInstrument.Contract.Internal;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.Configuration;
 using Xunit;
+using static InstrumentHost.Tests.Windows;
 
 namespace InstrumentHost.Tests
 {
@@ -85,56 +86,6 @@ namespace InstrumentHost.Tests
             var file = Path.Combine(core.InstrumentPath, "RapidControl.InstrumentConfig.xml");
             string data = null;
             Assert.True(CoreFixture.WaitFor(() => (data = InstrumentConfig.LoadFromXML(file).ConfiguredModules.Single().ConfigData.Data).Contains("<FlowSensorVersion>FS2_100microl</FlowSensorVersion>")), data);
-        }
-
-        private static object Property(object target, string name)
-        {
-            return target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(p => p.Name == name).GetValue(target, null);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (var descendant in Descendants(child))
-                {
-                    yield return descendant;
-                }
-            }
-        }
-
-        private static Form NextForm(string typeName)
-        {
-            Form form = null;
-            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
-                typeName + " did not open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
-            return form;
-        }
-
-        private static void On(Control control, Action action)
-        {
-            On(control, () =>
-            {
-                action();
-                return true;
-            });
-        }
-
-        private static T On<T>(Control control, Func<T> action)
-        {
-            var deadline = DateTime.Now.AddSeconds(10);
-            while (true)
-            {
-                try
-                {
-                    return (T)control.Invoke(action);
-                }
-                catch (InvalidOperationException) when (!control.IsDisposed && DateTime.Now < deadline)
-                {
-                    System.Threading.Thread.Sleep(50);
-                }
-            }
         }
     }
 }

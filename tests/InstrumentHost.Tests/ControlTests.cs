@@ -28,7 +28,7 @@ namespace InstrumentHost.Tests
         {
             var driver = core.Driver;
             // The first method download's test (it runs first) may have connected the pump already.
-            if (!Online())
+            if (!core.PumpOnline())
             {
                 driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
             }
@@ -52,18 +52,6 @@ namespace InstrumentHost.Tests
             driver.StartRun();
             Assert.True(CoreFixture.WaitFor(() => GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN).Contains(ACTUAL_RUN_STATE.RUN)),
                 "run states: " + string.Join(", ", GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN)));
-        }
-
-        private bool Online()
-        {
-            try
-            {
-                return core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
         }
 
         private static string Between(string text, string start, string end)

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Agilent.ChemStation.Util.PluginServices;
 using Xunit;
+using static InstrumentHost.Tests.Windows;
 
 namespace InstrumentHost.Tests
 {
@@ -29,7 +30,7 @@ namespace InstrumentHost.Tests
         public void GenericItemUserControlShowsAndSendsThePumpsBottleSettings()
         {
             // The core connects the driver once; a test before this one may have done so already.
-            if (!Online())
+            if (!core.PumpOnline())
             {
                 core.Driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
             }
@@ -191,49 +192,5 @@ namespace InstrumentHost.Tests
             Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
         }
 
-        private bool Online()
-        {
-            try
-            {
-                return core.Evaluate("RCSendDevice$(\"PMP1\", \"ESER?\")").Length > 0;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
-        private static Form NextForm(string typeName)
-        {
-            Form form = null;
-            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
-                typeName + " did not open");
-            return form;
-        }
-
-        private static void On(Control control, Action action)
-        {
-            On(control, () =>
-            {
-                action();
-                return true;
-            });
-        }
-
-        private static T On<T>(Control control, Func<T> action)
-        {
-            var deadline = DateTime.Now.AddSeconds(10);
-            while (true)
-            {
-                try
-                {
-                    return (T)control.Invoke(action);
-                }
-                catch (InvalidOperationException) when (!control.IsDisposed && DateTime.Now < deadline)
-                {
-                    System.Threading.Thread.Sleep(50);
-                }
-            }
-        }
     }
 }

@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.RapidControl.ProcessInterfaces;
 using Xunit;
+using static InstrumentHost.Tests.Windows;
 
 namespace InstrumentHost.Tests
 {
@@ -76,14 +77,6 @@ namespace InstrumentHost.Tests
             var document = XDocument.Parse(xml);
             document.Descendants().First(e => e.Name.LocalName == "Flow").Value = flow.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return document.ToString();
-        }
-
-        private static Form NextForm(string typeName)
-        {
-            Form form = null;
-            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
-                typeName + " did not open");
-            return form;
         }
     }
 

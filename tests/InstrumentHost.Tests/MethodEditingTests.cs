@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
+using static InstrumentHost.Tests.Windows;
 
 namespace InstrumentHost.Tests
 {
@@ -90,7 +91,7 @@ namespace InstrumentHost.Tests
             double flow = double.NaN;
             CoreFixture.WaitFor(() => On(dialog, () =>
             {
-                var editor = All(dialog).FirstOrDefault(control => control.GetType().FullName == "Agilent.LCDrivers.RapidControl.Pump.MethodUI");
+                var editor = Descendants(dialog).FirstOrDefault(control => control.GetType().FullName == "Agilent.LCDrivers.RapidControl.Pump.MethodUI");
                 if (editor == null)
                 {
                     return false;
@@ -105,52 +106,6 @@ namespace InstrumentHost.Tests
                 return flow == expected;
             }));
             return flow;
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (var descendant in All(child))
-                {
-                    yield return descendant;
-                }
-            }
-        }
-
-        private static Form NextForm(string typeName)
-        {
-            Form form = null;
-            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
-                typeName + " did not open");
-            return form;
-        }
-
-        private static void On(Control control, Action action)
-        {
-            On(control, () =>
-            {
-                action();
-                return true;
-            });
-        }
-
-        /// <summary>Runs the action on the window's thread; a window that is just (re)creating its handle is waited for.</summary>
-        private static T On<T>(Control control, Func<T> action)
-        {
-            var deadline = DateTime.Now.AddSeconds(10);
-            while (true)
-            {
-                try
-                {
-                    return (T)control.Invoke(action);
-                }
-                catch (InvalidOperationException) when (!control.IsDisposed && DateTime.Now < deadline)
-                {
-                    Thread.Sleep(50);
-                }
-            }
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
+using static InstrumentHost.Tests.Windows;
 
 namespace InstrumentHost.Tests
 {
@@ -69,56 +70,6 @@ namespace InstrumentHost.Tests
                 xml = File.ReadAllText(Directory.GetFiles(saved, "*.MethodXML.xml").Single());
                 return xml.Contains("<Flow>1.35</Flow>");
             }), xml.Substring(xml.IndexOf("<Flow>", StringComparison.Ordinal), 20) + " result " + command.Result + " dlg " + dialogResult);
-        }
-
-        private static object Property(object target, string name)
-        {
-            return target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(p => p.Name == name).GetValue(target, null);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (var descendant in Descendants(child))
-                {
-                    yield return descendant;
-                }
-            }
-        }
-
-        private static Form NextForm(string typeName)
-        {
-            Form form = null;
-            Assert.True(CoreFixture.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && f.IsHandleCreated)) != null),
-                typeName + " did not open");
-            return form;
-        }
-
-        private static void On(Control control, Action action)
-        {
-            On(control, () =>
-            {
-                action();
-                return true;
-            });
-        }
-
-        private static T On<T>(Control control, Func<T> action)
-        {
-            var deadline = DateTime.Now.AddSeconds(10);
-            while (true)
-            {
-                try
-                {
-                    return (T)control.Invoke(action);
-                }
-                catch (InvalidOperationException) when (!control.IsDisposed && DateTime.Now < deadline)
-                {
-                    System.Threading.Thread.Sleep(50);
-                }
-            }
         }
     }
 }
