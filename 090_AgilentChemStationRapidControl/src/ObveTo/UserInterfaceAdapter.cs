@@ -523,6 +523,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             InititializeRCEvents(unifiedStatusUI);
                             manager = new RCUnifiedStatusUserControl(unifiedStatusUI);
                             moduleManager.RegisterUnifiedStatus(m_ModuleInfo.GetUnifiedStatusIdentifier(), manager);
+                            m_StatusUIContainer.RegisterUnifiedStatusUI(string.Format(Resources.STR_MODULE_STATUSUI_CAPTION_FMT, m_ModuleInfo.RCModuleRegistration.NLSFullModuleName), (IRCUserControl)manager);
                         }
                         // Every adapter registers itself as a client, whether it created the
                         // manager or found one already there.
