@@ -30,7 +30,11 @@ namespace Agilent.ClientServices.Olss
 
         public void AddSystemEntry(string description, string reason)
         {
-            olss.Connection.Root.LogMessage(EventLevel.Information, description, reason);
+            // Without a connection (no login, e.g. entering disconnected mode) the server's log cannot be reached.
+            if (olss.Connection != null)
+            {
+                olss.Connection.Root.LogMessage(EventLevel.Information, description, reason);
+            }
         }
 
         #endregion
