@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -21,8 +22,6 @@ namespace LogicalInstrument.Tests
     public class LogicalInstrumentTests
     {
         private static TestModuleProvider provider;
-        private static int preprunRuns;
-        private static int standbyRuns;
 
         private readonly CoreFixture core;
         private readonly IChemLogicalInstrument instrument;
@@ -124,13 +123,26 @@ namespace LogicalInstrument.Tests
             Assert.False(core.Execute("LIDoOperation \"TURN_ON\", \"valve9\""));
             Assert.False(core.Execute("LIDoOperation \"REBOOT\""));
 
-            InstallInstrumentMacros();
-            var preprunBefore = preprunRuns;
-            var standbyBefore = standbyRuns;
-            Assert.True(core.Execute("s$ = LIDoOperationStr$(\"TURN_ON\")"));
-            Assert.True(core.Execute("LIDoOperation \"TURN_OFF\""));
-            Assert.Equal(preprunBefore + 1, preprunRuns);
-            Assert.Equal(standbyBefore + 1, standbyRuns);
+            // The instrument-wide operations run the core's Preprun and Standby macros.
+            var macroLines = new List<string>();
+            EventHandler<CpOutputEventArgs> output = (s, e) =>
+            {
+                if (e.Kind == ECpMsgKind.ECPMSG_INFO)
+                {
+                    macroLines.Add(e.Text.Split(':')[0]);
+                }
+            };
+            CommandProcessor.Main.Output += output;
+            try
+            {
+                Assert.True(core.Execute("s$ = LIDoOperationStr$(\"TURN_ON\")"));
+                Assert.True(core.Execute("LIDoOperation \"TURN_OFF\""));
+            }
+            finally
+            {
+                CommandProcessor.Main.Output -= output;
+            }
+            Assert.Equal(new[] { "Preprun", "Standby" }, macroLines);
         }
 
         [Fact]
@@ -151,32 +163,6 @@ namespace LogicalInstrument.Tests
             Assert.Equal("Run 2 of 5", values["GuiMethodStatusText"].Value);
             Assert.Equal((double)Color.Blue.ToArgb(), values["GuiMethodStatusColorArgb"].Value);
             Assert.True(core.Execute("GUISystemStatus$ = \"" + CoreFixture.IdleGuiStatus + "\""));
-        }
-
-        /// <summary>The core's Preprun and Standby macros, which the instrument-wide operations run.</summary>
-        private static void InstallInstrumentMacros()
-        {
-            if (CommandProcessor.Main.IsRegistered("Preprun"))
-            {
-                return;
-            }
-            var macros = new CmdList();
-            macros += new CmdCommand("Preprun", new CmdParamList());
-            macros += new CmdCommand("Standby", new CmdParamList());
-            var handler = new CmdHandler(HpCore.getInstance().hCpMain, macros);
-            handler.OnCommand = e =>
-            {
-                if (e.cmdName == "Preprun")
-                {
-                    preprunRuns++;
-                }
-                else
-                {
-                    standbyRuns++;
-                }
-                return null;
-            };
-            handler.Install();
         }
     }
 }
