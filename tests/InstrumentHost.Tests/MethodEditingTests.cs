@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Agilent.ChemStation.Util.CpProxyLib;
 using Xunit;
 using static InstrumentHost.Tests.Windows;
 
@@ -67,6 +68,33 @@ namespace InstrumentHost.Tests
             Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
         }
 
+        /// <summary>
+        /// The core loads a stored pump method that uses solvent channel 2, which the configured
+        /// pump lacks: the pump driver adapts it to the configuration, and the host marks the
+        /// core's method changed through the core's CPRequest.
+        /// </summary>
+        [Fact]
+        public void LoadingAMethodTheDriverAdaptsMarksTheCoresMethodChanged()
+        {
+            var method = SaveMethod("ADAPTED.M", null);
+            var file = Directory.GetFiles(method, "*.MethodXML.xml").Single();
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<SelectedSolventChannel>Channel1<", "<SelectedSolventChannel>Channel2<"));
+            var lines = new System.Collections.Generic.List<string>();
+            EventHandler<CpOutputEventArgs> output = (s, e) => { lock (lines) lines.Add(e.Kind + " " + e.Text); };
+            Assert.True(core.Execute("_METHODCHANGED = 0"));
+            CommandProcessor.Main.Output += output;
+            try
+            {
+                core.Driver.LoadMethod(method, false);
+                Assert.True(CoreFixture.WaitFor(() => core.Evaluate("_METHODCHANGED") == "1"), string.Join("\n", lines));
+            }
+            finally
+            {
+                CommandProcessor.Main.Output -= output;
+            }
+            Assert.DoesNotContain(lines, l => l.StartsWith("ECPMSG_ERROR", StringComparison.Ordinal));
+        }
+
         /// <summary>A method of the pump in the instrument's method folder with that flow.</summary>
         private string SaveMethod(string name, string flow)
         {
@@ -74,6 +102,10 @@ namespace InstrumentHost.Tests
             Directory.CreateDirectory(method);
             core.Driver.NewMethod();
             core.Driver.SaveMethod(method);
+            if (flow == null)
+            {
+                return method;
+            }
             var file = Directory.GetFiles(method, "*.MethodXML.xml").Single();
             var xml = File.ReadAllText(file);
             int from = xml.IndexOf("<Flow>", StringComparison.Ordinal);

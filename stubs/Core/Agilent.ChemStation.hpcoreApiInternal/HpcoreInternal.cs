@@ -175,6 +175,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             SetPathVariables(processor);
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
             InstrumentMacros.Install(processor);
+            CpRequestCommand.Install(processor);
 
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
