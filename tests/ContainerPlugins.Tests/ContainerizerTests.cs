@@ -230,20 +230,18 @@ namespace ContainerPlugins.Tests
             core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", 0), Table("seqtable1", ("Method", "")).Row("Method", "A"), Table("seqtable2", ("Method", ""))));
             var seqMethods = Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", ""));
             core.NewRegister("seqmth", Object(seqMethods));
-            var updates = new List<string>();
-            core.Define(new CmdCommand("VC_UpdateMethods", new CmdParamList { new CmdStringParam("result"), new CmdStringParam("method") }), e =>
-            {
-                updates.Add(e.cmdParamList[0].Value + " " + e.cmdParamList[1].Value);
-                return null;
-            });
 
-            Assert.True(core.Execute("Container_UpdateMethods \"" + pool + "\", \"" + result + "\""));
+            // The core's version control macro is told of the copy.
+            var updates = CoreOutput(() => Assert.True(core.Execute("Container_UpdateMethods \"" + pool + "\", \"" + result + "\"")));
 
             Assert.True(File.Exists(Path.Combine(result, "A.M", "acq.txt")));
             Assert.Equal(1, seqMethods.Rows);
             Assert.Equal(Path.Combine(pool, "A"), seqMethods[1, "MethodPath"]);
             Assert.Equal("A", seqMethods[1, "DestMethod"]);
-            Assert.Equal(new[] { result + " " + Path.Combine(pool, "A") }, updates);
+            var update = Assert.Single(updates, l => l.StartsWith("ECPMSG_INFO VC_UpdateMethods", StringComparison.Ordinal));
+            Assert.Contains(Path.Combine(pool, "A") + ".M", update);
+            Assert.Contains(result, update);
+            Assert.DoesNotContain(updates, l => l.StartsWith("ECPMSG_ERROR", StringComparison.Ordinal));
         }
 
         [Theory]
@@ -263,13 +261,28 @@ namespace ContainerPlugins.Tests
             Directory.SetLastWriteTimeUtc(copy, past);
             core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", sequenceType), Table("seqtable1", ("Method", "")).Row("Method", "A"), Table("seqtable2", ("Method", ""))));
             core.NewRegister("seqmth", Object(Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", "")).Row("MethodPath", Path.Combine(pool, "A"), "OrigMethod", "A", "DestMethod", "A")));
-            var updates = 0;
-            core.Define(new CmdCommand("VC_UpdateMethods", new CmdParamList { new CmdStringParam("result"), new CmdStringParam("method") }), e => { updates++; return null; });
 
-            Assert.True(core.Execute("Container_UpdateMethods \"" + pool + "\", \"" + result + "\""));
+            var output = CoreOutput(() => Assert.True(core.Execute("Container_UpdateMethods \"" + pool + "\", \"" + result + "\"")));
 
             Assert.Equal(recopied ? "new" : "old", File.ReadAllText(Path.Combine(copy, "acq.txt")));
-            Assert.Equal(recopied ? 1 : 0, updates);
+            Assert.Equal(recopied ? 1 : 0, output.Count(l => l.StartsWith("ECPMSG_INFO VC_UpdateMethods", StringComparison.Ordinal)));
+        }
+
+        /// <summary>The lines the core writes to its output (kind and text) while the action runs.</summary>
+        private static List<string> CoreOutput(Action action)
+        {
+            var lines = new List<string>();
+            EventHandler<CpOutputEventArgs> output = (s, e) => lines.Add(e.Kind + " " + e.Text);
+            CommandProcessor.Main.Output += output;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CommandProcessor.Main.Output -= output;
+            }
+            return lines;
         }
 
         private static string Folder(string parent, string name)

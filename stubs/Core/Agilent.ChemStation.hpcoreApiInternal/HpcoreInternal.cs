@@ -176,6 +176,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
             InstrumentMacros.Install(processor);
             CpRequestCommand.Install(processor);
+            VersionControlMacros.Install(processor);
 
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
