@@ -12,7 +12,8 @@ namespace Agilent.ChemStation.Util.WinSDKLib
 
         public MessageWindow()
         {
-            CreateHandle(new CreateParams());
+            // A window without a caption has an empty one (Mono sets the caption as the window title).
+            CreateHandle(new CreateParams { Caption = string.Empty });
         }
 
         protected override void WndProc(ref Message m)
