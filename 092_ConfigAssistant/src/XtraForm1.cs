@@ -98,10 +98,15 @@ namespace ConfigAssistant
                 return;
             }
             string editor = (ChemIniWrapper.GetChemPath() + "\\CORE\\InstConfigEditor.exe").Replace('\\', Path.DirectorySeparatorChar);
+            // The editor reads this program's chemstation.ini: its folder is handed on as windir (where the
+            // editor's configuration provider writes), and is the folder the ini's relative paths start from.
+            string iniFolder = Environment.GetEnvironmentVariable("windir") ?? AppDomain.CurrentDomain.BaseDirectory;
             try
             {
-                Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, editor),
-                    m_foundInstruments.InstNum[comboBoxEdit1.SelectedIndex] + " " + m_evalResult.cfgfile[choice]);
+                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(iniFolder, editor),
+                    m_foundInstruments.InstNum[comboBoxEdit1.SelectedIndex] + " " + m_evalResult.cfgfile[choice]) { UseShellExecute = false, WorkingDirectory = iniFolder };
+                start.EnvironmentVariables["windir"] = iniFolder;
+                Process.Start(start);
             }
             catch (Win32Exception ex)
             {

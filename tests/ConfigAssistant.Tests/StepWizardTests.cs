@@ -156,6 +156,115 @@ namespace ConfigAssistant.Tests
             });
         }
 
+        /// <summary>The program's build folder.</summary>
+        static readonly string program = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../092_ConfigAssistant/bin/Debug/net452"));
+
+        [Fact]
+        public void Step5_OpensTheConfigurationEditorOfTheProgramsBuildOnTheChosenInstrument()
+        {
+            // The program's shipped chemstation.ini, and its CORE folder.
+            string ini = Path.Combine(program, "chemstation.ini");
+            string shipped = File.ReadAllText(ini);
+            Environment.SetEnvironmentVariable("windir", program);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (XtraForm1 form = Show())
+                    {
+                        ToResultPage(form, 0, "127.0.0.1");
+                        Ui.WithDialogs(form, form.btnLaunchConfigEd.PerformClick, d => ((Button)Ui.Find(d, "btnAnother")).PerformClick());
+                    }
+                });
+                // The editor's configuration provider enables the instrument host for instrument 1 once it has loaded it.
+                for (int i = 0; i < 600 && !File.ReadAllText(ini).Contains("EnableRapidControl=1"); i++)
+                    Thread.Sleep(100);
+                Assert.Matches(@"\[PCS,1\][^\[]*EnableRapidControl=1", File.ReadAllText(ini));
+                Assert.Single(Editors(program), p => !p.HasExited);
+            }
+            finally
+            {
+                foreach (Process editor in Editors(program))
+                    editor.Kill();
+                File.WriteAllText(ini, shipped);
+                Environment.SetEnvironmentVariable("windir", null);
+            }
+        }
+
+        [Fact]
+        public void TheConfigurationEditorItShipsReportsAnAutoConfigurationThatFindsNothing()
+        {
+            // The editor of the program's CORE folder on an LC instrument of the instrument host, run
+            // as its window runs in its own process (no core).
+            string folder = Path.GetFullPath(Path.Combine(Path.GetTempPath(), "ConfigAssistant.Tests." + Guid.NewGuid().ToString("N")));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "chemstation.ini"), "[PCS]\nPath=" + program + "\nCore=" + Path.Combine(program, "CORE") +
+                "\nInstruments=1\n[PCS,1]\nInstType=RCNETLC\n_PRODUCT$=2170-LC-01\n");
+            Environment.SetEnvironmentVariable("windir", folder);
+            // The host keeps its application context in the program's default domain; xunit's domain gets one as the
+            // domains the host creates do.
+            AppDomain.CurrentDomain.SetData("AppContext", Activator.CreateInstance(System.Reflection.Assembly.LoadFrom(Path.Combine(program, "CORE",
+                "Agilent.ChemStation.RapidControl.dll")).GetType("Agilent.ChemStation.RapidControl.Common.AppContext"), true));
+            try
+            {
+                List<string> dialogs = null;
+                Ui.Run(() =>
+                {
+                    using (Form editor = (Form)AppDomain.CurrentDomain.CreateInstanceFromAndUnwrap(Path.Combine(program, "CORE", "InstConfigEditor.exe"),
+                        "Agilent.ChemStation.UI.InstConfigEd.ConfigEditorMainForm", false, 0, null, new object[] { 1 }, null, null))
+                    {
+                        int answered = 0;
+                        dialogs = Ui.WithDialogs(editor, () =>
+                        {
+                            editor.Show();
+                            for (int i = 0; i < 600 && answered < 3; i++)
+                            {
+                                Application.DoEvents();
+                                Thread.Sleep(50);
+                            }
+                        }, d =>
+                        {
+                            // The question whether to configure automatically and the error are message boxes, then
+                            // the connection dialog; the progress window closes by itself.
+                            if (d.GetType().Name == "MessageBoxForm")
+                            {
+                                answered++;
+                                d.Controls.OfType<Button>().First().PerformClick();
+                            }
+                            else if (d.Controls.Find("ultraTextEditorHostname", true).Length > 0)
+                            {
+                                answered++;
+                                Ui.Find(d, "ultraOptionSetIPHost").Controls.OfType<RadioButton>().Last().Checked = true;
+                                Ui.Find(d, "ultraTextEditorHostname").Text = "no-instrument";
+                                ((Button)Ui.Find(d, "cmdOK")).PerformClick();
+                            }
+                        });
+                    }
+                });
+                Assert.Contains("The connection to no-instrument could not be established", dialogs.Last());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("windir", null);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>The configuration editors that run in the folder (the assistant starts them there; under Mono their process name is mono's).</summary>
+        static Process[] Editors(string folder)
+        {
+            return Process.GetProcesses().Where(p =>
+            {
+                byte[] cwd = new byte[4096];
+                int length = readlink("/proc/" + p.Id + "/cwd", cwd, cwd.Length);
+                return length > 0 && System.Text.Encoding.UTF8.GetString(cwd, 0, length) == folder
+                    && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("InstConfigEditor.exe");
+            }).ToArray();
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
         [Fact]
         public void Step5_StartsTheConfigurationEditorAndFormWhatToDoNow2EndsOrStartsOver()
         {

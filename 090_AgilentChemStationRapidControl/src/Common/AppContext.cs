@@ -365,7 +365,7 @@ namespace Agilent.ChemStation.RapidControl.Common
                             if (AppContext.getInstance().ApplicationContext == AppContext.EAppContext.eChemMain)
                                 m_InvokeHelperUI = new InvokeHelper(HpCore.getInstance().InvokeBroker);
                             else
-                                m_InvokeHelperUI = new InvokeHelper(System.Windows.Forms.Control.FromHandle(System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle));
+                                m_InvokeHelperUI = new InvokeHelper(System.Windows.Forms.Control.FromHandle(MainWindowHandle()));
                         }
                     }
 
@@ -721,7 +721,16 @@ namespace Agilent.ChemStation.RapidControl.Common
             else if (Agilent.ChemStation.hpcoreApi.HpCore.getInstance().hwndChemTop != IntPtr.Zero)
                 return Agilent.ChemStation.hpcoreApi.HpCore.getInstance().hwndChemTop;
             else
-                return Process.GetCurrentProcess().MainWindowHandle;
+                return MainWindowHandle();
+        }
+
+        /// <summary>
+        /// The process's main window; where its handle is 0 (always under Mono), the process's open main form.
+        /// </summary>
+        private static IntPtr MainWindowHandle()
+        {
+            IntPtr handle = Process.GetCurrentProcess().MainWindowHandle;
+            return handle == IntPtr.Zero && Application.OpenForms.Count > 0 ? Application.OpenForms[0].Handle : handle;
         }
 
         /// <summary>

@@ -77,6 +77,7 @@ namespace Agilent.ChemStation.Util.WinSDKLib
         {
             lock (iniSync)
             {
+                fileName = IniFile(fileName);
                 var lines = File.Exists(fileName) ? File.ReadAllLines(fileName).ToList() : new List<string>();
                 var sectionStart = -1;
                 var sectionEnd = lines.Count;
@@ -324,8 +325,18 @@ namespace Agilent.ChemStation.Util.WinSDKLib
             return ((Message)arguments[0]).Result;
         }
 
+        /// <summary>The ini file under the name it has in its folder: file names ignore case, as on Windows (CHEMSTATION.INI, chemstation.ini).</summary>
+        private static string IniFile(string fileName)
+        {
+            var folder = string.IsNullOrEmpty(fileName) || File.Exists(fileName) ? null : Path.GetDirectoryName(Path.GetFullPath(fileName));
+            return folder != null && Directory.Exists(folder)
+                ? Directory.GetFiles(folder).FirstOrDefault(f => string.Equals(Path.GetFileName(f), Path.GetFileName(fileName), StringComparison.OrdinalIgnoreCase)) ?? fileName
+                : fileName;
+        }
+
         private static IEnumerable<IniEntry> ReadIni(string fileName)
         {
+            fileName = IniFile(fileName);
             if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName))
             {
                 yield break;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
@@ -608,6 +609,9 @@ namespace Agilent.ChemStation.UI.InstConfigEd
                 // The provider list and provider assemblies are looked up under the Core folder of
                 // the ChemStation path.
                 var providerPath = Path.Combine(m_InstrumentContextInfo.ChemStationPath, "Core");
+                // Folder names ignore case on Windows; elsewhere the Core folder is the one of any case.
+                if (!Directory.Exists(providerPath) && Directory.Exists(m_InstrumentContextInfo.ChemStationPath))
+                    providerPath = Directory.GetDirectories(m_InstrumentContextInfo.ChemStationPath).FirstOrDefault(d => string.Equals(Path.GetFileName(d), "Core", StringComparison.OrdinalIgnoreCase)) ?? providerPath;
                 using (var textReader = new StreamReader(Path.Combine(providerPath, "Agilent.ChemStation.Configuration.Providers.xml")))
                 {
                     providers = (List<Provider>)deserializer.Deserialize(textReader);
