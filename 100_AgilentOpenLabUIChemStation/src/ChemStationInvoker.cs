@@ -578,15 +578,22 @@ namespace Agilent.OpenLab.UI.ChemStation
             var buffer = new StringBuilder(1000);
             // FROM_HMODULE together with FROM_SYSTEM searches ntdll's message table and then the
             // system table. Language 0 means the default lookup order. The text is limited to the
-            // 1000-character buffer.
-            uint messageLength = NativeMethods.FormatMessage(
-                NativeMethods.FORMAT_MESSAGE_FROM_HMODULE | NativeMethods.FORMAT_MESSAGE_FROM_SYSTEM,
-                NativeMethods.LoadLibrary("ntdll.dll"),
-                unchecked((uint)errorCode), 
-                0,
-                buffer,
-                (uint)buffer.Capacity,
-                null);
+            // 1000-character buffer. Where kernel32 lacks these (Mono), no text is found.
+            uint messageLength = 0;
+            try
+            {
+                messageLength = NativeMethods.FormatMessage(
+                    NativeMethods.FORMAT_MESSAGE_FROM_HMODULE | NativeMethods.FORMAT_MESSAGE_FROM_SYSTEM,
+                    NativeMethods.LoadLibrary("ntdll.dll"),
+                    unchecked((uint)errorCode), 
+                    0,
+                    buffer,
+                    (uint)buffer.Capacity,
+                    null);
+            }
+            catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+            {
+            }
 
             message = buffer.ToString();
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Input;
@@ -121,6 +122,19 @@ namespace ControlPanel.Tests
                 Lab.Run(() => launcher.LaunchInstrumentOffline(lab.Instrument));
                 Assert.False(launcher.CanLaunchInstrumentOffline(lab.Instrument, ref reason));
                 Assert.StartsWith(Resources.String_WaitForNextCommand.Substring(0, 40), reason);
+            }
+        }
+
+        [Fact]
+        public void Launcher_ReportsTheCodeOfALauncherErrorThatHasNoMessage()
+        {
+            using (var lab = new Lab())
+            {
+                File.WriteAllText(Path.Combine(lab.Folder, "SetupWizardLauncher.exe"), "#!/bin/sh\nexit 5\n");
+                var launcher = lab.Instruments.GetInstrumentLauncher(lab.Instrument);
+
+                var failure = Assert.Throws<InvalidOperationException>(() => Lab.Run(() => launcher.LaunchInstrument(lab.Instrument)));
+                Assert.Equal(string.Format(Resources.String_CommandReturnedError, "00000005"), failure.Message);
             }
         }
 
