@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Globalization;
+using System.IO;
 
 namespace Agilent.ChemStation.Util.Containermigration
 {
@@ -32,18 +33,18 @@ namespace Agilent.ChemStation.Util.Containermigration
 			ArrayList strList = new ArrayList();
 			for (int i=0;i<m_Path.Count;i++)
 			{
-				var temp = ((string)m_Path[i]).ToUpper(CultureInfo.InvariantCulture);
+				var temp = (string)m_Path[i];
 				bool flag = false;
 				for (int j=i+1;j<m_Path.Count;j++)
 				{
-					var temp2 = ((string)m_Path[j]).ToUpper(CultureInfo.InvariantCulture);
+					var temp2 = (string)m_Path[j];
 					if (temp.StartsWith(temp2, StringComparison.OrdinalIgnoreCase))
 					{
 						if ((temp.Length>temp2.Length))
 						{
 							// A prefix counts only at a folder boundary: C:\DATA covers C:\DATA\X
 							// but not C:\DATA2.
-							if (!temp[temp2.Length].Equals('\\') && !temp2.EndsWith("\\", StringComparison.Ordinal))
+							if (!temp[temp2.Length].Equals(Path.DirectorySeparatorChar) && !temp2.EndsWith(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
 							{
 								continue;
 							}
@@ -53,7 +54,7 @@ namespace Agilent.ChemStation.Util.Containermigration
 				}
 				if (!flag) 
 				{
-					// Kept paths are returned in upper case and in reverse sort order; exact
+					// Kept paths are returned as given and in reverse sort order; exact
 					// duplicates, ignoring case, collapse to one.
 					strList.Add(temp);
 				}

@@ -87,12 +87,14 @@ namespace ContainerPlugins.Tests
         }
 
         [Fact]
-        public void PathSuperSetKeepsOnlyTheTopFoldersInUpperCase()
+        public void PathSuperSetKeepsOnlyTheTopFolders()
         {
-            Assert.True(core.Execute("p$ = Container_GetPathSuperSet$(\"c:\\data\\run1|C:\\DATA||D:\\X|C:\\DATA2|C:\\Data\")"));
+            var root = core.NewFolder();
+            var data = Folder(root, "Data");
+            var paths = new[] { Folder(data, "run1"), data, Folder(root, "X"), Folder(root, "Data2") };
+            Assert.True(core.Execute("p$ = Container_GetPathSuperSet$(\"" + string.Join("|", paths) + "\")"));
 
-            var paths = core.Text("p$").Split('|');
-            Assert.Equal(new[] { "C:\\DATA", "C:\\DATA2", "D:\\X" }, paths.OrderBy(p => p, StringComparer.Ordinal));
+            Assert.Equal(paths.Skip(1).OrderBy(p => p, StringComparer.Ordinal), core.Text("p$").Split('|').OrderBy(p => p, StringComparer.Ordinal));
         }
 
         [Fact]

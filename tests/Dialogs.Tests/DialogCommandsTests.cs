@@ -104,8 +104,8 @@ namespace Dialogs.Tests
 
             Assert.True(await CoreFixture.Done(run));
             Assert.Equal("SEQA:first two lines", listed);
-            // The command gives the part after the last backslash of the chosen folder.
-            Assert.EndsWith("SEQA", core.Text("chosen$"));
+            // The command gives the part after the last separator of the chosen folder.
+            Assert.Equal("SEQA", core.Text("chosen$"));
             Assert.Equal(Path.Combine(data, "SEQA"), core.Text("_SeqX_PartSeqCompletePath$"));
         }
 
@@ -329,6 +329,7 @@ namespace Dialogs.Tests
             Assert.True(await CoreFixture.Done(run));
             Assert.Equal(1d, core.Number("opened"));
             Assert.Equal("run.txt", core.Text("file$"));
+            Assert.Equal(folder + Path.DirectorySeparatorChar, core.Text("folder$"));
         }
 
         [Fact]
@@ -366,6 +367,7 @@ namespace Dialogs.Tests
             Assert.Equal("The file is read-only. Choose another name.", message);
             Assert.Equal(1d, core.Number("saved"));
             Assert.Equal("new.txt", core.Text("file$"));
+            Assert.Equal(folder + Path.DirectorySeparatorChar, core.Text("folder$"));
         }
 
         /// <summary>The file name box of the file dialog (the editable combo box).</summary>

@@ -39,9 +39,6 @@ namespace MethodMigration.Tests
             return path;
         }
 
-        [System.Runtime.InteropServices.DllImport("libc")]
-        private static extern int symlink(string target, string link);
-
         /// <summary>An old register file: one object with the named values.</summary>
         private static void WriteRegisterFile(string path, params object[] namesAndValues)
         {
@@ -134,7 +131,7 @@ namespace MethodMigration.Tests
             string[] errors;
             var registration = Agilent.ChemStation.RapidControl.Registration.RCNetRegistrationHelper.LoadRCNetRegistrationFromDirectory(AppDomain.CurrentDomain.BaseDirectory, out errors);
             var module = registration.GetInstrumentModule("Agilent.LC", "Agilent.LC.G4218A");
-            var method = MethodFolder("ELSD.M");
+            var method = Path.GetFullPath(MethodFolder("Elsd.M"));
             var oldMethod = new Agilent.Elsd.CommonClasses.Method();
             oldMethod.m_MethodParams.Temp.dValue = 60.0;
             oldMethod.m_MethodParams.UseMasterStoptime.dValue = 1.0;
@@ -144,14 +141,11 @@ namespace MethodMigration.Tests
             oldMethod.m_TimeTable.EventsTable[1] = oldMethod.m_TimeTable.EventsTable[0];
             oldMethod.m_TimeTable.EventsTable[1].Time.dValue = 2.0;
             oldMethod.m_TimeTable.EventsTable[1].Temperature.dValue = 55.0;
-            // The converter lists the method's "Agilent" folder by a name joined with a backslash, reads and renames the
-            // files by their upper-cased paths: on Windows all one folder. Here Mono maps the backslash only on opening a
-            // file, and names keep their case, so links give the folder the other two names.
-            var agilent = Path.Combine(method, "AGILENT");
+            // The converter lists the method's "Agilent" folder by a name joined with a backslash (MONO_IOMAP=all maps it
+            // in a full path, as the host gives it).
+            var agilent = Path.Combine(method, "Agilent");
             Directory.CreateDirectory(agilent);
             File.WriteAllText(Path.Combine(agilent, "ELSD1.XML"), new Agilent.Elsd.CommonClasses.XMLSettingsSerializer().Serialize(oldMethod, 0));
-            symlink("ELSD.M/AGILENT", method + "\\Agilent");
-            symlink("ELSD.M/AGILENT", method + "\\AGILENT");
 
             var configBO = (Elsd.ElsdConfigBO)((IConfigBOService)Elsd.Services.Service).Create(null, "G4218A");
             var converter = Host.Create<IChemStationLoadMethodConverter>(module.MethodConversion.LoadMethodConverterPlugIn.Class);

@@ -112,7 +112,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             try
                             {
                                 //change the XML file to BAK file
-                                System.IO.File.Move(fileDstFullName, fileDstFullName.Substring(0, fileDstFullName.Length - 4) + ".BAK");
+                                System.IO.File.Move(filesDst[i], filesDst[i].Substring(0, filesDst[i].Length - 4) + ".BAK");
                             }
                             catch
                             { }
@@ -386,7 +386,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         string fileDstFullName = filesDst[i].ToUpperInvariant();
                         if (fileDstFullName.Contains("ELSD"))
                         {
-                            MigrateElsdFile llf = new MigrateElsdFile(fileDstFullName);
+                            MigrateElsdFile llf = new MigrateElsdFile(filesDst[i]);
                             if (llf.Migrate(xmlRCConfig, ref xmlRCMethodConverted))
                             {
                                 conversionInfo = new ConversionInfoHelper(true, false, false);

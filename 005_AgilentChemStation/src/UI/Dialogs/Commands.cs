@@ -169,16 +169,16 @@ namespace Agilent.ChemStation.UI.Dialogs
 						if (result == DialogResult.OK)
 						{
 							// The full path goes into the macro variable, while the command itself
-							// returns only the part after the last backslash.
+							// returns only the part after the last folder separator.
 							if (!string.IsNullOrEmpty(sSeqDlg.SelectedSequence))
 							{
 								CpProxy cpVariable = new CpProxy(CpProxy.GetCpHandle(mHpCore.hwndChemTop, "CP2"));
 								cpVariable.SetVarString("_SeqX_PartSeqCompletePath$", sSeqDlg.SelectedSequence);
 							}
 							string sSelectedSeq = sSeqDlg.SelectedSequence;
-							// If no backslash exists, LastIndexOf returns -1 and the whole string
+							// If no separator exists, LastIndexOf returns -1 and the whole string
 							// is kept; a null selection throws and is reported as a command error.
-							sSelectedSeq = sSelectedSeq.Substring(sSelectedSeq.LastIndexOf(@"\") + 1);
+							sSelectedSeq = sSelectedSeq.Substring(sSelectedSeq.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
 							retvalue = sSelectedSeq;
 						}
@@ -386,9 +386,9 @@ namespace Agilent.ChemStation.UI.Dialogs
                 proxy.SetVarString(regFile, dlgFile);
                 dlgFolder = dlg.FileName;
 
-                // Keeps everything up to and including the last backslash, so C:\data\run1.d
+                // Keeps everything up to and including the last folder separator, so C:\data\run1.d
                 // becomes C:\data\.
-                int lastSeparator = dlgFolder.LastIndexOf('\\');
+                int lastSeparator = dlgFolder.LastIndexOf(Path.DirectorySeparatorChar);
                 dlgFolder = dlgFolder.Substring(0, lastSeparator + 1);
 
                 proxy.SetVarString(regFolder, dlgFolder);
@@ -463,7 +463,7 @@ namespace Agilent.ChemStation.UI.Dialogs
                 dlgFile = Path.GetFileName(sf.FileName);
                 dlgFolder = sf.FileName;
 
-                int lastSeparator = dlgFolder.LastIndexOf('\\');
+                int lastSeparator = dlgFolder.LastIndexOf(Path.DirectorySeparatorChar);
                 dlgFolder = dlgFolder.Substring(0, lastSeparator + 1);
 
                 proxy.SetVarString(regFile, dlgFile);
