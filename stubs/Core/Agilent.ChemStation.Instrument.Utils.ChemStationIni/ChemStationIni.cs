@@ -101,11 +101,11 @@ namespace Agilent.ChemStation.Instrument.Utils.ChemStationIni
                 return folder.Length > 0 ? folder : System.IO.Path.Combine(InstrumentPath, subFolder);
             }
 
-            /// <summary>The product is the third '-' part of _PRODUCT$ (the first when there are fewer): GC, CE and UV products, LC otherwise.</summary>
+            /// <summary>The product is the second '-' part of _PRODUCT$ (as 092 reads it; the first when there is none): GC, CE and UV products, LC otherwise.</summary>
             private static EProductType ReadProductType(string product)
             {
                 var parts = product.Split('-');
-                var name = (parts.Length > 2 ? parts[2] : parts[0]).Trim().ToUpperInvariant();
+                var name = (parts.Length > 1 ? parts[1] : parts[0]).Trim().ToUpperInvariant();
                 if (name.StartsWith("GC", StringComparison.Ordinal)) return EProductType.pGC;
                 if (name.StartsWith("CE", StringComparison.Ordinal)) return EProductType.pCE;
                 if (name.StartsWith("UV", StringComparison.Ordinal)) return EProductType.pUV;
