@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -18,9 +19,8 @@ namespace Automation.Tests
     /// <summary>
     /// Runs the core on its own thread as the main program starts it: the plug-in manager loads the
     /// automation plug-in from the Plugins folder at the core's pre-acquisition start, and CP calls
-    /// reach the core's thread through its invoker. The instrument (online, one injector) has its
-    /// folder in the test's temp folder and one data path; the test plays the core's macros that the
-    /// plug-in calls, and records the sequences it is asked to run.
+    /// reach the core's thread through its invoker. The instrument (online) has its folder in the
+    /// test's temp folder and one data path; the test records the runs the core writes to its logbook.
     /// </summary>
     public sealed class CoreFixture : IDisposable
     {
@@ -28,7 +28,14 @@ namespace Automation.Tests
 
         private readonly Thread coreThread;
 
-        /// <summary>Each AERunSequence call: sequence folder, file and mode (0 sample set, 1 sequence, 2 single sample).</summary>
+        /// <summary>The kinds of run the core's logbook names, by mode (0 sample set, 1 sequence, 2 single sample).</summary>
+        private static readonly string[] Kinds = { "Easy sequence", "Sequence", "Single sample" };
+
+        private static readonly Regex RunEntry = new Regex("^(?<kind>" + string.Join("|", Kinds) + ") \"(?<file>[^\"]*)\" (started \\((?<path>.*)\\)|line \\d+: (?<sample>.*)|ended)$");
+
+        private Run running;
+
+        /// <summary>Each run the core ended, in order: sequence folder, file, mode and the samples of its lines.</summary>
         public readonly BlockingCollection<Run> Runs = new BlockingCollection<Run>();
 
         public readonly ConcurrentQueue<string> Output = new ConcurrentQueue<string>();
@@ -38,6 +45,8 @@ namespace Automation.Tests
             Root = Path.GetFullPath(Path.Combine(Path.GetTempPath(), "Automation.Tests", Guid.NewGuid().ToString("N"))) + Path.DirectorySeparatorChar;
             DataPath = Path.Combine(Root, "Data").Replace('/', '\\') + "\\";
             Directory.CreateDirectory(Path.Combine(Root, "Data"));
+            Environment.SetEnvironmentVariable("windir", Root);
+            File.WriteAllText(Path.Combine(Root, "ChemStation.ini"), "[PCS]\r\nPath=" + Root + "\r\nInstruments=1\r\n[PCS,1]\r\nPath=" + Root + "\r\n_DATAPATH$=" + DataPath + "\r\n");
             var ready = new ManualResetEvent(false);
             Exception failure = null;
             coreThread = new Thread(() =>
@@ -68,8 +77,7 @@ namespace Automation.Tests
             {
                 throw new InvalidOperationException("The core did not start.", failure);
             }
-            CommandProcessor.Main.Output += (s, e) => Output.Enqueue(e.Text);
-            PlayCore();
+            CommandProcessor.Main.Output += (s, e) => OnOutput(e.Text);
         }
 
         public string Root { get; private set; }
@@ -88,41 +96,6 @@ namespace Automation.Tests
         }
 
         public bool PluginsLoaded { get; private set; }
-
-        /// <summary>The registers and macros of the core that the plug-in uses.</summary>
-        private void PlayCore()
-        {
-            var directories = Table("Directories", ("Path", ""), ("Data", false)).Row("Path", DataPath, "Data", true).Row("Path", "\\methods\\", "Data", false);
-            var features = new Tab("Features").Header("SeqParmsBox", 0.0).Header("SeqShutDownMacs", "").Header("MaxInjectors", 1.0);
-            var preferences = new Tab("Preferences").Header("SeqNameTemplate", "<SeqN>").Header("Counter", "0001");
-            NewRegister("_Config", Object(directories, features, preferences));
-            var perfStat = Table("PerfStat", ("Title", ""), ("StdActive", 0.0));
-            for (var i = 1; i <= 25; i++)
-            {
-                perfStat.Row("Title", "Statistic " + i, "StdActive", i == 1 ? 1.0 : 0.0);
-            }
-            NewRegister("NLSCore", Object(perfStat));
-            Execute("_CONFIGDATAPATH$ = \"" + DataPath + "\"");
-
-            Define(new CmdCommand("NewSequenceReg", new CmdParamList { new CmdStringParam("template", ""), new CmdStringParam("path", ""), new CmdStringParam("register") }), e =>
-            {
-                NewRegister((string)e.cmdParamList[2].Value, Object(new Tab("SeqParm"), new Tab("SeqTable1")));
-                return null;
-            });
-            Define(new CmdNumFunction("AERunSequence", new CmdParamList { new CmdStringParam("register"), new CmdStringParam("path"), new CmdStringParam("file"), new CmdNumberParam("ask"), new CmdNumberParam("mode") }), e =>
-            {
-                var table = Register((string)e.cmdParamList[0].Value).obj(1).tab("SeqTable1");
-                var samples = Enumerable.Range(1, table.Exists ? table.Rows : 0).Select(r => (string)table[r, "SampleName"]).ToArray();
-                Runs.Add(new Run((string)e.cmdParamList[1].Value, (string)e.cmdParamList[2].Value, (double)e.cmdParamList[4].Value, samples));
-                return 1.0;
-            });
-            Define(new CmdNumFunction("SSP_CalculationValid", new CmdParamList { new CmdNumberParam("statistic") }), e => 1.0);
-            Define(new CmdCommand("WriteToLogbook", new CmdParamList { new CmdStringParam("text") }), e =>
-            {
-                Output.Enqueue((string)e.cmdParamList[0].Value);
-                return null;
-            });
-        }
 
         public bool Execute(string commandLine)
         {
@@ -149,26 +122,47 @@ namespace Automation.Tests
             return value;
         }
 
-        /// <summary>The next sequence the plug-in asked the core to run.</summary>
+        /// <summary>Whether a run started that has not ended.</summary>
+        public bool Running
+        {
+            get { return running != null; }
+        }
+
+        private void OnOutput(string text)
+        {
+            Output.Enqueue(text);
+            var entry = RunEntry.Match(text);
+            if (!entry.Success)
+            {
+                return;
+            }
+            if (entry.Groups["path"].Success)
+            {
+                running = new Run(entry.Groups["path"].Value, entry.Groups["file"].Value, Array.IndexOf(Kinds, entry.Groups["kind"].Value));
+            }
+            else if (entry.Groups["sample"].Success)
+            {
+                running.Samples.Add(entry.Groups["sample"].Value);
+            }
+            else
+            {
+                Runs.Add(running);
+                running = null;
+            }
+        }
+
+        /// <summary>The next run the core ended.</summary>
         public Run NextRun()
         {
             Run run;
-            Assert.True(Runs.TryTake(out run, Timeout), "No sequence was run.");
+            Assert.True(Runs.TryTake(out run, Timeout), "No run ended.");
             return run;
         }
 
-        /// <summary>Whether a sequence is asked to run within the time given.</summary>
+        /// <summary>Whether a run ends within the time given.</summary>
         public bool RunWithin(TimeSpan time, out Run run)
         {
             return Runs.TryTake(out run, time);
-        }
-
-        /// <summary>Plays a command of the core's macros.</summary>
-        public void Define(CmdBase command, OnCmdHandler handler)
-        {
-            var commands = new CmdList();
-            commands += command;
-            new CmdHandler(HpCore.getInstance().hCpMain, commands) { OnCommand = handler }.Install();
         }
 
         public Reg NewRegister(string name, params Obj[] objects)
@@ -265,12 +259,12 @@ namespace Automation.Tests
 
         public sealed class Run
         {
-            public Run(string path, string file, double mode, string[] samples)
+            public Run(string path, string file, double mode)
             {
                 Path = path;
                 File = file;
                 Mode = mode;
-                Samples = samples;
+                Samples = new List<string>();
             }
 
             public string Path { get; private set; }
@@ -279,8 +273,8 @@ namespace Automation.Tests
 
             public double Mode { get; private set; }
 
-            /// <summary>The sample names of the sequence register's table when the run was asked for.</summary>
-            public string[] Samples { get; private set; }
+            /// <summary>The sample names of the run's lines.</summary>
+            public List<string> Samples { get; private set; }
         }
     }
 

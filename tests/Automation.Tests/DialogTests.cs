@@ -107,7 +107,7 @@ namespace Automation.Tests
             Click(dialog, "OK_Button");
 
             Assert.True(edited.Wait(Timeout) && edited.Result);
-            Assert.Equal("Statistic 1", rows[0]);
+            Assert.Equal("Retention time", rows[0]);
             var parameters = core.Text("p$");
             Assert.Contains("<Logbook Active=\"1\" />", parameters);
             Assert.Contains("<Methods Active=\"1\" />", parameters);

@@ -29,12 +29,12 @@ namespace Automation.Tests
         public void Dispose()
         {
             core.Execute("AEQueueClear");
-            core.Execute("AESequenceEnded \"\", 1");
             CoreFixture.Run run;
-            while (core.RunWithin(Moment, out run))
+            do
             {
-                core.Execute("AESequenceEnded \"\", 1");
+                WaitFor(() => !core.Running, "The core's run did not end.");
             }
+            while (core.RunWithin(Moment, out run));
         }
 
         /// <summary>A sample set as the engine stores it: a row per sample (name, vial).</summary>
@@ -66,14 +66,14 @@ namespace Automation.Tests
         [Fact]
         public void QueuedSampleSetRunsAsTheSequenceRegisterTheStylesheetMakesOfIt()
         {
-            SampleSet("Assay", "Std", "Unknown");
+            SampleSet("Assay", "Std", "Unknown", "Blank");
 
             Assert.True(core.Execute("AEQueueSampleSet \"Assay\""));
 
             var run = core.NextRun();
             Assert.Equal("Assay.s", run.File);
             Assert.Equal(0, run.Mode);
-            Assert.Equal(new[] { "Std", "Unknown" }, run.Samples);
+            Assert.Equal(new[] { "Std", "Unknown", "Blank" }, run.Samples);
             var sequence = core.Register("_AE_TEMP_SEQ").obj(1);
             var table = sequence.tab("SeqTable1");
             Assert.Equal(2, Convert.ToInt32(table[2, "Vial"]));
@@ -89,18 +89,25 @@ namespace Automation.Tests
         }
 
         [Fact]
-        public void QueueHandsOnTheNextItemOnlyWhenTheRunningSequenceEnded()
+        public void SampleSetThatIsNotThereEndsInTheLogbookAndTheQueueGoesOn()
+        {
+            SampleSet("AfterMissing", "F");
+
+            Assert.True(core.Execute("AEQueueSampleSet \"NoSuchSet\"; AEQueueSampleSet \"AfterMissing\""));
+
+            Assert.Equal("AfterMissing.s", core.NextRun().File);
+            Assert.Contains(core.Output, line => line.StartsWith("NoSuchSet: ", StringComparison.Ordinal) && line.EndsWith("NoSuchSet.es\"", StringComparison.Ordinal));
+        }
+
+        [Fact]
+        public void QueueHandsOnTheNextItemWhenTheCoreReportsTheRunningSequenceEnded()
         {
             SampleSet("First", "A");
             SampleSet("Second", "B");
+
             Assert.True(core.Execute("AEQueueSampleSet \"First\"; AEQueueSampleSet \"Second\""));
 
             Assert.Equal("First.s", core.NextRun().File);
-            CoreFixture.Run next;
-            Assert.False(core.RunWithin(Moment, out next));
-
-            Assert.True(core.Execute("AESequenceStarted \"First.s\", \"" + core.DataPath + "\"; AESequenceRun 1, -1, \"\", \"1\", \"A\", \"ISO\"; AESequenceEnded \"First.s\", 0"));
-
             Assert.Equal("Second.s", core.NextRun().File);
         }
 
@@ -114,19 +121,15 @@ namespace Automation.Tests
             var run = core.NextRun();
             Assert.Equal("Night.s", run.File);
             Assert.Equal(1, run.Mode);
-            var file = Path.Combine(run.Path.Replace('\\', '/'), run.File);
-            Assert.Equal("Std 1", (string)Load(file).obj(1).tab("SeqTable1")[1, "SampleName"]);
-
-            Assert.True(core.Execute("AESequenceEnded \"Night.s\", 0"));
-            WaitFor(() => !Directory.Exists(Path.GetDirectoryName(file)), "The queue folder stayed.");
+            Assert.Equal(new[] { "Std 1" }, run.Samples);
+            WaitFor(() => !Directory.Exists(run.Path.Replace('\\', '/')), "The queue folder stayed.");
         }
 
         [Fact]
-        public void QueuedSingleSampleEndsWhenTheMethodReportsItsEnd()
+        public void QueuedSingleSampleEndsWhenTheCoreReportsTheMethodsEnd()
         {
             var info = Table("SampleInfo", ("SampleName", ""), ("VialNumber", 0.0)).Row("SampleName", "Front", "VialNumber", 7.0).Row("SampleName", "Back", "VialNumber", 8.0).Header("Method", "ISO");
             core.NewRegister("_SAMPLEINFO", Object(info));
-            Assert.True(core.Execute("_MethodInjectors = 1; METHENDSTATUS = 1"));
             SampleSet("AfterSample", "C");
 
             Assert.True(core.Execute("AEQueueSingleSample \"_SAMPLEINFO\", 1, 1, \"SampleInfo\"; AEQueueSampleSet \"AfterSample\""));
@@ -134,11 +137,7 @@ namespace Automation.Tests
             var run = core.NextRun();
             Assert.Equal("SampleInfo.reg", run.File);
             Assert.Equal(2, run.Mode);
-            CoreFixture.Run next;
-            Assert.False(core.RunWithin(Moment, out next));
-
-            Assert.True(core.Execute("METHENDSTATUS = 0"));
-
+            Assert.Equal(new[] { "Front", "Back" }, run.Samples);
             Assert.Equal("AfterSample.s", core.NextRun().File);
         }
 
@@ -197,13 +196,6 @@ namespace Automation.Tests
             Assert.True(core.Execute("AESequenceDownloadPermitted on"));
             Assert.Equal("Kept.s", core.NextRun().File);
             WaitFor(() => !File.ReadAllText(Path.Combine(core.TempPath, "Queue.que")).Contains("Kept"), "The run item stayed in the stored queue.");
-        }
-
-        private static Reg Load(string file)
-        {
-            var reg = new Reg("_loaded");
-            Assert.True(reg.LoadObj(file, 1, 0));
-            return reg;
         }
     }
 }

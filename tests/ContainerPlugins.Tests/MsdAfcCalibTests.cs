@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
@@ -63,23 +65,22 @@ namespace ContainerPlugins.Tests
         }
 
         [Fact]
-        public void PrepareShowsTheDelayCurveAndReplacesTheSensorSignalByAPreparedCopy()
+        public void PrepareShowsTheDelayCurveAndReplacesTheSensorSignalOfTheLoadedFileByAPreparedCopy()
         {
             var instCurv = Table("InstCurv", ("DisplayName", ""), ("Show", (short)0), ("SearchString", ""))
                 .Row("DisplayName", "Pressure", "Show", (short)0, "SearchString", "PMP1");
             core.NewRegister("_DAMETHOD", Object(instCurv));
             core.NewRegister("CHROMREG", Signal("DAD1 A, Sig=254,4"));
-            var sensor = Signal("AFC1C,Delay Sensor");
-            core.Define(new CmdCommand("LoadFile", new CmdParamList()), e =>
-            {
-                core.NewRegister("CHROMREG", Signal("MSD1 TIC: Scan"), sensor);
-                return null;
-            });
+            var dataFile = Path.Combine(core.Root, "1", "DATA", "Cal.D");
+            Directory.CreateDirectory(dataFile);
+            File.WriteAllText(Path.Combine(dataFile, "MSD1.ch"), "Detector=MSD1\nSignal=TIC: Scan\n0.5 100\n1 400\n1.5 200\n");
+            File.WriteAllText(Path.Combine(dataFile, "AFC1C.ch"), "Detector=AFC1C\nSignal=Delay Sensor\n0.5 1\n1 4\n1.5 9\n2 16\n2.5 25\n");
             var integrations = new List<string>();
             core.Define(new CmdCommand("INT_BTNDoIntegFun", new CmdParamList { new CmdStringParam("action") }), e => { integrations.Add((string)e.cmdParamList[0].Value); return null; });
 
             var run = core.ExecuteAsync("PrepareMSDFCCalibration");
             AnswerMessageBox(Caption, "OK");
+            ChooseFolder(dataFile);
             AnswerMessageBox(Caption, "OK");
 
             Assert.True(run.Wait(Timeout) && run.Result);
@@ -92,8 +93,8 @@ namespace ContainerPlugins.Tests
             var prepared = chromatograms.obj(2);
             Assert.Equal("Delay Sensor", prepared.ndr("Title").Value);
             Assert.Equal("AFC1", prepared.ndr("Detector").Value);
-            Assert.Equal(sensor.Data[1, 3], prepared.Data[1, 3]);
-            Assert.Equal(sensor.Data[0, sensor.Data.Cols], prepared.ndr("End").Value);
+            Assert.Equal(9.0, prepared.Data[1, 3]);
+            Assert.Equal(2.5, prepared.ndr("End").Value);
             Assert.Equal(new[] { "Integrate" }, integrations);
         }
 
@@ -123,6 +124,30 @@ namespace ContainerPlugins.Tests
 
             Assert.True(run.Wait(Timeout) && run.Result);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "ResultDialog");
+        }
+
+        /// <summary>Chooses the folder in the core's folder dialog, opening Mono's folder tree level by level (its nodes know their folder as RealPath).</summary>
+        private static void ChooseFolder(string folder)
+        {
+            var dialog = WaitForForm(f => OnThreadOf(f, () => AllControls(f).OfType<TreeView>().Any()), "The folder dialog");
+            OnThreadOf(dialog, () =>
+            {
+                var tree = AllControls(dialog).OfType<TreeView>().Single();
+                var node = tree.Nodes[0];
+                while (RealPath(node) != folder)
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().Where(n => folder == RealPath(n) || folder.StartsWith(RealPath(n).TrimEnd('/') + "/", StringComparison.Ordinal))
+                        .OrderByDescending(n => RealPath(n).Length).First();
+                }
+                tree.SelectedNode = node;
+                AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == "OK").PerformClick();
+            });
+        }
+
+        private static string RealPath(TreeNode node)
+        {
+            return (string)node.GetType().GetProperty("RealPath", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(node) ?? string.Empty;
         }
 
         /// <summary>A signal of 5 points as a data file holds it.</summary>

@@ -38,18 +38,26 @@ namespace Dialogs.Tests
         }
 
         [Fact]
+        public void TextViewerOfAMissingFileEndsInACommandError()
+        {
+            var missing = Path.Combine(core.Root, "missing.txt");
+
+            Assert.False(core.Execute("TextViewer \"Report\", \"" + missing + "\", 12"));
+
+            lock (CoreFixture.Output)
+            {
+                Assert.Contains(missing, CoreFixture.Output.Last());
+            }
+        }
+
+        [Fact]
         public async Task RcTrayConfigDialogWritesThePlatesBack()
         {
             var config = CoreFixture.Register("_config").obj(1);
-            config.Append(new Ndr("RcWlsIsWellPlateTray", 1d));
-            config.Append(new Ndr("RcWlsPlate1Rows", 8d));
-            config.Append(new Ndr("RcWlsPlate1Cols", 12d));
-            config.Append(new Ndr("RcWlsPlate2Rows", 0d));
-            config.Append(new Ndr("RcWlsPlate2Cols", 0d));
             var run = core.ExecuteAsync("RcTrayConfigDialog");
 
             var dialog = CoreFixture.WaitForForm("DlgRcTrayOffline");
-            var plate1 = CoreFixture.On(dialog, () => CoreFixture.Find<ComboBox>(dialog, "cbPlate1").SelectedIndex);
+            var noPlate1 = CoreFixture.On(dialog, () => CoreFixture.Find<RadioButton>(dialog, "rbNoPlate1").Checked);
             CoreFixture.On(dialog, () =>
             {
                 CoreFixture.Find<RadioButton>(dialog, "rbPredefinedPlate2").Checked = true;
@@ -58,10 +66,10 @@ namespace Dialogs.Tests
             });
 
             Assert.True(await CoreFixture.Done(run));
-            Assert.Equal(0, plate1);
+            Assert.True(noPlate1);
             Assert.Equal(16d, config.ndr("RcWlsPlate2Rows").Value);
             Assert.Equal(24d, config.ndr("RcWlsPlate2Cols").Value);
-            Assert.Equal(12d, config.ndr("RcWlsPlate1Cols").Value);
+            Assert.Equal(0d, config.ndr("RcWlsPlate1Cols").Value);
         }
     
         [Fact]
@@ -85,9 +93,9 @@ namespace Dialogs.Tests
         public async Task AcqPartialSeqDlgOffersTheMatchingSequences()
         {
             var sequence = CoreFixture.Register("_sequence").obj(1);
-            Replace(sequence, SequenceParameters("/data", "SEQ", (short)1, "acquired"));
-            Replace(sequence, SequenceTable("SeqTable1", 3));
-            Replace(sequence, SequenceTable("SeqTable2", 0));
+            sequence.Append(SequenceParameters("/data", "SEQ", (short)1, "acquired"));
+            sequence.Append(SequenceTable("SeqTable1", 3));
+            sequence.Append(SequenceTable("SeqTable2", 0));
             var data = Path.Combine(core.Root, "partial");
             SaveSequence(Path.Combine(data, "SEQA"), SequenceParameters("/data", "SEQ", (short)1, "first two lines"), SequenceTable("SeqTable1", 2));
             SaveSequence(Path.Combine(data, "SEQB"), SequenceParameters("/other", "SEQ", (short)1, "other data folder"), SequenceTable("SeqTable1", 2));
@@ -178,23 +186,7 @@ namespace Dialogs.Tests
         [Fact]
         public async Task SeqOutputDialogWritesTheChangedSettingsBack()
         {
-            var output = new Tab("SeqOutput");
-            foreach (var flag in new[] { "SeqSumReport", "SeqSumPrinter", "SeqSumFile", "PrintSeqReport", "DestPrinter", "DestScreen", "DestFile",
-                                         "FileTypeTXT", "FileTypeWMF", "FileTypeXLS", "FileTypeHTM", "FileTypeCSV", "FileTypeDIF", "FileTypePDF" })
-            {
-                output.Append(new TabHdr(flag, (short)0));
-            }
-            output.Append(new TabHdr("SeqSumPDF", 0d));
-            output.Append(new TabHdr("SeqSumHTML", 0d));
-            output.Append(new TabHdr("SeqRepDest", (short)2));
-            output.Append(new TabHdr("SeqSumFile1", "front"));
-            output.Append(new TabHdr("SeqSumFile2", "back"));
-            output.Append(new TabHdr("FileName", "report"));
-            Replace(CoreFixture.Register("_sequence").obj(1), output);
-            var features = new Tab("Features");
-            features.Append(new TabHdr("MaxInjectors", 1));
-            Replace(CoreFixture.Register("_config").obj(1), features);
-            core.Execute("_sequenceidle = 1");
+            var output = CoreFixture.Register("_sequence").obj(1).tab("SeqOutput");
             var run = core.ExecuteAsync("SeqOutputDialog");
 
             var dialog = CoreFixture.WaitForForm("DlgSeqOutput");
@@ -243,7 +235,7 @@ namespace Dialogs.Tests
                 lines[row, "DataFile"] = "S" + row;
                 lines[row, "SampleName"] = "Sample " + row;
             }
-            Replace(CoreFixture.Register("_partialsequence").obj(1), lines);
+            CoreFixture.Register("_partialsequence").obj(1).Append(lines);
             var done = Path.Combine(core.Root, "partialrun");
             Directory.CreateDirectory(Path.Combine(done, "S1.d"));
             File.WriteAllText(Path.Combine(done, "S1.d", "signal.ch"), "data");
@@ -391,20 +383,6 @@ namespace Dialogs.Tests
             var keeper = Agilent.ChemStation.hpcoreApi.HpCore.getInstance().GetObjectKeeper();
             keeper.Add("EcmServices", storage);
             return new Undo(() => keeper.Remove("EcmServices"));
-        }
-
-        private static void Replace(Obj obj, Tab table)
-        {
-            var tables = (System.Collections.Generic.IList<Tab>)typeof(Obj).GetProperty("Tables", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(obj);
-            lock (tables)
-            {
-                var old = tables.FirstOrDefault(t => t.Name == table.Name);
-                if (old != null)
-                {
-                    tables.Remove(old);
-                }
-            }
-            obj.Append(table);
         }
 
         private static Tab SequenceParameters(string dataDir, string subDir, short dataNaming, string comment)

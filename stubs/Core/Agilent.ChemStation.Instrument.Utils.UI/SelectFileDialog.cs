@@ -25,7 +25,7 @@ namespace Agilent.ChemStation.Instrument.Utils.UI
 
         public ESelectionResult ShowDialog(EDialogStyle style, string title, string filter)
         {
-            using (var dialog = new FolderBrowserDialog { Description = title + " (" + filter + ")", SelectedPath = Path ?? string.Empty })
+            using (var dialog = new FolderBrowserDialog { Description = title + " (" + filter + ")", RootFolder = System.Environment.SpecialFolder.MyComputer, SelectedPath = Path ?? string.Empty })
             {
                 if (dialog.ShowDialog() != DialogResult.OK)
                 {

@@ -158,8 +158,9 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 Run(commandLine);
                 return true;
             }
-            catch (CpException ex)
+            catch (Exception ex)
             {
+                // An error of the command processor, or of a command's code.
                 WriteOutput(ECpMsgKind.ECPMSG_ERROR, ex.Message);
                 return false;
             }
@@ -479,11 +480,18 @@ namespace Agilent.ChemStation.Util.CpProxyLib
                 if (c == '"')
                 {
                     position++;
-                    var end = text.IndexOf('"', position);
-                    if (end < 0) throw new CpException("Syntax error: missing '\"' in " + text.Trim());
-                    var value = text.Substring(position, end - position);
-                    position = end + 1;
-                    return value;
+                    var value = new StringBuilder();
+                    while (true)
+                    {
+                        var end = text.IndexOf('"', position);
+                        if (end < 0) throw new CpException("Syntax error: missing '\"' in " + text.Trim());
+                        value.Append(text, position, end - position);
+                        position = end + 1;
+                        if (Peek() != '"') return value.ToString();
+                        // A doubled quote within a string stands for one quote.
+                        value.Append('"');
+                        position++;
+                    }
                 }
                 if (c == '(')
                 {

@@ -174,6 +174,10 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             processor.SetVariable("_runtype2", 0.0);
             SetPathVariables(processor);
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
+            CoreRegisters.Create(processor);
+            CoreDevices.SetVariables(processor, m_InstrumentNumber);
+            CoreSequenceCommands.Install();
+            CoreDataFileCommands.Install();
 
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
