@@ -177,6 +177,10 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             InstrumentMacros.Install(processor);
             CpRequestCommand.Install(processor);
             VersionControlMacros.Install(processor);
+            CoreRegisters.Create(processor);
+            CoreDevices.SetVariables(processor, m_InstrumentNumber);
+            CoreSequenceCommands.Install();
+            CoreDataFileCommands.Install();
 
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
