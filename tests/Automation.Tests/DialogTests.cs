@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Agilent.ChemStation.Ecm;
 using Agilent.ChemStation.Util.PluginManager;
+using Agilent.ClientServices.Storage;
 using Agilent.ChemStation.hpcoreApi;
 using Xunit;
 using static Automation.Tests.CoreFixture;
@@ -80,6 +82,37 @@ namespace Automation.Tests
             Assert.Contains("<DataNaming>1</DataNaming>", parameters);
             Assert.Contains("<Prefix1>RUN</Prefix1><Counter1>000007</Counter1>", parameters);
             Assert.Equal("", core.Text("d$"));
+        }
+
+        [Fact]
+        public void SequenceParametersDialogOffersTheStorageFoldersWhenTheStorageIsIntegrated()
+        {
+            var storage = (IVcsService)EcmServices.Instance.GetService(typeof(IVcsService));
+            var run = Path.Combine(core.Root, "Acquired", "S1.D");
+            Directory.CreateDirectory(run);
+            storage.Import(run, "/Lab/Assays/Week3/Plate1/S1.D", "acquired");
+            Assert.True(core.Execute("VCS_NOTINTEGRATED = 0; p$ = \"\"; d$ = \"\"; s$ = \"\""));
+            try
+            {
+                var edited = core.ExecuteAsync("r = AEEditSeqParameters(\"p$\", \"d$\", \"s$\", 0, 0, \"\", 1)");
+                var dialog = WaitForForm("SequenceParametersDlg");
+                var offered = On(dialog, () =>
+                {
+                    var drawer = Find<ComboBox>(dialog, "DrawerBox");
+                    drawer.Text = "Week3";
+                    Find<ComboBox>(dialog, "FolderBox").Text = "Plate1";
+                    return string.Join(",", drawer.Items.Cast<string>());
+                });
+                Click(dialog, "OK_Button");
+
+                Assert.True(edited.Wait(Timeout) && edited.Result);
+                Assert.Equal("Plate1", offered);
+                Assert.Contains("<Path>/Week3/Plate1</Path>", core.Text("p$"));
+            }
+            finally
+            {
+                core.Execute("VCS_NOTINTEGRATED = 1");
+            }
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Agilent.ChemStation.Util.DopFacade;
+using Agilent.ClientServices.Storage;
 using Xunit;
 
 namespace Dialogs.Tests
@@ -128,59 +129,65 @@ namespace Dialogs.Tests
             var keep = Path.Combine(data, "S3.D");
             Directory.CreateDirectory(singleRun);
             Directory.CreateDirectory(keep);
-            var storage = new Storage();
-            storage.Attach(sequence, 1, 1, false);
-            storage.Attach(singleRun, 1, 1, false);
-            storage.Attach(keep, 1, 1, false);
-            using (Ecm(storage))
+            foreach (var folder in new[] { sequence, singleRun, keep })
             {
-                var run = core.ExecuteAsync("DataCleanup \"" + data + "\", \"" + keep + "\", 0");
-
-                var dialog = CoreFixture.WaitForForm("DlgDataCleanup");
-                var rows = CoreFixture.On(dialog, () =>
-                {
-                    CoreFixture.Find<ComboBox>(dialog, "cbSelection").SelectedIndex = 2;
-                    var count = CoreFixture.Find<DataGridView>(dialog, "dataGridViewDirs").Rows.Count;
-                    CoreFixture.Find<Button>(dialog, "btOk").PerformClick();
-                    return count;
-                });
-
-                Assert.True(await CoreFixture.Done(run));
-                Assert.Equal(2, rows);
+                Vcs.Import(folder, "/Lab/Cleanup/" + Path.GetFileName(folder), "acquired");
+                Vcs.Lock(folder);
             }
+            var run = core.ExecuteAsync("DataCleanup \"" + data + "\", \"" + keep + "\", 0");
+
+            var dialog = CoreFixture.WaitForForm("DlgDataCleanup");
+            var rows = CoreFixture.On(dialog, () =>
+            {
+                CoreFixture.Find<ComboBox>(dialog, "cbSelection").SelectedIndex = 2;
+                var count = CoreFixture.Find<DataGridView>(dialog, "dataGridViewDirs").Rows.Count;
+                CoreFixture.Find<Button>(dialog, "btOk").PerformClick();
+                return count;
+            });
+
+            Assert.True(await CoreFixture.Done(run));
+            Assert.Equal(2, rows);
             Assert.False(Directory.Exists(sequence));
             Assert.False(Directory.Exists(singleRun));
             Assert.True(Directory.Exists(keep));
-            Assert.Equal(new[] { "Unlock SEQ1", "Unattach SEQ1", "Unlock S2.D", "Unattach S2.D" }, storage.Calls.OrderBy(c => c.EndsWith("S2.D")).ToArray());
+            Assert.False(Vcs.IsAttached(sequence) || Vcs.IsAttached(singleRun));
+            // Unlocked: another working copy may lock the item.
+            Vcs.Lock(Vcs.Get("/Lab/Cleanup/SEQ1", Path.Combine(core.Root, "again", "SEQ1")).WorkingCopyPath);
         }
 
         [Fact]
         public async Task EcmDlgUpdateUpdatesTheItemsWithNewerVersions()
         {
             var methods = Path.Combine(core.Root, "methods");
-            Directory.CreateDirectory(Path.Combine(methods, "A.m"));
-            Directory.CreateDirectory(Path.Combine(methods, "B.m"));
-            var storage = new Storage();
-            storage.Attach(Path.Combine(methods, "A.m"), 1, 2, false);
-            storage.Attach(Path.Combine(methods, "B.m"), 2, 2, true);
-            using (Ecm(storage))
+            foreach (var method in new[] { "A.m", "B.m" })
             {
-                var run = core.ExecuteAsync("ECM_DlgUpdate \"" + methods + "\", 0, \"\"");
-
-                var dialog = CoreFixture.WaitForForm("DlgUpdate");
-                var ok = CoreFixture.Find<Button>(dialog, "btOk");
-                CoreFixture.WaitUntil(() => CoreFixture.On(dialog, () => ok.Enabled));
-                var label = CoreFixture.On(dialog, () =>
-                {
-                    CoreFixture.Find<ComboBox>(dialog, "cbSelection").SelectedIndex = 3;
-                    ok.PerformClick();
-                    return CoreFixture.Find<Label>(dialog, "lbUpdate").Text;
-                });
-
-                Assert.True(await CoreFixture.Done(run));
-                Assert.Equal("Update methods:", label);
+                Directory.CreateDirectory(Path.Combine(methods, method));
+                File.WriteAllText(Path.Combine(methods, method, "pump.reg"), "flow 1");
+                Vcs.Import(Path.Combine(methods, method), "/Lab/Methods/" + method, "new");
             }
-            Assert.Equal(new[] { "Update A.m" }, storage.Calls.ToArray());
+            var other = Vcs.Get("/Lab/Methods/A.m", Path.Combine(core.Root, "other", "A.m")).WorkingCopyPath;
+            File.WriteAllText(Path.Combine(other, "pump.reg"), "flow 2");
+            Vcs.Commit(other, "flow 2");
+            File.WriteAllText(Path.Combine(methods, "B.m", "pump.reg"), "flow 3");
+            var run = core.ExecuteAsync("ECM_DlgUpdate \"" + methods + "\", 0, \"\"");
+
+            var dialog = CoreFixture.WaitForForm("DlgUpdate");
+            var ok = CoreFixture.Find<Button>(dialog, "btOk");
+            CoreFixture.WaitUntil(() => CoreFixture.On(dialog, () => ok.Enabled));
+            var listed = CoreFixture.On(dialog, () =>
+            {
+                var rows = CoreFixture.Find<DataGridView>(dialog, "dataGridViewItems").Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row);
+                var text = string.Join(",", rows.Select(r => Path.GetFileName((string)r["Name"]) + ":" + r["LocalVersion"] + ">" + r["EcmVersion"] + ((bool)r["LocallyModified"] ? " changed" : "")));
+                CoreFixture.Find<ComboBox>(dialog, "cbSelection").SelectedIndex = 3;
+                ok.PerformClick();
+                return text;
+            });
+
+            Assert.True(await CoreFixture.Done(run));
+            Assert.Equal("A.m:1>2,B.m:1>1 changed", listed);
+            Assert.Equal("flow 2", File.ReadAllText(Path.Combine(methods, "A.m", "pump.reg")));
+            Assert.Equal("2", Vcs.GetVcsInfo(Path.Combine(methods, "A.m")).VersionUI);
+            Assert.Equal("flow 3", File.ReadAllText(Path.Combine(methods, "B.m", "pump.reg")));
         }
 
         [Fact]
@@ -380,11 +387,10 @@ namespace Dialogs.Tests
             }
         }
 
-        private static IDisposable Ecm(Storage storage)
+        /// <summary>The document storage that the core's ECM service host creates from EcmServices.xml.</summary>
+        private static IVcsService Vcs
         {
-            var keeper = Agilent.ChemStation.hpcoreApi.HpCore.getInstance().GetObjectKeeper();
-            keeper.Add("EcmServices", storage);
-            return new Undo(() => keeper.Remove("EcmServices"));
+            get { return (IVcsService)Agilent.ChemStation.Ecm.EcmServices.Instance.GetService(typeof(IVcsService)); }
         }
 
         private static Tab SequenceParameters(string dataDir, string subDir, short dataNaming, string comment)
@@ -424,21 +430,6 @@ namespace Dialogs.Tests
             }
             reg.Append(obj);
             reg.SaveObj(Path.Combine(folder, "seq.S"), Reg.RegSaveMode.Selected, 1, 1);
-        }
-
-        private sealed class Undo : IDisposable
-        {
-            private readonly Action action;
-
-            public Undo(Action action)
-            {
-                this.action = action;
-            }
-
-            public void Dispose()
-            {
-                action();
-            }
         }
     }
 }
