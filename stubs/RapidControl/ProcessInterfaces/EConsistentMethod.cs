@@ -1,11 +1,9 @@
-// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentMethod (members as the project calls them; the names of a consistent method or pretreatment are one value).
+// Stand-in for the RapidControl contract enum Agilent.RapidControl.ProcessInterfaces.EConsistentMethod (members as the project calls them; the names of a consistent method or pretreatment are one value, and so are the driver's Corrected (adapted to the configuration) and the host's automatically resolvable method, and the driver's Changed (repaired by the driver) and the host's driver-repairable one).
 namespace Agilent.RapidControl.ProcessInterfaces
 {
     public enum EConsistentMethod
     {
-        Changed,
         Consistent,
-        Corrected,
         eInconsistentData,
         eNotAssigned,
         eNotAssignedAndOtherAssigned,
@@ -21,5 +19,7 @@ namespace Agilent.RapidControl.ProcessInterfaces
         Unknown,
         cmFullConsistent = Consistent,
         eConsistency = Consistent,
+        Corrected = eResolvableByMethodData,
+        Changed = eRepairableByDriver,
     }
 }
