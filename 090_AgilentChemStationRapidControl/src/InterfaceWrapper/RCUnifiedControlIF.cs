@@ -469,12 +469,10 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper {
         {
             using (new ScopeTracer(RCInterfaceBase.m_TraceSource, "IRCUnifiedControlBasicStates::GetBasicStateInfos", "DeviceNum={0}", nDeviceNum))
             {
-                // This routing ignores nDeviceNum, so per-device workers are not consulted for
-                // basic states.
-                if (IsInvokeNecessary())
+                if (IsInvokeNecessary(nDeviceNum))
                 {
                     // invoke thread-synced call
-                    return (IRCBasicStateInfos)DoInvokeCall(new GetBasicStateInfosDelegate(this.IRCUnifiedControlBasicStates_GetBasicStateInfos), new object[] {
+                    return (IRCBasicStateInfos)DoInvokeCall(nDeviceNum, new GetBasicStateInfosDelegate(this.IRCUnifiedControlBasicStates_GetBasicStateInfos), new object[] {
                         nDeviceNum,
                     });
                 }
@@ -502,10 +500,10 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper {
         {
             using (new ScopeTracer(RCInterfaceBase.m_TraceSource, "IRCUnifiedControlBasicStates::GetBasicStates", "DeviceNum={0}", nDeviceNum))
             {
-                if (IsInvokeNecessary())
+                if (IsInvokeNecessary(nDeviceNum))
                 {
                     // invoke thread-synced call
-                    return (IRCBasicStates)DoInvokeCall(new GetBasicStatesDelegate(this.IRCUnifiedControlBasicStates_GetBasicStates), new object[] {
+                    return (IRCBasicStates)DoInvokeCall(nDeviceNum, new GetBasicStatesDelegate(this.IRCUnifiedControlBasicStates_GetBasicStates), new object[] {
                         nDeviceNum,
                     });
                 }
