@@ -299,9 +299,12 @@ namespace Agilent.ChemStation.LogicalInstrument
             {
                 try
                 {
-                    // The status snapshot is taken now, on the calling thread, not when the worker
-                    // runs the handlers.
-                    LogicalInstrumentWorkerThread.AsyncExecuteTaskNoRetVal(this.InstrumentStatusChanged, new object[] { this, new InstrumentStatusEventArgs(new InstrumentStatusHelper(this.Modules)) });
+                    // The status snapshot asks every module for its state descriptions, each on its
+                    // module's worker thread: it is taken on the logical instrument's thread, since the
+                    // calling thread is often a module's worker thread, and two modules reporting a
+                    // change at once would each wait for the other's.
+                    InstrumentStatusChangedEventHandler handler = this.InstrumentStatusChanged;
+                    LogicalInstrumentWorkerThread.AsyncExecuteTaskNoRetVal(new Action(() => handler(this, new InstrumentStatusEventArgs(new InstrumentStatusHelper(this.Modules)))));
                 }
                 catch (Exception ex)
                 {
