@@ -7,7 +7,6 @@ namespace Agilent.RapidControl.ProcessInterfaces
         eInconsistentData,
         ePCCorrected,
         ePCFailed,
-        ePCOk,
         ePCResolved,
         ePCSchemaError,
         ePretreatNotAssigned,
@@ -26,6 +25,7 @@ namespace Agilent.RapidControl.ProcessInterfaces
         SubmodulesNotAvailable,
         Undefined,
         cpFullConsistent = Consistent,
+        ePCOk = Consistent,
         ePretreatConsistency = Consistent,
     }
 }
