@@ -131,7 +131,12 @@ namespace Agilent.LabDeviceToolkit.IO
             {
                 return m_link != null && m_link.Connected ? FileResult.LC_ENOMODULE : FileResult.LC_ENOTCONNECTED;
             }
+            // The file is the stream's whole content (the pump's module access hands it over written to its end).
             var buffer = new MemoryStream();
+            if (stream.CanSeek)
+            {
+                stream.Position = 0;
+            }
             stream.CopyTo(buffer);
             target.WriteFile(fileLocation, buffer.ToArray());
             return FileResult.LC_ESUCCESS;
