@@ -299,9 +299,11 @@ namespace Agilent.ChemStation.LogicalInstrument
             {
                 try
                 {
-                    // The status snapshot is taken now, on the calling thread, not when the worker
-                    // runs the handlers.
-                    LogicalInstrumentWorkerThread.AsyncExecuteTaskNoRetVal(this.InstrumentStatusChanged, new object[] { this, new InstrumentStatusEventArgs(new InstrumentStatusHelper(this.Modules)) });
+                    // The status snapshot is taken on the worker, when it runs the handlers: on the
+                    // calling thread (a module's worker) it asked the other modules' workers for their
+                    // states while they, changing state at the same time, waited for this one.
+                    InstrumentStatusChangedEventHandler handler = this.InstrumentStatusChanged;
+                    LogicalInstrumentWorkerThread.AsyncExecuteTaskNoRetVal(new Action(() => handler(this, new InstrumentStatusEventArgs(new InstrumentStatusHelper(this.Modules)))));
                 }
                 catch (Exception ex)
                 {

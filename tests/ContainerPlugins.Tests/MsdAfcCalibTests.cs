@@ -35,7 +35,6 @@ namespace ContainerPlugins.Tests
         {
             var instructions = new List<string>();
             var auxTraces = new List<string>();
-            var runs = 0;
             core.Define(new CmdStrFunction("SENDMODULE$", new CmdParamList { new CmdStringParam("module"), new CmdStringParam("instruction") }), e =>
             {
                 var instruction = (string)e.cmdParamList[1].Value;
@@ -48,8 +47,8 @@ namespace ContainerPlugins.Tests
                 auxTraces.Add(string.Join(" ", e.cmdParamList.ConvertAll(p => Convert.ToString(p.Value, CultureInfo.InvariantCulture)).ToArray()));
                 return null;
             });
-            core.Define(new CmdCommand("MenuRunMethod", new CmdParamList()), e => { runs++; return null; });
             core.Execute("_MethodChanged = 0");
+            core.Execute("_DataFile1$ = \"\"");
 
             var run = core.ExecuteAsync("AcquireMSDFCCalibration");
             AnswerMessageBox(Caption, "Yes");
@@ -58,7 +57,8 @@ namespace ContainerPlugins.Tests
             Assert.True(run.Wait(Timeout) && run.Result);
             Assert.Equal(new[] { "AFC1 TRAY:TYPE?", "AFC1 CAL:STRT" }, instructions);
             Assert.Equal(new[] { "AFC -1 1" }, auxTraces);
-            Assert.Equal(1, runs);
+            // The core's run of the method names its data file.
+            Assert.NotEmpty(core.Text("_DataFile1$"));
             Assert.Contains(PluginServices.getInstance().Menus, m => m.Key == "TOP" && m.Value.Command == "AcquireMSDFCCalibration");
         }
 

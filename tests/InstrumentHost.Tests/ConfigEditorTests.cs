@@ -85,7 +85,7 @@ namespace InstrumentHost.Tests
 
             var file = Path.Combine(core.InstrumentPath, "RapidControl.InstrumentConfig.xml");
             string data = null;
-            Assert.True(CoreFixture.WaitFor(() => (data = InstrumentConfig.LoadFromXML(file).ConfiguredModules.Single().ConfigData.Data).Contains("<FlowSensorVersion>FS2_100microl</FlowSensorVersion>")), data);
+            Assert.True(CoreFixture.WaitFor(() => (data = InstrumentConfig.LoadFromXML(file).ConfiguredModules.Single(m => m.ConfigID == CoreFixture.PumpConfigID).ConfigData.Data).Contains("<FlowSensorVersion>FS2_100microl</FlowSensorVersion>")), data);
         }
     }
 }

@@ -38,8 +38,8 @@ namespace InstrumentHost.Tests
 
             IModuleConfiguration[] configured;
             provider.LoadModuleConfiguration(out configured);
-            var pump = Assert.Single(configured);
-            Assert.Equal("Agilent.LC.1200Series.BinPump", pump.ModuleID);
+            Assert.Equal(new[] { "Agilent.LC.1200Series.BinPump", CoreFixture.DadModuleID }, configured.Select(module => module.ModuleID));
+            var pump = configured[0];
             Assert.Equal("DE00000401", pump.SerialNumber);
         }
     }

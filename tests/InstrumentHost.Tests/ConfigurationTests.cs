@@ -20,7 +20,7 @@ namespace InstrumentHost.Tests
         [Fact]
         public void LoadedConfigurationCreatesTheModuleInterfacesFromTheDriver()
         {
-            Assert.Equal("PMP1", core.Evaluate("RCListDevices$()"));
+            Assert.Equal("PMP1|DAD1", core.Evaluate("RCListDevices$()"));
             Assert.Equal("DE00000401", core.Evaluate("RCGetDeviceSerialNumber$(\"PMP1\")"));
             Assert.Equal("Agilent Binary Pump (G1312A)", core.Evaluate("RCGetDeviceFullModuleName$(\"PMP1\")"));
         }

@@ -168,16 +168,15 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                 foreach (IRCUVSpectra spectrum in UVSpectra)
                 {
-                    RCUVSpectraHelper data = spectrum as RCUVSpectraHelper;
-                    if (data == null || data.DataStream == null)
+                    if (spectrum == null || spectrum.DataStream == null)
                     {
                         continue;
                     }
 
-                    int[] values = new int[data.DataStream.Length];
+                    int[] values = new int[spectrum.DataStream.Length];
                     for (int i = 0; i < values.Length; i++)
                     {
-                        values[i] = (int)Math.Round(data.DataStream[i] * TraceSource.YAxisMult);
+                        values[i] = (int)Math.Round(spectrum.DataStream[i] * TraceSource.YAxisMult);
                     }
 
                     IRCUVSpectraFLD fld = spectrum as IRCUVSpectraFLD;

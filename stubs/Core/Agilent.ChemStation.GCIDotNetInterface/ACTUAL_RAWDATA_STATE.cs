@@ -5,10 +5,11 @@ namespace Agilent.ChemStation.GCIDotNetInterface
     {
         RAWDATA_STATE_READY,
         RAWDATA_STATE_BUSY,
-        RAWDATA_ACQUISITION_STOPPED,
         ACTUAL_RAWDATA_STATE_SEMI_AVAIL,
         ARS_NOT_APPLICABLE,
         ARS_NOT_RUNNING = RAWDATA_STATE_READY,
+        // All traces of the run are acquired: the raw data is no longer running.
+        RAWDATA_ACQUISITION_STOPPED = ARS_NOT_RUNNING,
         ARS_RUNNING = RAWDATA_STATE_BUSY,
         eNotAcquire = RAWDATA_STATE_READY,
         eAcquire = RAWDATA_STATE_BUSY

@@ -30,6 +30,12 @@ namespace Agilent.ChemStation.GCIDotNetInterface
 
         void StopRun();
 
+        /// <summary>The first device of the run reports its run: each device starts taking the run's raw data.</summary>
+        void FirstDeviceInRun();
+
+        /// <summary>The last device left the run (or the run was stopped): each device completes its run.</summary>
+        void LastDeviceOutOfRun();
+
         void AbortRun();
 
         void GetDriverItem(string strKey, ITEM_TYPE Type, out object objVal);

@@ -1,4 +1,4 @@
-// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals, answering its questions for the instrument's folders and name) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
+// Stand-in for the core's host of GCI drivers (COM classes in the real core): creates a GCI class by its ProgId or full type name from the program folder's assemblies connects to its events (keeping its actuals and raw data, answering its questions for the instrument's folders and name) and enters the "GCI" module in the module info table; at start it runs the instrument's configuration module ([PCS,n] GCIConfiguration=<ProgId>) and creates and initializes a driver for each device it detects; at quit it uninitializes them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,6 +6,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.Instrument.Utils;
 using Agilent.ChemStation.Instrument.Utils.ChemStationIni;
@@ -127,15 +129,41 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 started = drivers.ToArray();
                 drivers.Clear();
             }
-            foreach (var driver in started.Reverse())
+            Stop(started.Reverse().ToList(), SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext());
+        }
+
+        /// <summary>
+        /// A driver's release waits, pumping the thread's messages, until the last driver is
+        /// released (the drivers share one event queue): the next drivers are stopped from a
+        /// message posted before, or after the release when it did not wait.
+        /// </summary>
+        private static void Stop(IList<IGCINetDriver> started, SynchronizationContext context)
+        {
+            if (started.Count == 0)
             {
-                driver.Uninitialize();
-                var disposable = driver as IDisposable;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                return;
             }
+            var rest = started.Skip(1).ToList();
+            var restStopped = false;
+            SendOrPostCallback stopRest = state =>
+            {
+                if (!restStopped)
+                {
+                    restStopped = true;
+                    Stop(rest, context);
+                }
+            };
+            started[0].Uninitialize();
+            if (rest.Count > 0)
+            {
+                context.Post(stopRest, null);
+            }
+            var disposable = started[0] as IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+            stopRest(null);
         }
 
         /// <summary>
@@ -175,7 +203,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             }
         }
 
-        /// <summary>Keeps what the core shows of a driver (its actuals) and answers its questions.</summary>
+        /// <summary>Keeps what the core shows of a driver (its actuals, its raw data) and answers its questions.</summary>
         private static object OnDriverEvent(object driver, string name, object[] arguments)
         {
             if (name == "SendActual" && arguments.Length == 2)
@@ -195,6 +223,12 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                     }
                     history.Add(arguments[1]);
                 }
+                GciRunControl.OnActual();
+            }
+            else if (name.StartsWith("Rawdata", StringComparison.Ordinal))
+            {
+                // The raw data of the devices goes to the run's data file.
+                GciRunControl.OnRawdata(driver, name, arguments);
             }
             else if (name == "QueryInformation" && arguments.Length == 2)
             {

@@ -174,6 +174,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             processor.SetVariable("_runtype2", 0.0);
             SetPathVariables(processor);
             processor.SetVariable("_INSTNAME$", ReadInstrumentName());
+            GciRunControl.Install(processor);
 
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());

@@ -1,0 +1,190 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Agilent.ChemStation.GCIDotNetInterface;
+using Agilent.ChemStation.Util.DopFacade;
+using Agilent.ChemStation.hpcoreApiInternal;
+using Xunit;
+
+namespace InstrumentHost.Tests
+{
+    /// <summary>
+    /// Runs of the loaded method on the LC's pump and diode array detector, started with the
+    /// core's MenuRunMethod as the host's run command does it.
+    /// </summary>
+    [Collection(CoreRunCollection.Name)]
+    public class RunTests
+    {
+        private readonly CoreFixture core;
+
+        public RunTests(CoreFixture core)
+        {
+            this.core = core;
+        }
+
+        /// <summary>
+        /// The pump and the detector run the method; the run names its data file in the data path,
+        /// and the detector's signals A and B reach it with the values the detector's definition
+        /// gives at their times, its spectra with the method's range.
+        /// </summary>
+        [Fact]
+        public void MenuRunMethodKeepsTheDetectorsSignalsInTheRunsDataFile()
+        {
+            LoadMethod(0.02);
+            var pumpStates = GciDriverHost.GetActuals(core.Driver, ACTUAL_TYPE.ACTUAL_RUN).Count;
+            var detectorStates = GciDriverHost.GetActuals(core.DadDriver, ACTUAL_TYPE.ACTUAL_RUN).Count;
+
+            Assert.True(core.Execute("MenuRunMethod"));
+            Assert.Equal("1", core.Evaluate("_METHODON"));
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("_METHODON") == "0"), "the run ends");
+
+            Assert.Contains(ACTUAL_RUN_STATE.RUN, GciDriverHost.GetActuals(core.Driver, ACTUAL_TYPE.ACTUAL_RUN).Skip(pumpStates));
+            Assert.Contains(ACTUAL_RUN_STATE.RUN, GciDriverHost.GetActuals(core.DadDriver, ACTUAL_TYPE.ACTUAL_RUN).Skip(detectorStates));
+
+            var data = ReadDataFile();
+            var modules = XDocument.Load(Path.Combine(Path.GetDirectoryName(typeof(RunTests).Assembly.Location), "LabDeviceToolkit.Modules.xml"));
+            var definitions = modules.Descendants("Module").Single(m => (string)m.Attribute("Serial") == "DE00000402").Elements("Signal").ToList();
+            var signalA = Signal(data, "250 nm/Bw:8 nm");
+            var signalB = Signal(data, "280 nm/Bw:4 nm");
+            AssertValues(definitions[0], signalA);
+            AssertValues(definitions[1], signalB);
+            var spectrum = Enumerable.Range(1, data.NumObjs).Select(data.obj).First(o => o.Type == Obj.ObjType.WvlMtrxObj);
+            Assert.Equal(190, spectrum.Data[0, 1]);
+            Assert.Equal(400, spectrum.Data[0, spectrum.Data.Cols]);
+        }
+
+        /// <summary>
+        /// StopMethod stops the devices long before the method's stop time (a minute), and the run
+        /// ends with its data file.
+        /// </summary>
+        [Fact]
+        public void StopMethodEndsTheRunBeforeItsStopTime()
+        {
+            LoadMethod(1);
+            var started = DateTime.Now;
+
+            Assert.True(core.Execute("MenuRunMethod"));
+            Assert.True(CoreFixture.WaitFor(() => GciDriverHost.GetActuals(core.DadDriver, ACTUAL_TYPE.ACTUAL_RUN).Last().Equals(ACTUAL_RUN_STATE.RUN)), "the detector runs");
+            Assert.True(core.Execute("StopMethod"));
+
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("_METHODON") == "0"), "the run ends");
+            Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(40), "before the stop time");
+            // ACT:STAT answers module, analysis (0: none), error and not-ready states.
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"DAD1\", \"ACT:STAT?\")").EndsWith("ACT:STAT 2,0,0,0", StringComparison.Ordinal)), "the detector stopped");
+            Assert.True(File.Exists(Path.Combine(core.Evaluate("_DATAPATH$"), core.Evaluate("_DataFile1$"), RunDataFile.RawDataFileName)));
+        }
+
+        /// <summary>
+        /// Connects the pump and the detector, switches them on and loads a method of both with
+        /// that stop time (minutes): the detector takes signal A at 250/8 nm, signal B at 280/4 nm
+        /// and all spectra from 190 to 400 nm. The method injects nothing, so the run starts at once.
+        /// </summary>
+        private void LoadMethod(double stopTime)
+        {
+            if (!core.PumpOnline())
+            {
+                core.Driver.Connect(CoreFixture.PumpDevice.strConnectionInfo);
+            }
+            if (!DetectorOnline())
+            {
+                core.DadDriver.Connect(CoreFixture.DadDevice.strConnectionInfo);
+            }
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"DAD1\", \"LAMP?\")").Length > 0), "detector connected");
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Length > 0), "pump connected");
+            core.Evaluate("RCSendDevice$(\"PMP1\", \"PUMP 1\")");
+            core.Evaluate("RCSendDevice$(\"DAD1\", \"LAMP 1\")");
+            Assert.True(core.Execute("_NoInjActive = 1"));
+
+            var method = Path.Combine(core.Root, "METHODS", "RUN" + stopTime.ToString(CultureInfo.InvariantCulture) + ".M");
+            Directory.CreateDirectory(method);
+            foreach (var driver in new[] { core.Driver, core.DadDriver })
+            {
+                driver.NewMethod();
+                driver.SaveMethod(method);
+            }
+            foreach (var file in Directory.GetFiles(method, "*.MethodXML.xml"))
+            {
+                var xml = XDocument.Load(file);
+                var stop = xml.Root.Element("StopTime");
+                stop.ReplaceNodes(new XElement("StopTimeMode", "StopTime_Set"), new XElement("StopTimeValue", stopTime.ToString(CultureInfo.InvariantCulture)));
+                if (xml.Root.Name == "DadMethod")
+                {
+                    var signals = xml.Root.Element("Signals").Elements("Signal").ToList();
+                    signals[0].ReplaceNodes(Signal("SigA", 250, 8));
+                    signals[1].ReplaceNodes(Signal("SigB", 280, 4));
+                    xml.Root.Element("SpectraAcquisition").ReplaceNodes(new XElement("SpectraRangeFrom", 190), new XElement("SpectraRangeTo", 400),
+                        new XElement("SpectraStep", 2), new XElement("SpectraAcqMode", "SpecAcq_All"));
+                }
+                File.WriteAllText(file, xml.ToString(SaveOptions.DisableFormatting));
+            }
+            foreach (var driver in new[] { core.Driver, core.DadDriver })
+            {
+                driver.LoadMethod(method, false);
+            }
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("RCSendDevice$(\"DAD1\", \"STPT?\")").Contains(stopTime.ToString(CultureInfo.InvariantCulture))), "downloaded");
+        }
+
+        private bool DetectorOnline()
+        {
+            try
+            {
+                return core.Evaluate("RCSendDevice$(\"DAD1\", \"LAMP?\")").Length > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static object[] Signal(string id, int wavelength, int bandwidth)
+        {
+            return new object[]
+            {
+                new XElement("UseSignal", "true"), new XElement("ID", id), new XElement("Wavelength", wavelength),
+                new XElement("Bandwidth", bandwidth), new XElement("UseReference", "false"),
+            };
+        }
+
+        /// <summary>The raw data register of the data file the core named for the last run.</summary>
+        private Reg ReadDataFile()
+        {
+            var file = Path.Combine(core.Evaluate("_DATAPATH$"), core.Evaluate("_DataFile1$"), RunDataFile.RawDataFileName);
+            var data = new Reg("DATA");
+            Assert.True(data.LoadObj(file, 1, 0), file);
+            return data;
+        }
+
+        /// <summary>The signal whose title names that wavelength and bandwidth.</summary>
+        private static Obj Signal(Reg data, string wavelengths)
+        {
+            return Enumerable.Range(1, data.NumObjs).Select(data.obj)
+                .Single(o => o.Type == Obj.ObjType.objChromatogram && Convert.ToString(o.ndr("Title").Value, CultureInfo.InvariantCulture).Contains(wavelengths));
+        }
+
+        /// <summary>
+        /// Each point holds the definition's baseline plus its peaks at the point's time, as the
+        /// detector sends it (whole counts).
+        /// </summary>
+        private static void AssertValues(XElement definition, Obj signal)
+        {
+            Assert.True(signal.Data.Cols > 3, "points: " + signal.Data.Cols);
+            Func<XElement, string, double> number = (element, name) => double.Parse((string)element.Attribute(name), CultureInfo.InvariantCulture);
+            for (var i = 1; i <= signal.Data.Cols; i++)
+            {
+                var minutes = signal.Data[0, i];
+                var counts = number(definition, "Baseline") + definition.Elements("Peak").Sum(peak =>
+                    number(peak, "Height") * Math.Exp(-0.5 * Math.Pow((minutes - number(peak, "Time")) / number(peak, "Width"), 2)));
+                Assert.Equal(Math.Round(counts), signal.Data[1, i]);
+            }
+        }
+    }
+
+    /// <summary>The runs of the pump and the detector; the collection runs after those of the pump alone.</summary>
+    [CollectionDefinition(Name)]
+    public class CoreRunCollection : ICollectionFixture<CoreFixture>
+    {
+        public const string Name = "Core, runs";
+    }
+}
