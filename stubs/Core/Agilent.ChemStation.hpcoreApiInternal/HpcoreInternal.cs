@@ -181,6 +181,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             CoreDevices.SetVariables(processor, m_InstrumentNumber);
             CoreSequenceCommands.Install();
             CoreDataFileCommands.Install();
+            GciRunControl.Install(processor);
 
             Raise(preAcqInit, new CoreEventArgs());
             Raise(corePreMacroStart, new CoreEventArgs());
