@@ -36,7 +36,8 @@ namespace InstrumentHost.Tests
             var manager = managerType.GetMethod("GetInstance").Invoke(null, null);
             Assert.Same(Assert.Single((object[])managerType.GetMethod("GetUnifiedStatusManagers").Invoke(manager, null)), control);
 
-            var client = Assert.Single((object[])control.GetType().GetMethod("GetClients").Invoke(control, null));
+            // The LC's pump and DAD are both clients of the one unified status control.
+            var client = ((object[])control.GetType().GetMethod("GetClients").Invoke(control, null)).Single(c => (string)c.GetType().GetProperty("ModuleId").GetValue(c) == "PMP");
             var config = XDocument.Parse((string)client.GetType().GetMethod("UnifiedStatusClient_GetCurrentConfigXML").Invoke(client, null));
             Assert.Equal(CoreFixture.PumpHost, config.Descendants().First(e => e.Name.LocalName == "Hostname").Value);
         }

@@ -180,6 +180,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             CoreRegisters.Create(processor);
             CoreDevices.SetVariables(processor, m_InstrumentNumber);
             CoreSequenceCommands.Install();
+            CoreAuditTrailCommands.Install();
             CoreDataFileCommands.Install();
             GciRunControl.Install(processor);
 
