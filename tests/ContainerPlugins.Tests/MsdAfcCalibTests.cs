@@ -17,7 +17,7 @@ namespace ContainerPlugins.Tests
     /// <summary>
     /// The fraction collector delay calibration commands of part 103, which the plug-in installs at
     /// the core's start on an instrument with a fraction collector and an MSD; the test plays the
-    /// fraction collector and the data analysis macros.
+    /// fraction collector.
     /// </summary>
     [Collection("Core")]
     public class MsdAfcCalibTests
@@ -65,18 +65,13 @@ namespace ContainerPlugins.Tests
         }
 
         [Fact]
-        public void PrepareShowsTheDelayCurveAndReplacesTheSensorSignalOfTheLoadedFileByAPreparedCopy()
+        public void PrepareShowsTheDelayCurveAndReplacesTheSensorSignalOfTheLoadedFileByAnIntegratedCopy()
         {
-            var instCurv = Table("InstCurv", ("DisplayName", ""), ("Show", (short)0), ("SearchString", ""))
-                .Row("DisplayName", "Pressure", "Show", (short)0, "SearchString", "PMP1");
-            core.NewRegister("_DAMETHOD", Object(instCurv));
-            core.NewRegister("CHROMREG", Signal("DAD1 A, Sig=254,4"));
+            var instCurv = core.Register("_DAMETHOD").obj(1).tab("InstCurv");
             var dataFile = Path.Combine(core.Root, "1", "DATA", "Cal.D");
             Directory.CreateDirectory(dataFile);
             File.WriteAllText(Path.Combine(dataFile, "MSD1.ch"), "Detector=MSD1\nSignal=TIC: Scan\n0.5 100\n1 400\n1.5 200\n");
             File.WriteAllText(Path.Combine(dataFile, "AFC1C.ch"), "Detector=AFC1C\nSignal=Delay Sensor\n0.5 1\n1 4\n1.5 9\n2 16\n2.5 25\n");
-            var integrations = new List<string>();
-            core.Define(new CmdCommand("INT_BTNDoIntegFun", new CmdParamList { new CmdStringParam("action") }), e => { integrations.Add((string)e.cmdParamList[0].Value); return null; });
 
             var run = core.ExecuteAsync("PrepareMSDFCCalibration");
             AnswerMessageBox(Caption, "OK");
@@ -84,9 +79,8 @@ namespace ContainerPlugins.Tests
             AnswerMessageBox(Caption, "OK");
 
             Assert.True(run.Wait(Timeout) && run.Result);
-            Assert.Equal(2, instCurv.Rows);
-            Assert.Equal("@", instCurv[2, "SearchString"]);
-            Assert.Equal((short)1, instCurv[2, "Show"]);
+            Assert.Equal("@", instCurv[instCurv.Rows, "SearchString"]);
+            Assert.Equal((short)1, instCurv[instCurv.Rows, "Show"]);
             var chromatograms = core.Register("CHROMREG");
             Assert.Equal(2, chromatograms.NumObjs);
             Assert.Equal("MSD1 TIC: Scan", chromatograms.obj(1).ndr("Title").Value);
@@ -95,7 +89,9 @@ namespace ContainerPlugins.Tests
             Assert.Equal("AFC1", prepared.ndr("Detector").Value);
             Assert.Equal(9.0, prepared.Data[1, 3]);
             Assert.Equal(2.5, prepared.ndr("End").Value);
-            Assert.Equal(new[] { "Integrate" }, integrations);
+            // The core's integrator gave both signals their integration results.
+            Assert.True(prepared.tab("IntResults").Exists);
+            Assert.True(chromatograms.obj(1).tab("IntResults").Exists);
         }
 
         [Fact]
@@ -148,23 +144,6 @@ namespace ContainerPlugins.Tests
         private static string RealPath(TreeNode node)
         {
             return (string)node.GetType().GetProperty("RealPath", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(node) ?? string.Empty;
-        }
-
-        /// <summary>A signal of 5 points as a data file holds it.</summary>
-        private static Obj Signal(string title)
-        {
-            var signal = new Obj(Obj.ObjType.objChromatogram);
-            signal.Append(new Ndr("Title", title));
-            signal.Append(new Ndr("DateTime", "2024-05-06 10:11:12"));
-            signal.Append(new Ndr("Description", title));
-            signal.Data = new Dat(Dat.DatType.datSynthetic2D, true, false, 1, 5);
-            signal.Data.SetAxisInfo(0, "Time", 1, 3);
-            for (var i = 1; i <= 5; i++)
-            {
-                signal.Data[0, i] = i * 0.5;
-                signal.Data[1, i] = i * i;
-            }
-            return signal;
         }
 
         /// <summary>A signal with its integration results: retention time and height of each peak.</summary>

@@ -3,14 +3,13 @@ using System.IO;
 using System.Linq;
 using Agilent.Acaml13.Databinding;
 using Agilent.Acaml13.Utilities;
-using Agilent.ChemStation.Util.DopFacade;
 using Xunit;
 
 namespace CorePlugins.Tests
 {
     /// <summary>
     /// The ACAML export plug-in's commands, run through the core's command processor on the run that the
-    /// test puts into the core's registers.
+    /// core loaded from a data file and integrated.
     /// </summary>
     [Collection("Core")]
     public class AcamlExportCommandTests : IDisposable
@@ -27,41 +26,20 @@ namespace CorePlugins.Tests
             Directory.Delete(folder, true);
         }
 
-        /// <summary>One single run: a signal with one peak of the compound Caffeine.</summary>
+        /// <summary>One single run, loaded and integrated by the core: a signal with one peak of the compound Caffeine.</summary>
         private static void FillSingleRun(string sampleName)
         {
             var cp = Core.Cp;
             cp.SetVarString("_PRODUCTTYPE$", "LC");
             cp.SetVarString("_version$", "C.01");
             cp.SetVarString("_OPERATOR$", "analyst");
-            var quantParm = new Tab("QuantParm");
-            quantParm.Append(new TabHdr("CalcType", 3.0));
-            quantParm.Append(new TabHdr("CalcBase", 1.0));
-            quantParm.Append(new TabHdr("Units", "ng"));
-            Core.Register("ChromRes", Core.Object(
-                new Ndr("SampleName", sampleName), new Ndr("SampleAmount", 2.0), new Ndr("Multiplier", 1.0), new Ndr("Dilution", 1.0),
-                new Ndr("Vial", 12.0), new Ndr("InjVolume", 5.0), new Ndr("Inj", 1.0), new Ndr("AcqInjTime", 1700000000.0),
-                new Ndr("AcqOp", "analyst"), new Ndr("AcqMeth", "ISO.M"), new Ndr("AcqMethPath", "/methods"), new Ndr("DAMethFile", "ISO.M"),
-                new Ndr("AcqMethModTime", 1690000000.0), new Ndr("DAMethModTime", 1690000000.0), new Ndr("AcqInstName", "LC 1"),
-                quantParm,
-                Core.Table("Signal", new object[] { "Desc", "", "Start", 0.0, "End", 0.0, "FirstPeak", 0 }, new object[] { "DAD1 A", 0.0, 10.0, 1 }),
-                Core.Table("Peak",
-                    new object[] { "MeasRetTime", 0.0, "Area", 0.0, "Height", 0.0, "Width", 0.0, "Symmetry", 0.0, "Signal", 0,
-                        "CalPeakType", (short)0, "NextPeakSignal", 0, "NextPeakComp", 0 },
-                    new object[] { 5.0, 1234.5, 100.0, 0.12, 0.98, 1, (short)0, 1, 1 }),
-                Core.Table("Compound",
-                    new object[] { "Name", "", "Amount", 0.0, "AmtPerResp", 0.0, "FirstPeak", 0, "CalCompound", (short)0, "CompGroup", -1,
-                        "ISTD", -1, "IsISTD", 0.0, "IsTimeRef", 0.0 },
-                    new object[] { "Caffeine", 12.5, 0.01, 1, (short)1, -1, -1, 0.0, 0.0 })));
-            var intResults = Core.Table("IntResults",
-                new object[] { "RetTime", 0f, "TimeStart", 0f, "TimeEnd", 0f, "LevelStart", 0f, "LevelEnd", 0f, "BaselineStart", 0f,
-                    "BaselineEnd", 0f, "Baseline", 0f, "PeakType", 0, "BaselineModel", 0f, "BaselineParam1", 0f, "BaselineParam2", 0f,
-                    "BaselineParam3", 0f, "BaselineParam4", 0f, "BaselineParam5", 0f },
-                new object[] { 5.0f, 4.8f, 5.2f, 0f, 0f, 0f, 0f, 0f, 1, 1f, 0f, 0f, 0f, 0f, 0f });
-            Core.Register("ChromReg", Core.Signal("DAD1 A", 0.0, 0.1, t => 0.0, intResults));
-            var integration = new Tab("IntegEvents");
-            integration.Append(new TabHdr("Threshold", 1.0));
-            Core.Register("_DAMethod", Core.Object(integration));
+            cp.SetVarString("_METHFILE$", "ISO.M");
+            string methods = null;
+            cp.GetVarString("_METHPATH$", ref methods);
+            Directory.CreateDirectory(Path.Combine(methods, "ISO.M"));
+            Core.Calibrate("Caffeine", 5.0);
+            Core.LoadAndIntegrate(Core.DataFile(sampleName, 0.01, t => 100.0 * Math.Exp(-(t - 5.0) * (t - 5.0) / 0.005),
+                "SampleName=" + sampleName, "Vial=12", "Operator=analyst", "MethodFile=ISO.M", "InstName=LC 1", "DateTime=2023-11-14 22:13:20"));
         }
 
         /// <summary>Exports the run filled into the registers to the file, as a sequence macro does.</summary>

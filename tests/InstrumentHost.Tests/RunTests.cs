@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Agilent.ChemStation.GCIDotNetInterface;
+using Agilent.ChemStation.Instrument.Utils.DataFiles;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.ChemStation.hpcoreApiInternal;
 using Xunit;
@@ -26,8 +27,8 @@ namespace InstrumentHost.Tests
 
         /// <summary>
         /// The pump and the detector run the method; the run names its data file in the data path,
-        /// and the detector's signals A and B reach it with the values the detector's definition
-        /// gives at their times, its spectra with the method's range.
+        /// and the detector's signals A and B reach its chromatogram files with the values the
+        /// detector's definition gives at their times, its spectra with the method's range.
         /// </summary>
         [Fact]
         public void MenuRunMethodKeepsTheDetectorsSignalsInTheRunsDataFile()
@@ -43,13 +44,13 @@ namespace InstrumentHost.Tests
             Assert.Contains(ACTUAL_RUN_STATE.RUN, GciDriverHost.GetActuals(core.Driver, ACTUAL_TYPE.ACTUAL_RUN).Skip(pumpStates));
             Assert.Contains(ACTUAL_RUN_STATE.RUN, GciDriverHost.GetActuals(core.DadDriver, ACTUAL_TYPE.ACTUAL_RUN).Skip(detectorStates));
 
-            var data = ReadDataFile();
+            var folder = new DataDirectory(core.Evaluate("_DATAPATH$"), core.Evaluate("_DataFile1$"));
             var modules = XDocument.Load(Path.Combine(Path.GetDirectoryName(typeof(RunTests).Assembly.Location), "LabDeviceToolkit.Modules.xml"));
             var definitions = modules.Descendants("Module").Single(m => (string)m.Attribute("Serial") == "DE00000402").Elements("Signal").ToList();
-            var signalA = Signal(data, "250 nm/Bw:8 nm");
-            var signalB = Signal(data, "280 nm/Bw:4 nm");
-            AssertValues(definitions[0], signalA);
-            AssertValues(definitions[1], signalB);
+            AssertValues(definitions[0], Signal(folder, "DAD1A", "250 nm/Bw:8 nm"));
+            AssertValues(definitions[1], Signal(folder, "DAD1B", "280 nm/Bw:4 nm"));
+            var data = new Reg("DATA");
+            Assert.True(data.LoadObj(Path.Combine(folder.FullPath, RunDataFile.RawDataFileName), 1, 0));
             var spectrum = Enumerable.Range(1, data.NumObjs).Select(data.obj).First(o => o.Type == Obj.ObjType.WvlMtrxObj);
             Assert.Equal(190, spectrum.Data[0, 1]);
             Assert.Equal(400, spectrum.Data[0, spectrum.Data.Cols]);
@@ -147,36 +148,34 @@ namespace InstrumentHost.Tests
             };
         }
 
-        /// <summary>The raw data register of the data file the core named for the last run.</summary>
-        private Reg ReadDataFile()
+        /// <summary>The signal of the data file's chromatogram file of that detector, read as the program reads it: its description names the wavelength and bandwidth; times and values.</summary>
+        private static double[][] Signal(DataDirectory folder, string detector, string wavelengths)
         {
-            var file = Path.Combine(core.Evaluate("_DATAPATH$"), core.Evaluate("_DataFile1$"), RunDataFile.RawDataFileName);
-            var data = new Reg("DATA");
-            Assert.True(data.LoadObj(file, 1, 0), file);
-            return data;
-        }
-
-        /// <summary>The signal whose title names that wavelength and bandwidth.</summary>
-        private static Obj Signal(Reg data, string wavelengths)
-        {
-            return Enumerable.Range(1, data.NumObjs).Select(data.obj)
-                .Single(o => o.Type == Obj.ObjType.objChromatogram && Convert.ToString(o.ndr("Title").Value, CultureInfo.InvariantCulture).Contains(wavelengths));
+            using (var reader = new ChromFileReader())
+            {
+                reader.ReadFile(new ChromFileLoadParams(folder.ChromDataFiles.Single(f => Path.GetFileNameWithoutExtension(f) == detector)));
+                Assert.Equal(detector, reader.GetSignalDescription(1).Detector);
+                Assert.Contains(wavelengths, reader.GetSignalDescription(1).SignalDesc);
+                double[] values = null, times = null;
+                reader.GetSignalData(1, ref values, ref times);
+                return new[] { times, values };
+            }
         }
 
         /// <summary>
         /// Each point holds the definition's baseline plus its peaks at the point's time, as the
         /// detector sends it (whole counts).
         /// </summary>
-        private static void AssertValues(XElement definition, Obj signal)
+        private static void AssertValues(XElement definition, double[][] signal)
         {
-            Assert.True(signal.Data.Cols > 3, "points: " + signal.Data.Cols);
+            Assert.True(signal[0].Length > 3, "points: " + signal[0].Length);
             Func<XElement, string, double> number = (element, name) => double.Parse((string)element.Attribute(name), CultureInfo.InvariantCulture);
-            for (var i = 1; i <= signal.Data.Cols; i++)
+            for (var i = 0; i < signal[0].Length; i++)
             {
-                var minutes = signal.Data[0, i];
+                var minutes = signal[0][i];
                 var counts = number(definition, "Baseline") + definition.Elements("Peak").Sum(peak =>
                     number(peak, "Height") * Math.Exp(-0.5 * Math.Pow((minutes - number(peak, "Time")) / number(peak, "Width"), 2)));
-                Assert.Equal(Math.Round(counts), signal.Data[1, i]);
+                Assert.Equal(Math.Round(counts), signal[1][i]);
             }
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for the chromatogram file reader; a file holds one signal as text: header lines Detector=, Signal=, DataAxisLabel=, Equidistant= and then "time value" lines (invariant culture).
+// Stand-in for the chromatogram file reader; a file holds one signal as text: header lines Detector=, Signal=, DataAxisLabel=, Equidistant= and the run's sample information (SampleName=, Operator=, MethodFile=, InstName=, Vial=, DateTime=), then "time value" lines (invariant culture).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,6 +11,7 @@ namespace Agilent.ChemStation.Instrument.Utils.DataFiles
     {
         private readonly List<double> times = new List<double>();
         private readonly List<double> values = new List<double>();
+        private readonly Dictionary<string, string> sampleInfo = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private ChromSignalDescription description;
 
         public bool IsFileOpen { get; private set; }
@@ -44,6 +45,9 @@ namespace Agilent.ChemStation.Instrument.Utils.DataFiles
                         case "Equidistant":
                             description.TimeAxisIsEquidistant = string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
                             break;
+                        default:
+                            sampleInfo[line.Substring(0, split).Trim()] = value;
+                            break;
                     }
                     continue;
                 }
@@ -57,6 +61,12 @@ namespace Agilent.ChemStation.Instrument.Utils.DataFiles
                 }
             }
             IsFileOpen = true;
+        }
+
+        /// <summary>The run's sample information the file's other header lines hold.</summary>
+        internal IDictionary<string, string> SampleInfo
+        {
+            get { return sampleInfo; }
         }
 
         public ChromSignalDescription GetSignalDescription(int signalIndex)
@@ -80,6 +90,7 @@ namespace Agilent.ChemStation.Instrument.Utils.DataFiles
         {
             times.Clear();
             values.Clear();
+            sampleInfo.Clear();
             description = null;
             IsFileOpen = false;
         }

@@ -1,4 +1,4 @@
-// Stand-in for the core's LoadFile: the user chooses a data file (*.D folder, from the instrument's data path on) and its signals (*.ch) become the chromatograms of CHROMREG, titled "<detector> <signal>"; cancelled, CHROMREG stays as it was.
+// Stand-in for the core's LoadFile: the user chooses a data file (*.D folder, from the instrument's data path on) and its signals (*.ch) become the signal objects of CHROMREG, titled and described "<detector> <signal>", with their detector, start, end and the run's sample information; cancelled, CHROMREG stays as it was.
 using System.Globalization;
 using System.IO;
 using Agilent.ChemStation.Instrument.Utils.DataFiles;
@@ -36,7 +36,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                     double[] values = null, times = null;
                     var points = reader.GetSignalData(1, ref values, ref times);
                     var signal = reader.GetSignalDescription(1);
-                    var chromatogram = new Obj(Obj.ObjType.objChromatogram);
+                    var chromatogram = new Obj(Obj.ObjType.SignalObj);
                     chromatogram.Data = new Dat(Dat.DatType.datSynthetic2D, signal.TimeAxisIsEquidistant, false, 1, points);
                     chromatogram.Data.SetAxisInfo(0, "Time", 1, 3);
                     chromatogram.Data.SetAxisInfo(1, signal.DataAxisLabel, 0, 3);
@@ -45,9 +45,23 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                         chromatogram.Data[0, i] = times[i - 1];
                         chromatogram.Data[1, i] = values[i - 1];
                     }
-                    chromatogram.Append(new Ndr("Title", (signal.Detector + " " + signal.SignalDesc).Trim()));
+                    if (signal.TimeAxisIsEquidistant && points > 1)
+                    {
+                        chromatogram.Data[0, "start"] = times[0];
+                        chromatogram.Data[0, "step"] = (times[points - 1] - times[0]) / (points - 1);
+                    }
+                    var title = (signal.Detector + " " + signal.SignalDesc).Trim();
+                    chromatogram.Append(new Ndr("Title", title));
+                    chromatogram.Append(new Ndr("SignalDesc", title));
                     chromatogram.Append(new Ndr("Description", signal.SignalDesc));
+                    chromatogram.Append(new Ndr("Detector", signal.Detector));
+                    chromatogram.Append(new Ndr("Start", points > 0 ? times[0] : 0.0));
+                    chromatogram.Append(new Ndr("End", points > 0 ? times[points - 1] : 0.0));
                     chromatogram.Append(new Ndr("DateTime", File.GetLastWriteTime(file).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
+                    foreach (var info in reader.SampleInfo)
+                    {
+                        chromatogram.Append(new Ndr(info.Key, info.Key == "Vial" ? (object)double.Parse(info.Value, CultureInfo.InvariantCulture) : info.Value));
+                    }
                     chromatograms.Append(chromatogram);
                 }
             }

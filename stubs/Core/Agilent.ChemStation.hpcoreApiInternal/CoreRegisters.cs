@@ -1,4 +1,4 @@
-// Stand-in for the registers the core creates at its start: its configuration (_Config: the instrument's folders, features, preferences, well-plate tray), the titles of the sequence summary's statistics (NLSCore), the current sequence (_sequence) and the configured data path (_CONFIGDATAPATH$).
+// Stand-in for the registers the core creates at its start: its configuration (_Config: the instrument's folders, features, preferences, well-plate tray), the titles of the sequence summary's statistics (NLSCore), the current sequence (_sequence), the data analysis part of the current method (_DAMethod) and the configured data path (_CONFIGDATAPATH$).
 using System.IO;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
@@ -60,6 +60,44 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             nls.Append(perfStat);
             Add("NLSCore", nls);
             Add("_sequence", NewSequence(dataPath));
+            Add("_DAMethod", NewDAMethod());
+        }
+
+        /// <summary>
+        /// The data analysis part of a method as the core creates it new: its integration events,
+        /// an empty calibration table (compounds by retention time, their window in percent of it),
+        /// its quantitation (area percent, no amount unit),
+        /// the system suitability's noise ranges (noise1from/noise1to, ..., none yet) and the
+        /// instrument curves to show with the signals (none yet).
+        /// </summary>
+        public static Obj NewDAMethod()
+        {
+            var events = new Tab("IntegEvents");
+            events.Append(new TabHdr("SlopeSensitivity", 1.0));
+            events.Append(new TabHdr("PeakWidth", 0.1));
+            events.Append(new TabHdr("AreaReject", 1.0));
+            events.Append(new TabHdr("HeightReject", 1.0));
+            var compounds = new Tab("Compound");
+            compounds.AddColumn("Name", string.Empty);
+            compounds.AddColumn("RetTime", 0.0);
+            compounds.AddColumn("AmtPerResp", 0.0);
+            compounds.AddColumn("RTRatioRefComp", 0);
+            compounds.Append(new TabHdr("RTWindow", 5.0));
+            var quantitation = new Tab("QuantParm");
+            quantitation.Append(new TabHdr("CalcType", 1.0));
+            quantitation.Append(new TabHdr("CalcBase", 1.0));
+            quantitation.Append(new TabHdr("Units", string.Empty));
+            var curves = new Tab("InstCurv");
+            curves.AddColumn("DisplayName", string.Empty);
+            curves.AddColumn("Show", (short)0);
+            curves.AddColumn("SearchString", string.Empty);
+            var method = new Obj(Obj.ObjType.ObjTypeTable);
+            method.Append(events);
+            method.Append(compounds);
+            method.Append(quantitation);
+            method.Append(new Tab("SysSuit"));
+            method.Append(curves);
+            return method;
         }
 
         /// <summary>A sequence as the core creates it new: its parameters, an empty sequence table and the output of its reports.</summary>

@@ -122,7 +122,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 {
                     return false;
                 }
-                dataFile = new RunDataFile(NewDataFile(processor));
+                dataFile = new RunDataFile(NewDataFile(processor), SampleInfo(processor));
                 stopped = false;
             }
             processor.SetVariable("_DataFile1$", Path.GetFileName(dataFile.Folder));
@@ -222,6 +222,22 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             var run = GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RUN).LastOrDefault();
             var rawdata = GciDriverHost.GetActuals(driver, ACTUAL_TYPE.ACTUAL_RAWDATA).LastOrDefault();
             return !Equals(run, ACTUAL_RUN_STATE.RUN) && !Equals(run, ACTUAL_RUN_STATE.INJECTING) && !Equals(rawdata, ACTUAL_RAWDATA_STATE.RAWDATA_STATE_BUSY);
+        }
+
+        /// <summary>What the core knows of the run's sample: operator, method, instrument, vial and the time of its start.</summary>
+        private static IDictionary<string, string> SampleInfo(CommandProcessor processor)
+        {
+            var info = new Dictionary<string, string>();
+            foreach (var variable in new[] { "Operator=_OPERATOR$", "MethodFile=_METHFILE$", "InstName=_INSTNAME$", "Vial=_AlsBottle1" })
+            {
+                object value;
+                if (processor.TryGetVariable(variable.Substring(variable.IndexOf('=') + 1), out value))
+                {
+                    info[variable.Substring(0, variable.IndexOf('='))] = Convert.ToString(value, CultureInfo.InvariantCulture);
+                }
+            }
+            info["DateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            return info;
         }
 
         /// <summary>A new data file in the data path (and its _DATASUBDIR$ when the core has one): RUN0001.D, RUN0002.D, ...</summary>

@@ -182,6 +182,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             CoreSequenceCommands.Install();
             CoreAuditTrailCommands.Install();
             CoreDataFileCommands.Install();
+            DataAnalysisCommands.Install(processor);
             GciRunControl.Install(processor);
 
             Raise(preAcqInit, new CoreEventArgs());

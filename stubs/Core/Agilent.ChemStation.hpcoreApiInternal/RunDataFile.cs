@@ -1,7 +1,10 @@
-// Stand-in for a data file of the core: the folder of a run in the instrument's data path, whose register file RAWDATA.REG keeps the raw data the devices sent, one object per signal (times in minutes, values) and one per spectrum.
+// Stand-in for a data file of the core: the folder of a run in the instrument's data path; each signal the devices sent is a chromatogram file <detector><signal letter>.ch (as ChromFileReader reads it: times in minutes, values, the run's sample information), and the register file RAWDATA.REG keeps the spectra, one object each.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text;
 using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.Util.DopFacade;
 
@@ -9,15 +12,19 @@ namespace Agilent.ChemStation.hpcoreApiInternal
 {
     public sealed class RunDataFile
     {
-        /// <summary>The register file of the data file that holds the raw data.</summary>
+        /// <summary>The register file of the data file that holds the spectra.</summary>
         public const string RawDataFileName = "RAWDATA.REG";
 
         private readonly List<Obj> objects = new List<Obj>();
         private readonly Dictionary<Tuple<object, int>, Signal> signals = new Dictionary<Tuple<object, int>, Signal>();
 
-        public RunDataFile(string folder)
+        private readonly IDictionary<string, string> sampleInfo;
+
+        /// <summary>A data file of a run with that sample information (header name and value of its chromatogram files).</summary>
+        public RunDataFile(string folder, IDictionary<string, string> sampleInfo)
         {
             Folder = folder;
+            this.sampleInfo = sampleInfo;
             Directory.CreateDirectory(folder);
         }
 
@@ -25,14 +32,14 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         public string Folder { get; private set; }
 
         /// <summary>
-        /// Appends points of a signal the device registered; the signal's object follows its first
-        /// points. Points sent without times lie at the registered rate from the signal's start time on.
+        /// Appends points of a signal the device registered. Points sent without times lie at the registered rate from the signal's start time on.
         /// </summary>
         internal void AddSignalData(object device, RAWDATA_SIGNAL description, double[] minutes, double[] values)
         {
             lock (objects)
             {
                 var signal = SignalOf(device, description);
+                signal.Equidistant &= minutes == null;
                 for (var i = 0; i < values.Length; i++)
                 {
                     signal.Minutes.Add(minutes != null ? minutes[i]
@@ -47,9 +54,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         {
             lock (objects)
             {
-                var signal = SignalOf(device, description);
-                signal.StartSeconds = seconds;
-                signal.Obj.Append(new Ndr("StartTime", seconds));
+                SignalOf(device, description).StartSeconds = seconds;
             }
         }
 
@@ -76,21 +81,35 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             }
         }
 
-        /// <summary>Writes the raw data to the data file's register file.</summary>
+        /// <summary>
+        /// Writes each signal to its chromatogram file, named by its detector and a letter in the
+        /// order of the detector's signal ids (DAD1A.ch, DAD1B.ch, ...), and the spectra to the
+        /// data file's register file.
+        /// </summary>
         internal void Save()
         {
             var register = new Reg("RAWDATA");
             lock (objects)
             {
-                foreach (var signal in signals.Values)
+                foreach (var detector in signals.Values.GroupBy(s => s.Device.Item1).Select(g => g.OrderBy(s => s.Device.Item2.nSignalID).ToList()))
                 {
-                    var data = new Dat(Dat.DatType.datSynthetic2D, false, true, 1, signal.Values.Count);
-                    for (var i = 0; i < signal.Values.Count; i++)
+                    for (var n = 0; n < detector.Count; n++)
                     {
-                        data[0, i + 1] = signal.Minutes[i];
-                        data[1, i + 1] = signal.Values[i];
+                        var description = detector[n].Device.Item2;
+                        var name = (string.IsNullOrEmpty(description.strDetectorName) ? description.strStorageName : description.strDetectorName) + (char)('A' + n);
+                        var text = new StringBuilder();
+                        text.AppendLine("Detector=" + name).AppendLine("Signal=" + description.strDescription).AppendLine("DataAxisLabel=" + description.strUnit)
+                            .AppendLine("Equidistant=" + (detector[n].Equidistant ? "true" : "false"));
+                        foreach (var info in sampleInfo)
+                        {
+                            text.AppendLine(info.Key + "=" + info.Value);
+                        }
+                        for (var i = 0; i < detector[n].Values.Count; i++)
+                        {
+                            text.AppendLine(detector[n].Minutes[i].ToString("R", CultureInfo.InvariantCulture) + " " + detector[n].Values[i].ToString("R", CultureInfo.InvariantCulture));
+                        }
+                        File.WriteAllText(Path.Combine(Folder, name + ".ch"), text.ToString());
                     }
-                    signal.Obj.Data = data;
                 }
                 foreach (var obj in objects)
                 {
@@ -106,25 +125,23 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             Signal signal;
             if (!signals.TryGetValue(key, out signal))
             {
-                signals[key] = signal = new Signal(new Obj(Obj.ObjType.objChromatogram));
-                signal.Obj.Append(new Ndr("Title", description.strDescription ?? string.Empty));
-                signal.Obj.Append(new Ndr("Detector", description.strDetectorName ?? string.Empty));
-                signal.Obj.Append(new Ndr("Unit", description.strUnit ?? string.Empty));
-                objects.Add(signal.Obj);
+                signals[key] = signal = new Signal(Tuple.Create(device, description));
             }
             return signal;
         }
 
         private sealed class Signal
         {
-            public readonly Obj Obj;
+            /// <summary>The device and its registration of the signal.</summary>
+            public readonly Tuple<object, RAWDATA_SIGNAL> Device;
             public readonly List<double> Minutes = new List<double>();
             public readonly List<double> Values = new List<double>();
             public double StartSeconds;
+            public bool Equidistant = true;
 
-            public Signal(Obj obj)
+            public Signal(Tuple<object, RAWDATA_SIGNAL> device)
             {
-                Obj = obj;
+                Device = device;
             }
         }
     }
