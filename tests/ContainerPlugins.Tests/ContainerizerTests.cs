@@ -13,7 +13,7 @@ namespace ContainerPlugins.Tests
 {
     /// <summary>
     /// The commands of the container migration plug-in (part 006), typed into the core's command
-    /// processor; the test plays the core's macros they call.
+    /// processor.
     /// </summary>
     [Collection("Core")]
     public class ContainerizerTests
@@ -45,19 +45,6 @@ namespace ContainerPlugins.Tests
             batch.SaveObj(Path.Combine(source, "Assay1.b"), Reg.RegSaveMode.FilterInPathList, 1, 1);
             File.WriteAllText(Path.Combine(source, "Assay1.log"), "run log");
             File.WriteAllText(Path.Combine(Folder(source, "Run1.D"), "signal.ch"), "signal");
-            core.Define(new CmdCommand("LoadSequence_DAOnly", new CmdParamList { new CmdStringParam("path"), new CmdStringParam("file"), new CmdStringParam("cp") }), e =>
-            {
-                var sequence = new Reg("_sequence");
-                sequence.LoadObj(Path.Combine((string)e.cmdParamList[0].Value, (string)e.cmdParamList[1].Value), 1, 0);
-                new RegLib(0).Append(sequence);
-                return null;
-            });
-            core.Define(new CmdCommand("DeleteMethodsReg", new CmdParamList()), e => { new RegLib(0).DeleteReg("SEQMTH"); return null; });
-            core.Define(new CmdCommand("CreateMethodsReg", new CmdParamList()), e =>
-            {
-                core.NewRegister("SEQMTH", Object(Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", ""))));
-                return null;
-            });
 
             var run = core.ExecuteAsync("ContainerizeDataDlg");
             var dialog = WaitForForm("ParameterDialog");
@@ -230,8 +217,8 @@ namespace ContainerPlugins.Tests
             var result = Folder(root, "result");
             File.WriteAllText(Path.Combine(Folder(pool, "A.M"), "acq.txt"), "method A");
             core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", 0), Table("seqtable1", ("Method", "")).Row("Method", "A"), Table("seqtable2", ("Method", ""))));
-            var seqMethods = Table("SeqMethods", ("MethodPath", ""), ("OrigMethod", ""), ("DestMethod", ""));
-            core.NewRegister("seqmth", Object(seqMethods));
+            Assert.True(core.Execute("CreateMethodsReg"));
+            var seqMethods = core.Register("seqmth").obj(1).tab("SeqMethods");
 
             // The core's version control macro is told of the copy.
             var updates = CoreOutput(() => Assert.True(core.Execute("Container_UpdateMethods \"" + pool + "\", \"" + result + "\"")));

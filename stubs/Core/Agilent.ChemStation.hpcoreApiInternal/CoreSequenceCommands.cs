@@ -1,4 +1,4 @@
-// Stand-in for the core's sequence macros that the automation plug-in (003) calls: NewSequenceReg, SeqX_SeqPackageEnabled (the stand-in keeps no sequence packages), WriteToLogbook, SSP_CalculationValid (the statistics of NLSCore) and AERunSequence, which runs a sequence or single sample: until the core has a run of its own, each line is written to the logbook and reported done to the plug-in (AESequenceStarted, AESequenceRun, AESequenceEnded; METHENDSTATUS for a single sample).
+// Stand-in for the core's sequence macros that the automation plug-in (003) calls: NewSequenceReg, SeqX_SeqPackageEnabled (the stand-in keeps no sequence packages), WriteToLogbook, SSP_CalculationValid (the statistics of NLSCore) and AERunSequence, which runs a sequence or single sample: until the core has a run of its own, each line is written to the logbook and reported done to the plug-in (AESequenceStarted, AESequenceRun, AESequenceEnded; METHENDSTATUS for a single sample); and those the container migration (006) calls: LoadSequence_DAOnly (a sequence file into _sequence) and DeleteMethodsReg/CreateMethodsReg (the sequence's methods register SEQMTH).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,6 +15,8 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         /// <summary>The time a line of a sequence (or a single sample) takes in the stand-in's run.</summary>
         private static readonly TimeSpan RunTime = TimeSpan.FromSeconds(0.3);
 
+        private const string MethodsRegister = "SEQMTH";
+
         public static void Install()
         {
             var commands = new CmdList();
@@ -26,6 +28,9 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             {
                 new CmdStringParam("Register"), new CmdStringParam("Path"), new CmdStringParam("File"), new CmdNumberParam("Ask", 1), new CmdNumberParam("Mode", 1),
             });
+            commands += new CmdCommand("LoadSequence_DAOnly", new CmdParamList { new CmdStringParam("Path"), new CmdStringParam("File"), new CmdStringParam("CP", "CP1") });
+            commands += new CmdCommand("DeleteMethodsReg", new CmdParamList());
+            commands += new CmdCommand("CreateMethodsReg", new CmdParamList());
             new CmdHandler(CommandProcessor.Main.Handle, commands) { OnCommand = OnCommand }.Install();
         }
 
@@ -52,6 +57,32 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                     return statistic >= 1 && statistic <= new RegLib(0).reg("NLSCore").obj(1).tab("PerfStat").Rows ? 1.0 : 0.0;
                 case "AERunSequence":
                     return Run((string)p[0].Value, (string)p[1].Value, (string)p[2].Value, (int)(double)p[4].Value) ? 1.0 : 0.0;
+                case "LoadSequence_DAOnly":
+                    // The sequence file (its folder ends with its separator) becomes the current sequence.
+                    var loaded = new Reg("_sequence");
+                    var file = ((string)p[0].Value + (string)p[1].Value).Replace('\\', Path.DirectorySeparatorChar);
+                    if (!loaded.LoadObj(file, 1, 0))
+                    {
+                        CmdHandler.ThrowCmdError(e, 1, "LoadSequence_DAOnly: cannot load " + file);
+                        return null;
+                    }
+                    new RegLib(0).Append(loaded);
+                    return null;
+                case "DeleteMethodsReg":
+                    new RegLib(0).DeleteReg(MethodsRegister);
+                    return null;
+                case "CreateMethodsReg":
+                    // The methods of the sequence: where each came from and the name it has in the result set.
+                    var methods = new Tab("SeqMethods");
+                    methods.AddColumn("MethodPath", string.Empty);
+                    methods.AddColumn("OrigMethod", string.Empty);
+                    methods.AddColumn("DestMethod", string.Empty);
+                    var obj = new Obj(Obj.ObjType.ObjTypeTable);
+                    obj.Append(methods);
+                    var register = new Reg(MethodsRegister);
+                    register.Append(obj);
+                    new RegLib(0).Append(register);
+                    return null;
             }
             return null;
         }
