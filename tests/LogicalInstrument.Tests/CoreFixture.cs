@@ -28,9 +28,6 @@ namespace LogicalInstrument.Tests
     /// </summary>
     public sealed class CoreFixture : IDisposable
     {
-        /// <summary>What the GUI's status macros leave in GUISystemStatus$ (they are not part of the core stand-in).</summary>
-        public const string IdleGuiStatus = "1|0|SysGreen|Ready|MthGreen|Method loaded|";
-
         public CoreFixture()
         {
             var ready = new ManualResetEvent(false);
@@ -45,7 +42,6 @@ namespace LogicalInstrument.Tests
             // the host creates do.
             AppDomain.CurrentDomain.SetData("AppContext", Activator.CreateInstance(typeof(Agilent.ChemStation.RapidControl.Common.AppContext), true));
             WriteInstrumentConfiguration();
-            CommandProcessor.Main.SetVariable("GUISystemStatus$", IdleGuiStatus);
             var coreThread = new Thread(() =>
             {
                 try

@@ -158,11 +158,12 @@ namespace LogicalInstrument.Tests
             Assert.True(CoreFixture.WaitFor(() => (string)values.tab("ModuleInfo")[2, "RunState"] == "Running"
                 && (string)values["InstrumentStatus"].Value == "RUN"));
 
+            var status = Convert.ToString(CommandProcessor.Main.Evaluate("GUISystemStatus$"));
             Assert.True(core.Execute("GUISystemStatus$ = \"1|1|SysBlue|Run in progress|MthBlue|Run 2 of 5|\""));
             Assert.True(CoreFixture.WaitFor(() => (string)values["GuiSystemStatusText"].Value == "Run in progress"));
             Assert.Equal("Run 2 of 5", values["GuiMethodStatusText"].Value);
             Assert.Equal((double)Color.Blue.ToArgb(), values["GuiMethodStatusColorArgb"].Value);
-            Assert.True(core.Execute("GUISystemStatus$ = \"" + CoreFixture.IdleGuiStatus + "\""));
+            Assert.True(core.Execute("GUISystemStatus$ = \"" + status + "\""));
         }
     }
 }

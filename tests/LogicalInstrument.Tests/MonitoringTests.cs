@@ -47,7 +47,7 @@ namespace LogicalInstrument.Tests
             Assert.Equal("12", Parameter("Location"));
             Assert.Equal("SEQ1.S", Parameter("SeqName"));
             Assert.Equal("3", Parameter("LineNum"));
-            Assert.Equal("Ready/Method loaded", serverInstrument.Status.CurrentRun.Title);
+            Assert.Equal("Ready/Idle", serverInstrument.Status.CurrentRun.Title);
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the core's run of the loaded method on the instrument's GCI devices: MenuRunMethod names the run's data file (_DataFile1$, in the data path), makes the devices ready, prepares and starts them, tells them when the first device reports its run and when the last is out of it, and keeps the raw data they send in the data file; StopMethod stops the run. _METHODON is 1 while the run lasts.
+// Stand-in for the core's run of the loaded method on the instrument's GCI devices: MenuRunMethod names the run's data file (_DataFile1$, in the data path), makes the devices ready, prepares and starts them, tells them when the first device reports its run and when the last is out of it, and keeps the raw data they send in the data file; StopMethod stops the run. _METHODON is 1 while the run lasts, and the core's status (GUISystemStatus$) shows the run.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -127,6 +127,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             }
             processor.SetVariable("_DataFile1$", Path.GetFileName(dataFile.Folder));
             processor.SetVariable("_METHODON", 1.0);
+            CoreStatus.Update(processor);
             var drivers = GciDriverHost.Drivers;
             new Thread(() => Run(drivers)) { IsBackground = true, Name = "Core run" }.Start();
             return true;
@@ -184,6 +185,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             }
             ended.Save();
             CommandProcessor.Main.SetVariable("_METHODON", 0.0);
+            CoreStatus.Update(CommandProcessor.Main);
         }
 
         /// <summary>Calls each device unless the run was stopped; false when it was.</summary>

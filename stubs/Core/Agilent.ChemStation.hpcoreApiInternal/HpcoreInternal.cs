@@ -163,6 +163,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             processor.SetVariable("_OPERATOR$", string.Empty);
             processor.SetVariable("_METHODON", 0.0);
             processor.SetVariable("_SEQUENCEON", 0.0);
+            CoreStatus.Update(processor);
             // The core opens in its method and run control view.
             processor.SetVariable("ViewName$", Agilent.ChemStation.Instrument.Utils.ChemStationViewNames.MethodAndRunControl);
             // The run's injection: no injector of the method and no vial until a method or a
