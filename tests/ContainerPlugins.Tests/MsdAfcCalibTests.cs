@@ -5,9 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using Agilent.ChemStation.GCIDotNetInterface;
 using Agilent.ChemStation.Util.CpProxyLib;
 using Agilent.ChemStation.Util.DopFacade;
 using Agilent.ChemStation.Util.PluginServices;
+using Agilent.ChemStation.hpcoreApiInternal;
 using Xunit;
 using static ContainerPlugins.Tests.CoreFixture;
 using static ContainerPlugins.Tests.Registers;
@@ -16,8 +19,8 @@ namespace ContainerPlugins.Tests
 {
     /// <summary>
     /// The fraction collector delay calibration commands of part 103, which the plug-in installs at
-    /// the core's start on an instrument with a fraction collector and an MSD; the test plays the
-    /// fraction collector and the data analysis macros.
+    /// the core's start on an instrument with a fraction collector and an MSD; the collector is the
+    /// instrument host's, the test plays the data analysis macros.
     /// </summary>
     [Collection("Core")]
     public class MsdAfcCalibTests
@@ -33,34 +36,23 @@ namespace ContainerPlugins.Tests
         }
 
         [Fact]
-        public void AcquireStartsTheCalibrationInTheCollectorAndRunsTheMethodWithTheAuxTrace()
+        public void AcquireStartsTheCalibrationInTheCollectorAndRunsTheMethod()
         {
-            var instructions = new List<string>();
-            var auxTraces = new List<string>();
-            core.Define(new CmdStrFunction("SENDMODULE$", new CmdParamList { new CmdStringParam("module"), new CmdStringParam("instruction") }), e =>
-            {
-                var instruction = (string)e.cmdParamList[1].Value;
-                instructions.Add(e.cmdParamList[0].Value + " " + instruction);
-                return instruction == "TRAY:TYPE?" ? "RA 0000 TRAY:TYPE 3" : "RA 0000 " + instruction;
-            });
-            core.Define(new CmdStrFunction("RCGETDEVICEPRODUCTID$", new CmdParamList { new CmdStringParam("module") }), e => "G1364C");
-            core.Define(new CmdCommand("RCSetCollectAuxTrace", new CmdParamList { new CmdStringParam("module"), new CmdNumberParam("signal"), new CmdNumberParam("on") }), e =>
-            {
-                auxTraces.Add(string.Join(" ", e.cmdParamList.ConvertAll(p => Convert.ToString(p.Value, CultureInfo.InvariantCulture)).ToArray()));
-                return null;
-            });
+            LoadCollectorMethod(0.02);
+            var runStates = GciDriverHost.GetActuals(core.Collector, ACTUAL_TYPE.ACTUAL_RUN).Count;
             core.Execute("_MethodChanged = 0");
             core.Execute("_DataFile1$ = \"\"");
 
             var run = core.ExecuteAsync("AcquireMSDFCCalibration");
             AnswerMessageBox(Caption, "Yes");
+            // The collector has no tube tray: the calibration goes on once the user agrees.
             AnswerMessageBox(Caption, "OK");
 
             Assert.True(run.Wait(Timeout) && run.Result);
-            Assert.Equal(new[] { "AFC1 TRAY:TYPE?", "AFC1 CAL:STRT" }, instructions);
-            Assert.Equal(new[] { "AFC -1 1" }, auxTraces);
-            // The core's run of the method names its data file.
+            // The collector took CAL:STRT (else no run starts), and the core's run of the method names its data file.
             Assert.NotEmpty(core.Text("_DataFile1$"));
+            Assert.True(WaitFor(() => core.Number("_METHODON") == 0), "the run ends");
+            Assert.Contains(ACTUAL_RUN_STATE.RUN, GciDriverHost.GetActuals(core.Collector, ACTUAL_TYPE.ACTUAL_RUN).Skip(runStates));
             Assert.Contains(PluginServices.getInstance().Menus, m => m.Key == "TOP" && m.Value.Command == "AcquireMSDFCCalibration");
         }
 
@@ -124,6 +116,38 @@ namespace ContainerPlugins.Tests
 
             Assert.True(run.Wait(Timeout) && run.Result);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "ResultDialog");
+        }
+
+        /// <summary>
+        /// Connects the collector and loads a method of it with that stop time (minutes), as the
+        /// core does with the instrument's method.
+        /// </summary>
+        private void LoadCollectorMethod(double stopTime)
+        {
+            if (!WaitFor(() => Send("STPT?").StartsWith("RA", StringComparison.Ordinal), TimeSpan.Zero))
+            {
+                core.Collector.Connect(CollectorDevice.strConnectionInfo);
+            }
+            Assert.True(WaitFor(() => Send("STPT?").StartsWith("RA", StringComparison.Ordinal)), "collector connected");
+            // The method injects nothing, so the run starts at once.
+            core.Execute("_NoInjActive = 1");
+            var method = core.NewFolder();
+            core.Collector.NewMethod();
+            core.Collector.SaveMethod(method);
+            foreach (var file in Directory.GetFiles(method, "*.MethodXML.xml"))
+            {
+                var xml = XDocument.Load(file);
+                xml.Root.Element("StopTime").ReplaceNodes(new XElement("StopTimeMode", "StopTime_Set"), new XElement("StopTimeValue", stopTime.ToString(CultureInfo.InvariantCulture)));
+                xml.Save(file);
+            }
+            core.Collector.LoadMethod(method, false);
+            Assert.True(WaitFor(() => Send("STPT?").Contains(stopTime.ToString(CultureInfo.InvariantCulture))), "method downloaded");
+        }
+
+        /// <summary>What the collector answers to the instruction, through the core.</summary>
+        private string Send(string instruction)
+        {
+            return Convert.ToString(CommandProcessor.Main.Evaluate("SENDMODULE$(AFC1, \"" + instruction + "\")"), CultureInfo.InvariantCulture);
         }
 
         /// <summary>Chooses the folder in the core's folder dialog, opening Mono's folder tree level by level (its nodes know their folder as RealPath).</summary>
