@@ -161,7 +161,9 @@ namespace Agilent.ChemStation.RapidControl.Common
 
         private void AsyncOnTimer( string ThreadName )
         {
-            Thread.CurrentThread.Name = ThreadName + "_ASYNC_CALLER";
+            // A pool thread keeps the name of its first call: a thread is named once.
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = ThreadName + "_ASYNC_CALLER";
             if (this.OnTimer != null)
             {
                 this.OnTimer();

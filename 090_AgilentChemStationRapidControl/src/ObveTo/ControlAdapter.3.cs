@@ -453,7 +453,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		{
 			using (new ScopeTracer(staticTraceSource, "ControlAdapter::ThreadDoReadyForRun"))
 			{
-				Thread.CurrentThread.Name = "RapidControl.ReadyForRunThread." + m_ModuleInfo.ModuleInstanceID;
+				// A pool thread keeps the name of its first work item: a thread is named once.
+				if (Thread.CurrentThread.Name == null)
+					Thread.CurrentThread.Name = "RapidControl.ReadyForRunThread." + m_ModuleInfo.ModuleInstanceID;
 				try
 				{
 
@@ -598,7 +600,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 			{
 				try
 				{
-					Thread.CurrentThread.Name = "RapidControl.CompleteRunThread." + m_ModuleInfo.ModuleInstanceID;
+					// A pool thread keeps the name of its first work item: a thread is named once.
+					if (Thread.CurrentThread.Name == null)
+						Thread.CurrentThread.Name = "RapidControl.CompleteRunThread." + m_ModuleInfo.ModuleInstanceID;
 					try
 					{
 						object objResult = null;
