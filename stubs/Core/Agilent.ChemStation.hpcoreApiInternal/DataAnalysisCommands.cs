@@ -57,7 +57,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 "CalPeakType", (short)0, "NextPeakSignal", 0, "NextPeakComp", 0, "RTRatioRefComp", 0, "RTRatio", 0.0, "RTRatioT0", 0.0);
             var compounds = Table("Compound", "Name", string.Empty, "Amount", 0.0, "AmtPerResp", 0.0, "FirstPeak", 0, "CalCompound", (short)0,
                 "CompGroup", -1, "ISTD", -1, "IsISTD", 0.0, "IsTimeRef", 0.0);
-            var compoundCount = calibration.Exists ? calibration.Rows : 0;
+            var compoundCount = calibration.Rows;
             compounds.AddRows(compoundCount);
             var compoundRows = Enumerable.Range(0, compoundCount + 1).Select(c => new List<int>()).ToArray();
             for (var n = 1; n <= chromatograms.NumObjs; n++)
@@ -67,13 +67,11 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 {
                     continue;
                 }
-                var found = FindPeaks(signal.Data, Number(events, "SlopeSensitivity", 1.0), Number(events, "PeakWidth", 0.1),
-                    Number(events, "AreaReject", 0.0), Number(events, "HeightReject", 0.0));
+                var found = FindPeaks(signal.Data, Number(events, "SlopeSensitivity"), Number(events, "PeakWidth"), Number(events, "AreaReject"), Number(events, "HeightReject"));
                 signal.Append(IntResults(found));
-                var description = signal.ndr("SignalDesc").Exists ? (string)signal.ndr("SignalDesc").Value : Convert.ToString(signal.ndr("Title").Value, CultureInfo.InvariantCulture);
                 signals.AddRows(1);
                 var row = signals.Rows;
-                signals[row, "Desc"] = description ?? string.Empty;
+                signals[row, "Desc"] = Convert.ToString(signal.ndr("SignalDesc").Value, CultureInfo.InvariantCulture);
                 signals[row, "Start"] = signal.Data.Cols > 0 ? signal.Data[0, 1] : 0.0;
                 signals[row, "End"] = signal.Data.Cols > 0 ? signal.Data[0, signal.Data.Cols] : 0.0;
 
@@ -81,8 +79,8 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 var compoundOf = new int[found.Count];
                 for (var c = 1; c <= compoundCount; c++)
                 {
-                    var expected = Convert.ToDouble(calibration[c, "RetTime"], CultureInfo.InvariantCulture);
-                    var window = expected * (calibration.hdr("RTWindow").Exists ? Convert.ToDouble(calibration.hdr("RTWindow").Value, CultureInfo.InvariantCulture) : 5.0) / 100.0;
+                    var expected = Helper.ConvertToDouble(calibration[c, "RetTime"]);
+                    var window = expected * Number(calibration, "RTWindow") / 100.0;
                     var nearest = Enumerable.Range(0, found.Count).Where(p => compoundOf[p] == 0 && Math.Abs(found[p].RetTime - expected) <= window)
                         .OrderBy(p => Math.Abs(found[p].RetTime - expected)).DefaultIfEmpty(-1).First();
                     if (nearest >= 0)
@@ -114,7 +112,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             {
                 compounds[c, "Name"] = calibration[c, "Name"];
                 compounds[c, "CalCompound"] = c;
-                var responseFactor = calibration.ColExists("AmtPerResp") ? Convert.ToDouble(calibration[c, "AmtPerResp"], CultureInfo.InvariantCulture) : 0.0;
+                var responseFactor = Helper.ConvertToDouble(calibration[c, "AmtPerResp"]);
                 compounds[c, "AmtPerResp"] = responseFactor;
                 if (compoundRows[c].Count > 0)
                 {
@@ -358,10 +356,9 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             return table;
         }
 
-        private static double Number(Tab table, string header, double defaultValue)
+        private static double Number(Tab table, string header)
         {
-            var value = table.hdr(header);
-            return value.Exists ? Convert.ToDouble(value.Value, CultureInfo.InvariantCulture) : defaultValue;
+            return Helper.ConvertToDouble(table.hdr(header).Value);
         }
 
         private sealed class Peak

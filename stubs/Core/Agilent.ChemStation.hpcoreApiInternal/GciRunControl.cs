@@ -89,14 +89,14 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                         if (spectra.TryGetValue(key, out registeredSpectrum))
                         {
                             var dad = (SPECPARAMS_DAD)arguments[1];
-                            dataFile.AddSpectrum(registeredSpectrum, dad.dTime, dad.fWlFrom, dad.fWlTo, dad.fWlStep, 0, (int[])arguments[2]);
+                            dataFile.AddSpectrum(registeredSpectrum, dad.dTime, dad.fWlFrom, dad.fWlTo, 0, (int[])arguments[2]);
                         }
                         break;
                     case "RawdataSendFLDSpectraDataLong":
                         if (spectra.TryGetValue(key, out registeredSpectrum))
                         {
                             var fld = (SPECPARAMS_FLD)arguments[1];
-                            dataFile.AddSpectrum(registeredSpectrum, fld.dTime, fld.fWlFrom, fld.fWlTo, fld.fWlStep, fld.fExWl, (int[])arguments[2]);
+                            dataFile.AddSpectrum(registeredSpectrum, fld.dTime, fld.fWlFrom, fld.fWlTo, fld.fExWl, (int[])arguments[2]);
                         }
                         break;
                 }

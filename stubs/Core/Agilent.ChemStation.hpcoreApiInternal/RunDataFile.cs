@@ -1,4 +1,4 @@
-// Stand-in for a data file of the core: the folder of a run in the instrument's data path; each signal the devices sent is a chromatogram file <detector><signal letter>.ch (as ChromFileReader reads it: times in minutes, values, the run's sample information), and the register file RAWDATA.REG keeps the spectra, one object each.
+// Stand-in for a data file of the core: the folder of a run in the instrument's data path; each signal the devices sent is a chromatogram file <detector><signal letter>.ch (as ChromFileReader reads it: times in minutes, values, the run's sample information), and the register file RAWDATA.REG keeps the spectra, one object each. The run (GciRunControl) makes its calls one at a time.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -36,30 +36,24 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         /// </summary>
         internal void AddSignalData(object device, RAWDATA_SIGNAL description, double[] minutes, double[] values)
         {
-            lock (objects)
+            var signal = SignalOf(device, description);
+            signal.Equidistant &= minutes == null;
+            for (var i = 0; i < values.Length; i++)
             {
-                var signal = SignalOf(device, description);
-                signal.Equidistant &= minutes == null;
-                for (var i = 0; i < values.Length; i++)
-                {
-                    signal.Minutes.Add(minutes != null ? minutes[i]
-                        : (signal.StartSeconds + (description.fPointsPerSec > 0 ? signal.Values.Count / description.fPointsPerSec : 0)) / 60.0);
-                    signal.Values.Add(values[i]);
-                }
+                signal.Minutes.Add(minutes != null ? minutes[i]
+                    : (signal.StartSeconds + (description.fPointsPerSec > 0 ? signal.Values.Count / description.fPointsPerSec : 0)) / 60.0);
+                signal.Values.Add(values[i]);
             }
         }
 
         /// <summary>The time (seconds) of the signal's first point.</summary>
         internal void SetSignalStartTime(object device, RAWDATA_SIGNAL description, double seconds)
         {
-            lock (objects)
-            {
-                SignalOf(device, description).StartSeconds = seconds;
-            }
+            SignalOf(device, description).StartSeconds = seconds;
         }
 
         /// <summary>Adds a spectrum of the device's registered spectrum: its values from the first to the last wavelength; exWavelength (a fluorescence spectrum's) 0 for none.</summary>
-        internal void AddSpectrum(RAWDATA_SPECTRUM description, double minutes, float from, float to, float step, float exWavelength, int[] values)
+        internal void AddSpectrum(RAWDATA_SPECTRUM description, double minutes, float from, float to, float exWavelength, int[] values)
         {
             var spectrum = new Obj(Obj.ObjType.WvlMtrxObj, true, false, 1, values.Length);
             spectrum.Append(new Ndr("Title", description.strTitle ?? string.Empty));
@@ -75,10 +69,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 spectrum.Data[0, i + 1] = values.Length > 1 ? from + i * (double)(to - from) / (values.Length - 1) : from;
                 spectrum.Data[1, i + 1] = values[i];
             }
-            lock (objects)
-            {
-                objects.Add(spectrum);
-            }
+            objects.Add(spectrum);
         }
 
         /// <summary>
@@ -89,32 +80,29 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         internal void Save()
         {
             var register = new Reg("RAWDATA");
-            lock (objects)
+            foreach (var detector in signals.Values.GroupBy(s => s.Device).Select(g => g.OrderBy(s => s.Description.nSignalID).ToList()))
             {
-                foreach (var detector in signals.Values.GroupBy(s => s.Device.Item1).Select(g => g.OrderBy(s => s.Device.Item2.nSignalID).ToList()))
+                for (var n = 0; n < detector.Count; n++)
                 {
-                    for (var n = 0; n < detector.Count; n++)
+                    var description = detector[n].Description;
+                    var name = (string.IsNullOrEmpty(description.strDetectorName) ? description.strStorageName : description.strDetectorName) + (char)('A' + n);
+                    var text = new StringBuilder();
+                    text.AppendLine("Detector=" + name).AppendLine("Signal=" + description.strDescription).AppendLine("DataAxisLabel=" + description.strUnit)
+                        .AppendLine("Equidistant=" + (detector[n].Equidistant ? "true" : "false"));
+                    foreach (var info in sampleInfo)
                     {
-                        var description = detector[n].Device.Item2;
-                        var name = (string.IsNullOrEmpty(description.strDetectorName) ? description.strStorageName : description.strDetectorName) + (char)('A' + n);
-                        var text = new StringBuilder();
-                        text.AppendLine("Detector=" + name).AppendLine("Signal=" + description.strDescription).AppendLine("DataAxisLabel=" + description.strUnit)
-                            .AppendLine("Equidistant=" + (detector[n].Equidistant ? "true" : "false"));
-                        foreach (var info in sampleInfo)
-                        {
-                            text.AppendLine(info.Key + "=" + info.Value);
-                        }
-                        for (var i = 0; i < detector[n].Values.Count; i++)
-                        {
-                            text.AppendLine(detector[n].Minutes[i].ToString("R", CultureInfo.InvariantCulture) + " " + detector[n].Values[i].ToString("R", CultureInfo.InvariantCulture));
-                        }
-                        File.WriteAllText(Path.Combine(Folder, name + ".ch"), text.ToString());
+                        text.AppendLine(info.Key + "=" + info.Value);
                     }
+                    for (var i = 0; i < detector[n].Values.Count; i++)
+                    {
+                        text.AppendLine(detector[n].Minutes[i].ToString("R", CultureInfo.InvariantCulture) + " " + detector[n].Values[i].ToString("R", CultureInfo.InvariantCulture));
+                    }
+                    File.WriteAllText(Path.Combine(Folder, name + ".ch"), text.ToString());
                 }
-                foreach (var obj in objects)
-                {
-                    register.AddObj(obj);
-                }
+            }
+            foreach (var obj in objects)
+            {
+                register.AddObj(obj);
             }
             register.SaveObj(Path.Combine(Folder, RawDataFileName), Reg.RegSaveMode.Selected, 1, 0);
         }
@@ -125,7 +113,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             Signal signal;
             if (!signals.TryGetValue(key, out signal))
             {
-                signals[key] = signal = new Signal(Tuple.Create(device, description));
+                signals[key] = signal = new Signal { Device = device, Description = description };
             }
             return signal;
         }
@@ -133,16 +121,12 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         private sealed class Signal
         {
             /// <summary>The device and its registration of the signal.</summary>
-            public readonly Tuple<object, RAWDATA_SIGNAL> Device;
+            public object Device;
+            public RAWDATA_SIGNAL Description;
             public readonly List<double> Minutes = new List<double>();
             public readonly List<double> Values = new List<double>();
             public double StartSeconds;
             public bool Equidistant = true;
-
-            public Signal(Tuple<object, RAWDATA_SIGNAL> device)
-            {
-                Device = device;
-            }
         }
     }
 }
