@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Xml.Linq;
 using Agilent.ChemStation.Instrument.Utils.ChemStationIni;
+using Agilent.ChemStation.IO;
 using Agilent.ClientServices;
 using Agilent.ClientServices.Storage;
 
@@ -304,13 +305,10 @@ namespace Agilent.ChemStation.Ecm
             return Path.GetFullPath(workingCopyLocation).TrimEnd(Path.DirectorySeparatorChar);
         }
 
-        /// <summary>The newest write time of the file, or of the folder and everything in it.</summary>
+        /// <summary>The newest write time of the file, or of the folder and the files in it.</summary>
         private static DateTime LastWriteTimeUtc(string path)
         {
-            var folder = new DirectoryInfo(path);
-            return folder.Exists
-                ? folder.EnumerateFileSystemInfos("*", SearchOption.AllDirectories).Select(i => i.LastWriteTimeUtc).Concat(new[] { folder.LastWriteTimeUtc }).Max()
-                : File.GetLastWriteTimeUtc(path);
+            return Directory.Exists(path) ? new CSMethodDocumentInfo(path).LastWriteTimeUtc : File.GetLastWriteTimeUtc(path);
         }
     }
 }

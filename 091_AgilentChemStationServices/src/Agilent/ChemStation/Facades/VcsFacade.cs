@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Agilent.ChemStation.IO;
 using Agilent.ClientServices.Storage;
 
 namespace Agilent.ChemStation.Facades
@@ -19,7 +20,7 @@ namespace Agilent.ChemStation.Facades
         }
 
         /// <summary>
-        /// The newest write time in the working copy (the file, or the folder and all it holds)
+        /// The newest write time in the working copy (the file, or the folder and the files in it)
         /// differs from the one the storage kept when the copy was last taken or given.
         /// </summary>
         public bool IsLocallyChanged(string workingCopyLocation)
@@ -45,10 +46,7 @@ namespace Agilent.ChemStation.Facades
 
         private static DateTime LastWriteTimeUtc(string path)
         {
-            var folder = new DirectoryInfo(path);
-            return folder.Exists
-                ? folder.EnumerateFileSystemInfos("*", SearchOption.AllDirectories).Select(i => i.LastWriteTimeUtc).Concat(new[] { folder.LastWriteTimeUtc }).Max()
-                : File.GetLastWriteTimeUtc(path);
+            return Directory.Exists(path) ? new CSMethodDocumentInfo(path).LastWriteTimeUtc : File.GetLastWriteTimeUtc(path);
         }
     }
 }
