@@ -59,14 +59,11 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                     return Run((string)p[0].Value, (string)p[1].Value, (string)p[2].Value, (int)(double)p[4].Value) ? 1.0 : 0.0;
                 case "LoadSequence_DAOnly":
                     // The sequence file (its folder ends with its separator) becomes the current sequence.
-                    var loaded = new Reg("_sequence");
-                    var file = ((string)p[0].Value + (string)p[1].Value).Replace('\\', Path.DirectorySeparatorChar);
-                    if (!loaded.LoadObj(file, 1, 0))
+                    var file = (string)p[0].Value + (string)p[1].Value;
+                    if (!Load("_sequence", file))
                     {
                         CmdHandler.ThrowCmdError(e, 1, "LoadSequence_DAOnly: cannot load " + file);
-                        return null;
                     }
-                    new RegLib(0).Append(loaded);
                     return null;
                 case "DeleteMethodsReg":
                     new RegLib(0).DeleteReg(MethodsRegister);
@@ -87,6 +84,18 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             return null;
         }
 
+        /// <summary>Loads a register file (the core's path, with '\\') into the register; false when there is no such file.</summary>
+        private static bool Load(string register, string file)
+        {
+            var loaded = new Reg(register);
+            if (!loaded.LoadObj(file.Replace('\\', Path.DirectorySeparatorChar), 1, 0))
+            {
+                return false;
+            }
+            new RegLib(0).Append(loaded);
+            return true;
+        }
+
         /// <summary>
         /// Mode 0: the sequence the register holds; mode 1: a sequence file, mode 2: a single sample's
         /// register file, loaded into the register (false when there is no such file). The run goes on
@@ -94,17 +103,11 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         /// </summary>
         private static bool Run(string register, string folder, string file, int mode)
         {
-            var regLib = new RegLib(0);
-            if (mode != 0)
+            if (mode != 0 && !Load(register, folder + file))
             {
-                var loaded = new Reg(register);
-                if (!loaded.LoadObj((folder + file).Replace('\\', Path.DirectorySeparatorChar), 1, 0))
-                {
-                    return false;
-                }
-                regLib.Append(loaded);
+                return false;
             }
-            var obj = regLib.reg(register).obj(1);
+            var obj = new RegLib(0).reg(register).obj(1);
             if (!obj.Exists)
             {
                 return false;

@@ -10,7 +10,7 @@ using Agilent.ChemStation.Util.CpProxyLib;
 
 namespace Agilent.ChemStation.hpcoreApiInternal
 {
-    public static class GciRunControl
+    internal static class GciRunControl
     {
         private static readonly object sync = new object();
         private static readonly Dictionary<Tuple<object, int>, RAWDATA_SIGNAL> signals = new Dictionary<Tuple<object, int>, RAWDATA_SIGNAL>();

@@ -30,18 +30,13 @@ namespace Agilent.ChemStation.hpcoreApiInternal
 
         private static string SendModule(CommandProcessor processor, string module, string instruction)
         {
-            if (!processor.IsRegistered("RCSendDevice$"))
-            {
-                // No instrument host runs a driver.
-                return string.Empty;
-            }
             try
             {
                 return Convert.ToString(processor.Evaluate("RCSendDevice$(\"" + module + "\", \"" + instruction.Replace("\"", "\"\"") + "\")"), CultureInfo.InvariantCulture);
             }
             catch (CpException)
             {
-                // The host knows no such module, or its driver could not reach it.
+                // No instrument host runs a driver (RCSendDevice$ unknown), the host knows no such module, or its driver could not reach it.
                 return string.Empty;
             }
         }
