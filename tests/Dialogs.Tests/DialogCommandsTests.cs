@@ -173,10 +173,12 @@ namespace Dialogs.Tests
 
             var dialog = CoreFixture.WaitForForm("DlgUpdate");
             var ok = CoreFixture.Find<Button>(dialog, "btOk");
-            CoreFixture.WaitUntil(() => CoreFixture.On(dialog, () => ok.Enabled));
+            var grid = CoreFixture.Find<DataGridView>(dialog, "dataGridViewItems");
+            // The dialog fills its grid after it enables OK.
+            CoreFixture.WaitUntil(() => CoreFixture.On(dialog, () => ok.Enabled && grid.Rows.Count > 0 && grid.Rows.Cast<DataGridViewRow>().All(r => r.DataBoundItem != null)));
             var listed = CoreFixture.On(dialog, () =>
             {
-                var rows = CoreFixture.Find<DataGridView>(dialog, "dataGridViewItems").Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row);
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row);
                 var text = string.Join(",", rows.Select(r => Path.GetFileName((string)r["Name"]) + ":" + r["LocalVersion"] + ">" + r["EcmVersion"] + ((bool)r["LocallyModified"] ? " changed" : "")));
                 CoreFixture.Find<ComboBox>(dialog, "cbSelection").SelectedIndex = 3;
                 ok.PerformClick();
