@@ -137,7 +137,7 @@ namespace Dialogs.Tests
             var deadline = DateTime.Now.AddSeconds(30);
             while (DateTime.Now < deadline)
             {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+                var form = Ui.OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
                 if (form != null)
                 {
                     return form;
@@ -152,7 +152,7 @@ namespace Dialogs.Tests
 
         public static bool IsOpen(string typeName)
         {
-            return Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == typeName && f.Visible);
+            return Ui.OpenForms().Any(f => f.GetType().Name == typeName && f.Visible);
         }
 
         public static void WaitUntil(Func<bool> condition)

@@ -55,7 +55,7 @@ namespace Dialogs.Tests
             var deadline = DateTime.Now.AddSeconds(30);
             while (DateTime.Now < deadline)
             {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && !handled.Contains(f));
+                var form = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible && !handled.Contains(f));
                 if (form != null)
                 {
                     handled.Add(form);
@@ -66,6 +66,21 @@ namespace Dialogs.Tests
                 Thread.Sleep(50);
             }
             throw new TimeoutException(typeName + " did not open; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
+        }
+
+        /// <summary>The open forms; read again when the forms' threads opened or closed one while the list was read.</summary>
+        public static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
         }
 
         /// <summary>The text of a message window.</summary>

@@ -79,8 +79,14 @@ namespace Agilent.ChemStation.UI.Dialogs
       mPaths = paths;
       mUt = ut;
       mSkipthis = skipthis;
-      // Collection runs on a worker thread so the dialog can show while the repository queries
-      // run.
+    }
+
+    // Collection runs on a worker thread so the dialog can show while the repository queries
+    // run; it starts once the dialog's window exists, so that the worker's calls reach the
+    // dialog's thread.
+    protected override void OnLoad(EventArgs e)
+    {
+      base.OnLoad(e);
       BackgroundCollection();
     }
     
@@ -242,7 +248,8 @@ namespace Agilent.ChemStation.UI.Dialogs
                   dr[columnImage] = unchanged;
                 }
 
-                dtItems.Rows.Add(dr);
+                // The table is bound to the grid: a row is added on the dialog's thread.
+                this.Invoke(new MethodInvoker(() => dtItems.Rows.Add(dr)));
               }
             }
           }
