@@ -174,8 +174,8 @@ namespace Dialogs.Tests
             var dialog = CoreFixture.WaitForForm("DlgUpdate");
             var ok = CoreFixture.Find<Button>(dialog, "btOk");
             var grid = CoreFixture.Find<DataGridView>(dialog, "dataGridViewItems");
-            // The dialog fills its grid after it enables OK.
-            CoreFixture.WaitUntil(() => CoreFixture.On(dialog, () => ok.Enabled && grid.Rows.Count > 0 && grid.Rows.Cast<DataGridViewRow>().All(r => r.DataBoundItem != null)));
+            // OK is enabled once the dialog has collected the items.
+            CoreFixture.WaitUntil(() => CoreFixture.On(dialog, () => ok.Enabled));
             var listed = CoreFixture.On(dialog, () =>
             {
                 var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row);
