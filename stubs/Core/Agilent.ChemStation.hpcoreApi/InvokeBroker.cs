@@ -14,7 +14,7 @@ namespace Agilent.ChemStation.hpcoreApi
             hThrdWnd = threadWindow.Handle;
         }
 
-        /// <summary>Whether a waiting caller keeps pumping its own messages.</summary>
+        /// <summary>Whether a waiting caller that runs a message loop keeps pumping its own messages.</summary>
         public bool UseMessagePump { get; set; }
 
         public IntPtr hThrdWnd { get; private set; }
@@ -40,7 +40,9 @@ namespace Agilent.ChemStation.hpcoreApi
             {
                 return method.DynamicInvoke(args);
             }
-            if (!UseMessagePump)
+            // A thread without a message loop has no messages of its own; under Mono its DoEvents would
+            // take the X events another window's thread waits for (a tree view's scroll then hung).
+            if (!UseMessagePump || !Application.MessageLoop)
             {
                 return threadWindow.Invoke(method, args);
             }
