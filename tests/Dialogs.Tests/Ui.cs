@@ -65,7 +65,7 @@ namespace Dialogs.Tests
                 }
                 Thread.Sleep(50);
             }
-            throw new TimeoutException(typeName + " did not open; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
+            throw new TimeoutException(typeName + " did not open; open: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")));
         }
 
         /// <summary>The open forms; read again when the forms' threads opened or closed one while the list was read.</summary>
