@@ -38,6 +38,9 @@ namespace Agilent.ChemStation.GCIDotNetInterface
 
         void AbortRun();
 
+        /// <summary>Makes the injection source the active one (an internal source by its ID, or the manual one), or the external one when not active.</summary>
+        void SwitchInjectionSource(bool bIsManualInjectionSource, int nInjectionSourceID, bool vbActive);
+
         void GetDriverItem(string strKey, ITEM_TYPE Type, out object objVal);
 
         void SetDriverItem(string strKey, ITEM_TYPE Type, object objVal);

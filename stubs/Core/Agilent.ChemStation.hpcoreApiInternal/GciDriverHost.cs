@@ -230,6 +230,11 @@ namespace Agilent.ChemStation.hpcoreApiInternal
                 // The raw data of the devices goes to the run's data file.
                 GciRunControl.OnRawdata(driver, name, arguments);
             }
+            else if (name == "EnableInjectionSource" && arguments.Length == 2)
+            {
+                // The core makes the injection source that the driver enables its active one.
+                ((IGCINetDriver)driver).SwitchInjectionSource(false, Convert.ToInt32(arguments[0]), Convert.ToBoolean(arguments[1]));
+            }
             else if (name == "QueryInformation" && arguments.Length == 2)
             {
                 // The core answers the driver's question about its folders and name.
