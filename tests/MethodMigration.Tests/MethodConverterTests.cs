@@ -168,6 +168,25 @@ namespace MethodMigration.Tests
         }
 
         [Fact]
+        public void SaveAndConvert_retires_the_pump_register_file_so_a_reload_does_not_convert_it_again()
+        {
+            Host.SetProductType("LC");
+            var method = MethodFolder("ONE.M");
+            WriteRegisterFile(Path.Combine(method, "lpmp1.reg"), "PumpType", 1.0, "Flow", 2.75);
+            var configXML = Host.CreatePumpConfigBO().SerializeCurrentConfig();
+            string methodXML;
+            IAuxTraceStorage[] auxTraces;
+            Assert.True(Load("PMP", method, configXML, out methodXML, out auxTraces).MethodConverted);
+
+            IConversionInfo info;
+            Host.Create<IChemStationSaveMethodConverter>(Host.ConverterClass).SaveAndConvert(new Host.Module("PMP", 1), method, configXML, methodXML, "", auxTraces, out info);
+
+            Assert.False(File.Exists(Path.Combine(method, "lpmp1.reg")));
+            Assert.True(File.Exists(Path.Combine(method, "lpmp1.BAK")));
+            Assert.False(Load("PMP", method, configXML, out methodXML, out auxTraces).MethodConverted);
+        }
+
+        [Fact]
         public void LoadAndConvert_leaves_the_default_method_alone()
         {
             Host.SetProductType("LC");

@@ -91,7 +91,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             try
                             {
                                 //change the reg file to BAK file
-                                System.IO.File.Move(fileDstFullName, fileDstFullName.Substring(0, fileDstFullName.Length - 4) + ".BAK");
+                                System.IO.File.Move(filesDst[i], filesDst[i].Substring(0, filesDst[i].Length - 4) + ".BAK");
                             }
                             catch
                             { }
