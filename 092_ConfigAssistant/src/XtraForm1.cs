@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ConfigAssistant
@@ -92,7 +93,13 @@ namespace ConfigAssistant
         private void btnLaunchConfigEd_Click(object sender, EventArgs e)
         {
             int choice = radioButton4.Checked ? 1 : 0;
-            if (Process.GetProcessesByName("InstConfigEditor").Length > 0)
+            // Under Mono the editor's process is named after the runtime; its command line names the editor.
+            if (Process.GetProcessesByName("InstConfigEditor").Length > 0 || Process.GetProcesses().Any(p =>
+            {
+                string cmdline = "/proc/" + p.Id + "/cmdline";
+                try { return File.Exists(cmdline) && File.ReadAllText(cmdline).Contains("InstConfigEditor.exe"); }
+                catch (IOException) { return false; } // the process ended meanwhile
+            }))
             {
                 MessageBox.Show(this, NLS_Resource.IDS_CONFIGEDITOR_RUNNING, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

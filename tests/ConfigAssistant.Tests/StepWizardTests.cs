@@ -192,6 +192,36 @@ namespace ConfigAssistant.Tests
         }
 
         [Fact]
+        public void Step5_RefusesASecondConfigurationEditorWhileOneRuns()
+        {
+            string ini = Path.Combine(program, "chemstation.ini");
+            string shipped = File.ReadAllText(ini);
+            Environment.SetEnvironmentVariable("windir", program);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (XtraForm1 form = Show())
+                    {
+                        ToResultPage(form, 0, "127.0.0.1");
+                        Ui.WithDialogs(form, form.btnLaunchConfigEd.PerformClick, d => ((Button)Ui.Find(d, "btnAnother")).PerformClick());
+                        ToResultPage(form, 0, "127.0.0.1");
+                        List<string> dialogs = Ui.WithDialogs(form, form.btnLaunchConfigEd.PerformClick, d => d.Close());
+                        Assert.Contains("The configuration editor is already running", dialogs.Single());
+                    }
+                });
+                Assert.Single(Editors(program), p => !p.HasExited);
+            }
+            finally
+            {
+                foreach (Process editor in Editors(program))
+                    editor.Kill();
+                File.WriteAllText(ini, shipped);
+                Environment.SetEnvironmentVariable("windir", null);
+            }
+        }
+
+        [Fact]
         public void TheConfigurationEditorItShipsReportsAnAutoConfigurationThatFindsNothing()
         {
             // The editor of the program's CORE folder on an LC instrument of the instrument host, run
