@@ -19,10 +19,9 @@ namespace MethodMigration.Tests
     /// </summary>
     public class MethodConverterTests : IDisposable
     {
-        // The converter matches the files by their upper-cased full paths; on a file system that
-        // tells case apart the CE method folder is therefore named in capitals (relative to the
-        // test's folder).
-        private readonly string folder = "MM" + Guid.NewGuid().ToString("N").ToUpperInvariant();
+        // A folder relative to the test's folder, named in small letters: the converter matches the
+        // files by their upper-cased paths, and renames them by their own.
+        private readonly string folder = "mm" + Guid.NewGuid().ToString("N");
 
         public void Dispose()
         {

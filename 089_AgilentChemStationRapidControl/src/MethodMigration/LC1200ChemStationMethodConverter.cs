@@ -146,7 +146,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     {
                         try
                         {
-                            System.IO.File.Move(fileDstFullName, fileDstFullName.Substring(0, fileDstFullName.Length - 4) + ".BAK");
+                            System.IO.File.Move(filesDst[i], filesDst[i].Substring(0, filesDst[i].Length - 4) + ".BAK");
                         }
                         catch
                         { }
@@ -157,7 +157,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     {
                         try
                         {
-                            System.IO.File.Move(fileDstFullName, fileDstFullName.Substring(0, fileDstFullName.Length - 4) + ".BAK");
+                            System.IO.File.Move(filesDst[i], filesDst[i].Substring(0, filesDst[i].Length - 4) + ".BAK");
                         }
                         catch
                         { }
@@ -418,7 +418,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     string fileFullName = files0[i].ToUpperInvariant();
                     if ((strKey.Contains("CE")) && (fileFullName.Contains("HPCE")))
                     {
-                        MigrateCEFile llf = new MigrateCEFile(fileFullName);
+                        MigrateCEFile llf = new MigrateCEFile(files0[i]);
                         if (llf.Migrate(xmlRCConfig, ref xmlRCMethodConverted, out auxTracesConverted))
                         {
                             conversionInfo = new ConversionInfoHelper(true, false, true);
@@ -428,7 +428,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 
                     if (strKey.Contains("DAD") && fileFullName.Contains("DA50D1"))
                     {
-                        Migrate1050DADFile llf = new Migrate1050DADFile(fileFullName);
+                        Migrate1050DADFile llf = new Migrate1050DADFile(files0[i]);
                         if (llf.Migrate(xmlRCConfig, ref xmlRCMethodConverted, out auxTracesConverted))
                         {
                             conversionInfo = new ConversionInfoHelper(true, false, false);
