@@ -31,6 +31,8 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
                 {
                     for (int row = 1; row <= calibrationTable.Rows; row++)
                     {
+                        try
+                        {
                         // Only rows flagged 1 in Column21 that carry a non-empty id in Column22
                         // are stored.
                         if (1 == (int)calibrationTable[row, "Column21"])
@@ -57,10 +59,15 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
                                 }
 
                                 // Add throws when the same id, level and signal appear twice; the
-                                // catch then stops the loop, so the rows after it are never
-                                // loaded.
+                                // catch then skips that row, and loading goes on with the next
+                                // one.
                                 this.istdPoints[internalStandardCompoundId][calibrationLevel].Add(signalIndex, newCalibrationPoint);
                             }
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            ErrorLogging.LogError(ex);
                         }
                     }
                 }

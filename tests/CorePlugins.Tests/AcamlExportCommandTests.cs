@@ -184,6 +184,22 @@ namespace CorePlugins.Tests
         }
 
         [Fact]
+        public void CalibrationPointsAfterADuplicateRowAreStillLoaded()
+        {
+            var table = new Agilent.ChemStation.Util.DopFacade.Tab("CalTab");
+            foreach (string column in new[] { "Column21", "Column23", "Column8", "Column42" }) table.AddColumn(column, 1);
+            table.AddColumn("Column22", "1");
+            table.AddColumn("Column12", 2.0);
+            table.AddColumn("Column15", 40.0);
+            table.AddRows(3);
+            table[3, "Column23"] = 2;
+
+            var repository = new Agilent.ChemStation.Ecm.AcamlExport.InternalStandardRepository(table);
+
+            Assert.Equal(40.0, repository.GetCalibrationPoint(1, 2, 1).Response);
+        }
+
+        [Fact]
         public void AFailingCommandReportsItsErrorAndCountsItInTheCoreVariables()
         {
             Core.Run("n = 0");
