@@ -694,7 +694,7 @@ namespace Agilent.AcamlWriter
                     // TryParse uses the current culture, so a decimal separator that does not
                     // match the locale makes the parse fail. An unparsable, empty or zero mass
                     // leaves Mass unset.
-                    if (double.TryParse(f.Mass, out temp))
+                    if (double.TryParse(f.Mass, NumberStyles.Float, CultureInfo.CurrentCulture, out temp))
                     {
                         if (temp != 0)
                         {
