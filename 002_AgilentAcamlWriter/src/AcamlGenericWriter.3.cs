@@ -1077,11 +1077,13 @@ namespace Agilent.AcamlWriter
         {
         // do not log the message
         Logging.LogWarning("XmlException occured during Acaml save - exception message not logged");
+        throw;
         }
       catch (Exception exception)
         {
-        // Errors are logged, not rethrown, so callers get no failure signal from Save.
+        // Errors are logged and rethrown, so callers learn that Save failed.
         Logging.LogError(exception);
+        throw;
         }
       }
     #endregion
