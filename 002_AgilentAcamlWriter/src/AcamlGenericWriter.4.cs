@@ -184,14 +184,17 @@ namespace Agilent.AcamlWriter
 
         if (acaml.Doc.Content.Injections != null && acaml.Doc.Content.Injections.MeasData.Count > 0)
         {
-          acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields = customFields;
+          if (acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields == null)
+          {
+            acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields = customFields;
+          }
           var customCheck = new Agilent.Acaml13.Databinding.CustomFieldType();
           customCheck.Name = "LogFileCheckSum";
           var value = new Agilent.Acaml13.Databinding.CustomFieldValueType();
           value.Type = DataTypeEnum.String;
           value.Text = System.Convert.ToBase64String(checksum);
           customCheck.Value = value;
-          acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields.CustomFields.Add(customCheck);
+          SetLogCustomField(acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields, 0, customCheck);
 
           customCheck = new Agilent.Acaml13.Databinding.CustomFieldType();
           customCheck.Name = "LogFileLength";
@@ -199,7 +202,7 @@ namespace Agilent.AcamlWriter
           value.Type = DataTypeEnum.String;
           value.Text = System.Convert.ToString(logFileLength, System.Globalization.CultureInfo.InvariantCulture);
           customCheck.Value = value;
-          acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields.CustomFields.Add(customCheck);
+          SetLogCustomField(acaml.Doc.Content.Injections.MeasData[0].ComplexCustomFields, 1, customCheck);
 
           try
           {
@@ -217,6 +220,19 @@ namespace Agilent.AcamlWriter
 
         }
       }
+    }
+
+    // The log fields are read from the start of the list, so they are placed there and replace older entries of the same name.
+    private static void SetLogCustomField(ComplexCustomFieldsType fields, int position, CustomFieldType field)
+    {
+      for (int i = fields.CustomFields.Count - 1; i >= 0; i--)
+      {
+        if (field.Name.Equals(fields.CustomFields[i].Name, StringComparison.Ordinal))
+        {
+          fields.CustomFields.RemoveAt(i);
+        }
+      }
+      fields.CustomFields.Insert(position, field);
     }
 
     // For the complete result-dataset (if enabled) we calculate a checksum will be calculated, which can be verified in Certification mode
