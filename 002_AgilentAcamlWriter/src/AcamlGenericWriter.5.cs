@@ -43,10 +43,10 @@ namespace Agilent.AcamlWriter
 
                 InjectionsType inj = acaml.Doc.Content.Injections;
 
-                // This prints the folder part of the path, everything before the last backslash.
-                // The path must contain a backslash, otherwise Substring(0, -1) throws
-                // ArgumentOutOfRangeException.
-                output.AppendLine("File Name: " + fileName.Substring(0, fileName.LastIndexOf("\\", StringComparison.Ordinal)));
+                // This prints the folder part of the path, everything before the last backslash or
+                // slash. A path without either prints an empty folder part.
+                int separatorIndex = fileName.LastIndexOfAny(new[] { '\\', '/' });
+                output.AppendLine("File Name: " + (separatorIndex < 0 ? string.Empty : fileName.Substring(0, separatorIndex)));
                 output.AppendLine("Creation Date: " + acaml.Doc.DocInfo.CreationDate.AsUtcDateTime.ToLocalTime().ToString());
 
                 if (acaml.Doc.Content.SampleParams.IdentParams[0].IsValidName)
@@ -114,7 +114,7 @@ namespace Agilent.AcamlWriter
                     QuantificationMethodEnum quantificationMethodEnum = QuantificationMethodEnum.NotInitialized;
                     // An unset quantitation method leaves the value as NotInitialized, which gives
                     // the generic "Amount" heading and no default unit.
-                    if (methodType.IsValidQuantitationMethod)
+                    if (methodType != null && methodType.IsValidQuantitationMethod)
                     {
                         quantificationMethodEnum = methodType.QuantitationMethod;
                     }

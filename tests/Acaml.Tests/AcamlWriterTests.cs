@@ -53,6 +53,36 @@ namespace Acaml.Tests
         }
 
         [Fact]
+        public void ReaderReadsTheFieldsAfterFewerThanThreeLimsIds()
+        {
+            string file = RunFiles.Write(Path.Combine(folder, "Run1", "sample.acaml"), "Seq A", "Std 1", 3);
+            ACAML acaml = RunFiles.Load(file);
+            acaml.Doc.Content.SampleParams.IdentParams[0].LimsIDS.RemoveAt(2);
+            using (var stream = new MemoryStream())
+            {
+                acaml.ToXmlStream(stream);
+                Agilent.Acaml13.Utilities.AcamlFile.Save(stream, file, true, true, true);
+            }
+
+            var sequence = new ReaderSequence();
+            var sample = new ReaderSample();
+            Reader.Read(file, ref sequence, ref sample);
+
+            Assert.Equal("L2", sample.LimsId2);
+            Assert.Equal("P1-A-03", sample.Location);
+        }
+
+        [Fact]
+        public void IntermediateResultOfARunNamesItsFolder()
+        {
+            string file = RunFiles.Write(Path.Combine(folder, "Run1", "sample.acaml"), "Seq A", "Std 1", 3);
+
+            string summary = AcamlGenericWriter.AddToIntermediateResult(file);
+
+            Assert.StartsWith("File Name: " + Path.Combine(folder, "Run1") + Environment.NewLine, summary);
+        }
+
+        [Fact]
         public void CreateSequenceMergesAllRunFilesBelowThePath()
         {
             RunFiles.Write(Path.Combine(folder, "Run1", "Run1.acam_"), "Seq A", "S1", 1);
