@@ -44,11 +44,20 @@ namespace Agilent.AcamlWriter
                         var sampleParamsType = acaml.Doc.Content.SampleParams;
                         sample.SampleName = sampleParamsType.IdentParams[0].Name;
                         sample.Comment = sampleParamsType.IdentParams[0].Description;
-                        // Assumes at least three LIMS IDs; fewer raises an exception, and every
-                        // later field is skipped.
-                        sample.LimsId1 = sampleParamsType.IdentParams[0].LimsIDS[0].Key;
-                        sample.LimsId2 = sampleParamsType.IdentParams[0].LimsIDS[1].Key;
-                        sample.LimsId3 = sampleParamsType.IdentParams[0].LimsIDS[2].Key;
+                        // Reads up to three LIMS IDs; missing ones keep their defaults.
+                        var limsIds = sampleParamsType.IdentParams[0].LimsIDS;
+                        if (limsIds != null && limsIds.Count > 0)
+                        {
+                            sample.LimsId1 = limsIds[0].Key;
+                        }
+                        if (limsIds != null && limsIds.Count > 1)
+                        {
+                            sample.LimsId2 = limsIds[1].Key;
+                        }
+                        if (limsIds != null && limsIds.Count > 2)
+                        {
+                            sample.LimsId3 = limsIds[2].Key;
+                        }
                         sample.Barcode = sampleParamsType.IdentParams[0].Barcode;
                         sample.Location = sampleParamsType.AcqParams[0].VialNumber;
                         sample.NumberInjections = (int)sampleParamsType.AcqParams[0].NumberOfInjections;
