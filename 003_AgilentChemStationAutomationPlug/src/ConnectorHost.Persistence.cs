@@ -44,7 +44,7 @@ namespace Agilent.ChemStation.AutomationPlugin
 
             try
             {
-                fileStream = new FileStream( fn, FileMode.Open );
+                fileStream = new FileStream( fn, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
                 data = new byte[fileStream.Length];
                 // The file is read in one call of up to 2 GB. The count returned is not checked
                 // against the length.
@@ -402,7 +402,7 @@ namespace Agilent.ChemStation.AutomationPlugin
         /// </summary>
         private string GetFilter( AutomationEnginePersistableType type )
         {
-            string ext = GetDefaultExtention( type ).Substring( 1 );
+            string ext = GetDefaultExtention( type ).TrimStart( '.' );
             string all = "*." + ext;
 
             string filter;
