@@ -1685,15 +1685,22 @@ namespace Agilent.ChemStation.AutomationPlugin
                 using( RegLib rl = new RegLib( m_hReglibId ) )
                 {
                     SourceReg = rl.reg( SampleInfoReg );
-                    // The register is locked but not unlocked here.
+                    // The register is locked for these reads and always unlocked afterwards.
                     SourceReg.Lock( false );
-                    method1 = (string)SourceReg.obj( FromObj ).tab( SampleInfoName ).hdr( "Method" ).Value;
-                    file1 = (string)SourceReg.obj( FromObj ).tab( SampleInfoName )[1, "SampleName"];
-                    vial1 = SourceReg.obj( FromObj ).tab( SampleInfoName )[1, "VialNumber"].ToString();
-                    method2 = method1;
-                    file2 = (string)SourceReg.obj( FromObj ).tab( SampleInfoName )[2, "SampleName"];
-                    vial2 = SourceReg.obj( FromObj ).tab( SampleInfoName )[2, "VialNumber"].ToString();
-                    SourceReg.SaveObj( path1, Reg.RegSaveMode.Selected, FromObj, ToObj );
+                    try
+                    {
+                        method1 = (string)SourceReg.obj( FromObj ).tab( SampleInfoName ).hdr( "Method" ).Value;
+                        file1 = (string)SourceReg.obj( FromObj ).tab( SampleInfoName )[1, "SampleName"];
+                        vial1 = SourceReg.obj( FromObj ).tab( SampleInfoName )[1, "VialNumber"].ToString();
+                        method2 = method1;
+                        file2 = (string)SourceReg.obj( FromObj ).tab( SampleInfoName )[2, "SampleName"];
+                        vial2 = SourceReg.obj( FromObj ).tab( SampleInfoName )[2, "VialNumber"].ToString();
+                        SourceReg.SaveObj( path1, Reg.RegSaveMode.Selected, FromObj, ToObj );
+                    }
+                    finally
+                    {
+                        SourceReg.Unlock();
+                    }
                 }
 
                 SequenceSet ss = new SequenceSet();
