@@ -245,26 +245,28 @@ namespace Agilent.ChemStation.AutomationPlugin
         /// <returns>bool value</returns>
         private bool AllPlaceHoldersClosed(string strToCheck)
         {
-            // This only toggles on '<', so the result is true when the string holds an even number
-            // of '<' characters. "<Date><Time>" gives true, "<Date>" gives false, and text with no
-            // '<' gives true.
+            // The result is true when every '<' is followed by its '>' and no '>' appears without
+            // an open '<'. "<Date><Time>" gives true, "<Date" or "Date>" gives false, and text with
+            // no '<' or '>' gives true.
             bool bOpenHolder = false;
+            bool bStrayClose = false;
 
             for (int nCounter = 0; nCounter < strToCheck.Length; nCounter++)
             {
                 if (strToCheck[nCounter] == '<')
                 {
-                    if (bOpenHolder)
+                    bOpenHolder = true;
+                }
+                else if (strToCheck[nCounter] == '>')
+                {
+                    if (!bOpenHolder)
                     {
-                        bOpenHolder = false;
+                        bStrayClose = true;
                     }
-                    else
-                    {
-                        bOpenHolder = true;
-                    }
+                    bOpenHolder = false;
                 }
             }
-            return !bOpenHolder;
+            return !bOpenHolder && !bStrayClose;
         }
         #endregion
 
@@ -1030,6 +1032,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                         // handling of the key still runs.
                         if (e.KeyValue == 188 || e.KeyValue == 190) return; //This restricts the period and comma character getting into the text box.     
                         AlphaNumericKeyPressed();
+                        if (errorProviderFilenameControl.GetError(btnOpenContext) == Localizable.FileName_TooLongName) e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -1120,7 +1123,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                 }
                 if (bShiftRight)
                 {
-                    if (richTxtReportFileName.Text[nCaretPos + nSelLength] == '<')
+                    if (nCaretPos + nSelLength < richTxtReportFileName.TextLength && richTxtReportFileName.Text[nCaretPos + nSelLength] == '<')
                     {
                         // The selection grows by five here and the default Shift+Right adds the
                         // sixth character, so a whole token is selected at once.
@@ -1253,8 +1256,8 @@ namespace Agilent.ChemStation.AutomationPlugin
         {
 
             // The saved selection is trimmed so that the copied text never begins or ends inside a
-            // placeholder. The start moves right while the text before it has an odd number of
-            // '<', and the end moves left while the text after it does.
+            // placeholder. The start moves right while the text before it leaves a placeholder
+            // open, and the end moves left while the text after it begins inside one.
             string subText = richTxtReportFileName.Text.Substring(nSelectionStart, nSelectionLength);
 
             if (!AllPlaceHoldersClosed(subText))
@@ -1452,7 +1455,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                         richTxtReportFileName.SelectionStart = 0;
                     }
 
-                    if (richTxtReportFileName.Text[richTxtReportFileName.Text.Length - 1] == ' ')
+                    if (richTxtReportFileName.Text.Length > 0 && richTxtReportFileName.Text[richTxtReportFileName.Text.Length - 1] == ' ')
                     {
                         richTxtReportFileName.Text = richTxtReportFileName.Text.Trim();
                         richTxtReportFileName.SelectionStart = richTxtReportFileName.Text.Length;
