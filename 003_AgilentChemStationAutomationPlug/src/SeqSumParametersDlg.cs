@@ -549,10 +549,11 @@ namespace Agilent.ChemStation.AutomationPlugin
         }
         private void FillExtendedStatistic(SequenceParameters sp)
         {
-            // Adds the 25 rows that the fixed indexes 0 to 24 below and in OK_Button_Click rely
-            // on. Row order must match the title table order and the SSP_CalculationValid numbers,
-            // offset by one.
-            ExtendedStatistics.Rows.Add(25);
+            // Adds, on the first fill only, the 25 rows that the fixed indexes 0 to 24 below and in
+            // OK_Button_Click rely on. Row order must match the title table order and the
+            // SSP_CalculationValid numbers, offset by one.
+            if (ExtendedStatistics.Rows.Count == 0)
+                ExtendedStatistics.Rows.Add(25);
             FillExtendedStatisticRow(0, TitleExtStatRetTime,              sp.bExtStatRetTime,                sp.ExtStatRetTimeLimit,               IsValidExtStatRetTime);
             FillExtendedStatisticRow(1, TitleExtStatPeakArea,             sp.bExtStatPeakArea,               sp.ExtStatPeakAreaLimit,              IsValidExtStatPeakArea);
             FillExtendedStatisticRow(2, TitleExtStatPeakHeight,           sp.bExtStatPeakHeight,             sp.ExtStatPeakHeightLimit,            IsValidExtStatPeakHeight);
