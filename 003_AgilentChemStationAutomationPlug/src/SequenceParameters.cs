@@ -1413,7 +1413,7 @@ namespace Agilent.ChemStation.AutomationPlugin{
 			string nsuri = "";
 			XPathNavigator navioration = paramXml.CreateNavigator();
 			if(navioration.MoveToChild("DataDir", nsuri)){
-				m_DataDir = navioration.InnerXml;
+				m_DataDir = navioration.Value;
 				navioration.MoveToParent();
 			}
 			if(navioration.MoveToChild("DataSeqSubdir", nsuri)){
