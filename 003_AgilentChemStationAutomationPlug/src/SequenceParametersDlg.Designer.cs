@@ -79,7 +79,7 @@ namespace Agilent.ChemStation.AutomationPlugin
       Prefix2.Visible = bIsLeadingLC ? true : bIsTrailingLC;
       Counter2.Visible = bIsLeadingLC ? true : bIsTrailingLC;
 
-      if (bIsLeadingLC)
+      if (bIsLeadingLC && (string.IsNullOrEmpty(ReportFileName.Text) || ReportFileName.Text == "GLPrpt"))
         ReportFileName.Text = "GLPrptF.txt";
 
       if (m_SeqParmsBox == SeqParmsBoxMode.GC)
