@@ -588,7 +588,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                 // The trimmed text is only used for the empty test; the untrimmed text is parsed,
                 // and TryParse allows leading and trailing white space. The flag is cleared before
                 // parsing, so a failed parse still leaves it false.
-                return double.TryParse(Volume, out dInjVolume);
+                return double.TryParse(Volume, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, g_ci, out dInjVolume);
             }
 
             // Parse RT_update from string.
@@ -670,9 +670,9 @@ namespace Agilent.ChemStation.AutomationPlugin
                 {
                     do
                     {
-                        bool isTranslatableName = true;
-                        // isTranslatableName is true only when a child name matched nothing or its
-                        // value failed to parse; in either case the read stops and returns false.
+                        bool isTranslatableName = false;
+                        // isTranslatableName is true only when a child's value failed to parse; that,
+                        // like a child name that matched nothing, stops the read and returns false.
                         if (CheckSampleChildNode(ref gotNumber, SampleNode.Name, "number"))
                         {
                             // The XML reader writes the backing fields directly, so the range
@@ -682,10 +682,12 @@ namespace Agilent.ChemStation.AutomationPlugin
                         }
                         else if (CheckSampleChildNode(ref gotVial, SampleNode.Name, "location"))
                         {
-                            // The value -999 is treated as an unreadable location and stops the
-                            // read.
+                            // The value -999 from text that is no number is treated as an
+                            // unreadable location and stops the read; a negative number, such as
+                            // the -1 written for blanks, is read as before.
                             m_Vial = host.ConvertToNumericVial(SampleNode.Value);
-                            isTranslatableName = m_Vial != -999;
+                            long number;
+                            isTranslatableName = m_Vial == -999 && !long.TryParse(SampleNode.Value, out number);
                         }
                         else if (CheckSampleChildNode(ref gotSampleName, SampleNode.Name, "name"))
                         {
@@ -726,20 +728,20 @@ namespace Agilent.ChemStation.AutomationPlugin
                         }
                         else if (CheckSampleChildNode(ref gotAmount, SampleNode.Name, "sampleamount"))
                         {
-                            isTranslatableName = !double.TryParse(SampleNode.Value, out m_Amount);
+                            isTranslatableName = !double.TryParse(SampleNode.Value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, g_ci, out m_Amount);
                         }
                         else if (CheckSampleChildNode(ref gotISTDAmt, SampleNode.Name, "istdamount"))
                         {
-                            isTranslatableName = !double.TryParse(SampleNode.Value, out m_ISTDAmt);
+                            isTranslatableName = !double.TryParse(SampleNode.Value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, g_ci, out m_ISTDAmt);
                         }
                         else if (CheckSampleChildNode(ref gotMultiplier, SampleNode.Name, "multipliers"))
                         {
-                            isTranslatableName = !double.TryParse(SampleNode.Value, out m_Multiplier);
+                            isTranslatableName = !double.TryParse(SampleNode.Value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, g_ci, out m_Multiplier);
                         }
 
                         else if (CheckSampleChildNode(ref gotDilution, SampleNode.Name, "dilution"))
                         {
-                            isTranslatableName = !double.TryParse(SampleNode.Value, out m_Dilution);
+                            isTranslatableName = !double.TryParse(SampleNode.Value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, g_ci, out m_Dilution);
                         }
                         else if (CheckSampleChildNode(ref gotDataFilename, SampleNode.Name, "datafilename"))
                         {
@@ -785,8 +787,10 @@ namespace Agilent.ChemStation.AutomationPlugin
                         {
                             // do nothing right now.
                         }
-                        else if (isTranslatableName)
+                        else
                             return false;    // Don't know what it is.
+                        if (isTranslatableName)
+                            return false;
                     } while (SampleNode.MoveToNext());
 
                     // Returns the navigator to the sample node so the caller's MoveToNext steps to
