@@ -131,13 +131,13 @@ namespace Agilent.ChemStation.Util.DaUtil
 
                                     // Once OAP is set, the ASTM values are skipped. The drift and
                                     // wander fields are reset first, so each window reports only
-                                    // its own segments. SIG_NegDrift is not reset here and carries
-                                    // over between windows.
+                                    // its own segments.
                                     if (!OAP && checkASTM_noiseCalculation(fromTime, toTime)>1)
                                     {
                                         SIG_ASTM_noise = -1.0;
                                         SIG_wander = -1.0;
                                         SIG_PosDrift = -99999.0;
+                                        SIG_NegDrift = 99999.0;
 
                                         ASTM_noiseCalculation(objNum);
 
@@ -173,10 +173,9 @@ namespace Agilent.ChemStation.Util.DaUtil
                         }
                         // Closes the per-signal chain into a ring: the last noise row points back
                         // to the first, so a walk starting at "firstNoise" comes back to its
-                        // start. If no window was evaluated for this signal, this writes to
-                        // whatever noiseLast still holds from an earlier signal, which is zero for
-                        // the first one.
-                        m_NoiseTab[noiseLast, "nextNoiseSignal"] = noiseFirst;
+                        // start. If no window was evaluated for this signal, no ring is written.
+                        if (!firstNoise)
+                            m_NoiseTab[noiseLast, "nextNoiseSignal"] = noiseFirst;
                     }
                 }
                 calcSignalNoiseRatio();
@@ -279,6 +278,7 @@ namespace Agilent.ChemStation.Util.DaUtil
             // start row. Windows that end before the peak are measured from their end, and windows
             // that start at or after it from their start. A window that contains the peak fits
             // neither branch and is never chosen.
+            if (firstNoiseIdx > 0)
             do
             {
                 // check first free noise table index exists
