@@ -156,6 +156,40 @@ namespace Dialogs.Tests
         }
 
         [Fact]
+        public async Task DataCleanupSelectsTheRunsOlderThanAWeekUnderAGermanDateFormat()
+        {
+            var data = Path.Combine(core.Root, "cleanupWeek");
+            foreach (var name in new[] { "OLD.D", "NEW.D" })
+            {
+                Directory.CreateDirectory(Path.Combine(data, name));
+                Vcs.Import(Path.Combine(data, name), "/Lab/CleanupWeek/" + name, "acquired");
+            }
+            Directory.SetLastWriteTime(Path.Combine(data, "OLD.D"), DateTime.Now.AddDays(-10));
+            var run = core.ExecuteAsync("DataCleanup \"" + data + "\", \"\", 0");
+
+            var dialog = CoreFixture.WaitForForm("DlgDataCleanup");
+            var selected = CoreFixture.On(dialog, () =>
+            {
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    CoreFixture.Find<ComboBox>(dialog, "cbSelection").SelectedIndex = 6;
+                    var rows = CoreFixture.Find<DataGridView>(dialog, "dataGridViewDirs").Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem).Row);
+                    return string.Join(",", rows.Where(r => (bool)r["Selected"]).Select(r => Path.GetFileName((string)r["Directory"])));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                    CoreFixture.Find<Button>(dialog, "btCancel").PerformClick();
+                }
+            });
+
+            Assert.True(await CoreFixture.Done(run));
+            Assert.Equal("OLD.D", selected);
+        }
+
+        [Fact]
         public async Task EcmDlgUpdateUpdatesTheItemsWithNewerVersions()
         {
             var methods = Path.Combine(core.Root, "methods");

@@ -797,13 +797,13 @@ namespace Agilent.ChemStation.UI.Dialogs
 				case Selections.SelectOlderThanToday:
 					DateTime now = DateTime.Now;
 					now = now.Subtract(TimeSpan.FromDays(1));
-					string dayAgo = "#" + now.ToString() + "#";
+					string dayAgo = "#" + now.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#";
 					SelectRows("[LastModified]<" + dayAgo);
 					break;
 				case Selections.SelectOlderThanOneWeek:
 					now = DateTime.Now;
 					now = now.Subtract(TimeSpan.FromDays(7));
-					string weekAgo = "#" + now.ToString() + "#";
+					string weekAgo = "#" + now.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#";
 					SelectRows("[LastModified]<" + weekAgo);
 					break;
 			}
