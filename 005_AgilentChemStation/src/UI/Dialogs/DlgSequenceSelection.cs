@@ -98,6 +98,10 @@ namespace Agilent.ChemStation.UI.Dialogs
 			{
 				 // No read permission to mDir. (p.e.NAS, C: or other not allowed dir.
 			}
+			catch (IOException)
+			{
+				// mDir became unreachable or a path was too long; no files from this root.
+			}
 		}
 
 		/// <summary>
