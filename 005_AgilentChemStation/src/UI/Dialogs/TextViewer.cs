@@ -140,7 +140,10 @@ namespace Agilent.ChemStation.UI.Dialogs
                 txt = txt + str + "\r\n";
             }
 
-            Clipboard.SetText(txt);
+            if (!String.IsNullOrEmpty(txt))
+            {
+                Clipboard.SetText(txt);
+            }
         }
     }
 }
