@@ -250,6 +250,7 @@ namespace Agilent.ChemStation.Util.Containermigration
             using (RegLib regLib = new RegLib(hpcore.hRegLibId))
             {
                 string destinationPath = this.tbDestination.Text;
+                bool destinationChecked = false;
                 // Paired with BspEnable in the outer finally, so it is re-enabled on every path,
                 // including the early returns.
                 regLib.BspDisable();
@@ -278,6 +279,8 @@ namespace Agilent.ChemStation.Util.Containermigration
                             SetError(Resources.ErrorDestinationNotEmpty);
                             return;
                         }
+
+                        destinationChecked = true;
                     }
 
                     string seqFile = this.tbSequence.Text;
@@ -473,9 +476,16 @@ namespace Agilent.ChemStation.Util.Containermigration
                 }
                 catch (System.Exception ex)
                 {
-                    // Any exception empties the destination folder. The message, inner exception
-                    // and stack trace are all logged.
-                    SetError(ex.Message, destinationPath);
+                    // Once the destination was confirmed empty, any exception empties it again. The
+                    // message, inner exception and stack trace are all logged.
+                    if (destinationChecked)
+                    {
+                        SetError(ex.Message, destinationPath);
+                    }
+                    else
+                    {
+                        SetError(ex.Message);
+                    }
                     if (ex.InnerException != null)
                     {
                         AddLog(ex.InnerException.ToString());
