@@ -831,7 +831,7 @@ public class SampleInfo : Form
         // the selected method, matching how Init laid out the dialog.
         if (this.mMode != Mode.Standard)
         {
-            this.Form2Data(this.mMediator.MethodInjectors(this.mData.Method));
+            this.Form2Data(this.mMediator.MethodInjectors(this.textBoxMethod.Text));
         }
         else
         {
