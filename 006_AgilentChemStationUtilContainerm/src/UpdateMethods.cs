@@ -15,6 +15,28 @@ namespace Agilent.ChemStation.Util.Containermigration
         {
         }
 
+        private static string GetUniqueDestMethod(Tab t_seqmethods, string methodName)
+        {
+            string destName = methodName;
+            int suffix = 1;
+            bool taken = true;
+            while (taken)
+            {
+                taken = false;
+                for (int r = 1; r <= t_seqmethods.Rows; r++)
+                {
+                    if (String.Compare(destName, (string)t_seqmethods[r, "DestMethod"], StringComparison.OrdinalIgnoreCase) == 0)
+                    {
+                        taken = true;
+                        destName = methodName + "_" + suffix.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        suffix++;
+                        break;
+                    }
+                }
+            }
+            return destName;
+        }
+
         enum CopyMode
         {
             DoNotCopy,
@@ -214,10 +236,11 @@ namespace Agilent.ChemStation.Util.Containermigration
                                 {
                                     // does not exist
                                     int newrow = (t_seqmethods.Rows) + 1;
+                                    string destMethod = GetUniqueDestMethod(t_seqmethods, methodName);
                                     t_seqmethods.AddRows(1);
                                     t_seqmethods[newrow, "MethodPath"] = originalMethodPath;
                                     t_seqmethods[newrow, "OrigMethod"] = methodName;
-                                    t_seqmethods[newrow, "DestMethod"] = methodName;
+                                    t_seqmethods[newrow, "DestMethod"] = destMethod;
 
                                     staticmethods.CopyDir(originalMethodPath + ".M", System.IO.Path.Combine(resultPath, t_seqmethods[newrow, "DestMethod"] + ".M"));
 

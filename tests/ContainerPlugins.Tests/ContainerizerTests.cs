@@ -233,6 +233,23 @@ namespace ContainerPlugins.Tests
             Assert.DoesNotContain(updates, l => l.StartsWith("ECPMSG_ERROR", StringComparison.Ordinal));
         }
 
+        [Fact]
+        public void UpdateMethodsCopiesSameNamedMethodsOfTwoFoldersApart()
+        {
+            var root = core.NewFolder();
+            var result = Folder(root, "result");
+            File.WriteAllText(Path.Combine(Folder(Folder(root, "one"), "A.M"), "acq.txt"), "one");
+            File.WriteAllText(Path.Combine(Folder(Folder(root, "two"), "A.M"), "acq.txt"), "two");
+            core.NewRegister("_sequence", Object(Table("SeqParm").Header("SeqType", 0), Table("seqtable1", ("Method", "")).Row("Method", root + "\\one\\A").Row("Method", root + "\\two\\A"), Table("seqtable2", ("Method", ""))));
+            Assert.True(core.Execute("CreateMethodsReg"));
+
+            Assert.True(core.Execute("Container_UpdateMethods \"" + root + "\", \"" + result + "\""));
+
+            var rows = core.Register("_sequence").obj(1).tab("seqtable1");
+            Assert.Equal("one", File.ReadAllText(Path.Combine(result, rows[1, "Method"] + ".M", "acq.txt")));
+            Assert.Equal("two", File.ReadAllText(Path.Combine(result, rows[2, "Method"] + ".M", "acq.txt")));
+        }
+
         [Theory]
         [InlineData(1, true)]
         [InlineData(0, false)]
