@@ -208,6 +208,8 @@ namespace Agilent.ClientServices
                 {
                     CustomSettings.Add(reader.GetAttribute("Key"), reader.GetAttribute("Value"));
                 } while (reader.ReadToNextSibling("CustomSetting"));
+
+                reader.ReadEndElement();
             }
             else
             {
