@@ -18,7 +18,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             {
                 // Inherited attributes are searched too, so an overriding property without the
                 // attribute still gets the base property's value.
-                foreach (Attribute attr in pi.GetCustomAttributes(true))
+                foreach (Attribute attr in Attribute.GetCustomAttributes(pi, true))
                 {
                     noLimitCheckAttribute = attr as NoLimitCheckAttribute;
                     if (noLimitCheckAttribute != null)
@@ -36,7 +36,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             // search the attribute
             if (pi != null)
             {
-                foreach (Attribute attr in pi.GetCustomAttributes(true))
+                foreach (Attribute attr in Attribute.GetCustomAttributes(pi, true))
                 {
                     includeIntoReportAttribute = attr as IncludeIntoReportAttribute;
                     if (includeIntoReportAttribute != null)
