@@ -555,8 +555,8 @@ namespace Agilent.DriverBase.DriverBaseBO
                         //For list properties
                         else if (IsListProperty(propertiescurrent[i]))
                         {
-                            System.Collections.IList propertycollectioninitial = (System.Collections.IList)(propertiescurrent[i].GetValue(initialObj, null));
-                            System.Collections.IList propertycollectionupdated = (System.Collections.IList)(propertiescurrent[i].GetValue(updatedObj, null));
+                            System.Collections.IList propertycollectioninitial = (System.Collections.IList)(propertiescurrent[i].GetValue(initialObj, null)) ?? new List<object>();
+                            System.Collections.IList propertycollectionupdated = (System.Collections.IList)(propertiescurrent[i].GetValue(updatedObj, null)) ?? new List<object>();
                             //get 'xyz'Specified value
                             System.Reflection.PropertyInfo specifiedinfo = objtypeinitial.GetProperty(propertiescurrent[i].Name + SPECIFIED);
                             // A list whose xyzSpecified flag is false counts as empty. If one side
@@ -708,8 +708,8 @@ namespace Agilent.DriverBase.DriverBaseBO
                     //For list properties
                     else if (IsListProperty(propertiescurrent[i]))
                     {
-                        System.Collections.IList propertycollectioninitial = (System.Collections.IList)(propertiescurrent[i].GetValue(initialObj, null));
-                        System.Collections.IList propertycollectionupdated = (System.Collections.IList)(propertiescurrent[i].GetValue(updatedObj, null));
+                        System.Collections.IList propertycollectioninitial = (System.Collections.IList)(propertiescurrent[i].GetValue(initialObj, null)) ?? new List<object>();
+                        System.Collections.IList propertycollectionupdated = (System.Collections.IList)(propertiescurrent[i].GetValue(updatedObj, null)) ?? new List<object>();
                         // Lists of different lengths are different at once, with no need to look
                         // at their entries.
                         if (propertycollectioninitial.Count != propertycollectionupdated.Count)
@@ -848,7 +848,7 @@ namespace Agilent.DriverBase.DriverBaseBO
                     {
                         // List entries are reported whole, one entry per element with its index.
                         // They are not traversed any further.
-                        IList TraversObjList = (IList)(properties[i].GetValue(TraversObj, null));
+                        IList TraversObjList = (IList)(properties[i].GetValue(TraversObj, null)) ?? new List<object>();
                         for (int j = 0; j < TraversObjList.Count; j++)
                         {
                             if (operation == OperationEnum.Added)
