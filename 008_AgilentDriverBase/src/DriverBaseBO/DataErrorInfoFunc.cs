@@ -32,6 +32,10 @@ namespace Agilent.DriverBase.DriverBaseBO
                 if (AttributeHelper.HasNoLimitCheckAttribute(prop))
                     continue;
 
+                // Indexers cannot be read without arguments.
+                if (prop.GetIndexParameters().Length > 0)
+                    continue;
+
                 val = prop.GetValue(obj, null);
                 // Strings are enumerable too, so a string value is walked char by char and
                 // contributes nothing.
@@ -39,6 +43,10 @@ namespace Agilent.DriverBase.DriverBaseBO
                 {
                     foreach (object item in (System.Collections.IEnumerable)val)
                     {
+                        if (item is IDataErrorInfo)
+                        {
+                            errorstring = AppendErrorToErrorString(((IDataErrorInfo)item).Error, errorstring);
+                        }
                         errorstring = AppendErrorToErrorString(GetChildErrorInfo(item), errorstring);
                     }
                 }
