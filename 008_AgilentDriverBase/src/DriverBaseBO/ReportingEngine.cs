@@ -672,7 +672,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 									break;
 								}
 							}
-							output2.AppendFormat(FormatAlignedText(txt, descriptor.ColWidth, TextAlignment.Right));
+							output2.Append(FormatAlignedText(txt, descriptor.ColWidth, TextAlignment.Right));
 							colIndex += descriptor.ColWidth;
 						}
 						output2.AppendLine();
@@ -1415,7 +1415,10 @@ namespace Agilent.DriverBase.DriverBaseBO
 					}
 
 					object complexType = propInfo.GetValue(obj, null);
-					AddColumns(bo, parentRow, complexType, AppendNameToPath(propInfo.Name, path));
+					if (complexType != null)
+					{
+						AddColumns(bo, parentRow, complexType, AppendNameToPath(propInfo.Name, path));
+					}
 				}
 			}
         }
@@ -1578,7 +1581,10 @@ namespace Agilent.DriverBase.DriverBaseBO
 					parentSection.Tables.Add(table);
 
 					IList list = (IList)(propInfo.GetValue(obj, null));
-					RecursiveCreateTableReport(bo, table, list, AppendNameToPath(propInfo.Name, path));
+					if (list != null)
+					{
+						RecursiveCreateTableReport(bo, table, list, AppendNameToPath(propInfo.Name, path));
+					}
 				}
 				else if (typeof(IBusinessObject).IsAssignableFrom(propInfo.PropertyType))
 				{
@@ -1611,7 +1617,10 @@ namespace Agilent.DriverBase.DriverBaseBO
 					parentSection.Sections.Add(currentSection);
 
 					object complexType = propInfo.GetValue(obj, null);
-					RecursiveCreateSectionReport(bo, currentSection, complexType, AppendNameToPath(propInfo.Name, path));
+					if (complexType != null)
+					{
+						RecursiveCreateSectionReport(bo, currentSection, complexType, AppendNameToPath(propInfo.Name, path));
+					}
 				}
 			}
         }
