@@ -247,7 +247,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             }
             // The serialized TraceName is a resource key. The localized text is stored, and it is
             // null if the key is not found.
-            TraceName = resourceManager.GetString(enhObj.TraceName);
+            TraceName = enhObj.TraceName == null ? null : resourceManager.GetString(enhObj.TraceName);
             TraceTypeSpecified = enhObj.TraceTypeSpecified;
             if (TraceTypeSpecified)
             {
