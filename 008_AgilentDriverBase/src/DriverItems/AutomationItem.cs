@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Reflection;
 
@@ -51,11 +52,11 @@ namespace Agilent.DriverBase.DriverItems
             if (!string.IsNullOrEmpty(validationResult))
             {
                 // The property is read by reflection only to quote the rejected value in the
-                // message; value.ToString() throws if the property value is null.
+                // message; a null property value is quoted as an empty string.
                 PropertyInfo property = owner.GetType().GetProperty(propertyName);
                 object value = property.GetValue(owner, null);
 
-                return AutomationItemResult.InvalidValue(ID, value.ToString(), validationResult);
+                return AutomationItemResult.InvalidValue(ID, Convert.ToString(value), validationResult);
             }
             
             return AutomationItemResult.Ok();

@@ -272,8 +272,8 @@ namespace Agilent.DriverBase.DriverItems
 
 		/// <summary>
 		/// Returns Ok when the indexer gives null or an empty message. Otherwise it reads the
-		/// property by reflection to report its value; a property of that name must exist and must
-		/// not be null.
+		/// property by reflection to report its value; a property of that name must exist, and a
+		/// null value is shown as empty.
 		/// </summary>
 		protected static IAutomationItemResult ValidateValueUsingIDataErrorInfo(string id,IDataErrorInfo owner,string propertyName)
 		{
@@ -283,7 +283,7 @@ namespace Agilent.DriverBase.DriverItems
 				PropertyInfo info = owner.GetType().GetProperty(propertyName);
 				object value = info.GetValue(owner,null);
 
-				return AutomationItemResult.InvalidValue(id,value.ToString(),message);
+				return AutomationItemResult.InvalidValue(id,Convert.ToString(value),message);
 			}
 
 			return AutomationItemResult.Ok();

@@ -98,7 +98,7 @@ namespace Agilent.LCDrivers.DriverItems
             string id, IDataErrorInfo owner, string propertyName)
         {
             // An empty or null error string means valid. Otherwise the property is read by
-            // reflection to show the offending value, and a null value makes ToString throw.
+            // reflection to show the offending value, and a null value is shown as empty.
             string error = owner[propertyName];
 
             if (!string.IsNullOrEmpty(error))
@@ -107,7 +107,7 @@ namespace Agilent.LCDrivers.DriverItems
                     = owner.GetType().GetProperty(propertyName);
 
                 object value = pi.GetValue(owner, null);
-                return AutomationItemResult.InvalidValue(id, value.ToString(), error);
+                return AutomationItemResult.InvalidValue(id, Convert.ToString(value), error);
             }
 
             return AutomationItemResult.Ok();
