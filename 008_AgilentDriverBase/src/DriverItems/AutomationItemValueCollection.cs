@@ -126,21 +126,21 @@ namespace Agilent.DriverBase.DriverItems
         }
         
         /// <summary>
-        /// The returned entry is not the stored one, because AddEntry stores a copy. Changes to the
-        /// returned object are lost.
+        /// The returned entry is the copy that AddEntry stores, so changes to the returned object
+        /// reach the collection.
         /// </summary>
         public IAutomationItemValue AddNewEntry(string entryID)
         {
             IAutomationItemValue entry = m_description.CreateElementValue(entryID);
             AddEntry(entry);
-            return entry;
+            return m_entries[m_entries.Count - 1];
         }
 
         public IAutomationItemValue InsertNewEntry(int index, string entryID)
         {
             IAutomationItemValue entry = m_description.CreateElementValue(entryID);
             InsertEntry(index, entry);
-            return entry;
+            return m_entries[index];
         }
 
         public string ID
