@@ -106,11 +106,13 @@ namespace Agilent.DriverBase.DriverItems
         /// </summary>
         protected virtual Enum Map(string id)
         {
+            InitDiscreteValues();
             return m_valuesByID[id];
         }
 
         protected virtual string Map(Enum value)
         {
+            InitDiscreteValues();
             return m_idsByValue[value];
         }
 
