@@ -448,6 +448,11 @@ namespace Agilent.DriverBase.DriverItems
 			return AutomationItemResult.Ok();
 		}
 
+		protected internal override IAutomationItemResult CheckValidationResult(IProgramInstruction programInstruction)
+		{
+			return CheckValidationResult((TEntry)programInstruction);
+		}
+
 		protected internal virtual IAutomationItemResult CheckValidationResult(TEntry programInstruction)
 		{
 			return base.CheckValidationResult(programInstruction);
