@@ -450,6 +450,11 @@ namespace Agilent.DriverBase.DriverItems
 			return AutomationItemResult.Ok();
 		}
 
+		protected internal override IAutomationItemResult CheckValidationResult(ITimetableEntry timeTableEntry)
+		{
+			return CheckValidationResult((TEntry)timeTableEntry);
+		}
+
 		protected internal virtual IAutomationItemResult CheckValidationResult(TEntry timeTableEntry)
 		{
 			return base.CheckValidationResult(timeTableEntry);
