@@ -421,12 +421,12 @@ namespace Agilent.DriverBase.DriverLibrary
         #region Methods from ICollection<T>
 
         /// <summary>
-        /// Unlike the other write members of the read-only interfaces, this one forwards and really
-        /// empties the list.
+        /// Like the other write members of the read-only interfaces, this one is refused.
         /// </summary>
         void ICollection<TIfc>.Clear()
         {
-            ((ICollection<TData>)m_innerList).Clear();
+            // Illegal operation
+            throw new System.Exception("The method or operation is not implemented.");
         }
 
         void ICollection<TIfc>.Add(TIfc item)
