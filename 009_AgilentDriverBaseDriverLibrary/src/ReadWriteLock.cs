@@ -18,14 +18,14 @@ namespace Agilent.DriverBase.DriverLibrary
         private ReaderWriterLock m_sync;
 
         /// <summary>
-        /// The wrapped lock is created lazily; two threads entering at once on a fresh instance
-        /// could each create one.
+        /// The wrapped lock is created lazily; threads entering at once on a fresh instance
+        /// all end up using the same one.
         /// </summary>
         public void EnterReaderLock()
         {
             if (m_sync == null)
             {
-                m_sync = new ReaderWriterLock();
+                Interlocked.CompareExchange(ref m_sync, new ReaderWriterLock(), null);
             }
 
             //use a infinite timeout, since we are relying
@@ -50,7 +50,7 @@ namespace Agilent.DriverBase.DriverLibrary
         {
             if (m_sync == null)
             {
-                m_sync = new ReaderWriterLock();
+                Interlocked.CompareExchange(ref m_sync, new ReaderWriterLock(), null);
             }
 
             //use a infinite timeout, since we are relying
