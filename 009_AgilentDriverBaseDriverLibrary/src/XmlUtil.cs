@@ -18,7 +18,7 @@ namespace Agilent.DriverBase.DriverLibrary
             {
                 if (xmlSchema.Version == null)
                 {
-                    return xmlSchema.Version;
+                    return "0.0.0";
                 }
 
                 string[] vers = xmlSchema.Version.Split('.');
