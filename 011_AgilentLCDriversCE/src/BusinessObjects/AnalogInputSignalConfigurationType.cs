@@ -38,7 +38,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
     ///     }
     ///   </code>
     /// </example>
-    public sealed class AnalogInputSignalConfigurationType : ConfigPart, IAnalogInputSignalConfiguration
+    public class AnalogInputSignalConfigurationType : ConfigPart, IAnalogInputSignalConfiguration
     {
         private bool m_enabled;
         private string m_signalName;
@@ -217,7 +217,8 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
             base.OnCopyFrom(src);
             Enabled = ((AnalogInputSignalConfigurationType)src).Enabled;
             Multiplier = ((AnalogInputSignalConfigurationType)src).Multiplier;
-            SignalName = ((AnalogInputSignalConfigurationType)src).SignalName;
+            var srcSignal = (AnalogInputSignalConfigurationType)src;
+            SignalName = ContainsInfrastructureData && srcSignal.ContainsInfrastructureData ? srcSignal.m_signalName : srcSignal.SignalName;
             SignalUnit = ((AnalogInputSignalConfigurationType)src).SignalUnit;
             Multiplier_Unit = ((AnalogInputSignalConfigurationType)src).Multiplier_Unit;
             Multiplier_FormatString = ((AnalogInputSignalConfigurationType)src).Multiplier_FormatString;
