@@ -38,7 +38,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
     ///     }
     ///   </code>
     /// </example>
-    public sealed class CEDeviceSettings : LCDeviceSettingsType, ICEDeviceSettings
+    public class CEDeviceSettings : LCDeviceSettingsType, ICEDeviceSettings
     {
         /// <summary>
         /// Adds no settings beyond the base type; the configuration must be a CEConfig.

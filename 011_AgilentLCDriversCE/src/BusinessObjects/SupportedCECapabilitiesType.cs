@@ -35,7 +35,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
     ///     }
     ///   </code>
     /// </example>
-    public sealed class SupportedCECapabilitiesType : DeviceCapabilitiesPart, ISupportedCECapabilities
+    public class SupportedCECapabilitiesType : DeviceCapabilitiesPart, ISupportedCECapabilities
     {
         /// <summary>
         /// Declares no capabilities of its own; it only ties the part to the module-level
