@@ -2052,7 +2052,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 							break;
 						case "Stoptime":
 							var extension_var11 = (SampleExtensionValueDouble)item;
-							cmds += String.Format(@";STPT {0}", extension_var11.Value);
+							cmds += String.Format(CultureInfo.InvariantCulture, @";STPT {0}", extension_var11.Value);
 							// The stop time is also written into MasterMethod and the mode is
 							// forced to Value, so the progress totals follow the per-sample value.
 							MasterMethod.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
@@ -2060,7 +2060,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 							break;
 						case "Voltage":
 							var extension_var12 = (SampleExtensionValueDouble)item;
-							cmds += String.Format(@";VOLT {0}", extension_var12.Value);
+							cmds += String.Format(CultureInfo.InvariantCulture, @";VOLT {0}", extension_var12.Value);
 							MasterMethod.Voltage.VoltageValue = extension_var12.Value;
 							break;
 						default:

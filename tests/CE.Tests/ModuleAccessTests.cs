@@ -150,5 +150,26 @@ namespace CE.Tests
                 Assert.Equal(2, device.Pressure.PressureValueExternal);
             }
         }
+
+        [Fact]
+        public void SampleExtensionsAreSentWithADecimalPointUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var instrument = new CEInstrument("ce-extension", "DE64700007"))
+                {
+                    instrument.CEAccess.SetSampleExtensions(new System.Collections.Generic.List<SampleExtensionValue> { new SampleExtensionValueDouble("Voltage", 12.5) });
+                    instrument.CEAccess.DownloadSampleExtensions();
+
+                    Assert.Equal("RA 0000 VOLT 12.5", instrument.Access.Execute("VOLT?"));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
