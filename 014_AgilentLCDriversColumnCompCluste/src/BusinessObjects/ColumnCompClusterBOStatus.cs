@@ -404,11 +404,14 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
       // before the branches below, which test them.
       LeftColumnTagSpecified = src.LeftColumnTag != null;
       RightColumnTagSpecified = src.RightColumnTag != null;
+      RightTemperatureSpecified = src.RightTemperature != null;
 
       // Only an infrastructure message carries the full sub-module, so the optional parts are read
       // straight from it; any other message fills what it omits from the default status image.
       if (ContainsInfrastructureData) {
-        FromSerObject(RightTemperature, src.RightTemperature);
+        if (RightTemperatureSpecified) {
+          FromSerObject(RightTemperature, src.RightTemperature);
+        }
         if (LeftColumnTagSpecified) {
           FromSerObject(LeftColumnTag, src.LeftColumnTag);
         }
@@ -420,8 +423,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects {
         // The default sub-module is looked up by ModuleId, so ModuleId must already be set from
         // the message (as it is above) before this lookup runs.
         ISubModuleStatus defaultSub = ((IColumnCompClusterStatus)Root.Default).GetSubModuleStatus(ModuleId);
-        // RightTemperatureSpecified is not read from the message; the value already held decides
-        // whether the message or the default is used for the right temperature.
+        // RightTemperatureSpecified, set from the message above, decides whether the message or
+        // the default is used for the right temperature.
         FromSerObject(RightTemperature, src.RightTemperature, defaultSub.RightTemperature, RightTemperatureSpecified);
         FromSerObject(LeftColumnTag, src.LeftColumnTag, defaultSub.LeftColumnTag, LeftColumnTagSpecified);
         FromSerObject(RightColumnTag, src.RightColumnTag, defaultSub.RightColumnTag, RightColumnTagSpecified);
