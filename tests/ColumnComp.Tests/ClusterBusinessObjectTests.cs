@@ -79,6 +79,18 @@ namespace ColumnComp.Tests
         }
 
         [Fact]
+        public void MethodLowerLimitAllowsTheLowestTemperatureOfMixedCompartments()
+        {
+            ColumnCompClusterConfigBO configBO = CreateConfigBO();
+            foreach (string type in new[] { "G1316A", "G1316C" })
+                configBO.Config.AddSubModuleConfig(configBO.Config.CreateSubModuleConfig(type));
+            configBO.Config.PlumbingTable[0].Usage = ColumnTypeEnum.Bypass;
+            var methodBO = (ColumnCompClusterMethodBO)((IMethodBOService)Services.Service).Create(configBO.Config);
+
+            Assert.Equal(4.0, ((ColumnCompClusterMethod)methodBO.Method.LowerLimit).ColumnCompMethod.TemperatureControl.Temperature);
+        }
+
+        [Fact]
         public void StatusKeepsTheSelectedColumn()
         {
             ColumnCompClusterConfigBO configBO = CreateClusterOfTwo();

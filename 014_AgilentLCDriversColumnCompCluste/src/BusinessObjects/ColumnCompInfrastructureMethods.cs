@@ -560,7 +560,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         {
             List<ScalarWithUnits<double>> notReadyLimits;
             List<bool> notReadyLimitOns;
-            GetNotReadyLimitValues(GetFullDefaultMethods(), out notReadyLimits, out notReadyLimitOns);
+            GetNotReadyLimitValues(GetDefaultMethods(), out notReadyLimits, out notReadyLimitOns);
             ScalarWithUnits<double> minNotReadyLimit = Minimum(notReadyLimits);
             SetNotReadyLimit(columnCompNotReadyLimitType, minNotReadyLimit);
             columnCompNotReadyLimitType.NotReadyLimitOn = Minimum(notReadyLimitOns);
@@ -625,8 +625,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             List<ScalarWithUnits<double>> temperatures;
             List<StandByTemperatureControlModeEnum> temperatureControlModes;
             GetTemperatureControlValues(GetLowerLimitMethods(), out temperatures, out temperatureControlModes);
-            ScalarWithUnits<double> maxTemperature = Maximum(temperatures);
-            SetNotReadyLimit(columnCompTemperatureControlType, maxTemperature);
+            ScalarWithUnits<double> minTemperature = Minimum(temperatures);
+            SetNotReadyLimit(columnCompTemperatureControlType, minTemperature);
             columnCompTemperatureControlType.TemperatureControlMode = Minimum(temperatureControlModes);
         }
 
