@@ -68,7 +68,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             {
                 for( int i = 0; i < config.SupportedCapabilities.NumberOfColumnIdTagsSupported; i++ )
                 {
-                    m_tags.Add( new ColumnTag( this, defaultData.Tags[i] ) );
+                    m_tags.Add( new ColumnTag( this, defaultData.Tags[m_tags.Count] ) );
                 }
             }
 
