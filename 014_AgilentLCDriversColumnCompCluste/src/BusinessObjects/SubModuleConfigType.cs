@@ -987,10 +987,11 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         {
             get
             {
-                return (ColumnValveVersionSpecified && ColumnValveVersion == ValveVersionEnum.Item9Port8Positions) ||
+                return ColumnValveVersionSpecified &&
+                       ((ColumnValveVersion == ValveVersionEnum.Item9Port8Positions) ||
                        (ColumnValveVersion == ValveVersionEnum.Item9Port8Positions1200Bar) ||
                         (ColumnValveVersion == ValveVersionEnum.Item9Port8Positions400Bar) ||
-                         (ColumnValveVersion == ValveVersionEnum.Item9Port8PositionsBioInert600Bar);
+                         (ColumnValveVersion == ValveVersionEnum.Item9Port8PositionsBioInert600Bar));
             }
         }
 
