@@ -138,8 +138,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                     if (subModules[i].ColumnValveVersionSpecified
                         && subModules[j].ColumnValveVersionSpecified)
                     {
-                        if (subModules[i].ColumnValveVersionSpecified
-                            == subModules[j].ColumnValveVersionSpecified)
+                        if (subModules[i].ColumnValveVersion
+                            == subModules[j].ColumnValveVersion)
                         {
                             return true;
                         }
