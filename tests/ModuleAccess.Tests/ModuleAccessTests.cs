@@ -108,5 +108,24 @@ namespace ModuleAccess.Tests
                 Assert.Equal(2.5, ((TestMethod)access.GetDeviceMethod()).Flow);
             }
         }
+
+        /// <summary>
+        /// A synchronous upload that waits behind a held lock ends when its helper is disposed.
+        /// </summary>
+        [Fact]
+        public void DisposeEndsASyncExecutionWaitingBehindALock()
+        {
+            var helper = new AsyncExecutionHelper(() => { });
+            helper.Lock();
+            var caller = new System.Threading.Thread(() => { try { helper.SyncExecute(); } catch (System.ObjectDisposedException) { } });
+            caller.IsBackground = true;
+            caller.Start();
+            TestInstrument.WaitFor(() => helper.IsExecutionPending);
+            System.Threading.Thread.Sleep(200);
+
+            helper.Dispose();
+
+            Assert.True(caller.Join(5000));
+        }
     }
 }

@@ -132,8 +132,11 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                 Exception e = m_result;
                 
                 // The last waiter to leave returns the context to the pool.
-                --m_refCount;
-                if(m_refCount == 0) Reuse();
+                lock(m_listSync)
+                {
+                    --m_refCount;
+                    if(m_refCount == 0) Reuse();
+                }
 
                 if(e != null) throw e;
             }
@@ -285,6 +288,17 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                             executionContext.NotifyCompletion(result);
                         }
                     }
+                }
+            }
+
+            // A context still scheduled at termination will never run; release its waiters.
+            lock(m_sync)
+            {
+                if(m_scheduledExecutionContext != null)
+                {
+                    ExecutionContext cancelledContext = m_scheduledExecutionContext;
+                    m_scheduledExecutionContext = null;
+                    cancelledContext.NotifyCompletion(new ObjectDisposedException(GetType().Name));
                 }
             }
         }
