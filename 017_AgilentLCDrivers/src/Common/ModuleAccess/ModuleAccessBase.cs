@@ -1171,12 +1171,14 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                         // Each failed check has already set the offline state and message.
                         // m_bDeviceInitialized stays false, so signal and event data remain
                         // ignored.
+                        m_waitForCheckConfigAndTryGoOnlineRefCount--;
                         return;
                     }
 
                     // device specific initialization
                     if (OnConnectDevice() == false)
                     {
+                        m_waitForCheckConfigAndTryGoOnlineRefCount--;
                         return;
                     }
 
