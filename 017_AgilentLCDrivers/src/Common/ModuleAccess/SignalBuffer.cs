@@ -515,6 +515,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 			dataClone.Interval = data.Interval;
 			dataClone.DataPoints = new List< Int32 >( data.DataPoints );
 			dataClone.Count = data.Count;
+			dataClone.Scale = data.Scale;
 			return dataClone;
 		}
 
@@ -766,20 +767,32 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 							lock( auxPtrace.TraceQueue )
 							{
 								CustomLogger.AddDebugLog( string.Format( System.Globalization.CultureInfo.InvariantCulture, "*+++* Acquisition running: AuxTrace Data {0}", content.ToString() ), new string[] { "AuxTrace", "Data" }, LoggingPriorities.NORMAL );
-								// Trimming only decides whether this record is queued and which
-								// value counts as last. The full record is queued, so the readers
-								// still receive the trimmed points.
+								// Trimming decides whether this record is queued and which value
+								// counts as last. A trimmed record is queued as a clone holding
+								// only the kept points.
+								int auxRemoved = 0;
 								while( auxPtrace.NumberOfPointsToBeDeleted > 0 && auxDatapoints.Count > 0 )
 								{
 									auxDatapoints.RemoveAt( 0 );
 									auxPtrace.NumberOfPointsToBeDeleted = auxPtrace.NumberOfPointsToBeDeleted - 1;
+									auxRemoved++;
 								}
 								if( auxDatapoints.Count > 0 )
 								{
 									// This last value is used as the padding value when the run
 									// stops.
 									auxPtrace.m_LastAcquiredDatapointValue = auxDatapoints[ auxDatapoints.Count - 1 ];
-									auxPtrace.TraceQueue.Enqueue( data );
+									if( auxRemoved > 0 )
+									{
+										LCSignalData auxData = CloneLCSignalData( content );
+										auxData.DataPoints = auxDatapoints;
+										auxData.Count = content.Count - auxRemoved;
+										auxData.RunTimeHighRes = content.RunTimeHighRes + auxRemoved * content.Interval;
+										auxPtrace.TraceQueue.Enqueue( auxData );
+									} else
+									{
+										auxPtrace.TraceQueue.Enqueue( data );
+									}
 								}
 							}
 						}
@@ -788,15 +801,26 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 							lock( chromPtrace.TraceQueue )
 							{
 								CustomLogger.AddDebugLog( string.Format( System.Globalization.CultureInfo.InvariantCulture, "*+++* Acquisition running: ChromTrace Data {0}", content.ToString() ), new string[] { "ChromTrace", "Data" }, LoggingPriorities.NORMAL );
+								int chromRemoved = 0;
 								while( chromPtrace.NumberOfPointsToBeDeleted > 0 && chromDatapoints.Count > 0 )
 								{
 									chromDatapoints.RemoveAt( 0 );
 									chromPtrace.NumberOfPointsToBeDeleted = chromPtrace.NumberOfPointsToBeDeleted - 1;
+									chromRemoved++;
 								}
 								if( chromDatapoints.Count > 0 )
 								{
 									chromPtrace.m_LastAcquiredDatapointValue = chromDatapoints[ chromDatapoints.Count - 1 ];
-									chromPtrace.TraceQueue.Enqueue( data );
+									if( chromRemoved > 0 )
+									{
+										LCSignalData chromData = CloneLCSignalData( content );
+										chromData.DataPoints = chromDatapoints;
+										chromData.Count = content.Count - chromRemoved;
+										chromPtrace.TraceQueue.Enqueue( chromData );
+									} else
+									{
+										chromPtrace.TraceQueue.Enqueue( data );
+									}
 								}
 							}
 						}
