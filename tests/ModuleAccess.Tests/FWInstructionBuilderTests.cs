@@ -43,6 +43,19 @@ namespace ModuleAccess.Tests
         }
 
         /// <summary>
+        /// A command without parameters is read back as a name without parameters.
+        /// </summary>
+        [Fact]
+        public void ACommandWithoutParametersIsReadBack()
+        {
+            TestMethod uploaded = NewMethod();
+            var builder = new FWInstructionBuilder<TestMethod>(null, TestModuleAccess.Method2FW);
+
+            Assert.True(builder.FirmwareToMethod(uploaded, new List<string> { "FLOW 1.5", "LAMP 1", "STPT 2.50", "POST 0.00", "STOP " }));
+            Assert.Equal(1.5, uploaded.Flow);
+        }
+
+        /// <summary>
         /// Against the method on the device only the simple instructions whose values differ are
         /// sent.
         /// </summary>

@@ -132,7 +132,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
             reader.ReadStartElement("MethodFirmwareCommands");
             // Elements other than SimpleInstruction and ComplexInstruction are skipped without
             // error, so unknown sections in the XML are ignored.
-            while (reader.Read())
+            do
             {
                 // Matching is on LocalName, so a namespace prefix on the element does not prevent
                 // a match.
@@ -152,7 +152,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
                     ComplexInstruction cinstr = new ComplexInstruction(reader.ReadSubtree());
                     m_ComplexInstructions.Add(cinstr);
                 }
-            }
+            } while (reader.Read());
             // This always returns true; malformed content either throws from ReadStartElement or
             // is swallowed inside the instruction constructors.
             return true;
@@ -297,8 +297,8 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
         /// <returns>success</returns>
         public bool FirmwareToMethod(METH MethodObj, List<string> FWCmd)
         {
-            // Each command is expected as "NAME params". A command with no space gives an index of
-            // -1, and Substring then throws ArgumentOutOfRangeException.
+            // Each command is expected as "NAME params". A command with no space is read as a name
+            // with no parameters.
             int seperationIndex;
 
             //put all commands and parameters in an collection
@@ -313,6 +313,8 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
                     var trimmedCmd = command.Trim();
                     //split string in commandname & parameter
                     seperationIndex = trimmedCmd.IndexOf(' ');
+                    if (seperationIndex < 0)
+                        seperationIndex = trimmedCmd.Length;
                     // The split uses the trimmed string, so leading spaces do not shift the
                     // command name.
                     string commandName = trimmedCmd.Substring(0, seperationIndex);

@@ -63,7 +63,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
 
             //read in xml
             reader.ReadStartElement("MethodFirmwareCommands");
-            while (reader.Read())
+            do
             {
                 String name = reader.LocalName;
 
@@ -73,7 +73,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
                     PretreatmentInstruction instr = new PretreatmentInstruction(reader.ReadSubtree());
                     m_PretreatmentInstructions.Add(instr);
                 }
-            }
+            } while (reader.Read());
             return true;
         }
 

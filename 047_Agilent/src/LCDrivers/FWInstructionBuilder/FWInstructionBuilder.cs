@@ -96,7 +96,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
 			// Elements other than SimpleInstruction and ComplexInstruction are read past and
 			// ignored. List order follows document order, and commands are later emitted in that
 			// order.
-			while (reader.Read())
+			do
 			{
 				string localName = reader.LocalName;
 				if (localName == "SimpleInstruction")
@@ -110,7 +110,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
 					ComplexInstruction complexInstruction = new ComplexInstruction(reader.ReadSubtree());
 					m_ComplexInstructions.Add(complexInstruction);
 				}
-			}
+			} while (reader.Read());
 			return true;
 		}
         #endregion

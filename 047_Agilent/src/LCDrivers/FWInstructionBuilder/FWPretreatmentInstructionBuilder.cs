@@ -65,7 +65,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
 			StringReader reader1 = new StringReader(XML);
             reader = XmlReader.Create(reader1, readerSettings);
     	  	reader.ReadStartElement("MethodFirmwareCommands");
-            while (reader.Read())
+            do
             {
                 string localName = reader.LocalName;
                 if (localName == "PretreatmentInstruction")
@@ -73,7 +73,7 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
                     PretreatmentInstruction pretreatmentInstruction = new PretreatmentInstruction(reader.ReadSubtree());
                     m_PretreatmentInstructions.Add(pretreatmentInstruction);
                 }
-            }
+            } while (reader.Read());
             return true;
         }
         #endregion
