@@ -173,9 +173,10 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
             // commands that are not its own.
             for (int count = 0; count < FWCmds.Count; count++)
             {
-                // The flag is overwritten on each command, so only the result of the last command
-                // survives.
-                PretreatmentInstrBaseType instruction = GetPretreatmenrInstr(FWCmds[count], PretreatmentObj, out firmwareToPretreatMappingModified);
+                // The flag is set when any command reports a modification.
+                bool modified;
+                PretreatmentInstrBaseType instruction = GetPretreatmenrInstr(FWCmds[count], PretreatmentObj, out modified);
+                firmwareToPretreatMappingModified |= modified;
                 
                 if (instruction != null)
                     PretreatmentObj.PretreatmentInstruction.Add(instruction);

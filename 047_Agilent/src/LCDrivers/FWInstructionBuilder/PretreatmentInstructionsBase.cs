@@ -58,9 +58,10 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
             PretreatmentObj.PretreatmentInstruction.Clear();
             for (int i = 0; i < FWCmds.Count; i++)
         	{
-        		// The out flag is overwritten for each command, so only the last command's result
-        		// survives.
-        		PretreatmentInstrBaseType pretreatmentInstruction = GetPretreatmenrInstr(FWCmds[i], PretreatmentObj, out firmwareToPretreatMappingModified);
+        		// The flag is set when any command reports a modification.
+        		bool modified;
+        		PretreatmentInstrBaseType pretreatmentInstruction = GetPretreatmenrInstr(FWCmds[i], PretreatmentObj, out modified);
+        		firmwareToPretreatMappingModified |= modified;
                 if (pretreatmentInstruction != null)
                 {
                     PretreatmentObj.PretreatmentInstruction.Add(pretreatmentInstruction);
