@@ -110,11 +110,10 @@ namespace Agilent.LCDrivers.Dashboard.ColumnCompCluster
 
     private void SetActiveSubModuleStatus(ColumnIdSelectorStatus columnIdSelectorStatus)
     {
-      // Clearing the field here drops the reference without unsubscribing, so a later
-      // SubscribeToSubModuleStatus will not detach the handlers of the old sub-module.
+      // Clearing the active sub-module also detaches the handlers of the old sub-module.
       if (!columnIdSelectorStatus.ColumnIdSpecified)
       {
-        m_activeSubModuleStatus = null;
+        SubscribeToSubModuleStatus(null, m_activeTempZone);
         ColumnTagVisibility = System.Windows.Visibility.Collapsed;
         ColumnTagContent = null;
         return;
