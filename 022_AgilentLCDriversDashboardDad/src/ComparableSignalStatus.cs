@@ -47,6 +47,8 @@ namespace Agilent.LCDrivers.Dashboard.Dad
                 unequalProperties.Add("RefWavelength");
                 unequalProperties.Add("Wavelength");
                 unequalProperties.Add("IsSignalUsed");
+                unequalProperties.Add("Bandwidth");
+                unequalProperties.Add("RefBandwidth");
                 return unequalProperties;
             }
 

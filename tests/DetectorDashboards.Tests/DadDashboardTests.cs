@@ -38,7 +38,7 @@ namespace DetectorDashboards.Tests
 
             signalA.SetElementValue("IsSignalUsed", "false");
             statusBO.DeserializeCurrentStatus(xml.ToString());
-            Assert.Equal(new[] { "Value", "RefWavelength", "Wavelength", "IsSignalUsed" },
+            Assert.Equal(new[] { "Value", "RefWavelength", "Wavelength", "IsSignalUsed", "Bandwidth", "RefBandwidth" },
                 after.GetUnequalProperties(new ComparableSignalStatus(statusBO.Status.Signals.Signal[0])));
         }
     }
