@@ -39,7 +39,7 @@ namespace Agilent.LCDrivers.Dashboard.Dad
 
             // Header units are taken from the first row, so only that row's unit changes are
             // forwarded as header changes.
-            if ( mSignalCount > 0)
+            if ( this.Count > 0)
             {
                 (this.Items[0] as SignalActual).PropertyChanged += new PropertyChangedEventHandler(DadActualsCollection_PropertyChanged);
             }
