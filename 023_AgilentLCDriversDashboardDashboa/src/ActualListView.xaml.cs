@@ -70,6 +70,20 @@ namespace Agilent.LCDrivers.Dashboard.DashboardControlLib
             // base class.
             if(e.Property == ActualsCollectionProperty)
             {
+                ActualsCollection oldCollection = e.OldValue as ActualsCollection;
+                if (oldCollection != null)
+                {
+                    oldCollection.CollectionChanged -=
+                        new System.Collections.Specialized.
+                        NotifyCollectionChangedEventHandler(
+                        ActualsCollection_CollectionChanged);
+                    foreach (IActual actual in oldCollection)
+                    {
+                        actual.PropertyChanged -= actual_PropertyChanged;
+                    }
+                }
+                if (ActualsCollection != null)
+                {
                 // Prevent the handler from being attached more than once
                 ActualsCollection.CollectionChanged -=
                     new System.Collections.Specialized.
@@ -81,6 +95,7 @@ namespace Agilent.LCDrivers.Dashboard.DashboardControlLib
                     new System.Collections.Specialized.
                     NotifyCollectionChangedEventHandler(
                     ActualsCollection_CollectionChanged);
+                }
 
                 // The internal list is rebuilt at once so the view matches the newly assigned
                 // collection.
@@ -99,12 +114,18 @@ namespace Agilent.LCDrivers.Dashboard.DashboardControlLib
             // Clear the internal collection
             InternalActualsCollection.Clear();
 
+            if (ActualsCollection == null)
+            {
+                return;
+            }
+
             // Fill the internal collection with the items that are visible
             foreach (IActual actual in ActualsCollection)
             {
                 // The handler goes on every item, hidden or not, so an item that later becomes
                 // visible can be inserted. Only ISimpleActual items with Visibility.Visible are
                 // listed, in the main collection's order.
+                actual.PropertyChanged -= actual_PropertyChanged;
                 actual.PropertyChanged += actual_PropertyChanged;
 
                 if (actual is ISimpleActual)
