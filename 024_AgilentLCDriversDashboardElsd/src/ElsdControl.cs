@@ -63,9 +63,9 @@ namespace Agilent.LCDrivers.Dashboard.Elsd
         // client (Method Setup Dlg).
         protected override LCRuntimeChangedEventArgs GetPostRuntimeEventArgs()
         {
-            // Any run state other than Run, including PostRun, reports the runtime as inactive.
+            // Any run state other than PostRun reports the post-run runtime as inactive.
             RuntimeStateEnum state = RuntimeStateEnum.InactiveRuntime;
-            if (((ElsdStatus)StatusBo.Status).RunState == Agilent.NonLCDrivers.Elsd.BusinessObjects.DeviceRunStates.Run)
+            if (((ElsdStatus)StatusBo.Status).RunState == Agilent.NonLCDrivers.Elsd.BusinessObjects.DeviceRunStates.PostRun)
             {
                 state = RuntimeStateEnum.ActiveRuntime;
             }
