@@ -240,6 +240,7 @@ namespace Agilent.LCDrivers.Dashboard.Fld
 		/// </summary>
 		public FldSignal()
 		{
+			mVisibility = Visibility.Collapsed;
 		}
 		
 		public FldSignal(FldSignalStatusType signalBo, string name)
