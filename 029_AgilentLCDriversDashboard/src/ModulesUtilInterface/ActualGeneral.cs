@@ -171,7 +171,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
             {
                 IsOnline = false;
 
-                mValueVisibilityBeforeOffline = ValueVisibility;
+                mValueVisibilityBeforeOffline = mValueVisibility;
                 ValueVisibility = System.Windows.Visibility.Hidden;
                 OnConnectionStateChanged();
             }
