@@ -100,9 +100,8 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
         }
 
         /// <summary>
-        /// NOT_READY from any module wins. The loop stops at the first CHECKING module, so a
-        /// NOT_READY module after it is not seen and the result is CHECKING. An empty collection
-        /// yields READY.
+        /// NOT_READY from any module wins. Otherwise any CHECKING module makes the result
+        /// CHECKING. An empty collection yields READY.
         /// </summary>
         private static EDeviceReadyStates CreatePlugInProviderReadyState(IEnumerable<IPlugInWrapper> pluginWrappers)
         {
@@ -117,7 +116,7 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
                 if (pluginWrapper.PlugIn.StatusBarInformation.DeviceStates.ReadyState == EDeviceReadyStates.CHECKING)
                 {
                     readyState = EDeviceReadyStates.CHECKING;
-                    break;
+                    continue;
                 }
             }
 
@@ -125,9 +124,9 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
         }
 
         /// <summary>
-        /// A HARD_ERROR_STATE module leaves the result unchanged, so the aggregate is only ever
+        /// A HARD_ERROR_STATE module decides the result; otherwise the aggregate is
         /// NO_ERROR_STATE or SOFT_ERROR_STATE; unknown values count as soft errors. The loop stops
-        /// at the first soft error.
+        /// at the first hard error.
         /// </summary>
         private static EDeviceErrorStates CreatePlugInProviderErrorState(IEnumerable<IPlugInWrapper> pluginWrappers)
         {
@@ -144,13 +143,14 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
                         break;
 
                     case EDeviceErrorStates.HARD_ERROR_STATE:
+                        errorState = EDeviceErrorStates.HARD_ERROR_STATE;
                         break;
                     default:
                         errorState = EDeviceErrorStates.SOFT_ERROR_STATE;
                         break;
                 }
 
-                if (errorState != EDeviceErrorStates.NO_ERROR_STATE)
+                if (errorState == EDeviceErrorStates.HARD_ERROR_STATE)
                 {
                     break;
                 }
