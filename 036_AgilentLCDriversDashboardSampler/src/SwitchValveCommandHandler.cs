@@ -23,7 +23,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         protected override Agilent.DriverBase.DriverBaseBO.ICommand CreateCommand()
         {
             var command = new SamplerCommand_ValvePosition((SamplerConfig)ConfigBo.Config);
-            // MainPass goes to Bypass, Bypass goes to MainPass, and None goes to MainPass. Any
+            // MainPass goes to Bypass, Bypass goes to MainPass, and None goes to Bypass. Any
             // other value falls to Bypass.
             switch (((ISamplerStatus)Status).ValvePosition)
             {
@@ -34,7 +34,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
                     command.ValvePosition = SetValvePositionType.Mainpass;
                     break;
                 case ValvePositionEnum.None:
-                    command.ValvePosition = SetValvePositionType.Mainpass;
+                    command.ValvePosition = SetValvePositionType.Bypass;
                     break;
                 default:
                     command.ValvePosition = SetValvePositionType.Bypass;
@@ -59,7 +59,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
 
         /// <summary>
         /// Any position other than Bypass, None included, offers "to bypass". This matches the
-        /// switch above except for None, which the command sends to main pass.
+        /// switch above.
         /// </summary>
         private static string GetDisplayText(ISamplerStatus samplerStatus)
         {
