@@ -108,7 +108,11 @@ namespace Agilent.LCDrivers.Fld.DriverItems
 			IAutomationItemResult result = base.SetValue(timeTableEntry, paramDict, rollbackSeverity);
 			// Get value if the argument was found and valid (if not done already above).
 			// Must be removed if processed successfully.
-			timeTableEntry.Mode = (SpectraAcquisitionModeEnum)m_modeDescriptor.MapValue((IAutomationItemValueString)paramDict[m_modeDescriptor.ID]);
+			IAutomationItemValue modeValue;
+			if(paramDict.TryGetValue(m_modeDescriptor.ID, out modeValue))
+				timeTableEntry.Mode = (SpectraAcquisitionModeEnum)m_modeDescriptor.MapValue((IAutomationItemValueString)modeValue);
+			else
+				result = AutomationItemResult.Combine(result, MissingParameterResult(m_modeDescriptor.ID));
 			// Removing the processed key marks it as consumed; keys left behind count as unknown
 			// or surplus for the caller.
 			paramDict.Remove(m_modeDescriptor.ID);
