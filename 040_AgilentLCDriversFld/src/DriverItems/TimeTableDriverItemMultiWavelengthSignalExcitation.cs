@@ -130,23 +130,15 @@ namespace Agilent.LCDrivers.Fld.DriverItems
             timeTableEntry.FldSignal.UseSignal = ((IAutomationItemValueBool)paramDict[m_isUsedDescriptor.ID]).Value;
             paramDict.Remove(m_isUsedDescriptor.ID);
 
-            // The Specified flag already on the entry decides whether a mode is required; if it is
-            // set and the argument is missing, the method returns early and the wavelength is not
-            // applied.
-            if (timeTableEntry.FldSignal.WavelengthModeSpecified)
+            // Mode and wavelength are optional; each is applied only when its argument is present.
+            if (paramDict.ContainsKey(m_modeDescriptor.ID))
             {
-                if (!paramDict.ContainsKey(m_modeDescriptor.ID))
-                    return MissingParameterResult(m_modeDescriptor.ID);
-
                 timeTableEntry.FldSignal.WavelengthMode = (WavelengthModeEnum)m_modeDescriptor.MapValue((IAutomationItemValueString)paramDict[m_modeDescriptor.ID]);
                 paramDict.Remove(m_modeDescriptor.ID);
             }
 
-            if (timeTableEntry.FldSignal.WavelengthValueSpecified)
+            if (paramDict.ContainsKey(m_wavelengthDescriptor.ID))
             {
-                if (!paramDict.ContainsKey(m_wavelengthDescriptor.ID))
-                    return MissingParameterResult(m_wavelengthDescriptor.ID);
-
                 // The entry holds a whole-number wavelength, so the double is rounded with
                 // Math.Round's default banker's rounding: 280.5 gives 280, 281.5 gives 282.
                 timeTableEntry.FldSignal.WavelengthValue = (int)Math.Round(((IAutomationItemValueDouble)paramDict[m_wavelengthDescriptor.ID]).Value);
