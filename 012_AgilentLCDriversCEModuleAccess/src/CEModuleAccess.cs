@@ -1366,8 +1366,8 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 				if (replyData == null || !(replyData.IsAcceptedCommand))
 				{
 					// Sending stops at the first rejected command, so the settings after it are
-					// not downloaded and no error is raised.
-					break;
+					// not downloaded, and an error is raised.
+					throw new Exception("Device settings command not accepted: " + command);
 				}
 			}
 		}

@@ -815,10 +815,10 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                 reply = Send(instruction);
 
                 // Sending stops at the first rejected instruction. Earlier instructions stay
-                // applied and nothing reports the failure.
+                // applied and an error reports the failure.
                 if (reply == null || !reply.IsAcceptedCommand)
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + instruction);
                 }
             }
         }

@@ -1233,10 +1233,10 @@ namespace Agilent.LCDrivers.Dad.ModuleAccess
             {
                 reply = Send(cmd);
                 // Stops at the first rejected or unanswered command, so later settings are not
-                // sent, and the caller gets no sign of the failure.
+                // sent, and the caller gets an error.
                 if (reply == null || !reply.IsAcceptedCommand)
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + cmd);
                 }
             }
         }   // DownloadDeviceSettings

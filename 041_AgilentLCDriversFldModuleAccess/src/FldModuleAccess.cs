@@ -700,16 +700,19 @@ namespace Agilent.LCDrivers.Fld.ModuleAccess
             List<string> fwDeviceSettings = new List<string>();
 
             FWInstructionBuilder.FWInstructionBuilder<FldDeviceSettings> builder = new FWInstructionBuilder.FWInstructionBuilder<FldDeviceSettings>(this, Resource.FldDeviceSettings2FW);
-            builder.MethodToFirmware((FldDeviceSettings)deviceSettings, fwDeviceSettings);
+            if (!builder.MethodToFirmware((FldDeviceSettings)deviceSettings, fwDeviceSettings))
+            {
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
+            }
 
             // Sending stops at the first rejected or missing reply. Commands after it are not sent
-            // and no error is raised.
+            // and an error is raised.
             foreach (string cmd in fwDeviceSettings)
             {
                 reply = Send(cmd);
                 if (reply == null || reply.IsAcceptedCommand == false)
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + cmd);
                 }
             }
         }

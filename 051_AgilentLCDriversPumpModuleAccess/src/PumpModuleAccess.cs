@@ -2426,11 +2426,11 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 			foreach (string cmd in cmds)
 			{
 				reply = Send(cmd);
-				// Stops at the first rejected or missing reply; the remaining settings are not
-				// sent.
+				// Stops at the first rejected or missing reply with an error; the remaining
+				// settings are not sent.
 				if (reply == null || !reply.IsAcceptedCommand)
 				{
-					break;
+					throw new Exception("Device settings command not accepted: " + cmd);
 				}
 			}
 		}

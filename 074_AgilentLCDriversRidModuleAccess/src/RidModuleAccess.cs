@@ -524,13 +524,13 @@ namespace Agilent.LCDrivers.Rid.ModuleAccess
                 Resource.RidDeviceSettings2FW);
             fw.MethodToFirmware((RidDeviceSettings)deviceSettings, deviceSettingsCmds);
             // Commands are sent in order, and sending stops at the first rejected or failed reply,
-            // so the settings after it are not applied. No error is reported to the caller.
+            // so the settings after it are not applied, and an error is raised.
             foreach (string cmd in deviceSettingsCmds)
             {
                 reply = Send(cmd);
                 if (reply == null || !reply.IsAcceptedCommand)
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + cmd);
                 }
             }
         }

@@ -1792,7 +1792,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       {
         reply = Send(command);
         if (reply == null || !reply.IsAcceptedCommand)
-          break;
+          throw new Exception("Device settings command not accepted: " + command);
       }
       // The illumination status follows the new settings only when the last command sent was
       // accepted.

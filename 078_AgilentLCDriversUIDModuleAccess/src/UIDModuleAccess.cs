@@ -278,7 +278,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
 
             FWInstructionBuilder<UIDDeviceSettings> builder = new FWInstructionBuilder<UIDDeviceSettings>(this, Resource.UIDDeviceSettings2FW);
             // The builder's result is ignored here. Sending stops at the first rejected command or
-            // missing reply, so later settings are not sent, and no error is raised.
+            // missing reply, so later settings are not sent, and an error is raised.
             builder.MethodToFirmware((UIDDeviceSettings)deviceSettings, deviceSettingsCommands);
 
             foreach (string deviceSettingsCommand in deviceSettingsCommands)
@@ -286,7 +286,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
                 reply = Send(deviceSettingsCommand);
                 if ((reply == null) || (!reply.IsAcceptedCommand))
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + deviceSettingsCommand);
                 }
             }
         }

@@ -715,13 +715,13 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
             FWInstructionBuilder<VwdDeviceSettings> fwInstrBuilder = new FWInstructionBuilder<VwdDeviceSettings>(this, Resource.VwdDeviceSettings2FW);
             fwInstrBuilder.MethodToFirmware((VwdDeviceSettings)deviceSettings, cmds);
             // Sending stops at the first rejected or null reply, and the remaining settings are
-            // not sent. No error is raised.
+            // not sent. An error is raised.
             foreach (string cmd in cmds)
             {
                 lcReply = Send(cmd);
                 if (lcReply == null || lcReply.IsAcceptedCommand == false)
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + cmd);
                 }
             }
         }

@@ -354,10 +354,10 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
             {
                 LCReplyData lcReplyData = Send(command);
                 // Sending stops at the first missing or unaccepted reply, so the later limit
-                // commands are never sent once one fails.
+                // commands are never sent once one fails, and an error is raised.
                 if ((lcReplyData == null) || (!lcReplyData.IsAcceptedCommand))
                 {
-                    break;
+                    throw new Exception("Device settings command not accepted: " + command);
                 }
             }
         }
