@@ -71,7 +71,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// </summary>
     private void GenerateDictionary()
     {
-      // The lookup table is built only from the definitions present when the first lookup runs.
+      // The lookup table is built from the definitions present when the first lookup after a copy runs.
       m_valveDict = new Dictionary<string, LCValveDescriptionBaseType>();      
 
       foreach (LCValveDescriptionBaseType item in m_valveDefinitionsField)
@@ -242,6 +242,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
       // The cast throws InvalidCastException when src is not an LCValveDescriptions.
       LCValveDescriptions tmp = (LCValveDescriptions)src;
       ListHelper.CopyFrom(ValveDefinitions, tmp.ValveDefinitions, CreateDescriptions);
+      m_valveDict = null;
     }
 
     /// <summary>
@@ -254,6 +255,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
       // The cast throws InvalidCastException when serObj is not a Serializer.LCValveDescriptions.
       Ser.LCValveDescriptions tmp = (Ser.LCValveDescriptions)serObj;
       ListHelper.CopyFromSerializer(ValveDefinitions, tmp.ValveDefinitions, CreateDescriptions);
+      m_valveDict = null;
     }
 
     /// <summary>
