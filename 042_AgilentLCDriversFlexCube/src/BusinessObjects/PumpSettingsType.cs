@@ -387,11 +387,12 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             var e = (PumpSettingsType)src;
             this.PumpSwitchState = e.PumpSwitchState;
             this.PumpActualState = e.PumpActualState;
-            // The nested Specified flags are not copied. They follow from these setters, and the
-            // Execution setter recomputes them only when the value changes.
+            // The nested Specified flags are not copied. They are recomputed from the copied
+            // values once the simple members are set.
             this.Execution = e.Execution;
             this.AutoInitialize = e.AutoInitialize;
             this.SetSettingsAllowed = e.SetSettingsAllowed;
+            UpdateExecutionSpecified();
             this.Flow = e.Flow;
             this.FlowSpecified = e.FlowSpecified;
             this.SolventChannelA = e.SolventChannelA;
@@ -419,6 +420,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Execution = Helper.MapEnum(ser.Execution);
             AutoInitialize = FromSerBool(ser.AutoInitialize);
             SetSettingsAllowed = FromSerBool(ser.SetSettingsAllowed);
+            UpdateExecutionSpecified();
             #endregion
 
             #region copy related settings
