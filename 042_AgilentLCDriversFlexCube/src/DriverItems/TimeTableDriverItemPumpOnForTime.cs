@@ -108,10 +108,13 @@ namespace Agilent.LCDrivers.FlexCube.DriverItems
                 // The cast throws if the value under this key is not an int or double item of the
                 // matching kind.
                 timeTableEntry.Flow = ((IAutomationItemValueDouble)paramDict[m_flowDescriptor.ID]).Value;
-                // The Specified flags are only ever set to true here; a missing key leaves the
-                // previous value and flag untouched.
+                // The flow flag follows whether the key is present, so an omitted flow is cleared.
                 timeTableEntry.FlowSpecified = true;
                 paramDict.Remove(m_flowDescriptor.ID);
+            }
+            else
+            {
+                timeTableEntry.FlowSpecified = false;
             }
             if (paramDict.ContainsKey(m_ssvaDescriptor.ID))
             {

@@ -111,11 +111,14 @@ namespace Agilent.LCDrivers.FlexCube.DriverItems
       if (paramDict.ContainsKey(this.m_flowDescriptor.ID))
       {
         timeTableEntry.Flow = ((DriverBase.DriverItems.IAutomationItemValueDouble)paramDict[this.m_flowDescriptor.ID]).Value;
-        // XmlSerializer writes Flow only while FlowSpecified is true. This method only ever sets
-        // the flag and never clears it, so a flow set earlier stays specified when the key is
-        // absent.
+        // XmlSerializer writes Flow only while FlowSpecified is true. The flag follows whether
+        // the key is present, so a flow set earlier is cleared when the key is absent.
         timeTableEntry.FlowSpecified = true;
         paramDict.Remove(this.m_flowDescriptor.ID);
+      }
+      else
+      {
+        timeTableEntry.FlowSpecified = false;
       }
 
       if (paramDict.ContainsKey(this.m_ssvaDescriptor.ID))
