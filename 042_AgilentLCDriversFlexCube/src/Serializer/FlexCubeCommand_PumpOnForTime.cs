@@ -258,6 +258,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             OnTime = (int)BusinessObject.FromSerInt(strSerObj.OnTime);
             // FromSerDouble receives the serialized Specified flag together with the value.
             Flow = (double)BusinessObject.FromSerDouble(strSerObj.Flow, strSerObj.FlowSpecified);
+            FlowSpecified = strSerObj.FlowSpecified;
         }
 
         // Function to copy data to serializer object required by BusinessObject.ToSerObject().
