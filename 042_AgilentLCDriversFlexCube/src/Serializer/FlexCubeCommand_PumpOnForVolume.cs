@@ -256,6 +256,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Volume = (double)BusinessObject.FromSerDouble(strSerObj.Volume);
             // FromSerDouble receives the serialized Specified flag together with the value.
             Flow = (double)BusinessObject.FromSerDouble(strSerObj.Flow, strSerObj.FlowSpecified);
+            FlowSpecified = strSerObj.FlowSpecified;
 
         }
 
