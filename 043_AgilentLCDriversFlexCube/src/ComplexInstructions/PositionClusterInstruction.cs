@@ -67,8 +67,8 @@ namespace Agilent.LCDrivers.FlexCube.ComplexInstructions
         private List<string> GetMatches(Regex rgx, string deviceString)
         {
             // Matches uses the field expression, not the rgx argument; a null string from a
-            // missing readback throws.
-            MatchCollection matches = m_deviceExpression.Matches(deviceString);
+            // missing readback yields no matches.
+            MatchCollection matches = m_deviceExpression.Matches(deviceString ?? String.Empty);
 
             List<string> availableMatches = new List<string>();
 
