@@ -222,6 +222,7 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess.ComplexInstructions
             // find missing modules
             valve.PositionClusterPartner.MissingPartners = RemoteServiceHelper.GetMissingPartners(selectedPartners, activePartners);
 
+            valve.PositionClusterPartner.PossiblePositionClusterPartner.Clear();
             // Matched identifiers are removed from the selected and active lists, so what is left
             // afterwards are partners not reported as possible.
             foreach (string device in devices)
