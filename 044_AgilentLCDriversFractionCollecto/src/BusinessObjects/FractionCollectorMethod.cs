@@ -1063,8 +1063,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
     public void MakePlausible()
     {
       List<BOValidationError> errors = new List<BOValidationError>();
-      DoPlausibilityCheck(errors);
-      // Any plausibility error, including a threshold error, leads to the same repair. The stop
+      DoPlausibilityCheckTimeBasedFractioning(errors);
+      // Only a stop time error for time based fractioning leads to this repair. The stop
       // time becomes method-defined at its upper limit, and the thresholds are left as they are.
       if (errors.Count > 0)
       {
