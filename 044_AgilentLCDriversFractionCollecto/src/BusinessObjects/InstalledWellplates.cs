@@ -20,8 +20,9 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // set up reference to configuration !!without copying!! default values !!
             m_configuration = (FractionCollectorConfig)configuration.CreateDeepCloneWithoutDefault();
-            // The slot list starts empty; it is filled only by UpdateConfiguration, not here.
+            // The slot list is built from the configuration here and rebuilt by UpdateConfiguration.
             RegisterNestedObjectList(m_slots);
+            Update();
         }
 
         /// <summary>
@@ -32,7 +33,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // set up reference to configuration !!without copying!! default values !!
             m_configuration = (FractionCollectorConfig)configuration.CreateDeepCloneWithoutDefault();
-            // As above, no slots exist until UpdateConfiguration is called.
+            // No slots are built here; they come from the copied defaults or UpdateConfiguration.
             RegisterNestedObjectList(m_slots);
         }
 
