@@ -735,6 +735,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             PeakDetectorMethodType lsrc = (PeakDetectorMethodType)src;
             this.DetectorType = lsrc.DetectorType;
             this.DetectorOrdinal = lsrc.DetectorOrdinal;
+            UpdateIsUIB();
             this.Mode = lsrc.Mode;
             this.UpSlope = lsrc.UpSlope;
             this.DownSlope = lsrc.DownSlope;
@@ -764,6 +765,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             Serializer.PeakDetectorMethodType lser = (Serializer.PeakDetectorMethodType)serObj;
             this.DetectorType = FromSerEnum<DetectorTypeEnum>(MapDetectorType(lser.DetectorType));
             this.DetectorOrdinal = FromSerInt(lser.DetectorOrdinal);
+            UpdateIsUIB();
             this.Mode = FromSerEnum<PeakDetectionModeEnum>(MapPeakDetectionMode(lser.Mode));
             // Both branches read the same four values, so ContainsInfrastructureData currently has
             // no effect on what is loaded.
