@@ -312,7 +312,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
       }
 
       //ColDistance test
-      double testColumnDistance = Math.Abs((double)def.ColumnShift) % def.RowDistance;
+      double testColumnDistance = (Math.Abs((double)def.ColumnShift) % def.RowDistance) / def.RowDistance;
       if (testColumnDistance > 0.5)
         testColumnDistance = 1 - testColumnDistance;
       testColumnDistance *= def.RowDistance;

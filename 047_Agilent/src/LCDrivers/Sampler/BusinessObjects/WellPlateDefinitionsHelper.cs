@@ -352,7 +352,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // The shift is folded into 0..0.5 rows and then scaled by RowDistance to give the
             // vertical offset. The well must fit within the diagonal distance,
             // sqrt(ColumnDistance² + offset²).
-            var shift = Math.Abs(def.ColumnShift) % def.RowDistance; 
+            var shift = (Math.Abs(def.ColumnShift) % def.RowDistance) / def.RowDistance; 
             if (shift > 0.5)
             {
                 shift = 1.0 - shift;
