@@ -57,10 +57,7 @@ namespace Agilent.LCDrivers.FractionCollector.DriverItems
             {
                 return AutomationItemResult.Unavailable(this.ID);
             }
-            foreach (WellplateSlot slot in base.DataRootWriteCache.Slots)
-            {
-                slot.Wellplate.WellplateID = value.Value;
-            }
+            base.DataRootWriteCache.Slots[this.m_wellplateIndex].Wellplate.WellplateID = value.Value;
             return AutomationItemResult.Ok();
         }
 
@@ -113,12 +110,12 @@ namespace Agilent.LCDrivers.FractionCollector.DriverItems
             {
                 return AutomationItemResult.Unavailable(this.ID);
             }
-            // Stays -1 when no slot has a wellplate installed, which is reported as unavailable
-            // below.
+            // Stays -1 when this item's slot has no wellplate installed, which is reported as
+            // unavailable below.
             int index = -1;
             for (int i = 0; i < base.CurrentDataRoot.Slots.Count; i++)
             {
-                if (base.CurrentDataRoot.Slots[i].WellplateInstalled)
+                if ((i == this.m_wellplateIndex) && base.CurrentDataRoot.Slots[i].WellplateInstalled)
                 {
                     index = i;
                 }
