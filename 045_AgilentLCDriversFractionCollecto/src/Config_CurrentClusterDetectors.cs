@@ -64,11 +64,8 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     {
                         if (uib != null && detector.ModuleType == uib.ModuleType && detector.SerialNumber == uib.SerialNumber)
                         {
-                            // The flag is set only when IsMSDInstalledSpecified is already true.
-                            if (ConfigObj.IsMSDInstalledSpecified)
-                            {
-                                ConfigObj.IsMSDInstalled = true;
-                            }
+                            // A match marks the MSD as installed; its Specified flag follows the UIB.
+                            ConfigObj.IsMSDInstalled = true;
                         }
                     }
                 }
