@@ -930,19 +930,23 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
             // If no error occured compare possible partners.
             int i = 0;
+            bool partnersDiffer = false;
             foreach (KeyValuePair<string, string[]> pair in dictionaryOfTargetPossiblePartners)
             {
                 if (pair.Value[0] != pair.Value[1])
                 {
-                    // The index i counts dictionary entries, which include identifiers that appear
-                    // only in the source, so it can run past PossiblePumpPartners of either config
-                    // when the two sets differ.
-                    target.PossiblePumpPartners[i].ModuleIdentifier = source.PossiblePumpPartners[i].ModuleIdentifier;
+                    // The target partner list is brought in line with the source list after the
+                    // loop, so partners are matched by identifier and not by position.
+                    partnersDiffer = true;
                     
                     if (context != null)
                         context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
                 }
                 i++;
+            }
+            if (partnersDiffer)
+            {
+                target.UpdatePossiblePumpPartnersAndCheckForChanges(source.PossiblePumpPartners);
             }
         }
 
@@ -2529,27 +2533,27 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
         {
             StringBuilder strData = new StringBuilder();
 
-            // The formats like {0:0.0} follow the current culture, so the decimal separator
-            // depends on the machine's locale. The order of fields must match what
+            // The formats like {0:0.0} use the invariant culture, so the decimal separator
+            // is always a point. The order of fields must match what
             // ExtractTrayUnitDefinition reads back from LIST "DFU3" at indices 1 to 19.
             strData.AppendFormat("DFU3 \"{0}\"", unit.Identifier);
-            strData.AppendFormat(",{0:0.0}", unit.XWidth);
-            strData.AppendFormat(",{0:0.0}", unit.YWidth);
-            strData.AppendFormat(",{0:0.0}", unit.RowOffset);
-            strData.AppendFormat(",{0:0.0}", unit.ColumnOffset);
-            strData.AppendFormat(",{0:0.0}", unit.RowDistance);
-            strData.AppendFormat(",{0:0.0}", unit.ColumnDistance);
-            strData.AppendFormat(",{0:0.0}", unit.ColumnShift);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.XWidth);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.YWidth);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.RowOffset);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.ColumnOffset);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.RowDistance);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.ColumnDistance);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.ColumnShift);
             strData.AppendFormat(",{0}", unit.NumRows);
             strData.AppendFormat(",{0}", unit.NumCols);
             strData.AppendFormat(",{0}", unit.Origin11Value);
-            strData.AppendFormat(",{0:0.0}", unit.XSize);
-            strData.AppendFormat(",{0:0.0}", unit.YSize);
-            strData.AppendFormat(",{0:0.000000}", unit.BottomSizeFactor);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.XSize);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.YSize);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.000000}", unit.BottomSizeFactor);
             strData.AppendFormat(",{0}", Convert.ToInt32(unit.IsSquare));
-            strData.AppendFormat(",{0:0.0}", unit.Height);
-            strData.AppendFormat(",{0:0.0}", unit.Depth);
-            strData.AppendFormat(",{0:0.0}", unit.Volume);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.Height);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.Depth);
+            strData.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.Volume);
             strData.AppendFormat(",{0}", Convert.ToInt32(unit.IsSealedUnit));
             strData.Append(";");
 

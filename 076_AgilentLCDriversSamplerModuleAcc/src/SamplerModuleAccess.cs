@@ -2785,23 +2785,23 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
     {
       StringBuilder value = new StringBuilder();
       value.AppendFormat("DFU3 \"{0}\"", unit.Identifier);
-      value.AppendFormat(",{0:0.0}", unit.XWidth);
-      value.AppendFormat(",{0:0.0}", unit.YWidth);
-      value.AppendFormat(",{0:0.0}", unit.RowOffset);
-      value.AppendFormat(",{0:0.0}", unit.ColumnOffset);
-      value.AppendFormat(",{0:0.0}", unit.RowDistance);
-      value.AppendFormat(",{0:0.0}", unit.ColumnDistance);
-      value.AppendFormat(",{0:0.0}", unit.ColumnShift);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.XWidth);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.YWidth);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.RowOffset);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.ColumnOffset);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.RowDistance);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.ColumnDistance);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.ColumnShift);
       value.AppendFormat(",{0}", unit.NumRows);
       value.AppendFormat(",{0}", unit.NumCols);
       value.AppendFormat(",{0}", unit.Origin11Value);
-      value.AppendFormat(",{0:0.0}", unit.XSize);
-      value.AppendFormat(",{0:0.0}", unit.YSize);
-      value.AppendFormat(",{0:0.000000}", unit.BottomSizeFactor);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.XSize);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.YSize);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.000000}", unit.BottomSizeFactor);
       value.AppendFormat(",{0}", Convert.ToInt32(unit.IsSquare));
-      value.AppendFormat(",{0:0.0}", unit.Height);
-      value.AppendFormat(",{0:0.0}", unit.Depth);
-      value.AppendFormat(",{0:0.0}", unit.Volume);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.Height);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.Depth);
+      value.AppendFormat(CultureInfo.InvariantCulture, ",{0:0.0}", unit.Volume);
       value.AppendFormat(",{0}", Convert.ToInt32(unit.IsSealedUnit));
       value.Append(";");
 
