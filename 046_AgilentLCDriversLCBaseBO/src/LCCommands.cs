@@ -1224,8 +1224,9 @@ namespace Agilent.LCDrivers.LCBaseBO
         {
             base.OnCopyFrom(src);
             // Copying from another instance reads its DeviceState getter, which may parse that
-            // instance's XML first; only the status object is copied, not DeviceStateXml, so this
-            // object's XML is left unchanged.
+            // instance's XML first; DeviceStateXml is copied before the status object so that the
+            // cache reset it triggers does not discard the copied status.
+            this.DeviceStateXml = ((CommonResponse_ReturnDeviceState)src).DeviceStateXml;
             this.DeviceState = ((CommonResponse_ReturnDeviceState)src).DeviceState;
         } // OnCopyFrom
 
