@@ -139,8 +139,8 @@ namespace Agilent.LCDrivers.LCBaseBO
                 {
                     m_firmwareRevisionOfHostedModuleField = value;
                     OnPropertyChanged("FirmwareRevisionOfHostedModule");
-                    // Any value other than the empty string marks the hosted-module revision as
-                    // specified. A null value throws here, because Equals is called on it.
+                    // Any value other than null or the empty string marks the hosted-module
+                    // revision as specified.
                     UpdateFirmwareRevisionOfHostedModuleSpecified();
                 }
             }
@@ -148,7 +148,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 
         private void UpdateFirmwareRevisionOfHostedModuleSpecified()
         {
-            FirmwareRevisionOfHostedModuleSpecified = ! FirmwareRevisionOfHostedModule.Equals(string.Empty);
+            FirmwareRevisionOfHostedModuleSpecified = ! string.IsNullOrEmpty(FirmwareRevisionOfHostedModule);
         }
 
         public bool FirmwareRevisionOfHostedModuleSpecified
