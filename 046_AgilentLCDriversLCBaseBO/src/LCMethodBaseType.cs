@@ -431,9 +431,9 @@ namespace Agilent.LCDrivers.LCBaseBO
             // if the additional data from the clients is present, copy it
             if (ContainsInfrastructureData)
             {
-                // With infrastructure data present, contacts are read only when the board is
-                // installed; otherwise the current values stay as they are.
-                if (ExtContactsSpecified)
+                // With infrastructure data present, contacts are read whenever the section is
+                // present; otherwise the current values stay as they are.
+                if (m_extContactsValid)
                 {
                     FromSerObject(ExtContacts, serMethodBase.ExtContacts);
                 }
@@ -456,7 +456,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 	        ((Serializer.LCMethodBaseType)serObj).StopTime = ToSerObject<Serializer.StopTimeParams>(StopTime);
 	        ((Serializer.LCMethodBaseType)serObj).PostTime = ToSerObject<Serializer.PostTimeParams>(PostTime);
 
-	        ((Serializer.LCMethodBaseType)serObj).ExtContacts = ToSerObject<Serializer.LCMethodBaseTypeExtContacts>(ExtContacts, ExtContactsSpecified);
+	        ((Serializer.LCMethodBaseType)serObj).ExtContacts = ToSerObject<Serializer.LCMethodBaseTypeExtContacts>(ExtContacts, ExtContactsSpecified || (ContainsInfrastructureData && m_extContactsValid));
         }
         #endregion
 
