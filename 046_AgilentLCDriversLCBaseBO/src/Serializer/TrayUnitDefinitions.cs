@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.LCBaseBO.Serializer {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute("TrayUnitDefinitions", Namespace="", IsNullable=false)]
     [XmlTypeAttribute(AnonymousType=true)]
-    public class TrayUnitDefinitions {
+    public partial class TrayUnitDefinitions {
         
         private System.Collections.Generic.List<TrayUnitDefinitionType> trayUnitDefinitionField;
         
