@@ -17,8 +17,8 @@ namespace Agilent.DriverBase.DriverBaseBO
 	{
 		/// <summary>
 		/// Settings are cached per concrete runtime type and shared by all instances. Schema
-		/// loading and serializer creation happen only once per type. The dictionary has no
-		/// locking.
+		/// loading and serializer creation happen only once per type, under a lock on the
+		/// dictionary.
 		/// </summary>
 		private static Dictionary<Type, XmlTypeSettings> m_xmlTypeDict = new Dictionary<Type, XmlTypeSettings>();
 		private XmlTypeSettings m_XmlTypeSettings;
@@ -44,16 +44,19 @@ namespace Agilent.DriverBase.DriverBaseBO
 		{
 			// Only the first instance of a type builds the schema set, serializer and validation
 			// flag. Later instances reuse them even if SchemaValidationEnabled has changed since.
-			if (!m_xmlTypeDict.TryGetValue(GetType(), out m_XmlTypeSettings))
+			lock (m_xmlTypeDict)
 			{
-				XmlSchemaSet xmlSchemas = GetXmlSchema();
-				XmlSerializer serializer = CreateXMLSerializer();
-				bool validateSchema = ValidateSchema();
-				m_XmlTypeSettings = new XmlTypeSettings(xmlSchemas, serializer, validateSchema);
-				// The abstract factory methods are called from the base constructor, before
-				// derived constructors have run. Overrides must not depend on derived instance
-				// fields.
-				m_xmlTypeDict[GetType()] = m_XmlTypeSettings;
+				if (!m_xmlTypeDict.TryGetValue(GetType(), out m_XmlTypeSettings))
+				{
+					XmlSchemaSet xmlSchemas = GetXmlSchema();
+					XmlSerializer serializer = CreateXMLSerializer();
+					bool validateSchema = ValidateSchema();
+					m_XmlTypeSettings = new XmlTypeSettings(xmlSchemas, serializer, validateSchema);
+					// The abstract factory methods are called from the base constructor, before
+					// derived constructors have run. Overrides must not depend on derived instance
+					// fields.
+					m_xmlTypeDict[GetType()] = m_XmlTypeSettings;
+				}
 			}
 		}
 

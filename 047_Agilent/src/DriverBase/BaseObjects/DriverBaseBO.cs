@@ -105,12 +105,14 @@ namespace Agilent.DriverBase.BaseObjects
 
         private void InitializeXmlHandling()
         {
-            // Check and insert are not locked; two threads building the first instance of one type
-            // at once may both create settings, and the last one stored is kept.
-            if (!m_xmlTypeDict.TryGetValue(GetType(), out m_XmlTypeSettings))
+            // Check and insert are done under a lock, so each type's settings are built once.
+            lock (m_xmlTypeDict)
             {
-                m_XmlTypeSettings = new XmlTypeSettings(GetXmlSchema(), CreateXMLSerializer());
-                m_xmlTypeDict[GetType()] = m_XmlTypeSettings;
+                if (!m_xmlTypeDict.TryGetValue(GetType(), out m_XmlTypeSettings))
+                {
+                    m_XmlTypeSettings = new XmlTypeSettings(GetXmlSchema(), CreateXMLSerializer());
+                    m_xmlTypeDict[GetType()] = m_XmlTypeSettings;
+                }
             }
         }
 
