@@ -129,7 +129,7 @@ namespace Agilent.DriverBase.BaseObjects
                             }
 
                             // Update DisplayValue
-                            this.Internal_PropertyChanged(obj, new PropertyChangedEventArgs(props[i].Name));
+                            p.SetValue(obj, GetDisplayValueFromValue(obj, props[i].Name, props[i].GetValue(obj, null)), null);
                         }
 
                         // Setup Unit property
