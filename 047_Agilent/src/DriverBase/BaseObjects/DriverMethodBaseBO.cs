@@ -605,7 +605,7 @@ namespace Agilent.DriverBase.BaseObjects
                 {
                     RemoveFromList(LimitErrorList, obj);
 
-                    if (obj.GetType() == typeof(TimeTableEntryBaseType))
+                    if (obj is TimeTableEntryBaseType)
                     {
                         res = UseBOValidation.ValidateCollectionItem(obj, LowerLimits.Timetable.TimetableEntry,
                                                                                     UpperLimits.Timetable.TimetableEntry,
