@@ -122,11 +122,11 @@ namespace Agilent.DriverBase.DriverItems
             if (!string.IsNullOrEmpty(error))
             {
                 // The property is read back by reflection only to put the rejected value into the
-                // message. This assumes propertyName names a public property with a non-null
-                // value.
+                // message. This assumes propertyName names a public property; a null value is
+                // reported as an empty string.
                 PropertyInfo info = owner.GetType().GetProperty(propertyName);
                 object value = info.GetValue(owner, null);
-                return Result.InvalidValue(ID, value.ToString(), error);
+                return Result.InvalidValue(ID, value?.ToString() ?? string.Empty, error);
             }
 
             return Result.Ok();
