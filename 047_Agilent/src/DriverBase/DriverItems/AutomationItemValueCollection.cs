@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Agilent.DriverBase.DriverItems
 {
     /// <summary>
-    /// Ordered list of argument values described by a collection descriptor. Every value added is
+    /// Ordered list of argument values described by a collection descriptor. Every value passed in is
     /// copied, so later changes to the caller's object do not reach this list.
     /// </summary>
     public class AutomationItemValueCollection : IAutomationItemValueCollection
@@ -68,14 +68,14 @@ namespace Agilent.DriverBase.DriverItems
         public IAutomationItemValue AddNewEntry(string entryID)
         {
             IAutomationItemValue entry = m_description.CreateElementValue(entryID);
-            AddEntry(entry);
+            m_entries.Add(entry);
             return entry;
         }
 
         public IAutomationItemValue InsertNewEntry(int index, string entryID)
         {
             IAutomationItemValue entry = m_description.CreateElementValue(entryID);
-            InsertEntry(index, entry);
+            m_entries.Insert(index, entry);
             return entry;
         }
 
