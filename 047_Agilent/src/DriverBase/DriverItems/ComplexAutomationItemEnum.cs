@@ -117,6 +117,7 @@ namespace Agilent.DriverBase.DriverItems
         /// </summary>
         protected sealed override Result32 SetWriteCacheValue(IAutomationItemValue value, eResultEnum rollbackSeverity)
         {
+            InitDiscreteValues();
             Enum enumValue = Map(((IExtCStringValue)value).Value);
             return SetWriteCacheValue(enumValue, rollbackSeverity);
         }
@@ -133,6 +134,7 @@ namespace Agilent.DriverBase.DriverItems
             Result32 result = GetCurrentValue(out enumValue);
             if (result.IsOk)
             {
+                InitDiscreteValues();
                 value = new ExtCStringValue(ID, Map(enumValue));
             }
             return result;
