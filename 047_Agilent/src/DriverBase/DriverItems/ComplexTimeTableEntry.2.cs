@@ -129,6 +129,21 @@ namespace Agilent.DriverBase.DriverItems
         }
 
         /// <summary>
+        ///   Checks whether the validation result of the given 
+        ///   data container has any error associated with it or not.
+        ///   Entries of type TEntry are passed on to the typed check.
+        /// </summary>
+        protected internal sealed override IPmfReturnCode CheckValidationResult(ITimetableEntry timeTableEntry)
+        {
+            if (timeTableEntry is TEntry)
+            {
+                return CheckValidationResult((TEntry)timeTableEntry);
+            }
+
+            return base.CheckValidationResult(timeTableEntry);
+        }
+
+        /// <summary>
         ///   Gets the class name of the type parameter.
         /// </summary>
         protected internal sealed override string Function
