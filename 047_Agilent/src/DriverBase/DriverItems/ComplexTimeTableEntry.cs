@@ -165,11 +165,11 @@ namespace Agilent.DriverBase.DriverItems
             string message = owner[propertyName];
             if (!string.IsNullOrEmpty(message))
             {
-                // The property is looked up by name through reflection; the property and its value
-                // must exist, or this throws.
+                // The property is looked up by name through reflection; the property must exist,
+                // or this throws. A null value is reported as an empty string.
                 System.Reflection.PropertyInfo propertyInfo = owner.GetType().GetProperty(propertyName);
                 object propValue = propertyInfo.GetValue(owner, null);
-                return PmfReturnCode.InvalidValue(id, propValue.ToString(), message);
+                return PmfReturnCode.InvalidValue(id, Convert.ToString(propValue), message);
             }
 
             return PmfReturnCode.Ok();
