@@ -241,6 +241,12 @@ namespace Agilent.Elsd.CommonClasses
                                     this.m_iReportEntryVisible = Convert.ToInt32(sAttribVal, this.m_CultureInfo);
 
                                 }
+
+                                // A self-closing element has no end tag, so its level is released here.
+                                if (xrDataFields.IsEmptyElement)
+                                {
+                                    this.m_iCurNodeLevel--;
+                                }
                             }
                         }
 
@@ -337,10 +343,10 @@ namespace Agilent.Elsd.CommonClasses
 
                                             case 3:
                                             {
-                                                // Type 3: the text is placed into the format string
-                                                // itself, so braces in the text break string.Format.
-                                                string sFormat = sLeftPadding + "{0,-" + iWidthSpec.ToString() + "} : " + this.m_reportEntry.sValue + "\n";
-                                                this.m_sReportEntry = string.Format(sFormat, this.m_reportEntry.sDescription);
+                                                // Type 3: the text is passed as a format argument
+                                                // after the description.
+                                                string sFormat = sLeftPadding + "{0,-" + iWidthSpec.ToString() + "} : {1}\n";
+                                                this.m_sReportEntry = string.Format(sFormat, this.m_reportEntry.sDescription, this.m_reportEntry.sValue);
                                                 break;
                                             }
 
