@@ -55,8 +55,8 @@ namespace Agilent.LCDrivers.ApplicationCustomization
                 string filePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + appSettingsFile;
                 XmlReaderSettings crs = new XmlReaderSettings();
                 // Schema validation makes a document that violates the schema throw during
-                // Deserialize. That exception is not one of the two caught below, so it propagates
-                // out of the static constructor.
+                // Deserialize. That exception is caught below, so built-in defaults are used
+                // instead.
                 crs.ValidationType = ValidationType.Schema;
                 crs.Schemas = AppCustomizationSettingsSchemaSet;
                 reader = XmlReader.Create(filePath, crs);
@@ -76,6 +76,14 @@ namespace Agilent.LCDrivers.ApplicationCustomization
                 return false;
             }
             catch (System.IO.FileNotFoundException)
+            {
+                return false;
+            }
+            catch (System.InvalidOperationException)
+            {
+                return false;
+            }
+            catch (XmlException)
             {
                 return false;
             }
