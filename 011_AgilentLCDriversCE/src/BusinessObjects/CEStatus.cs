@@ -85,8 +85,8 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 
     /// <summary>
     /// Creates the nested objects as copies of the values in defaultData. The vial position list is
-    /// not registered here, unlike in the other constructor, and its contents are not taken from
-    /// defaultData. Scalar fields are left to the base constructor.
+    /// registered as in the other constructor; its contents are not taken from defaultData.
+    /// Scalar fields are left to the base constructor.
     /// </summary>
     public CEStatus(CEConfig configuration, CEStatus defaultData)
       : base(configuration, defaultData)
@@ -110,6 +110,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
       this.RegisterNestedObject(inletVialField);
       this.RegisterNestedObject(outletVialField);
       this.RegisterNestedObject(replenishVialField);
+      this.RegisterNestedScalarList(vialPositionsFilledStateField);
     }
 
     #endregion Constructors

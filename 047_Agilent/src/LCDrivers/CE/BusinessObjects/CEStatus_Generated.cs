@@ -37,8 +37,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
             RegisterNestedObject(inletVialField);
             RegisterNestedObject(outletVialField);
             RegisterNestedObject(replenishVialField);
-            // Only this constructor registers the vial filled-state list; the copying constructor
-            // leaves it unregistered.
+            // The vial filled-state list is registered here and in the copying constructor.
             RegisterNestedScalarList(vialPositionsFilledStateField);
         }
 
@@ -64,6 +63,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
             RegisterNestedObject(inletVialField);
             RegisterNestedObject(outletVialField);
             RegisterNestedObject(replenishVialField);
+            RegisterNestedScalarList(vialPositionsFilledStateField);
         }
 
         /// <summary>Return a List of EnumerationValue, containing localized strings and raw values from the schema enumeration type ReplenishSystemStateEnum</summary>
