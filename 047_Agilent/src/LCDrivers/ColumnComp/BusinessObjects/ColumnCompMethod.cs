@@ -1528,8 +1528,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
     }
 
     /// <summary>
-    /// The change notification uses the name "NotReadyWhenFrontDoorOpen", so bindings that listen
-    /// for this property's own name are not notified.
+    /// The change notification uses this property's own name, "ReadyWhenFrontDoorOpen".
     /// </summary>
     public bool ReadyWhenFrontDoorOpen
     {
@@ -1539,7 +1538,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         if (m_readyWhenFrontDoorOpen != value)
         {
           m_readyWhenFrontDoorOpen = value;
-          OnPropertyChanged("NotReadyWhenFrontDoorOpen");
+          OnPropertyChanged("ReadyWhenFrontDoorOpen");
         }
       }
     }
@@ -1743,8 +1742,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
       RightTemperatureControl.CopyFrom(realSource.RightTemperatureControl);
       m_rightTemperatureControlValid = realSource.m_rightTemperatureControlValid;
       ReadyWhenFrontDoorOpen = realSource.ReadyWhenFrontDoorOpen;
-      // The door validity flag is taken from the source's ReadyWhenFrontDoorOpenSpecified.
-      m_readyWhenFrontDoorOpenValid = realSource.ReadyWhenFrontDoorOpenSpecified;
+      // The door validity flag is taken from the source's own door validity flag.
+      m_readyWhenFrontDoorOpenValid = realSource.m_readyWhenFrontDoorOpenValid;
     }
 
     protected override void OnCopyFromSerializer(object serObj)
