@@ -127,10 +127,10 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
                     enumEntries.Add(new EnumEntry("Position6",  ValvePositionEnum.ValvePos_6, ColumnCompMethodResources.String_ValvePositionPortC6));
                     enumEntries.Add(new EnumEntry("Position7",  ValvePositionEnum.ValvePos_7, ColumnCompMethodResources.String_ValvePositionPortC7));
                     enumEntries.Add(new EnumEntry("Position8",  ValvePositionEnum.ValvePos_8, ColumnCompMethodResources.String_ValvePositionPortC8));
-                    enumEntries.Add(new EnumEntry("Position8",  ValvePositionEnum.ValvePos_9, ColumnCompMethodResources.String_ValvePositionPortC9));
-                    enumEntries.Add(new EnumEntry("Position8",  ValvePositionEnum.ValvePos_10, ColumnCompMethodResources.String_ValvePositionPortC10));
-                    enumEntries.Add(new EnumEntry("Position8",  ValvePositionEnum.ValvePos_11, ColumnCompMethodResources.String_ValvePositionPortC11));
-                    enumEntries.Add(new EnumEntry("Position8",  ValvePositionEnum.ValvePos_12, ColumnCompMethodResources.String_ValvePositionPortC12));
+                    enumEntries.Add(new EnumEntry("Position9",  ValvePositionEnum.ValvePos_9, ColumnCompMethodResources.String_ValvePositionPortC9));
+                    enumEntries.Add(new EnumEntry("Position10",  ValvePositionEnum.ValvePos_10, ColumnCompMethodResources.String_ValvePositionPortC10));
+                    enumEntries.Add(new EnumEntry("Position11",  ValvePositionEnum.ValvePos_11, ColumnCompMethodResources.String_ValvePositionPortC11));
+                    enumEntries.Add(new EnumEntry("Position12",  ValvePositionEnum.ValvePos_12, ColumnCompMethodResources.String_ValvePositionPortC12));
                     break;
 
                 case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
