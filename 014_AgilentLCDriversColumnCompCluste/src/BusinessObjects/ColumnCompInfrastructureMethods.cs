@@ -471,14 +471,14 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         private bool GetReadyWhenFrontDoorOpenFullDefault()
         {
             List<bool> readyWhenFronDoorOpenValues;
-            GetReadyWhenFronDoorOpenValue(GetLowerLimitMethods(), out readyWhenFronDoorOpenValues);
+            GetReadyWhenFronDoorOpenValue(GetFullDefaultMethods(), out readyWhenFronDoorOpenValues);
             return Minimum(readyWhenFronDoorOpenValues);
         }
 
         private bool GetReadyWhenFrontDoorOpenDefault()
         {
             List<bool> readyWhenFronDoorOpenValues;
-            GetReadyWhenFronDoorOpenValue(GetLowerLimitMethods(), out readyWhenFronDoorOpenValues);
+            GetReadyWhenFronDoorOpenValue(GetDefaultMethods(), out readyWhenFronDoorOpenValues);
             return Minimum(readyWhenFronDoorOpenValues);
         }
 

@@ -407,14 +407,14 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 		private bool GetReadyWhenFrontDoorOpenFullDefault()
 		{
 			List<bool> readyWhenFronDoorOpenValues;
-			GetReadyWhenFronDoorOpenValue(GetLowerLimitMethods(), out readyWhenFronDoorOpenValues);
+			GetReadyWhenFronDoorOpenValue(GetFullDefaultMethods(), out readyWhenFronDoorOpenValues);
 			return Minimum(readyWhenFronDoorOpenValues);
 		}
 
 		private bool GetReadyWhenFrontDoorOpenDefault()
 		{
 			List<bool> readyWhenFronDoorOpenValues;
-			GetReadyWhenFronDoorOpenValue(GetLowerLimitMethods(), out readyWhenFronDoorOpenValues);
+			GetReadyWhenFronDoorOpenValue(GetDefaultMethods(), out readyWhenFronDoorOpenValues);
 			return Minimum(readyWhenFronDoorOpenValues);
 		}
 
@@ -579,7 +579,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 			List<ScalarWithUnits<double>> temperatures;
             List<StandByTemperatureControlModeEnum> temperatureControlModes;
 			GetTemperatureControlValues(GetLowerLimitMethods(), out temperatures, out temperatureControlModes);
-			var temperature = Maximum(temperatures);
+			var temperature = Minimum(temperatures);
 			SetNotReadyLimit(columnCompTemperatureControlType, temperature);
 			columnCompTemperatureControlType.TemperatureControlMode = Minimum(temperatureControlModes);
 		}
