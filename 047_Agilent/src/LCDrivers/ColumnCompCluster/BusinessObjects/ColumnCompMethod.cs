@@ -331,7 +331,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 if (m_readyWhenFrontDoorOpen != value)
                 {
                     m_readyWhenFrontDoorOpen = value;
-                    OnPropertyChanged("NotReadyWhenFrontDoorOpen");
+                    OnPropertyChanged("ReadyWhenFrontDoorOpen");
                 }
             }
         }
