@@ -94,6 +94,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 case ColumnCompIdTagStateEnum.NotPresent:          return Ser.ColumnCompIdTagStateEnum.NotPresent;
                 case ColumnCompIdTagStateEnum.Inserted:            return Ser.ColumnCompIdTagStateEnum.Inserted;
                 case ColumnCompIdTagStateEnum.ReadingData:         return Ser.ColumnCompIdTagStateEnum.ReadingData;
+                case ColumnCompIdTagStateEnum.Undefined:           return Ser.ColumnCompIdTagStateEnum.Undefined;
                 default:                                           throw new System.Exception( "invalid ColumnCompIdTagStateEnum" );
             }
         }
@@ -744,8 +745,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
         {
             base.OnCopyToSerializer( serObj );
             var dstObj = (Ser.ColumnCompTagType) serObj;
-            // The state is mapped back to the stored enum type; NotPresent, Inserted and
-            // ReadingData each map to the member of the same name.
+            // The state is mapped back to the stored enum type; NotPresent, Inserted,
+            // ReadingData and Undefined each map to the member of the same name.
             dstObj.State = MapState( State );
             dstObj.Description = ToSerString(Description);
             // A new stored geometry object is built from the current geometry and assigned to the
