@@ -1,6 +1,7 @@
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
+using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects.Resources;
 using Agilent.LCDrivers.LCBaseBO;
 using Xunit;
 
@@ -59,6 +60,22 @@ namespace ColumnComp.Tests
             Assert.NotEqual(copy.Config.SubModules[0].ModuleId, copy.Config.SubModules[1].ModuleId);
             Assert.True(copy.Config.SubModules[1].IsColumnSwitchingValveInstalled);
             Assert.Equal(configBO.Config.PlumbingTable.Count, copy.Config.PlumbingTable.Count);
+        }
+
+        [Fact]
+        public void InletValveOfLowerPressureThanTheOutletValveIsReported()
+        {
+            ColumnCompClusterConfigBO configBO = CreateConfigBO();
+            foreach (ValveVersionEnum version in new[] { ValveVersionEnum.Item9Port8Positions, ValveVersionEnum.Item9Port8Positions1200Bar })
+            {
+                SubModuleConfigType subModule = configBO.Config.CreateSubModuleConfig("G1316C");
+                subModule.ModuleRole = version == ValveVersionEnum.Item9Port8Positions ? ModuleRoleEnum.Inlet : ModuleRoleEnum.Outlet;
+                subModule.ColumnValveVersion = version;
+                subModule.IsColumnSwitchingValveInstalled = true;
+                configBO.Config.AddSubModuleConfig(subModule);
+            }
+
+            Assert.Contains(configBO.Config.Validate(), e => e.Text == ColumnCompClusterConfigResources.ConfigVerificationError_MaxPressureInletOutletFailed);
         }
     
         [Fact]

@@ -493,6 +493,8 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                     UpdateGenericValve_NumPortsSpecified();
                     UpdateGenericValve_NumPositionsSpecified();
                     UpdateGenericValve_MaxPressureSpecified();
+                    UpdateMaxPressureSpecified();
+                    UpdateNumberOfColumnValvePositionsSpecified();
                 }
             }
         }

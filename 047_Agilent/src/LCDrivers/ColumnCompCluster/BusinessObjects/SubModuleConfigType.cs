@@ -418,11 +418,13 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                     OnPropertyChanged("NumColumnValvePositionsSpecified");
                     OnPropertyChanged("IsInletOutletPossible");
 
-                    // Only the generic-valve flags are recomputed here. All three also depend on
-                    // ColumnValveVersion being GenericValve.
+                    // The dependent flags are recomputed here. The three generic-valve flags also
+                    // depend on ColumnValveVersion being GenericValve.
                     UpdateGenericValve_NumPortsSpecified();
                     UpdateGenericValve_NumPositionsSpecified();
                     UpdateGenericValve_MaxPressureSpecified();
+                    UpdateMaxPressureSpecified();
+                    UpdateNumberOfColumnValvePositionsSpecified();
                 }
             }
         }
@@ -716,7 +718,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 if (value != m_genericValveNumberOfPositionsSpecified)
                 {
                     m_genericValveNumberOfPositionsSpecified = value;
-                    OnPropertyChanged("GenericValve_NumPositionsSpecified");
+                    OnPropertyChanged("GenericValve_NumberOfPositionsSpecified");
                 }
             }
         }
