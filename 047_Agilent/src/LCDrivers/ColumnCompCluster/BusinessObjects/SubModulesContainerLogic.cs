@@ -138,7 +138,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
                 for (int j = i + 1; j < subModules.Count; j++)
                 {
                     if (subModules[i].ColumnValveVersionSpecified && subModules[j].ColumnValveVersionSpecified
-                        && (subModules[i].ColumnValveVersionSpecified == subModules[j].ColumnValveVersionSpecified))
+                        && (subModules[i].ColumnValveVersion == subModules[j].ColumnValveVersion))
                     {
                         return true;
                     }
