@@ -383,6 +383,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             // decide between reading and falling back to defaults.
             LeftColumnTagSpecified = ser.LeftColumnTag != null;
             RightColumnTagSpecified = ser.RightColumnTag != null;
+            RightTemperatureSpecified = ser.RightTemperature != null;
             // When the status carries infrastructure data, right temperature and both tags are
             // read straight from the stored form. Otherwise the missing parts are filled from the
             // root's default status for this module.
