@@ -3121,11 +3121,13 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 
 					if (!CheckModuleHardwarePresence())	
 					{
+						m_waitForCheckConfigAndTryGoOnlineRefCount--;
 						return;
 					}
 
 					if (!OnConnectDevice())
 					{
+						m_waitForCheckConfigAndTryGoOnlineRefCount--;
 						return;
 					}
 
