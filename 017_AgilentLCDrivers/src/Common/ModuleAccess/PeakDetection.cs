@@ -89,7 +89,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 
             // We have to consider the first FIR-Filter Order - 1 of the passed boundaries 
             // so we shift the first index
-            var qpos = MathHelpers.GetMax(4, fromIdx) - 4;
+            var qpos = MathHelpers.GetMax(correctionValueForFilterSignal, fromIdx) - correctionValueForFilterSignal;
             // Stops both before the filter's zero tail and before toIdx shifted back by the centre
             // offset.
             var wpos = MathHelpers.GetMin((uint) (data.Length - (int) filter.IsFilterWidth), toIdx - correctionValueForFilterSignal);

@@ -256,7 +256,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                 double[] derivative = CalculateDerivative(data, filter);
 
                 // peak index is offset inside the filtered signal data
-                uint rPeakIdx = MathHelpers.GetMax(4U, fromIdx) - 4U;
+                uint rPeakIdx = MathHelpers.GetMax(xCorr, fromIdx) - xCorr;
                 // Bounds the scan by the filter's output length and by toIdx shifted into
                 // derivative coordinates.
                 uint end = MathHelpers.GetMin((uint)(data.Length - (int)filter.IsFilterWidth), toIdx - xCorr);
