@@ -580,7 +580,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 
 					// Monitor traces do their own trimming, driven by this call, independently of
 					// the chromatogram and aux queues.
-					foreach( MonitorTraceProperties monitorTraceProperty in m_MonitorTraceProperties )
+					foreach( MonitorTraceProperties monitorTraceProperty in m_MonitorTraceProperties ?? new MonitorTraceProperties[ 0 ] )
 					{
 						monitorTraceProperty.QueueRunStart( numberOfPointsWithNegativeTime, offsetOfFirstPoint );
 					}

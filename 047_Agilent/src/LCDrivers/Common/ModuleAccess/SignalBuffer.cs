@@ -168,6 +168,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             // original intact.
             result.DataPoints = new List<int>(data.DataPoints);
             result.Count = data.Count;
+            result.Scale = data.Scale;
 
             return result;
         }
@@ -242,7 +243,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 
                     SetAllTracesIsAcqRunning(m_SpectrumTraceProperties, true);
 
-                    foreach (MonitorTraceProperties propertiesIterator in m_MonitorTraceProperties)
+                    foreach (MonitorTraceProperties propertiesIterator in m_MonitorTraceProperties ?? new MonitorTraceProperties[0])
                     {
                         // Monitor traces receive the same skip count and offset, so their time
                         // base lines up with the chromatogram traces.
@@ -509,7 +510,17 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                                     // The last value is remembered because RunStop repeats it to
                                     // pad the trace by the number of points dropped at run start.
                                     auxTraceProperties.m_LastAcquiredDatapointValue = auxPointsToAdd[auxPointsToAdd.Count - 1];
-                                    auxTraceProperties.TraceQueue.Enqueue(data);
+                                    if (auxPointsToAdd.Count < lcMonitorData.DataPoints.Count)
+                                    {
+                                        LCSignalData auxClone = CloneLCSignalData(lcMonitorData);
+                                        auxClone.DataPoints = auxPointsToAdd;
+                                        auxClone.Count = auxPointsToAdd.Count;
+                                        auxTraceProperties.TraceQueue.Enqueue(auxClone);
+                                    }
+                                    else
+                                    {
+                                        auxTraceProperties.TraceQueue.Enqueue(data);
+                                    }
                                 }
                             }
                         }
@@ -533,7 +544,17 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                                 if (chromPointsToAdd.Count > 0)
                                 {
                                     chromTraceProperties.m_LastAcquiredDatapointValue = chromPointsToAdd[chromPointsToAdd.Count - 1];
-                                    chromTraceProperties.TraceQueue.Enqueue(data);
+                                    if (chromPointsToAdd.Count < lcMonitorData.DataPoints.Count)
+                                    {
+                                        LCSignalData chromClone = CloneLCSignalData(lcMonitorData);
+                                        chromClone.DataPoints = chromPointsToAdd;
+                                        chromClone.Count = chromPointsToAdd.Count;
+                                        chromTraceProperties.TraceQueue.Enqueue(chromClone);
+                                    }
+                                    else
+                                    {
+                                        chromTraceProperties.TraceQueue.Enqueue(data);
+                                    }
                                 }
                             }
                         }
