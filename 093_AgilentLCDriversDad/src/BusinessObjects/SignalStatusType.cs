@@ -618,15 +618,18 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
             this.RefBandwidth = srcObj.RefBandwidth;
             this.mAU = srcObj.mAU;
             this.IsSignalUsed = srcObj.IsSignalUsed;
-            // Only the Wavelength, RefWavelength and mAU display strings are copied here; the
-            // Bandwidth and RefBandwidth unit, format and mask strings keep whatever this instance
-            // already held.
             this.Wavelength_Unit = srcObj.Wavelength_Unit;
             this.Wavelength_FormatString = srcObj.Wavelength_FormatString;
             this.Wavelength_InputMask = srcObj.Wavelength_InputMask;
+            this.Bandwidth_Unit = srcObj.Bandwidth_Unit;
+            this.Bandwidth_FormatString = srcObj.Bandwidth_FormatString;
+            this.Bandwidth_InputMask = srcObj.Bandwidth_InputMask;
             this.RefWavelength_Unit = srcObj.RefWavelength_Unit;
             this.RefWavelength_FormatString = srcObj.RefWavelength_FormatString;
             this.RefWavelength_InputMask = srcObj.RefWavelength_InputMask;
+            this.RefBandwidth_Unit = srcObj.RefBandwidth_Unit;
+            this.RefBandwidth_FormatString = srcObj.RefBandwidth_FormatString;
+            this.RefBandwidth_InputMask = srcObj.RefBandwidth_InputMask;
             this.mAU_Unit = srcObj.mAU_Unit;
             this.mAU_FormatString = srcObj.mAU_FormatString;
             this.mAU_InputMask = srcObj.mAU_InputMask;

@@ -480,9 +480,15 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
                         Wavelength_Unit = actualSrc.Wavelength_Unit;
                 Wavelength_FormatString = actualSrc.Wavelength_FormatString;
                 Wavelength_InputMask = actualSrc.Wavelength_InputMask;
+                Bandwidth_Unit = actualSrc.Bandwidth_Unit;
+                Bandwidth_FormatString = actualSrc.Bandwidth_FormatString;
+                Bandwidth_InputMask = actualSrc.Bandwidth_InputMask;
                 RefWavelength_Unit = actualSrc.RefWavelength_Unit;
                 RefWavelength_FormatString = actualSrc.RefWavelength_FormatString;
                 RefWavelength_InputMask = actualSrc.RefWavelength_InputMask;
+                RefBandwidth_Unit = actualSrc.RefBandwidth_Unit;
+                RefBandwidth_FormatString = actualSrc.RefBandwidth_FormatString;
+                RefBandwidth_InputMask = actualSrc.RefBandwidth_InputMask;
                 mAU_Unit = actualSrc.mAU_Unit;
                 mAU_FormatString = actualSrc.mAU_FormatString;
                 mAU_InputMask = actualSrc.mAU_InputMask;
