@@ -131,7 +131,7 @@ namespace Agilent.LCDrivers.Dad.DriverItems
     /// </value>
     public override string Name
     {
-      get { return DadMethodResources.TT_ChangeSpectraAcqMode; }
+      get { return DadMethodResources.TT_ChangeThreshold; }
     }
     /// <summary>
     /// The descriptor for the threshold

@@ -26,11 +26,11 @@ namespace Agilent.LCDrivers.Dad.DriverItems
         }
 
         /// <summary>
-        /// Name returns the same resource text as the spectra acquisition mode entry.
+        /// Name returns the threshold resource text.
         /// </summary>
         public override string Name
         {
-            get { return DadMethodResources.TT_ChangeSpectraAcqMode; }
+            get { return DadMethodResources.TT_ChangeThreshold; }
         }
 
         protected override void OnInit()
