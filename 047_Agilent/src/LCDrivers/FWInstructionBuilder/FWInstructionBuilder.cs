@@ -241,9 +241,9 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
 			{
 				if (string.IsNullOrEmpty(fwCmd)) continue;
 				string cmdString = fwCmd.Trim();
-				// A non-empty command with no space gives an index of -1, and Substring then
-				// throws ArgumentOutOfRangeException, which this method does not catch.
+				// A command with no space is taken whole as the key, with empty values.
 				int index = cmdString.IndexOf(' ');
+				if (index < 0) index = cmdString.Length;
 
 				string cmdKey = cmdString.Substring(0, index);
 				string cmdValues = cmdString.Substring(index);
