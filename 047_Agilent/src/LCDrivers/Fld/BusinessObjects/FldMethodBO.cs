@@ -54,10 +54,9 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
     }
 
     /// <summary>
-    /// Static field: every FldMethodBO shares the mapper of the most recently constructed instance,
-    /// whatever its configuration.
+    /// Instance field: each FldMethodBO keeps the mapper built for its own configuration.
     /// </summary>
-    private static FldMethodResourceMapper m_resourceMapper;
+    private FldMethodResourceMapper m_resourceMapper;
 
     /// <summary>
     /// Convert the raw value of the method into a localized tested string.
