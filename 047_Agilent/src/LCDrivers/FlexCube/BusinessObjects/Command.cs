@@ -337,8 +337,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeCommand_PumpOnForVolume)serObj;
             Volume = FromSerDouble(command.Volume);
             // The serializer's specified flag decides the result of FromSerDouble; FlowSpecified
-            // itself is not set from it here.
+            // itself is taken from it as well.
             Flow = FromSerDouble(command.Flow, command.FlowSpecified);
+            FlowSpecified = command.FlowSpecified;
 
         }
 
@@ -348,6 +349,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Agilent.LCDrivers.FlexCube.Serializer.FlexCubeCommand_PumpOnForVolume command =
                 (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeCommand_PumpOnForVolume)serObj;
             command.Volume = Volume;
+            command.FlowSpecified = FlowSpecified;
 
             // Flow is written only when specified; otherwise the serializer object keeps whatever
             // flow it already holds.
@@ -550,6 +552,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             // OnTime is an integer, so the stored time has no fractional part.
             OnTime = FromSerInt(command.OnTime);
             Flow = FromSerDouble(command.Flow, command.FlowSpecified);
+            FlowSpecified = command.FlowSpecified;
 
         }
 
@@ -559,6 +562,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Agilent.LCDrivers.FlexCube.Serializer.FlexCubeCommand_PumpOnForTime command =
                 (Agilent.LCDrivers.FlexCube.Serializer.FlexCubeCommand_PumpOnForTime)serObj;            
             command.OnTime = OnTime;
+            command.FlowSpecified = FlowSpecified;
 
             // As in the volume command, an unspecified flow leaves the serializer flow unchanged.
             if (FlowSpecified)
