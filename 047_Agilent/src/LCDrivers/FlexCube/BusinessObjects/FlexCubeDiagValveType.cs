@@ -97,7 +97,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 			Position = FromSerInt(srcT.Position);
 			// When the serialized name is absent, FromSerString falls back to the default object's
 			// position name.
-			PositionName = FromSerString(srcT.PositionName, Default.Default.PositionName, PositionNameSpecified);
+			PositionName = FromSerString(srcT.PositionName, Default.PositionName, PositionNameSpecified);
 		}
 
 		protected override void OnCopyToSerializer(object serObj)
