@@ -188,6 +188,32 @@ namespace FlexCube.Tests
             Assert.Contains("not within 0.5 to 4", Assert.Single(settings.Pump.Validate()).Text);
         }
 
+        /// <summary>
+        /// Turning on auto-initialize after the pump run was chosen lets the run block go to the
+        /// device settings.
+        /// </summary>
+        [Fact]
+        public void AutoInitializeTurnedOnLetsTheChosenPumpRunBeWritten()
+        {
+            FlexCubeDeviceSettingsBO settingsBO = FlexCube.CreateDeviceSettingsBO(FlexCube.CreateConfigBO());
+            var pump = ((FlexCubeDeviceSettings)settingsBO.DeviceSettings).Pump;
+            pump.AutoInitialize = false;
+            pump.PumpSwitchState = PumpSwitchStateEnum.On;
+            pump.Execution = PumpExecutionEnum.PumOnForTime;
+            pump.AutoInitialize = true;
+
+            Assert.True(pump.PumpOnForTimeSpecified);
+        }
+
+        /// <summary>
+        /// A valve description without an icon key shows the default image.
+        /// </summary>
+        [Fact]
+        public void AValveWithoutAnIconKeyShowsTheDefaultImage()
+        {
+            Assert.Null(Record.Exception(() => new LCValveDescriptionBaseType().ValveImage));
+        }
+
         [Fact]
         public void DiagnosticsXmlIsReadAndWritten()
         {

@@ -213,10 +213,8 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     {
       get
       {
-        // ResourceManager.GetObject throws ArgumentNullException for a null name, so
-        // DefaultIconStringResource must be set. A name with no resource returns null and falls
-        // back to DEFAULT_IMAGE.
-        object tmpValue = LCValveResources.ResourceManager.GetObject(DefaultIconStringResource);
+        // A null name, or a name with no resource, falls back to DEFAULT_IMAGE.
+        object tmpValue = DefaultIconStringResource == null ? null : LCValveResources.ResourceManager.GetObject(DefaultIconStringResource);
         if (tmpValue == null)
           return LCValveResources.ResourceManager.GetObject(DEFAULT_IMAGE);
         return tmpValue;

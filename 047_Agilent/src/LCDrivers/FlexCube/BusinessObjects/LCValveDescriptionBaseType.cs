@@ -157,7 +157,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             {
                 // A null or unknown icon key falls back to the default image, so callers never
                 // need their own fallback.
-                object tempObject = Resources.LCValveResources.ResourceManager.GetObject(DefaultIconStringResource);
+                object tempObject = DefaultIconStringResource == null ? null : Resources.LCValveResources.ResourceManager.GetObject(DefaultIconStringResource);
                 if (tempObject == null)
                 {
                     return Resources.LCValveResources.ResourceManager.GetObject(DEFAULT_IMAGE);
