@@ -50,7 +50,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         /// </summary>
         private void GenerateDictionary()
         {
-            // Built once on first lookup from the definitions present at that moment. Add throws
+            // Built on first lookup after the definitions were last copied in. Add throws
             // if two definitions share a Header.
             m_valveDict = new Dictionary<string, LCValveDescriptionBaseType>();
 
@@ -217,9 +217,10 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             base.OnCopyFrom(src);
             LCValveDescriptions source = (LCValveDescriptions) src;
 
-            // Copies into the existing ValveDefinitions list. m_valveDict is not rebuilt here.
+            // Copies into the existing ValveDefinitions list. m_valveDict is rebuilt on the next lookup.
             ListHelper.CopyFrom<LCValveDescriptionBaseType>
                 (this.ValveDefinitions, source.ValveDefinitions, this.CreateDescriptions);
+            m_valveDict = null;
         }
 
         /// <summary>
@@ -234,6 +235,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 
             ListHelper.CopyFromSerializer<LCValveDescriptionBaseType>
                 (this.ValveDefinitions, source.ValveDefinitions, this.CreateDescriptions);
+            m_valveDict = null;
         }
 
         /// <summary>
