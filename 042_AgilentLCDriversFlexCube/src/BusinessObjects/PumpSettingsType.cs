@@ -270,6 +270,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 {
                     this.m_autoInitializeField = value;
                     this.OnPropertyChanged("AutoInitialize");
+                    UpdateExecutionSpecified();
                 }
             }
         }
@@ -444,8 +445,8 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             SolventChannelBSpecified = ser.SolventChannelBSpecified;
             #endregion
 
-            // The AutoInitialize and PumpActualState setters do not recompute the flags, so this
-            // call brings them in line with all the values just read.
+            // The PumpActualState setter does not recompute the flags, so this call brings them
+            // in line with all the values just read.
             UpdateExecutionSpecified();
         }
 

@@ -219,6 +219,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 {
                     m_autoInitializeField = value;
                     OnPropertyChanged("AutoInitialize");
+                    UpdateExecutionSpecified();
                 }
             }
         }
@@ -323,6 +324,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Execution = source.Execution;
             AutoInitialize = source.AutoInitialize;
             SetSettingsAllowed = source.SetSettingsAllowed;
+            UpdateExecutionSpecified();
             Flow = source.Flow;
             PumpOnForTime.CopyFrom(source.PumpOnForTime);
             PumpOnForVolume.CopyFrom(source.PumpOnForVolume);
@@ -340,6 +342,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Flow = FromSerDouble(data.Flow);
             AutoInitialize = FromSerBool(data.AutoInitialize);
             SetSettingsAllowed = FromSerBool(data.SetSettingsAllowed);
+            UpdateExecutionSpecified();
 
             // Sub-settings are only loaded when the flags, derived from the values set above, mark
             // them as in use; otherwise they keep their current values.
