@@ -95,9 +95,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             base.OnCopyFromSerializer(serObj);
             SerializedType serTypedObj = (SerializedType)serObj;  // for convinience as typed access
 
-            // The serializer value is first mapped to the business enum, then passed through
-            // FromSerEnum.
-            NeedleDestination = FromSerEnum(MapNeedleDestination(serTypedObj.NeedleDestination));
+            // The serializer value is mapped to the business enum.
+            NeedleDestination = MapNeedleDestination(serTypedObj.NeedleDestination);
         }
 
         protected override void OnCopyToSerializer(object serObj)
