@@ -27,6 +27,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // Registering the nested list lets the base part treat the slots as child objects of
             // this part.
             RegisterNestedObjectList(m_slots);
+            Update();
         }
 
         public InstalledWellplates(FractionCollectorConfig configuration, InstalledWellplates defaultData)
@@ -36,6 +37,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // Default returns it.
             m_configuration = (FractionCollectorConfig) configuration.CreateDeepCloneWithoutDefault();
             RegisterNestedObjectList(m_slots);
+            Update();
         }
 
         public int NumSlots
