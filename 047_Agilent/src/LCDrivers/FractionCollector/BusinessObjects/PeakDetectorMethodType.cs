@@ -126,8 +126,8 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // The base handler runs first, so the refresh below sees the new configuration.
             base.OnConfigChange();
             UpdateConfigBackingFields();
-            // IsUIB is recomputed only here and in Init. Setting DetectorType or DetectorOrdinal
-            // later does not recompute it by itself.
+            // IsUIB is recomputed here, in Init and when copying or loading. Setting DetectorType
+            // or DetectorOrdinal directly does not recompute it by itself.
             UpdateIsUIB();
         }
 
@@ -722,6 +722,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 
             DetectorType = peakdetectormethodtypesrc.DetectorType;
             DetectorOrdinal = peakdetectormethodtypesrc.DetectorOrdinal;
+            UpdateIsUIB();
             Mode = peakdetectormethodtypesrc.Mode;
             UpSlope = peakdetectormethodtypesrc.UpSlope;
             DownSlope = peakdetectormethodtypesrc.DownSlope;
@@ -759,6 +760,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // unknown stored value throws inside MapDetectorType.
             DetectorType = BusinessObject.FromSerEnum<DetectorTypeEnum>(MapDetectorType(ser.DetectorType));
             DetectorOrdinal = BusinessObject.FromSerInt(ser.DetectorOrdinal);
+            UpdateIsUIB();
             Mode = BusinessObject.FromSerEnum<PeakDetectionModeEnum>(MapPeakDetectionMode(ser.Mode));
 
             // Both branches currently read the same four values from the serializer.
