@@ -454,10 +454,10 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // second: center of last well on its row: XWith
             // third: center of last well on its row: YWith
 
-            double mod = Math.Abs(def.ColumnShift) % def.RowDistance;
+            double mod = (Math.Abs(def.ColumnShift) / def.RowDistance) % 1.0;
             // Folds the remainder so the shift is measured to the nearest position, e.g. a
             // remainder of 0.7 becomes 0.3. The 0.5 threshold and the 1.0 fold treat the remainder
-            // as a fraction, so this holds only when RowDistance is 1.
+            // as a fraction of RowDistance.
             if (mod > 0.5)
                 mod = 1.0 - mod;
             // The folded fraction is scaled back to a Y offset between neighbouring wells.
