@@ -668,6 +668,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 		protected override void OnCopyFrom(IBusinessObject src)
 		{
 			base.OnCopyFrom(src);
+			DeviceStateXml = ((CommonResponse_ReturnDeviceState)src).DeviceStateXml;
 			DeviceState = ((CommonResponse_ReturnDeviceState)src).DeviceState;
 		}
 
