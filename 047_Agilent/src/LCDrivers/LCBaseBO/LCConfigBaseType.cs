@@ -224,6 +224,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             base.OnCopyFrom(src);
 
             FirmwareRevision = ((LCConfigBaseType) src).FirmwareRevision;
+            IsExternalContactsBoardInstalled = ((LCConfigBaseType) src).IsExternalContactsBoardInstalled;
             // The flag is copied before the value, but the value's setter recomputes it from the
             // string whenever the string changes, so the string decides the final flag.
             FirmwareRevisionOfHostedModuleSpecified = ((LCConfigBaseType) src).FirmwareRevisionOfHostedModuleSpecified;
