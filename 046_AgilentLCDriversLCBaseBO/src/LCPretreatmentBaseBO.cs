@@ -124,10 +124,15 @@ namespace Agilent.LCDrivers.LCBaseBO
 		/// </summary>
 		protected virtual void OnMakePlausible()
 		{
-			List<PretreatmentInstrBaseType> instructionsCopy = new List<PretreatmentInstrBaseType>(Pretreatment.PretreatmentInstruction);
+			RemoveUnmappedInstructions(Pretreatment);
+		}
+
+		private static void RemoveUnmappedInstructions(T pretreatment)
+		{
+			List<PretreatmentInstrBaseType> instructionsCopy = new List<PretreatmentInstrBaseType>(pretreatment.PretreatmentInstruction);
 			foreach (PretreatmentInstrBaseType instruction in instructionsCopy)
 			{
-				List<PretreatmentFunctionMapping> mapping = Pretreatment.GetFunctionMappings();
+				List<PretreatmentFunctionMapping> mapping = pretreatment.GetFunctionMappings();
 				Boolean found = false;
 				foreach (PretreatmentFunctionMapping fm in mapping)
 				{
@@ -138,7 +143,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 					}
 				}
 				if (!found)
-					Pretreatment.PretreatmentInstruction.Remove(instruction);
+					pretreatment.PretreatmentInstruction.Remove(instruction);
 			}
 		}
 
@@ -158,6 +163,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 			if (errors.Count > 0)
 			{
 				OnMakePlausible();
+				RemoveUnmappedInstructions(pretreatment);
 
 				errors = IsPretreatmentConsistent(pretreatment);
 				Boolean changed = false;

@@ -236,6 +236,33 @@ namespace Agilent.LCDrivers.LCBaseBO
         }
 
         /// <summary>
+        /// Removes the entries of the given pretreatment whose concrete type matches no function mapping.
+        /// </summary>
+        private static void RemoveUnmappedInstructions( T pretreatment )
+        {
+            List<PretreatmentInstrBaseType> allEntries =
+                new List<PretreatmentInstrBaseType>( pretreatment.PretreatmentInstruction );
+            List<PretreatmentFunctionMapping> functionMappings = pretreatment.GetFunctionMappings();
+
+            foreach ( PretreatmentInstrBaseType entry in allEntries )
+            {
+                bool isValid = false;
+                foreach ( PretreatmentFunctionMapping mapping in functionMappings )
+                {
+                    if ( mapping.FunctionType == entry.GetType() )
+                    {
+                        isValid = true;
+                        break;
+                    }
+                }
+                if ( !isValid )
+                {
+                    pretreatment.PretreatmentInstruction.Remove( entry );
+                }
+            }
+        }
+
+        /// <summary>
         /// Makes the pretreatment consistent, means all plausibilty errors
         /// will be corrected using the default value.
         /// </summary>
@@ -248,6 +275,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             if ( errors.Count > 0 )
             {
                 OnMakePlausible();
+                RemoveUnmappedInstructions( pretreatment );
              
                 errors = IsPretreatmentConsistent( pretreatment ); 
 
