@@ -326,9 +326,14 @@ namespace Agilent.LCDrivers.LCBaseBO
                   }
                   else
                   {
-                      // A unit that is not a well plate starts at the first vial of its tray,
-                      // whatever its unit number.
-                      loc.Vial.VialNumber = 1 + (100 * (trayNumber - 1));
+                      // A unit that is not a well plate starts at its own first vial, after the
+                      // fixed units before it in its tray.
+                      XYLocationType firstLoc = new XYLocationType();
+                      firstLoc.Tray = trayNumber;
+                      firstLoc.Unit = unitNumber;
+                      firstLoc.Row = 1;
+                      firstLoc.Column = 1;
+                      loc.Vial.VialNumber = XYLocationToVial(firstLoc);
                       loc.Numbering = TrayNumberingType.Vial;
                   }
               }
@@ -370,7 +375,12 @@ namespace Agilent.LCDrivers.LCBaseBO
                   else
                   {
                       // Last vial of that unit, counted from the start of its tray.
-                      loc.Vial.VialNumber = (newUnitDef.NumRows * newUnitDef.NumCols) + (100 * (trayNumber - 1));
+                      XYLocationType lastLoc = new XYLocationType();
+                      lastLoc.Tray = trayNumber;
+                      lastLoc.Unit = unitNumber;
+                      lastLoc.Row = newUnitDef.NumRows;
+                      lastLoc.Column = newUnitDef.NumCols;
+                      loc.Vial.VialNumber = XYLocationToVial(lastLoc);
                       loc.Numbering = TrayNumberingType.Vial;
                   }
               }
