@@ -366,10 +366,17 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
         private static bool IsCurrentVersionNewer(string current, string version)
         {
-            // Versions are compared as invariant-culture doubles, not as strings, so "2.10" parses
-            // to 2.1 and is lower than "2.9". A version that is not numeric throws
-            // FormatException.
-            return ( Convert.ToDouble(current, CultureInfo.InvariantCulture) > Convert.ToDouble(version, CultureInfo.InvariantCulture));
+            // Versions are compared part by part as whole numbers, so "2.10" is higher than "2.9"
+            // and "1.2.3" is accepted. A part that is not numeric throws FormatException.
+            string[] currentParts = current.Split('.'), versionParts = version.Split('.');
+            for (int i = 0; i < Math.Max(currentParts.Length, versionParts.Length); i++)
+            {
+                long currentPart = (i < currentParts.Length && currentParts[i].Length > 0) ? long.Parse(currentParts[i], CultureInfo.InvariantCulture) : 0;
+                long versionPart = (i < versionParts.Length && versionParts[i].Length > 0) ? long.Parse(versionParts[i], CultureInfo.InvariantCulture) : 0;
+                if (currentPart != versionPart)
+                    return currentPart > versionPart;
+            }
+            return false;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Pump.Serializer;
 using System.ComponentModel;
@@ -283,7 +284,19 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 		//returns true only if the current version is higher than the version passed in
 		private static bool IsCurrentVersionNewer(string current, string version)
 		{
-			return (Convert.ToDouble(current) > Convert.ToDouble(version));
+			string[] currentParts = current.Split('.');
+			string[] versionParts = version.Split('.');
+			int count = Math.Max(currentParts.Length, versionParts.Length);
+			for (int i = 0; i < count; i++)
+			{
+				long currentPart = (i < currentParts.Length && currentParts[i].Length > 0) ? long.Parse(currentParts[i], NumberStyles.Integer, CultureInfo.InvariantCulture) : 0;
+				long versionPart = (i < versionParts.Length && versionParts[i].Length > 0) ? long.Parse(versionParts[i], NumberStyles.Integer, CultureInfo.InvariantCulture) : 0;
+				if (currentPart != versionPart)
+				{
+					return currentPart > versionPart;
+				}
+			}
+			return false;
 		}
 		public PumpDescriptionDictionary FindLatestTargetPumpDescriptionDictionary(string moduleType)
 		{
