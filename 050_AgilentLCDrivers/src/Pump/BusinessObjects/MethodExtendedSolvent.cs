@@ -505,7 +505,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                     // of 100, each written with four decimals. For example,
                     // t0,45.0000t100,44.0000. CompressValues must hold at least seven entries or
                     // this throws IndexOutOfRangeException.
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +
@@ -521,7 +521,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                                                       solventType.CompressValues[6]);
                     break;
                 case (int)PredefinedSolventType.AcNIsopropanol2080:
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +
@@ -530,7 +530,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                                                       "t600,{6:f4}", 45, 44, 44, 43, 43, 42, 42);
                     break;
                 case (int)PredefinedSolventType.AcNIsopropanol5050:
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +
@@ -539,7 +539,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                                                       "t600,{6:f4}", 100, 98, 94, 88, 84, 81, 78);
                     break;
                 case (int)PredefinedSolventType.MeCnHyperGrad:
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +
@@ -548,7 +548,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                                                       "t600,{6:f4}", 115, 109, 103, 98, 93, 87, 85);
                     break;
                 case (int)PredefinedSolventType.MeOHHypergrad:
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +
@@ -557,7 +557,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                                                       "t600,{6:f4}", 105, 103, 99, 94, 90, 86, 83);
                     break;
                 case (int)PredefinedSolventType.TolueneGrad:
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +
@@ -566,7 +566,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                                                       "t600,{6:f4}", 81, 81, 77, 74, 72, 71, 69);
                     break;
                 case (int)PredefinedSolventType.TolueneMeOHGrad:
-                    solventStripeList = string.Format("t0,{0:f4}" +
+                    solventStripeList = string.Format(System.Globalization.CultureInfo.InvariantCulture, "t0,{0:f4}" +
                                                       "t100,{1:f4}" +
                                                       "t200,{2:f4}" +
                                                       "t300,{3:f4}" +

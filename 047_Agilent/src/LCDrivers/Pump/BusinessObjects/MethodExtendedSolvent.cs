@@ -3,6 +3,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;
+  using System.Globalization;
   using Agilent.DriverBase.DriverBaseBO;
   using Agilent.DriverBase.DriverLibrary;
   using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
@@ -388,39 +389,39 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         case -1:
         // ID -1 takes its seven compressibility values from the old definition; CompressValues
         // must hold at least seven entries or this throws.
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           solventType.CompressValues[0], solventType.CompressValues[1], solventType.CompressValues[2], solventType.CompressValues[3],
           solventType.CompressValues[4], solventType.CompressValues[5], solventType.CompressValues[6]);
           break;
         case -2:
         // Negative IDs below -1 use fixed tables; each value is written with four decimals after a
         // t0..t600 key, e.g. 45 becomes "t0,45.0000".
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           45.0, 44, 44,
           43, 43, 42, 42);
           break;
         case -3:
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           100.0, 98, 94,
           88, 84, 81, 78);
           break;
         case -4:
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           115.0, 109, 103,
           98, 93, 87, 85);
           break;
         case -5:
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           105.0, 103, 99,
           94, 90, 86, 83);
           break;
         case -6:
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           81.0, 81, 77,
           74, 72, 71, 69);
           break;
         case -7:
-        sompressValues = String.Format("t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
+        sompressValues = String.Format(CultureInfo.InvariantCulture, "t0,{0:f4}t100,{1:f4}t200,{2:f4}t300,{3:f4}t400,{4:f4}t500,{5:f4}t600,{6:f4}",
           77.0, 77, 75,
           71, 69, 67, 65);
           break;
