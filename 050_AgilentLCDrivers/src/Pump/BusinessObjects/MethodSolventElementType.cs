@@ -719,7 +719,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             }
             else if (channel1ExtendedSolventTypeNeeded && !channel2ExtendedSolventTypeNeeded &&
                 SelectedSolventChannel == SelectedSolventChannelEnum.Channel2 && 
-                !m_channel1SolventTypeValid && !m_channel2SolventTypeValid && m_channel1ExtendedSolventTypeValid && m_channel2ExtendedSolventTypeValid)
+                m_channel2ExtendedSolventTypeValid)
             {
                 Channel1ExtendedSolventType.CopyFrom(Channel2ExtendedSolventType);
                 m_channel1ExtendedSolventTypeValid = true;

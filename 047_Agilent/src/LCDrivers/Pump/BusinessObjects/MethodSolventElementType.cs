@@ -535,8 +535,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             FindNeededSolventTypes(out bool channel1StandardSolventTypeNeeded, out bool channel2StandardSolventTypeNeeded, out bool channel1ExtendedSolventTypeNeeded, out bool channel2ExtendedSolventTypeNeeded);
 
             // The first three branches mirror the first, second and third branches of
-            // OnAdaptToConfig. The second one tests only channel 2's extended flag, while adapting
-            // additionally requires channel 1's extended flag and neither standard flag to be set.
+            // OnAdaptToConfig. The second one tests only channel 2's extended flag, as adapting
+            // does.
             if (channel1StandardSolventTypeNeeded && !channel2StandardSolventTypeNeeded && SelectedSolventChannel == SelectedSolventChannelEnum.Channel2 && m_channel2SolventTypeValid)
             {
                 inconsistencies.Add(new BOValidationError(nameof(Channel1SolventType), nameof(Agilent.LCDrivers.Pump.BusinessObjects.Resources.PumpMethodResources.Property_SolventComposition_Channel1SolventType), null,
@@ -669,11 +669,11 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                 m_channel2ExtendedSolventTypeValid = false;
             }
             else if (channel1ExtendedSolventTypeNeeded && !channel2ExtendedSolventTypeNeeded && SelectedSolventChannel == SelectedSolventChannelEnum.Channel2 &&
-                !m_channel1SolventTypeValid && !m_channel2SolventTypeValid && m_channel1ExtendedSolventTypeValid && m_channel2ExtendedSolventTypeValid)
+                m_channel2ExtendedSolventTypeValid)
             {
                 // copy to first channel
                 Channel1ExtendedSolventType.CopyFrom(Channel2ExtendedSolventType);
-                // Runs only when both extended types are valid and neither standard type is.
+                // Runs when channel 2's extended type is valid.
                 // Channel 2's extended type replaces channel 1's, and channel 1's extended type is
                 // left as the only valid one.
                 m_channel1ExtendedSolventTypeValid = true;
