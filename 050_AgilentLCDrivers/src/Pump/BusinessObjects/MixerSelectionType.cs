@@ -170,7 +170,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 				foreach(SupportedMixerType supportedMixerType in
 					Root.Configuration.DeviceCapability.SupportedPumpCapabilities.SupportedMixerTypes)
 				{
-					if(CustomMixerType.Equals(supportedMixerType.MixerFwString))
+					if(CustomMixerType != null && CustomMixerType.Equals(supportedMixerType.MixerFwString))
 					{
 						// Custom mixer type corresponds to a supported mixer type.
 						customMixerTypeResolution = ResolutionEnum.Adapt;
@@ -210,7 +210,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 					// On a match the loop stops, so the first supported type with an equal
 					// firmware string wins. Without a match, the last value written is the full
 					// default's mixer.
-					if (CustomMixerType.Equals(supportedMixerType.MixerFwString))
+					if (CustomMixerType != null && CustomMixerType.Equals(supportedMixerType.MixerFwString))
 					{
 						// Custom mixer type corresponds to a supported mixer type.
 						SelectedMixer = supportedMixerType.MixerType;

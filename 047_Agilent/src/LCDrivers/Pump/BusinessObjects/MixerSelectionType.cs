@@ -212,7 +212,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                     // This loop runs only when the method asks for a custom mixer but the
                     // installed mixer reports no custom name. A match means the method's custom
                     // name equals a firmware string of a supported standard mixer.
-                    if (CustomMixerType.Equals(supportedMixerType.MixerFwString))
+                    if (CustomMixerType != null && CustomMixerType.Equals(supportedMixerType.MixerFwString))
                     {
                         automataResolution = ResolutionEnum.AutomaticallyResolvable;
                         break;
@@ -250,7 +250,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
 
                     // change from custommixertype to a standard mixertype
-                    if (CustomMixerType.Equals(supportedMixerType.MixerFwString))
+                    if (CustomMixerType != null && CustomMixerType.Equals(supportedMixerType.MixerFwString))
                     {
                         // replace old mixer name with templates mixer name
                         SelectedMixer = supportedMixerType.MixerType;
