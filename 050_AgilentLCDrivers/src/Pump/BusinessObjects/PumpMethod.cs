@@ -2489,6 +2489,26 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                 m_expectedMixerTypeValid = false;
             }
 
+            if (FlowSensorSolventCalibrationSpecified && !m_methodFlowSensorSolventCalibrationValid)
+            {
+                FlowSensorSolventCalibration.CopyFrom(FullDefault.FlowSensorSolventCalibration);
+                m_methodFlowSensorSolventCalibrationValid = true;
+            }
+            else if (!FlowSensorSolventCalibrationSpecified && m_methodFlowSensorSolventCalibrationValid)
+            {
+                m_methodFlowSensorSolventCalibrationValid = false;
+            }
+
+            if (ColumnFlowReadyConditionSpecified && !m_columnFlowReadyConditionValid)
+            {
+                ColumnFlowReadyCondition.CopyFrom(FullDefault.ColumnFlowReadyCondition);
+                m_columnFlowReadyConditionValid = true;
+            }
+            else if (!ColumnFlowReadyConditionSpecified && m_columnFlowReadyConditionValid)
+            {
+                m_columnFlowReadyConditionValid = false;
+            }
+
             if (PrimaryFlowRateSpecified && !m_primaryFlowRateValid)
             {
                 PrimaryFlowRate = FullDefault.PrimaryFlowRate;
