@@ -242,9 +242,6 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             base.OnCopyToSerializer(serObj);
 
             QuickMixType quickMix = (QuickMixType)serObj;
-            // After serialization the stashed timetable entries are dropped, so a later toggle of
-            // Enabled does not restore them.
-            this.m_timeTableBackup.Clear();
             quickMix.Enabled = this.Enabled;
             quickMix.SolventSetup = BusinessObject.ToSerObject<QuickMixSolventSetupType>(this.Setup, this.SetupSpecified);
             quickMix.SolventComposition = BusinessObject.ToSerObject<QuickMixSolventCompositionType>(this.SolventComposition, this.SolventCompositionSpecified);

@@ -225,7 +225,6 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
       base.OnCopyToSerializer(serObj);
 
       QuickMixType destObj = (QuickMixType)serObj;
-      m_timeTableBackup.Clear();
    
       destObj.Enabled = Enabled;
       // Parts are written only when their Specified flag is set.
