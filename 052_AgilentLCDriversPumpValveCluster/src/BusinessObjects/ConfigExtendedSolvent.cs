@@ -354,9 +354,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         protected override void OnPropertyChanged(string propertyName)
         {
             base.OnPropertyChanged(propertyName);
-            // Parameter is a derived pseudo-property, so a change of Mode is echoed as a change of
-            // Parameter for bound views.
-            if (propertyName == "Mode")
+            // Parameter is a derived pseudo-property, so a change of Mode or GenericMode is echoed
+            // as a change of Parameter for bound views.
+            if (propertyName == "Mode" || propertyName == "GenericMode")
             {
                 //Parameter depends on sub-properties Percent, Mode(+GenericMode) and Definition,
                 // so the pseudo-property "Parameter" is provided to trigger the update in Views.

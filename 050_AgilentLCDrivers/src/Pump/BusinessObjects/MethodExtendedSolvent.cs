@@ -332,9 +332,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         {
             base.OnPropertyChanged(propertyName);
 
-            // The display text depends on Mode, so bindings to Parameter are told of the change
-            // too. GenericMode changes do not raise Parameter here.
-            if (propertyName == "Mode")
+            // The display text depends on Mode and GenericMode, so bindings to Parameter are told
+            // of the change too.
+            if (propertyName == "Mode" || propertyName == "GenericMode")
             {
                 OnPropertyChanged("Parameter");
             }

@@ -293,14 +293,14 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         }
 
         /// <summary>
-        /// Parameter is derived, so a change to Mode re-raises it. Changes to the description are
+        /// Parameter is derived, so a change to Mode or GenericMode re-raises it. Changes to the description are
         /// forwarded by the handlers below.
         /// </summary>
         protected override void OnPropertyChanged(string propertyName)
         {
             base.OnPropertyChanged(propertyName);
 
-            if (propertyName == "Mode")
+            if (propertyName == "Mode" || propertyName == "GenericMode")
             {
                 OnPropertyChanged("Parameter");
             }
