@@ -230,8 +230,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     
     internal void CopyFromPumpMethod(Pump.BusinessObjects.MethodExtendedSolventTypeDefinition src)
     {
-      // Copied from the pump method without any catalogue lookup or registration, unlike
-      // OnCopyFrom and OnCopyFromSerializer.
+      // Copied from the pump method; a named definition unknown to the catalogue is registered,
+      // as in OnCopyFrom and OnCopyFromSerializer.
       var nameChanged = m_name != src.Name;
       var isPureChanged = m_isPure != src.IsPure;
       var cRCChanged = m_cRC != src.CRC;
@@ -239,6 +239,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
       m_isPure = src.IsPure;
       m_cRC = src.CRC;
       ListHelper.Copy(m_solventStripes, src.SolventStripes);
+      if (!string.IsNullOrEmpty(m_name) && ((PumpValveClusterConfig)Root).ExtendedSolventTypeDefinitionsService.SolventTypes.FindSolventType(m_name, m_cRC) == null)
+        AddToExtendedSolventTypeDefinitions();
       if(nameChanged)
         OnPropertyChanged("Name");
       if(isPureChanged)

@@ -303,8 +303,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         }
 
         /// <summary>
-        /// Copies a pump method's definition as it stands, without consulting or updating the
-        /// catalogue.
+        /// Copies a pump method's definition as it stands; a named definition unknown to the
+        /// catalogue is registered there.
         /// </summary>
         internal void CopyFromPumpMethod(MethodExtendedSolventTypeDefinition src)
         {
@@ -316,6 +316,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             this.m_isPure = src.IsPure;
             this.m_cRC = src.CRC;
             ListHelper.Copy(this.m_solventStripes, src.SolventStripes);
+
+            if (!string.IsNullOrEmpty(this.m_name) && ((PumpValveClusterConfig)this.Root).ExtendedSolventTypeDefinitionsService.SolventTypes.FindSolventType(this.m_name, this.m_cRC) == null)
+            {
+                AddToExtendedSolventTypeDefinitions();
+            }
 
             if (n1Changed)
             {
