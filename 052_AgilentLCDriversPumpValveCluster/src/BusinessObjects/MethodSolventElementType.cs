@@ -339,10 +339,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 			var cfg = ((PumpValveClusterConfig)Root.Configuration).FindSolventConfig(SolventName);
 			if (cfg == null || cfg.PumpChannel != PumpChannel)
 			{
-				// Picks the default entry for this channel at valve positions 0 and 0. The result
-				// is dereferenced without a null check.
+				// Picks the default entry for this channel at valve positions 0 and 0, if any.
 				cfg = ((PumpValveClusterConfig) Root.Configuration).FindSolventConfigOrDefault(PumpChannel, 0, 0);
-				SolventName = cfg.SolventName;
+				if (cfg != null)
+					SolventName = cfg.SolventName;
 			}
 		}
 
@@ -471,8 +471,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 			dest.Used = Used;
 			var cfg = ((PumpValveClusterConfig)Root.Configuration).FindSolventConfig(SolventName);
 			// Channel_1 is the default and is replaced only when the configured internal position
-			// is 1. The config lookup is not null-checked.
+			// is 1. Without a configuration for the name nothing more is copied.
 			dest.SelectedSolventChannel = Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel1;
+			if (cfg == null)
+				return;
 			if (cfg.InternalSSVPosition == 1)
 				dest.SelectedSolventChannel = Agilent.LCDrivers.Pump.BusinessObjects.SelectedSolventChannelEnum.Channel2;
 			// Only the solvent-type block of the selected valve channel is written. The other

@@ -272,7 +272,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
         // Falls back to the configuration for internal and external valve position 0 of this
         // channel.
         sc = this.Root.Configuration.FindSolventConfigOrDefault(this.PumpChannel, 0, 0);
-        this.SolventName = sc.SolventName;
+        if (sc != null)
+          this.SolventName = sc.SolventName;
       }
       
     }
@@ -394,6 +395,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
       // Defaults to Channel1 and switches only when the configured internal valve position is 1,
       // matching MapInternalSSVPosition.
       dest.SelectedSolventChannel = BP.SelectedSolventChannelEnum.Channel1;
+      if (solvConfig == null)
+        return;
       if (solvConfig.InternalSSVPosition == 1)
         dest.SelectedSolventChannel = BP.SelectedSolventChannelEnum.Channel2;
       var solvTypeDef = this.Root.Configuration.SupportedPumpCapabilities.SolventTypeDefinitionSupported;
