@@ -160,8 +160,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 {
                     // When the custom string matches a supported standard mixer's firmware string,
                     // the result is NoResolutionPossible. Otherwise, falling back to the default
-                    // counts as adaptable. CustomMixerType must not be null here.
-                    if ( CustomMixerType.Equals( mixer.MixerFwString ) )
+                    // counts as adaptable. A null CustomMixerType matches nothing.
+                    if ( CustomMixerType != null && CustomMixerType.Equals( mixer.MixerFwString ) )
                     {
                         solvable = ResolutionEnum.NoResolutionPossible;
                         break;
@@ -187,7 +187,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                     // assignment also changes SelectedMixer, so the condition checked before the
                     // loop is not re-evaluated.
                     SelectedMixer = ( (MixerSelectionType)FullDefault ).SelectedMixer;
-                    if ( CustomMixerType.Equals( mixer.MixerFwString ) ) 
+                    if ( CustomMixerType != null && CustomMixerType.Equals( mixer.MixerFwString ) ) 
                     {
                         SelectedMixer = mixer.MixerType;
                         break;

@@ -134,7 +134,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
         && !this.Root.Configuration.PumpConfig.InstalledMixer.CustomMixerSpecified) {
         ResolutionEnum minRes = ResolutionEnum.ManualResolutionRecommended;
         foreach (IConfigSupportedMixerType mixer in Root.Configuration.SupportedPumpCapabilities.SupportedMixerTypes) {
-          if (this.CustomMixerType.Equals(mixer.MixerFwString)) {
+          if (this.CustomMixerType != null && this.CustomMixerType.Equals(mixer.MixerFwString)) {
             // If the stored custom name matches a supported firmware mixer string, adapting can
             // map it automatically; otherwise the user is advised to act.
             minRes = ResolutionEnum.AutomaticallyResolvable;
@@ -159,7 +159,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
           // later passes compare against the same CustomMixerType, which the update may have
           // overwritten.
           this.SelectedMixer = ((MixerSelectionType)this.FullDefault).SelectedMixer;
-          if (this.CustomMixerType.Equals(mixer.MixerFwString)) {
+          if (this.CustomMixerType != null && this.CustomMixerType.Equals(mixer.MixerFwString)) {
             this.SelectedMixer = mixer.MixerType;
             break;
           }
