@@ -42,11 +42,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         }
 
         /// <summary>
-        /// Only the nested state receives defaultData. The base is called with root alone, so the
-        /// base does not take defaultData for this part's own values. defaultData must not be null.
+        /// defaultData becomes this part's Default, and the nested state receives its limit state.
+        /// defaultData must not be null.
         /// </summary>
         public WasteBottleFillingType(PumpValveClusterStatus root, WasteBottleFillingType defaultData)
-            : base(root)
+            : base(root, defaultData)
         {
             m_bottleLimitState = new BottleSolventLimitStateType(root, defaultData.BottleLimitState);
             RegisterNestedObject(m_bottleLimitState);

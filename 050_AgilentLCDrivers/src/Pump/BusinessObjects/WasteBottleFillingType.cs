@@ -40,11 +40,11 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 		}
 
 		/// <summary>
-		/// The default data reaches only the nested limit state. The base is called with root
-		/// alone, and defaultData must not be null.
+		/// defaultData becomes this part's Default, and the nested limit state receives its
+		/// limit state. defaultData must not be null.
 		/// </summary>
 		public WasteBottleFillingType(PumpStatus root, WasteBottleFillingType defaultData)
-			: base(root)
+			: base(root, defaultData)
 		{
 			this.bottleLimitStateField = new BottleSolventLimitStateType(root, defaultData.BottleLimitState);
 			this.RegisterNestedObject(this.bottleLimitStateField);

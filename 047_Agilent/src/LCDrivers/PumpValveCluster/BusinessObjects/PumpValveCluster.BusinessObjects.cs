@@ -522,9 +522,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         
         public WasteBottleFillingType(PumpValveClusterStatus root, WasteBottleFillingType defaultData)
             : 
-                base(root)
+                base(root, defaultData)
         {
-            // defaultData must not be null. Only its limit state is used to seed the new object.
+            // defaultData must not be null. It becomes this part's Default, and its limit state seeds the nested one.
             bottleLimitStateField = new BottleSolventLimitStateType(root, defaultData.BottleLimitState);
 			RegisterNestedObject(bottleLimitStateField);
         }
