@@ -144,9 +144,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             var source = (Serializer.PumpValveClusterDiag)serObj;
 
             // A missing RunStart element is treated as "no run recorded", and the stop flag
-            // follows it. A stop present without a start is therefore ignored.
+            // follows whether the RunStop element is present.
             this.RunStartSpecified = !(source.RunStart == null);
-            this.RunStopSpecified = this.RunStartSpecified;
+            this.RunStopSpecified = !(source.RunStop == null);
             // When the start record is not specified, the section is filled from Default's
             // RunStart. This cast requires Default to be a PumpValveClusterDiag.
             BusinessObject.FromSerObject(this.RunStart, source.RunStart, ((PumpValveClusterDiag)Default).RunStart, RunStartSpecified);
