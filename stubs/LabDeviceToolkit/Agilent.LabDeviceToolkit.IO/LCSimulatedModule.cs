@@ -20,6 +20,7 @@ namespace Agilent.LabDeviceToolkit.IO
         private const int EventNotReady = 108;
         private const int EventReady = 109;
         private const int RecordTimeMs = 200;
+        private const int ActualsIntervalMs = 2000;
 
         private static readonly Dictionary<int, string> s_eventTexts = new Dictionary<int, string>
         {
@@ -68,6 +69,7 @@ namespace Agilent.LabDeviceToolkit.IO
         private DateTime m_postRunEnd;
         private int m_analysisId;
         private int m_nextSample;
+        private DateTime m_nextActuals;
         private readonly Dictionary<int, int> m_recordNumbers = new Dictionary<int, int>();
 
         public LCSimulatedModule(LCInstrument instrument, XElement definition, int moduleId)
@@ -485,13 +487,18 @@ namespace Agilent.LabDeviceToolkit.IO
         /// <summary>
         /// Called by the instrument about every 50 ms: starts a requested run once the module is
         /// ready and free of errors, sends the raw data that has come due, and ends run and post
-        /// time.
+        /// time. While its monitor channel is open the module reports its actuals every 2 s.
         /// </summary>
         public void Tick(DateTime now)
         {
             var output = new List<LCLabDeviceData>();
             lock (m_sync)
             {
+                if (m_actuals.Count > 0 && m_openChannels.Contains("MO") && now >= m_nextActuals)
+                {
+                    m_nextActuals = now.AddMilliseconds(ActualsIntervalMs);
+                    output.Add(CreateActuals());
+                }
                 if (m_startRequested && m_notReady.Count == 0 && m_errors.Count == 0)
                 {
                     BeginRun(now, output);
