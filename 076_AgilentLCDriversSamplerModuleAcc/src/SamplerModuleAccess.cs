@@ -1794,9 +1794,9 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
         if (reply == null || !reply.IsAcceptedCommand)
           throw new Exception("Device settings command not accepted: " + command);
       }
-      // The illumination status follows the new settings only when the last command sent was
-      // accepted.
-      if (reply != null && reply.IsAcceptedCommand)
+      // The illumination status follows the new settings once a command was sent (a rejected
+      // one has thrown above).
+      if (reply != null)
       {
         if (DeviceStatus.IsTrayIlluminationOnSpecified)
           DeviceStatus.IsTrayIlluminationOn = ((SamplerDeviceSettings)deviceSettings).LightOn;
