@@ -269,8 +269,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             IsFlowRampDownSettingSupported = configuration.SupportedPumpCapabilities.IsFlowRampDownSettingSupported;
             NumberOfSupportedMixerTypes = configuration.SupportedPumpCapabilities.SupportedMixerTypes.Count;
 
-            // These two are recalculated on every call because they read the configuration
+            // These are recalculated on every call because they read the configuration
             // directly and have no cached capability field to trigger them.
+            UpdateExpectedMixerTypeSpecified();
             UpdateCustomMixerTypeSpecified();
             UpdateMixerSelectionSpecified();
         }
@@ -663,7 +664,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 && Configuration.PumpConfig.InstalledMixer.CustomMixerSpecified
                 && (ExpectedMixerType == MixerTypeEnum.CustomMixer);
 
-            // Revert to predefined value from configuration in case specified flag is set back to false
+            // While specified, the value is taken from the configuration's custom mixer
             if (CustomMixerTypeSpecified)
             {
                 CustomMixerType = Configuration.PumpConfig.InstalledMixer.CustomMixer;
@@ -1134,6 +1135,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             m_expectedMixerTypeValid = source.m_expectedMixerTypeValid;
             this.CustomMixerType = source.CustomMixerType;
             this.MixerSelection.CopyFrom(source.MixerSelection);
+            m_mixerSelectionValid = source.m_mixerSelectionValid;
 
             // Copy unit and limits related members
             this.Flow_FormatString = source.Flow_FormatString;
@@ -1302,8 +1304,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 ResolutionEnum resolution = ResolutionEnum.ManualResolutionRecommended;
                 foreach (IConfigSupportedMixerType supportedMixerType in Configuration.SupportedPumpCapabilities.SupportedMixerTypes)
                 {
-                    // CustomMixerType must not be null here, because Equals is called on it.
-                    if (CustomMixerType.Equals(supportedMixerType.MixerFwString))
+                    if (CustomMixerType != null && CustomMixerType.Equals(supportedMixerType.MixerFwString))
                     {
                         resolution = ResolutionEnum.AutomaticallyResolvable;
                         break;
@@ -1467,7 +1468,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                         // This resets to the default on each pass and keeps the matching type only
                         // on a hit, so if no firmware string matches, the default type remains.
                         this.ExpectedMixerType = FullDefault.ExpectedMixerType;
-                        if (CustomMixerType.Equals(supportedMixerType.MixerFwString))
+                        if (CustomMixerType != null && CustomMixerType.Equals(supportedMixerType.MixerFwString))
                         {
                             this.ExpectedMixerType = supportedMixerType.MixerType;
                             break;
