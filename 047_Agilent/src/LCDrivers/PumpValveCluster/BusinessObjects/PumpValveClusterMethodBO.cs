@@ -671,8 +671,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             m_resourceMapper.GetPropertyStrings(error.PropertyPath, null, -1, "", out localizedName, out localizedValue);
 
             // Values holds the entered value at index 0, the maximum at index 1 and the minimum at
-            // index 2. Only double values get the rounding; other types are formatted as they are.
-            if (error.Values.GetValue(0) is double)
+            // index 2. Only double values with a format string get the rounding; others are
+            // formatted as they are.
+            if (error.Values.GetValue(0) is double && !string.IsNullOrEmpty(error.FormatString))
             {
                 // Reads the digit count from a format string such as "F2": Substring(1) gives "2",
                 // so the factor is 10^2 = 100. This assumes FormatString is one letter followed by
