@@ -1621,9 +1621,12 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             // run are discarded. This happens on the module's thread, before the state is queued.
             if (newRunState == EDeviceRunStates.Ready)
             {
-                foreach (var annotationList in m_monitorTraceAnnotationsArray)
+                using (new LockedWriteAccess(DataLock))
                 {
-                    annotationList.Clear();
+                    foreach (var annotationList in m_monitorTraceAnnotationsArray)
+                    {
+                        annotationList.Clear();
+                    }
                 }
             }
 
@@ -2224,7 +2227,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         public void AddMonitorTraceAnnotation(IMonitorTraceAnnotation annotation)
         {
-            using (new LockedReadAccess(DataLock))
+            using (new LockedWriteAccess(DataLock))
             {   
                 // Each annotation is added to every monitor trace list, so it appears on each
                 // trace once that trace is fetched.

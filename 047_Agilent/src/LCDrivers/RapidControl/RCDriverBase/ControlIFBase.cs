@@ -1514,9 +1514,12 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             // fraction markers do not carry over into the next run's trace.
             if(newRunState == EDeviceRunStates.eDeviceInitializing)
             {
-                foreach(var annotationsForOneTrace in m_monitorTraceAnnotationsArray)
+                using (new LockedWriteAccess(DataLock))
                 {
-                    annotationsForOneTrace.Clear();
+                    foreach(var annotationsForOneTrace in m_monitorTraceAnnotationsArray)
+                    {
+                        annotationsForOneTrace.Clear();
+                    }
                 }
             }
             if (m_runStateEventHelper != null)
@@ -2156,10 +2159,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         #region IMonitorTraceAnnotationConsumer
         public void AddMonitorTraceAnnotation(IMonitorTraceAnnotation annotation)
         {
-            // Only a read lock is taken here, yet every per-trace list is changed. That keeps it
-            // out of the way of config changes and run-state clears done under the write lock, but
-            // not of a concurrent GetMonitorTraceData on another reader.
-            using (new LockedReadAccess(DataLock))
+            // A write lock is taken here because every per-trace list is changed. That keeps it
+            // out of the way of config changes, run-state clears and concurrent
+            // GetMonitorTraceData calls.
+            using (new LockedWriteAccess(DataLock))
             {
                 // Each annotation goes into the list of every monitor trace. GetMonitorTraceData
                 // then keeps only those whose target module type and serial number match this
