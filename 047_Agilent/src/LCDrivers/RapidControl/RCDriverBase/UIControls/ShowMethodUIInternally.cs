@@ -225,9 +225,11 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
             this.DoClose();
         }
 
+        private delegate void SetResponseCallback(Agilent.DriverBase.DriverBaseBO.IResponse response);
+
         /// <summary>
-        /// Receives both the method reply and the download result. Neither branch switches threads,
-        /// so control access here depends on the caller's thread.
+        /// Receives both the method reply and the download result. Both branches marshal to the
+        /// UI thread before touching controls.
         /// </summary>
         public void SetResponse(Agilent.DriverBase.DriverBaseBO.IResponse response)
         {
@@ -239,6 +241,13 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
             }
             else if (response is CommonResponse_DownloadResult)
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new SetResponseCallback(SetResponse), response);
+
+                    return;
+                }
+
                 CommonResponse_DownloadResult downloadResult = response as CommonResponse_DownloadResult;
                 if (downloadResult.Result)
                 {
