@@ -13,15 +13,15 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             string[] SplitName;
 
             // Throws on a null input. Outer quotes are stripped and both comma and semicolon
-            // separate entries, so "G1156A:x,G1312B" yields two entries.
+            // separate entries, so "J2102:G1156-60020;J2104:Purge 5251" yields two entries.
             Sequence = PicsResult.Trim('"').Split(',', ';');
 
             foreach (string name in Sequence)
             {
                 SplitName = name.Split(':');
-                // Only the part before the first colon is matched, as a prefix, so any G1156
-                // variant qualifies.
-                if (SplitName[0].StartsWith("G1156"))
+                // Only the part number after the connector label and the first colon is matched,
+                // as a prefix, so any G1156 variant qualifies.
+                if (SplitName.Length > 1 && SplitName[1].StartsWith("G1156"))
                 {
                     // Returns the whole entry, including any text after the colon.
                     return name;  // First G1156A is the one we want.

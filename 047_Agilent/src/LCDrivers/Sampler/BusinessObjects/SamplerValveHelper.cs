@@ -15,16 +15,16 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // J1503:CompCoo/1362-044 (SGR07390830); J1505:ThermoBox/1260-0202  (DEAL437658); 
             // J1220:Interface/1260-0027 (DEAM000003); J1520:Unknown/1946A-01021 (A09V6PB14D);"'            
             string s = PicsResult.Trim(new char[] { '"' });
-            // Both ',' and ';' separate entries. Leading spaces stay in each entry, so only an
-            // entry starting exactly with the prefix matches.
+            // Both ',' and ';' separate entries. Leading spaces stay in each entry, before the
+            // connector label.
             string[] splited = s.Split(new char[] { ',', ';' });
             foreach (string element in splited)
             {
                 string[] elementNameValue = element.Split(new char[] { ':' });
-                // Only the part before the first ':' is tested, but the whole entry is returned.
-                // Given "J2102:G1156-60020", that part is "J2102", so this entry does not match.
+                // Only the part after the first ':' is tested, but the whole entry is returned.
+                // Given "J2102:G1156-60020", that part is "G1156-60020", so this entry matches.
                 // PicsResult must not be null.
-                if (elementNameValue[0].StartsWith("G1156"))
+                if (elementNameValue.Length > 1 && elementNameValue[1].StartsWith("G1156"))
                 {
                     return element;
                 }
