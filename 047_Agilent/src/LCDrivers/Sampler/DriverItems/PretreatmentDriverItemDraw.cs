@@ -399,11 +399,11 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 				{
 					return MissingParameterResult(m_locationValueDescriptor.ID);
 				}
-				// The location arrives as an enum-typed entry and its Value is used as the
+				// The location arrives as a string entry and its Value is used as the
 				// location string; changing the entry type for "Location" would make this cast
 				// fail.
 				pretreatmentInstruction.SamplerPosition.UILocationString =
-					((AutomationEntryValueEnum)paramDict[m_locationValueDescriptor.ID]).Value;
+					((AutomationEntryValueString)paramDict[m_locationValueDescriptor.ID]).Value;
 				paramDict.Remove(m_locationValueDescriptor.ID);
 			}
 
