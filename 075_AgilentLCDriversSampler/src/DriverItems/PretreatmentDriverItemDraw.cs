@@ -102,7 +102,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             this.AddElement(m_speedValueDescriptor);
 
             m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location",
-                SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.LocationString, true, true);
+                SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.UILocationString, true, true);
             this.AddElement(m_locationValueDescriptor);
 
             // The vial offset carries an empty unit string because it is a count, not a measured

@@ -93,7 +93,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 			// stay null, and every later use of them is guarded by a null check.
 			if (this.Config.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
 			{
-				this.m_locationValueDescriptor = new AutomationItemArgumentDescriptorString (this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, this.FullDefault.SamplerPosition.LocationString, true, true);
+				this.m_locationValueDescriptor = new AutomationItemArgumentDescriptorString (this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, this.FullDefault.SamplerPosition.UILocationString, true, true);
 				this.AddElement (this.m_locationValueDescriptor);
 
 				this.m_vialPlusDescriptor = new AutomationItemArgumentDescriptorInt (this, "VialPlus", SamplerPretreatmentResources.Property_PretreatmentInstruction_VialPlus_VialNumber, string.Empty, this.LowerLimit.VialPlus.VialNumber, this.UpperLimit.VialPlus.VialNumber, this.FullDefault.VialPlus.VialNumber, true, true);

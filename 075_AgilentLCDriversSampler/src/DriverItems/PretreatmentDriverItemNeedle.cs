@@ -82,7 +82,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             #endregion
 
             #region Sampler position
-            m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.LocationString, true, true);
+            m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.UILocationString, true, true);
             AddElement(m_locationValueDescriptor);
             #endregion
 

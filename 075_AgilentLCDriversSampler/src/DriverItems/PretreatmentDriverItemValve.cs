@@ -75,7 +75,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 			m_sourceDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Source", SamplerPretreatmentResources.Property_PretreatmentInstruction_Source, FullDefault.Source, allowedValueListSource, true, true);
 			this.AddElement(m_sourceDescriptor);
 
-			m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.LocationString, true, true);
+			m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location", SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.UILocationString, true, true);
 			this.AddElement(m_locationValueDescriptor);
 
 			

@@ -150,7 +150,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 			m_locationValueDescriptor = new ValueDescriptorString(this, 
 				"Location", 
 				SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString,
-				FullDefault.SamplerPosition.LocationString,
+				FullDefault.SamplerPosition.UILocationString,
 				true,
 				true);
 			AddElement(m_locationValueDescriptor);

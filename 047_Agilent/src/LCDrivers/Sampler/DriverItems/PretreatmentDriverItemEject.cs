@@ -117,10 +117,10 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             AddElement(m_speedValueDescriptor);
             #endregion
             #region Location
-            // The default location comes from FullDefault.SamplerPosition.LocationString here,
-            // while CreateElementValue uses UILocationString.
+            // The default location comes from FullDefault.SamplerPosition.UILocationString, as
+            // in CreateElementValue.
             m_locationValueDescriptor = new SamplerPositionDescriptor(this, "Location", R.Property_PretreatmentInstruction_SamplerPosition_LocationString,
-                FullDefault.SamplerPosition.LocationString, true, true);
+                FullDefault.SamplerPosition.UILocationString, true, true);
             AddElement(m_locationValueDescriptor);
             #endregion
             #region VialPlus

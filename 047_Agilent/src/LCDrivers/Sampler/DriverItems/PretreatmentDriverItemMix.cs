@@ -119,7 +119,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             {
                 m_locationValueDescriptor = new Agilent.DriverBase.DriverItems.StringDriverItem(this, "Location",
                       Agilent.LCDrivers.Sampler.BusinessObjects.Resources.SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString,
-                      FullDefault.SamplerPosition.LocationString, true, true);
+                      FullDefault.SamplerPosition.UILocationString, true, true);
                 AddElement(m_locationValueDescriptor);
 
 

@@ -70,7 +70,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             this.m_destinationDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Destination", Resources.Property_PretreatmentInstruction_Source, FullDefault.Source, entries, true, true);
             this.AddElement(this.m_destinationDescriptor);
 
-            this.m_locationValueDescriptor = new EnumerationValueArgumentDescriptor(this, "Location", Resources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.LocationString, true, true);
+            this.m_locationValueDescriptor = new EnumerationValueArgumentDescriptor(this, "Location", Resources.Property_PretreatmentInstruction_SamplerPosition_LocationString, FullDefault.SamplerPosition.UILocationString, true, true);
             this.AddElement(this.m_locationValueDescriptor);
 
             this.m_vialPlusDescriptor = new IntegerArgumentDescriptor(this, "VialPlus", Resources.Property_PretreatmentInstruction_VialPlus_VialNumber, string.Empty, LowerLimit.VialPlus.VialNumber, UpperLimit.VialPlus.VialNumber, FullDefault.VialPlus.VialNumber, true, true);

@@ -91,7 +91,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 
             m_locationValueDescriptor = new AutomationItemArgumentDescriptorString(this, "Location",
                 SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString,
-                FullDefault.SamplerPosition.LocationString,
+                FullDefault.SamplerPosition.UILocationString,
                 true, true);
             AddElement(m_locationValueDescriptor);
 
