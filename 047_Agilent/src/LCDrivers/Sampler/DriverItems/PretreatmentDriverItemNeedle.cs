@@ -192,7 +192,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
                     return this.MissingParameterResult(this.m_locationValueDescriptor.ID);
                 }
 
-                pretreatmentInstruction.SamplerPosition.UILocationString = ((AutomationItemArgumentValueEnum)paramDict[this.m_locationValueDescriptor.ID]).Value;
+                pretreatmentInstruction.SamplerPosition.UILocationString = ((EnumerationValueArgumentValue)paramDict[this.m_locationValueDescriptor.ID]).Value;
                 paramDict.Remove(this.m_locationValueDescriptor.ID);
             }
             if (pretreatmentInstruction.VialPlusSpecified)
