@@ -52,7 +52,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (this.m_currentAnalogInValue != value)
                 {
                     this.m_currentAnalogInValue = value;
-                    OnPropertyChanged("m_currentAnalogInValue");
+                    OnPropertyChanged("CurrentAnalogInValue");
                 }
             }
         }
@@ -121,7 +121,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
                 if (this.m_currentAnalogInValueUserdefinedUnit != value)
                 {
                     this.m_currentAnalogInValueUserdefinedUnit = value;
-                    OnPropertyChanged("m_currentAnalogInValueUserdefinedUnit");
+                    OnPropertyChanged("CurrentAnalogInValueUserdefinedUnit");
                 }
             }
         }
