@@ -102,6 +102,7 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
 
             RegisterNestedObject(m_extContactRestoration);
             RegisterNestedObject(m_extContactNames);
+            RegisterNestedObject(m_analogOutSource);
             // The available sources list is registered as a scalar list rather than a nested
             // object.
             RegisterNestedScalarList(m_availableAnalogOutSources);
