@@ -285,6 +285,7 @@ namespace Agilent.LCSystem.Emulation.Model_r1
             emulationParamSource.InvertedSolventCombination = sourceMethod.InvertedSolventCombination;
 
             emulationParamSource.AvgPressure_bar = parameter.ModelParam.Pressure;
+            emulationParamSource.DelayVolumeCorrection_ml = parameter.ModelParam.DelayVolumeOffset;
             emulationParamSource.FlowAssessmentMode = ModelEngine_Pump_DistortedDelayedLTI_MethodContextParam.FlowAssessementModes.const_Flow;
             emulationParamSource.CompressibilityA_ppm = parameter.SourcePumpParam.Compressibility1;
             emulationParamSource.CompressibilityB_ppm = parameter.SourcePumpParam.Compressibility2;
