@@ -55,6 +55,23 @@ namespace PumpClusters.Tests
             Assert.Contains(methodBO.IsMethodConsistent(methodBO.Method), e => e.PropertyPath == "Flow");
         }
 
+        /// <summary>
+        /// A cluster with no pump configured yet has no solvent element; healing a method of it
+        /// resets the flow and leaves the empty composition as it is.
+        /// </summary>
+        [Fact]
+        public void MethodOfAClusterWithoutPumpsIsHealed()
+        {
+            var configBO = (PrepPumpClusterConfigBO)((IConfigBOService)Services.Service).Create(ClusterServices.Create());
+            PrepPumpClusterMethodBO methodBO = PrepPumpCluster.CreateMethodBO(configBO.Config);
+            methodBO.Method.Flow = 7.0;
+
+            methodBO.MakeMethodConsistent(methodBO.Method);
+
+            Assert.Empty(methodBO.Method.SolventComposition.SolventElements);
+            Assert.Empty(methodBO.IsMethodConsistent(methodBO.Method));
+        }
+
         [Fact]
         public void TimetableEntriesAreWrittenReadAndChecked()
         {

@@ -226,7 +226,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         totalSum += method.SolventComposition.SolventElements[i].Percentage;
       }
       //if needed correct the solvent composition
-      if (Math.Abs(totalSum - 100) > 0.01)
+      if (method.SolventComposition.SolventElements.Count > 0 && Math.Abs(totalSum - 100) > 0.01)
       {
         // All of the mix goes to the first solvent and the rest are zeroed, e.g. 60/30 (sum 90)
         // becomes 100/0.
@@ -422,8 +422,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         formatString = "{0:" + error.FormatString + "}";
       }
       // A double in the first slot means a range violation with value, minimum and maximum in
-      // slots 0, 1 and 2.
-      if (error.Values.GetValue(0) is double)
+      // slots 0, 1 and 2; it is rounded only when there is a format string.
+      if (error.Values.GetValue(0) is double && !String.IsNullOrEmpty(error.FormatString))
       {
         // comparison error
         double factor = Math.Pow(10, Convert.ToDouble(error.FormatString.Substring(1), CultureInfo.InvariantCulture));
