@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects.Resources
             switch (PropertyName)
             {
                 case "PumpSubConfigs_PumpSubConfig_[]":
-                    return "PumpSubConfigs_PumpSubConfig";
+                    return base.GetPropertyName("PumpSubConfigs_PumpSubConfig");
             }
 
             return base.GetPropertyName(PropertyName);
