@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.Serializer
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute("", Namespace="", IsNullable=false)]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class PrepPumpClusterDeviceSettings : DeviceSettingsBaseType {
+    public partial class PrepPumpClusterDeviceSettings : DeviceSettingsBaseType {
         
         private PrepPumpClusterDeviceSettingsPumpSubDeviceSettings pumpSubDeviceSettingsField;
         
