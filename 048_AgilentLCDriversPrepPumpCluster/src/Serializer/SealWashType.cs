@@ -5,7 +5,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.Serializer
     [System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class SealWashType {
+    public partial class SealWashType {
         
         private SealWashOptionEnum optionField;
         
