@@ -577,9 +577,9 @@ namespace Agilent.LCDrivers.PrepPumpCluster.ModuleAccess
         {
             PrepPumpClusterDeviceSettings clusterDS = (PrepPumpClusterDeviceSettings)deviceSettings;
 
-            // && binds tighter than ||, so this branch runs when power and purge are both
-            // specified, or whenever bottle fillings are specified on their own.
-            if (clusterDS.PumpPowerSpecified && clusterDS.PurgeSpecified || clusterDS.BottleFillingsSpecified)
+            // This branch runs whenever pump power is specified (with or without purge), or
+            // whenever bottle fillings are specified on their own.
+            if (clusterDS.PumpPowerSpecified || clusterDS.BottleFillingsSpecified)
             {
                 for (int i = 0; i < this.SubConfigs.Length; i++)
                 {
