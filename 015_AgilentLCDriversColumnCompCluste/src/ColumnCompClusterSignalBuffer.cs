@@ -68,6 +68,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 
             int trace = signalID;
             CollectSubmoduleAuxTraces();
+            lock (m_methodUpdateLock)
             while (m_auxtraceQueues[trace].Count > 0)
             {
                 var dataRecord = m_auxtraceQueues[trace].Dequeue();
@@ -95,6 +96,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 
             int trace = signalID;
             CollectSubmoduleMonitorTraces();
+            lock (m_methodUpdateLock)
             while (m_monitorQueues[trace].Count > 0)
             {
                 var dataRecord = m_monitorQueues[trace].Dequeue();

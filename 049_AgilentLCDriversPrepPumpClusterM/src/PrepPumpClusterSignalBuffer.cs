@@ -91,6 +91,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.ModuleAccess
 
 			// Drains every queued record. End of data is reported if any record carries it, and
 			// the points of all records are concatenated in arrival order.
+			lock (m_methodUpdateLock)
 			while (m_auxtraceQueues[signalID].Count > 0)
 			{
 				AuxTraceDataRecord record = m_auxtraceQueues[signalID].Dequeue();
@@ -113,6 +114,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.ModuleAccess
 
 			CollectSubmoduleMonitorTraces();
 
+			lock (m_methodUpdateLock)
 			while (m_monitorQueues[signalID].Count > 0)
 			{
 				MonitorDataRecord record = m_monitorQueues[signalID].Dequeue();
@@ -270,9 +272,10 @@ namespace Agilent.LCDrivers.PrepPumpCluster.ModuleAccess
 					var subModuleKey = GetSubModuleTraceKey(TraceTypeEnum.Aux, j);
 					if (subModuleKey != null)
 					{
-						// Unlike the monitor path, this indexer throws KeyNotFoundException if the
+						// Like the monitor path, TryGetValue leaves record null if the
 						// mapped submodule key was not collected on this pass.
-						var record = submoduleAuxTraces[subModuleKey];
+						AuxTraceDataRecord record;
+						submoduleAuxTraces.TryGetValue(subModuleKey, out record);
 						if (record != null)
 						{
 							m_auxtraceQueues[j].Enqueue(new AuxTraceDataRecord(record));
