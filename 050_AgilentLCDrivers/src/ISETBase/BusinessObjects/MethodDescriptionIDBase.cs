@@ -179,10 +179,9 @@ namespace Agilent.LCDrivers.ISETBase.BusinessObjects
             serDescriptionID.ModuleType = Agilent.DriverBase.DriverBaseBO.BusinessObject.ToSerString(this.ModuleType);
             // The flag is false exactly when the value equals the default that
             // OnCopyFromSerializer supplies for a null entry, which keeps both directions paired.
-            // Manufacturer and ISETModel must be non-null here, or the Equals calls throw
-            // NullReferenceException.
-            serDescriptionID.Manufacturer = Agilent.DriverBase.DriverBaseBO.BusinessObject.ToSerString(this.Manufacturer, !this.Manufacturer.Equals("Agilent"));
-            serDescriptionID.ISETModel = Agilent.DriverBase.DriverBaseBO.BusinessObject.ToSerString(this.ISETModel, !this.ISETModel.Equals("EMULATIONV1.0"));
+            // A null Manufacturer or ISETModel counts as differing from the default.
+            serDescriptionID.Manufacturer = Agilent.DriverBase.DriverBaseBO.BusinessObject.ToSerString(this.Manufacturer, !string.Equals(this.Manufacturer, "Agilent"));
+            serDescriptionID.ISETModel = Agilent.DriverBase.DriverBaseBO.BusinessObject.ToSerString(this.ISETModel, !string.Equals(this.ISETModel, "EMULATIONV1.0"));
         }
         
         /// <summary>

@@ -170,11 +170,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             serObject.ModuleType = ToSerString(ModuleType);
             // The second argument is false when the value equals the default, so defaults are
             // handled as absent. This mirrors the null fallbacks on reading, and a round trip
-            // keeps the same values. It throws NullReferenceException if Manufacturer is null.
-            serObject.Manufacturer = ToSerString(Manufacturer, !Manufacturer.Equals("Agilent"));
+            // keeps the same values. A null Manufacturer counts as differing from the default.
+            serObject.Manufacturer = ToSerString(Manufacturer, !string.Equals(Manufacturer, "Agilent"));
             // Same rule as Manufacturer: "EMULATIONV1.0" is the default and is written as absent.
-            // A null ISETModel throws here.
-            serObject.ISETModel = ToSerString(ISETModel, !ISETModel.Equals("EMULATIONV1.0"));
+            serObject.ISETModel = ToSerString(ISETModel, !string.Equals(ISETModel, "EMULATIONV1.0"));
         }
 
         /// <summary>
