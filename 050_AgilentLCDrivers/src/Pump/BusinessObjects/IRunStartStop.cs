@@ -6,7 +6,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// <summary>
     /// Run details kept for the run start and run stop notifications.
     /// </summary>
-    public interface IRunStartStop : IMethodPart
+    public partial interface IRunStartStop : IMethodPart
     {
         int ForegroundChannel { get; set; }
         String MethodName { get; set; }
