@@ -222,7 +222,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             // that holds only method data yields 0 here.
             Used = qmsc.Used;
             Percent = qmsc.Percent;
-            Channels = qmsc.Channels;
+            UpdateChannelsList(new List<SolventChannelEnum>(qmsc.m_channelsList));
             Percent_FormatString = qmsc.Percent_FormatString;
             Percent_InputMask = qmsc.Percent_InputMask;
             Percent_Unit = qmsc.Percent_Unit;

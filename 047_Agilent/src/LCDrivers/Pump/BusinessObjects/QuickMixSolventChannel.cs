@@ -321,7 +321,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             // Reads through the Percent getter, so an unused source copies 0 rather than its
             // stored value. Used is copied first, so the target already has the matching state.
             Percent = srcQuick.Percent;
-            Channels = srcQuick.Channels;
+            UpdateChannelsList(new List<SolventChannelEnum>(srcQuick.m_channelsList));
             Percent_FormatString = srcQuick.Percent_FormatString;
             Percent_InputMask = srcQuick.Percent_InputMask;
             Percent_Unit = srcQuick.Percent_Unit;
