@@ -203,10 +203,11 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                     MethodObj.BottleSolvents.BottleFillingA,
                     MethodObj.BottleSolvents.BottleMaxFillingA,
                     FWCmds);
-                // In the flat naming, counters B to D are sent only for a non-analytical pump that
-                // has a prep cluster role, and A is always sent.
-                if (MethodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.DeviceType != DeviceTypeEnum.Analytical
-                    && MethodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.PrepPumpClusterModuleRole != PrepPumpClusterModuleRole.None)
+                // In the flat naming, counters B to D are sent for an analytical pump (any type
+                // but a prep pump) or for a prep pump that has a prep cluster role, and A is
+                // always sent.
+                if (MethodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.DeviceType != DeviceTypeEnum.PrepPumpCluster
+                    || MethodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.PrepPumpClusterModuleRole != PrepPumpClusterModuleRole.None)
                 {
                     if (MethodObj.Configuration.NumberOfSolventChannels > 1)
                     {

@@ -57,6 +57,9 @@ namespace Pump.Tests
                 settingsBO.DeviceSettings.BottleSolventNotReadyLimit.NotReadyLimitOn = true;
                 settingsBO.DeviceSettings.BottleSolventNotReadyLimit.NotReadyLimitValue = 0.5;
                 settingsBO.DeviceSettings.BottleSolventLimitErrorOn = true;
+                settingsBO.DeviceSettings.BottleSolvents.BottleMaxFillingB = 2;
+                settingsBO.DeviceSettings.BottleSolvents.BottleFillingB = 1.5;
+                settingsBO.DeviceSettings.BottleSolvents.DownloadBottleFillingBOn = true;
                 var request = new CommonRequest_DownloadDeviceSettings((LCConfigBaseType)instrument.ConfigBO.Config) { DeviceSettings = settingsBO.SerializeCurrentSettings() };
 
                 IResponse response;
@@ -65,6 +68,7 @@ namespace Pump.Tests
                 Assert.True(((CommonResponse_DownloadResult)response).Result);
                 Assert.Equal("RA 0000 SNRL 1,500000", instrument.Access.Execute("SNRL?"));
                 Assert.Equal("RA 0000 ESER 1", instrument.Access.Execute("ESER?"));
+                Assert.Equal("RA 0000 DIAG:CRST BOTB,500000", instrument.Access.Execute("DIAG:CRST? BOTB"));
             }
         }
 
