@@ -140,10 +140,10 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
             }
             //In case of 1 channels compressibility supported or 2 channels compressibility supported with Solvent Library
             else if ((methodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.NumberOfCompressibilitySettingsSupported != 2) ||
-                    (methodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported != SolventTypeSupport.FSS))
+                    (methodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.FSS))
             {
                 // Because the first branch already handled the two-channel non-FSS case, this
-                // branch is reached only when the device has two channels and is FSS.
+                // branch is reached when the device does not have two channels or is FSS.
                 double isoQuatComprValue    = 0;
                 string firmwareValue        = fwCmds[CompressibilityIsoQuatInstr];
                 if (firmwareValue != null)
