@@ -245,7 +245,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 durationtUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Duration", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Time_s) as UnitParameter;
 
                 // With no firmware format, the empty format string gives the default double
-                // formatting in the current culture.
+                // formatting in the invariant culture.
                 if (flowUnitParam != null && flowUnitParam.FirmwareFormatStringSpecified)
                 {
                     flowFormatString = flowUnitParam.FirmwareFormatString;
@@ -258,19 +258,19 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 
                 // The per-channel flow and duration commands are added before PRGE, which
                 // references those channels.
-                purgeParameterA1 = string.Format(PurgeParameterA1FormatString, deviceSettingsObj.CapNanoPurge.ChannelA1.Flow_DisplayValue.ToString(flowFormatString), deviceSettingsObj.CapNanoPurge.ChannelA1.Duration.ToString(durationFormatString));
+                purgeParameterA1 = string.Format(PurgeParameterA1FormatString, deviceSettingsObj.CapNanoPurge.ChannelA1.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture), deviceSettingsObj.CapNanoPurge.ChannelA1.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
                 FWCmds.Add(purgeParameterA1);
 
-                purgeParameterA1 = string.Format(PurgeParameterA2FormatString, deviceSettingsObj.CapNanoPurge.ChannelA2.Flow_DisplayValue.ToString(flowFormatString), deviceSettingsObj.CapNanoPurge.ChannelA2.Duration.ToString(durationFormatString));
+                purgeParameterA1 = string.Format(PurgeParameterA2FormatString, deviceSettingsObj.CapNanoPurge.ChannelA2.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture), deviceSettingsObj.CapNanoPurge.ChannelA2.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
                 FWCmds.Add(purgeParameterA1);
 
-                purgeParameterA1 = string.Format(PurgeParameterB1FormatString, deviceSettingsObj.CapNanoPurge.ChannelB1.Flow_DisplayValue.ToString(flowFormatString), deviceSettingsObj.CapNanoPurge.ChannelB1.Duration.ToString(durationFormatString));
+                purgeParameterA1 = string.Format(PurgeParameterB1FormatString, deviceSettingsObj.CapNanoPurge.ChannelB1.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture), deviceSettingsObj.CapNanoPurge.ChannelB1.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
                 FWCmds.Add(purgeParameterA1);
 
-                purgeParameterA1 = string.Format(PurgeParameterB2FormatString, deviceSettingsObj.CapNanoPurge.ChannelB2.Flow_DisplayValue.ToString(flowFormatString), deviceSettingsObj.CapNanoPurge.ChannelB2.Duration.ToString(durationFormatString));
+                purgeParameterA1 = string.Format(PurgeParameterB2FormatString, deviceSettingsObj.CapNanoPurge.ChannelB2.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture), deviceSettingsObj.CapNanoPurge.ChannelB2.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
                 FWCmds.Add(purgeParameterA1);
 
-                purgeParameterA1 = string.Format(PurgeParameterPumpFormatString, deviceSettingsObj.CapNanoPurge.Pump.Flow_DisplayValue.ToString(flowFormatString), deviceSettingsObj.CapNanoPurge.Pump.Duration.ToString(durationFormatString));
+                purgeParameterA1 = string.Format(PurgeParameterPumpFormatString, deviceSettingsObj.CapNanoPurge.Pump.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture), deviceSettingsObj.CapNanoPurge.Pump.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
                 FWCmds.Add(purgeParameterA1);
 
                 // Each channel adds a distinct bit starting from zero, so XOR acts like OR. For
