@@ -346,7 +346,8 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
           string extSolventDefStr = fwCmds[extSolventDef];
           if (extSolventDefStr != null)
           {
-            string[] extDefParams = extSolventDefStr.Split(new[] { ',' });
+            int purityIndex = extSolventDefStr.LastIndexOf(',');
+            string[] extDefParams = new[] { extSolventDefStr.Substring(0, purityIndex), extSolventDefStr.Substring(purityIndex + 1) };
 
             extendedSolventTypeDefinition.CRC = crc;
 
@@ -364,10 +365,10 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
             extendedSolventTypeDefinition.Name = extDefParams[0].Replace("\"", string.Empty);
 
             // MIX may repeat, one value per stripe; GetValues returns null when absent, which
-            // makes the loop throw NullReferenceException.
+            // is treated as no stripes.
             string[] stripes = fwCmds.GetValues(extSolventMix);
 
-            foreach (string solvent in stripes)
+            foreach (string solvent in stripes ?? new string[0])
             {
               extendedSolventTypeDefinition.SolventStripes.Add(solvent);
             }
@@ -399,8 +400,8 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
     {
       if ( methodExtendedSolvent.SolventDescriptionSpecified )
       {
-        // The name is wrapped in double quotes, which ChannelProcessF2M strips on read; a name
-        // containing a comma would shift the parsed fields.
+        // The name is wrapped in double quotes, which ChannelProcessF2M strips on read; the
+        // purity flag is read from after the last comma.
         var currentCommand = string.Format( "{0} \"{1}\",{2}", extSolventDef, methodExtendedSolvent.SolventDescription.Definition.Name, methodExtendedSolvent.SolventDescription.Definition.IsPure ? "1" : "0" );
         FWCmds.Add( currentCommand );
         foreach ( var solventStripes in methodExtendedSolvent.SolventDescription.Definition.SolventStripes )
