@@ -60,9 +60,9 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
             if (configObj.DeviceCapability.SupportedPumpCapabilities.IsFastCompositionChangeSupported
                 && configObj.FastCompositionChangeSpecified == true)
             {
-                // The times are formatted with the current culture, while ProcessF2M parses them
+                // The times are formatted with the invariant culture, as ProcessF2M parses them
                 // with the invariant culture.
-                string fastCompositionChange = string.Format(FastCompositionChangeFormatString, configObj.FastCompositionChange.FlushTime, configObj.FastCompositionChange.CondTime);
+                string fastCompositionChange = string.Format(CultureInfo.InvariantCulture, FastCompositionChangeFormatString, configObj.FastCompositionChange.FlushTime, configObj.FastCompositionChange.CondTime);
                 FWCmds.Add(fastCompositionChange);
             }
         }
