@@ -69,9 +69,9 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
             {
                 string filterVolume;
                 double displayFilterVolume = configObj.FilterVolume_DisplayValue;
-                // The fallback uses the current culture and no firmware format. It is used when no
+                // The fallback uses the invariant culture and no firmware format. It is used when no
                 // predefined type matches the selected identifier.
-                filterVolume = displayFilterVolume.ToString();
+                filterVolume = displayFilterVolume.ToString(CultureInfo.InvariantCulture);
                 foreach (PredefinedVolumeType predefinedVolumeType in configObj.DeviceCapability.SupportedPumpCapabilities.PredefinedFilterVolumeTypes)
                 {
                     if (configObj.SelectedFilterVolumeIdentifier == predefinedVolumeType.PredefinedVolumeIdentifier)
