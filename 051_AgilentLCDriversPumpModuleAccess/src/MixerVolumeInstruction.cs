@@ -67,9 +67,9 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
             {
                 string mixerVolume;
                 double displayMixerVolume = configObj.MixerVolume_DisplayValue;
-                // The default text uses the current culture. The firmware format is applied only
+                // The default text uses the invariant culture. The firmware format is applied only
                 // when the selected predefined type provides one.
-                mixerVolume = displayMixerVolume.ToString();
+                mixerVolume = displayMixerVolume.ToString(CultureInfo.InvariantCulture);
                 foreach (PredefinedVolumeType predefinedVolumeType in configObj.DeviceCapability.SupportedPumpCapabilities.PredefinedMixerVolumeTypes)
                 {
                     if (configObj.SelectedMixerVolumeIdentifier == predefinedVolumeType.PredefinedVolumeIdentifier)
