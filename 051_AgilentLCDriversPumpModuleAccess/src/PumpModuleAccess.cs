@@ -2680,8 +2680,8 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 			durationUnitMinParams = ((DeviceCapabilitiesPart)purge.Configuration.DeviceCapability).Root.DeviceUnits.GetUnitParams(purge.Configuration,
 				"Duration", purge.Configuration.ModuleType, UnitEnum.Time_s);
 
-			// If no firmware format is defined, the values are formatted with the default
-			// ToString, which uses the current culture.
+			// If no firmware format is defined, the values are formatted with the general
+			// format, using the invariant culture.
 			if (flowUnitMinParams != null && flowUnitMinParams.FirmwareFormatStringSpecified)
 			{
 				flowFormatString = flowUnitMinParams.FirmwareFormatString;
@@ -2694,32 +2694,32 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 
 			// PGA1
 			cmd = string.Format("PGA1 {0},{1}",
-				purge.ChannelA1.Flow_DisplayValue.ToString(flowFormatString),
-				purge.ChannelA1.Duration.ToString(durationFormatString));
+				purge.ChannelA1.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture),
+				purge.ChannelA1.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
 			comparedTotalCommand = comparedTotalCommand + cmd + ";";
 
 			// PGA2
 			cmd = string.Format("PGA2 {0},{1}",
-				purge.ChannelA2.Flow_DisplayValue.ToString(flowFormatString),
-				purge.ChannelA2.Duration.ToString(durationFormatString));
+				purge.ChannelA2.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture),
+				purge.ChannelA2.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
 			comparedTotalCommand = comparedTotalCommand + cmd + ";";
 
 			// PGB1
 			cmd = string.Format("PGB1 {0},{1}",
-				purge.ChannelB1.Flow_DisplayValue.ToString(flowFormatString),
-				purge.ChannelB1.Duration.ToString(durationFormatString));
+				purge.ChannelB1.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture),
+				purge.ChannelB1.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
 			comparedTotalCommand = comparedTotalCommand + cmd + ";";
 
 			// PGB2
 			cmd = string.Format("PGB2 {0},{1}",
-				purge.ChannelB2.Flow_DisplayValue.ToString(flowFormatString),
-				purge.ChannelB2.Duration.ToString(durationFormatString));
+				purge.ChannelB2.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture),
+				purge.ChannelB2.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
 			comparedTotalCommand = comparedTotalCommand + cmd + ";";
 
 			// PGPP
 			cmd = string.Format("PGPP {0},{1}",
-				purge.Pump.Flow_DisplayValue.ToString(flowFormatString),
-				purge.Pump.Duration.ToString(durationFormatString));
+				purge.Pump.Flow_DisplayValue.ToString(flowFormatString, CultureInfo.InvariantCulture),
+				purge.Pump.Duration.ToString(durationFormatString, CultureInfo.InvariantCulture));
 			comparedTotalCommand = comparedTotalCommand + cmd + ";";
 
 			// PRGE
