@@ -42,13 +42,15 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess {
                 }
 
                 // An unrecognised tag is treated as a custom mixer name. CustomMixerType is copied
-                // from the installed mixer only when one is specified; otherwise it keeps its
-                // previous value.
+                // from the installed mixer when one is specified; otherwise it takes the received
+                // tag.
                 if (MethodObj.ExpectedMixerType == MixerTypeEnum.Unavailable) {
                     MethodObj.ExpectedMixerType = MixerTypeEnum.CustomMixer;
 
                     if (MethodObj.Configuration.InstalledMixerSpecified && MethodObj.Configuration.InstalledMixer.CustomMixerSpecified) {
                         MethodObj.CustomMixerType = MethodObj.Configuration.InstalledMixer.CustomMixer;
+                    } else {
+                        MethodObj.CustomMixerType = str;
                     }
                 }
             }
