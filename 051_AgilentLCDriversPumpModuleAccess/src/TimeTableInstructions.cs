@@ -59,16 +59,16 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 {
                     unitParams = ((BO.PumpConfig)change.Root.Configuration).DeviceCapability.Root.DeviceUnits.GetUnitParams(change, "Flow", change.Root.Configuration.ModuleType, UnitEnum.Flow_ml_min);
                 }
-                // Without a firmware format string the flow is written with the current culture,
-                // which may use a comma decimal separator and then split into extra fields when
-                // read back.
+                // Without a firmware format string the flow is written in invariant culture, so a
+                // period decimal separator keeps it from splitting into extra fields when read
+                // back.
                 if (unitParams != null && unitParams.FirmwareFormatStringSpecified)
                 {
                     strFlow = change.Flow_DisplayValue.ToString(unitParams.FirmwareFormatString, CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    strFlow = change.Flow_DisplayValue.ToString();
+                    strFlow = change.Flow_DisplayValue.ToString(CultureInfo.InvariantCulture);
                 }
                 // Time always has two decimals, for example 1.5 minutes becomes "1.50", matching
                 // the f2 format used for every instruction here.
