@@ -325,7 +325,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         private SolventConfiguration CreateSolventConfiguration(Type type, int index)
         {
-            var outerDummyConfig = new SolventConfiguration(false, this, null);
+            var outerDummyConfig = new SolventConfiguration(true, this, null);
             if (ContainsInfrastructureData)
             {
                 return outerDummyConfig;

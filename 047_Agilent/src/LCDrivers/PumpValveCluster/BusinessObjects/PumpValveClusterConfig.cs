@@ -368,13 +368,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             return channelConfig;
         }
 
-        /// <summary>
-        /// Unlike the channel and valve factories, this one builds its first object with
-        /// infrastructure set to false.
-        /// </summary>
         private SolventConfiguration CreateSolventConfiguration(Type type, int index)
         {
-            var config = new SolventConfiguration(false, this, null);
+            var config = new SolventConfiguration(true, this, null);
 
             if (this.ContainsInfrastructureData)
             {
