@@ -76,9 +76,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// </returns>
         protected override List<ResourceManager> GetXmlSchemaResources()
         {
-            // Only the shared hierarchy is used here. Unlike the config and command BOs, the
-            // module's own CurrentXmlSchemaResources manager is not added.
-            return ResourceHierarchy.GetXmlSchemaResources();
+            // The shared hierarchy is used here. Like the config and command BOs, the
+            // module's own CurrentXmlSchemaResources manager is added.
+            List<ResourceManager> resources = new List<ResourceManager>(ResourceHierarchy.GetXmlSchemaResources());
+            resources.Add(CurrentXmlSchemaResources.ResourceManager);
+            return resources;
         }
 
 
