@@ -290,8 +290,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             //  behavior.
             this.NumberOfSupportedMixerTypes = config.SupportedPumpCapabilities.SupportedMixerTypes.Count;
             
-            // These three flags depend on configuration values that have no backing field here, so
+            // These flags depend on configuration values that have no backing field here, so
             // they are refreshed explicitly.
+            UpdateExpectedMixerTypeSpecified();
             UpdateCustomMixerTypeSpecified();
             UpdateMixerSelectionSpecified();
             UpdateEmulationModeSpecified();
@@ -1713,8 +1714,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
                 foreach (IConfigSupportedMixerType cst in Configuration.SupportedPumpCapabilities.SupportedMixerTypes)
                 {
-                    // This throws if CustomMixerType is null.
-                    if (CustomMixerType.Equals(cst.MixerFwString))
+                    if (CustomMixerType != null && CustomMixerType.Equals(cst.MixerFwString))
                     {
                         customMixerTypeInconsistencyResolution = ResolutionEnum.SetSpecified;
                         break;
@@ -1891,7 +1891,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                         // only if no entry matches. An empty supported-mixer list leaves the
                         // custom type unchanged.
                         ExpectedMixerType = FullDefault.ExpectedMixerType;
-                        if (CustomMixerType.Equals(cst.MixerFwString))
+                        if (CustomMixerType != null && CustomMixerType.Equals(cst.MixerFwString))
                         {
                             ExpectedMixerType = cst.MixerType;
                             break;
