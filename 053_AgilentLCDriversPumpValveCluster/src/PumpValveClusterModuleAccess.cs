@@ -791,6 +791,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             if (pvcDeviceSettings.ExtendedPurgeSpecified)
             {
                 pvcDeviceSettings.ExtendedPurge.CompositionB = subDeviceSettings.ExtendedPurge.CompositionB;
+                pvcDeviceSettings.ExtendedPurge.CompositionC = subDeviceSettings.ExtendedPurge.CompositionC;
+                pvcDeviceSettings.ExtendedPurge.CompositionD = subDeviceSettings.ExtendedPurge.CompositionD;
                 pvcDeviceSettings.ExtendedPurge.Duration = subDeviceSettings.ExtendedPurge.Duration;
                 pvcDeviceSettings.ExtendedPurge.Flow = subDeviceSettings.ExtendedPurge.Flow;
                 pvcDeviceSettings.ExtendedPurge.PurgeOn = subDeviceSettings.ExtendedPurge.PurgeOn;
