@@ -234,7 +234,7 @@ namespace Agilent.LCDrivers.RapidControl.AutoConfiguration
 
         /// <summary>
         /// Clears earlier results first, so each detection replaces rather than adds to the
-        /// previous one. Any exception from a module query escapes and skips Disconnect at the end.
+        /// previous one. Any exception from a module query escapes after Disconnect has run.
         /// </summary>
         private bool DetectDevices(AutoConfigSettingsType settings)
         {
@@ -265,6 +265,8 @@ namespace Agilent.LCDrivers.RapidControl.AutoConfiguration
             }
 
             // detects all known modules
+            try
+            {
             foreach (LC1100Module module in m_lcDevDrv.Modules)
             {
                 // Modules in resident mode are logged and left out of every result.
@@ -391,7 +393,11 @@ namespace Agilent.LCDrivers.RapidControl.AutoConfiguration
 
 
             }
-            Disconnect();
+            }
+            finally
+            {
+                Disconnect();
+            }
             
             return true;
         }
