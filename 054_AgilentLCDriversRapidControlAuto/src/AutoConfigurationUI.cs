@@ -138,8 +138,12 @@ namespace Agilent.LCDrivers.RapidControl.AutoConfiguration
         {
             try
             {
-                // Input counts as valid when either field is non-empty, whichever option is
-                // selected; a mask made only of prompt spaces may not read as empty.
+                // With the host name option selected, only the host name field counts. Otherwise
+                // input counts as valid when either field is non-empty; a mask made only of
+                // prompt spaces may not read as empty.
+                if (this.ultraOptionSetIPHost.CheckedIndex == 1)
+                    return !(this.ultraTextEditorHostname.Text == null || this.ultraTextEditorHostname.Text == String.Empty);
+
                 if (this.ultraMaskedEditIPAddress.Text == null || this.ultraMaskedEditIPAddress.Text == String.Empty)
                     if (this.ultraTextEditorHostname.Text == null || this.ultraTextEditorHostname.Text == String.Empty)
                         return false;
