@@ -20,6 +20,10 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
             {
                 components.Dispose();
             }
+            if (disposing && this.StatusBO != null && this.StatusBO.Status != null)
+            {
+                this.StatusBO.Status.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Status_PropertyChanged);
+            }
             base.Dispose(disposing);
         }
 
