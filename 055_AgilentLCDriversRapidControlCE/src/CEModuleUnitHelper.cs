@@ -28,10 +28,9 @@ namespace Agilent.LCDrivers.RapidControl.CE
                         case PressureUnitEnum.PSI:
                             return UnitEnum.PUMPPRESSURE_PSI;
                         case PressureUnitEnum.Bar:
-                            // With bar selected, bar data stays bar; PSI, torque and exit pressure
-                            // data are all shown as PUMPTORQUE.
-                            if (dataUnit == UnitEnum.PUMPPRESSURE_BAR) return UnitEnum.PUMPPRESSURE_BAR;
-                            else return UnitEnum.PUMPTORQUE;
+                            // With bar selected, bar, PSI, torque and exit pressure data are all
+                            // shown as PUMPPRESSURE_BAR.
+                            return UnitEnum.PUMPPRESSURE_BAR;
                     }
                     // Any other pressure setting falls through and keeps the data unit.
                     break;
