@@ -111,7 +111,15 @@ namespace Agilent.LCDrivers.RapidControl.CE
 			// counter changes.
 			lock (m_Sync)
 			{
-				InitTable();
+				try
+				{
+					InitTable();
+				}
+				catch (Exception ex)
+				{
+					CustomLogger.AddDebugLog("Error updating vial table: " + ex.Message,
+						new string[] { "CE", "Vialtable" }, LoggingPriorities.MEDIUM);
+				}
 			}
 		}
 
@@ -478,7 +486,7 @@ namespace Agilent.LCDrivers.RapidControl.CE
 				case -23:
 					return "@FLUSH3";
 				case -22:
-					return "@CLEANTUBES";
+					return "@clean tubes";
 				default:
 					return string.Empty;
 			}
