@@ -46,6 +46,10 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
             this.mConfigBo = columnCompClusterConfig;
             // With no method object, VisualizeColumn and SelectedColumn_PropertyChanged must not
             // run in this mode.
+            if (this.mMethodBo != null)
+            {
+                this.mMethodBo.Method.SelectedColumn.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this.SelectedColumn_PropertyChanged);
+            }
             this.mMethodBo = null;
 
             if (ShowColumns == true)
