@@ -262,6 +262,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
 
             // One-way binding. The Add button's Enabled state follows
             // IsAddingNewSubModuleConfigAllowed and is never written back.
+            Add_ultraButton.DataBindings.Clear();
             Add_ultraButton.DataBindings.Add("Enabled", mConfigBo.Config, "IsAddingNewSubModuleConfigAllowed", true, DataSourceUpdateMode.Never);
 
         }
