@@ -164,6 +164,8 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
                         bmp = new Bitmap(ImageResources.Column_long_gray);
                     break;
             }
+            if (bmp == null)
+                return true;
             bmp.MakeTransparent();
 
             // A position outside 1 to 9 changes no slot, and the method still returns true.
