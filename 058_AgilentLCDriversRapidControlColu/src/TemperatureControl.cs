@@ -47,9 +47,8 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
 
             this.ultraOptionSetTemperatureControl.DataBindings.Add(new System.Windows.Forms.Binding("Value", tempBindingSource, "TemperatureControlMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.ultraNumericEditorTemperature.DataBindings.Add(new System.Windows.Forms.Binding("Value", tempBindingSource, "Temperature", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            // Unlike the other panels this Enabled binding uses OnPropertyChanged rather than
-            // Never.
-            this.ultraNumericEditorTemperature.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", tempBindingSource, "TemperatureSpecified", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            // Like the other panels this Enabled binding uses Never, so it only reads the data.
+            this.ultraNumericEditorTemperature.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", tempBindingSource, "TemperatureSpecified", true, System.Windows.Forms.DataSourceUpdateMode.Never));
 
             this.ultraOptionSetTemperatureControl.Visible = true;
         }
@@ -61,7 +60,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
             // Detaching from the current object first keeps the list rebuild from writing into the
             // bound data; the bindings added in the constructor go through tempBindingSource, a
             // child of this source.
-            m_bindingSource.DataSource = typeof(StandbyTemperatureControlType);
+            m_bindingSource.DataSource = typeof(ColumnCompClusterConfig);
             
             this.m_enumStringList.Clear();
             foreach (EnumerationValue l_strEnumValue in StandbyTemperatureControlType.GetTemperatureControlModeEnumStringList(config, false))
@@ -75,7 +74,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
                 }
             }
             // Setting the object last lets the bindings read it after the option list is complete.
-            m_bindingSource.DataSource = data;
+            m_bindingSource.DataSource = config;
         }
         
     }
