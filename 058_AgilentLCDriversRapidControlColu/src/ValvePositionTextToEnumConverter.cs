@@ -44,9 +44,20 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
                         }
                     }
                     break;
-                // There is no DisplayToEditor case, so that direction always returns the value
-                // unchanged.
+                // EditorToDisplay gives the display text; DisplayToEditor maps typed display text
+                // back to its value.
                 case ConversionDirection.EditorToDisplay:
+                    foreach (EnumerationValue enumString in m_enumStringList)
+                    {
+                        if (enumString.DisplayText == conversionArgs.Value.ToString() || Equals(enumString.Value, conversionArgs.Value))
+                        {
+                            conversionArgs.Handled = true;
+                            conversionArgs.IsValid = true;
+                            return enumString.DisplayText;
+                        }
+                    }
+                    break;
+                case ConversionDirection.DisplayToEditor:
                     foreach (EnumerationValue enumString in m_enumStringList)
                     {
                         if (enumString.DisplayText == conversionArgs.Value.ToString())
