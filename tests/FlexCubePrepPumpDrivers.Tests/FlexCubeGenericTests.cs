@@ -68,6 +68,28 @@ namespace FlexCubePrepPumpDrivers.Tests
         }
 
         /// <summary>
+        /// The switch-on action is offered for the stopped pump that this instrument holds and
+        /// starts it.
+        /// </summary>
+        [Fact]
+        public void GenericIFSwitchOnActionStartsTheStoppedPump()
+        {
+            const string hostName = "flexcube-driver-valve";
+            using (var host = new Host(Driver.FlexCube, FlexCubeControlTests.ConfigBO(hostName, "DE62100103").SerializeCurrentConfig()))
+            {
+                host.CreateGenericIF(Driver.FlexCube);
+                Module.Send(hostName, "PPMP:LCKR \"G4227A:DE62100103\"");
+                Driver.WaitFor(() => host.Status.Contains("<LockingDeviceName>G4227A:DE62100103</LockingDeviceName><LockState>Locked</LockState>"));
+                host.PushStatus();
+
+                var switchOn = host.Item<IRCGenericItemAction>("SwitchPumpOnActionItem");
+                Assert.True(switchOn.Enabled);
+                switchOn.Execute();
+                Driver.WaitFor(() => Module.Send(hostName, "PPMP?") == "RA 0000 PPMP 1");
+            }
+        }
+
+        /// <summary>
         /// The control dialog switches the cabinet light on in the module; the position cluster
         /// dialog of the left valve, a member of a cluster, lists its partner and sends the
         /// selection.

@@ -34,7 +34,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.Actions
 
         #region Overrides
         /// <summary>
-        /// Enabled only when the device is connected, the pump state is On and the lock state is
+        /// Enabled only when the device is connected, the pump state is not On and the lock state is
         /// anything but Unlocked. Each failing check returns false at once.
         /// </summary>
         protected override bool IsEnabled()
@@ -46,8 +46,8 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.Actions
             {
                 return false;
             }
-            // Any pump state other than On, including an unknown one, disables the action.
-            if (this.Status.Pump.State != FlexCubeStatusPumpStateEnum.On) 
+            // A pump that is already On disables the action.
+            if (this.Status.Pump.State == FlexCubeStatusPumpStateEnum.On) 
             {
                 return false;
             }
