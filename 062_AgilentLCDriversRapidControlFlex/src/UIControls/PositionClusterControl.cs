@@ -53,7 +53,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
             // new cluster.
             m_valvePossibleModules.DataSource = typeof(PositionClusterPartnerType);
             m_valvePossibleModules.DataSource = cluster;
-            ultraGridSelectedPositionClusterPartner.Text = groupBoxHeader;
+            ultraGroupBoxPositionCluster.Text = groupBoxHeader;
             // Runs on every SetData call, so the layout is reapplied after each rebind; event
             // wiring happens only once.
             SetGridBehaviour(ultraGridSelectedPositionClusterPartner);
