@@ -72,7 +72,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
             }
             ultraComboPositionAfterRun.RowSelected += ultraComboPosition_RowSelected;
             // The picture is only updated when the combo has rows to take an index from.
-            if (ultraComboPositionAfterRun.Rows.Count> 0)
+            if (ultraComboPositionAfterRun.Rows.Count> 0 && ultraComboPositionAfterRun.SelectedRow != null)
                 valvePositionControl.UpdatePositionImage(ultraComboPositionAfterRun.SelectedRow.Index);
         }
 
@@ -134,7 +134,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
                 ultraComboPositionAfterRun.Location = new System.Drawing.Point(ultraComboPositionAfterRun.Location.X,
                     ultraComboPositionAfterRun.Location.Y + RESIZE_VALUE_OPTIONSET * sizeDiff);
                 ultraOptionSetPositionAfterRun.Size = new System.Drawing.Size(ultraOptionSetPositionAfterRun.Size.Width,
-                    ultraOptionSetPositionAfterRun.Size.Height - RESIZE_VALUE_OPTIONSET * sizeDiff);
+                    ultraOptionSetPositionAfterRun.Size.Height + RESIZE_VALUE_OPTIONSET * sizeDiff);
 
             }
             if (sizeDiff < 0)
