@@ -119,6 +119,9 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
             // The handler is attached only after the binding is added, so a ValueChanged raised
             // while the binding is set up does not reach it.
             ultraOptionSetPositionAfterRun.ValueChanged += ultraOptionSetPosition_ValueChanged;
+            ultraComboPositionAfterRun.RowSelected -= ultraComboPosition_RowSelected;
+            if (ultraOptionSetPositionAfterRun.CheckedIndex == m_activateValvePositionControl)
+                ultraComboPositionAfterRun.RowSelected += ultraComboPosition_RowSelected;
 
             m_firstConfigSettingsSet = true;
         }

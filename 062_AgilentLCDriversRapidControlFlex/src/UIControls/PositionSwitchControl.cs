@@ -128,6 +128,8 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
             if (!m_firstConfigSettingsSet)
             {
                 ultraOptionSetPosition.ValueChanged += new EventHandler(ultraOptionSetPosition_ValueChanged);
+                if (ultraOptionSetPosition.CheckedIndex == m_activateValvePositionControl)
+                    ultraComboPosition.RowSelected += new Infragistics.Win.UltraWinGrid.RowSelectedEventHandler(ultraComboPosition_RowSelected);
             }
             m_firstConfigSettingsSet = true;
         }
