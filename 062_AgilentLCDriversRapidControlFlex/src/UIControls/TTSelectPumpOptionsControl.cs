@@ -70,9 +70,9 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
 
 		private void AdaptLayout()
 		{
-			// DropDown lets the user type a value besides picking from the list.
-			ultraComboEditorSSVA.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
-			ultraComboEditorSSVB.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			// DropDownList lets the user only pick a value from the list.
+			ultraComboEditorSSVA.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+			ultraComboEditorSSVB.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		}
 
 		private static void ClearDataBindings(Control control)
