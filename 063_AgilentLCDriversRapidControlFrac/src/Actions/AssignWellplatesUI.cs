@@ -229,15 +229,20 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.Actions
                 if( command.TrayUnits.Count > 0 )
                 {
                     IControlCommandService svc = (IControlCommandService)ServiceProvider.GetService(typeof(IControlCommandService));
+                    if (svc == null)
+                        throw new Exception("IControlCommandService is missing");
 
                     svc.DoDirectControl(command); // note: doesnt make any requests if selected tray is None
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Assign Wellplates", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
-            // The dialog closes in every case, including when the send throws.
+            // The dialog closes once the command is sent or when there is nothing to send; if the
+            // send throws, the error is shown and the dialog stays open.
             DoClose();
         }
 

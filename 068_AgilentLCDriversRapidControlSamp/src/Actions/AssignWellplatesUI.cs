@@ -253,19 +253,22 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 
                 command.TrayUnits.Add(tupType);
 
-                // Errors from the direct control command are swallowed here. The dialog still
-                // closes afterwards.
+                // If the direct control command fails, the error is shown and the dialog stays
+                // open.
                 try
                 {
                     var ccs = (IControlCommandService)ServiceProvider.GetService(typeof(IControlCommandService));
+                    if (ccs == null)
+                        throw new Exception("IControlCommandService is missing");
                     ccs.DoDirectControl(command);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // ignore errors, the generic service will handle that
+                    MessageBox.Show(ex.Message, "Assign Wellplates", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
-            // The dialog closes on OK whether or not a command was sent.
+            // The dialog closes on OK once the command is sent or when none was built.
             DoClose();
         }
         #endregion
