@@ -137,7 +137,6 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.BasicGraphicElementsP
                 DrawUpShape(graphics, x, y + 2, size, outlinePen, fillBrush, shape);
 
                 // draw the text on the triangle below it
-                BasicShapes.DrawUpTriangle(graphics, x, y + 2, size, outlinePen, fillBrush);
                 // The label starts below the marker, because the rotated text extends upward from
                 // its y position.
                 currAnno.Draw(graphics, font, textBrush, x, y + 2 + size + width);
