@@ -292,9 +292,9 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
     {
       if (this.ultraGrid1.ActiveRow != null)
       {
-        // ActiveRow.Index is used directly as the list position, so the row order in the grid has
-        // to match the PeakDetectors order.
-        this.ConfigBO.Config.PeakDetectors.RemoveAt(this.ultraGrid1.ActiveRow.Index);
+        // ActiveRow.ListIndex is the position in the PeakDetectors list, so it stays correct when
+        // the grid is sorted.
+        this.ConfigBO.Config.PeakDetectors.RemoveAt(this.ultraGrid1.ActiveRow.ListIndex);
       }
     }
 
