@@ -353,7 +353,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
                                 if ((deriv >= upSlopeThreshold) && (yValue > peakHeightThreshold) && (yValue < peakUpperHeightThreshold))
                                 {
                                     state = EnumState.PS_UPDOWNSLOPE;
-                                    if ((m_chromatograms[m_selectedChromatogram].XData[i] / (m_chromatograms[m_selectedChromatogram].XData[i] - m_chromatograms[m_selectedChromatogram].XData[i - 1]) / 60.0 - upEnd / 60) > minPeakDuration)
+                                    if (((xValue - upEnd) * 60.0) > minPeakDuration)
                                     {
                                         winStart = i;                                      
                                         peakStarted = true;
