@@ -238,7 +238,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
             // The Value is bound through the nested LinkedPump object, so LinkedPump has to be
             // non-null when the binding reads it.
             this.ultraComboLinkedPump.DataBindings.Add(new Binding("Value", configBindingSource, "LinkedPump.ModuleIdentifier", true, DataSourceUpdateMode.OnPropertyChanged));
-            this.ultraComboLinkedPump.DataBindings.Add("Enabled", configBindingSource, "LinkedPumpSpecified", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.ultraComboLinkedPump.DataBindings.Add("Enabled", configBindingSource, "LinkedPumpSpecified", true, DataSourceUpdateMode.Never);
             // Column 0 is assumed to hold the display text and column 1 the value, in the order of
             // the EnumerationValue members.
             this.ultraComboLinkedPump.DisplayLayout.Bands[0].Columns[0].Width = this.ultraComboLinkedPump.Width;
