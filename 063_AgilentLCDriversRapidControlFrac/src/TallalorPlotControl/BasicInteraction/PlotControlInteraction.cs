@@ -422,6 +422,12 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.B
 				currentPosAxisValue = endAxis+deltaPos;
 				currentPosAxisValue = (currentPosAxisValue - startAxis)*(Math.Log(m_max, 10) - Math.Log(minValue, 10))/(endAxis - startAxis)+Math.Log(minValue, 10);
 				currentPosAxisValue = Math.Pow(10, currentPosAxisValue);
+
+				// Don't change axes
+				if(currentPosAxisValue <= minValue)
+				{
+					return;
+				}
 			}
 			else if(isHorizontal)
 			{
