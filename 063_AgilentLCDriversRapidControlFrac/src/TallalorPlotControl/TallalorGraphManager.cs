@@ -429,9 +429,9 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl
                 e.EventType == PaneUnzoomedEventArgs.UnzoomEventType.Unzoom)
             {
                 bool completeUnzoom = (e.EventType == PaneUnzoomedEventArgs.UnzoomEventType.UnzoomAll);
-                // Only X linkage decides whether an unzoom spreads to every pane. With Y linkage
-                // alone, only the pane in the event is unzoomed.
-                if (m_linkXAxis)
+                // With either axis linked, an unzoom spreads to every pane. Otherwise only the
+                // pane in the event is unzoomed.
+                if (m_linkXAxis || m_linkYAxis)
                 {
                     UnzoomAll(completeUnzoom);
                 }
