@@ -181,13 +181,16 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.U
             m_settings.ShowHints = m_showHintsCheckBox.Checked;
             m_settings.ShowAxisAnnotations = m_showAxisAnnotationsCheckBox.Checked;
             m_settings.ShowLegend = m_showLegendCheckBox.Checked;
-            // A null selection makes this unboxing cast throw, so one of the four modes must be
-            // selected.
-            m_settings.LegendMode = (TallalorPlotControl.LegendMode)m_legendModeComboBox.SelectedItem;
+            // Without one of the four modes selected, the stored mode is kept.
+            if (m_legendModeComboBox.SelectedItem is TallalorPlotControl.LegendMode)
+                m_settings.LegendMode = (TallalorPlotControl.LegendMode)m_legendModeComboBox.SelectedItem;
 
             // Update Layout group
-            m_settings.NumberOfVisibleCols = Int32.Parse(m_visibleColumnsComboBox.Text);
-            m_settings.NumberOfVisibleRows = Int32.Parse(m_visibleRowsComboBox.Text);
+            int count;
+            if (Int32.TryParse(m_visibleColumnsComboBox.Text, out count))
+                m_settings.NumberOfVisibleCols = count;
+            if (Int32.TryParse(m_visibleRowsComboBox.Text, out count))
+                m_settings.NumberOfVisibleRows = count;
 
             m_DialogResult = DialogResult.OK;
 
