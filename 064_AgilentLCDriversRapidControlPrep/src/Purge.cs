@@ -98,11 +98,11 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster
             this.ultraLabelPurgeChannelC.DataBindings.Add("Visible",
                                                        this.m_bindingSourcePurgetType,
                                                        "CompositionCSpecified", true,
-                             DataSourceUpdateMode.OnPropertyChanged);
+                             DataSourceUpdateMode.Never);
             this.ultraLabelPurgeChannelD.DataBindings.Add("Visible",
                                                        this.m_bindingSourcePurgetType,
                                                        "CompositionDSpecified", true,
-                             DataSourceUpdateMode.OnPropertyChanged);
+                             DataSourceUpdateMode.Never);
 
 
             // Input masks come from the data object and override the designer's "{double:2.1}", so
