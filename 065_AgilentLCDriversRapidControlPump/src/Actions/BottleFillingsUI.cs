@@ -603,8 +603,8 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
         #region OnApply
         /// <summary>
         /// The current settings are serialized, including the change flags, and sent as a direct
-        /// control command. A failure while serializing or sending is swallowed, and the dialog
-        /// still closes afterwards.
+        /// control command. A failure while serializing or sending is shown to the user in a
+        /// message box, and the dialog still closes afterwards.
         /// </summary>
         private void UpdateDeviceSettings()
         {
@@ -615,9 +615,9 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
                 command.DeviceSettings = deviceSettingsBO.SerializeCurrentSettings();
                 base.CommandService.DoDirectControl(command);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
