@@ -577,7 +577,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
                         isValid = false;
                     }
 
-                    this.prepPurge.ValidateInput();
+                    isValid &= this.prepPurge.ValidateInput();
                 }
             }
 
