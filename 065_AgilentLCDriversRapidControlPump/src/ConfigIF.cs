@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
 
@@ -239,8 +240,8 @@ namespace Agilent.LCDrivers.RapidControl.Pump
                         if (queryResult.Contains("MPRM"))
                         {
                            string[] s = queryResult.Split(' ',',');
-                           config.EmulationTargetSampler.Syringe = Convert.ToDouble(s[1]);
-                           config.EmulationTargetSampler.Seat = Convert.ToDouble(s[2]);
+                           config.EmulationTargetSampler.Syringe = Convert.ToDouble(s[1], CultureInfo.InvariantCulture);
+                           config.EmulationTargetSampler.Seat = Convert.ToDouble(s[2], CultureInfo.InvariantCulture);
                         }
                      }
                   }
