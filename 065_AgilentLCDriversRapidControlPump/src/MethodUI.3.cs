@@ -152,7 +152,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
             {
                 // With solvent types enabled, the per-channel compressibility editors are hidden.
                 // The group shrinks to just the use-solvent-types panel plus a 22 margin.
-                if(this.MethodBO.Method.UseSolventTypes)
+                if(this.MethodBO.Method != null && this.MethodBO.Method.UseSolventTypes)
                 {
                     this.ultraLabelCompressibilityA.Visible  = false;
                     this.pumpCompressibilityA.Visible        = false;
@@ -360,10 +360,8 @@ namespace Agilent.LCDrivers.RapidControl.Pump
                             this.solventsPump2.Visible = false;
                             this.solventsPump2Type.Visible = false;
                             this.solvents2ExtendedType.Visible = false;
-                            // Method is dereferenced here without the null check used by the
-                            // 2-channel and valve branches, so this case expects a loaded method.
                             if (this.ConfigBO.Config.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Type3 &&
-                                this.ConfigBO.Config.DeviceCapability.SupportedPumpCapabilities.IsQuickMixSupported && MethodBO.Method.UseSolventTypes)
+                                this.ConfigBO.Config.DeviceCapability.SupportedPumpCapabilities.IsQuickMixSupported && MethodBO.Method != null && MethodBO.Method.UseSolventTypes)
                             {
                                 this.solventsPump4.Visible = false;
                                 this.pumpQuickMix1.Visible = true;
