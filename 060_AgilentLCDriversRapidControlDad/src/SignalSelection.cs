@@ -72,6 +72,7 @@ namespace Agilent.LCDrivers.RapidControl.Dad
 				return;
 			}
 
+			ultraNumericEditorWavelength.Focus();
 			// The mask is reapplied from the data before selecting, so the selection matches the
 			// current mask.
 			ultraNumericEditorWavelength.MaskInput = m_data.Wavelength_InputMask;

@@ -528,6 +528,7 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster
 				return;
 			}
 
+			ultraNumericEditorFlow.Focus();
 			// Reset all Cell Editors to their proper state, to force the Mask to be re-initialized..
 			ultraNumericEditorFlow.MaskInput = MethodBO.Method.Flow_InputMask;
 

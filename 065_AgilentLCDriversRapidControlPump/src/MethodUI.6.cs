@@ -127,6 +127,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
             else
             {
                 //by default set focus to flow
+                ultraNumericEditorFlow.Focus();
                 ultraNumericEditorFlow.MaskInput = MethodBO.Method.Flow_InputMask;
                 // The mask is reapplied before selecting so the selection covers the text shown in
                 // the current flow format.

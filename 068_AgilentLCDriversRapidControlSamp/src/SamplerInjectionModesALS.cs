@@ -86,6 +86,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
                 this.Invoke(new FocusDelegate(this.SetFocusToDefaultControl));
                 return;
             }
+            ultraNumericEditorInjectionVolume.Focus();
             // This replaces the designer mask "{double:5.2}" (five integer digits and two
             // decimals, e.g. 12345.67) with the mask the current data reports.
             ultraNumericEditorInjectionVolume.MaskInput = m_data.InjectionVolume_InputMask;

@@ -151,6 +151,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
                 this.Invoke(new FocusDelegate(SetFocusToDefaultControl));
                 return;
             }
+            ultraNumericEditorInjectionVolume.Focus();
             ultraNumericEditorInjectionVolume.MaskInput = m_data.InjectionVolume_InputMask;
             ultraNumericEditorInjectionVolume.SelectAll();
         }

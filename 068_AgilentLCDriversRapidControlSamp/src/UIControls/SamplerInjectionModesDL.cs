@@ -132,6 +132,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.UIControls
             }
             else
             {
+                ultraNumericEditorInjectionVolume.Focus();
                 // The mask is taken from the data on each focus so it follows the current
                 // injection settings. This throws if SetData has not been called yet.
                 ultraNumericEditorInjectionVolume.MaskInput = m_data.InjectionVolume_InputMask;
