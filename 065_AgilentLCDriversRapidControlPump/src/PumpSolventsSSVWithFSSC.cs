@@ -121,6 +121,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
 
             // Clear the flow sensor solvent calibrations list
             m_flowSensorSolventCalibrationNames.Clear();
+            m_nMethodFSSCIndex = -1;
 
             /// Create the enumerated list out of the flow sensor solvent calibration names
             foreach (EnumerationValue enumValue in methodData.GetFlowSensorSolventCalibrationTypesEnumList(m_flowSensorSolventCalibrationService))
