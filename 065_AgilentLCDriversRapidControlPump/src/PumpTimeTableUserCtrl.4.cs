@@ -202,7 +202,8 @@ namespace Agilent.LCDrivers.RapidControl.Pump
             // called.
             this.MethodBO.Method.ResumeObjectChangedEvents();
 
-            // If a cell is active, only its row is deleted, not every row collected above.
+            // The active cell is cleared so that every row collected above is deleted.
+            this.timeTable.ActiveCell = null;
             RemoveRow();
 
             this.MethodBO.Method.SuspendObjectChangedEvents();
