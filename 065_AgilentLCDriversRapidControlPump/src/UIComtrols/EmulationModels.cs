@@ -58,6 +58,10 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
                     ((IValidationResultClient)this).NotifyValidationResults();
                 }
             }
+            else
+            {
+                ((IValidationResultClient)this).NotifyValidationResults();
+            }
         }
 
         protected override void Dispose(bool disposing)
