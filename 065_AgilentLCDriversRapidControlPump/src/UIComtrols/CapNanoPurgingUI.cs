@@ -125,8 +125,9 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
 
                 m_controlCommandService.DoDirectControl(m_commandCapNanoPurgingParameters);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             DoClose();

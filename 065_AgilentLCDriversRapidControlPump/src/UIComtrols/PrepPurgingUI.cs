@@ -80,13 +80,13 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
 				IControlCommandService ccs = (IControlCommandService)ServiceProvider.GetService(typeof(IControlCommandService));
 				ccs.DoDirectControl(m_commandPrepPurgingParameters);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-				
+				MessageBox.Show(this, ex.Message);
+				return;
 			}
 
-			// Reached after a send or after any exception in the try, so the dialog closes in both
-			// cases.
+			// Reached only after a send; after an exception the dialog stays open.
 			DoClose();		
 		}
 
