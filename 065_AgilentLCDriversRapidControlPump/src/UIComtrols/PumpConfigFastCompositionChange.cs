@@ -55,7 +55,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols {
          // The whole group, including the check box, is enabled only while the config has a linked
          // sampler.
          this.ultraGroupBoxFastCompositionChange.DataBindings.Add("Enabled", m_bindingSourcePumpConfig, "LinkedSamplerSpecified",
-            true, DataSourceUpdateMode.OnPropertyChanged);
+            true, DataSourceUpdateMode.Never);
       }
       #endregion Constructors
 
