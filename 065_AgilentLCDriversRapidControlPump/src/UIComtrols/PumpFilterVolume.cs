@@ -81,6 +81,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
 			m_bindingSourceFilterVolume.DataSource = data;
 
 			ultraComboFilterVolumeType.DataSource = m_predefinedFilterVolumeTypes;
+			ultraComboFilterVolumeType.DataBind();
 			// The column layout exists only after DataSource is set, so it must be adjusted here.
 			// Column 0 (display text) fills the combo width, and column 1 is hidden, so at least
 			// two columns are needed.

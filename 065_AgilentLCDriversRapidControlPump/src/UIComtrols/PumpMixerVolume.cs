@@ -58,6 +58,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
             m_bindingSourceMixerVolume.DataSource = data;
             
             this.ultraComboMixerVolumeType.DataSource = m_predefinedMixerVolumeTypes;
+            this.ultraComboMixerVolumeType.DataBind();
             // Columns[0] is the first column of the EnumerationValue list and Columns[1] the
             // second, so this assumes DisplayText is listed before Value; widening the text column
             // to the combo width avoids a horizontal scrollbar in the drop-down.

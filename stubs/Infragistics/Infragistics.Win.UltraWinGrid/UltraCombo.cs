@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
         private object dataSource;
         private UltraComboStyle dropDownStyle;
         private Appearance appearance;
+        private bool rebinding;
 
         public UltraCombo()
         {
@@ -97,6 +98,23 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>Shows the rows of its list again (a list that changed without telling); the value stays.</summary>
+        public void DataBind()
+        {
+            object value = Value;
+            rebinding = true;
+            try
+            {
+                if (base.DataSource != null)
+                    ((CurrencyManager)BindingContext[base.DataSource]).Refresh();
+                Value = value;
+            }
+            finally
+            {
+                rebinding = false;
+            }
+        }
+
         /// <summary>The list of a binding source, which the combo's own binding context keeps a position of its own in.</summary>
         private static object OwnList(object value)
         {
@@ -160,6 +178,8 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            if (rebinding)
+                return;
             if (RowSelected != null)
                 RowSelected(this, new RowSelectedEventArgs(SelectedRow));
             if (ValueChanged != null)
