@@ -239,9 +239,9 @@ namespace Agilent.LCDrivers.RapidControl.Pump.UIComtrols
             this.ultraGridQuickMixSetup.DisplayLayout.Bands[0].Columns["FinalConcentrationNullable"].Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
             this.ultraGridQuickMixSetup.DisplayLayout.Bands[0].Columns["ConcentrationModeNullable"].Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
 
-            // With OnUpdate, edits reach the bound object only when an update is performed, not as
-            // each cell changes.
-            this.ultraGridQuickMixSetup.UpdateMode = UpdateMode.OnUpdate;
+            // With OnCellChangeOrLostFocus, edits reach the bound object as each cell changes or
+            // when the grid loses focus.
+            this.ultraGridQuickMixSetup.UpdateMode = UpdateMode.OnCellChangeOrLostFocus;
             this.ultraGridQuickMixSetup.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
             this.ultraGridQuickMixSetup.DisplayLayout.Override.SelectTypeCell = SelectType.Single;
             this.ultraGridQuickMixSetup.DisplayLayout.Override.SelectTypeCol = SelectType.None;
