@@ -66,6 +66,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             if (string.Compare(resourceID, NotifyOnAccessRightsChangedResource, false) == 0)
             {
                 OnAccessRightsChanged();
+                return new RCResourceResult(EResourceResult.Success, string.Empty);
             }
             
             return new RCResourceResult(EResourceResult.FailInternalError, string.Empty);
