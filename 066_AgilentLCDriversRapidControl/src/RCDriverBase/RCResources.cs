@@ -93,7 +93,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase {
 					switch (m_result.Enum) {
 					case AutomationItemResultEnum.NotApplicable: return EResourceResult.NotApplicable;
 					case AutomationItemResultEnum.Overflow: return EResourceResult.Overflow;
-					case AutomationItemResultEnum.Underflow: return EResourceResult.Overflow;
+					case AutomationItemResultEnum.Underflow: return EResourceResult.Underflow;
 					case AutomationItemResultEnum.Fail: return EResourceResult.Fail;
 					case AutomationItemResultEnum.Ok: return EResourceResult.Ok;
 					case AutomationItemResultEnum.Information: return EResourceResult.Information;

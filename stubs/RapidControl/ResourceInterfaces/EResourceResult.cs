@@ -48,6 +48,7 @@ namespace Agilent.RapidControl.ResourceInterfaces
         SuccessWithChangedValues,
         ucrrSuccess,
         Unavailable,
+        Underflow,
         UnknownError,
         UnknownResource,
         Warning,
