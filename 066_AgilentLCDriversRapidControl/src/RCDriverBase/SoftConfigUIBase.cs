@@ -322,15 +322,20 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             }
 
             // The handler is removed while deserializing, so loading does not mark the screen
-            // dirty or trigger validation for each field. It is added again after the baseline is
-            // set.
+            // dirty or trigger validation for each field. It is added again afterwards, even if
+            // loading fails.
             m_configBO.Config.ObjectChanged -= new EventHandler(Config_ObjectChanged);
-            m_configBO.DeserializeCurrentConfig(xmlConfigSettings);
-            m_outerConfigXml = xmlConfigSettings;
-            m_dirty = false; // everything has been denormalized
-
-            // Remove then add keeps exactly one subscription, even after repeated loads.
-            m_configBO.Config.ObjectChanged += new EventHandler(Config_ObjectChanged);
+            try
+            {
+                m_configBO.DeserializeCurrentConfig(xmlConfigSettings);
+                m_outerConfigXml = xmlConfigSettings;
+                m_dirty = false; // everything has been denormalized
+            }
+            finally
+            {
+                // Remove then add keeps exactly one subscription, even after repeated loads.
+                m_configBO.Config.ObjectChanged += new EventHandler(Config_ObjectChanged);
+            }
             OnCreateBindings();
         }
 
