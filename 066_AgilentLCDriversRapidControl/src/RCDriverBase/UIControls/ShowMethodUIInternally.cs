@@ -281,6 +281,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
             DoClose();
         }
 
+        delegate void SetResponseCallback(IResponse response);
+
         /// <summary>
         /// Receives both responses of the download sequence: the device's method type, which
         /// continues with ProcessOkClick, and the download result.
@@ -296,6 +298,11 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
             }
             else if (response is LCBaseBO.CommonResponse_DownloadResult)
             {
+                if (this.InvokeRequired == true)
+                {
+                    this.Invoke(new SetResponseCallback(this.SetResponse), response);
+                    return;
+                }
                 LCBaseBO.CommonResponse_DownloadResult commonResponse_DownloadResult = response as LCBaseBO.CommonResponse_DownloadResult;
 
                 if (commonResponse_DownloadResult.Result == true)
