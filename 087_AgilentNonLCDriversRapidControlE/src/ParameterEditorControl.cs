@@ -59,28 +59,28 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
           Parent.Left = displayToolLocation.X;
 
           
-          // Keeps the window from starting left of or above the screen origin.
-          if (Parent.Top < 0)
+          // Keeps the window from starting left of or above its screen's working area.
+          if (Parent.Top < Screen.FromControl(Parent).WorkingArea.Top)
           {
-            Parent.Top = 0;
+            Parent.Top = Screen.FromControl(Parent).WorkingArea.Top;
           }
 
-          if (Parent.Left < 0)
+          if (Parent.Left < Screen.FromControl(Parent).WorkingArea.Left)
           {
-            Parent.Left = 0;
+            Parent.Left = Screen.FromControl(Parent).WorkingArea.Left;
           }
 
           //Move Window if it would appear off screen
-          if (Parent.Bottom > Screen.FromControl(Parent).WorkingArea.Height)
+          if (Parent.Bottom > Screen.FromControl(Parent).WorkingArea.Bottom)
           {
             // Shifts the window up by the amount it overflows. For example, with a working area
-            // height of 1040 and a bottom of 1100, Top moves up by 60.
-            Parent.Top -= Parent.Bottom - Screen.FromControl(Parent).WorkingArea.Height;
+            // bottom of 1040 and a window bottom of 1100, Top moves up by 60.
+            Parent.Top -= Parent.Bottom - Screen.FromControl(Parent).WorkingArea.Bottom;
           }
 
-          if (Parent.Right > Screen.FromControl(Parent).WorkingArea.Width)
+          if (Parent.Right > Screen.FromControl(Parent).WorkingArea.Right)
           {
-            Parent.Left -= Parent.Right - Screen.FromControl(Parent).WorkingArea.Width;
+            Parent.Left -= Parent.Right - Screen.FromControl(Parent).WorkingArea.Right;
           }
 
           // The Parent window takes the editor's size.

@@ -59,20 +59,20 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
                             Point adjustedOrigin = m_ultraGrid.PointToScreen(origin);
                             Parent.Top = adjustedOrigin.Y;
                             Parent.Left = adjustedOrigin.X;
-                            // Negative coordinates are clamped to zero, so the pop-up never starts
-                            // above or left of the origin.
-                            if (Parent.Top < 0)
-                                Parent.Top = 0;
+                            // Coordinates are clamped to the working area, so the pop-up never
+                            // starts above or left of its screen.
+                            if (Parent.Top < Screen.FromControl(Parent).WorkingArea.Top)
+                                Parent.Top = Screen.FromControl(Parent).WorkingArea.Top;
 
-                            if (Parent.Left < 0)
-                                Parent.Left = 0;
+                            if (Parent.Left < Screen.FromControl(Parent).WorkingArea.Left)
+                                Parent.Left = Screen.FromControl(Parent).WorkingArea.Left;
 
                             // if lower edge is offscreen, moves it up
-                            if (Parent.Bottom > Screen.FromControl(Parent).WorkingArea.Height)
-                                Parent.Top -= Parent.Bottom - Screen.FromControl(Parent).WorkingArea.Height;
+                            if (Parent.Bottom > Screen.FromControl(Parent).WorkingArea.Bottom)
+                                Parent.Top -= Parent.Bottom - Screen.FromControl(Parent).WorkingArea.Bottom;
                             // if right edge is offscreen, moves it left
-                            if (Parent.Right > Screen.FromControl(Parent).WorkingArea.Width)
-                                Parent.Left -= Parent.Right - Screen.FromControl(Parent).WorkingArea.Width;
+                            if (Parent.Right > Screen.FromControl(Parent).WorkingArea.Right)
+                                Parent.Left -= Parent.Right - Screen.FromControl(Parent).WorkingArea.Right;
 
                             Parent.Width = Width;
                             Parent.Height = Height;
