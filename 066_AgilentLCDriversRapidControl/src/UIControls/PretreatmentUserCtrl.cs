@@ -165,9 +165,10 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 				menuItemClearAll.Enabled = false;
 			}
 
-			// This runs after the limit check, so the clipboard state alone decides whether Paste
-			// is enabled.
-			if(clipList.Count>0)
+			// This runs after the limit check; Paste stays disabled while the row count is at the
+			// limit.
+			if(clipList.Count>0
+				&& (m_LimitLineCount == -1 || this.PretreatmentUltraGrid.Rows.Count < m_LimitLineCount))
 			{
 				this.ultraButtonPaste.Enabled = true;
 				this.menuItemPaste.Enabled = true;

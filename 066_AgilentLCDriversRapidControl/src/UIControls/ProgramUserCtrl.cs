@@ -141,8 +141,8 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
             }
             else
             {
-                // When the limit is reached, Paste is disabled here, but the clip check further
-                // down can enable it again. Only Append and Insert stay blocked.
+                // When the limit is reached, Paste, Append and Insert are all disabled, and the
+                // clip check further down does not enable Paste again.
                 if (ProgramUltraGrid.Rows.Count >= m_LimitLineCount)
                 {
                     ultraButtonPaste.Enabled = false;
@@ -171,7 +171,8 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
                 ultraButtonClearAll.Enabled = false;
                 menuItemClearAll.Enabled = false;
             }
-            if (clipList.Count > 0)
+            if (clipList.Count > 0
+                && (m_LimitLineCount == -1 || ProgramUltraGrid.Rows.Count < m_LimitLineCount))
             {
                 ultraButtonPaste.Enabled = true;
                 menuItemPaste.Enabled = true;
