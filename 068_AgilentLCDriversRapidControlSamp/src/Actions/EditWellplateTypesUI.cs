@@ -217,6 +217,8 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 
 		private void ultraButtonRemove_Click(object sender, System.EventArgs e)
 		{
+			if (WellplateUltraGrid.ActiveRow == null)
+				return;
 			TrayWellPlateDefinitionType wellPlateDef = m_wellPlateDefs.WellPlateDefinitionArray[WellplateUltraGrid.ActiveRow.Index];
 			// This repeats the built-in check even though the buttons are disabled for built-in
 			// rows, because Remove can also arrive from the context menu.
@@ -229,6 +231,8 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 
 		private void ultraButtonCopy_Click(object sender, System.EventArgs e)
 		{
+			if (WellplateUltraGrid.ActiveRow == null)
+				return;
 			TrayWellPlateDefinitionType copiedItem = new TrayWellPlateDefinitionType();
 			copiedItem.CopyFrom(m_wellPlateDefs.WellPlateDefinitionArray[WellplateUltraGrid.ActiveRow.Index]);
 			copiedItem.IsUserDefinied = true;
@@ -264,6 +268,8 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
 
 		private void ultraButtonEdit_Click(object sender, System.EventArgs e)
 		{
+			if (WellplateUltraGrid.ActiveRow == null)
+				return;
 			int index = WellplateUltraGrid.ActiveRow.Index;
 
 			OpenWellPlateEditor(m_wellPlateDefs.WellPlateDefinitionArray[index]);
