@@ -182,8 +182,9 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
                 // edited or the instrument last returned.
                 service.DoDirectControl(m_AutoCleanCommand);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Close

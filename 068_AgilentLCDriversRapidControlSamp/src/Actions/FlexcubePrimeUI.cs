@@ -94,8 +94,8 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
         }
 
         /// <summary>
-        /// Any exception from lookup or sending is discarded and the dialog closes either way, so a
-        /// failed prime gives the user no message. A null service or null command also ends up
+        /// Any exception from lookup or sending is shown to the user in a message box, and the
+        /// dialog closes either way. A null service or null command also ends up
         /// here.
         /// </summary>
         private void ultraButtonOk_Click(object sender, EventArgs e)
@@ -107,8 +107,10 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
                 commandService.DoDirectControl(m_PrimeCommand);
                 
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             // Runs after the try block, so the dialog always closes once OK is pressed.
             DoClose();
         }     
