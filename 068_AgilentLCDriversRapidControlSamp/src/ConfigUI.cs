@@ -261,8 +261,9 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
             if (ConfigBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsDualLoop)
             {
                 // The mask and unit follow the config, so they are bound one way; the value
-                // binding is two-way. These bindings are not cleared first, unlike the other
-                // sections.
+                // binding is two-way. Old bindings are cleared first, as in the other sections.
+                tallalorNumericEditorLoopVolume.DataBindings.Clear();
+                ultraLabelLoopVolumeUnit.DataBindings.Clear();
                 tallalorNumericEditorLoopVolume.DataBindings.Add(new Binding("MaskInput", m_bindingSourceConfig, "LoopCapillary_InputMask", true, DataSourceUpdateMode.Never));
                 tallalorNumericEditorLoopVolume.DataBindings.Add(new Binding("Value", m_bindingSourceConfig, "LoopCapillary", true, DataSourceUpdateMode.OnPropertyChanged));
                 ultraLabelLoopVolumeUnit.DataBindings.Add(new Binding("Text", m_bindingSourceConfig, "LoopCapillary_Unit", true, DataSourceUpdateMode.Never));
@@ -284,6 +285,8 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
             #region Numeric edit Back Loop Volume
             if (ConfigBO.Config.DeviceCapability.SupportedSamplerCapabilities.IsDualLoop)
             {
+                tallalorNumericEditorBackLoopVolume.DataBindings.Clear();
+                ultraLabelBackLoopVolumeUnit.DataBindings.Clear();
                 tallalorNumericEditorBackLoopVolume.DataBindings.Add(new Binding("MaskInput", m_bindingSourceConfig, "BackLoopCapillary_InputMask", true, DataSourceUpdateMode.Never));
                 tallalorNumericEditorBackLoopVolume.DataBindings.Add(new Binding("Value", m_bindingSourceConfig, "BackLoopCapillary", true, DataSourceUpdateMode.OnPropertyChanged));
                 ultraLabelBackLoopVolumeUnit.DataBindings.Add(new Binding("Text", m_bindingSourceConfig, "BackLoopCapillary_Unit", true, DataSourceUpdateMode.Never));
