@@ -147,11 +147,12 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
 
             List<string> inconsistencies = new List<string>();
             
-            m_lastInPretreatment = xmlPretreatmentSettings;
+            m_lastInPretreatment = string.Empty;
             // The result is stored before returning so an identical call next time reuses it
             // without re-parsing.
-            m_lastResult = TryResolve(m_lastInPretreatment, out m_lastOutPretreatment, inconsistencies);
+            m_lastResult = TryResolve(xmlPretreatmentSettings, out m_lastOutPretreatment, inconsistencies);
             m_lastInconsistencies = MapInconsistencies(inconsistencies);
+            m_lastInPretreatment = xmlPretreatmentSettings;
 
             resolvedPretreatment = m_lastOutPretreatment;
             strInconsistencies = m_lastInconsistencies;

@@ -171,11 +171,12 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
                 List<string> inconsistencies = new List<string>();
 
-                m_lastInMethod = xmlMethodSettings;
+                m_lastInMethod = string.Empty;
                 // Cache fields are written together under the lock so a later identical call
                 // returns a matching result, output and message.
-                m_lastResult = TryResolve(m_lastInMethod, out m_lastOutMethod, inconsistencies);
+                m_lastResult = TryResolve(xmlMethodSettings, out m_lastOutMethod, inconsistencies);
                 m_lastInconsistencies = MapInconsistencies(inconsistencies);
+                m_lastInMethod = xmlMethodSettings;
 
                 resolvedMethod = m_lastOutMethod;
                 strInconsistencies = m_lastInconsistencies;

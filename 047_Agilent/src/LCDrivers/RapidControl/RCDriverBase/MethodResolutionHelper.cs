@@ -193,11 +193,12 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
                 var inconsistencies = new List<string>();
 
-                m_lastInMethod = xmlMethodSettings;
+                m_lastInMethod = string.Empty;
                 // The cache fields are written directly, so they always match the last computed
                 // input.
-                m_lastResult = TryResolve(m_lastInMethod, out m_lastOutMethod, inconsistencies);
+                m_lastResult = TryResolve(xmlMethodSettings, out m_lastOutMethod, inconsistencies);
                 m_lastInconsistencies = MapInconsistencies(inconsistencies);
+                m_lastInMethod = xmlMethodSettings;
 
                 resolvedMethod = m_lastOutMethod;
                 strInconsistencies = m_lastInconsistencies;
