@@ -102,6 +102,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
 			ultraLabel7.Enabled = false;
 			ultraLabel8.Enabled = false;
 			ultraLabel9.Enabled = false;
+			ultraCheckEditorEnableRinse_CheckedChanged(ultraCheckEditorEnableRinse, System.EventArgs.Empty);
 		}
 
         /// <summary>
