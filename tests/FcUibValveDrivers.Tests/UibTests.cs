@@ -183,6 +183,22 @@ namespace FcUibValveDrivers.Tests
             Assert.Equal(ExtContactsEnum.ExtContact_C, ((GeneratePulseOnExtContactType)edited.Method.Timetable.TimetableEntry.Single()).Contact);
         }
 
+        /// <summary>The process interface gives the chromatogram the sample rate of the widest peak width.</summary>
+        [Fact]
+        public void ProcessIFGivesTheSampleRateOfTheWidestPeakWidth()
+        {
+            UIDConfigBO configBO = Config("unused", "DE13900010");
+            UIDMethodBO methodBO = Method(configBO);
+            methodBO.Method.Peakwidth = 7;
+            var processIF = Driver.Uid.Create<Agilent.RapidControl.ProcessInterfaces.IRCProcessIFBase>("ProcessIF");
+            processIF.SetConfigSettings(configBO.SerializeCurrentConfig());
+            ((Agilent.RapidControl.ProcessInterfaces.IRCProcessIFMethod)processIF).SetMethodSettings(methodBO.SerializeCurrentMethod());
+
+            Agilent.RapidControl.DataInterfaces.IRCChromTraceRunInfo traceInfo;
+            ((Agilent.RapidControl.ProcessInterfaces.IRCProcessIFChromTrace)processIF).GetChromTraceRunInfo(1, out traceInfo);
+            Assert.Equal(1.5625, traceInfo.SampleFreq);
+        }
+
         /// <summary>The time table editor of a pulse edits its entry.</summary>
         [Fact]
         public void PulseTimeTableEditorEditsItsEntry()

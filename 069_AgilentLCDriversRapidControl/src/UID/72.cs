@@ -118,7 +118,7 @@ namespace Agilent.LCDrivers.RapidControl.UID
                     }
 
                     auxTraceInfo.YAxisMult = trace.YAxisMultiplier;
-                    auxTraceInfo.SignalIndex = ConfigBO.Config.ChromTraces[traceNumber - 1].SignalIndex;
+                    auxTraceInfo.SignalIndex = ConfigBO.Config.AuxTraces[traceNumber - 1].SignalIndex;
                     auxTraceInfo.DeviceShortName = ConfigBO.Config.DeviceCapability.ModuleShortName;
                     auxTraceInfo.SignalID = auxTraceInfo.TraceName;
                     auxTraceInfo.DetectorPositionID = string.Empty;
@@ -184,7 +184,7 @@ namespace Agilent.LCDrivers.RapidControl.UID
                     sampleFreq = 3.125;
                     break;
                 case (int)Agilent.LCDrivers.UID.UID_PEAK_WIDTH.UID_PW_VW100:
-                    sampleFreq = 1.6125;
+                    sampleFreq = 1.5625;
                     break;
             }
 
