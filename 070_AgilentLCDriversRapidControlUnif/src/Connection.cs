@@ -50,6 +50,7 @@ namespace Agilent.LCDrivers.RapidControl.UnifiedControl
         /// events they raise run off the caller's thread.
         /// </summary>
         private readonly Timer m_reconnectTimer = new Timer(30 * 1000);
+        private readonly object m_syncRoot = new object();
 
         private string m_hostName;
 
@@ -101,45 +102,51 @@ namespace Agilent.LCDrivers.RapidControl.UnifiedControl
 
         public void Dispose()
         {
-            // Handlers are detached before disconnecting so a late timeout or data event cannot
-            // reach a half-disposed object.
-            if (this.m_lcDevDrv != null)
+            lock (this.m_syncRoot)
             {
-                this.m_lcDevDrv.Connection.ConnectionTimeout -= new EventHandler<ConnectEventArgs>(this.Connection_ConnectionTimeout);
-                this.m_lcDevDrv.DataReceived -= new EventHandler<ComponentDataEventArgs>(this.LDT_DataReceived);
-                this.m_reconnectTimer.Elapsed -= new ElapsedEventHandler(this.ReconnectTimer_Elapsed);
-                this.m_reconnectTimer.Dispose();
-                this.Disconnect();
+                // Handlers are detached before disconnecting so a late timeout or data event cannot
+                // reach a half-disposed object.
+                if (this.m_lcDevDrv != null)
+                {
+                    this.m_lcDevDrv.Connection.ConnectionTimeout -= new EventHandler<ConnectEventArgs>(this.Connection_ConnectionTimeout);
+                    this.m_lcDevDrv.DataReceived -= new EventHandler<ComponentDataEventArgs>(this.LDT_DataReceived);
+                    this.m_reconnectTimer.Elapsed -= new ElapsedEventHandler(this.ReconnectTimer_Elapsed);
+                    this.m_reconnectTimer.Dispose();
+                    this.Disconnect();
+                }
+                // A null driver marks the instance as disposed; Connect then returns false and
+                // Connected reports false.
+                this.m_lcDevDrv = null;
             }
-            // A null driver marks the instance as disposed; Connect then returns false and
-            // Connected reports false.
-            this.m_lcDevDrv = null;
         }
 
         #endregion
 
         public bool Connect(string hostName)
         {
-            // Any previous link is closed and the pending retry stopped before the address is
-            // replaced.
-            this.Disconnect();
-
-            if (this.m_lcDevDrv == null)
+            lock (this.m_syncRoot)
             {
-                return false;
-            }
+                // Any previous link is closed and the pending retry stopped before the address is
+                // replaced.
+                this.Disconnect();
 
-            this.m_hostName = hostName;
-            if (ApplicationCustomization.ApplicationCustomization.Settings.LicopType == LicopTypeEnum.NETLicop)
-            {
-                this.m_lcDevDrv.Connection.Address = string.Format(LICOP_NET_CONNECT_STRING, hostName);
-            }
-            else
-            {
-                this.m_lcDevDrv.Connection.Address = string.Format(LICOP_CONNECT_STRING, hostName);
-            }
+                if (this.m_lcDevDrv == null)
+                {
+                    return false;
+                }
 
-            return this.OnConnect();
+                this.m_hostName = hostName;
+                if (ApplicationCustomization.ApplicationCustomization.Settings.LicopType == LicopTypeEnum.NETLicop)
+                {
+                    this.m_lcDevDrv.Connection.Address = string.Format(LICOP_NET_CONNECT_STRING, hostName);
+                }
+                else
+                {
+                    this.m_lcDevDrv.Connection.Address = string.Format(LICOP_CONNECT_STRING, hostName);
+                }
+
+                return this.OnConnect();
+            }
         }
 
         /// <summary>
@@ -172,21 +179,24 @@ namespace Agilent.LCDrivers.RapidControl.UnifiedControl
 
         public void Disconnect()
         {
-            if (this.m_lcDevDrv != null)
+            lock (this.m_syncRoot)
             {
-                // Stopping the timer first keeps a retry from reopening the link being closed.
-                this.m_reconnectTimer.Stop();
-                try
+                if (this.m_lcDevDrv != null)
                 {
-                    if (this.m_lcDevDrv.Connection.Connected)
+                    // Stopping the timer first keeps a retry from reopening the link being closed.
+                    this.m_reconnectTimer.Stop();
+                    try
                     {
-                        CustomLogger.AddDebugLog(string.Format(@"DisconnectLDTModule: HostName:[{0}]", m_hostName), LoggingPriorities.MediumPriority);
-                        this.m_lcDevDrv.Connection.Disconnect();
+                        if (this.m_lcDevDrv.Connection.Connected)
+                        {
+                            CustomLogger.AddDebugLog(string.Format(@"DisconnectLDTModule: HostName:[{0}]", m_hostName), LoggingPriorities.MediumPriority);
+                            this.m_lcDevDrv.Connection.Disconnect();
+                        }
                     }
-                }
-                catch (Exception ex)
-                {
-                    CustomLogger.AddExceptionLog(ex);
+                    catch (Exception ex)
+                    {
+                        CustomLogger.AddExceptionLog(ex);
+                    }
                 }
             }
         }
@@ -212,10 +222,20 @@ namespace Agilent.LCDrivers.RapidControl.UnifiedControl
 
         private void ReconnectTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // Stopped while connecting so a slow attempt cannot overlap the next tick; OnConnect
-            // restarts it on failure.
-            this.m_reconnectTimer.Stop();
-            if (this.OnConnect())
+            bool reconnected;
+            lock (this.m_syncRoot)
+            {
+                // A tick queued before Disconnect, Connect or Dispose stopped the timer is dropped.
+                if (this.m_lcDevDrv == null || !this.m_reconnectTimer.Enabled)
+                {
+                    return;
+                }
+                // Stopped while connecting so a slow attempt cannot overlap the next tick; OnConnect
+                // restarts it on failure.
+                this.m_reconnectTimer.Stop();
+                reconnected = this.OnConnect();
+            }
+            if (reconnected)
             {
                 CustomLogger.AddDebugLog(string.Format(@"OnReconnectSuccess: HostName:[{0}]", m_hostName), LoggingPriorities.MediumPriority);
                 if (this.ReconnectSuccess != null)
