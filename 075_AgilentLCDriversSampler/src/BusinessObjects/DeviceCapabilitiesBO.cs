@@ -284,7 +284,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
          #region Draw and Eject Speed
 
          // now get the right capacities for the given syringe size
-         SupportedSyringeType syringeCaps = method.Configuration.DeviceCapability.SupportedSamplerCapabilities.SyringeCapabilities(Method.Configuration.SyringeVolume);
+         SupportedSyringeType syringeCaps = method.Configuration.DeviceCapability.SupportedSamplerCapabilities.SyringeCapabilities(method.Configuration.SyringeVolume);
 
          if (method.Auxiliary.DrawSpeed < syringeCaps.MinDrawSpeed)
          {
@@ -540,7 +540,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
             // Complete loop filling is only plausible when the syringe volume is at least the
             // selected loop capillary volume.
-            if (dLoopCapillary > method.Configuration.SyringeVolume && Method.Injection.Overfill.LoopFilling == LoopFillingEnum.CompleteLoop)
+            if (dLoopCapillary > method.Configuration.SyringeVolume && method.Injection.Overfill.LoopFilling == LoopFillingEnum.CompleteLoop)
             {
                if (!string.IsNullOrEmpty(error))
                {

@@ -197,7 +197,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // Speed limits depend on the configured syringe volume, so changing the syringe
             // changes which speeds are valid. Each limit is inclusive, and a value equal to a
             // minimum or maximum passes.
-            SupportedSyringeType supportedSamplerType = Method.Configuration.DeviceCapability.SupportedSamplerCapabilities.SyringeCapabilities(Method.Configuration.SyringeVolume);
+            SupportedSyringeType supportedSamplerType = method.Configuration.DeviceCapability.SupportedSamplerCapabilities.SyringeCapabilities(method.Configuration.SyringeVolume);
 
             if (method.Auxiliary.DrawSpeed < supportedSamplerType.MinDrawSpeed)
             {
