@@ -264,6 +264,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 			base.OnConfigChange();
 			// A configuration change can add or remove fixed loop support and so Overfill itself.
 			UpdateOverfillSpecified();
+			UpdateInjectionVolumeEnabled();
 		}
 
 		protected override bool IgnoreDuringConfigConsistencyCheck( MethodPart nestedObject )
