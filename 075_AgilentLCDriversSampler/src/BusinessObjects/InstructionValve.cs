@@ -211,7 +211,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 if (this.m_valveFunc != value)
                 {
                     this.m_valveFunc = value;
-                    base.OnPropertyChanged("ValveFunc");
+                    this.OnPropertyChanged("ValveFunc");
                     this.UpdateOffsetSpecified();
                 }
             }
@@ -228,7 +228,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 if (this.m_source != value)
                 {
                     this.m_source = value;
-                    base.OnPropertyChanged("Source");
+                    this.OnPropertyChanged("Source");
                     this.UpdateOffsetSpecified();
                 }
             }
@@ -512,10 +512,10 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         protected override ResolutionEnum OnIsConsistentWithConfig(IList<BOValidationError> inconsistencies)
         {
             ResolutionEnum current = base.OnIsConsistentWithConfig(inconsistencies);
-            // A required offset that is absent is reported with Delete as the resolution. A
-            // present offset that is not required is reported with SetDefault.
-            base.CheckIfMissing("Offset", SamplerPretreatmentResources.Property_PretreatmentInstruction_Offset, this.OffsetSpecified, this.m_offsetValid, inconsistencies, ref current, ResolutionEnum.Delete);
-            base.CheckIfUnnecessary("Offset", SamplerPretreatmentResources.Property_PretreatmentInstruction_Offset, this.OffsetSpecified, this.m_offsetValid, inconsistencies, ref current, ResolutionEnum.SetDefault);
+            // A required offset that is absent is reported with SetDefault as the resolution. A
+            // present offset that is not required is reported with Delete.
+            base.CheckIfMissing("Offset", SamplerPretreatmentResources.Property_PretreatmentInstruction_Offset, this.OffsetSpecified, this.m_offsetValid, inconsistencies, ref current, ResolutionEnum.SetDefault);
+            base.CheckIfUnnecessary("Offset", SamplerPretreatmentResources.Property_PretreatmentInstruction_Offset, this.OffsetSpecified, this.m_offsetValid, inconsistencies, ref current, ResolutionEnum.Delete);
             return current;
         }
 
