@@ -197,7 +197,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
         if (m_washSource != value)
         {
           m_washSource = value;
-          base.OnPropertyChanged("WashSource");
+          OnPropertyChanged("WashSource");
         }
       }
     }
