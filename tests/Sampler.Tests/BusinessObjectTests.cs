@@ -45,6 +45,13 @@ namespace Sampler.Tests
         }
 
         [Fact]
+        public void PlateLocationWithoutColumnIsNoLocation()
+        {
+            Assert.Null(SamplerConfig.LocationsStringToIntermediate("P1-A"));
+            Assert.Equal("[[1-1-1-2]]", SamplerConfig.LocationsStringToIntermediate("P1-A-2"));
+        }
+
+        [Fact]
         public void MethodKeepsInjectionAndSpeeds()
         {
             var methodBO = (SamplerMethodBO)((IMethodBOService)Services.Service).Create(m_configBO.Config);

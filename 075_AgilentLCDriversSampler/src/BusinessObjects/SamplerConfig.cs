@@ -305,11 +305,12 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         internal static XYLocationType MatchXYToXYLocationType(System.Text.RegularExpressions.Match match)
         {
             // Each group can be present yet capture an empty string, since column is "\d*".
-            // Int32.Parse then throws a FormatException instead of this method returning null.
+            // An empty column gives null here rather than reaching Int32.Parse.
             // Digit runs too long for Int32 throw an OverflowException.
             if (match.Groups["unit"].Captures.Count > 0 &&
                 match.Groups["row"].Captures.Count > 0 &&
-                match.Groups["column"].Captures.Count > 0)
+                match.Groups["column"].Captures.Count > 0 &&
+                match.Groups["column"].Captures[0].Value.Length > 0)
             {
                 XYLocationType xy = new XYLocationType();
                 // The display patterns have no tray group, so locations entered by the user always
