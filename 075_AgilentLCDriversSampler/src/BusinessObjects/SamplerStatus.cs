@@ -907,6 +907,11 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             {
                 TrayDefinition.Add(new TrayDefinitionType());
             }
+            // remove tray definitions beyond the count of the new list
+            while (TrayDefinition.Count > trays.Count)
+            {
+                TrayDefinition.RemoveAt(TrayDefinition.Count - 1);
+            }
             // remove all actual definitions
             m_trayUnitDefinitions.Clear(); 
             // copy all tray definitions from the new list into the status

@@ -728,12 +728,15 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
         public void UpdateTrays(BindingList<TrayDefinitionType> trays, ITrayGetActualDefinitions actuals)
         {
-            // Grows TrayDefinition up to the size of the incoming list but never shrinks it, so
-            // entries past trays.Count keep their old contents. The binding list keeps its item
-            // instances, which are updated in place through CopyFrom.
+            // Grows or shrinks TrayDefinition to the size of the incoming list. The binding list
+            // keeps its item instances, which are updated in place through CopyFrom.
             while (TrayDefinition.Count < trays.Count)
             {
                 TrayDefinition.Add(new TrayDefinitionType());
+            }
+            while (TrayDefinition.Count > trays.Count)
+            {
+                TrayDefinition.RemoveAt(TrayDefinition.Count - 1);
             }
             // The unit lookup is rebuilt from scratch on every update, so FindUnit only returns
             // units named by the latest trays. If actuals is null the lookup stays empty.
