@@ -181,7 +181,7 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
 				this,
 				"Location",
 				SamplerPretreatmentResources.Property_PretreatmentInstruction_SamplerPosition_LocationString,
-				this.FullDefault.SamplerPosition.LocationString,
+				this.FullDefault.SamplerPosition.UILocationString,
 				true, true);
 			this.AddElement(this.m_locationValueDescriptor);
 

@@ -117,8 +117,6 @@ namespace Agilent.LCDrivers.Sampler.DriverItems
             AddElement(m_speedValueDescriptor);
             #endregion
             #region Location
-            // The default location comes from FullDefault.SamplerPosition.UILocationString, as
-            // in CreateElementValue.
             m_locationValueDescriptor = new SamplerPositionDescriptor(this, "Location", R.Property_PretreatmentInstruction_SamplerPosition_LocationString,
                 FullDefault.SamplerPosition.UILocationString, true, true);
             AddElement(m_locationValueDescriptor);
