@@ -19,6 +19,10 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             if ((capability.SupportedFractionCollectorCapabilities.IsThermostatSupported == true) && (config.IsThermostatInstalled == true))
             {
                 string tempStr = FWCmds[this.TemperatureInstr];
+                if (tempStr == null)
+                {
+                    return;
+                }
                 // The reply is parsed as an integer, so the temperature read back is always a
                 // whole number.
                 int Val = System.Convert.ToInt32(tempStr, System.Globalization.CultureInfo.InvariantCulture);

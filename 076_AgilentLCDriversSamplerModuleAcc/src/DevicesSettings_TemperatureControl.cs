@@ -22,6 +22,10 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             if (capability.SupportedSamplerCapabilities.IsThermostatSupported && samplerConfiguration.IsThermostatInstalled)
             {
                 string temperatureCmd = FWCmds[TemperatureInstr];
+                if (temperatureCmd == null)
+                {
+                    return;
+                }
                 // Parsed as an integer first to detect the ambient marker; a reply with a decimal
                 // part would fail to convert here.
                 int temperature = Convert.ToInt32(temperatureCmd, CultureInfo.InvariantCulture);
