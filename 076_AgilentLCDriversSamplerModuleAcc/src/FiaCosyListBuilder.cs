@@ -186,7 +186,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             // HandleInjectionMode instead.
             if (!mSamplerConfig.DeviceCapability.SupportedSamplerCapabilities.IsAls)
             {
-                if (!bFirstInj) cosyList.Add(mCmdBuilder.WaitValve(mFiaTable[0]));
+                if (!bFirstInj) cosyList.Add(mCmdBuilder.WaitValve(mFiaTable[mCurrentFiaTableRowIndex]));
                 cosyList.Add(mCmdBuilder.Prepare());
             }
             HandleInjectionMode(cosyList, injectionMode);
