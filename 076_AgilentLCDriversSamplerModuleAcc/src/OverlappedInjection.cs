@@ -37,10 +37,9 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
                 string cmdString = cmd;
                 string[] parameters = (cmdString).Split(',');
 
-                // ALS is tested before HIP ALS here while ProcessM2F tests HIP ALS first, so a
-                // device reporting both writes three fields but reads only two; with two fields
-                // expected, a three-field reply is ignored.
-                if (deviceCapability.SupportedSamplerCapabilities.IsAls)
+                // HIP ALS takes precedence over ALS here as in ProcessM2F, so a device reporting
+                // both is read with the three fields it is written with.
+                if (deviceCapability.SupportedSamplerCapabilities.IsAls && !deviceCapability.SupportedSamplerCapabilities.IsHipAls)
                 {
                     // Replies with any other field count are ignored and leave the object
                     // unchanged; a non-numeric field throws from Convert.
