@@ -1789,7 +1789,18 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
                         DoubleToVolume(System.Convert.ToDouble(Params[0], CultureInfo.InvariantCulture), pi.Volume, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
                         DoubleToSpeed(System.Convert.ToDouble(Params[1], CultureInfo.InvariantCulture), pi.Speed, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
                         pi.Source = IntToEjectDestinationEnum(System.Convert.ToInt32(Params[2], CultureInfo.InvariantCulture), pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities);
-                        DoubleToOffset(System.Convert.ToDouble(Params[3], CultureInfo.InvariantCulture), pi.Offset, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
+                        if (pi.Source == EjectDestinationEnum.Vial)
+                        {
+                            pi.VialPlus.VialNumber = System.Convert.ToInt32(Params[3], CultureInfo.InvariantCulture);
+                        }
+                        else if (pi.Source == EjectDestinationEnum.Position)
+                        {
+                            pi.SamplerPosition.LocationString = FWLocationToIntermediateLocation(Params[3]);
+                        }
+                        else
+                        {
+                            DoubleToOffset(System.Convert.ToDouble(Params[3], CultureInfo.InvariantCulture), pi.Offset, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
+                        }
                     }
                     else if (Params.Length == 5)
                     {
@@ -1882,7 +1893,18 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
                         DoubleToVolume(System.Convert.ToDouble(Params[0], CultureInfo.InvariantCulture), pi.Volume, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
                         DoubleToSpeed(System.Convert.ToDouble(Params[1], CultureInfo.InvariantCulture), pi.Speed, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
                         pi.Source = IntToDrawSourceEnum(System.Convert.ToInt32(Params[2], CultureInfo.InvariantCulture), pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities);
-                        DoubleToOffset(System.Convert.ToDouble(Params[3], CultureInfo.InvariantCulture), pi.Offset, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
+                        if (pi.Source == DrawSourceEnum.Vial)
+                        {
+                            pi.VialPlus.VialNumber = System.Convert.ToInt32(Params[3], CultureInfo.InvariantCulture);
+                        }
+                        else if (pi.Source == DrawSourceEnum.Position)
+                        {
+                            pi.SamplerPosition.LocationString = FWLocationToIntermediateLocation(Params[3]);
+                        }
+                        else
+                        {
+                            DoubleToOffset(System.Convert.ToDouble(Params[3], CultureInfo.InvariantCulture), pi.Offset, pretreatment.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.SamplerDeviceType);
+                        }
                     }
                     else if (Params.Length == 5)
                     {
