@@ -92,10 +92,11 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
             this.m_analogInSource = new AnalogInSourceType(isInfrastructure, (UIDConfig)this.Root, (defaultData != null) ? defaultData.AnalogInSource : null);
             this.m_voltageOutPorts = new VoltageOutPortsType(isInfrastructure, (UIDConfig)this.Root, (defaultData != null) ? defaultData.VoltageOutPorts : null);
 
-            // The selected analog out source is not registered as a nested object; its changes
-            // reach this object only through the ObjectChanged handler wired below.
+            // The selected analog out source is registered as a nested object; its changes also
+            // reach this object through the ObjectChanged handler wired below.
             this.RegisterNestedObject(this.m_extContactRestoration);
             this.RegisterNestedObject(this.m_extContactNames);
+            this.RegisterNestedObject(this.m_analogOutSource);
             this.RegisterNestedScalarList(this.m_availableAnalogOutSources);
             this.RegisterNestedObject(this.m_analogInSource);
             this.RegisterNestedObject(this.m_voltageOutPorts);
