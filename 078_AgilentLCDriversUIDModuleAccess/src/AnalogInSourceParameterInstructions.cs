@@ -5,6 +5,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
     using System;
     using System.Collections.Generic;
     using System.Collections.Specialized;
+    using System.Globalization;
 
     /// <summary>
     /// Analog in signal parameters instruction
@@ -31,8 +32,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
             if (!string.IsNullOrEmpty(aIn))
             {
                 // The reply must be exactly "min, max"; a third part or no comma is ignored.
-                // Parsing uses the current culture, so a comma decimal separator would break the
-                // split.
+                // Parsing uses the invariant culture, as the range command is written below.
                 string[] parts = aIn.Trim().Split(new char[] { ',' });
 
                 double minRange, maxRange;
@@ -40,7 +40,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
                 {
                     // Both bounds are set only when both parse, so a half-valid reply never leaves
                     // a mixed range.
-                    if (double.TryParse(parts[0], out minRange) && double.TryParse(parts[1], out maxRange))
+                    if (double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out minRange) && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out maxRange))
                     {
                         MethodObj.AnalogInSource.MinValue = minRange;
                         MethodObj.AnalogInSource.MaxValue = maxRange;
@@ -49,9 +49,9 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
             }
 
             // store
-            aIn = FWCmds[StoreInstructionName].Trim();
-            // Trim on the indexer result throws if AIN:STORE is absent, unlike the range step
-            // above.
+            aIn = FWCmds[StoreInstructionName]?.Trim();
+            // A missing or empty store reply leaves the earlier setting as it was, like the range
+            // step above.
             if (!string.IsNullOrEmpty(aIn))
             {
                 int i;
@@ -82,11 +82,11 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
             {
                 storeSpec = "f6";
             }
-            // ToString uses the current culture here, so the decimal separator follows the host
-            // locale, unlike the invariant parsing used elsewhere.
+            // ToString uses the invariant culture here, so the decimal separator does not follow
+            // the host locale, like the parsing above.
             FWCmds.Add(string.Format(RangeInstructionFormatString,
-                MethodObj.AnalogInSource.MinValue.ToString(rangeSpec),
-                MethodObj.AnalogInSource.MaxValue.ToString(storeSpec)));
+                MethodObj.AnalogInSource.MinValue.ToString(rangeSpec, CultureInfo.InvariantCulture),
+                MethodObj.AnalogInSource.MaxValue.ToString(storeSpec, CultureInfo.InvariantCulture)));
             FWCmds.Add(string.Format(StoreInstructionFormatString,
                 MethodObj.AnalogInSource.StoreAnalogInSignal ? 1 : 0));
         }
