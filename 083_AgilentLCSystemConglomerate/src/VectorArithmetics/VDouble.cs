@@ -67,7 +67,7 @@ namespace Agilent.LCSystem.Conglomerate.VectorArithmetics
 
 			// The last grid index is accepted as in range, so a value exactly on the final point
 			// returns length - 1 with finePos 0. Values beyond it return -1.
-			bool isInRange = idxFloat >= 0 && idxFloat < length;
+			bool isInRange = idxFloat >= 0 && finePosPlus <= length - 1;
 			if (isInRange)
 			{
 				finePos = finePosPlus - idxFloat;
