@@ -344,6 +344,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
 				mLTIResponse_Set.XOffset = -(double)((flanks-1)/2) * delta; // next line needs raw data!
 				if(false==keepDelayVolume)
 				{
+					mLTIResponse_Set.XOffset = 0.0; // moment below must refer to raw sample positions
 					mLTIResponse_Set.XOffset = -mLTIResponse_Set.Moment_1Ord_NonCentral;
 				}
 				
