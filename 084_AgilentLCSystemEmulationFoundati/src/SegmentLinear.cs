@@ -39,7 +39,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
         }
         public double YValLastSample
         {
-            get { return mYValLastSample; }
+            get { adjustyparameters(); return mYValLastSample; }
             set
             {
                 // Ignored outside count mode, where YValLastSample is always derived from YValEnd.
@@ -183,7 +183,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             return i;
         }
         public override double YStart { get { return mYValStart; } }
-        public override double YLastSample { get { return mYValLastSample; } }
+        public override double YLastSample { get { adjustyparameters(); return mYValLastSample; } }
         public override double YEnd { get { return mYValEnd; } }
         #endregion
     } /***** class SegmentLinear *****| Derived Class *****/

@@ -36,7 +36,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
         }
         public double YValLastSample
         {
-            get { return mYValLastSample; }
+            get { adjustyparameters(); return mYValLastSample; }
         }
         public int CurveNumber
         {
@@ -153,7 +153,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             ComputeYValues(yS, yE, mCurveNumber, xS, xDelta, count, idxOutStart, yVals);
         }
         public override double YStart { get { return mYValStart; } }
-        public override double YLastSample { get { return mYValLastSample; } }
+        public override double YLastSample { get { adjustyparameters(); return mYValLastSample; } }
         public override double YEnd { get { return mYValEnd; } }
         #endregion
         #region static ComputeYValues
