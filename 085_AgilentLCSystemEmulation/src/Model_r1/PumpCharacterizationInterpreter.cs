@@ -43,8 +43,8 @@ namespace Agilent.LCSystem.Emulation.Model_r1
                 {
                     Serializer.PumpCharacterizationType ipct = pcsh.Deserialize(xmlData);
                     // XMLValid turns true as soon as schema checking and deserialization succeed.
-                    // It stays true even if a later Validate call or extraction step throws, so
-                    // the tables may then be only partly filled.
+                    // It falls back to false if a later Validate call or extraction step throws,
+                    // since the tables may then be only partly filled.
                     mXMLValid = true;
 
                     // extract data and setup LTI System Response
@@ -143,8 +143,9 @@ namespace Agilent.LCSystem.Emulation.Model_r1
                 }
                 catch (Exception)
                 {
-                    // Any failure ends construction quietly and keeps whatever was filled in so
-                    // far.
+                    // Any failure ends construction quietly, keeps whatever was filled in so
+                    // far and marks the XML as not valid.
+                    mXMLValid = false;
                     return;
                 }
             }

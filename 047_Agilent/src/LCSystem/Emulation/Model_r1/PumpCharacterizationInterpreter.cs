@@ -51,15 +51,15 @@ namespace Agilent.LCSystem.Emulation.Model_r1
                 Agilent.LCSystem.Emulation.Model_r1.PumpCharacterizationSerializationHelper pcsh = new PumpCharacterizationSerializationHelper();
 
                 // Every exception, including schema validation errors raised by the reader, is
-                // swallowed here, so failure is visible only through XMLValid and the state of the
-                // fields.
+                // swallowed here and leaves XMLValid false, so failure is visible only through
+                // XMLValid and the state of the fields.
                 try
                 {
                     // input is deserialized into '.PumpCharacterizationType'
                     Serializer.PumpCharacterizationType xmlOutput = pcsh.Deserialize ( xmlData );
 
-                    // Set before the model parameters are copied and validated, so a failing
-                    // Validate call still leaves XMLValid true.
+                    // Set before the model parameters are copied and validated; a failing
+                    // Validate call sets it back to false.
                     mXMLValid = true;
 
                     #region LTIResponseSys
@@ -205,6 +205,7 @@ namespace Agilent.LCSystem.Emulation.Model_r1
                 }
                 catch ( Exception )
                 {
+                    mXMLValid = false;
                 }
             }
         }
