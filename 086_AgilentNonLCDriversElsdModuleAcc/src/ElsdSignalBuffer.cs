@@ -163,12 +163,17 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
                 }
 
 
+                m_ChromTraceDict.Clear();
+                m_AuxTraceDict.Clear();
+                m_MonitorTraceDict.Clear();
+                m_SpectraTraceDict = null;
+
                 // These lines must be run even when no modules are available
                 m_ChromTraceProperties = new TraceProperties[m_NumChromTraces];
                 CreateAllTraceProperties(m_ChromTraceProperties, chromtraces, TraceProperties.Tracetype.ChromTrace);
 
-                // Init does not clear the dictionaries, so a second call with the same channel ids
-                // throws as a duplicate and returns false.
+                // Init clears the dictionaries first, so a second call with the same channel ids
+                // is not taken as a duplicate.
                 m_AuxTraceProperties = new TraceProperties[m_NumAuxTraces];
                 CreateAllTraceProperties(m_AuxTraceProperties, auxtraces, TraceProperties.Tracetype.AuxTrace);
 
@@ -327,11 +332,10 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
                     // during the run.
                     m_ChromTraceProperties[SignalID].NumberOfAcquiredDatapoints += tracedata.DataPoints.Count;
                 }
-            }
 
-            // Read outside the lock, so a stop that arrives after the drain can report end of data
-            // on the next call.
-            endOfData = m_ChromTraceProperties[SignalID].ReceivedEndOfRawdata;
+                // Read inside the lock, so data enqueued before the stop has already been drained.
+                endOfData = m_ChromTraceProperties[SignalID].ReceivedEndOfRawdata;
+            }
 
             CustomLogger.AddDebugLog(string.Format(invCulture, "GetChromData: Count[{0}], EndOfData[{1}]", chromdata.Count, endOfData), new string[] { "Data" }, LoggingPriorities.Debug);
             Trace.WriteLine("Dequeue(data): Count=" + chromdata.Count.ToString() + " bEndOfRun=" + endOfData.ToString());
