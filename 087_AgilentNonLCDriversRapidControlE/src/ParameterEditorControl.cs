@@ -46,7 +46,11 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
           //The Point(0; ulRect.Bottom) is the location within the ultraGrid window.
           //Convert it to logical screen value.
           //Location is calculated relative to the Grid and placed next to ActiveCell
-          UIElement elem = m_ultraGrid.ActiveCell.GetUIElement();
+          UIElement elem = m_ultraGrid.ActiveCell != null ? m_ultraGrid.ActiveCell.GetUIElement() : null;
+          if (elem == null)
+          {
+            return;
+          }
           Rectangle ulRect = elem.Rect;
 
           // Grid-relative point at the left edge and bottom of the active cell, converted to
