@@ -375,10 +375,10 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
         /// </summary>
         private void PasteRow()
         {
-            // Pastes before the active row, or at the end when no row is active.
+            // Pastes before the active row, or at the end when no row with a list index is active.
             int new_index = 0;
 
-            if (null != TimeTableUltraGrid.ActiveRow)
+            if (null != TimeTableUltraGrid.ActiveRow && TimeTableUltraGrid.ActiveRow.ListIndex >= 0)
             {
                 new_index = TimeTableUltraGrid.ActiveRow.ListIndex;
             }

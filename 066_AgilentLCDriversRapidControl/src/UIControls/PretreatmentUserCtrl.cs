@@ -382,15 +382,15 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 		}
 
 		/// <summary>
-		/// Pasted steps go before the active row, one after another. With no active row they go at
-		/// the end. For example, if the active row is at 2, two clipboard items land at 2 and 3.
-		/// Each item is created again, so repeated pastes never share instances.
+		/// Pasted steps go before the active row, one after another. With no active row with a list
+		/// index they go at the end. For example, if the active row is at 2, two clipboard items land
+		/// at 2 and 3. Each item is created again, so repeated pastes never share instances.
 		/// </summary>
 		private void PasteRow()
 		{
 			int index;
 
-			if(PretreatmentUltraGrid.ActiveRow!=null)
+			if(PretreatmentUltraGrid.ActiveRow!=null && PretreatmentUltraGrid.ActiveRow.ListIndex>=0)
 			{
 				index = PretreatmentUltraGrid.ActiveRow.ListIndex;
 			}

@@ -435,14 +435,14 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
         private void PasteRow()
         {
             int insertIndex = 0;
-            if (ProgramUltraGrid.ActiveRow != null)
+            if (ProgramUltraGrid.ActiveRow != null && ProgramUltraGrid.ActiveRow.ListIndex >= 0)
             {
                 insertIndex = ProgramUltraGrid.ActiveRow.ListIndex;
             }
             else
             {
-                // With no active row the paste is appended at the end. Otherwise the clip goes in
-                // before the active row, and insertIndex advances so the items stay in order:
+                // With no active row with a list index the paste is appended at the end. Otherwise the
+                // clip goes in before the active row, and insertIndex advances so the items stay in order:
                 // pasting 2 items at index 3 fills 3 and 4.
                 insertIndex = ProgramUltraGrid.Rows.Count;
             }

@@ -343,10 +343,10 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 
         private void PasteRow()
         {
-            // Inserts at the active row's list index, or at the end with no active row;
-            // ResortTable then moves rows into time order.
+            // Inserts at the active row's list index, or at the end with no active row with a list
+            // index; ResortTable then moves rows into time order.
             int index = 0;
-            if (TimeTableUltraGrid.ActiveRow != null)
+            if (TimeTableUltraGrid.ActiveRow != null && TimeTableUltraGrid.ActiveRow.ListIndex >= 0)
             {
                 index = TimeTableUltraGrid.ActiveRow.ListIndex;
             }
