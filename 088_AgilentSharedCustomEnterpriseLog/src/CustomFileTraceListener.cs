@@ -564,6 +564,14 @@ namespace Agilent.Shared.CustomEnterpriseLogging
             item.Callback(item.Data);
           }
         }
+        lock (lockObject)
+        {
+          while (m_LogQueue.Count > 0)
+          {
+            RequestQueueItem item = m_LogQueue.Dequeue();
+            item.Callback(item.Data);
+          }
+        }
         CloseInternal(null);
       }
       catch (ThreadAbortException)
