@@ -194,9 +194,9 @@ namespace Agilent.Shared.CustomEnterpriseLogging
                         m_datasource = source as FileConfigurationSource;
                     }
 
-                    if ( m_datasource != null )
+                    if ( source != null )
                     {
-                        m_factory = new LogWriterFactory( m_datasource );
+                        m_factory = new LogWriterFactory( source );
                         m_writer = m_factory.Create();
                     }
                 }
