@@ -80,6 +80,10 @@ namespace Agilent.Shared.CustomEnterpriseLogging
                 // writes are discarded.
                 return;
             }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
 
             m_WriterThread = new Thread( new ThreadStart( Run ) );
             m_WriterThread.IsBackground = true;
@@ -154,14 +158,16 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         }
 
         /// <summary>
-        /// Picks the index one past the highest existing "RCDriver.NN.log", wrapping to 1 after
-        /// MAX_NUMBER_FILES, so the file reused is the one rewritten longest ago. For example,
-        /// files 01 to 05 give "RCDriver.06.log", and files up to 20 give "RCDriver.01.log".
+        /// Picks the index one past the highest existing "RCDriver.NN.log"; once MAX_NUMBER_FILES
+        /// exist, it picks the index after the most recently written one, so the file reused is
+        /// the one rewritten longest ago. For example, files 01 to 05 give "RCDriver.06.log", and
+        /// files up to 20, with 20 written last, give "RCDriver.01.log".
         /// </summary>
         private string GetOldestFileName()
         {
             string dir = Path.GetDirectoryName(Assembly.GetAssembly(GetType()).Location);
             int lastIndex = 1;
+            int youngestIndex = 0;
 
             if (dir != string.Empty && Directory.Exists(dir))
             {
@@ -174,14 +180,14 @@ namespace Agilent.Shared.CustomEnterpriseLogging
                     Match match = Regex.Match(fileInfo.Name, @"^RCDriver\.(?<Index>\d*)\.log$", RegexOptions.Compiled);
                     if (match.Success && match.Groups["Index"].Captures.Count > 0)
                     {
+                        int stampValue = int.Parse(match.Groups["Index"].Captures[0].Value);
                         if (fileInfo.LastWriteTime > youngestFileTime)
                         {
-                            // This timestamp is not used to choose the name; only the index
-                            // decides it.
-                            youngestFileTime = fileInfo.LastWriteTime.Subtract(TimeSpan.FromMinutes(1));
+                            // This timestamp decides the name once all files exist.
+                            youngestFileTime = fileInfo.LastWriteTime;
+                            youngestIndex = stampValue;
                         }
 
-                        int stampValue = int.Parse(match.Groups["Index"].Captures[0].Value);
                         if (stampValue >= lastIndex)
                         {
                             lastIndex = stampValue + 1;
@@ -191,7 +197,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
 
                 if (lastIndex > MAX_NUMBER_FILES)
                 {
-                    lastIndex = 1;
+                    lastIndex = youngestIndex % MAX_NUMBER_FILES + 1;
                 }
             }
             // The index is zero-padded to two digits, so index 7 becomes "RCDriver.07.log".
@@ -244,16 +250,27 @@ namespace Agilent.Shared.CustomEnterpriseLogging
                         // Rotation is checked before each write, so a file can exceed the limit by
                         // at most one line. If the next file cannot be opened, the rest of the
                         // queue is dropped.
-                        if (m_LogFile.BaseStream.Length >= MAX_SIZE_FILES)
+                        if (m_LogFile == null || m_LogFile.BaseStream.Length >= MAX_SIZE_FILES)
                         {
-                            m_LogFile.Flush();
-                            m_LogFile.Close();
+                            if (m_LogFile != null)
+                            {
+                                m_LogFile.Flush();
+                                m_LogFile.Close();
+                            }
                             try
                             {
                                 m_LogFile = new StreamWriter(GetOldestFileName(), false);
                             }
                             catch (IOException)
                             {
+                                m_LogFile = null;
+                                queue.Clear();
+                                return;
+                            }
+                            catch (UnauthorizedAccessException)
+                            {
+                                m_LogFile = null;
+                                queue.Clear();
                                 return;
                             }
                         }
