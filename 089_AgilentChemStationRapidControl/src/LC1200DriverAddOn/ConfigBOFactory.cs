@@ -54,11 +54,6 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
             // same storage.
             IDriverStorageService driverStorage = (IDriverStorageService)provider.GetService(typeof(IDriverStorageService));
 
-            // A second storage instance is registered under the same key after the lookup. The
-            // services below keep the instance fetched above, whatever this call does to the
-            // registration.
-            provider.Add(typeof(IDriverStorageService), new TransientDriverStorageService());
-
             // Registered under interfaces so config BOs can look up solvent type definitions
             // through the provider instead of building their own.
             provider.Add(typeof(ISolventTypeDefinitionsService), new SolventTypeDefinitionsService(driverStorage));
