@@ -153,14 +153,14 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			if (m_bIsPrivateIniFile)
 			{
 				if (WritePrivateProfileString(
-					sSectionName, sKeyName, sValue, m_sIniFileName) == 0)
+					sSectionName, sKeyName, sValue, m_sIniFileName) != 0)
 				{
 					bOK = true;
 				}
 			}
 			else
 			{
-				if (WriteProfileString(sSectionName, sKeyName, sValue) == 0)
+				if (WriteProfileString(sSectionName, sKeyName, sValue) != 0)
 				{
 					bOK = true;
 				}
@@ -183,14 +183,14 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			if (m_bIsPrivateIniFile)
 			{
 				if (WritePrivateProfileString(
-					sSectionName, sKeyName, sValue, m_sIniFileName) == 0)
+					sSectionName, sKeyName, sValue, m_sIniFileName) != 0)
 				{
 					bOK = true;
 				}
 			}
 			else
 			{
-				if (WriteProfileString(sSectionName, sKeyName, sValue) == 0)
+				if (WriteProfileString(sSectionName, sKeyName, sValue) != 0)
 				{
 					bOK = true;
 				}
@@ -220,7 +220,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 				if (bCultureNeutral)
 				{
 					if (WritePrivateProfileString(
-						sSectionName, sKeyName, dValue.ToString(System.Globalization.CultureInfo.InvariantCulture), m_sIniFileName) == 0)
+						sSectionName, sKeyName, dValue.ToString(System.Globalization.CultureInfo.InvariantCulture), m_sIniFileName) != 0)
 					{
 						bOK = true;
 					}
@@ -228,7 +228,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 				else
 				{
 					if (WritePrivateProfileString(
-						sSectionName, sKeyName, dValue.ToString(), m_sIniFileName) == 0)
+						sSectionName, sKeyName, dValue.ToString(), m_sIniFileName) != 0)
 					{
 						bOK = true;
 					}
@@ -239,14 +239,14 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
 			{
 				if (bCultureNeutral)
 				{
-					if (WriteProfileString(sSectionName, sKeyName, dValue.ToString(System.Globalization.CultureInfo.InvariantCulture)) == 0)
+					if (WriteProfileString(sSectionName, sKeyName, dValue.ToString(System.Globalization.CultureInfo.InvariantCulture)) != 0)
 					{
 						bOK = true;
 					}
 				}
 				else
 				{
-					if (WriteProfileString(sSectionName, sKeyName, dValue.ToString()) == 0)
+					if (WriteProfileString(sSectionName, sKeyName, dValue.ToString()) != 0)
 					{
 						bOK = true;
 					}
