@@ -160,9 +160,7 @@ namespace Agilent.ChemStation.RapidControl.LC1200DriverAddOn
                     ColumnCompMethodBO methodFromActiveMethodXML = MethodBOFactory.ColumnCompMethodBO(configBO.Config);
                     methodFromActiveMethodXML.DeserializeCurrentMethod(methodCrossCheckArgs.ActiveMethodXML);
 
-                    // compare left temperature value
-                    if (methodFromMethodXML.Method.RightTemperatureControlSpecified ||
-                        methodFromActiveMethodXML.Method.RightTemperatureControlSpecified)
+                    // compare left temperature value (the left side is always specified)
                     {
                         string methodValue = GetColcompTempControlDisplayName(methodFromMethodXML.Method.LeftTemperatureControl);
                         string instValue = GetColcompTempControlDisplayName(methodFromActiveMethodXML.Method.LeftTemperatureControl);
