@@ -565,13 +565,13 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 
                                 tte.Time = time;
                                 if (v2.StartsWith("<0.01", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.01", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.03", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.05", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.1", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.2", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.4", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
-                                if (v2.StartsWith(">0.85", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.LessThan001;
+                                if (v2.StartsWith(">0.01", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_0_0625_MIN;
+                                if (v2.StartsWith(">0.03", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_0_0625_MIN;
+                                if (v2.StartsWith(">0.05", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_0_0625_MIN;
+                                if (v2.StartsWith(">0.1", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_0_25_MIN;
+                                if (v2.StartsWith(">0.2", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_0_25_MIN;
+                                if (v2.StartsWith(">0.4", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_0_5_MIN;
+                                if (v2.StartsWith(">0.85", StringComparison.InvariantCultureIgnoreCase)) tte.PeakdetectorPeakwidth = PeakDetectorPeakwidthEnum.PEAKWIDTH_GT_0_5_MIN;
 
                                 dadMethodBO.Method.Timetable.TimetableEntry.Add(tte);
                             }
