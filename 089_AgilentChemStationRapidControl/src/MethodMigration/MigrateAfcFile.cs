@@ -383,7 +383,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 //ExceptionSafe: Macro Log can't fill in any invalid table cell.
                                 //In this case, the default value for these variables must be properly
                                 //assigned in order to pass additional condition checks.
-                                iTriggerMode = 0;
+                                iTriggerMode = -10000;
                                 // -10000 marks a value that could not be read. The checks below
                                 // compare against it before a value is used.
                                 dPeakDuration = -10000.0;
@@ -416,7 +416,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 
                             if ((iTriggerMode != -10000) ||
                                 (dPeakDuration != -10000) ||
-                                (dPeakDuration != -10000) ||
+                                (iNumberOfFractions != -10000) ||
                                 (dTimeSlice != -10000))
                             {
                                 ChangeTriggerMode instructionReference =
