@@ -642,6 +642,10 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     tracer.TraceException(ex);
 
                 }
+                finally
+                {
+                    str.Close();
+                }
 
 
                 try

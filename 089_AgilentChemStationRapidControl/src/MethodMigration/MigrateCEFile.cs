@@ -120,9 +120,9 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                 // Both outputs are assigned before any work: the ref string and the out array have
                 // defined values even if the file cannot be opened.
                 strMigratedMethod = "";
-                // Slot 0 holds the pressure storage flag and slot 1 the cassette temperature flag.
+                // Slots 0 and 2 hold the pressure storage flags and slot 1 the cassette temperature flag.
                 // A slot stays null when the file has no matching line.
-                auxTracesConverted = new AuxTraceStorageHelper[2];
+                auxTracesConverted = new AuxTraceStorageHelper[3];
 
                 //Create CE config
                 CEConfigBO configBO = ConfigBOFactory.CEConfigBO();
@@ -274,15 +274,15 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                             // Everything else, including an empty value, turns it off.
                             if (strValue1.StartsWith("on", StringComparison.InvariantCultureIgnoreCase)) 
                             { 
-                                // Both pressure assignments write slot 0, so only the second
-                                // helper, with id 15, is left in the array.
+                                // The two pressure helpers go to slots 0 and 2, so both
+                                // settings are kept in the array.
                                 auxTracesConverted[0] = new AuxTraceStorageHelper(14, true); //Storage for PressureAuxSignal
-                                auxTracesConverted[0] = new AuxTraceStorageHelper(15, true); //Storage for PressureInterSignal
+                                auxTracesConverted[2] = new AuxTraceStorageHelper(15, true); //Storage for PressureInterSignal
                             }
                             else
                             { 
                                 auxTracesConverted[0] = new AuxTraceStorageHelper(14, false); //Storage for PressureAuxSignal
-                                auxTracesConverted[0] = new AuxTraceStorageHelper(15, false); //Storage for PressureInterSignal
+                                auxTracesConverted[2] = new AuxTraceStorageHelper(15, false); //Storage for PressureInterSignal
                             }
                         }
                         if (strLine.StartsWith("RawdataCassTemp", StringComparison.InvariantCultureIgnoreCase))
@@ -578,13 +578,13 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 // more than 10000 remains, one wait is added on each pass and
                                 // 10000 is subtracted, then a final wait is added for any positive
                                 // remainder. Example: 200 min gives 12000, which adds a wait of
-                                // 12000 and then one of 2000. A zero or negative value adds
+                                // 10000 and then one of 2000. A zero or negative value adds
                                 // nothing.
                                 double tmp = dblValue1 * 60;
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionWaitType instruction = (ProgramInstructionWaitType)methodBO.Method.ReplenishProgram.CreateInstruction(typeof(ProgramInstructionWaitType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     methodBO.Method.ReplenishProgram.ProgramInstructions.Add(instruction);
                                     tmp = tmp - 10000;
                                 }
@@ -616,7 +616,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionFlushType instruction = (ProgramInstructionFlushType)methodBO.Method.PreconditioningProgram.CreateInstruction(typeof(ProgramInstructionFlushType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     instruction.InletVial.Vialnumber = MapVial(strValue2);
                                     instruction.OutletVial.Vialnumber = MapVial(strValue4);
                                     methodBO.Method.PreconditioningProgram.ProgramInstructions.Add(instruction);
@@ -707,7 +707,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionWaitType instruction = (ProgramInstructionWaitType)methodBO.Method.PreconditioningProgram.CreateInstruction(typeof(ProgramInstructionWaitType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     methodBO.Method.PreconditioningProgram.ProgramInstructions.Add(instruction);
                                     tmp -= 10000;
                                 }
@@ -762,7 +762,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionFlushType instruction = (ProgramInstructionFlushType)methodBO.Method.PostconditioningProgram.CreateInstruction(typeof(ProgramInstructionFlushType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     instruction.InletVial.Vialnumber = MapVial(strValue2);
                                     instruction.OutletVial.Vialnumber = MapVial(strValue4);
                                     methodBO.Method.PostconditioningProgram.ProgramInstructions.Add(instruction);
@@ -841,7 +841,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionWaitType instruction = (ProgramInstructionWaitType)methodBO.Method.PostconditioningProgram.CreateInstruction(typeof(ProgramInstructionWaitType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     methodBO.Method.PostconditioningProgram.ProgramInstructions.Add(instruction);
                                     tmp -= 10000;
                                 }
@@ -892,7 +892,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionFlushType instruction = (ProgramInstructionFlushType)methodBO.Method.InjectionProgram.CreateInstruction(typeof(ProgramInstructionFlushType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     instruction.InletVial.Vialnumber = MapVial(strValue2);
                                     instruction.OutletVial.Vialnumber = MapVial(strValue4);
                                     methodBO.Method.InjectionProgram.ProgramInstructions.Add(instruction);
@@ -971,7 +971,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 while (tmp > 10000)
                                 {
                                     ProgramInstructionWaitType instruction = (ProgramInstructionWaitType)methodBO.Method.InjectionProgram.CreateInstruction(typeof(ProgramInstructionWaitType));
-                                    instruction.Duration = tmp;
+                                    instruction.Duration = 10000;
                                     methodBO.Method.InjectionProgram.ProgramInstructions.Add(instruction);
                                     tmp -= 10000;
                                 }
@@ -1184,6 +1184,10 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     // as success.
                     m_Tracer.TraceError("CE");
                     m_Tracer.TraceException(e);
+                }
+                finally
+                {
+                    reader.Close();
                 }
 
                 try

@@ -54,6 +54,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     object _elsdMethod = _elsdMthMethod;
                     StreamReader sReader = new StreamReader(MthFile);
                     string sMethModel = sReader.ReadToEnd();
+                    sReader.Close();
                     Agilent.Elsd.CommonClasses.XMLSettingsSerializer xmlSerializerClass = new Agilent.Elsd.CommonClasses.XMLSettingsSerializer();
                     xmlSerializerClass.Deserialize(sMethModel, ref _elsdMethod, 0);
                     _elsdMthMethod = (Agilent.Elsd.CommonClasses.Method)_elsdMethod;
