@@ -35,8 +35,15 @@ namespace Agilent.ChemStation.RapidControl.Common
 		{
 			TargetInfo ti = (TargetInfo)o;
 			// DynamicInvoke matches args to the delegate's parameters at run time, so a count or
-			// type mismatch only fails on the pool thread, where nothing catches it.
-			ti.Target.DynamicInvoke(ti.Args);
+			// type mismatch only fails on the pool thread, where it is caught and traced here.
+			try
+			{
+				ti.Target.DynamicInvoke(ti.Args);
+			}
+			catch (Exception ex)
+			{
+				System.Diagnostics.Trace.TraceError(ex.ToString());
+			}
 		}
 	}
 }
