@@ -67,6 +67,7 @@ namespace Agilent.ChemStation.RapidControl.Common
                 || 0 == String.Compare(requestIdentifier, cIsMethodCalibrationAllowed, true)
                 || 0 == String.Compare(requestIdentifier, cIsDirectControlOutsideRunAllowed, true)
                 || 0 == String.Compare(requestIdentifier, cIsDirectControlAlwaysAllowed, true)
+                || 0 == String.Compare(requestIdentifier, cIsUserSystemAdmin, true)
                 || 0 == String.Compare(requestIdentifier, cIsUserInstrumentAdmin, true)
                 || 0 == String.Compare(requestIdentifier, cIsModuleOnline, true)
                 || 0 == String.Compare(requestIdentifier, cDisableMethodEditing, true))
