@@ -317,8 +317,8 @@ namespace Agilent.ChemStation.RapidControl.Common
             // Check whether the object has been disposed
             lock (m_DisposeSync)
             {
-                // Checked once at entry; a Dispose started after this point still lets the item be
-                // queued, and it is then cancelled by WorkerProc.
+                // Checked at entry and again under this lock when the item is queued, so a Dispose
+                // started in between rejects the call instead of leaving the item unhandled.
                 if (m_bDisposed || m_bDisposing)
                     throw new ObjectDisposedException("WorkerThread");
             }
@@ -348,9 +348,15 @@ namespace Agilent.ChemStation.RapidControl.Common
                     workItem = new WorkItem(method, args);
 
                 // Queue the WorkItem for execution
-                lock (m_WorkQueue.SyncRoot)
+                lock (m_DisposeSync)
                 {
-                    m_WorkQueue.Enqueue(workItem);
+                    if (m_bDisposed || m_bDisposing)
+                        throw new ObjectDisposedException("WorkerThread");
+
+                    lock (m_WorkQueue.SyncRoot)
+                    {
+                        m_WorkQueue.Enqueue(workItem);
+                    }
                 }
 
                 // Signaled after the enqueue so the worker always finds the item once it wakes.

@@ -395,8 +395,14 @@ namespace Agilent.ChemStation.LogicalInstrument.Helper
 					workItem = new WorkItem(method, args);
 				}
 
-				lock (m_WorkQueue.SyncRoot)
-					m_WorkQueue.Enqueue(workItem);
+				lock (m_DisposeSync)
+				{
+					if (m_bDisposed || m_bDisposing)
+						throw new ObjectDisposedException("WorkerThread");
+
+					lock (m_WorkQueue.SyncRoot)
+						m_WorkQueue.Enqueue(workItem);
+				}
 
 				m_newItemEvent.Set();
 
