@@ -65,6 +65,10 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
             {
                 boCanClone = true;
             }
+            else if (source is IRCTraceInfoEx)
+            {
+                boCanClone = true;
+            }
             else if (source is IRCChromTraceInfo)
             {
                 boCanClone = true;
