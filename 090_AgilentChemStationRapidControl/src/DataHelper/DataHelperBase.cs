@@ -101,7 +101,10 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
                 {
                     object lijoVarToClone = (object)arr2Copy.GetValue(i);
                     object lojoClone;
-                    CopyObject(lijoVarToClone, out lojoClone);
+                    if (!CopyObject(lijoVarToClone, out lojoClone))
+                    {
+                        return false;
+                    }
                     arr2Copy.SetValue(lojoClone, i);
                 }
                 // Arrays of rank 2 or more never reach this branch and fall through to the
