@@ -89,9 +89,16 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
         /// <param name="LogFile">The name of the file to be used to log diagnostic messages </param>
         public RCUIInterfaceBase(string strAssemblyName, string strClassName, bool bInvokeCalls, bool bLoadImmediately, LogFile LogFile)
         {
-            // The invoke window is created here even when loading is delayed, so it belongs to the
-            // constructing thread rather than the thread that later calls DelayLoad.
-            InvokeCalls = bInvokeCalls;
+            // With delayed loading the invoke window is created by DelayLoad, so it belongs to the
+            // thread that calls DelayLoad rather than the constructing thread.
+            if (bLoadImmediately)
+            {
+                InvokeCalls = bInvokeCalls;
+            }
+            else
+            {
+                m_bInvokeCalls = bInvokeCalls;
+            }
 
             if(bLoadImmediately == true)
             {
@@ -141,6 +148,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
         public void DelayLoad()
         {
             // finish the init process from the constructor using info set based on new caller thread.
+            InvokeCalls = m_bInvokeCalls;
 
             Init(m_strAssemblyName, m_strClassName, m_InterfaceLogFile);
 
@@ -540,7 +548,8 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
             else
             {
                 // Short-circuit evaluation means m_InvokeWindow is read only when InvokeCalls is
-                // true, and the setter creates the window in that case.
+                // true, and the setter (for a delay-loaded instance, DelayLoad) creates the window
+                // in that case.
                 return InvokeCalls && m_InvokeWindow.InvokeRequired;
             }
         }
