@@ -155,15 +155,15 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             if (SelectedMixer == MixerTypeEnum.CustomMixer && ((PumpValveClusterConfig)(Root.Configuration)).PumpConfig.InstalledMixerSpecified &&
                 !((PumpValveClusterConfig)(Root.Configuration)).PumpConfig.InstalledMixer.CustomMixerSpecified)
             {
-                var solvable = ResolutionEnum.AdaptToConfiguration;
+                var solvable = ResolutionEnum.NoResolutionPossible;
                 foreach (var mixer in ((PumpValveClusterConfig) (Root.Configuration)).SupportedPumpCapabilities.SupportedMixerTypes )
                 {
                     // When the custom string matches a supported standard mixer's firmware string,
-                    // the result is NoResolutionPossible. Otherwise, falling back to the default
-                    // counts as adaptable. A null CustomMixerType matches nothing.
+                    // the result is AdaptToConfiguration. Otherwise, no resolution is possible.
+                    // A null CustomMixerType matches nothing.
                     if ( CustomMixerType != null && CustomMixerType.Equals( mixer.MixerFwString ) )
                     {
-                        solvable = ResolutionEnum.NoResolutionPossible;
+                        solvable = ResolutionEnum.AdaptToConfiguration;
                         break;
                     }
                 }
