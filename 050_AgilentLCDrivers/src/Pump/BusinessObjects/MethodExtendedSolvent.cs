@@ -332,9 +332,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         {
             base.OnPropertyChanged(propertyName);
 
-            // The display text depends on Mode and GenericMode, so bindings to Parameter are told
-            // of the change too.
-            if (propertyName == "Mode" || propertyName == "GenericMode")
+            // The display text depends on Mode, GenericMode and ModeSpecified, so bindings to
+            // Parameter are told of the change too.
+            if (propertyName == "Mode" || propertyName == "GenericMode" || propertyName == "ModeSpecified")
             {
                 OnPropertyChanged("Parameter");
             }

@@ -252,8 +252,9 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     {
       base.OnPropertyChanged(propertyName);
 
-      // Parameter text depends on Mode, so its change is announced too.
-      if (propertyName == "Mode")
+      // Parameter text depends on Mode, GenericMode and ModeSpecified, so its change is
+      // announced too.
+      if (propertyName == "Mode" || propertyName == "GenericMode" || propertyName == "ModeSpecified")
       {
         OnPropertyChanged("Parameter");
       }
