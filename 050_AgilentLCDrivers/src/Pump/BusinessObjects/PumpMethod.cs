@@ -2309,8 +2309,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                 ResolutionEnum mixerResolution = ResolutionEnum.NotResolvable;
                 foreach (SupportedMixerType supportedType in Configuration.DeviceCapability.SupportedPumpCapabilities.SupportedMixerTypes)
                 {
-                    // CustomMixerType must be non-null here, or Equals throws.
-                    if (CustomMixerType.Equals(supportedType.MixerFwString))
+                    if (CustomMixerType != null && CustomMixerType.Equals(supportedType.MixerFwString))
                     {
                         mixerResolution = ResolutionEnum.Resolvable;
                         break;
@@ -2539,7 +2538,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                     // match. With no match the result is FullDefault.ExpectedMixerType; with an
                     // empty supported list the value stays CustomMixer.
                     ExpectedMixerType = FullDefault.ExpectedMixerType;
-                    if (CustomMixerType.Equals(supportedType.MixerFwString))
+                    if (CustomMixerType != null && CustomMixerType.Equals(supportedType.MixerFwString))
                     {
                         ExpectedMixerType = supportedType.MixerType;
                         break;

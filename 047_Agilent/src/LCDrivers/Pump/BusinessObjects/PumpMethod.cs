@@ -2688,9 +2688,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                 ResolutionEnum tmpResolution = ResolutionEnum.ManualResolutionRecommended;
                 foreach (SupportedMixerType supportedMixer in this.Configuration.DeviceCapability.SupportedPumpCapabilities.SupportedMixerTypes)
                 {
-                    // Equals is called on CustomMixerType, so this path relies on it being
-                    // non-null whenever ExpectedMixerType is CustomMixer.
-                    if (this.CustomMixerType.Equals(supportedMixer.MixerFwString))
+                    if (this.CustomMixerType != null && this.CustomMixerType.Equals(supportedMixer.MixerFwString))
                     {
                         tmpResolution = ResolutionEnum.AutomaticallyResolvable;
                         break;
@@ -2900,7 +2898,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                     // full default. With an empty supported list, ExpectedMixerType stays
                     // unchanged.
                     this.ExpectedMixerType = this.FullDefault.ExpectedMixerType;
-                    if (this.CustomMixerType.Equals(supportedMixer.MixerFwString))
+                    if (this.CustomMixerType != null && this.CustomMixerType.Equals(supportedMixer.MixerFwString))
                     {
                         this.ExpectedMixerType = supportedMixer.MixerType;
                         break;
