@@ -522,7 +522,10 @@ namespace Agilent.LCDrivers.Rid.ModuleAccess
             FWInstructionBuilder<RidDeviceSettings> fw = new FWInstructionBuilder<RidDeviceSettings>(
                 this,
                 Resource.RidDeviceSettings2FW);
-            fw.MethodToFirmware((RidDeviceSettings)deviceSettings, deviceSettingsCmds);
+            if (!fw.MethodToFirmware((RidDeviceSettings)deviceSettings, deviceSettingsCmds))
+            {
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
+            }
             // Commands are sent in order, and sending stops at the first rejected or failed reply,
             // so the settings after it are not applied, and an error is raised.
             foreach (string cmd in deviceSettingsCmds)
