@@ -506,7 +506,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
 
 		/// <summary>
 		/// A deep copy of the point list, so that trimming does not change the original record.
-		/// Only Interval, DataPoints and Count are copied; run time, scale and channel fields keep
+		/// Only Interval, DataPoints, Count and Scale are copied; run time and channel fields keep
 		/// their defaults.
 		/// </summary>
 		private LCSignalData CloneLCSignalData( LCSignalData data )
