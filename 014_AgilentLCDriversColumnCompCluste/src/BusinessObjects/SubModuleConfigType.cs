@@ -469,9 +469,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 
         /// <summary>
         /// Switching the valve on or off changes which valve fields count as specified. The flag
-        /// notifications and the three Update calls keep bound views and serialization consistent.
-        /// MaxPressure and NumberOfColumnValvePositions are not recomputed here; that happens only
-        /// when the version changes.
+        /// notifications and the Update calls keep bound views and serialization consistent.
         /// </summary>
         public bool IsColumnSwitchingValveInstalled
         {
