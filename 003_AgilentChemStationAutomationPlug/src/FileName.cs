@@ -1031,8 +1031,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                         // AlphaNumericKeyPressed, but e.Handled is not set, so the box's own
                         // handling of the key still runs.
                         if (e.KeyValue == 188 || e.KeyValue == 190) return; //This restricts the period and comma character getting into the text box.     
-                        AlphaNumericKeyPressed();
-                        if (errorProviderFilenameControl.GetError(btnOpenContext) == Localizable.FileName_TooLongName) e.SuppressKeyPress = true;
+                        if (!AlphaNumericKeyPressed()) e.SuppressKeyPress = true;
                     }
                 }
             }
@@ -1045,11 +1044,12 @@ namespace Agilent.ChemStation.AutomationPlugin
         #endregion
 
         #region***Key Pressed Methods***
-        private void AlphaNumericKeyPressed()
+        private bool AlphaNumericKeyPressed()
         {
             // The inserted character's value does not matter for the length check, only that it
             // adds one character to the expanded name.
-            if (CheckLength("a"))//since all alphanumeric characters have same length a is used
+            bool lengthOk = CheckLength("a");//since all alphanumeric characters have same length a is used
+            if (lengthOk)
             {
                 if (bInsert && richTxtReportFileName.SelectionStart < richTxtReportFileName.TextLength)
                 {
@@ -1064,6 +1064,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                     }
                 }
             }
+            return lengthOk;
         }
 
         private void DeleteKeyPressed(int nCaretPos, int nSelLength)
