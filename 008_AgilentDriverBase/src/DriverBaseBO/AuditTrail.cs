@@ -234,15 +234,10 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// <returns>Index of the collection entry</returns>
         private static int FindCollectionEntry(object collentry, IList coll)
         {
-            // The searched entry must exist and must carry a non-null ObjectID. A null collection
-            // yields -1 (not found) instead of an error.
+            // The searched entry must exist and must carry a non-null ObjectID.
             if (collentry == null)
             {
                 throw new NullReferenceException();
-            }
-            if (coll == null)
-            {
-                return -1;
             }
             System.Type collentrytype = collentry.GetType();
             System.Reflection.PropertyInfo propertyIDInfo = null;
@@ -359,21 +354,8 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// <param name="path">Prefix for the name, normally the name of the property containing the collection.</param>
         private static void FindAddedCollectionEntries(List<AuditTrailEntryType> auditTrailList, IList updatedObj, IList initialObj, string path)
         {
-            if (updatedObj == null)
-            {
-                return;
-            }
             System.Type objtypeinitial = null;
             System.Type objtypeupdated = null;
-            // With no initial list, every updated entry is reported as added, in order.
-            if (initialObj == null)
-            {
-                for (int i = 0; i < updatedObj.Count; i++)
-                {
-                    InsertAddElementEntry(auditTrailList, AppendNameToPath("[]", path), updatedObj[i], i);
-                }
-                return;
-            }
             bool founded = false;
             System.Reflection.PropertyInfo propertyIDInfoinitial;
             System.Reflection.PropertyInfo propertyIDInfoupdated;
