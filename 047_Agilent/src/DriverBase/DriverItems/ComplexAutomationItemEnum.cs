@@ -100,11 +100,13 @@ namespace Agilent.DriverBase.DriverItems
         /// </summary>
         protected virtual Enum Map(string id)
         {
+            InitDiscreteValues();
             return m_valuesByID[id];
         }
 
         protected virtual string Map(Enum value)
         {
+            InitDiscreteValues();
             return m_idsByValue[value];
         }
 
@@ -117,7 +119,6 @@ namespace Agilent.DriverBase.DriverItems
         /// </summary>
         protected sealed override Result32 SetWriteCacheValue(IAutomationItemValue value, eResultEnum rollbackSeverity)
         {
-            InitDiscreteValues();
             Enum enumValue = Map(((IExtCStringValue)value).Value);
             return SetWriteCacheValue(enumValue, rollbackSeverity);
         }
@@ -134,7 +135,6 @@ namespace Agilent.DriverBase.DriverItems
             Result32 result = GetCurrentValue(out enumValue);
             if (result.IsOk)
             {
-                InitDiscreteValues();
                 value = new ExtCStringValue(ID, Map(enumValue));
             }
             return result;
