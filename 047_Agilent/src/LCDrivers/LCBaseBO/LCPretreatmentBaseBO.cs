@@ -208,31 +208,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         protected virtual void OnMakePlausible()
         {
-            // Iterates over a copy because entries are removed from the live instruction list
-            // inside the loop.
-            List<PretreatmentInstrBaseType> allEntries =
-                new List<PretreatmentInstrBaseType>( Pretreatment.PretreatmentInstruction );
-
-            foreach ( PretreatmentInstrBaseType entry in allEntries )
-            {
-                // An entry whose concrete type matches no function mapping is removed; entries of
-                // any mapped type are kept unchanged.
-                List<PretreatmentFunctionMapping> functionMappings = Pretreatment.GetFunctionMappings();
-                bool isValid = false;
-                foreach ( PretreatmentFunctionMapping mapping in functionMappings )
-                {
-                    if ( mapping.FunctionType == entry.GetType() )
-                    {
-                        isValid = true;
-                        break;
-                    }
-
-                }
-                if ( !isValid )
-                {
-                    Pretreatment.PretreatmentInstruction.Remove( entry );
-                }
-            }
+            RemoveUnmappedInstructions( Pretreatment );
         }
 
         /// <summary>
@@ -240,6 +216,8 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         private static void RemoveUnmappedInstructions( T pretreatment )
         {
+            // Iterates over a copy because entries are removed from the live instruction list
+            // inside the loop.
             List<PretreatmentInstrBaseType> allEntries =
                 new List<PretreatmentInstrBaseType>( pretreatment.PretreatmentInstruction );
             List<PretreatmentFunctionMapping> functionMappings = pretreatment.GetFunctionMappings();
