@@ -352,10 +352,6 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             if (PumpOnForTimeSpecified)
                 FromSerObject(PumpOnForTime, data.PumpOnForTime);
 
-            // Recomputes the flags at the end, since AutoInitialize was set after Execution and
-            // may change ExecutionAllowed.
-            UpdateExecutionSpecified();
-
         }
 
         protected override void OnCopyToSerializer(object serObj)
