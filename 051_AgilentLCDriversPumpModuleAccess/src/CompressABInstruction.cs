@@ -139,8 +139,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 }
             }
             //In case of 1 channels compressibility supported or 2 channels compressibility supported with Solvent Library
-            else if ((methodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.NumberOfCompressibilitySettingsSupported != 2) ||
-                    (methodObj.Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.FSS))
+            else
             {
                 // Because the first branch already handled the two-channel non-FSS case, this
                 // branch is reached when the device does not have two channels or is FSS.
