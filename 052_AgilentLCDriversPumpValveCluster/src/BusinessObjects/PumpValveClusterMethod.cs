@@ -63,7 +63,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         private int m_numberOfPumpChannels;
         private int m_numberOfDriveAssemblies;
         private bool m_isFlowRampDownSettingSupported;
-        private int m_numberOfSupportedMixerTypes;
 
         // specifies attributes
         private bool m_strokeModeSpecified;
@@ -285,11 +284,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             this.NumberOfPumpChannels = config.SupportedPumpCapabilities.NumberOfPumpChannels;
             this.IsFlowRampDownSettingSupported = config.SupportedPumpCapabilities.IsFlowRampDownSettingSupported;
             
-            // documentation (pump's helper text) only specifies three cases: 0, 1, >1 supported mixers, respectively. but customer
-            //  may also disabled the custom mixer option, or enabled multiple custom mixer, which causes us to deviate from the documented
-            //  behavior.
-            this.NumberOfSupportedMixerTypes = config.SupportedPumpCapabilities.SupportedMixerTypes.Count;
-            
             // These flags depend on configuration values that have no backing field here, so
             // they are refreshed explicitly.
             UpdateExpectedMixerTypeSpecified();
@@ -391,22 +385,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 {
                     m_isFlowRampDownSettingSupported = value;
                     UpdateFlowRampDownSpecified();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets the number of mixer types supported by the configured pump.
-        /// </summary>
-        private int NumberOfSupportedMixerTypes
-        {
-            get { return m_numberOfSupportedMixerTypes; }
-            set
-            {
-                if (m_numberOfSupportedMixerTypes != value)
-                {
-                    m_numberOfSupportedMixerTypes = value;
-                    UpdateExpectedMixerTypeSpecified();
                 }
             }
         }
