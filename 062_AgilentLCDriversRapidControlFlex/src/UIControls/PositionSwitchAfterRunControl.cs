@@ -132,20 +132,12 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
 
             // check how many items need more space
             int sizeDiff = list.Count - ultraOptionSetPositionAfterRun.Items.Count;
-            if (sizeDiff > 0)
+            if (sizeDiff != 0)
             {
                 ultraComboPositionAfterRun.Location = new System.Drawing.Point(ultraComboPositionAfterRun.Location.X,
                     ultraComboPositionAfterRun.Location.Y + RESIZE_VALUE_OPTIONSET * sizeDiff);
                 ultraOptionSetPositionAfterRun.Size = new System.Drawing.Size(ultraOptionSetPositionAfterRun.Size.Width,
                     ultraOptionSetPositionAfterRun.Size.Height + RESIZE_VALUE_OPTIONSET * sizeDiff);
-
-            }
-            if (sizeDiff < 0)
-            {
-                ultraComboPositionAfterRun.Location = new System.Drawing.Point(ultraComboPositionAfterRun.Location.X,
-                    ultraComboPositionAfterRun.Location.Y + RESIZE_VALUE_OPTIONSET * sizeDiff);
-                ultraOptionSetPositionAfterRun.Size = new System.Drawing.Size(ultraOptionSetPositionAfterRun.Size.Width,
-                    ultraOptionSetPositionAfterRun.Size.Height - RESIZE_VALUE_OPTIONSET * sizeDiff);
 
             }
 
