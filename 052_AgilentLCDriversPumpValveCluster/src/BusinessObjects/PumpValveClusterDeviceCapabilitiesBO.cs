@@ -78,7 +78,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             // The shared hierarchy is used here. Like the config and command BOs, the
             // module's own CurrentXmlSchemaResources manager is added.
-            List<ResourceManager> resources = new List<ResourceManager>(ResourceHierarchy.GetXmlSchemaResources());
+            List<ResourceManager> resources = ResourceHierarchy.GetXmlSchemaResources();
             resources.Add(CurrentXmlSchemaResources.ResourceManager);
             return resources;
         }
