@@ -444,7 +444,8 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
         string message2;
         m_resourceMapper.GetPropertyStrings(error.PropertyPath, null, -1, "", out message2, out message1);
 
-        // Non-double values are printed unrounded, in the same value, min, max order.
+        // Other values, and doubles without a format string, are printed unrounded, in the same
+        // value, min, max order.
         return string.Format(PrepPumpClusterMethodResources.Validation_ErrorEntryLimit, message2, string.Format(formatString, error.Values.GetValue(0)), string.Format(formatString, error.Values.GetValue(1)), string.Format(formatString, error.Values.GetValue(2)), error.Unit);
       }
 
