@@ -83,31 +83,16 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
 		}
 
 		/// <summary> 
-		/// Load event handler that initially disables the rinse settings.
+		/// Load event handler that enables the rinse settings as the check box stands.
 		/// </summary> 
         private void InjectorCleaning_Load(object sender, System.EventArgs e)
 		{
-			// Every rinse editor and label starts disabled. From here on only the CheckedChanged
-			// handler re-enables them.
-			ultraNumericEditorRinseDrawSpeed.Enabled = false;
-			ultraNumericEditorRinseEjectSpeed.Enabled = false;
-			ultraNumericEditorOrganicVolume.Enabled = false;
-			ultraNumericEditorWaterVolume.Enabled = false;
-			ultraLabel1.Enabled = false;
-			ultraLabel2.Enabled = false;
-			ultraLabel3.Enabled = false;
-			ultraLabel4.Enabled = false;
-			ultraLabel5.Enabled = false;
-			ultraLabel6.Enabled = false;
-			ultraLabel7.Enabled = false;
-			ultraLabel8.Enabled = false;
-			ultraLabel9.Enabled = false;
 			ultraCheckEditorEnableRinse_CheckedChanged(ultraCheckEditorEnableRinse, System.EventArgs.Empty);
 		}
 
         /// <summary>
         /// Keeps the four editors and labels 1 to 9 enabled exactly while rinsing is checked. A new
-        /// rinse control must be added to both branches here and to the Load handler.
+        /// rinse control must be added to both branches here.
         /// </summary>
         private void ultraCheckEditorEnableRinse_CheckedChanged(object sender, System.EventArgs e)
         {
