@@ -139,8 +139,6 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 			}
 			else if( this.PretreatmentUltraGrid.Rows.Count >= m_LimitLineCount)
 			{
-				this.ultraButtonPaste.Enabled = false;
-				this.menuItemPaste.Enabled = false;
 				this.ultraButtonAppend.Enabled = false;
 				this.menuItemAppend.Enabled = false;
 				this.ultraButtonInsert.Enabled = false;

@@ -141,13 +141,10 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
             }
             else
             {
-                // When the limit is reached, Paste, Append and Insert are all disabled, and the
-                // clip check further down does not enable Paste again.
+                // When the limit is reached, Append and Insert are disabled; the clip check further
+                // down disables Paste as well.
                 if (ProgramUltraGrid.Rows.Count >= m_LimitLineCount)
                 {
-                    ultraButtonPaste.Enabled = false;
-                    menuItemPaste.Enabled = false;
-                    
                     ultraButtonAppend.Enabled = false;
                     menuItemAppend.Enabled = false;
                     ultraButtonInsert.Enabled = false;
