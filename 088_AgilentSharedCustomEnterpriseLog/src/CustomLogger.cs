@@ -189,16 +189,8 @@ namespace Agilent.Shared.CustomEnterpriseLogging
             {
                 try
                 {
-                    if ( source.GetType() == typeof( FileConfigurationSource ) )
-                    {
-                        m_datasource = source as FileConfigurationSource;
-                    }
-
-                    if ( source != null )
-                    {
-                        m_factory = new LogWriterFactory( source );
-                        m_writer = m_factory.Create();
-                    }
+                    m_factory = new LogWriterFactory( source );
+                    m_writer = m_factory.Create();
                 }
                 catch
                 {
