@@ -89,23 +89,17 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
         /// <param name="LogFile">The name of the file to be used to log diagnostic messages </param>
         public RCUIInterfaceBase(string strAssemblyName, string strClassName, bool bInvokeCalls, bool bLoadImmediately, LogFile LogFile)
         {
-            // With delayed loading the invoke window is created by DelayLoad, so it belongs to the
-            // thread that calls DelayLoad rather than the constructing thread.
-            if (bLoadImmediately)
-            {
-                InvokeCalls = bInvokeCalls;
-            }
-            else
-            {
-                m_bInvokeCalls = bInvokeCalls;
-            }
-
             if(bLoadImmediately == true)
             {
+                InvokeCalls = bInvokeCalls;
                 Init(strAssemblyName, strClassName, LogFile);
             }
             else
             {
+                // With delayed loading the invoke window is created by DelayLoad, so it belongs to
+                // the thread that calls DelayLoad rather than the constructing thread.
+                m_bInvokeCalls = bInvokeCalls;
+
                 // set flag to delay loading.
                 m_bDelayLoaded = true;
 
