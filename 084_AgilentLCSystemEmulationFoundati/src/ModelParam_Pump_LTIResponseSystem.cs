@@ -341,7 +341,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
 				mLTIResponse_Set.XDelta = delta;
 				// Offset of half the filter length compensates the shift added by the smoothing
 				// convolution.
-				mLTIResponse_Set.XOffset = -(double)((flanks-1)/2) * delta; // next line needs raw data!
+				mLTIResponse_Set.XOffset = -(double)((flanks-1)/2) * delta;
 				if(false==keepDelayVolume)
 				{
 					mLTIResponse_Set.XOffset = 0.0; // moment below must refer to raw sample positions
