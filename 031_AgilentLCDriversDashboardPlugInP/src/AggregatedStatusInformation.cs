@@ -116,7 +116,6 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
                 if (pluginWrapper.PlugIn.StatusBarInformation.DeviceStates.ReadyState == EDeviceReadyStates.CHECKING)
                 {
                     readyState = EDeviceReadyStates.CHECKING;
-                    continue;
                 }
             }
 
@@ -143,16 +142,10 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
                         break;
 
                     case EDeviceErrorStates.HARD_ERROR_STATE:
-                        errorState = EDeviceErrorStates.HARD_ERROR_STATE;
-                        break;
+                        return EDeviceErrorStates.HARD_ERROR_STATE;
                     default:
                         errorState = EDeviceErrorStates.SOFT_ERROR_STATE;
                         break;
-                }
-
-                if (errorState == EDeviceErrorStates.HARD_ERROR_STATE)
-                {
-                    break;
                 }
             }
 
