@@ -23,8 +23,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         protected override Agilent.DriverBase.DriverBaseBO.ICommand CreateCommand()
         {
             var command = new SamplerCommand_ValvePosition((SamplerConfig)ConfigBo.Config);
-            // MainPass goes to Bypass, Bypass goes to MainPass, and None goes to Bypass. Any
-            // other value falls to Bypass.
+            // Bypass goes to MainPass; MainPass, None and any other value go to Bypass.
             switch (((ISamplerStatus)Status).ValvePosition)
             {
                 case ValvePositionEnum.MainPass:
@@ -32,9 +31,6 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
                     break;
                 case ValvePositionEnum.Bypass:
                     command.ValvePosition = SetValvePositionType.Mainpass;
-                    break;
-                case ValvePositionEnum.None:
-                    command.ValvePosition = SetValvePositionType.Bypass;
                     break;
                 default:
                     command.ValvePosition = SetValvePositionType.Bypass;
