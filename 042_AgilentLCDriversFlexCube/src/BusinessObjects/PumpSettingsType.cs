@@ -414,7 +414,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             var ser = (SerPumpSettingsType)serObj;
 
             #region copy simple members
-            // Simple members come first, so the setters have recomputed the Specified flags before
+            // Simple members come first, and the Specified flags are recomputed from them before
             // those flags decide which nested blocks are read.
             PumpSwitchState = Helper.MapEnum(ser.PumpSwitchState);
             PumpActualState = Helper.MapEnum(ser.PumpActualState);
@@ -444,10 +444,6 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             SolventChannelB = Helper.TTPumpForHelper.MapEnum(ser.SolventChannelB);
             SolventChannelBSpecified = ser.SolventChannelBSpecified;
             #endregion
-
-            // The PumpActualState setter does not recompute the flags, so this call brings them
-            // in line with all the values just read.
-            UpdateExecutionSpecified();
         }
 
         protected override void OnCopyToSerializer(object serObj)
