@@ -110,21 +110,11 @@ namespace Agilent.LCDrivers.FractionCollector.DriverItems
             {
                 return AutomationItemResult.Unavailable(this.ID);
             }
-            // Stays -1 when this item's slot has no wellplate installed, which is reported as
-            // unavailable below.
-            int index = -1;
-            for (int i = 0; i < base.CurrentDataRoot.Slots.Count; i++)
-            {
-                if ((i == this.m_wellplateIndex) && base.CurrentDataRoot.Slots[i].WellplateInstalled)
-                {
-                    index = i;
-                }
-            }
-            if (index < 0)
+            if (!base.CurrentDataRoot.Slots[this.m_wellplateIndex].WellplateInstalled)
             {
                 return AutomationItemResult.Unavailable(this.ID);
             }
-            value = new AutomationItemValueString(this.ID, base.CurrentDataRoot.Slots[index].Wellplate.WellplateID);
+            value = new AutomationItemValueString(this.ID, base.CurrentDataRoot.Slots[this.m_wellplateIndex].Wellplate.WellplateID);
             return AutomationItemResult.Ok();
         }
 
