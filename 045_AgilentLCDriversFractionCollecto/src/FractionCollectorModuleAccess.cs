@@ -929,7 +929,6 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
             }
 
             // If no error occured compare possible partners.
-            int i = 0;
             bool partnersDiffer = false;
             foreach (KeyValuePair<string, string[]> pair in dictionaryOfTargetPossiblePartners)
             {
@@ -942,7 +941,6 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     if (context != null)
                         context.RegisterSingleResult(ModuleAccessBase.CompareConfigResultEnum.ResolveWithOptionalUpdateConfig);
                 }
-                i++;
             }
             if (partnersDiffer)
             {
