@@ -152,10 +152,10 @@ namespace Agilent.LCDrivers.LCBaseBO
 		#region operations for ILCPretreatmentBO
 
 		/// <summary>
-		/// First lets OnMakePlausible remove unmapped instructions, then checks again. Each failing
-		/// property on the program is reset to the same property of the object's full default, or
-		/// failing that its plain default. Throws if errors are still left after this. Does nothing
-		/// when the first check finds no errors.
+		/// First runs OnMakePlausible and removes the given program's unmapped instructions, then
+		/// checks again. Each failing property on the program is reset to the same property of the
+		/// object's full default, or failing that its plain default. Throws if errors are still left
+		/// after this. Does nothing when the first check finds no errors.
 		/// </summary>
 		public void MakePretreatmentConsistent(T pretreatment)
 		{
