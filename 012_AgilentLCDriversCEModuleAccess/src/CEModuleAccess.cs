@@ -1358,7 +1358,8 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 			LCReplyData replyData = null;
 			List<string> deviceSettingCmds = new List<string>();
 			var converter = new FWInstructionBuilder<CEDeviceSettings>(this, Resource1.CEDeviceSettings2FW);
-			converter.MethodToFirmware((CEDeviceSettings)deviceSettings, deviceSettingCmds);
+			if (!converter.MethodToFirmware((CEDeviceSettings)deviceSettings, deviceSettingCmds))
+				throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
 			foreach (var command in deviceSettingCmds)
 			{
 				replyData = Send(command);

@@ -1225,9 +1225,10 @@ namespace Agilent.LCDrivers.Dad.ModuleAccess
             List<string> cmds = new List<string>();
 
             FWInstructionBuilder<DadDeviceSettings> fwib = new FWInstructionBuilder<DadDeviceSettings>(this, Resource1.DadDeviceSettings2FW);
-            // The result of MethodToFirmware is not checked here; whatever commands it produced
-            // are sent in order.
-            fwib.MethodToFirmware((DadDeviceSettings)deviceSettings, cmds);
+            // A false result from MethodToFirmware raises an error; the commands it produced are
+            // sent in order.
+            if (!fwib.MethodToFirmware((DadDeviceSettings)deviceSettings, cmds))
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
 
             foreach (string cmd in cmds)
             {

@@ -2421,7 +2421,8 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 			FWInstructionBuilder<PumpDeviceSettings> fwBuilder =
 				new FWInstructionBuilder<PumpDeviceSettings>(this, PumpModuleAccessRes.PumpDeviceSettings2FW);
 
-			fwBuilder.MethodToFirmware((PumpDeviceSettings)deviceSettings, cmds);
+			if (!fwBuilder.MethodToFirmware((PumpDeviceSettings)deviceSettings, cmds))
+				throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
 
 			foreach (string cmd in cmds)
 			{

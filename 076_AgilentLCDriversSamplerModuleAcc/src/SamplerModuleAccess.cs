@@ -1786,7 +1786,8 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
       List<string> replylist = new List<string>();
 
       FWInstructionBuilder<SamplerDeviceSettings> fwIBuilder = new FWInstructionBuilder<SamplerDeviceSettings>(this, SamplerModuleAccessRes.SamplerDeviceSettings2FW);
-      fwIBuilder.MethodToFirmware((SamplerDeviceSettings)deviceSettings, replylist);
+      if (!fwIBuilder.MethodToFirmware((SamplerDeviceSettings)deviceSettings, replylist))
+        throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
 
       foreach (string command in replylist)
       {

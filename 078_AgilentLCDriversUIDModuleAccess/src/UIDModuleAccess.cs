@@ -277,9 +277,10 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
             List<string> deviceSettingsCommands = new List<string>();
 
             FWInstructionBuilder<UIDDeviceSettings> builder = new FWInstructionBuilder<UIDDeviceSettings>(this, Resource.UIDDeviceSettings2FW);
-            // The builder's result is ignored here. Sending stops at the first rejected command or
-            // missing reply, so later settings are not sent, and an error is raised.
-            builder.MethodToFirmware((UIDDeviceSettings)deviceSettings, deviceSettingsCommands);
+            // A false result from the builder raises an error. Sending stops at the first rejected
+            // command or missing reply, so later settings are not sent, and an error is raised.
+            if (!builder.MethodToFirmware((UIDDeviceSettings)deviceSettings, deviceSettingsCommands))
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
 
             foreach (string deviceSettingsCommand in deviceSettingsCommands)
             {

@@ -713,7 +713,8 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
 
             List<string> cmds = new List<string>();
             FWInstructionBuilder<VwdDeviceSettings> fwInstrBuilder = new FWInstructionBuilder<VwdDeviceSettings>(this, Resource.VwdDeviceSettings2FW);
-            fwInstrBuilder.MethodToFirmware((VwdDeviceSettings)deviceSettings, cmds);
+            if (!fwInstrBuilder.MethodToFirmware((VwdDeviceSettings)deviceSettings, cmds))
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
             // Sending stops at the first rejected or null reply, and the remaining settings are
             // not sent. An error is raised.
             foreach (string cmd in cmds)

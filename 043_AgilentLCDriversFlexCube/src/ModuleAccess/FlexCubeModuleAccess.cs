@@ -721,7 +721,8 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess
             List<string> fwCommands = new List<string>();
             FlexCubeDeviceSettings settings = (FlexCubeDeviceSettings)deviceSettings;
             FWInstructionBuilder<FlexCubeDeviceSettings> builder = new FWInstructionBuilder<FlexCubeDeviceSettings>(this, Resource.FlexCubeDeviceSettings2FW);
-            builder.MethodToFirmware((FlexCubeDeviceSettings)deviceSettings, fwCommands);
+            if (!builder.MethodToFirmware((FlexCubeDeviceSettings)deviceSettings, fwCommands))
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
             // Occupied assemblies only produce an information log entry. The check's return value
             // is ignored, and all built commands are still sent.
             if (settings.PumpSpecified)

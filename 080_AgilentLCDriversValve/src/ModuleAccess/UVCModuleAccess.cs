@@ -349,7 +349,8 @@ namespace Agilent.LCDrivers.Valve.ModuleAccess
             List<string> valveLimitsDeviceSettings = new List<string>();
 
             FWInstructionBuilder<ValveDeviceSettings> fwInstructionBuilder = new FWInstructionBuilder<ValveDeviceSettings>(this,Resource.UVCDeviceSettings2FW);
-            fwInstructionBuilder.MethodToFirmware((ValveDeviceSettings)deviceSettings, valveLimitsDeviceSettings);
+            if (!fwInstructionBuilder.MethodToFirmware((ValveDeviceSettings)deviceSettings, valveLimitsDeviceSettings))
+                throw new Exception("FWInstructionBuilder.MethodToFirmware() failed");
             foreach (string command in valveLimitsDeviceSettings)
             {
                 LCReplyData lcReplyData = Send(command);
