@@ -208,10 +208,12 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
                     try
                     {
                         LogOutgoingCall("IRCUIUnifiedStatusBase", "SetCurrentRunInfo", "strVialNumber={0} dVolume={1}", new object[] { strVialNumber, dVolume });
-                        // This calls the legacy status interface without a null check. Without it,
-                        // the resulting exception is wrapped in RCCallException like any driver
-                        // failure.
-                        m_IRCUIUnifiedStatusBase.SetCurrentRunInfo(strVialNumber, dVolume);
+                        // Only the legacy status interface receives run info. A driver that offers
+                        // only the dashboard provider is skipped here.
+                        if (m_IRCUIUnifiedStatusBase != null)
+                        {
+                            m_IRCUIUnifiedStatusBase.SetCurrentRunInfo(strVialNumber, dVolume);
+                        }
                         LogOutgoingCallResult("IRCUIUnifiedStatusBase", "SetCurrentRunInfo");
                     }
                     catch (Exception ex)
