@@ -191,7 +191,10 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         return new RCResourceResultHelper(EResourceResult.eResult_InvalidParameterValue, string.Empty);
                                 }
                             }
-                            catch (Exception) { }
+                            catch (Exception ex)
+                            {
+                                return new RCResourceResultHelper(EResourceResult.eResult_InvalidParameter, ex.Message);
+                            }
                         }
                         else
                         {
@@ -210,7 +213,10 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         return new RCResourceResultHelper(EResourceResult.eResult_InvalidParameterValue, string.Empty);
                                 }
                             }
-                            catch (Exception) { }
+                            catch (Exception ex)
+                            {
+                                return new RCResourceResultHelper(EResourceResult.eResult_InvalidParameterValue, ex.Message);
+                            }
                         }
 
                         return new RCResourceResultHelper(EResourceResult.eResult_Success, String.Empty);
