@@ -143,7 +143,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		private static extern IntPtr	vtGetVialComment(IntPtr Info, Int32 nVialCode, StringBuilder szpBuffer, Int32  nSize);
 		[DllImport("hpvt00.dll", EntryPoint = "?vtGetVialDesc@@YAPA_WPAXHPA_WH@Z")]
 		private static extern IntPtr	vtGetVialDesc(IntPtr Info, Int32 nVialCode, StringBuilder szpBuffer, Int32  nSize);
-		[DllImport("hpvt00.dll", EntryPoint = "?vtGetVialList@@YAPA_WPAXHPA_WH_W@Z")]
+		[DllImport("hpvt00.dll", EntryPoint = "?vtGetVialList@@YAPA_WPAXHPA_WH_W@Z", CharSet = CharSet.Unicode)]
 		private static extern IntPtr	vtGetVialList(IntPtr Info, Int32 nClass, StringBuilder szpBuffer, Int32  nSize, Char cSeparator);
 		[DllImport("hpvt00.dll", EntryPoint = "?vtGetVialName@@YAPA_WPAXHPA_WH@Z")]
 		private static extern IntPtr	vtGetVialName(IntPtr Info, Int32 nVialCode, StringBuilder szpBuffer, Int32  nSize);
