@@ -95,6 +95,30 @@ namespace InstrumentHost.Tests
             Assert.DoesNotContain(lines, l => l.StartsWith("ECPMSG_ERROR", StringComparison.Ordinal));
         }
 
+        /// <summary>
+        /// Two background edits of the pump's method load two stored methods; discarding the
+        /// changes of the first restores the method it loaded, which saving it then writes.
+        /// </summary>
+        [Fact]
+        public void DiscardingTheFirstOfTwoBackgroundEditsRestoresItsOwnMethod()
+        {
+            var first = core.Evaluate("RCBGEditStart$(\"PMP1\", \"LOAD\", \"" + SaveMethod("BGFIRST.M", "1.25") + "\")");
+            var second = core.Evaluate("RCBGEditStart$(\"PMP1\", \"LOAD\", \"" + SaveMethod("BGSECOND.M", "2.5") + "\")");
+            var saved = Path.Combine(core.InstrumentPath, "METHODS", "BGSAVED.M");
+            Directory.CreateDirectory(saved);
+            try
+            {
+                Assert.True(core.Execute("RCBGEditCommit \"PMP1\", \"" + first + "\", \"$DISCARD\""));
+                Assert.True(core.Execute("RCBGEditCommit \"PMP1\", \"" + first + "\", \"$SAVE\", \"" + saved + "\""));
+                Assert.Contains("<Flow>1.25</Flow>", File.ReadAllText(Directory.GetFiles(saved, "*.MethodXML.xml").Single()));
+            }
+            finally
+            {
+                core.Execute("RCBGEditEnd \"PMP1\", \"" + first + "\"");
+                core.Execute("RCBGEditEnd \"PMP1\", \"" + second + "\"");
+            }
+        }
+
         /// <summary>A method of the pump in the instrument's method folder with that flow.</summary>
         private string SaveMethod(string name, string flow)
         {

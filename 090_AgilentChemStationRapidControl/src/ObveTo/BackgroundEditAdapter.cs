@@ -39,6 +39,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         // This is the backup of the original method xml
         private string m_OriginalMethodXML = String.Empty;
 
+        // The original method xml of each open background edit instance
+        private readonly Dictionary<string, string> m_OriginalMethodXMLs = new Dictionary<string, string>();
+
         // Dispose implemented
         private bool m_bDisposed = false;
 
@@ -80,7 +83,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         if (String.IsNullOrEmpty(Mode) || (String.Compare(Mode, "$DISCARD", true) == 0))
                         {
                             // discard the changes and restore the original
-                            bgObject.ProcessIF.IRCProcessIFMethod_SetMethodSettings(m_OriginalMethodXML);
+                            bgObject.ProcessIF.IRCProcessIFMethod_SetMethodSettings(m_OriginalMethodXMLs[DataSource]);
                             // Reloads the linked register from the restored settings, so the
                             // register no longer shows the discarded edits.
                             if (bgObject.IsLinkedRegister)
@@ -190,6 +193,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     m_ResourceCPHelper.RemoveDataSource(DataSource);
                     bgObject.Uninitialize();
                     m_BackgroundEditObjects.Remove(DataSource);
+                    m_OriginalMethodXMLs.Remove(DataSource);
                 }
             }
         } // void EndBGMEdit
@@ -417,6 +421,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     m_BackgroundEditObjects[DataSource] = bgObject;
                 else
                     m_BackgroundEditObjects.Add(DataSource, bgObject);
+                m_OriginalMethodXMLs[DataSource] = m_OriginalMethodXML;
 
                 return DataSource;
             }
