@@ -571,7 +571,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 						
 			/// String Function: RCGetResourceType$
 			CmdParamList cp_RCGetResourceType = new CmdParamList();
-			cp_RCGetResourceType += new CmdStringParam("RCGetResourceType$");
 			cp_RCGetResourceType += new CmdStringParam("DeviceID");
 			cp_RCGetResourceType += new CmdStringParam("DataSource");
 			cp_RCGetResourceType += new CmdStringParam("ResourceID");
@@ -640,7 +639,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 						
 			/// String Function: RCGetResourceProviderType$
 			CmdParamList cp_RCGetResourceProviderType = new CmdParamList();
-			cp_RCGetResourceProviderType += new CmdStringParam("RCGetResourceType$");
 			cp_RCGetResourceProviderType += new CmdStringParam("DeviceID");
 			cp_RCGetResourceProviderType += new CmdStringParam("DataSource");
 			cp_RCGetResourceProviderType += new CmdStringParam("Provider");
@@ -2219,19 +2217,19 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 							{
 								// On GC instruments each module's method lives in a subfolder
 								// named after its NLS vendor name, which is appended unless the
-								// path already ends with it. methodFilePath is reassigned inside
-								// the loop, so each module's test starts from the path the
-								// previous module left, with its vendor folder added.
+								// path already ends with it. Each module's test starts from the
+								// given methodFilePath, with its own vendor folder added.
+								string modulePath = methodFilePath;
 								if (AppContext.getInstance().Instrument.IsGCInstrument())
 								{
 									// Bugfix:?if path is not set to the correct NLS Vendor Name, the check will fail...
-									if (!methodFilePath.Trim().EndsWith(module.RCModuleRegistration.NLSVendorName.Trim(), true, System.Globalization.CultureInfo.InvariantCulture))
+									if (!modulePath.Trim().EndsWith(module.RCModuleRegistration.NLSVendorName.Trim(), true, System.Globalization.CultureInfo.InvariantCulture))
 									{
-										methodFilePath = System.IO.Path.Combine(methodFilePath.Trim(), module.RCModuleRegistration.NLSVendorName.Trim());
+										modulePath = System.IO.Path.Combine(modulePath.Trim(), module.RCModuleRegistration.NLSVendorName.Trim());
 									}
 								}
 									
-								if (module.ModuleAdapterInstance.DataAdapter.IsDeviceMethodAvailable(methodFilePath))
+								if (module.ModuleAdapterInstance.DataAdapter.IsDeviceMethodAvailable(modulePath))
 								{
 									cmdResult = 1.0;
 								}
@@ -2305,17 +2303,18 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 							List<ModuleInfo> moduleList = ModuleManager.GetInstance().GetModuleList();
 							foreach (ModuleInfo module in moduleList)
 							{
-								// configPath is reassigned per module, so the vendor subfolder
-								// from one module carries on to the next module's test.
-								if (AppContext.getInstance().Instrument.IsGCInstrument() && !configPath.Trim().EndsWith(module.RCModuleRegistration.NLSVendorName.Trim(), true, System.Globalization.CultureInfo.InvariantCulture))
+								// Each module's path starts from the given configPath, with its own
+								// vendor subfolder added on GC instruments.
+								string modulePath = configPath;
+								if (AppContext.getInstance().Instrument.IsGCInstrument() && !modulePath.Trim().EndsWith(module.RCModuleRegistration.NLSVendorName.Trim(), true, System.Globalization.CultureInfo.InvariantCulture))
 								{
-									configPath = System.IO.Path.Combine(configPath.Trim(), module.RCModuleRegistration.NLSVendorName.Trim());
+									modulePath = System.IO.Path.Combine(modulePath.Trim(), module.RCModuleRegistration.NLSVendorName.Trim());
 								}
 	
 								MethodFile methFile = new MethodFile();
 
 								// Load both, the XML and config XML from method
-								if (methFile.LoadMethod(configPath, module.ModuleAdapterInstance.DataAdapter.GetMethodStorageName()) == true)
+								if (methFile.LoadMethod(modulePath, module.ModuleAdapterInstance.DataAdapter.GetMethodStorageName()) == true)
 								{
 									if (methFile.ConfigXMLAvailable == true && string.IsNullOrEmpty(methFile.ConfigXML) == false)
 									{
@@ -2546,15 +2545,16 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 							 !AppContext.getInstance().Instrument.VariableExists("_SEQUENCEON") ||
 							 AppContext.getInstance().Instrument.SequenceRunning == true)
 						{
-							methodPath = (string)evarg.cmdParamList[0].Value;
+							string basePath = (string)evarg.cmdParamList[0].Value;
 							List<ModuleInfo> moduleList = ModuleManager.GetInstance().GetModuleList();
 							foreach (ModuleInfo module in moduleList)
 							{
 								// add module nls vendor name for GC Instrument
+								methodPath = basePath;
 								if (AppContext.getInstance().Instrument.IsGCInstrument())
 								{
-									// methodPath keeps growing across modules. Each GC module
-									// appends its vendor name to the previous module's path.
+									// Each GC module appends its vendor name to the given
+									// method path.
 									methodPath = System.IO.Path.Combine(methodPath, module.RCModuleRegistration.NLSVendorName);
 								}
 
@@ -3156,7 +3156,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 						}
 					
 						// finally evaluate values
-						module.ModuleAdapterInstance.ResourceCPHelper.GetResourceType(dataSource, resourceID);
+						cmdResult = module.ModuleAdapterInstance.ResourceCPHelper.GetResourceType(dataSource, resourceID);
 					}
 						break;						
 						#endregion
@@ -3167,7 +3167,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 						string deviceID=(string)evarg.cmdParamList[0].Value;
 						string dataSource=(string)evarg.cmdParamList[1].Value;
 						string resourceID=(string)evarg.cmdParamList[2].Value;
-						string registerName=(string)evarg.cmdParamList[3].Value;
+						string registerName=evarg.cmdParamList[3].Reg;
 
 						// device exists?
 						ModuleInfo module = ModuleManager.GetInstance().FindModule(deviceID);
@@ -3322,7 +3322,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 						}
 					
 						// finally evaluate values
-						module.ModuleAdapterInstance.ResourceCPHelper.GetResourceProviderType(dataSource, provider, resourceID);
+						cmdResult = module.ModuleAdapterInstance.ResourceCPHelper.GetResourceProviderType(dataSource, provider, resourceID);
 					}
 						break;						
 						#endregion
@@ -3334,7 +3334,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 						string dataSource=(string)evarg.cmdParamList[1].Value;
 						string provider=(string)evarg.cmdParamList[2].Value;
 						string resourceID=(string)evarg.cmdParamList[3].Value;
-						string registerName=(string)evarg.cmdParamList[4].Value;
+						string registerName=evarg.cmdParamList[4].Reg;
 
 						// device exists?
 						ModuleInfo module = ModuleManager.GetInstance().FindModule(deviceID);
