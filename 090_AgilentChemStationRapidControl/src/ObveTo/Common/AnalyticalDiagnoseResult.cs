@@ -47,6 +47,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                 }
                 catch (Exception exc)
                 {
+                    converter = null;
                     AppContext.getInstance().LogException(exc);
                 }
                 finally
@@ -217,9 +218,10 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
         {
             using (ScopeTracer tracer = new ScopeTracer(RawDataBase.m_TraceSource, "AnalyticalDiagResult::WriteData"))
             {
-                // Null data is ignored. Items that are not run diagnostic results, or that have no
-                // values, are skipped silently.
-                if (analyticalResultData == null) return;
+                // Null data is ignored, and so is all data when preparing the register failed.
+                // Items that are not run diagnostic results, or that have no values, are skipped
+                // silently.
+                if (analyticalResultData == null || converter == null) return;
 
                 foreach (var resultData in analyticalResultData.Data)
                 {
