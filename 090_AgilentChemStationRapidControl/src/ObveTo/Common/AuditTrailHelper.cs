@@ -184,6 +184,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                 {
                     chemAuditTrail.CancelTransaction(transactionID);
                 }
+                throw;
             }
             finally
             {
