@@ -680,8 +680,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                         PretreatmentXML = pretreatXML;
                     }
 
-                    // After the first successful load this value is already true, so later calls
-                    // do not rebuild ProcessIF from the new XML.
+                    // Reset first so that setting true always rebuilds ProcessIF from the new XML.
+                    SettingsLoaded = false;
                     SettingsLoaded = true;
                 }
 
@@ -729,8 +729,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                         PretreatmentXML = methodFile.PretreatXML;
                     }
 
-                    // As on the instrument side, a repeated true does not rebuild the process
-                    // interface.
+                    // A repeated true does not rebuild the process interface.
                     SettingsLoaded = true;
 
                     Fire_UpdateDataEvent();
