@@ -561,12 +561,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
 				// This part runs after the finally block, so it is reached only when preparation
 				// did not return early. For GC instruments, manual injection or an immediate run
-				// starts the run here unless the next run is a blank run.
+				// starts the run here unless the next run is a blank run or the application has
+				// already started it.
 				if (Agilent.ChemStation.RapidControl.Common.AppContext.getInstance().Instrument.IsGCInstrument())
 				{
 					if (IsManualInjectionActive() || IsImmediateRun())
 					{
-						if (!IsNextRunBlankRun())
+						if (!IsNextRunBlankRun() && !m_RunStartEvent.WaitOne(0, false))
 						{
 							DoStartRun();
 						}
@@ -574,7 +575,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 				}
 				else
 				{
-					if (IsImmediateRun() && !IsNextRunBlankRun())
+					if (IsImmediateRun() && !IsNextRunBlankRun() && !m_RunStartEvent.WaitOne(0, false))
 					{
 						DoStartRun();
 					}
