@@ -122,10 +122,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 {
 
                     //Add device & get unified instrument no.
+                    // The number is the lowest one not held by a registered device, so the first
+                    // device gets 1 and the third gets 3. Removing a device does not renumber the remaining ones.
+                    int nUnifiedInstrumentNumber = 1;
+                    while (m_UnifiedControlDevices.Exists(d => d.GetUnifiedDeviceNumber() == nUnifiedInstrumentNumber))
+                        nUnifiedInstrumentNumber++;
                     m_UnifiedControlDevices.Add(device);
-                    // The number is the list count after adding, so the first device gets 1 and
-                    // the third gets 3. Removing a device does not renumber the remaining ones.
-                    int nUnifiedInstrumentNumber = m_UnifiedControlDevices.Count;
 
                     device.InitUnifiedControlDevice(this, nUnifiedInstrumentNumber, m_UnifiedControlIF);
                 }
