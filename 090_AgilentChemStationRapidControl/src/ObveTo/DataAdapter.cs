@@ -1397,7 +1397,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                                 if (bResolved)
                                 {
-                                    WriteMethodAuditTrail(m_MethodFile.PretreatXML, strResolvedTemp, string.Format(Properties.Resources.STR_AUDIT_RESOLUTION_PREFIX, m_ModuleInfo.ConfigModuleInfo.ModuleDisplayName), true);
+                                    WritePretreatAuditTrail(m_MethodFile.PretreatXML, strResolvedTemp, string.Format(Properties.Resources.STR_AUDIT_RESOLUTION_PREFIX, m_ModuleInfo.ConfigModuleInfo.ModuleDisplayName), true);
                                     SetMethodDirty();
                                     m_MethodFile.PretreatXML = strResolvedTemp;
                                 }
