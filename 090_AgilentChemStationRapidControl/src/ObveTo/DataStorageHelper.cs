@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Globalization;
+using System.Threading;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.DataHelper;
 using Agilent.ChemStation.RapidControl.Diagnostics;
@@ -29,8 +30,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
     /// <param name="data">Will return the requested driver data.</param>
     public static void RequestDriverData(int instrumentId, string id, IRCDriverDataOptions options, ref IRCDriverData data, ref int cookie)
     {
-      // One lock covers the lookup, the cookie allocation and the read, so two callers cannot lock
-      // the same key at once.
+      // One lock covers the lookup, the cookie allocation and the read (the host registry read
+      // on the core thread runs without it), so two callers cannot lock the same key at once.
       lock (ThisLock)
       {
         using (ScopeTracer scopeTracer = new ScopeTracer(TraceSource, "DataStorageHelper::RequestDriverData"))
@@ -187,7 +188,18 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         // The out value comes back through the args array after the call is marshalled to the core
         // thread.
         object[] args = new object[] { ID, data };
-        bool retVal = (bool)AppContext.CoreInvoker.Invoke(new DopRequestDriverDataDelegate(DopRequestDriverData), args);
+        // Callers hold ThisLock here. It is released while the core thread runs the read, so that
+        // thread can enter the public methods, and taken again before returning.
+        bool retVal;
+        Monitor.Exit(ThisLock);
+        try
+        {
+          retVal = (bool)AppContext.CoreInvoker.Invoke(new DopRequestDriverDataDelegate(DopRequestDriverData), args);
+        }
+        finally
+        {
+          Monitor.Enter(ThisLock);
+        }
         data = (string)args[1];
         return retVal;
       }
