@@ -15,6 +15,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 	internal class FullSequenceValidation : FullSequence, IDisposable
 	{
 		bool m_bStarted;
+		bool m_bValidationOpen;
 		public FullSequenceValidation(RCProcessIF processIF, ModuleInfo moduleInfo)
 		{
 			using (ScopeTracer tracer = new ScopeTracer(m_TraceSource, "FullSequenceValidation::FullSequenceValidation") )
@@ -84,10 +85,11 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		{
 			using (ScopeTracer tracer = new ScopeTracer(m_TraceSource, "FullSequenceValidation::End") )
 			{
-                if (m_bStarted)
+                if (m_bValidationOpen)
 				{
 					m_ProcessIF.IRCProcessIFFullSequenceBase_EndSequenceValidation();
 					m_bStarted = false;
+					m_bValidationOpen = false;
 				}
 			}
 		}
@@ -104,6 +106,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 				// The module is told validation begins before Prepare runs, so End must still be
 				// called even when Start returns false.
 				m_ProcessIF.IRCProcessIFFullSequenceBase_StartSequenceValidation();
+				m_bValidationOpen = true;
 
 				// m_bStarted is true only when Prepare both built the collections and handed the
 				// sequence to the module.
