@@ -624,11 +624,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 TempProcessIFHelper.ReleaseAllInstances();
             }
 
-            // Must be done because the base class's Dispose() will use this netTraceSource,
-            // but the staticTraceSource object will also be disposed in base.Dispose()
-            // so this object reference will also become invalid
-            staticTraceSource = null;
-
             m_ModuleConfig = null;
             m_MethodFile = null;
 

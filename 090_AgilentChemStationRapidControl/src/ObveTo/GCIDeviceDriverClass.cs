@@ -797,10 +797,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
           m_ModuleManager.Dispose();
           m_ModuleManager = null;
         }
-        m_TraceSource = null;
-
-        m_Settings = null;
-
         GC.SuppressFinalize(this);
 
         m_bDisposed = true;

@@ -25,8 +25,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
     public class GCIModuleConfiguration : IGCINetModuleConfig, IDisposable
     {
         /// <summary>
-        /// Static, so every instance shares this trace source; Dispose sets it to null for all of
-        /// them, and later ScopeTracer calls in any instance then receive null.
+        /// Static, so every instance shares this trace source.
         /// </summary>
         private static TraceSource m_TraceSource = new TraceSource("ObveTo.ChemStationGenericControlIF");
         private CONFIG_PARAMS m_ConfigParams;
@@ -187,9 +186,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             // Check to see if Dispose has already been called.
             if (!this.m_bDisposed)
             {
-                // Release trace source
-                m_TraceSource = null;
-
                 // Remember that the object has been disposed.
                 this.m_bDisposed = true;
                 // No finalizer is declared here, so this call has no effect unless a derived class
