@@ -31,8 +31,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         private CONFIG_PARAMS m_ConfigParams;
         /// <summary>
         /// Sized to the number of configured modules, but only the slots whose import ID resolves
-        /// in the registration get filled. Trailing slots can stay as default structs and
-        /// GetDeviceCount still counts them.
+        /// in the registration get filled. The array is then trimmed to the filled slots.
         /// </summary>
         private CONFIG_DEVICEINFO[] m_DetectedDevices;
         private CONFIG_INITIALIZATION_MODE m_Mode;
@@ -161,6 +160,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 nDriverCount++;
                             }
                         }
+                        Array.Resize(ref m_DetectedDevices, nDriverCount);
                     }
 
                     // Saved on every successful pass, even with no configured modules, so a config
@@ -211,8 +211,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 {
                     if (m_DetectedDevices != null)
                     {
-                        // Reports the array length, which counts unfilled slots when some modules
-                        // were skipped during detection.
+                        // Reports the array length, which matches the number of detected devices.
                         nDeviceCount = m_DetectedDevices.Length;
                     }
                 }
