@@ -355,9 +355,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             }
             if (IsInternalInjectorActive())
             {
-                // Throws a null reference if the active supported location is no longer among the
-                // available ones.
-                return GetActiveInjectLocationType().LocationID;
+                // Falls through to the exception below if the active supported location is no
+                // longer among the available ones.
+                IRCInjectLocationType activeLocation = GetActiveInjectLocationType();
+                if (activeLocation != null)
+                {
+                    return activeLocation.LocationID;
+                }
             }
 
             throw new RapidControlAdapterException("GetActiveInjectLocationID: active injector not found!");
