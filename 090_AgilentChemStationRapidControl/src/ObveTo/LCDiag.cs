@@ -278,7 +278,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 bool bDoNotAppend = false;
                 // Net effect: a measurement curve with no values set is skipped, while a
                 // non-measurement curve is always stored.
-                if (UsedColumns > 0 || !IsMeasurementCurve)
+                if (IsMeasurementCurve)
                 {
                     if (UsedColumns <= 0 && IsMeasurementCurve)
                     {
