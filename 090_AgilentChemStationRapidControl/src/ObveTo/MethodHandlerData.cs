@@ -122,7 +122,10 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 m_strMethodConfigPath = AppContext.getInstance().Method.ConfigMethodPath;
 
                 // get Methods sub dir
-                m_strMethodSubDirectory = moduleInfo.RCModuleRegistration.NLSVendorName;
+                if (moduleInfo.RCModuleRegistration != null)
+                {
+                    m_strMethodSubDirectory = moduleInfo.RCModuleRegistration.NLSVendorName;
+                }
 
                 // get Method Storage File Name
                 xmlString = string.Empty;
