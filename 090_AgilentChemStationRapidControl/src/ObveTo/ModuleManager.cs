@@ -507,15 +507,16 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         #endregion
 
         /// <summary>
-        /// The next number is the count of existing instances plus 1. With instances 1 and 3
-        /// registered, this returns 3 and collides, because it does not look for gaps.
+        /// The next number is the lowest instance number, starting at 1, that no registered
+        /// instance of the module uses. With instances 1 and 3 registered, this returns 2.
         /// </summary>
         public long GetNextFreeModuleInstanceNumber(String ModuleID)
         {
             long nextInstance = 1;
             List<ModuleInfo> Instances = FindAllModulesWithID(ModuleID);
             if (Instances != null)
-                nextInstance = Instances.Count + 1;
+                while (Instances.Exists(m => m.ModuleInstanceNumber == nextInstance))
+                    nextInstance++;
             return nextInstance;
         }
 
