@@ -109,7 +109,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing.DriverRes
             // Set whether or not disposing is true, so a later call skips the cleanup above.
             disposed = true;
 
-            Dispose();
+            base.Dispose(disposing);
         }
 
 
