@@ -330,13 +330,16 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
         /// <param name="e">Event arguments.</param>
         private void buttonAction_Click(object sender, EventArgs e)
         {
-            // The branch is chosen by the method settings' resolution state, even when this panel
-            // shows pretreatment. Automatic and Manual show details, and every other state
+            // The branch is chosen by the resolution state of the settings this panel shows.
+            // Automatic and Manual show details, and every other state
             // attempts a manual resolution.
-            if ((this.moduleMethod.MethodSettingsAccess.ResolutionState == EResolutionState.Automatic) ||
-                (this.moduleMethod.MethodSettingsAccess.ResolutionState == EResolutionState.Manual))
+            IInternalResolvableSettings shownSettings = (this.settingsType == SettingsType.Pretreatment) ?
+                (IInternalResolvableSettings)this.moduleMethod.PretreatmentSettingsAccess :
+                (IInternalResolvableSettings)this.moduleMethod.MethodSettingsAccess;
+            if ((shownSettings.ResolutionState == EResolutionState.Automatic) ||
+                (shownSettings.ResolutionState == EResolutionState.Manual))
             {
-                using (ResolutionInfoDialog details = new ResolutionInfoDialog(this.moduleMethod.MethodSettingsAccess, 
+                using (ResolutionInfoDialog details = new ResolutionInfoDialog(shownSettings, 
                                                                                this.moduleMethod.ModuleConfig.DeviceConfig.ModuleDisplayName))
                 {
                     details.ShowDialog(this);
@@ -344,9 +347,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
             }
             else
             {
-                // hostedControl is dereferenced without a null check here. The button is visible
-                // for Failed, so this assumes a control was hosted.
-                if (this.hostedControl.IsConsistent())
+                // The button is visible for Failed even when no control was hosted, so the
+                // hosted control is checked before use.
+                if ((this.hostedControl != null) && this.hostedControl.IsConsistent())
                 {
                     if (this.settingsType == SettingsType.Methods)
                     {
