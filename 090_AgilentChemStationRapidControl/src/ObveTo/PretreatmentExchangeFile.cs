@@ -89,6 +89,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 			// Use a Mutex for exclusive access. The other threads/processes have to wait until the here eventually opened
 			// file will be closed again.
 			string strMutexName = strFilePath.Replace('\\', '_');
+			strMutexName = strMutexName.Replace(Path.DirectorySeparatorChar, '_');
+			strMutexName = strMutexName.Replace(Path.VolumeSeparatorChar, '_');
 			var mutex = new Mutex(false, strMutexName);
 			
 			try
