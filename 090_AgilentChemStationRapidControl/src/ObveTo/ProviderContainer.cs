@@ -1526,8 +1526,22 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         }
 
         /// <summary>
-        /// index addresses m_keyIdentifications and m_values together, so both arrays must share
-        /// the same order.
+        /// Returns the description whose ID matches the value at index in m_values, or null.
+        /// </summary>
+        private IRCKeyIdentification FindKeyIdentification(int index)
+        {
+            string id = (m_values[index] != null) ? m_values[index].ID : m_resourceIDs[index];
+            foreach (IRCKeyIdentification keyIdentification in m_keyIdentifications)
+            {
+                if (keyIdentification != null && keyIdentification.ID == id)
+                    return keyIdentification;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// index addresses m_values; the matching description is looked up in
+        /// m_keyIdentifications by ID.
         /// </summary>
         private void FillResourceValueIntoObject(Obj obj, int index)
         {
@@ -1535,11 +1549,15 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             if (m_keyIdentifications == null)
                 return;
 
-            string resourceKey = m_keyIdentifications[index].ID;
+            IRCKeyIdentification keyIdentification = FindKeyIdentification(index);
+            if (keyIdentification == null)
+                return;
+
+            string resourceKey = keyIdentification.ID;
             string stringValue = "";
             double resourceValue = 0;
 
-            if (m_keyIdentifications[index] is IRCKeyIdentificationCollection)
+            if (keyIdentification is IRCKeyIdentificationCollection)
             {
                 IRCKeyValueCollection value = (IRCKeyValueCollection)m_values[index];
                 Tab tab = obj.tab(value.ID);
@@ -1661,7 +1679,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                 }
             }
-            else if (m_keyIdentifications[index] is IRCKeyIdentificationBool)
+            else if (keyIdentification is IRCKeyIdentificationBool)
             {
                 // A null value writes 0, or an empty string for text resources.
                 if (m_values[index] != null)
@@ -1681,7 +1699,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                 }
             }
-            else if (m_keyIdentifications[index] is IRCKeyIdentificationDouble)
+            else if (keyIdentification is IRCKeyIdentificationDouble)
             {
                 if (m_values[index] != null)
                     resourceValue = Convert.ToDouble((m_values[index] as IRCKeyValueDouble).Value);
@@ -1699,7 +1717,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                 }
             }
-            else if (m_keyIdentifications[index] is IRCKeyIdentificationInt)
+            else if (keyIdentification is IRCKeyIdentificationInt)
             {
                 if (m_values[index] != null)
                     resourceValue = Convert.ToDouble((m_values[index] as IRCKeyValueInt).Value);
@@ -1717,7 +1735,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                 }
             }
-            else if (m_keyIdentifications[index] is IRCKeyIdentificationString)
+            else if (keyIdentification is IRCKeyIdentificationString)
             {
                 if (m_values[index] != null)
                     stringValue = Convert.ToString((m_values[index] as IRCKeyValueString).Value);
