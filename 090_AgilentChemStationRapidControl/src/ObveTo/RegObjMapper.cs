@@ -418,11 +418,11 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                         else if (tab.GetColType(colname) == DopFacade.Tab.ColTypes.t_LONGLONG)
                         {
-                            // The long, very long and unsigned kinds are all unboxed as int. For
-                            // these the unboxing succeeds only if the stored box really holds an
-                            // int; otherwise the cast throws and the whole table result turns into
-                            // an Exists=false entry.
-                            rowdata.Add(new RCKeyValueIntHelper(colname, (int)tab[row, colname]));
+                            // Long long and very long cells are unboxed as the long and ulong that
+                            // SetTabCell stores and then narrowed to int. The other long kinds are
+                            // unboxed as int; a box of another type throws and the whole table
+                            // result turns into an Exists=false entry.
+                            rowdata.Add(new RCKeyValueIntHelper(colname, (int)(long)tab[row, colname]));
                         }
                         else if (tab.GetColType(colname) == DopFacade.Tab.ColTypes.t_LONG)
                         {
@@ -430,17 +430,17 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         }
                         else if (tab.GetColType(colname) == DopFacade.Tab.ColTypes.t_MASSIVELONG)
                         {
-                            rowdata.Add(new RCKeyValueIntHelper(colname, (int)tab[row, colname]));
+                            rowdata.Add(new RCKeyValueIntHelper(colname, (int)(ulong)tab[row, colname]));
                         }
                         else if (tab.GetColType(colname) == DopFacade.Tab.ColTypes.t_SHORT)
                         {
-                            // Short and small cells are unboxed as short and then widened, because
-                            // a boxed short cannot be unboxed straight to int.
+                            // Short and small cells are unboxed as short and ushort and then
+                            // widened, because neither box can be unboxed straight to int.
                             rowdata.Add(new RCKeyValueIntHelper(colname, (int)(short)tab[row, colname]));
                         }
                         else if (tab.GetColType(colname) == DopFacade.Tab.ColTypes.t_SMALL)
                         {
-                            rowdata.Add(new RCKeyValueIntHelper(colname, (int)(short)tab[row, colname]));
+                            rowdata.Add(new RCKeyValueIntHelper(colname, (int)(ushort)tab[row, colname]));
                         }
                     }
 
