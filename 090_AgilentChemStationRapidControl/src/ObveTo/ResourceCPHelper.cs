@@ -1429,6 +1429,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 {
                                     // This mode copies descriptions and values into the register
                                     // once and does not keep them in step afterwards.
+                                    provider.GetResourceDescriptions();
+                                    provider.GetResourceValues();
                                     provider.FillResourceDescriptionsIntoRegister(
                                             strRegName,
                                             1,
