@@ -61,7 +61,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                         if (m_RegisteredTraces.ContainsKey(Trace))
                         {
                             int ChemStationSignalID = m_RegisteredTraces[Trace];
-                            UnregisterMonitorTrace(ChemStationSignalID);
+                            UnregisterMonitorUVSpectrumTrace(ChemStationSignalID);
                             m_RegisteredTraces.Remove(Trace);
                         }
                     }
@@ -718,7 +718,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 // If no start offset is available for the trace, 0 is used. The
                                 // start time is the offset plus the run delay: 0.5 + 1.2 gives
                                 // 1.7.
-                                if (! m_ControlAdapter.GetChromTraceDataStartOffset(Trace.TraceNumber, out Offset))
+                                if (m_ControlAdapter == null || ! m_ControlAdapter.GetChromTraceDataStartOffset(Trace.TraceNumber, out Offset))
                                     Offset = 0;
                                 double StartTime = Offset + Trace.RunDelayTime;
 
