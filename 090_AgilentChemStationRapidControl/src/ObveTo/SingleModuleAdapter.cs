@@ -420,7 +420,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         try
         {
           if (this.m_DriverItemAdapter != null)
-            this.m_DriverItemAdapter.OnApplicationUninitializing();
+            this.m_DriverItemAdapter.OnApplicationInitialized();
         }
         catch (Exception ex)
         {
@@ -429,7 +429,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
         try
         {
           if (this.m_BackgroundEditAdapter != null)
-            this.m_BackgroundEditAdapter.OnApplicationUninitializing();
+            this.m_BackgroundEditAdapter.OnApplicationInitialized();
         }
         catch (Exception ex)
         {
