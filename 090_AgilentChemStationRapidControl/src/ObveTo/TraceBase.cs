@@ -134,7 +134,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             {
                 // For RawData Specialized offline methodes, both can exist,
                 // but the value is only exported by TraceInfo - so ignore TraceRunInfo if there is not value
-                if (this.m_TraceRunInfo != null && this.m_TraceRunInfo.TraceName != null)
+                if (this.m_TraceRunInfo != null && this.m_TraceRunInfo.YAxisTitle != null)
                     return this.m_TraceRunInfo.YAxisTitle;
                 if (null != this.m_TraceInfo)
                     return this.m_TraceInfo.YAxisTitle;
