@@ -69,6 +69,26 @@ namespace InstrumentHost.Tests
         }
 
         /// <summary>
+        /// The method editor of one module, opened read-only, offers no OK, so nothing changed in
+        /// it is taken over.
+        /// </summary>
+        [Fact]
+        public void ReadOnlyMethodEditorOffersNoOk()
+        {
+            var command = Task.Run(() => core.Execute("RCEditMethod \"PMP1\", 1"));
+            var dialog = NextForm("ContainerDialog");
+            try
+            {
+                Assert.False(On(dialog, () => dialog.Controls.Find("cmdOK", true).Single().Enabled));
+            }
+            finally
+            {
+                On(dialog, () => dialog.Close());
+            }
+            Assert.True(command.Wait(TimeSpan.FromSeconds(30)));
+        }
+
+        /// <summary>
         /// The core loads a stored pump method that uses solvent channel 2, which the configured
         /// pump lacks: the pump driver adapts it to the configuration, and the host marks the
         /// core's method changed through the core's CPRequest.

@@ -1296,8 +1296,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     CombinedUserControl.Add(auxTraceUserControl, null, Resources.STR_AUXTRACES, Resources.AuxTrace, false);
                 }
 
-                ContainerDialog.DialogButtonInfo dialogButtonInfo = ContainerDialog.DialogButtonInfo.CreateDefaultButtonInfo();
-                if (!AppContext.getInstance().Instrument.IsOfflineInstrument &&
+                ContainerDialog.DialogButtonInfo dialogButtonInfo = ContainerDialog.DialogButtonInfo.CreateDefaultButtonInfo(bReadOnly);
+                if (!AppContext.getInstance().Instrument.IsOfflineInstrument && !bReadOnly &&
                     (m_ModuleInfo.RCModuleRegistration.Customization != null) &&
                     (m_ModuleInfo.RCModuleRegistration.Customization.MethodUI != null) &&
                     m_ModuleInfo.RCModuleRegistration.Customization.MethodUI.ShowUploadMethodButton)
