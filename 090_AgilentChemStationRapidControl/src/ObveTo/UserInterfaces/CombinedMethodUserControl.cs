@@ -210,9 +210,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 		public override bool ExecuteAction(string ActionID, out String[] errors)
 		{
 			StringList errorsList = new StringList();
-			bool bRet = false;
+			bool bRet = true;
 			String[] methodErrors;
-			// The result is true if at least one editor returned false. Errors from all editors
+			// The result is false if at least one editor returned false. Errors from all editors
 			// are collected.
 			foreach (DeviceInfo device in m_DeviceInfo)
 			{
@@ -220,7 +220,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 				{
 					if (methodErrors != null)
 						errorsList.AddRange(methodErrors); 
-					bRet = true;
+					bRet = false;
 				}
 			}
 			errors = errorsList.ToArray();
