@@ -139,6 +139,36 @@ namespace InstrumentHost.Tests
             }
         }
 
+        /// <summary>
+        /// The method differences viewer, with highlighting, marks in the stored method's listing
+        /// the last line, which the module's method lacks, although its text stands earlier in the
+        /// listing too.
+        /// </summary>
+        [Fact]
+        public void MethodDifferencesHighlightTheStoredMethodsExtraLastLine()
+        {
+            var viewerType = typeof(Agilent.ChemStation.RapidControl.Common.AppContext).Assembly
+                .GetType("Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces.MethodDiffViewer", true);
+            var stored = "Flow 1.000 mL/min\nStop time 5.00 min\nPost time Off\nStop time 5.00 min";
+            var module = "Flow 1.000 mL/min\nStop time 5.00 min\nPost time Off";
+            var styles = (System.Drawing.FontStyle[])Agilent.ChemStation.RapidControl.Common.AppContext.DefaultUIInvoker.Invoke(new Func<System.Drawing.FontStyle[]>(() =>
+            {
+                using (var viewer = (Control)Activator.CreateInstance(viewerType))
+                {
+                    viewerType.GetMethod("CompareMethods", new[] { typeof(string), typeof(string), typeof(bool) }).Invoke(viewer, new object[] { stored, module, true });
+                    var listing = (RichTextBox)viewer.Controls.Find("richTextBoxListing1", true).Single();
+                    int start = 0;
+                    return stored.Split('\n').Select(line =>
+                    {
+                        listing.Select(start, line.Length);
+                        start += line.Length + 1;
+                        return listing.SelectionFont.Style;
+                    }).ToArray();
+                }
+            }), null);
+            Assert.Equal(new[] { System.Drawing.FontStyle.Regular, System.Drawing.FontStyle.Regular, System.Drawing.FontStyle.Regular, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic }, styles);
+        }
+
         /// <summary>A method of the pump in the instrument's method folder with that flow.</summary>
         private string SaveMethod(string name, string flow)
         {

@@ -262,9 +262,10 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
         {
           for (int i = 0; i < it.deletedA; ++i)
           {
-            // Find selects the first occurrence of the line text, so a repeated line highlights
-            // its earlier copy instead of the changed one.
-            this.richTextBoxListing1.Find(this.origLines[it.StartA + i]);
+            // The changed line is selected by its line index, so a repeated line highlights
+            // the changed copy and not an earlier one.
+            int line = it.StartA + i;
+            this.richTextBoxListing1.Select(GetLineStart(this.richTextBoxListing1, line), this.origLines[line].TrimEnd('\r').Length);
             this.richTextBoxListing1.SelectionBackColor = Color.Yellow;
             if (this.richTextBoxListing1.SelectionFont != null)
             {
@@ -273,7 +274,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
           }
           for (int i = 0; i < it.insertedB; ++i)
           {
-            this.richTextBoxListing2.Find(this.modLines[it.StartB + i]);
+            int line = it.StartB + i;
+            this.richTextBoxListing2.Select(GetLineStart(this.richTextBoxListing2, line), this.modLines[line].TrimEnd('\r').Length);
             this.richTextBoxListing2.SelectionBackColor = Color.Yellow;
             if (this.richTextBoxListing2.SelectionFont != null)
             {
@@ -294,6 +296,19 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 		{
 			CompareMethods(original, modified, /* No difference highlighting */ false);
 		}
+
+    /// <summary>
+    /// The index of the first character of a line of the box's text. GetFirstCharIndexFromLine
+    /// counts the lines as wrapped on screen, so it is not used.
+    /// </summary>
+    private static int GetLineStart(RichTextBox box, int line)
+    {
+      string text = box.Text;
+      int start = 0;
+      for (int i = 0; i < line; ++i)
+        start = text.IndexOf('\n', start) + 1;
+      return start;
+    }
 
     public void ScrollToNext()
     {
@@ -322,7 +337,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
 
       //Scroll to Highlight...
 
-      this.richTextBoxListing2.Find(this.modLines[currentLine]);
+      this.richTextBoxListing2.Find(this.modLines[Math.Min(currentLine, this.modLines.Length - 1)]);
       this.richTextBoxListing2.ScrollToCaret();
     }
 
@@ -351,7 +366,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
       }
 
 
-      this.richTextBoxListing2.Find(this.modLines[currentLine]);
+      this.richTextBoxListing2.Find(this.modLines[Math.Min(currentLine, this.modLines.Length - 1)]);
       this.richTextBoxListing2.ScrollToCaret();
     }
 
