@@ -83,11 +83,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             m_StatusUI.DirectControl += new DirectControlEventHandler(m_StatusUI_DirectControl);
             m_StatusUI.DriverRequest += new DriverRequestEventHandler(m_StatusUI_DriverRequest);
 
-            if (m_StatusUI.IsIRCUIStatusBaseSupported())
-            {
-                m_StatusUI.IRCUIStatusBase_SetConfigSettings(m_ConfigSettings);
-            }
-
             UpdateConfig();
             UpdateStatus();
 

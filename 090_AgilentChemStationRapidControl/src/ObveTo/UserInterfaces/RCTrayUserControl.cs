@@ -119,10 +119,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             // paired or messages are forwarded twice.
             m_TrayUI.LogEntry += m_TrayUI_LogEntry;
 
-            if (m_TrayUI.IsIRCUITrayBaseSupported())
-            {
-                m_TrayUI.IRCUITrayBase_SetConfigSettings(m_ConfigSettings);
-            }
+            // UpdateData only forwards while loaded, so the config cached before load is pushed
+            // here, before the legend and the bookmark, and the status further below.
+            UpdateConfig();
             
             // set the defaults legend values
             List<IRCLegendElement> arrLegend = new List<IRCLegendElement>();
@@ -140,9 +139,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
                 m_TrayUI.IRCBookmark_NavigateTo( m_Bookmark ); 
             }
 
-            // UpdateData only forwards while loaded, so config and status cached before load are
-            // pushed here.
-            UpdateConfig();
             UpdateStatus();
             UpdateUI();
 
