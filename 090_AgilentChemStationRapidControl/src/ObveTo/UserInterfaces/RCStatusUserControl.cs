@@ -19,7 +19,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
         string m_StatusSettings;
         /// <summary>
         /// These flags separate "never received" from a received null value, so nothing is pushed
-        /// to the hosted control before UpdateData has delivered data.
+        /// to the hosted control before UpdateData or the StatusXML setter has delivered data.
         /// </summary>
         bool m_bConfigSettingsAvailable;
         bool m_bStatusSettingsAvailable;
@@ -58,11 +58,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
             InitializeComponent();
         }
 
-        /// <summary>
-        /// This setter does not set m_bStatusSettingsAvailable. The value is therefore forwarded
-        /// only if UpdateData has already delivered status at least once.
-        /// </summary>
-        public string StatusXML { set { m_StatusSettings = value; UpdateStatus();}}
+        public string StatusXML { set { m_bStatusSettingsAvailable = true; m_StatusSettings = value; UpdateStatus();}}
 
         /// <summary>
         /// Checks for unsaved data (i.e. not saved in the instrument config in the Methode and Run Control View) 

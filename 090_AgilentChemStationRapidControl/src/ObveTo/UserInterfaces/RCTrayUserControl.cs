@@ -35,8 +35,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
         private string m_StatusSettings = null;
 
         /// <summary>
-        /// These flags separate "never received" from a received null or empty XML. Only UpdateData
-        /// sets them.
+        /// These flags separate "never received" from a received null or empty XML. UpdateData and
+        /// the StatusXML setter set them.
         /// </summary>
         private bool m_bConfigSettingsAvailable = false;
         private bool m_bStatusSettingsAvailable = false;
@@ -66,6 +66,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.UserInterfaces
         {
             set 
             {
+                m_bStatusSettingsAvailable = true;
                 m_StatusSettings = value;
                 UpdateStatus();
             }
