@@ -67,9 +67,9 @@ namespace Agilent.ChemStation.Services
 
 		public bool ChangeUser()
 		{
+			IAuthenticationCredential oldCredentials = null;
 			try
 			{
-				IAuthenticationCredential oldCredentials;
 				// Each round snapshots the current credentials. A failed or cancelled login leaves
 				// the loop and restores them. A user without access to this instrument is
 				// rejected, the previous credentials are restored, and the prompt repeats.
@@ -101,6 +101,17 @@ namespace Agilent.ChemStation.Services
 			catch (Exception ex)
 			{
 				traceSource.TraceException(ex);
+				if (oldCredentials != null)
+				{
+					try
+					{
+						AuthenticationService.Credentials = oldCredentials;
+					}
+					catch (Exception restoreEx)
+					{
+						traceSource.TraceException(restoreEx);
+					}
+				}
 			}
 			return false;
 
@@ -392,6 +403,11 @@ namespace Agilent.ChemStation.Services
 						try
 						{
 							loggedIn = Login() && AuthenticationService.IsAuthenticated;
+						}
+						catch (Exception ex)
+						{
+							traceSource.TraceException(ex);
+							loggedIn = false;
 						}
 						finally
 						{
