@@ -174,13 +174,16 @@ namespace Agilent.ChemStation.LogicalInstrument
         public object GetService(Type serviceType)
         {
             // Providers are asked in dictionary order, and the first non-null answer wins. This
-            // loop does not take the dictionary lock that Register and Unregister hold.
-            foreach (IServiceProvider serviceProvider in this.serviceProviderDictionary.Values)
+            // loop takes the dictionary lock that Register and Unregister hold.
+            lock (this.serviceProviderDictionary)
             {
-                object serviceObject = serviceProvider.GetService(serviceType);
-                if (serviceObject != null)
+                foreach (IServiceProvider serviceProvider in this.serviceProviderDictionary.Values)
                 {
-                    return serviceObject;
+                    object serviceObject = serviceProvider.GetService(serviceType);
+                    if (serviceObject != null)
+                    {
+                        return serviceObject;
+                    }
                 }
             }
 
@@ -256,8 +259,7 @@ namespace Agilent.ChemStation.LogicalInstrument
 
         /// <summary>
         /// This raises the configuration event synchronously on the calling thread, while the lock
-        /// is held, and does not rebuild the module list. Modules from the removed provider stay in
-        /// Modules until the next rebuild.
+        /// is held, after rebuilding the module list so modules from the removed provider are gone.
         /// </summary>
         private void UnregisterModuleProvider(IChemLogicalInstrumentModuleProviderService provider)
         {
@@ -267,6 +269,7 @@ namespace Agilent.ChemStation.LogicalInstrument
                 {
                     provider.ModuleConfigurationChanged -= this.ModuleProvider_ModuleConfigurationChanged;
                     this.moduleProviderList.Remove(provider);
+                    this.UpdateModuleList();
                     if (this.InstrumentConfigurationChanged != null)
                     {
                         this.InstrumentConfigurationChanged(this);
