@@ -45,6 +45,7 @@ namespace Agilent.ChemStation.LogicalInstrument
         private static Obj objLogicalInst;
         private static RegLib regLib;
         private static Reg regLogicalInst;
+        private static LogicalInstrumentDopRollout moduleTableOwner;
 
         #endregion
 
@@ -338,6 +339,7 @@ namespace Agilent.ChemStation.LogicalInstrument
                     // modules stay paired. Clearing one without the other would let
                     // UpdateModuleStatus read a module from an earlier configuration.
                     moduleRowMapping.Clear();
+                    moduleTableOwner = this;
                     if (objLogicalInst.tab(TabModuleInfo).Exists)
                     {
                         objLogicalInst.DeleteTable(TabModuleInfo);
@@ -420,6 +422,13 @@ namespace Agilent.ChemStation.LogicalInstrument
             {
                 Debug.WriteLine("LogicalInstrumentDopRollout:UpdateModuleStatus(): InvokeRequired");
                 HpCore.getInstance().Invoke(new Action(UpdateModuleStatus));
+                return;
+            }
+
+            // The shared table holds the rows of whichever instance built it last; only that
+            // instance's mapping matches those rows.
+            if (moduleTableOwner != this)
+            {
                 return;
             }
 
