@@ -61,6 +61,17 @@ namespace LogicalInstrument.Tests
         }
 
         [Fact]
+        public void ContinuedInstrumentLogEntryIsJoinedWithinItsOwnSource()
+        {
+            var hub = (IMessengerHub)core.Services.GetService(typeof(IMessengerHub));
+            hub.Publish(new InstrumentLogMessage(this) { SourceName = "Pump", Message = "Pressure>" });
+            hub.Publish(new InstrumentLogMessage(this) { SourceName = "Sampler", Message = "Door open" });
+            hub.Publish(new InstrumentLogMessage(this) { SourceName = "Pump", Message = " limit exceeded" });
+
+            Assert.True(CoreFixture.WaitFor(() => Parameter("Sampler") == "Door open" && Parameter("Pump") == "Pressure limit exceeded"));
+        }
+
+        [Fact]
         public void MonitoringAndItsViewAreGotAndSetThroughCP()
         {
             var view = (IMonitoringView)core.Services.GetService(typeof(IMonitoringView));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -15,9 +16,9 @@ namespace Agilent.ChemStation.Monitoring.Monitors
     public class InstrumentLogMonitor : MonitorBase
     {
         /// <summary>
-        /// Holds the first part of a message with >continues<.
+        /// Holds the first part of a message with >continues<, per instrument and source.
         /// </summary>
-        private static string messagePart1;
+        private readonly ConcurrentDictionary<string, string> messagePart1 = new ConcurrentDictionary<string, string>();
 
         public InstrumentLogMonitor()
             : base()
@@ -35,18 +36,19 @@ namespace Agilent.ChemStation.Monitoring.Monitors
         private void LogEventHandler(InstrumentLogMessage message)
         {
             var localMessage = message.Message;
+            var sourceKey = message.InstrumentId + "|" + message.SourceName;
+            string pendingPart;
 
-            if (messagePart1 != null)
+            if (messagePart1.TryRemove(sourceKey, out pendingPart))
             {
-                localMessage = messagePart1 + localMessage;
-                messagePart1 = null;
+                localMessage = pendingPart + localMessage;
             }
 
             // A trailing '>' marks an entry that continues; it is stripped, the rest is held and
             // nothing is sent. For example "A>" then "B" sends "AB".
             if (localMessage.EndsWith(">", StringComparison.Ordinal))
             {
-                messagePart1 = localMessage.Substring(0, localMessage.Length - 1);
+                messagePart1[sourceKey] = localMessage.Substring(0, localMessage.Length - 1);
                 return;
             }
 
