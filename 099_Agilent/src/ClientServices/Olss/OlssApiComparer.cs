@@ -27,8 +27,8 @@ namespace Agilent.ClientServices.Olss
         }
 
         /// <summary>
-        /// The hash comes from the instance itself, so two instances that Equals calls equal can
-        /// still hash differently.
+        /// The hash comes from the connected user id, or is a constant when disconnected, so
+        /// two instances that Equals calls equal hash alike.
         /// </summary>
         public int GetHashCode(IOlssApi obj)
         {
@@ -37,7 +37,12 @@ namespace Agilent.ClientServices.Olss
                 throw new ArgumentNullException("obj");
             }
 
-            return obj.GetHashCode();
+            if (!obj.IsConnected)
+            {
+                return 0;
+            }
+
+            return obj.Connection.CurrentUser.UserId.GetHashCode();
         }
 
         #endregion
