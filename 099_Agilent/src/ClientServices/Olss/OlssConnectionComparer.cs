@@ -46,10 +46,8 @@ namespace Agilent.ClientServices.Olss
                 throw new ArgumentNullException("obj");
             }
 
-            // Uses the reference hash, which does not agree with Equals: equal but distinct
-            // connections usually hash differently, so hashed collections will not treat them as
-            // the same.
-            return obj.GetHashCode();
+            // Combines the URI hash and the case-insensitive user name hash, which agrees with Equals.
+            return obj.ConnectionUri.GetHashCode() ^ StringComparer.OrdinalIgnoreCase.GetHashCode(obj.CurrentUser.UserName);
         }
     }
 }
