@@ -247,9 +247,9 @@ namespace Agilent.ClientServices.Olss
             {
                 // Split never returns null; the null check has no effect.
                 var values = notification.Message.Split('|');
-                // Fewer than four fields returns early and leaves instrumentState and the stored
+                // Fewer than five fields returns early and leaves instrumentState and the stored
                 // fields unchanged.
-                if ((values == null) || (values.GetLength(0) <= 3))
+                if ((values == null) || (values.GetLength(0) <= 4))
                 {
                     return "Invalid ChemStation state";
                 }
@@ -757,8 +757,7 @@ namespace Agilent.ClientServices.Olss
         #region Helper Methods/Nested Classes
 
         /// <summary>
-        /// The notification thread is not stopped here. It is a background thread, and its wait
-        /// handles are closed underneath it.
+        /// The notification thread is stopped before its wait handles are closed.
         /// </summary>
         private void Dispose(bool disposing)
         {
@@ -766,6 +765,8 @@ namespace Agilent.ClientServices.Olss
             {
                 if (disposing)
                 {
+                    StopNotificationThread();
+
                     if (olssSyncEvents != null)
                     {
                         try
