@@ -54,6 +54,10 @@ namespace Agilent.Configuration
 
                 var entity = GetEntity(olssApi, property);
                 var dictionary = GetContainer(entity, property);
+                if (dictionary == null)
+                {
+                    continue;
+                }
 
                 string settingValueString = null;
                 traceSource.TraceEvent(TraceEventType.Verbose, 0, string.Format(CultureInfo.InvariantCulture, DiagnosticsResources.OlssSettingsProviderReadingX0FromX1X2, property.Name, entity.GetType().Name, dictionary.GetType().Name));
@@ -80,8 +84,12 @@ namespace Agilent.Configuration
                 {
                     var entity = GetEntity(olssApi, setting.Property);
                     var dictionary = GetContainer(entity, setting.Property);
+                    if (dictionary == null)
+                    {
+                        continue;
+                    }
                     traceSource.TraceEvent(TraceEventType.Verbose, 0, string.Format(CultureInfo.InvariantCulture, DiagnosticsResources.OlssSettingsProviderWriteX0X1ToX2X3, setting.Name, setting.SerializedValue, entity.GetType().Name, dictionary.GetType().Name));
-                    dictionary.Set(setting.Name, setting.SerializedValue.ToString());
+                    dictionary.Set(setting.Name, setting.SerializedValue != null ? setting.SerializedValue.ToString() : null);
                 }
                 else
                 {
@@ -107,7 +115,7 @@ namespace Agilent.Configuration
         {
             Entity entity = null;
 
-            if (olssApi.IsConnected)
+            if (olssApi != null && olssApi.IsConnected)
             {
                 if (property.Attributes.Contains(typeof(ApplicationScopedSettingAttribute)))
                 {
@@ -141,6 +149,10 @@ namespace Agilent.Configuration
         private static IMixedDictionary GetContainer(Entity entity, SettingsProperty property)
         {
             IMixedDictionary container = null;
+            if (entity == null)
+            {
+                return container;
+            }
             if (property.Attributes.Contains(typeof(UserScopedSettingAttribute)))
             {
                 container = entity.UserSettings;
