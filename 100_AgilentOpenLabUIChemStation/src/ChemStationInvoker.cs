@@ -583,7 +583,7 @@ namespace Agilent.OpenLab.UI.ChemStation
             try
             {
                 messageLength = NativeMethods.FormatMessage(
-                    NativeMethods.FORMAT_MESSAGE_FROM_HMODULE | NativeMethods.FORMAT_MESSAGE_FROM_SYSTEM,
+                    NativeMethods.FORMAT_MESSAGE_FROM_HMODULE | NativeMethods.FORMAT_MESSAGE_FROM_SYSTEM | NativeMethods.FORMAT_MESSAGE_IGNORE_INSERTS,
                     NativeMethods.LoadLibrary("ntdll.dll"),
                     unchecked((uint)errorCode), 
                     0,
@@ -608,6 +608,7 @@ namespace Agilent.OpenLab.UI.ChemStation
         internal const int FORMAT_MESSAGE_FROM_SYSTEM = 0x00001000;
         internal const int FORMAT_MESSAGE_ARGUMENT_ARRAY = 0x00002000;
         internal const int FORMAT_MESSAGE_FROM_HMODULE = 0x00000800;
+        internal const int FORMAT_MESSAGE_IGNORE_INSERTS = 0x00000200;
 
         [DllImport("kernel32.dll", CharSet=CharSet.Unicode, SetLastError=true)]
         internal extern static uint FormatMessage(uint dwFlags, IntPtr lpSource, uint dwMessageId, uint dwLanguageId, [Out] StringBuilder lpBuffer,
