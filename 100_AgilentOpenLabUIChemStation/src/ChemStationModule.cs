@@ -176,6 +176,7 @@ namespace Agilent.OpenLab.UI.ChemStation
                     // because its ChemStation configuration could not be removed afterwards.
                     eventContainer.IsEventCanceled = true;
                     eventContainer.Reason = Properties.Resources.String_NoDeleteAlreadyConfigured;
+                    instrumentIdForDeletion = null;
                     return;
                 }
                 else
@@ -188,6 +189,7 @@ namespace Agilent.OpenLab.UI.ChemStation
                     {
                         eventContainer.IsEventCanceled = true;
                         eventContainer.Reason = Properties.Resources.String_NoChangeAccessedInstrument;
+                        instrumentIdForDeletion = null;
                         return;
                     }
                     else
@@ -198,6 +200,7 @@ namespace Agilent.OpenLab.UI.ChemStation
                         {
                             eventContainer.IsEventCanceled = true;
                             eventContainer.Reason = Properties.Resources.String_NoChangeRunningInstrument;
+                            instrumentIdForDeletion = null;
                             return;
                         }
                     }
@@ -216,6 +219,8 @@ namespace Agilent.OpenLab.UI.ChemStation
             if (instrumentIdForDeletion != null)
             {
                 ChemStationInvoker.DeleteInstrument(instrumentIdForDeletion, chemStationControllerForDeletion);
+                instrumentIdForDeletion = null;
+                chemStationControllerForDeletion = null;
             }
         }
 

@@ -267,5 +267,31 @@ namespace ControlPanel.Tests
                 Assert.Equal("/command:deleteinstrument execute 1", lab.LauncherArguments);
             }
         }
+
+        [Fact]
+        public void Delete_OfAnotherInstrumentAfterARefusedOrAFinishedDeletionLeavesChemStationAlone()
+        {
+            using (var lab = new Lab())
+            {
+                var deleting = ServiceFactory.Events.GetEvent<InstrumentDeletingEvent>();
+                var deleted = ServiceFactory.Events.GetEvent<InstrumentDeletedEvent>();
+                var other = SharedServicesServer.AddInstrument("2", "GC 1");
+
+                var loaded = new CancellableEventContainer<Instrument>(lab.Instrument);
+                deleting.Publish(loaded);
+                Assert.True(loaded.IsEventCanceled);
+                Lab.Run(() => deleted.Publish(new DeletedEntityContainer(other)));
+                Assert.Null(lab.LauncherArguments);
+
+                lab.Instrument.Status.State = InstrumentState.Ready;
+                lab.Instrument.Status.Update(TimeSpan.MaxValue);
+                deleting.Publish(new CancellableEventContainer<Instrument>(lab.Instrument));
+                Lab.Run(() => deleted.Publish(new DeletedEntityContainer(lab.Instrument)));
+                Assert.Equal("/command:deleteinstrument execute 1", lab.LauncherArguments);
+                File.Delete(Path.Combine(lab.Folder, "args.txt"));
+                Lab.Run(() => deleted.Publish(new DeletedEntityContainer(other)));
+                Assert.Null(lab.LauncherArguments);
+            }
+        }
     }
 }
