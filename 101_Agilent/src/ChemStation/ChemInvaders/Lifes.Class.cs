@@ -35,7 +35,7 @@ namespace Agilent.ChemStation.ChemInvaders
             Rectangle rc = new Rectangle(
                 Position.X,
                 Position.Y,
-                ((int)MyFont.SizeInPoints)*(Count.ToString().Length),
+                ((int)MyFont.SizeInPoints)*(("Lifes: " + Count.ToString()).Length),
                 MyFont.Height);
 
             return rc;
