@@ -111,6 +111,30 @@ namespace Dialogs.Tests
         }
 
         [Fact]
+        public void RemovingTheSelectedModuleDisablesTheButtonsThatNeedASelection()
+        {
+            TestProvider.Saved[1] = new[] { TestProvider.Configured("PUMP", "LCTYPE"), TestProvider.Configured("DAD", "LCTYPE") };
+            string enabled = null;
+
+            Ui.Run(() => Show(1), () =>
+            {
+                var editor = Ui.Next("ConfigEditorMainForm");
+                Ui.Loaded(editor, "avaibleModulesView");
+                enabled = Ui.On(editor, () =>
+                {
+                    Ui.Find<ListView>(editor, "configuredModulesView").Items.Cast<ListViewItem>().Single(i => i.Text == "Detector (SN-DAD)").Selected = true;
+                    Ui.Find<Button>(editor, "buttonRemove").PerformClick();
+                    return string.Join(",", new[] { "buttonUp", "buttonDown", "buttonConfigure", "buttonRemove" }.Where(b => Ui.Find<Button>(editor, b).Enabled));
+                });
+                Ui.Click(editor, "Cancel");
+                Ui.Click(Ui.Next("MessageBoxForm"), "No");
+                Ui.WaitClosed(editor);
+            });
+
+            Assert.Equal(string.Empty, enabled);
+        }
+
+        [Fact]
         public void UnconfiguredModulesKeepTheEditorFromSaving()
         {
             TestProvider.Saved[1] = new[] { TestProvider.Configured("VALVE", "GENERIC") };

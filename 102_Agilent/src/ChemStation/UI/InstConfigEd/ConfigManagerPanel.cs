@@ -143,18 +143,23 @@ namespace Agilent.ChemStation.UI.InstConfigEd
 				return;
 
 			this.ParentForm.Cursor = Cursors.WaitCursor;
-
-			if (this.configuredModulesView.SelectedItems.Count == 0) 
+			try
 			{
-				return; 
-			}
+				if (this.configuredModulesView.SelectedItems.Count == 0) 
+				{
+					return; 
+				}
 
-			ConfigureModule(configuredModulesView.SelectedItems[0]);
-			CheckForUnconfiguredModules();
-			// Recomputes the button states after configuring. The handler does not use its
-			// arguments, so nulls are passed.
-			configuredModulesView_ItemSelectionChanged(null, null);
-			this.ParentForm.Cursor = Cursors.Default;
+				ConfigureModule(configuredModulesView.SelectedItems[0]);
+				CheckForUnconfiguredModules();
+				// Recomputes the button states after configuring. The handler does not use its
+				// arguments, so nulls are passed.
+				configuredModulesView_ItemSelectionChanged(null, null);
+			}
+			finally
+			{
+				this.ParentForm.Cursor = Cursors.Default;
+			}
 		}
 		/// <summary>
 		/// fill the list view with the avaible modules within the InstrumentConfiguration
@@ -766,6 +771,8 @@ namespace Agilent.ChemStation.UI.InstConfigEd
 			this.RemoveModulesFromConfiguration();
 			// After removal no item is selected, so Remove is disabled.
 			this.buttonRemove.Enabled = false;
+			// The other selection-dependent buttons are recomputed for the empty selection.
+			configuredModulesView_ItemSelectionChanged(null, null);
 		}
         #endregion
 
