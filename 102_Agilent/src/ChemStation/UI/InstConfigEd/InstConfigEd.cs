@@ -401,8 +401,10 @@ namespace Agilent.ChemStation.UI.InstConfigEd
                     }
                 }
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show(m_Parent, e.Message, Properties.Resources.UNCONFIGURED_MODULES_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
 
             return true;
