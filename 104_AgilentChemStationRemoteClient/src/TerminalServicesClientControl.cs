@@ -192,7 +192,8 @@ namespace Agilent.ChemStation.RemoteClient
             if( e.lError != RemoteProgramResult.remoteProgramResultOk )
             {
                 ExitCode = RdpError( (int)e.lError );
-                Close();
+                Timer_ToDisengageCOMCallStack.Enabled = true;
+                _disengageEndTicks = DateTime.Now.Ticks + 10;
             }
         }
 
@@ -304,8 +305,7 @@ namespace Agilent.ChemStation.RemoteClient
         {
             Program.TscLogger.Info( "Disengage Timer Trigger {0}", e.ToString() );
 
-            if( _autoClose
-                && ( _disengageEndTicks != 0 ) && ( _disengageEndTicks < DateTime.Now.Ticks ) )
+            if( ( _disengageEndTicks != 0 ) && ( _disengageEndTicks < DateTime.Now.Ticks ) )
             {
                 Close();
             }
