@@ -302,8 +302,8 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
                         G.AddPoint(p);
                         index = G.PointList.GetIndex(p);
                         // The share left over for all other graphs at this time; for example, a
-                        // new 30 on a graph with maximum 100 leaves 70.
-                        toAdd = G.MaximumValue - p.Y_Value;
+                        // new 30 leaves 70.
+                        toAdd = 100 - p.Y_Value;
                     }
                 }
 
