@@ -11,6 +11,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
     /// <summary>
     /// This class is the base for all diagrams, containting a collection of graphs.
     /// </summary>
+    [Serializable]
     public class DiagramBase
     {
         #region Member Variables
@@ -205,6 +206,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
     /// <summary>
     /// This class uses the base class DiagramBase and is for all composition type diagrams extended by composition specific functionality.
     /// </summary>
+    [Serializable]
     public class CompositionDiagram : DiagramBase, IDiagram
     {
         #region Constructor
@@ -703,6 +705,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
     /// <summary>
     /// This class uses the base class DiagramBase and is for all event type diagrams extended by event type specific functionality.
     /// </summary>
+    [Serializable]
     public class EventDiagram : DiagramBase, IDiagram
     {
         #region Constructor

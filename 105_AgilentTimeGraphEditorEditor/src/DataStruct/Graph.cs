@@ -11,6 +11,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
     /// <summary>
     /// This class is for storing one graph.
     /// </summary>
+    [Serializable]
     public class Graph : IDisposable
     {
         #region Member Variables

@@ -10,6 +10,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
     /// One level of the group tree: named subgroups plus diagrams, addressed by a path whose
     /// entries are matched against NodeName at each level and against the diagram Name at the last.
     /// </summary>
+    [Serializable]
     public class Node : ISerializable
     {
         private string m_NodeName;

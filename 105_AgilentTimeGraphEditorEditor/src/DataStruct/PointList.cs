@@ -9,6 +9,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
     /// Keeps the points sorted by time and doubly linked through Left_Neighbour and
     /// Right_Neighbour, so neighbours can be reached without the index.
     /// </summary>
+    [Serializable]
     public class PointList : IDisposable 
     {
         private List<TTPoint> m_pointList;

@@ -10,6 +10,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
 	/// Holds a band of three graphs kept sorted by default value, so m_graphs[0] has the lowest and
 	/// m_graphs[2] the highest default. Point lists are kept index-aligned across all three graphs.
 	/// </summary>
+	[Serializable]
 	public class RangeDiagram : DiagramBase, IDiagram
 	{
 		public RangeDiagram(string name, string text, string function)

@@ -8,6 +8,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
 	/// <summary>
 	/// Diagram with exactly one graph, always m_graphs[0].
 	/// </summary>
+	[Serializable]
 	public class SingleDiagram : DiagramBase, IDiagram
 	{
 		public SingleDiagram(string name, string text, string function)

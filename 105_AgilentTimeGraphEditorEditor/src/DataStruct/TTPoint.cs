@@ -3,6 +3,7 @@ using Agilent.TimeGraphEditor.Interface;
 namespace Agilent.TimeGraphEditor.Editor.DataStruct
 {
 	// Point class which is extended by Anchor coordinates
+	[System.Serializable]
 	public class TTPoint
 	{
 		private double m_x;
