@@ -266,13 +266,13 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
 			double newX = 0;
 			double newY = 0;
 			newX = m_graphs[1].PointList.List[PointIndex].Time_Value + xOffset;
-			newY = m_graphs[1].PointList.List[PointIndex].Y_Value + yOffset;
-
 			if (m_graphs[2].PointList.List[PointIndex].Y_Value + yOffset > m_graphs[2].MaximumValue)
 				yOffset = m_graphs[2].MaximumValue - m_graphs[2].PointList.List[PointIndex].Y_Value;
 
 			if (m_graphs[0].PointList.List[PointIndex].Y_Value + yOffset < m_graphs[0].MinimumValue)
-				yOffset = m_graphs[0].PointList.List[PointIndex].Y_Value - m_graphs[0].MaximumValue;
+				yOffset = m_graphs[0].MinimumValue - m_graphs[0].PointList.List[PointIndex].Y_Value;
+
+			newY = m_graphs[1].PointList.List[PointIndex].Y_Value + yOffset;
 
 			// Always handled as a drag of graph 1 with AnchorNum 0, so the whole band moves with
 			// the middle line.
