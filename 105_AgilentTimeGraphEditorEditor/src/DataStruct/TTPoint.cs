@@ -94,18 +94,19 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
 
 		public void AddAnchor()
 		{
-			// Without a left neighbour both anchors get this point's Y.
+			// Without a left neighbour both anchors get this point's time and Y.
 			double left_y = m_y;
+			double left_x = m_x;
 			if (m_left_neighbour != null)
 			{
-				double left_x = m_left_neighbour.Time_Value;
+				left_x = m_left_neighbour.Time_Value;
 				left_y = m_left_neighbour.Y_Value;
 			}
-			double first_x = 50;
+			double first_x = left_x + ((m_x - left_x) / 3) * 1;
 			// Anchors sit at 1/3 and 2/3 of the rise. For example, with a left Y of 0 and this Y
 			// of 9, they are at 3 and 6.
 			double first_y = (left_y) + ((m_y - left_y) / 3) * 1;
-			double sec_x = 50;
+			double sec_x = left_x + ((m_x - left_x) / 3) * 2;
 			double sec_y = (left_y) + ((m_y - left_y) / 3) * 2;
 
 			m_firstAnchor = new TTPoint(first_x, first_y, Agilent.TimeGraphEditor.Interface.PointType.Anchor1);
