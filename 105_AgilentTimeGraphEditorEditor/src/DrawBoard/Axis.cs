@@ -41,7 +41,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
 				if (0.0 == maximum)
 					delta = 0.1;
 				else
-					delta = 0.1 * maximum;
+					delta = 0.1 * Math.Abs(maximum);
 			}
 
 			m_min = minimum;
