@@ -252,13 +252,11 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                         else
                         {
                             // This solves the quadratic in the comment above for t_2. A single
-                            // non-negative root is taken. Otherwise the root whose integral lies
-                            // closer to v_2 is used.
+                            // non-negative root is taken. Otherwise the root closer to the middle
+                            // of this segment is used.
                             double sqrt = 2.0 / slope * (v_2 + 0.5 * slope * Math.Pow(t_1, 2) + t_1 * intercept) + Math.Pow(intercept / slope, 2);
                             double root1 = -(intercept / slope) + Math.Sqrt(sqrt);
                             double root2 = -(intercept / slope) - Math.Sqrt(sqrt);
-                            double diff1 = v_2 - (0.5 * slope * Math.Pow(root1, 2) + intercept * root1 - (0.5 * slope * Math.Pow(t_1, 2) + intercept * t_1));
-                            double diff2 = v_2 - (0.5 * slope * Math.Pow(root2, 2) + intercept * root2 - (0.5 * slope * Math.Pow(t_1, 2) + intercept * t_1));
                             if (root1 >= 0 && root2 < 0)
                             {
                                 time = root1;
@@ -269,11 +267,12 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                             }
                             else
                             {
-                                if (Math.Abs(diff1) < Math.Abs(diff2))
+                                double mid = 0.5 * (t_1 + ptLst[i].Time_Value);
+                                if (Math.Abs(root1 - mid) <= Math.Abs(root2 - mid))
                                 {
                                     time = root1;
                                 }
-                                if (Math.Abs(diff2) < Math.Abs(diff1))
+                                else
                                 {
                                     time = root2;
                                 }
