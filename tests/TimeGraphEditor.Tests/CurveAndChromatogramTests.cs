@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Agilent.TimeGraphEditor.Interface;
 using Xunit;
 
@@ -24,6 +26,41 @@ namespace TimeGraphEditor.Tests
                         .Cast<TimeGraphEditorData.ReferencePointsRow>().Select(r => Math.Round(r.Time, 3)).OrderBy(t => t));
                 }
             });
+        }
+
+        [Fact]
+        public void ChromatogramDialog_ReadsLinesWithACommaAndASpace()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "chromatogram-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "0.0, 1.5\r\n0.5, 4.0\r\n1.0, 2.5\r\n");
+            try
+            {
+                EditorOnForm.Run(() =>
+                {
+                    using (EditorOnForm editor = new EditorOnForm(EditorOnForm.FlowData(out int id)))
+                    {
+                        editor.ClickWithDialog("menuButtonChromatogram", dialog =>
+                        {
+                            dialog.Controls.Find("txtChromatogramFile", true)[0].Text = file;
+                            dialog.Controls.Find("txtValueUnit", true)[0].Text = "mAU";
+                            dialog.Controls.Find("txtGraphText", true)[0].Text = "Signal";
+                            ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                            // A file it cannot read keeps the dialog open.
+                            if (dialog.Visible)
+                                ((Button)dialog.Controls.Find("btnCancel", true)[0]).PerformClick();
+                        });
+
+                        TimeGraphEditorData data = editor.Editor.DataSource;
+                        TimeGraphEditorData.GraphRow graph = data.Graph.Cast<TimeGraphEditorData.GraphRow>().Single(g => g.GraphText == "Signal");
+                        Assert.Equal(new[] { 1.5, 4.0, 2.5 }, data.Points.Cast<TimeGraphEditorData.PointsRow>()
+                            .Where(p => p.GraphID == graph.GraphID).OrderBy(p => p.Time).Select(p => p.Value));
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

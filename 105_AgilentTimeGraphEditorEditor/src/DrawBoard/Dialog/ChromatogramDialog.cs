@@ -154,8 +154,8 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard.Dialog
 
 					while ((line = file.ReadLine()) != null)
 					{
-						points = line.Split(new char[] { ',', ' ', '\t' });
-						if (Double.TryParse(points[0], out time) && Double.TryParse(points[1], out value))
+						points = line.Split(new char[] { ',', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+						if (points.Length >= 2 && Double.TryParse(points[0], out time) && Double.TryParse(points[1], out value))
 						{
 							if (!dataCheck)
 							{
