@@ -233,7 +233,7 @@ namespace Agilent.TimeGraphEditor.Editor
         this.drawBoard1.Initializing = true;
         this.drawBoard1.LegendRelativeWidth = 0.2951699f;
         this.drawBoard1.Name = "drawBoard1";
-        this.drawBoard1.TimeLenght = -300D;
+        this.drawBoard1.TimeLenght = 300D;
         this.drawBoard1.TreeBackgroundColor = System.Drawing.SystemColors.Window;
         this.drawBoard1.TreeRelativeWidth = 0.2079208f;
         this.drawBoard1.UseLayoutFromUserSettings = true;

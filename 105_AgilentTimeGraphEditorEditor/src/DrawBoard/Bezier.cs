@@ -45,11 +45,10 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                 // Anchor handles and their guide lines are shown only for editable graphs.
                 if (!m_readOnly)
                 {
-                    // Brushes and pens created here are not disposed.
-                    g.FillEllipse(new SolidBrush(Color.Black), anchor_from.X, anchor_from.Y, 5, 5);
-                    g.DrawLine(new Pen(Color.DarkGray), anchor_from, from);
-                    g.FillEllipse(new SolidBrush(Color.Black), anchor_to.X, anchor_to.Y, 5, 5);
-                    g.DrawLine(new Pen(Color.DarkGray), anchor_to, to);
+                    g.FillEllipse(Brushes.Black, anchor_from.X, anchor_from.Y, 5, 5);
+                    g.DrawLine(Pens.DarkGray, anchor_from, from);
+                    g.FillEllipse(Brushes.Black, anchor_to.X, anchor_to.Y, 5, 5);
+                    g.DrawLine(Pens.DarkGray, anchor_to, to);
 
                     
                 }

@@ -157,7 +157,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
         {
             get
             {
-                return m_info.timeFrom - m_info.timeTo;
+                return m_info.timeTo - m_info.timeFrom;
             }
             set
             {
@@ -599,13 +599,13 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                 {
                     // Grid lines outside the panel are not drawn.
                     if (num >= 0 && num <= m_info.DrawingPanelSize.Width)
-                        gr.DrawLine(new Pen(Color.LightGray), new Point(num, 0), new Point(num, m_info.DrawingPanelSize.Height));
+                        gr.DrawLine(Pens.LightGray, new Point(num, 0), new Point(num, m_info.DrawingPanelSize.Height));
                 }
 
                 foreach (int num in m_info.yGrid.ToArray())
                 {
                     if (num >= 0 && num <= m_info.DrawingPanelSize.Height)
-                        gr.DrawLine(new Pen(Color.LightGray), new Point(0, num), new Point(m_info.DrawingPanelSize.Width, num));
+                        gr.DrawLine(Pens.LightGray, new Point(0, num), new Point(m_info.DrawingPanelSize.Width, num));
                 }
 
                 // A location of -1 means no shift is in progress. Only a positive location draws
@@ -615,6 +615,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                     Pen p2 = new Pen(System.Drawing.Color.Black);
                     p2.DashStyle = DashStyle.Solid;
                     gr.DrawLine(p2, new Point(m_info.remitTimeLocation, 0), new Point(m_info.remitTimeLocation, m_drawingPanel.Height));
+                    p2.Dispose();
                 }
 
                 if (m_info.remitValueLocation > 0)
@@ -622,6 +623,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                     Pen p2 = new Pen(System.Drawing.Color.Black);
                     p2.DashStyle = DashStyle.Solid;
                     gr.DrawLine(p2, new Point(0, m_info.remitValueLocation), new Point(m_drawingPanel.Width, m_info.remitValueLocation));
+                    p2.Dispose();
                 }
 
                 if (m_info.markRect != Rectangle.Empty)
@@ -638,6 +640,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                     Pen pen = new Pen(Color.Black);
                     pen.DashStyle = DashStyle.DashDotDot;
                     gr.DrawRectangle(pen, tempRectangle);
+                    pen.Dispose();
                 }
 
                 if (m_info.zoomRect != Rectangle.Empty)
@@ -652,6 +655,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                     Pen pen = new Pen(Color.Black);
                     pen.DashStyle = DashStyle.DashDotDot;
                     gr.DrawRectangle(pen, tempRectangle);
+                    pen.Dispose();
                 }
 
                 if (m_info.fillRect != Rectangle.Empty)
@@ -659,6 +663,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                     Pen pen = new Pen(Color.Black, 2);
                     pen.DashStyle = DashStyle.Dash;
                     gr.DrawRectangle(pen, m_info.fillRect);
+                    pen.Dispose();
                 }
 
                 foreach (DrawBoardGraph entry in m_graphs)
@@ -668,7 +673,10 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                 }
                 // The bitmap is shown by assigning it as the background image, not by drawing into
                 // e.Graphics.
+                gr.Dispose();
+                Image oldImage = m_drawingPanel.BackgroundImage;
                 m_drawingPanel.BackgroundImage = tempBM;
+                if (oldImage != null) { oldImage.Dispose(); }
             }
         }
 
@@ -1501,6 +1509,8 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                                 break;
 
                             case TimeUnit.Seconds:
+                                timeFrom = m_info.timeFrom;
+                                timeTo = m_info.timeTo;
                                 break;
                         }
                         m_graphs[i].UpdateXAxis(timeFrom, timeTo);

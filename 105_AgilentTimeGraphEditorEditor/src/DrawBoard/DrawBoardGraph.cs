@@ -153,9 +153,9 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                 stop = this.m_info.DataToCoordinate(0, 0, this);
                 int tmpTimeLine = stop.X;
                 if (tmpTimeLine >= 0)
-                    g.DrawLine(new Pen(Color.Black), new Point(tmpTimeLine, 0), new Point(tmpTimeLine, this.m_info.DrawingPanelSize.Height));
+                    g.DrawLine(Pens.Black, new Point(tmpTimeLine, 0), new Point(tmpTimeLine, this.m_info.DrawingPanelSize.Height));
                 if (start > 0 && start <= this.m_info.DrawingPanelSize.Width)
-                    g.DrawLine(new Pen(Color.Black), new Point(start, 0), new Point(start, this.m_info.DrawingPanelSize.Height));
+                    g.DrawLine(Pens.Black, new Point(start, 0), new Point(start, this.m_info.DrawingPanelSize.Height));
                 stop = this.m_info.DataToCoordinate(0, graph.DefaultValue, this);
                 int defaultTimeLine = stop.Y;
                 g.FillEllipse(new SolidBrush(graph.GraphColor), -2, defaultTimeLine - 3, 6, 6);
