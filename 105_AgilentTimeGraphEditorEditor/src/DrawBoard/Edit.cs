@@ -224,7 +224,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                             Point newPoints = MoveMarkedPoints(m_info.oldMousePos.X > e.X, test);
                             // The mouse anchor is rebuilt from the stored percentages so the grab
                             // point stays at the same relative place after clamping.
-                            if (newPoints.X > 0 && newPoints.Y > 0) //The selection was moved -> update the points
+                            if (newPoints.X >= 0 && newPoints.Y >= 0) //The selection was moved -> update the points
                             {
                                 m_info.oldMousePos.X = (int)(m_info.markRect.X + (m_info.markRect.Width / 100d) * m_info.xPerc);//Recalculate the mouse position because the
                                 m_info.oldMousePos.Y = (int)(m_info.markRect.Y + (m_info.markRect.Height / 100d) * m_info.yPerc);//scrolling and moving of the selection
