@@ -95,10 +95,10 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
             }
             set
             {
-                // This clamp is overwritten by the assignments below, because execution falls
-                // through to them whatever the comparison gave.
+                // A value below the minimum is raised to the minimum step before the rounding
+                // below.
                 if (value < m_minTimeStep)
-                    m_timeGrid = m_minTimeStep;
+                    value = m_minTimeStep;
 
                 double tmp = new double();
                 // tmp receives the remainder-like result of FormulaLibrary.Divide, and subtracting
@@ -125,9 +125,9 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
             }
             set
             {
-                // As in TimeGrid, this clamp is overwritten by the assignments below.
+                // As in TimeGrid, a value below the minimum is raised to the minimum step.
                 if(value < m_minValueStep)
-                    m_valueGrid = m_minValueStep;
+                    value = m_minValueStep;
 
                 double tmp = new double();
                 // The same rounding as TimeGrid, here against MinValueStep.
