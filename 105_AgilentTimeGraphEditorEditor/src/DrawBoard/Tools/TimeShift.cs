@@ -90,10 +90,10 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard.Tools
                             {
                                 diag.Shift(m_info.fromIndex[graphCounter], curOffset.X);
                             }
-                            graphCounter++;
 
                             handledGraphs.Add(diag);
                         }
+                        graphCounter++;
 
                     }
 

@@ -89,7 +89,10 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard.Tools
                         if (nDiagram is Editor.DataStruct.RangeDiagram)
                         {
                             if (handledGraphs.Contains(nDiagram))
+                            {
+                                gCounter++;
                                 continue;
+                            }
                             else
                                 handledGraphs.Add(nDiagram);
                         }
