@@ -83,6 +83,23 @@ namespace TimeGraphEditor.Tests
         }
 
         [Fact]
+        public void Redo_AfterANewEditFollowingUndo_KeepsTheNewEdit()
+        {
+            EditorOnForm.Run(() =>
+            {
+                using (EditorOnForm editor = new EditorOnForm(EditorOnForm.FlowData(out int id)))
+                {
+                    editor.Drag(editor.Pixel(id, 5, 2), editor.Pixel(id, 5, 4));
+                    editor.Click("menuButtonUndo");
+                    editor.Drag(editor.Pixel(id, 5, 2), editor.Pixel(id, 5, 3));
+
+                    editor.Click("menuButtonRedo");
+                    Assert.Equal(3, editor.Points()[1].Item2, 1);
+                }
+            });
+        }
+
+        [Fact]
         public void FillDialog_ItsRangeAndStepsBecomeStepPoints()
         {
             EditorOnForm.Run(() =>

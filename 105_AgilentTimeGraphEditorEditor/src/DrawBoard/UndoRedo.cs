@@ -120,6 +120,8 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
             if (m_actuell != null)
                 m_undoStack.Push(m_actuell);
 
+            m_redoStack.Clear();
+
             //Set new Actual Entry
             m_actuell = new UndoRedoEntry(keys, Graphs);
 
