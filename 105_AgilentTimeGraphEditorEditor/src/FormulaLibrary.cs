@@ -221,7 +221,7 @@ namespace Agilent.TimeGraphEditor.Editor
             if (a == 0)
             {
                 // Here b, c and d are the t², t and constant coefficients. With two roots it
-                // returns one strictly between 0 and 1, otherwise -1; with no real root it returns
+                // returns one in [0,1], otherwise -1; with no real root it returns
                 // -1.
                 Console.WriteLine("SOLVE: Quadratisches Polynom");
                 double D = c * c - 4 * b * d;
@@ -238,10 +238,10 @@ namespace Agilent.TimeGraphEditor.Editor
                     double x1 = (-c + Math.Sqrt(D)) / (2 * b);
                     double x2 = (-c - Math.Sqrt(D)) / (2 * b);
 
-                    if (x1 > 0 && x1 < 1)
+                    if (x1 >= 0 && x1 <= 1)
                         return x1;
 
-                    if (x2 > 0 && x2 < 1)
+                    if (x2 >= 0 && x2 <= 1)
                         return x2;
 
                     return -1;
@@ -269,7 +269,7 @@ namespace Agilent.TimeGraphEditor.Editor
                 double r = Math.Sqrt(-1 * Math.Pow(Q / 3, 3));
                 double fi = Math.Acos(-R / (2 * r));
 
-                double t1 = -2 * Math.Pow(r, 1.0 / 3.0) * Math.Cos(fi / 3.0 + 2 * PI / 3.0) - b / 3;
+                double t1 = 2 * Math.Pow(r, 1.0 / 3.0) * Math.Cos(fi / 3.0 + 2 * PI / 3.0) - b / 3;
                 double t2 = -2 * Math.Pow(r, 1.0 / 3.0) * Math.Cos(fi / 3.0 + PI / 3.0) - b / 3;
                 double t3 = 2 * Math.Pow(r, 1.0 / 3.0) * Math.Cos(fi / 3.0) - b / 3;
 
