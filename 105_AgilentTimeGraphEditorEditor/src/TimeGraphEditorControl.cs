@@ -486,6 +486,9 @@ namespace Agilent.TimeGraphEditor.Editor
                 }
             }
 
+            m_AlorithmList.Clear();
+            if (drawBoard1 != null)
+                drawBoard1.InfoObject.AlgorithmList.Clear();
             foreach (TimeGraphEditorData.AlgorithmRow algorithmRow in m_Datasource.Algorithm)
             {
 
