@@ -247,9 +247,10 @@ namespace Agilent.ChemStation.RapidControl.Common
             // not held up for the whole join.
             try
             {
-                // stop thread
+                // stop thread; on the target thread without waiting, since the worker may be
+                // blocked on a call forwarded to it
                 if (m_Thread != null)
-                    StopThread(-1);
+                    StopThread(IsInvokeRequired() ? -1 : 0);
             }
             finally
             {

@@ -306,8 +306,9 @@ namespace Agilent.ChemStation.LogicalInstrument.Helper
 				if (m_Thread != null)
 				{
 					// -1 waits with no time limit, so Dispose blocks until the worker loop exits
-					// and has cancelled whatever items were still queued.
-					StopThread(-1);
+					// and has cancelled whatever items were still queued. On the target thread it
+					// does not wait, since the worker may be blocked on a call forwarded to it.
+					StopThread(IsInvokeRequired() ? -1 : 0);
 				}
 			}
 			finally
