@@ -769,9 +769,7 @@ namespace Agilent.ChemStation.UI.InstConfigEd
 		private void delBtn_Click(object sender, EventArgs e)
 		{
 			this.RemoveModulesFromConfiguration();
-			// After removal no item is selected, so Remove is disabled.
-			this.buttonRemove.Enabled = false;
-			// The other selection-dependent buttons are recomputed for the empty selection.
+			// After removal no item is selected: the selection-dependent buttons are recomputed.
 			configuredModulesView_ItemSelectionChanged(null, null);
 		}
         #endregion
