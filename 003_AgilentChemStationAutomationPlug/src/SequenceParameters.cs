@@ -1411,101 +1411,101 @@ namespace Agilent.ChemStation.AutomationPlugin{
 		/// </summary>
 		private void ReadParametersFromXMLNode(IXPathNavigable paramXml){
 			string nsuri = "";
-			XPathNavigator navioration = paramXml.CreateNavigator();
-			if(navioration.MoveToChild("DataDir", nsuri)){
-				m_DataDir = navioration.Value;
-				navioration.MoveToParent();
+			XPathNavigator navigator = paramXml.CreateNavigator();
+			if(navigator.MoveToChild("DataDir", nsuri)){
+				m_DataDir = navigator.Value;
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("DataSeqSubdir", nsuri)){
-				m_DataSeqSubdir = navioration.Value;
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("DataSeqSubdir", nsuri)){
+				m_DataSeqSubdir = navigator.Value;
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("DataNaming", nsuri)){
+			if(navigator.MoveToChild("DataNaming", nsuri)){
 				// If parsing fails, TryParse sets its out argument to 0, so unparsable text gives
 				// DataNaming 0 rather than keeping the previous value.
-				Int32.TryParse(navioration.Value, out m_DataNaming);
-				navioration.MoveToParent();
+				Int32.TryParse(navigator.Value, out m_DataNaming);
+				navigator.MoveToParent();
 			}
 			string prefixName;
 			string counterName;
             // A prefix is applied only when its counter element is also present. A lone Prefix1 is
             // ignored and the default "SIG1" / "0000001" is kept.
-            if (navioration.MoveToChild("Prefix1", nsuri)){
-				prefixName = navioration.Value;
-				navioration.MoveToParent();
-				if (navioration.MoveToChild("Counter1", nsuri)){
-					counterName = navioration.Value;
+            if (navigator.MoveToChild("Prefix1", nsuri)){
+				prefixName = navigator.Value;
+				navigator.MoveToParent();
+				if (navigator.MoveToChild("Counter1", nsuri)){
+					counterName = navigator.Value;
 					SetPrefixCounter1(prefixName, counterName);
-					navioration.MoveToParent();
+					navigator.MoveToParent();
 				}
 			}
-			if(navioration.MoveToChild("Prefix2", nsuri)){
-				prefixName = navioration.Value;
-				navioration.MoveToParent();
-				if (navioration.MoveToChild("Counter2", nsuri)){
-					counterName = navioration.Value;
+			if(navigator.MoveToChild("Prefix2", nsuri)){
+				prefixName = navigator.Value;
+				navigator.MoveToParent();
+				if (navigator.MoveToChild("Counter2", nsuri)){
+					counterName = navigator.Value;
 					SetPrefixCounter2(prefixName, counterName);
-					navioration.MoveToParent();
+					navigator.MoveToParent();
 				}
 			}
-			if(navioration.MoveToChild("WaitTime", nsuri)){
+			if(navigator.MoveToChild("WaitTime", nsuri)){
 				// As with TryParse above, unparsable text sets the time to 0. A negative number
 				// passes through, because the setter's check is not used here.
-				decimal.TryParse(navioration.Value, out m_WaitTime);
-				navioration.MoveToParent();
+				decimal.TryParse(navigator.Value, out m_WaitTime);
+				navigator.MoveToParent();
 			}
 			// The element name uses "TimeOut" with a capital O, as written by
 			// AddSeqParametersToParentXmlNode. The names must match exactly.
-			if(navioration.MoveToChild("NotReadyTimeOut", nsuri)){
-				decimal.TryParse(navioration.Value, out m_NotReadyTimeout);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("NotReadyTimeOut", nsuri)){
+				decimal.TryParse(navigator.Value, out m_NotReadyTimeout);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("SequenceComment", nsuri)){
-				m_SeqComment = navioration.Value;
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("SequenceComment", nsuri)){
+				m_SeqComment = navigator.Value;
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("PostSeqCommand", nsuri)){
-				m_PostSeqCommand = navioration.Value;
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("PostSeqCommand", nsuri)){
+				m_PostSeqCommand = navigator.Value;
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("SequenceMode", nsuri)){
-				ToSeqMode(navioration.Value, ref m_SeqMode);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("SequenceMode", nsuri)){
+				ToSeqMode(navigator.Value, ref m_SeqMode);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("UsePostSeqCommand", nsuri)){
-				m_bUsePostSeqCommand = ReadActiveAttribute(navioration);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("UsePostSeqCommand", nsuri)){
+				m_bUsePostSeqCommand = ReadActiveAttribute(navigator);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("UseBarCodeReader", nsuri)){
-				m_bUseBarcodeReader = ReadActiveAttribute(navioration);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("UseBarCodeReader", nsuri)){
+				m_bUseBarcodeReader = ReadActiveAttribute(navigator);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("IgnoreBarCodeReaderMismatch", nsuri)){
-				m_bIgnoreBarcodeReaderMismatch = ReadActiveAttribute(navioration);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("IgnoreBarCodeReaderMismatch", nsuri)){
+				m_bIgnoreBarcodeReaderMismatch = ReadActiveAttribute(navigator);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("FractionStartLocation", nsuri)){
-				m_FractionStartLocation = navioration.Value;
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("FractionStartLocation", nsuri)){
+				m_FractionStartLocation = navigator.Value;
+				navigator.MoveToParent();
 			}
 			
 			// Child element names must match those written in AddSeqParametersToParentXmlNode,
 			// since reading and writing share this layout.
-			if(navioration.MoveToChild("IndividualReport", nsuri)){
-				ReadIndividualReportsFromXMLNode(navioration, nsuri);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("IndividualReport", nsuri)){
+				ReadIndividualReportsFromXMLNode(navigator, nsuri);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("PrintSeqSummary", nsuri)){
-				ReadSequenceSummaryFromXMLNode(navioration, nsuri);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("PrintSeqSummary", nsuri)){
+				ReadSequenceSummaryFromXMLNode(navigator, nsuri);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("OLIR", nsuri)){
-				ReadOLIRSettingsFromXMLNode(navioration, nsuri);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("OLIR", nsuri)){
+				ReadOLIRSettingsFromXMLNode(navigator, nsuri);
+				navigator.MoveToParent();
 			}
-			if(navioration.MoveToChild("VCS", nsuri)){
-				ReadVCSSettingsFromXMLNode(navioration, nsuri);
-				navioration.MoveToParent();
+			if(navigator.MoveToChild("VCS", nsuri)){
+				ReadVCSSettingsFromXMLNode(navigator, nsuri);
+				navigator.MoveToParent();
 			}
 		}
 		/// <summary>
