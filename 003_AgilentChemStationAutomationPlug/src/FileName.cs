@@ -1263,21 +1263,21 @@ namespace Agilent.ChemStation.AutomationPlugin
 
             if (!AllPlaceHoldersClosed(subText))
             {
-                string str1 = richTxtReportFileName.Text.Substring(0, nSelectionStart);
+                string textBefore = richTxtReportFileName.Text.Substring(0, nSelectionStart);
 
-                while (!AllPlaceHoldersClosed(str1))
+                while (!AllPlaceHoldersClosed(textBefore))
                 {
                     nSelectionStart++;
                     nSelectionLength--;
 
-                    str1 = richTxtReportFileName.Text.Substring(0, nSelectionStart);
+                    textBefore = richTxtReportFileName.Text.Substring(0, nSelectionStart);
                 }
 
-                string str2 = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
-                while (!AllPlaceHoldersClosed(str2))
+                string textAfter = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
+                while (!AllPlaceHoldersClosed(textAfter))
                 {
                     nSelectionLength--;
-                    str2 = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
+                    textAfter = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
                 }
 
             }
@@ -1299,21 +1299,21 @@ namespace Agilent.ChemStation.AutomationPlugin
 
                 if (!AllPlaceHoldersClosed(subText))
                 {
-                    string str1 = richTxtReportFileName.Text.Substring(0, nSelectionStart);
+                    string textBefore = richTxtReportFileName.Text.Substring(0, nSelectionStart);
 
-                    while (!AllPlaceHoldersClosed(str1))
+                    while (!AllPlaceHoldersClosed(textBefore))
                     {
                         nSelectionStart++;
                         nSelectionLength--;
 
-                        str1 = richTxtReportFileName.Text.Substring(0, nSelectionStart);
+                        textBefore = richTxtReportFileName.Text.Substring(0, nSelectionStart);
                     }
 
-                    string str2 = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
-                    while (!AllPlaceHoldersClosed(str2))
+                    string textAfter = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
+                    while (!AllPlaceHoldersClosed(textAfter))
                     {
                         nSelectionLength--;
-                        str2 = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
+                        textAfter = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
                     }
 
                 }
@@ -1331,21 +1331,21 @@ namespace Agilent.ChemStation.AutomationPlugin
 
             if (!AllPlaceHoldersClosed(subText))
             {
-                string str1 = richTxtReportFileName.Text.Substring(0, nSelectionStart);
+                string textBefore = richTxtReportFileName.Text.Substring(0, nSelectionStart);
 
-                while (!AllPlaceHoldersClosed(str1))
+                while (!AllPlaceHoldersClosed(textBefore))
                 {
                     nSelectionStart++;
                     nSelectionLength--;
 
-                    str1 = richTxtReportFileName.Text.Substring(0, nSelectionStart);
+                    textBefore = richTxtReportFileName.Text.Substring(0, nSelectionStart);
                 }
 
-                string str2 = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
-                while (!AllPlaceHoldersClosed(str2))
+                string textAfter = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
+                while (!AllPlaceHoldersClosed(textAfter))
                 {
                     nSelectionLength--;
-                    str2 = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
+                    textAfter = richTxtReportFileName.Text.Substring(nSelectionStart + nSelectionLength, richTxtReportFileName.Text.Length - (nSelectionStart + nSelectionLength));
                 }
             }
 
