@@ -20,49 +20,45 @@ namespace Agilent.ChemStation.Util.Containermigration
 		/// <param name="inputpath">original path set</param>
 		public static string GetPathSuperSet(string inputpath)
 		{
-			string path = inputpath;
-			
 			// Empty entries are dropped, so "A||B|" yields two paths and an empty input gives an
 			// empty result.
-			ArrayList m_Path = new ArrayList(path.Split(new string[]{"|"},StringSplitOptions.RemoveEmptyEntries));
+			ArrayList paths = new ArrayList(inputpath.Split(new string[]{"|"},StringSplitOptions.RemoveEmptyEntries));
 			// sort reverty
-			m_Path.Sort();
-			m_Path.Reverse();
+			paths.Sort();
+			paths.Reverse();
 
 			// remove subpath string from root path string
 			ArrayList strList = new ArrayList();
-			for (int i=0;i<m_Path.Count;i++)
+			for (int i=0;i<paths.Count;i++)
 			{
-				var temp = (string)m_Path[i];
-				bool flag = false;
-				for (int j=i+1;j<m_Path.Count;j++)
+				var candidatePath = (string)paths[i];
+				bool isCovered = false;
+				for (int j=i+1;j<paths.Count;j++)
 				{
-					var temp2 = (string)m_Path[j];
-					if (temp.StartsWith(temp2, StringComparison.OrdinalIgnoreCase))
+					var otherPath = (string)paths[j];
+					if (candidatePath.StartsWith(otherPath, StringComparison.OrdinalIgnoreCase))
 					{
-						if ((temp.Length>temp2.Length))
+						if ((candidatePath.Length>otherPath.Length))
 						{
 							// A prefix counts only at a folder boundary: C:\DATA covers C:\DATA\X
 							// but not C:\DATA2.
-							if (!temp[temp2.Length].Equals(Path.DirectorySeparatorChar) && !temp2.EndsWith(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
+							if (!candidatePath[otherPath.Length].Equals(Path.DirectorySeparatorChar) && !otherPath.EndsWith(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
 							{
 								continue;
 							}
 						}
-						flag = true;
+						isCovered = true;
 					}
 				}
-				if (!flag) 
+				if (!isCovered) 
 				{
 					// Kept paths are returned as given and in reverse sort order; exact
 					// duplicates, ignoring case, collapse to one.
-					strList.Add(temp);
+					strList.Add(candidatePath);
 				}
 			}
 			
-			string outputpath = string.Join("|",(string[])strList.ToArray(typeof(string)));
-			
-			return outputpath;	
+			return string.Join("|",(string[])strList.ToArray(typeof(string)));
 		}
 	}
 }
