@@ -272,24 +272,24 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
             mComment = (string)sequenceTable[sequenceLine, "SampleInfo"];
             mBarcode = "";
 
-            string tmp = "";
-            tmp = (string)sequenceTable[sequenceLine, "ISTDAmt"];
+            string istdAmountText = "";
+            istdAmountText = (string)sequenceTable[sequenceLine, "ISTDAmt"];
             // Empty amount cells default to 0, while empty multiplier and dilution cells below
             // default to 1. Non-empty cells are parsed with the invariant culture, so the decimal
             // separator must be '.'.
-            if (!string.IsNullOrEmpty(tmp))
+            if (!string.IsNullOrEmpty(istdAmountText))
             {
-                mISTDAmount = System.Convert.ToDouble(tmp, System.Globalization.CultureInfo.InvariantCulture);
+                mISTDAmount = System.Convert.ToDouble(istdAmountText, System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
                 mISTDAmount = 0;
             }
-            string tmp2 = "";
-            tmp2 = (string)sequenceTable[sequenceLine, "Amount"];
-            if (!string.IsNullOrEmpty(tmp2))
+            string amountText = "";
+            amountText = (string)sequenceTable[sequenceLine, "Amount"];
+            if (!string.IsNullOrEmpty(amountText))
             {
-                mSampleAmount = System.Convert.ToDouble(tmp2, System.Globalization.CultureInfo.InvariantCulture);
+                mSampleAmount = System.Convert.ToDouble(amountText, System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
@@ -297,22 +297,22 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
             }
             mSampleType = (short)sequenceTable[sequenceLine, "SampleType"];
 
-            string tmp3 = "";
-            tmp3 = (string)sequenceTable[sequenceLine, "Multiplier"];
-            if (!string.IsNullOrEmpty(tmp3))
+            string multiplierText = "";
+            multiplierText = (string)sequenceTable[sequenceLine, "Multiplier"];
+            if (!string.IsNullOrEmpty(multiplierText))
             {
-                mMultiplier = System.Convert.ToDouble(tmp3, System.Globalization.CultureInfo.InvariantCulture);
+                mMultiplier = System.Convert.ToDouble(multiplierText, System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
                 mMultiplier = 1;
             }
 
-            string tmp4 = "";
-            tmp4 = (string)sequenceTable[sequenceLine, "Dilution"];
-            if (!string.IsNullOrEmpty(tmp4))
+            string dilutionText = "";
+            dilutionText = (string)sequenceTable[sequenceLine, "Dilution"];
+            if (!string.IsNullOrEmpty(dilutionText))
             {
-                mDilution = System.Convert.ToDouble(tmp4, System.Globalization.CultureInfo.InvariantCulture);
+                mDilution = System.Convert.ToDouble(dilutionText, System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
