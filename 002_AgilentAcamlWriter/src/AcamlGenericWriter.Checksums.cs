@@ -96,8 +96,7 @@ namespace Agilent.AcamlWriter
             Logging.LogError(ex);
           }
 
-          string storeRV = injector.ToString(System.Globalization.CultureInfo.InvariantCulture) + "|" + orderno.ToString(System.Globalization.CultureInfo.InvariantCulture);
-          return storeRV;
+          return injector.ToString(System.Globalization.CultureInfo.InvariantCulture) + "|" + orderno.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
       }
       catch(Exception ex)
