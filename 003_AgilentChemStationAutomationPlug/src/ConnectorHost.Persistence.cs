@@ -126,8 +126,7 @@ namespace Agilent.ChemStation.AutomationPlugin
 
                 if( rc == DialogResult.OK )
                 {
-                    AEStorageInfo info = new AEStorageInfo( GetFriendlyName( openDialog.FileName ), openDialog.FileName );
-                    return info;
+                    return new AEStorageInfo( GetFriendlyName( openDialog.FileName ), openDialog.FileName );
                 }
 
                 // Returns null on cancel, while other selection methods return an empty storage
@@ -265,8 +264,7 @@ namespace Agilent.ChemStation.AutomationPlugin
 
                         if( ext == GetDefaultExtention( type ) )
                         {
-                            AEStorageInfo info = new AEStorageInfo( GetFriendlyName( dlg.FileName ), dlg.FileName );
-                            return info;
+                            return new AEStorageInfo( GetFriendlyName( dlg.FileName ), dlg.FileName );
                         }
                         else
                         {
@@ -329,8 +327,7 @@ namespace Agilent.ChemStation.AutomationPlugin
             {
                 if( disp.SelectPath( startingLocation ) )
                 {
-                    AEStorageInfo info = new AEStorageInfo( disp.selPath, disp.selPath );
-                    return info;
+                    return new AEStorageInfo( disp.selPath, disp.selPath );
                 }
                 else
                     return null;

@@ -255,8 +255,7 @@ namespace Agilent.ChemStation.AutomationPlugin
 
         internal string ConvertToTextVial( long vialnum )
         {
-            string vialpos = ExecCPStrFunction( "GETPLATEPOSSTRING$(" + vialnum.ToString() + ")", false );
-            return vialpos;
+            return ExecCPStrFunction( "GETPLATEPOSSTRING$(" + vialnum.ToString() + ")", false );
         }
 
         /// <summary>
@@ -866,8 +865,7 @@ namespace Agilent.ChemStation.AutomationPlugin
             // The encoding is taken from a byte-order mark when one is present.
             using( System.IO.TextReader reader = new System.IO.StreamReader( path, true ) )
             {
-                string result = reader.ReadToEnd();
-                return result;
+                return reader.ReadToEnd();
             }
         }
 

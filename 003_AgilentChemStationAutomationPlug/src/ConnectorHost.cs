@@ -1451,9 +1451,7 @@ namespace Agilent.ChemStation.AutomationPlugin
 
             int ret = NativeMethods.SeqBarcodeReaderPresent(); ;
 
-            ChemStationMethod ci = new ChemStationMethod( fn, this, ret != 0 );
-
-            return ci;
+            return new ChemStationMethod( fn, this, ret != 0 );
         }
 
         string IAutomationEngineRunControl.GetFormattedSampleExtendedParameters( string extendedParameters )
