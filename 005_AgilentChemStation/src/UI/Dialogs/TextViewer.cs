@@ -104,8 +104,7 @@ namespace Agilent.ChemStation.UI.Dialogs
             }
 
             // The size is always 10 points, whatever the ini file gives.
-            Font cFont = new Font(strFont, 10);
-            return cFont;
+            return new Font(strFont, 10);
         }
 
         private void printDocument1_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
