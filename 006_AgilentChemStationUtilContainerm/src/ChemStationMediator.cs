@@ -24,8 +24,7 @@ namespace Agilent.ChemStation.Util.Containermigration {
                 mCpProxy.GetVarString("_DataPaths$", ref dataPath);
                 // The variable holds several paths separated by "|". Empty entries are dropped, so
                 // "A||B|" yields two paths and an empty string yields an empty collection.
-                Collection<string> DataPaths = new Collection<string>(dataPath.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries));
-                return DataPaths;
+                return new Collection<string>(dataPath.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries));
             }
         }
 
