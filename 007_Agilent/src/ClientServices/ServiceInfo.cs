@@ -69,13 +69,11 @@ namespace Agilent.ClientServices
             // Compares URI, name, and credential user name and domain only; password, display name
             // and custom settings are ignored. ServiceUri, Name and Credential on this instance
             // must be non-null, or a NullReferenceException follows.
-            bool isEqual = other != null
-                           && ServiceUri.Equals(other.ServiceUri)
-                           && Name.Equals(other.Name)
-                           && Credential.UserName.Equals(other.Credential.UserName)
-                           && Credential.Domain.Equals(other.Credential.Domain);
-
-            return isEqual;
+            return other != null
+                   && ServiceUri.Equals(other.ServiceUri)
+                   && Name.Equals(other.Name)
+                   && Credential.UserName.Equals(other.Credential.UserName)
+                   && Credential.Domain.Equals(other.Credential.Domain);
         }
 
         /// <summary>
