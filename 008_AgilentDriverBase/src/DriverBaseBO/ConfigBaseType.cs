@@ -687,8 +687,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             {
                 return def;
             }
-            DiagTraceProperty data = new DiagTraceProperty(false, this, def);
-            return data;
+            return new DiagTraceProperty(false, this, def);
         }
 
 

@@ -85,8 +85,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 			XmlSerializer xmlSerializer = m_XmlTypeSettings.Serializer;
 			using (XmlReader reader = XmlReader.Create(stream, settings))
 			{
-				object obj = xmlSerializer.Deserialize(reader);
-				return obj;
+				return xmlSerializer.Deserialize(reader);
 			}
 		}
 
@@ -105,8 +104,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 			{
 				using (XmlReader xmlReader = XmlReader.Create(reader, xmlTypeSettings.ReaderSettings))
 				{
-					object obj = xmlTypeSettings.Serializer.Deserialize(xmlReader);
-					return obj;
+					return xmlTypeSettings.Serializer.Deserialize(xmlReader);
 				}
 			}
 		}
@@ -178,8 +176,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 					// The writer omits the XML declaration. The text is read before the writer is
 					// disposed; content still buffered in the writer at that point would be
 					// missing from the result.
-					string xml = stringWriter.ToString();
-					return xml;
+					return stringWriter.ToString();
 				}
 			}
 		}

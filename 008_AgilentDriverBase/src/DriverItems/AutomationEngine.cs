@@ -859,9 +859,7 @@ namespace Agilent.DriverBase.DriverItems
       if (result1.Enum != AutomationItemResultEnum.Ok)
         return result1;
 
-      var result2 = item.SetWriteCacheValue(value, rollbackSeverity);
-     
-      return result2;
+      return item.SetWriteCacheValue(value, rollbackSeverity);
     }
 
     private IAutomationItemResult CheckCurrent(string itemID)

@@ -28,9 +28,7 @@ namespace Agilent.DriverBase.DriverItems
 		/// </summary>
 		protected virtual List<ComplexProgramInstruction> GetPossibleTableEntries()
 		{
-			List<ComplexProgramInstruction> defaults = new List<ComplexProgramInstruction>();
-
-			return defaults;
+			return new List<ComplexProgramInstruction>();
 		}
 
 		private Dictionary<string,ComplexProgramInstruction> m_entriesByID = new Dictionary<string,ComplexProgramInstruction>();

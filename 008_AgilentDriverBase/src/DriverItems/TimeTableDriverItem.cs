@@ -21,9 +21,7 @@ namespace Agilent.DriverBase.DriverItems
 		/// </summary>
 		protected virtual List<ComplexTimeTableEntry> GetPossibleTableEntries()
 		{
-			List<ComplexTimeTableEntry> defaults = new List<ComplexTimeTableEntry>();
-
-			return defaults;
+			return new List<ComplexTimeTableEntry>();
 		}
 
 		private Dictionary<string,ComplexTimeTableEntry> m_entriesByID = new Dictionary<string,ComplexTimeTableEntry>();
