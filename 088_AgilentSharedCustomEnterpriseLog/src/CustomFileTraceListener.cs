@@ -758,7 +758,7 @@ namespace Agilent.Shared.CustomEnterpriseLogging
     {
       RollingFlatFileAppDataTraceListenerData data = (RollingFlatFileAppDataTraceListenerData)objectConfiguration;
       ILogFormatter formatter = GetFormatter(context, data.Formatter, configurationSource, reflectionCache);
-      RollingFlatFileAppDataTraceListener listener = new RollingFlatFileAppDataTraceListener(
+      return new RollingFlatFileAppDataTraceListener(
           data.FileName,
           data.Header,
           data.Footer,
@@ -768,7 +768,6 @@ namespace Agilent.Shared.CustomEnterpriseLogging
           data.RollFileExistsBehavior,
           data.RollInterval,
           data.FilesToKeep);
-      return listener;
     }
   }
   #endregion
