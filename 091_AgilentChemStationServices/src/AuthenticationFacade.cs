@@ -55,8 +55,7 @@ namespace Agilent.ChemStation.Services
 			{
 				// True only when login is mandatory and disconnected mode is not allowed. In that
 				// case Logout exits the application.
-				bool locked = Settings.Default.MandatoryLogin && !Settings.Default.EnterDisconnectedMode;
-				return locked;
+				return Settings.Default.MandatoryLogin && !Settings.Default.EnterDisconnectedMode;
 			}
 		}
 
@@ -151,8 +150,7 @@ namespace Agilent.ChemStation.Services
 
 		public string WhoAmI()
 		{
-			var identity = AuthenticationService.AuthenticationInfo.Identity;
-			return identity;
+			return AuthenticationService.AuthenticationInfo.Identity;
 		}
 
 		public void Startup()
@@ -306,9 +304,7 @@ namespace Agilent.ChemStation.Services
 		{
 			get
 			{
-				IAuthorizationService authorizationService =
-				   (IAuthorizationService)services.GetService(typeof(IAuthorizationService));
-				return authorizationService;
+				return (IAuthorizationService)services.GetService(typeof(IAuthorizationService));
 			}
 		}
 
@@ -316,9 +312,7 @@ namespace Agilent.ChemStation.Services
 		{
 			get
 			{
-				IAuthenticationService authenticationService =
-				   (IAuthenticationService)services.GetService(typeof(IAuthenticationService));
-				return authenticationService;
+				return (IAuthenticationService)services.GetService(typeof(IAuthenticationService));
 			}
 		}
 
@@ -326,8 +320,7 @@ namespace Agilent.ChemStation.Services
 		{
 			get
 			{
-				IAuditTrailService auditTrailService = services.GetService(typeof(IAuditTrailService)) as IAuditTrailService;
-				return auditTrailService;
+				return services.GetService(typeof(IAuditTrailService)) as IAuditTrailService;
 			}
 		}
 		#endregion
