@@ -906,7 +906,7 @@ namespace Agilent.ChemStation.Util.Containermigration
                             this.mSampleData[i].Comment = (string)trnSampleInfo[j, "SampleComment"];
                         }
                         // Clear all remaining old values when Body does not hold the correct count. 
-                        // TFS261235: IO AllData contains strange values for last vial position
+                        // Otherwise IO AllData contains strange values for the last vial position.
                         for (int i = count; i < this.mSampleData.Count; i++)
                         {
                             // Entries beyond the table's row count are reset so values from an
@@ -1127,7 +1127,7 @@ namespace Agilent.ChemStation.Util.Containermigration
                         trnSampleInfo.hdr("DataPath").Value = WriteString2Table(this.mDataPath, this.mDataPathLength);
                         // The method name is written uncut, so it is not bound by any length read
                         // from the table.
-                        trnSampleInfo.hdr("Method").Value = this.mMethod;   // don't cut methodname based on OperatorLength TFS270463
+                        trnSampleInfo.hdr("Method").Value = this.mMethod;   // don't cut methodname based on OperatorLength
                         trnSampleInfo.hdr("Subdirectory").Value = WriteString2Table(this.mSubDir, this.mSubDirLength);
                         trnSampleInfo[1, "TargetMass"] = WriteString2Table(this.mTargetMasses, this.mTargetMassLength);
 
