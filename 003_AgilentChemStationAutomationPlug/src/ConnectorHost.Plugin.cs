@@ -330,11 +330,11 @@ namespace Agilent.ChemStation.AutomationPlugin
             if( vialpos < 4096 ) return false;
 
             int trayPos;
-            int traye = (int)( Math.DivRem( (int)vialpos, 4096, out trayPos ) );
-            vialpos = vialpos - ( traye * 4096 );
+            int plate = (int)( Math.DivRem( (int)vialpos, 4096, out trayPos ) );
+            vialpos = vialpos - ( plate * 4096 );
 
             short maxRows, maxColumns;
-            if( NativeMethods.SeqGetMaxPlateValues( traye, out maxRows, out maxColumns ) == 0 )
+            if( NativeMethods.SeqGetMaxPlateValues( plate, out maxRows, out maxColumns ) == 0 )
                 return false;
 
             long row;

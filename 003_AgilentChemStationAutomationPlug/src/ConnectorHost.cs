@@ -517,10 +517,10 @@ namespace Agilent.ChemStation.AutomationPlugin
             // characters become '_'. For example, "A/B:1" becomes "A_B_1". The double quote is not
             // replaced here. If the tag is missing or appears more than once, the name is
             // "Unknown".
-            XmlNodeList xmlnlsna = xmlDoc.GetElementsByTagName( "SampleSetName" );
-            if( xmlnlsna.Count == 1 )
+            XmlNodeList nodes = xmlDoc.GetElementsByTagName( "SampleSetName" );
+            if( nodes.Count == 1 )
             {
-                SeqName = xmlnlsna.Item( 0 ).InnerText;
+                SeqName = nodes.Item( 0 ).InnerText;
                 if( SeqName.Length == 0 )
                     SeqName = "NotSet";
                 else
@@ -539,18 +539,18 @@ namespace Agilent.ChemStation.AutomationPlugin
                 SeqName = "Unknown";
 
             SeqLocation = "";
-            xmlnlsna = xmlDoc.GetElementsByTagName( "SampleSetLocator" );
-            if( xmlnlsna.Count == 1 )
+            nodes = xmlDoc.GetElementsByTagName( "SampleSetLocator" );
+            if( nodes.Count == 1 )
             {
-                SeqLocation = xmlnlsna.Item( 0 ).InnerText;
+                SeqLocation = nodes.Item( 0 ).InnerText;
             }
 
             string cur1 = "false";
 
-            xmlnlsna = xmlDoc.GetElementsByTagName( "SuppressDataOverwriteWarning" );
-            if( xmlnlsna.Count == 1 )
+            nodes = xmlDoc.GetElementsByTagName( "SuppressDataOverwriteWarning" );
+            if( nodes.Count == 1 )
             {
-                cur1 = xmlnlsna.Item( 0 ).InnerText;
+                cur1 = nodes.Item( 0 ).InnerText;
             }
 
             // The user is asked about overwriting data unless the XML says exactly "true"; the
@@ -568,10 +568,10 @@ namespace Agilent.ChemStation.AutomationPlugin
             }
             else
             {
-                xmlnlsna = xmlDoc.GetElementsByTagName( "DataLocation" );
-                if( xmlnlsna.Count == 1 )
+                nodes = xmlDoc.GetElementsByTagName( "DataLocation" );
+                if( nodes.Count == 1 )
                 {
-                    Path1 = xmlnlsna.Item( 0 ).InnerText;
+                    Path1 = nodes.Item( 0 ).InnerText;
                     SetDataDir = true;
                 }
             }
@@ -601,17 +601,17 @@ namespace Agilent.ChemStation.AutomationPlugin
                 subDir = SeqName;
             }
 
-            xmlnlsna = xmlDoc.GetElementsByTagName( "SequenceID" );
-            if( xmlnlsna.Count == 1 )
+            nodes = xmlDoc.GetElementsByTagName( "SequenceID" );
+            if( nodes.Count == 1 )
             {
-                SequenceID = xmlnlsna.Item( 0 ).InnerText;
+                SequenceID = nodes.Item( 0 ).InnerText;
             }
 
-            xmlnlsna = xmlDoc.GetElementsByTagName( "SequenceExtendedParameters" );
+            nodes = xmlDoc.GetElementsByTagName( "SequenceExtendedParameters" );
             SequenceParameters seqDescr;
-            if( xmlnlsna.Count == 1 )
+            if( nodes.Count == 1 )
             {
-                string SeqDescrStr = xmlnlsna.Item( 0 ).InnerText;
+                string SeqDescrStr = nodes.Item( 0 ).InnerText;
                 // Without a SequenceExtendedParameters node, the template defaults are used.
                 seqDescr = new SequenceParameters( SeqDescrStr, enumSeqType.newSeqTemplate );
             }
