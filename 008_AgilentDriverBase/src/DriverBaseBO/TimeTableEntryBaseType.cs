@@ -217,14 +217,14 @@ namespace Agilent.DriverBase.DriverBaseBO
 		/// </summary>
 		public int CompareTo(object obj)
 		{
-			TimeTableEntryBaseType ttev=(TimeTableEntryBaseType) obj;
-			if (ttev != null)
+			TimeTableEntryBaseType other=(TimeTableEntryBaseType) obj;
+			if (other != null)
 			{
-				if (this.Time > ttev.Time)
+				if (this.Time > other.Time)
 				{
 					return 1;
 				}
-				if (this.Time< ttev.Time)
+				if (this.Time< other.Time)
 				{
 					return -1;
 				}
