@@ -682,12 +682,12 @@ namespace Agilent.ChemStation.AutomationPlugin
                         }
                         else if (CheckSampleChildNode(ref gotVial, SampleNode.Name, "location"))
                         {
-                            // The value -999 from text that is no number is treated as an
+                            // The value InvalidVialPos from text that is no number is treated as an
                             // unreadable location and stops the read; a negative number, such as
                             // the -1 written for blanks, is read as before.
                             m_Vial = host.ConvertToNumericVial(SampleNode.Value);
                             long number;
-                            isTranslatableName = m_Vial == -999 && !long.TryParse(SampleNode.Value, out number);
+                            isTranslatableName = m_Vial == ConnectorHost.InvalidVialPos && !long.TryParse(SampleNode.Value, out number);
                         }
                         else if (CheckSampleChildNode(ref gotSampleName, SampleNode.Name, "name"))
                         {
