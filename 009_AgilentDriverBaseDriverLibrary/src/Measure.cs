@@ -12,15 +12,15 @@ namespace Agilent.DriverBase.DriverLibrary
     {
         private static double m_factor;
         private string m_text;
-        private long m_startTime2;
+        private long m_startTime;
 
         static Measure()
         {
-            long temp=0;
-            K32.QueryPerformanceFrequency(ref temp);
+            long frequency=0;
+            K32.QueryPerformanceFrequency(ref frequency);
             // Converts counter ticks to milliseconds: with a frequency of 10,000,000 ticks per
             // second the factor is 0.0001 ms per tick.
-            m_factor = 1000/(double)temp;
+            m_factor = 1000/(double)frequency;
 
         }
 
@@ -28,15 +28,15 @@ namespace Agilent.DriverBase.DriverLibrary
         {
             this.m_text = text;
             // The start value is taken last, so the constructor's own work is not counted.
-            K32.QueryPerformanceCounter(ref m_startTime2);
+            K32.QueryPerformanceCounter(ref m_startTime);
             
         }
 
         public void Dispose()
         {
-            long temp=0;
-            K32.QueryPerformanceCounter(ref temp);
-            double elapsed = (temp - m_startTime2) * m_factor;
+            long endTime=0;
+            K32.QueryPerformanceCounter(ref endTime);
+            double elapsed = (endTime - m_startTime) * m_factor;
 #pragma warning disable 618
             CustomLogger.AddDebugLog(m_text + ": " + elapsed + " ms                           ", LoggingPriorities.Debug);
 #pragma warning restore 618
