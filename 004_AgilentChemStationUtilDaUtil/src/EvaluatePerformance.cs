@@ -404,8 +404,8 @@ namespace Agilent.ChemStation.Util.DaUtil
 
             double x1Val, x1Abs, x2Val, x2Abs, x3Val, x3Abs, x4Val, x4Abs;
             double yInterpolated, x1x4, x2x3;
-            int zaehler1, zaehler2;
-            double zustzK;
+            int index1, index2;
+            double targetLevel;
 
             double PkPTang_width;
 
@@ -424,14 +424,14 @@ namespace Agilent.ChemStation.Util.DaUtil
             //' Constant offset of the height because
             //' we will need the baseline for x3,x4 later
             //'-------------------------------------
-            zustzK = dHeight + REP_baseHeightRT;
+            targetLevel = dHeight + REP_baseHeightRT;
 
             //'-------------------------------------
             //' PkPTangM-specific
             //'-------------------------------------
             //' start
 
-            zaehler1 = m_PeakReg.obj (3).Data.DataIndex (RetTime);
+            index1 = m_PeakReg.obj (3).Data.DataIndex (RetTime);
 
             int PeakReg3Cols;
             PeakReg3Cols = m_PeakReg.obj (3).Data.Cols;
@@ -444,26 +444,26 @@ namespace Agilent.ChemStation.Util.DaUtil
 
             if (PeakReg3Cols > 4) {
                 //'---------------------------------------
-                Obj Left = new Obj (Obj.ObjType.ChromObj, true, false, 1, zaehler1);
+                Obj Left = new Obj (Obj.ObjType.ChromObj, true, false, 1, index1);
                 // The apex index is copied into both halves, so the left part ends at the apex and
                 // the right part starts at it.
-                Obj Right = new Obj (Obj.ObjType.ChromObj, true, false, 1, PeakReg3Cols - zaehler1 + 1);
-                Left.CopyDataRow (m_PeakReg.obj (3), 1, 1, 1, zaehler1, 0, 1);
-                Left.CopyDataRow (m_PeakReg.obj (3), 0, 0, 1, zaehler1, 1, 1);
-                Right.CopyDataRow (m_PeakReg.obj (3), 1, 1, zaehler1, PeakReg3Cols, 0, 1);
-                Right.CopyDataRow (m_PeakReg.obj (3), 0, 0, zaehler1, PeakReg3Cols, 1, 1);
+                Obj Right = new Obj (Obj.ObjType.ChromObj, true, false, 1, PeakReg3Cols - index1 + 1);
+                Left.CopyDataRow (m_PeakReg.obj (3), 1, 1, 1, index1, 0, 1);
+                Left.CopyDataRow (m_PeakReg.obj (3), 0, 0, 1, index1, 1, 1);
+                Right.CopyDataRow (m_PeakReg.obj (3), 1, 1, index1, PeakReg3Cols, 0, 1);
+                Right.CopyDataRow (m_PeakReg.obj (3), 0, 0, index1, PeakReg3Cols, 1, 1);
 
                 // On each side, the search looks for the extreme time at which the height lies
                 // between the object's minimum and the target level. If nothing qualifies, the
                 // first or last point is used as the crossing.
-                if (Left.GetDataMinMax (1, obj3min, zustzK, ref obj_x_min, ref obj_x_max, ref obj_min, ref obj_max, ref minindex, ref maxindex) == false) {
-                    obj_x_max = zustzK;
+                if (Left.GetDataMinMax (1, obj3min, targetLevel, ref obj_x_min, ref obj_x_max, ref obj_min, ref obj_max, ref minindex, ref maxindex) == false) {
+                    obj_x_max = targetLevel;
                     obj_max = m_PeakReg.obj (3).Data[0, 1];
                 }
                 x1Val = obj_max;
                 x1Abs = obj_x_max;
-                if (Right.GetDataMinMax (1, obj3min, zustzK, ref obj_x_min, ref obj_x_max, ref obj_min, ref obj_max, ref minindex, ref maxindex) == false) {
-                    obj_x_min = zustzK;
+                if (Right.GetDataMinMax (1, obj3min, targetLevel, ref obj_x_min, ref obj_x_max, ref obj_min, ref obj_max, ref minindex, ref maxindex) == false) {
+                    obj_x_min = targetLevel;
                     obj_min = m_PeakReg.obj (3).Data[0, PeakReg3Cols];
                 }
                 x2Val = obj_min;
@@ -480,25 +480,25 @@ namespace Agilent.ChemStation.Util.DaUtil
 
             REP_WidthStartTime = x1Val;
 
-            zaehler1 = m_PeakReg.obj (3).Data.DataIndex (x1Val);
-            x1Val = m_PeakReg.obj (3).Data[0, zaehler1];
-            x1Abs = m_PeakReg.obj (3).Data[1, zaehler1];
+            index1 = m_PeakReg.obj (3).Data.DataIndex (x1Val);
+            x1Val = m_PeakReg.obj (3).Data[0, index1];
+            x1Abs = m_PeakReg.obj (3).Data[1, index1];
             // The neighbour inside the peak is paired with each outer crossing point, so that
             // interpolation happens across the target level.
-            if (zaehler1 < PeakReg3Cols)
-                zaehler1++;
+            if (index1 < PeakReg3Cols)
+                index1++;
 
-            x4Val = m_PeakReg.obj (3).Data[0, zaehler1];
-            x4Abs = m_PeakReg.obj (3).Data[1, zaehler1];
+            x4Val = m_PeakReg.obj (3).Data[0, index1];
+            x4Abs = m_PeakReg.obj (3).Data[1, index1];
 
 
-            zaehler2 = m_PeakReg.obj (3).Data.DataIndex (x2Val);
-            x2Val = m_PeakReg.obj (3).Data[0, zaehler2];
-            x2Abs = m_PeakReg.obj (3).Data[1, zaehler2];
-            if (zaehler2 > 1)
-                zaehler2--;
-            x3Val = m_PeakReg.obj (3).Data[0, zaehler2];
-            x3Abs = m_PeakReg.obj (3).Data[1, zaehler2];
+            index2 = m_PeakReg.obj (3).Data.DataIndex (x2Val);
+            x2Val = m_PeakReg.obj (3).Data[0, index2];
+            x2Abs = m_PeakReg.obj (3).Data[1, index2];
+            if (index2 > 1)
+                index2--;
+            x3Val = m_PeakReg.obj (3).Data[0, index2];
+            x3Abs = m_PeakReg.obj (3).Data[1, index2];
 
             //'-------------------------------------
             //' Calc values (constant height) and
