@@ -61,7 +61,7 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
         [CLSCompliant(false)]
         public void Read(bool isSequence, HpCore hpCore, double injectionType)
         {
-            String junk = "";
+            String operatorName = "";
             String instTech = "";
             String version = "";
             using (CpProxy cpProxy = new CpProxy(hpCore.hCpMain))
@@ -143,8 +143,8 @@ namespace Agilent.ChemStation.Ecm.AcamlExport
                     // A single run has no sequence registers, so its name is fixed and the
                     // operator comes from the operator variable instead.
                     this.mName = "SingleRun";
-                    cpProxy.GetVarString("_OPERATOR$", ref junk);
-                    this.mOperator = junk;                    
+                    cpProxy.GetVarString("_OPERATOR$", ref operatorName);
+                    this.mOperator = operatorName;                    
                 }
                 // Any samples added earlier are discarded; the caller fills the list after Read.
                 mSamples = new Collection<Sample>();
