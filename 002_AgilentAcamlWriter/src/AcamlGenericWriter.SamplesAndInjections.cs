@@ -690,15 +690,15 @@ namespace Agilent.AcamlWriter
                     fraction.Reason = f.Reason; // String
                     fraction.Well = f.Well;
 
-                    double temp = 0;
+                    double mass = 0;
                     // TryParse uses the current culture, so a decimal separator that does not
                     // match the locale makes the parse fail. An unparsable, empty or zero mass
                     // leaves Mass unset.
-                    if (double.TryParse(f.Mass, NumberStyles.Float, CultureInfo.CurrentCulture, out temp))
+                    if (double.TryParse(f.Mass, NumberStyles.Float, CultureInfo.CurrentCulture, out mass))
                     {
-                        if (temp != 0)
+                        if (mass != 0)
                         {
-                            fraction.Mass = ConvertToAcaml.Double(temp);
+                            fraction.Mass = ConvertToAcaml.Double(mass);
                         }
                     }
 
