@@ -1978,10 +1978,10 @@ namespace Agilent.ChemStation.AutomationPlugin
                 DialogResult res = dlg.ShowDialog();
                 if( res == DialogResult.OK )
                 {
-                    string o = dlg.SelectedPath;
-                    if( !o.EndsWith( "\\", StringComparison.Ordinal ) )
-                        o += "\\";
-                    return new AEStorageInfo( o );
+                    string selectedPath = dlg.SelectedPath;
+                    if( !selectedPath.EndsWith( "\\", StringComparison.Ordinal ) )
+                        selectedPath += "\\";
+                    return new AEStorageInfo( selectedPath );
                 }
 
                 return new AEStorageInfo( startingLocation, startingLocation );
