@@ -1051,9 +1051,9 @@ namespace Agilent.ChemStation.Util.DaUtil
                 n = 1;
             }
 
-            int tmp = peakregObj2.Data.Cols;
-            if (n + szSplineOptTangent - 1 > tmp)
-                szSplineOptTangent = szSplineOptTangent - ((n + szSplineOptTangent) - tmp) + 1;
+            int columnCount = peakregObj2.Data.Cols;
+            if (n + szSplineOptTangent - 1 > columnCount)
+                szSplineOptTangent = szSplineOptTangent - ((n + szSplineOptTangent) - columnCount) + 1;
 
             //---------------------------------------------------------------------------------
             splineOptimize = new Obj (Obj.ObjType.ChromObj, false, true, 1, szSplineOptTangent);
