@@ -53,13 +53,13 @@ namespace Agilent.LCDrivers.ApplicationCustomization
                 // The path is resolved against the assembly's folder rather than the working
                 // directory, so the file is found however the program is started.
                 string filePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + appSettingsFile;
-                XmlReaderSettings crs = new XmlReaderSettings();
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
                 // Schema validation makes a document that violates the schema throw during
                 // Deserialize. That exception is caught below, so built-in defaults are used
                 // instead.
-                crs.ValidationType = ValidationType.Schema;
-                crs.Schemas = AppCustomizationSettingsSchemaSet;
-                reader = XmlReader.Create(filePath, crs);
+                readerSettings.ValidationType = ValidationType.Schema;
+                readerSettings.Schemas = AppCustomizationSettingsSchemaSet;
+                reader = XmlReader.Create(filePath, readerSettings);
                 XmlSerializer serializer = GeneratedSerializers.ApplicationCustomizationSettingsSerializer.Create();
                 ApplicationCustomizationSettingsType tempSysAppSettings = (ApplicationCustomizationSettingsType)serializer.Deserialize(reader);
                 
