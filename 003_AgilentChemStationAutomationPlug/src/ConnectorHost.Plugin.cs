@@ -286,7 +286,7 @@ namespace Agilent.ChemStation.AutomationPlugin
             {
                 int TrayPos;
                 // The int cast limits plate positions to the Int32 range.
-                int PlateNumber = (int)( Math.DivRem( (int)vialnum, 4096, out TrayPos ) );
+                int PlateNumber = Math.DivRem( (int)vialnum, 4096, out TrayPos );
 
                 // maxVial is the row index, counted on the full number, just before plate
                 // PlateNumber's rows. For plate 1, vial row 0 lies at row index 64 and maxVial is
@@ -305,7 +305,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                     vialnum++;
 
                     long inpos;
-                    long row = (long)Math.DivRem( vialnum, (long)64, out inpos );
+                    long row = Math.DivRem( vialnum, (long)64, out inpos );
 
                     if( inpos >= maxColumns )
                     {
@@ -330,7 +330,7 @@ namespace Agilent.ChemStation.AutomationPlugin
             if( vialpos < 4096 ) return false;
 
             int trayPos;
-            int plate = (int)( Math.DivRem( (int)vialpos, 4096, out trayPos ) );
+            int plate = Math.DivRem( (int)vialpos, 4096, out trayPos );
             vialpos = vialpos - ( plate * 4096 );
 
             short maxRows, maxColumns;
@@ -338,7 +338,7 @@ namespace Agilent.ChemStation.AutomationPlugin
                 return false;
 
             long row;
-            long column = (long)Math.DivRem( vialpos, (long)64, out row );
+            long column = Math.DivRem( vialpos, (long)64, out row );
 
             return ( ( row < maxColumns ) && ( column < maxRows ) );
         }
