@@ -419,7 +419,7 @@ namespace Agilent.ChemStation.Util.DaUtil
             y_obj.SubObj(baseline);
             y_obj.GetDataMinMax(1, minTime, maxTime, ref obj_x_min, ref obj_x_max, ref obj_min, ref obj_max, ref minIndex, ref maxIndex);
 
-            m_NoiseTab[tabRow, "noisePP"] = (double)(obj_max - obj_min);
+            m_NoiseTab[tabRow, "noisePP"] = obj_max - obj_min;
             m_NoiseTab[tabRow, "Obj_X_Max"] = obj_x_max;
 
             return tabRow;
@@ -627,7 +627,7 @@ namespace Agilent.ChemStation.Util.DaUtil
                 regObjWander.GetDataMinMax(1, minTime, midTime, ref obj_x_min, ref obj_x_max,
                   ref obj_min, ref obj_max, ref minIndex, ref maxIndex);
 
-                SIG_wander = (double)(obj_max - obj_min);
+                SIG_wander = obj_max - obj_min;
             }
             m_objNoise = m_keepNoiseObj.Copy();
         }

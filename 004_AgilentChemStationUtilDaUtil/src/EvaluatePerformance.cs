@@ -940,7 +940,7 @@ namespace Agilent.ChemStation.Util.DaUtil
             // Row 0 of the copy holds the signal values. They are rescaled so that the apex
             // baseline maps to 0 and the apex maps to the spline height, which gives height above
             // baseline.
-            copiedbaseobj.Transform (TransformObjAxis.Yaxis, (double)REP_baseHeightRT, (double)peakTop, 0, REP_Spline_Height_PK);
+            copiedbaseobj.Transform (TransformObjAxis.Yaxis, REP_baseHeightRT, (double)peakTop, 0, REP_Spline_Height_PK);
 
             if (copiedbaseobj.GetDataMinMax (1, ref obj_x_min, ref obj_x_max, ref obj_min, ref obj_max, ref i_Start, ref i_End) == false)
                 return -1;
@@ -1198,11 +1198,11 @@ namespace Agilent.ChemStation.Util.DaUtil
                 //' interate over the array,
                 //' calculate the new values based on the old values       
                 for (jobj = 1; jobj <= objObj3xyCols; jobj++) {
-                    iobj = (double)newDataArray[jobj][1];
+                    iobj = newDataArray[jobj][1];
 
                     for (i = 2; i <= 8; i++) {
                         if (jobj > 1)
-                            iobj1 = (double)newDataArray[jobj - 1][i];
+                            iobj1 = newDataArray[jobj - 1][i];
                         else
                             iobj1 = 0;
 
@@ -1211,19 +1211,19 @@ namespace Agilent.ChemStation.Util.DaUtil
                             newDataArray[jobj][i] = (jobj - 1) * TimeIncrement;
                             break;
                         case 3:
-                            newDataArray[jobj][i] = (double)newDataArray[jobj][2] * (double)newDataArray[jobj][2];
+                            newDataArray[jobj][i] = newDataArray[jobj][2] * newDataArray[jobj][2];
                             break;
                         case 4:
 
                             if (iobj > 0)
-                                newDataArray[jobj][i] = iobj1 + (double)newDataArray[jobj][1];
+                                newDataArray[jobj][i] = iobj1 + newDataArray[jobj][1];
                             else
                                 newDataArray[jobj][i] = iobj1;
                             break;
                         case 5:
 
                             if (iobj > 0) {
-                                newDataArray[jobj][i] = iobj1 + (double)newDataArray[jobj][1] * (double)newDataArray[jobj][2];
+                                newDataArray[jobj][i] = iobj1 + newDataArray[jobj][1] * newDataArray[jobj][2];
                             } else {
                                 newDataArray[jobj][i] = iobj1;
                             }
@@ -1231,21 +1231,21 @@ namespace Agilent.ChemStation.Util.DaUtil
                         case 6:
 
                             if (iobj > 0)
-                                newDataArray[jobj][i] = iobj1 + (double)newDataArray[jobj][1] * (double)newDataArray[jobj][3];
+                                newDataArray[jobj][i] = iobj1 + newDataArray[jobj][1] * newDataArray[jobj][3];
                             else
                                 newDataArray[jobj][i] = iobj1;
                             break;
                         case 7:
 
                             if (iobj > 0)
-                                newDataArray[jobj][i] = iobj1 + (double)newDataArray[jobj][1] * (double)newDataArray[jobj][2] * (double)newDataArray[jobj][3];
+                                newDataArray[jobj][i] = iobj1 + newDataArray[jobj][1] * newDataArray[jobj][2] * newDataArray[jobj][3];
                             else
                                 newDataArray[jobj][i] = iobj1;
                             break;
                         case 8:
 
                             if (iobj > 0)
-                                newDataArray[jobj][i] = iobj1 + (double)newDataArray[jobj][1] * (double)newDataArray[jobj][3] * (double)newDataArray[jobj][3];
+                                newDataArray[jobj][i] = iobj1 + newDataArray[jobj][1] * newDataArray[jobj][3] * newDataArray[jobj][3];
                             else
                                 newDataArray[jobj][i] = iobj1;
                             break;
@@ -1796,7 +1796,7 @@ namespace Agilent.ChemStation.Util.DaUtil
                                     double length = (double)m_ColumnsTab[idxCol, "colLength"] / 10.0;
                                     double d = (double)m_ColumnsTab[idxCol, "colDiameter"] / 10.0;
 
-                                    volume = (double)Math.PI * Math.Pow (d / 2.0, 2) * length *
+                                    volume = Math.PI * Math.Pow (d / 2.0, 2) * length *
                                             (double)m_ColumnsTab[idxCol, "colDead"] / 100.0;
 
                                 }
