@@ -157,7 +157,7 @@ namespace Agilent.ChemStation.UI.Dialogs
 						(double)evarg.cmdParamList[2].Value);
 					break;
 				case "ShowReprocCopyDialog":
-					retvalue = (double)ShowReprocCopyDialog();
+					retvalue = ShowReprocCopyDialog();
 					break;
                 case "AcqPartialSeqDlg$":
 					String sSrcDir = (string)evarg.cmdParamList[0].Value;

@@ -77,9 +77,9 @@ namespace Agilent.ChemStation.UI.Dialogs
             else if (t.Equals(Type.GetType("System.Int32"))) //same as "t==typeof(Int32)"
             {
                 if (flag)
-                    hdr.Value = (Int32)1;
+                    hdr.Value = 1;
                 else
-                    hdr.Value = (Int32)0;
+                    hdr.Value = 0;
             }
         }
 

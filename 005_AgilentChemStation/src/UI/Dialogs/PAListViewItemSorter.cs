@@ -53,14 +53,14 @@ namespace Agilent.ChemStation.UI.Dialogs
 
             if (mSortColumn != 1)
             {
-                result = String.Compare(x_lvi.SubItems[(int)mSortColumn].Text, y_lvi.SubItems[(int)mSortColumn].Text);
+                result = String.Compare(x_lvi.SubItems[mSortColumn].Text, y_lvi.SubItems[mSortColumn].Text);
             }
             else //data time for created column
             {               
                 try
                 {
-                    DateTime x_path_obj = Convert.ToDateTime(x_lvi.SubItems[(int)mSortColumn].Text);
-                    DateTime y_path_obj = Convert.ToDateTime(y_lvi.SubItems[(int)mSortColumn].Text);
+                    DateTime x_path_obj = Convert.ToDateTime(x_lvi.SubItems[mSortColumn].Text);
+                    DateTime y_path_obj = Convert.ToDateTime(y_lvi.SubItems[mSortColumn].Text);
                     result = DateTime.Compare(x_path_obj, y_path_obj);
 
                 }
