@@ -1247,7 +1247,7 @@ public class SampleInfo : Form
 
         // The native call takes the buffer size in characters, not bytes. 1024 bytes of HGlobal
         // memory hold 512 UTF-16 characters.
-        int Length = (int)512; // need to pass characters, not bytes
+        int Length = 512; // need to pass characters, not bytes
 
         // from AcqTblClss.cpp  CAcqTblObject::RenderPattern()
         NativeMethods.SYSTEMTIME time = default(NativeMethods.SYSTEMTIME);
