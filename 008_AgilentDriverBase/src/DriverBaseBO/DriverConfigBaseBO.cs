@@ -32,12 +32,12 @@ namespace Agilent.DriverBase.DriverBaseBO
 
 		public virtual bool IsConfigConsistent()
 		{
-			return ((List<BOValidationError>)IsConfigConsistent(Config)).Count == 0 ? true : false;
+			return IsConfigConsistent(Config).Count == 0 ? true : false;
 		}
 
 		List<BOValidationError> IGenericConfigBO.IsConfigConsistent(IConfiguration config)
 		{
-			return (List<BOValidationError>)IsConfigConsistent(config);
+			return IsConfigConsistent(config);
 		}
 
 		/// <summary>

@@ -215,7 +215,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             {
                 result = new List<TSer>();
                 foreach (T val in source)
-                    result.Add((TSer)(object)val.ToSerializer());
+                    result.Add((TSer)val.ToSerializer());
             }
 
             return result;
