@@ -162,7 +162,7 @@ namespace Agilent.DriverBase.DriverLibrary
                 // XmlReader settings
                 XmlReaderSettings xmlSettings = new XmlReaderSettings();
                 xmlSettings.ValidationType = ValidationType.Schema;
-                xmlSettings.Schemas = schemaSet as XmlSchemaSet;
+                xmlSettings.Schemas = schemaSet;
 
                 XmlReader xmlReader = XmlReader.Create(stringReader, xmlSettings);
                 try
