@@ -1390,8 +1390,8 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 				LCReplyData reply = Send("OPT?");
 				// Splits the option reply on commas and spaces, dropping empty tokens, to find a
 				// "CLUSTER" option.
-				string[] handsomeOptChain = reply.Reply.Split(new string[] { ",", " " }, StringSplitOptions.RemoveEmptyEntries);
-				foreach (string optLabel in handsomeOptChain)
+				string[] optionLabels = reply.Reply.Split(new string[] { ",", " " }, StringSplitOptions.RemoveEmptyEntries);
+				foreach (string optLabel in optionLabels)
 				{
 					if (CurrentDeviceCapability.SupportedPumpCapabilities.PrepPumpClusterModuleRole == PrepPumpClusterModuleRole.Primary &&
 						optLabel.Contains("CLUSTER"))
