@@ -361,12 +361,12 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 		{
 			base.OnCopyFromSerializer(serObj);
 
-			Serializer.EmulationTargetSamplerType temporalInfraStructure = (Serializer.EmulationTargetSamplerType)serObj;
-			this.Type = FromSerString(temporalInfraStructure.Type);
+			Serializer.EmulationTargetSamplerType samplerSer = (Serializer.EmulationTargetSamplerType)serObj;
+			this.Type = FromSerString(samplerSer.Type);
 
 			// Syringe and Seat are taken as stored, with no default fallback or limit check.
-			this.Syringe = temporalInfraStructure.Syringe;
-			this.Seat = temporalInfraStructure.Seat;
+			this.Syringe = samplerSer.Syringe;
+			this.Seat = samplerSer.Seat;
 		}
 
 		/// <summary>
@@ -377,12 +377,12 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 		{
 			base.OnCopyToSerializer(serObj);
 
-			Serializer.EmulationTargetSamplerType temporalInfrastructure = (Serializer.EmulationTargetSamplerType)serObj;
-			temporalInfrastructure.Type = ToSerString(this.Type);
+			Serializer.EmulationTargetSamplerType samplerSer = (Serializer.EmulationTargetSamplerType)serObj;
+			samplerSer.Type = ToSerString(this.Type);
 
 
-			temporalInfrastructure.Syringe = this.Syringe;
-			temporalInfrastructure.Seat = this.Seat;
+			samplerSer.Syringe = this.Syringe;
+			samplerSer.Seat = this.Seat;
 		}
 		#endregion
 	}
