@@ -385,34 +385,34 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 			// The base class must read its part first, before this class reads the nested objects.
 			base.OnCopyFromSerializer(serObj);
 
-			var tmpobj = (Serializer.PumpValveClusterDeviceSettings) serObj;
+			var ser = (Serializer.PumpValveClusterDeviceSettings) serObj;
 
-			BusinessObject.FromSerObject (Purge, tmpobj.Purge);
-			BusinessObject.FromSerObject(SealWash, tmpobj.SealWash);
-			BusinessObject.FromSerObject(BottleSolventNotReadyLimit, tmpobj.BottleSolventNotReadyLimit);
-			BottleSolventLimitErrorOn = BusinessObject.FromSerBool(tmpobj.BottleSolventLimitErrorOn);
+			BusinessObject.FromSerObject (Purge, ser.Purge);
+			BusinessObject.FromSerObject(SealWash, ser.SealWash);
+			BusinessObject.FromSerObject(BottleSolventNotReadyLimit, ser.BottleSolventNotReadyLimit);
+			BottleSolventLimitErrorOn = BusinessObject.FromSerBool(ser.BottleSolventLimitErrorOn);
 			// Entries missing from the target list are built by CreateBottleSolvent.
-			ListHelper.CopyFromSerializer(BottleSolvents, tmpobj.BottleSolvents, CreateBottleSolvent);
+			ListHelper.CopyFromSerializer(BottleSolvents, ser.BottleSolvents, CreateBottleSolvent);
 			// Parts the configured pump does not support are skipped. The current values stay
 			// unchanged instead of being overwritten from XML that may not contain them.
 			if (WasteBottleSpecified)
 			{
-				BusinessObject.FromSerObject (WasteBottle, tmpobj.WasteBottle);
+				BusinessObject.FromSerObject (WasteBottle, ser.WasteBottle);
 			}
 			if (WasteBottleLimitErrorOnSpecified)
 			{
-				WasteBottleLimitErrorOn = BusinessObject.FromSerBool (tmpobj.WasteBottleLimitErrorOn);
+				WasteBottleLimitErrorOn = BusinessObject.FromSerBool (ser.WasteBottleLimitErrorOn);
 			}
 			if (WasteBottleNotReadyLimitSpecified)
 			{
-				BusinessObject.FromSerObject (WasteBottleNotReadyLimit, tmpobj.WasteBottleNotReadyLimit);
+				BusinessObject.FromSerObject (WasteBottleNotReadyLimit, ser.WasteBottleNotReadyLimit);
 			}
 			if (ExtendedPurgeSpecified)
 			{
-				BusinessObject.FromSerObject (ExtendedPurge, tmpobj.ExtendedPurge);
+				BusinessObject.FromSerObject (ExtendedPurge, ser.ExtendedPurge);
 			}
 			// An unknown serialized run mode throws here.
-			SealWashRunMode = MapSealWashRunMode(tmpobj.SealWashRunMode);
+			SealWashRunMode = MapSealWashRunMode(ser.SealWashRunMode);
 		}
 		/// <summary>
 		/// Copies this object to its serializer object.
@@ -423,25 +423,25 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			base.OnCopyToSerializer(serObj);
 
-			var tmpobj = (Serializer.PumpValveClusterDeviceSettings)serObj;
+			var ser = (Serializer.PumpValveClusterDeviceSettings)serObj;
 
-			tmpobj.Purge = BusinessObject.ToSerObject<Serializer.PurgeType>(Purge);
-			tmpobj.SealWash = BusinessObject.ToSerObject<Serializer.SealWashType>(SealWash);
-			tmpobj.BottleSolventNotReadyLimit = BusinessObject.ToSerObject<Serializer.BottleSolventNotReadyLimitType>(BottleSolventNotReadyLimit);
-			tmpobj.BottleSolventLimitErrorOn = BottleSolventLimitErrorOn;
+			ser.Purge = BusinessObject.ToSerObject<Serializer.PurgeType>(Purge);
+			ser.SealWash = BusinessObject.ToSerObject<Serializer.SealWashType>(SealWash);
+			ser.BottleSolventNotReadyLimit = BusinessObject.ToSerObject<Serializer.BottleSolventNotReadyLimitType>(BottleSolventNotReadyLimit);
+			ser.BottleSolventLimitErrorOn = BottleSolventLimitErrorOn;
 			// The serializer list is always written for the bottle solvents.
-			tmpobj.BottleSolvents = ListHelper.CopyToSerializer<BottleSolvent, BottleSolventType>(BottleSolvents, true);
+			ser.BottleSolvents = ListHelper.CopyToSerializer<BottleSolvent, BottleSolventType>(BottleSolvents, true);
 			// The second argument passes the capability check, so the waste bottle is written only
 			// when the pump supports waste bottle filling.
-			tmpobj.WasteBottle = BusinessObject.ToSerObject<Serializer.WasteBottleType>(WasteBottle, WasteBottleSpecified);
+			ser.WasteBottle = BusinessObject.ToSerObject<Serializer.WasteBottleType>(WasteBottle, WasteBottleSpecified);
 			// The specified flag is set explicitly so that the serializer leaves the value out for
 			// pumps without waste bottle filling.
-			tmpobj.WasteBottleLimitErrorOnSpecified = WasteBottleLimitErrorOnSpecified;
-			tmpobj.WasteBottleLimitErrorOn = WasteBottleLimitErrorOn;
-			tmpobj.WasteBottleNotReadyLimit = BusinessObject.ToSerObject<Serializer.BottleSolventNotReadyLimitType>(WasteBottleNotReadyLimit, WasteBottleNotReadyLimitSpecified);
-			tmpobj.ExtendedPurge = BusinessObject.ToSerObject<Serializer.ExtendedPurgeType>(ExtendedPurge, ExtendedPurgeSpecified);
-			tmpobj.SealWashRunMode = MapSealWashRunMode(SealWashRunMode);
-			tmpobj.SealWashRunModeSpecified = SealWashRunModeSpecified;
+			ser.WasteBottleLimitErrorOnSpecified = WasteBottleLimitErrorOnSpecified;
+			ser.WasteBottleLimitErrorOn = WasteBottleLimitErrorOn;
+			ser.WasteBottleNotReadyLimit = BusinessObject.ToSerObject<Serializer.BottleSolventNotReadyLimitType>(WasteBottleNotReadyLimit, WasteBottleNotReadyLimitSpecified);
+			ser.ExtendedPurge = BusinessObject.ToSerObject<Serializer.ExtendedPurgeType>(ExtendedPurge, ExtendedPurgeSpecified);
+			ser.SealWashRunMode = MapSealWashRunMode(SealWashRunMode);
+			ser.SealWashRunModeSpecified = SealWashRunModeSpecified;
 		}
 
 		#region EnumStringList

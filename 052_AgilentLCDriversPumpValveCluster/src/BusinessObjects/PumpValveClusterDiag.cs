@@ -276,12 +276,12 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			base.OnCopyFromSerializer(serObj);
 
-			var tmpobj = (Serializer.RunStartStopType) serObj;
+			var ser = (Serializer.RunStartStopType) serObj;
 
 			// Only pressure and flow go through the serializer. The unit, format and mask strings
 			// are not read here.
-			this.Pressure = BusinessObject.FromSerDouble(tmpobj.Pressure);
-			this.Flow = BusinessObject.FromSerDouble(tmpobj.Flow);
+			this.Pressure = BusinessObject.FromSerDouble(ser.Pressure);
+			this.Flow = BusinessObject.FromSerDouble(ser.Flow);
 		}
 		/// <summary>
 		/// Copies this object to its serializer object.
@@ -292,10 +292,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			base.OnCopyToSerializer(serObj);
 
-			var tmpobj = (Serializer.RunStartStopType) serObj;
+			var ser = (Serializer.RunStartStopType) serObj;
 
-			tmpobj.Pressure = this.Pressure;
-			tmpobj.Flow = this.Flow;
+			ser.Pressure = this.Pressure;
+			ser.Flow = this.Flow;
 		}
 		#endregion
 	}
@@ -482,15 +482,15 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			base.OnCopyFromSerializer (serObj);
 
-			var tmpobj = (Serializer.PumpValveClusterDiag) serObj;
+			var ser = (Serializer.PumpValveClusterDiag) serObj;
 			// An element missing from the XML means the value was not captured, so its flag is
 			// cleared instead of treating the value as zero.
-			RunStartSpecified = tmpobj.RunStart != null;
-			RunStopSpecified = tmpobj.RunStop != null;
+			RunStartSpecified = ser.RunStart != null;
+			RunStopSpecified = ser.RunStop != null;
 			// When the element is absent, the value comes from the run start entry of the Default
 			// object. Default must therefore be a PumpValveClusterDiag, or the cast throws.
-			BusinessObject.FromSerObject (RunStart, tmpobj.RunStart, ((PumpValveClusterDiag)Default).RunStart, RunStartSpecified);
-			BusinessObject.FromSerObject (RunStop, tmpobj.RunStop, ((PumpValveClusterDiag)Default).RunStop, RunStopSpecified);
+			BusinessObject.FromSerObject (RunStart, ser.RunStart, ((PumpValveClusterDiag)Default).RunStart, RunStartSpecified);
+			BusinessObject.FromSerObject (RunStop, ser.RunStop, ((PumpValveClusterDiag)Default).RunStop, RunStopSpecified);
 		}
 		/// <summary>
 		/// Copies this object to its serializer object.
@@ -501,12 +501,12 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 		{
 			base.OnCopyToSerializer (serObj);
 
-			var tmpobj = (Serializer.PumpValveClusterDiag) serObj;
+			var ser = (Serializer.PumpValveClusterDiag) serObj;
 
 			// Each value is written only while its flag is set, so an unset run start or run stop
 			// is left out of the XML.
-			tmpobj.RunStart = BusinessObject.ToSerObject<Serializer.RunStartStopType> (RunStart, RunStartSpecified);
-			tmpobj.RunStop = BusinessObject.ToSerObject<Serializer.RunStartStopType> (RunStop, RunStopSpecified);
+			ser.RunStart = BusinessObject.ToSerObject<Serializer.RunStartStopType> (RunStart, RunStartSpecified);
+			ser.RunStop = BusinessObject.ToSerObject<Serializer.RunStartStopType> (RunStop, RunStopSpecified);
 		}
 		#endregion
 	}
