@@ -68,8 +68,7 @@ namespace Agilent.LCDrivers.RapidControl.Dad
                 // This range has no auto peakwidth cases, so a negative peakwidth falls through
                 // every case and yields 0 Hz; values 0 and 1 both give 20 Hz.
                 case PeakwidthRangeEnum.PW0_32:
-                    int sannPeakWidthValue1 = MethodBO.Method.Peakwidth;
-                    switch (sannPeakWidthValue1)
+                    switch (MethodBO.Method.Peakwidth)
                     {
                         case 0:
                             peakwidthSignalDataRate = 20; //20Hz
@@ -105,8 +104,7 @@ namespace Agilent.LCDrivers.RapidControl.Dad
                 // Adds Normal (-1) at the same 40 Hz as peakwidth 0; spectrum size has no effect
                 // in this range.
                 case PeakwidthRangeEnum.PW0_64: // 40Hz
-                    int sannPeakWidthValue2 = MethodBO.Method.Peakwidth;
-                    switch (sannPeakWidthValue2)
+                    switch (MethodBO.Method.Peakwidth)
                     {
                         case -1: // Normal
                             peakwidthSignalDataRate = 40;   //40Hz
@@ -141,8 +139,7 @@ namespace Agilent.LCDrivers.RapidControl.Dad
                     break;
 
                 case PeakwidthRangeEnum.PW0_128:
-                    int sannPeakWidthValue3 = MethodBO.Method.Peakwidth;
-                    switch (sannPeakWidthValue3)
+                    switch (MethodBO.Method.Peakwidth)
                     {
                         case -2: // Fast
                         case -1: // Normal
