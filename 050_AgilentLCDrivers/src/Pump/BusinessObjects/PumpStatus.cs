@@ -1486,8 +1486,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// <newable />
         protected override object CreateSerializerObject()
         {
-            Agilent.LCDrivers.Pump.Serializer.PumpStatus result = new Agilent.LCDrivers.Pump.Serializer.PumpStatus();
-            return result;
+            return new Agilent.LCDrivers.Pump.Serializer.PumpStatus();
         }
 
         /// <summary>

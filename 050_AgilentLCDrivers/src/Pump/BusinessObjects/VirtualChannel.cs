@@ -612,8 +612,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 		{
             if (propertyName == "ExtendedSolventTypeDescription")
             {
-                string nestedError = DataErrorInfoFunc.GetChildErrorInfo(this);
-                return nestedError;
+                return DataErrorInfoFunc.GetChildErrorInfo(this);
             }
 
 			if (propertyName == "StockConcentrationNullable")
