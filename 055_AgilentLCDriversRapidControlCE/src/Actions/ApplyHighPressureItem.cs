@@ -97,8 +97,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 		protected override ActionUIBase GetControl()
 		{
 			// A new panel is created on each call, so no state carries over between openings.
-			ApplyHighPressureUI ctrl = new ApplyHighPressureUI();
-			return ctrl;
+			return new ApplyHighPressureUI();
 		}
 
 		public override bool CanClose()

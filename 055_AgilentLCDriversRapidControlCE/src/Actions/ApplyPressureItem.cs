@@ -108,8 +108,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 
         protected override ActionUIBase GetControl()
         {
-            ApplyPressureUI applyPressureUI = new ApplyPressureUI();
-            return applyPressureUI;
+            return new ApplyPressureUI();
         }
 
         public override bool CanClose()

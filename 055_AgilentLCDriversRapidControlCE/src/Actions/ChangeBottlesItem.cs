@@ -75,8 +75,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 
         protected override ActionUIBase GetControl()
         {
-            ChangeBottlesUI changeBottlesUI = new ChangeBottlesUI();
-            return changeBottlesUI;
+            return new ChangeBottlesUI();
         }
 
         public override bool CanClose()

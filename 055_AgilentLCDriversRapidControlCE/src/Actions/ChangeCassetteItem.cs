@@ -78,8 +78,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 		protected override ActionUIBase GetControl()
 		{
 			// Creating of the UI control...
-			ChangeCassetteUI uiControl = new ChangeCassetteUI();
-			return uiControl;
+			return new ChangeCassetteUI();
 		}
 
 		public override bool CanClose()

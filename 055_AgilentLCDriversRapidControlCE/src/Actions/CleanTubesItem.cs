@@ -85,8 +85,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 				vialnum = ((CEStatus)this.StatusBO.Status).ReplenishVial.VialNumber;
 			}
 			// Creating of the UI control...
-			CleanTubesUI uiControl = new CleanTubesUI(vialnum);
-			return uiControl;
+			return new CleanTubesUI(vialnum);
 		}
 
 		public override bool CanClose()

@@ -104,8 +104,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
             int vialNumber = 3;
             if (((CEStatus)StatusBO.Status).ReplenishVialSpecified)
                 vialNumber = ((CEStatus)StatusBO.Status).ReplenishVial.VialNumber;
-            EmptyVialUI ctrl = new EmptyVialUI(vialNumber);
-            return ctrl;
+            return new EmptyVialUI(vialNumber);
         }
 
         /// <summary>

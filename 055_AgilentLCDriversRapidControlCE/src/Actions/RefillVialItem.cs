@@ -112,8 +112,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
             int vialNumber = 3;
             if (((CEStatus)StatusBO.Status).ReplenishVialSpecified)
                 vialNumber = ((CEStatus)StatusBO.Status).ReplenishVial.VialNumber;
-            RefillVialUI ctrl = new RefillVialUI(vialNumber);
-            return ctrl;
+            return new RefillVialUI(vialNumber);
         }
 
         /// <summary>
