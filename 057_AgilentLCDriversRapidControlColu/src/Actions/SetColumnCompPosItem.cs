@@ -77,8 +77,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp.Actions
 
         protected override ActionUIBase GetControl()
         {
-           SetValvePosUI ui = new SetValvePosUI();
-           return ui;
+           return new SetValvePosUI();
         }
 
         #region CloseBase Members
