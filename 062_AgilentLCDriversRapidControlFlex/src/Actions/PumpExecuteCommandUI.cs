@@ -125,8 +125,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.Actions
         {
             // No driver-specific rules are added; the base validation result is returned
             // unchanged.
-            List<BOValidationError> boValidationErrors = base.OnPerformBusinessValidation();
-            return boValidationErrors;
+            return base.OnPerformBusinessValidation();
         }
 
         #endregion
