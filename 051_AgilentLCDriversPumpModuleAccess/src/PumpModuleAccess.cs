@@ -2302,7 +2302,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 				cmds.Add("ACT:PURG?");
 				cmds.Add("PTME?");
 				cmds.Add("PFLW?");
-				// from LC1260, see TFS 28216
+				// from LC1260
 				if (DeviceConfig.DeviceCapability.SupportedPumpCapabilities.NumberOfPumpChannels == 4)
 				{
 					cmds.Add("QPCP?");
