@@ -169,7 +169,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             // from complaining about missing properties!
             // This update must be called after PumpConfiguration is restored from serializer object
             // and before methodExtendedSolvent is restored from serializer object
-            ModeSpecified = (((PumpMethod)Root).Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Extended);
+            ModeSpecified = (Root.Configuration.DeviceCapability.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.Extended);
         }
 
         private bool m_modeSpecified;
@@ -371,7 +371,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         protected override void OnObjectChanged()
         {
             base.OnObjectChanged();
-            ((PumpMethod)this.Root).EmulationMode.ISETV1Parameter.UpdateCurrentSolventCombinations();
+            this.Root.EmulationMode.ISETV1Parameter.UpdateCurrentSolventCombinations();
         }
 
         /// <summary>Check for settings of active properties</summary>
@@ -593,7 +593,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             int crc = (int)Crc32.Calculate("." + solventTypeName + "0" + solventStripeList + ".");
             // Negating and subtracting one keeps the stored CRC nonzero: a checksum of 0 becomes
             // -1, and 5 becomes -6. A checksum of int.MaxValue wraps round to int.MinValue.
-            dstSolventDescription.CRC = (-1) * ((int)crc + 1);// change sign and make sure we don't add 0!
+            dstSolventDescription.CRC = (-1) * (crc + 1);// change sign and make sure we don't add 0!
             this.SolventDescription.Definition.CopyFromExtendedSolventTypeDefinition(dstSolventDescription);
         }
 

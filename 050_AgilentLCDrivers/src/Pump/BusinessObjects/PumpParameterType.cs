@@ -159,7 +159,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             {
                 // Zero means a linear program and larger values mean stronger curvature; no range
                 // check is made here, so any int is stored as given.
-                if (m_timetableCurveValue != (int)value)
+                if (m_timetableCurveValue != value)
                 {
                     m_timetableCurveValue = value;
                     OnPropertyChanged("TimetableCurveValue");

@@ -262,7 +262,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 			typedSerObj.Channel2UserName = ToSerString(this.Channel2UserName);
 			typedSerObj.Percentage = (double)this.Percentage;
 			typedSerObj.SelectedSolventChannel = Helper.MapSelectedSolventChannel(this.SelectedSolventChannel);
-			typedSerObj.Used = (bool)this.Used;
+			typedSerObj.Used = this.Used;
 		}
 		#endregion
 	}
