@@ -34,7 +34,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
         {
             // The unit parameters are read before the switch, so they are looked up even for Off
             // and Auto, where they go unused.
-            UnitParameter param = ((CapabilitiesBaseType)(MethodObj.Configuration.DeviceCapability.Root)).DeviceUnits.GetUnitParams(compressValue, "CompressibilityValueSet", MethodObj.Configuration.ModuleType, UnitEnum.Compress_1_bar) as UnitParameter;
+            UnitParameter param = ((CapabilitiesBaseType)(MethodObj.Configuration.DeviceCapability.Root)).DeviceUnits.GetUnitParams(compressValue, "CompressibilityValueSet", MethodObj.Configuration.ModuleType, UnitEnum.Compress_1_bar);
             string value = "";
 
             switch (compressValue.CompressibilityMode)

@@ -235,14 +235,14 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
 
                 if (flowUnit == PumpCapabilityFlowUnit.MicroL_Min)
                 {
-                    flowUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Flow", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Flow_mul_min) as UnitParameter;
+                    flowUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Flow", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Flow_mul_min);
                 }
                 else
                 {
-                    flowUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Flow", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Flow_ml_min) as UnitParameter;
+                    flowUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Flow", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Flow_ml_min);
                 }
 
-                durationtUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Duration", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Time_s) as UnitParameter;
+                durationtUnitParam = deviceSettingsObj.Configuration.DeviceCapability.Root.DeviceUnits.GetUnitParams(deviceSettingsObj, "Duration", deviceSettingsObj.Configuration.ModuleType, UnitEnum.Time_s);
 
                 // With no firmware format, the empty format string gives the default double
                 // formatting in the invariant culture.

@@ -76,7 +76,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 {
                     if (configObj.SelectedFilterVolumeIdentifier == predefinedVolumeType.PredefinedVolumeIdentifier)
                     {
-                        UnitParameter unitParam = configObj.DeviceCapability.Root.DeviceUnits.GetUnitParams(configObj, "FilterVolume", configObj.ModuleType, predefinedVolumeType.DisplayUnit) as UnitParameter;
+                        UnitParameter unitParam = configObj.DeviceCapability.Root.DeviceUnits.GetUnitParams(configObj, "FilterVolume", configObj.ModuleType, predefinedVolumeType.DisplayUnit);
                         if (unitParam != null && unitParam.FirmwareFormatStringSpecified)
                         {
                             filterVolume = configObj.FilterVolume_DisplayValue.ToString(unitParam.FirmwareFormatString, CultureInfo.InvariantCulture);

@@ -74,7 +74,7 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
                 {
                     if (configObj.SelectedMixerVolumeIdentifier == predefinedVolumeType.PredefinedVolumeIdentifier)
                     {
-                        UnitParameter unitParam = configObj.DeviceCapability.Root.DeviceUnits.GetUnitParams(configObj, "MixerVolume", configObj.ModuleType, predefinedVolumeType.DisplayUnit) as UnitParameter;
+                        UnitParameter unitParam = configObj.DeviceCapability.Root.DeviceUnits.GetUnitParams(configObj, "MixerVolume", configObj.ModuleType, predefinedVolumeType.DisplayUnit);
                         if (unitParam != null && unitParam.FirmwareFormatStringSpecified)
                         {
                             mixerVolume = configObj.MixerVolume_DisplayValue.ToString(unitParam.FirmwareFormatString, CultureInfo.InvariantCulture);

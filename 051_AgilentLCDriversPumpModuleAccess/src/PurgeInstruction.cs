@@ -49,14 +49,14 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
     /// <param name="FWCmds">The fw response strings.</param>
     protected override void ProcessF2M(BusinessObjects.PumpDeviceSettings deviceSettingsObj, NameValueCollection FWCmds)
     {
-      if ((((BusinessObjects.PumpDeviceCapabilityType)(deviceSettingsObj.Configuration.DeviceCapability)).SupportedPumpCapabilities.IsExtendedPurgingSupported))
+      if ((deviceSettingsObj.Configuration.DeviceCapability.SupportedPumpCapabilities.IsExtendedPurgingSupported))
       {
         var value = string.Empty;
         value = FWCmds[PurgeTimeInstr];
         
         deviceSettingsObj.ExtendedPurge.Duration = Convert.ToDouble(value, CultureInfo.InvariantCulture);
         
-        if ( ( ( BusinessObjects.PumpDeviceCapabilityType ) ( deviceSettingsObj.Configuration.DeviceCapability ) ).SupportedPumpCapabilities.NumberOfPumpChannels == 4 )
+        if ( deviceSettingsObj.Configuration.DeviceCapability.SupportedPumpCapabilities.NumberOfPumpChannels == 4 )
         {
           // A four-channel pump reports B, C and D percentages in one comma-separated reply, for
           // example "10.00,20.00,30.00", read positionally as B, C, D.
@@ -108,13 +108,13 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
     /// <param name="FWCmds">The fw instructions.</param>
     protected override void ProcessM2F(BusinessObjects.PumpDeviceSettings deviceSettingsObj, System.Collections.Generic.List<string> FWCmds)
     {
-      if ((((BusinessObjects.PumpDeviceCapabilityType)(deviceSettingsObj.Configuration.DeviceCapability)).SupportedPumpCapabilities.IsExtendedPurgingSupported))
+      if ((deviceSettingsObj.Configuration.DeviceCapability.SupportedPumpCapabilities.IsExtendedPurgingSupported))
       {
         // Writes the same instructions that ProcessF2M reads, except that the state is sent as
         // PURG rather than read back as ACT:PURG.
         FWCmds.Add(PurgeInstruction.PurgeTimeInstr + " " + deviceSettingsObj.ExtendedPurge.Duration.ToString("f2", CultureInfo.InvariantCulture));
 
-        if ( ( ( BusinessObjects.PumpDeviceCapabilityType ) ( deviceSettingsObj.Configuration.DeviceCapability ) ).SupportedPumpCapabilities.NumberOfPumpChannels == 4 )
+        if ( deviceSettingsObj.Configuration.DeviceCapability.SupportedPumpCapabilities.NumberOfPumpChannels == 4 )
         {
 
           // Field order must match the parse order in ProcessF2M: B, C, D, each with two decimals,
