@@ -74,7 +74,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
             // runs from both constructors, so Root has to be available once the base constructor
             // has finished.
             PumpValveClusterConfig config = (PumpValveClusterConfig)Root.Configuration;
-            NumberOfPumpChannels = (int)config.SupportedPumpCapabilities.NumberOfPumpChannels;
+            NumberOfPumpChannels = config.SupportedPumpCapabilities.NumberOfPumpChannels;
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
             if (!this.CurveTypeSpecified) {
                 // A channel count other than 1, 2 or 4 matches no case, and the description stays
                 // an empty string.
-                switch ((int)((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.NumberOfPumpChannels) {
+                switch (((PumpValveClusterConfig)Root.Configuration).SupportedPumpCapabilities.NumberOfPumpChannels) {
                     case 1:
                         // The resource format strings expect the values first and the units after
                         // them, in A, B, C, D order. In the curve variants CurveType is the last
@@ -560,7 +560,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects {
             } else {
                 // NumberOfPumpChannels is the value cached at construction or at the last
                 // configuration change.
-                switch ((int)NumberOfPumpChannels) {
+                switch (NumberOfPumpChannels) {
                     case 1:
                         // If PercentA_FormatString is null or empty, double.ToString falls back to
                         // the general format.
