@@ -169,8 +169,8 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 			this.ultraNumericEditorFor.Increment = ((double)(0));
             resources.ApplyResources(this.ultraNumericEditorFor, "ultraNumericEditorFor");
 			this.ultraNumericEditorFor.MaskInput = "{double:9.0}";
-			this.ultraNumericEditorFor.MaxValue = ((Int32)(10000));
-			this.ultraNumericEditorFor.MinValue = ((Int32)(1));
+			this.ultraNumericEditorFor.MaxValue = 10000;
+			this.ultraNumericEditorFor.MinValue = 1;
 			this.ultraNumericEditorFor.Name = "ultraNumericEditorFor";
 			this.ultraNumericEditorFor.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
 			this.ultraNumericEditorFor.PromptChar = ' ';
@@ -192,8 +192,8 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
 			this.tallalorNumericEditorPressure.Increment = ((double)(0));
             resources.ApplyResources(this.tallalorNumericEditorPressure, "tallalorNumericEditorPressure");
 			this.tallalorNumericEditorPressure.MaskInput = "{double:-3.1}";
-			this.tallalorNumericEditorPressure.MaxValue = ((Int32)(100));
-			this.tallalorNumericEditorPressure.MinValue = ((Int32)(-100));
+			this.tallalorNumericEditorPressure.MaxValue = 100;
+			this.tallalorNumericEditorPressure.MinValue = -100;
 			this.tallalorNumericEditorPressure.Name = "tallalorNumericEditorPressure";
 			this.tallalorNumericEditorPressure.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
 			this.tallalorNumericEditorPressure.PromptChar = ' ';

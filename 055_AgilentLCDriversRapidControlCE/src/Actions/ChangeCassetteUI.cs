@@ -123,7 +123,7 @@ namespace Agilent.LCDrivers.RapidControl.CE.Actions
             // After adding capillaries we have to open the capillary UI to continue configuring a capillary.
             if (this.ApplicationResourcesService != null)
             {
-                IRCResources capillaryDBResource = (IRCResources)(this.ApplicationResourcesService.GetResourceInterface("CapillaryDB"));
+                IRCResources capillaryDBResource = this.ApplicationResourcesService.GetResourceInterface("CapillaryDB");
                 if (capillaryDBResource != null)
                 {
                     // Well, we have to tell the resource that it shows the capillary UI...
