@@ -84,7 +84,7 @@ namespace Agilent.LCDrivers.RapidControl.ColumnComp.UIControls
 
                         // The conversion gives a zero-based index and the label counts from one.
                         // For example, an index of 2 is shown as "3".
-                        int positionOneBased = (int)ColumnCompMethod.ValvePositionEnumToIntZeroBased(m_ValvePosition);
+                        int positionOneBased = ColumnCompMethod.ValvePositionEnumToIntZeroBased(m_ValvePosition);
                         positionOneBased += 1;
                         transparentLabelValvePosition.Text = positionOneBased.ToString();                        
                         break;
