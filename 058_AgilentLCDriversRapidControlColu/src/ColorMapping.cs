@@ -26,28 +26,28 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
                     // alpha 0. GetEnumFromColor compares against the same alpha-0 values, so the
                     // round trip only works for colors built this way. An opaque color with the
                     // same RGB does not match.
-                    result = Color.FromArgb((int)0xC4161C);
+                    result = Color.FromArgb(0xC4161C);
                     break;
                 case ColorCodeEnum.blue:
-                    result = Color.FromArgb((int)0x005381);
+                    result = Color.FromArgb(0x005381);
                     break;
                 case ColorCodeEnum.green:
-                    result = Color.FromArgb((int)0x008562);
+                    result = Color.FromArgb(0x008562);
                     break;
                 case ColorCodeEnum.lightblue:
-                    result = Color.FromArgb((int)0xA9DDEA);
+                    result = Color.FromArgb(0xA9DDEA);
                     break;
                 case ColorCodeEnum.yellow:
-                    result = Color.FromArgb((int)0xFFF450);
+                    result = Color.FromArgb(0xFFF450);
                     break;
                 case ColorCodeEnum.black:
-                    result = Color.FromArgb((int)0x000000);
+                    result = Color.FromArgb(0x000000);
                     break;
                 case ColorCodeEnum.white:
-                    result = Color.FromArgb((int)0xFFFFFF);
+                    result = Color.FromArgb(0xFFFFFF);
                     break;
                 case ColorCodeEnum.gray:
-                    result = Color.FromArgb((int)0x808080);
+                    result = Color.FromArgb(0x808080);
                     break;
             }
             return result;
@@ -68,28 +68,28 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
             ColorCodeEnum result = ColorCodeEnum.black;
             switch (myColor.ToArgb())
             {
-                case (int)0xC4161C:
+                case 0xC4161C:
                     result = ColorCodeEnum.red;
                     break;
-                case (int)0x005381:
+                case 0x005381:
                     result = ColorCodeEnum.blue;
                     break;
-                case (int)0x008562:
+                case 0x008562:
                     result = ColorCodeEnum.green;
                     break;
-                case (int)0xA9DDEA:
+                case 0xA9DDEA:
                     result = ColorCodeEnum.lightblue;
                     break;
-                case (int)0xFFF450:
+                case 0xFFF450:
                     result = ColorCodeEnum.yellow;
                     break;
-                case (int)0x000000:
+                case 0x000000:
                     result = ColorCodeEnum.black;
                     break;
-                case (int)0xFFFFFF:
+                case 0xFFFFFF:
                     result = ColorCodeEnum.white;
                     break;
-                case (int)0x808080:
+                case 0x808080:
                     result = ColorCodeEnum.gray;
                     break;
             }
