@@ -97,9 +97,9 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
             resources.ApplyResources(this.ultraOptionSetLeakDetection, "ultraOptionSetLeakDetection");
             this.ultraOptionSetLeakDetection.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
             this.ultraOptionSetLeakDetection.ItemOrigin = new System.Drawing.Point(5, 5);
-            valueListItemOn.DataValue = ((decimal)(0m));
+            valueListItemOn.DataValue = 0m;
             resources.ApplyResources(valueListItemOn, "valueListItem1");
-            valueListItemOff.DataValue = ((decimal)(1m));
+            valueListItemOff.DataValue = 1m;
             resources.ApplyResources(valueListItemOff, "valueListItem2");
             this.ultraOptionSetLeakDetection.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItemOn,
