@@ -95,7 +95,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
                 // Skip the redraw when the list is empty or nothing is selected, since SelectedRow
                 // would be null.
                 if (ultraComboPosition.Rows.Count > 0 && ultraComboPosition.SelectedRow != null)
-                    valvePositionControl.UpdatePositionImage((int)ultraComboPosition.SelectedRow.Index);
+                    valvePositionControl.UpdatePositionImage(ultraComboPosition.SelectedRow.Index);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube.UIControls
             {
                 // The row index is passed as the diagram's position index, so combo rows must stay
                 // in the same order as the valve positions.
-                valvePositionControl.UpdatePositionImage((int)e.Row.Index);
+                valvePositionControl.UpdatePositionImage(e.Row.Index);
             }
         }
 
