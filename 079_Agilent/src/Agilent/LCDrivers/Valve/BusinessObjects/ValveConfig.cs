@@ -7,7 +7,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
     /// <summary>
     /// Configuration business object for the Agilent Valve module.
     /// </summary>
-    public sealed class ValveConfig : LCConfigBaseType, IValveConfiguration
+    public sealed partial class ValveConfig : LCConfigBaseType, IValveConfiguration
     {
         private bool m_isExchangableValveHeadSuppported;
         private ValveVersionEnum m_valveVersion;

@@ -10,7 +10,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
     /// to the Valve
     /// </summary>
     [SuppressMessage("Microsoft.Naming", "CA1710:IdentifiersShouldHaveCorrectSuffix")]
-    public sealed class ValveDeviceSettings :LCDeviceSettingsType, IValveDeviceSettings
+    public sealed partial class ValveDeviceSettings :LCDeviceSettingsType, IValveDeviceSettings
     {
         private readonly PressureClusterPartnerType m_pressureClusterPartner;
 
