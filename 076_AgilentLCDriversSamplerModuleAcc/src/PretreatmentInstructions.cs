@@ -1106,8 +1106,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
         private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_EndRepeat(string[] Params, PretreatmentBaseType pretreatment)
         {
-            InstructionRepeatEnd pi = (InstructionRepeatEnd)GetDefaultEntry(typeof(InstructionRepeatEnd), pretreatment);
-            return pi;
+            return (InstructionRepeatEnd)GetDefaultEntry(typeof(InstructionRepeatEnd), pretreatment);
         }
 
         private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Comment(string[] Params, PretreatmentBaseType pretreatment)
@@ -1690,8 +1689,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
 
         private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_Inject(string[] Params, PretreatmentBaseType pretreatment)
         {
-            InstructionInject pi = (InstructionInject)GetDefaultEntry(typeof(InstructionInject), pretreatment);
-            return pi;
+            return (InstructionInject)GetDefaultEntry(typeof(InstructionInject), pretreatment);
         }
 
         private PretreatmentInstrBaseType InternalGetPretreatmentInstruction_AlsMix(string[] Params, SamplerPretreatment pretreatment)
