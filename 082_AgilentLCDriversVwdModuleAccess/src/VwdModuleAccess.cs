@@ -270,15 +270,14 @@ namespace Agilent.LCDrivers.Vwd.ModuleAccess
             // ACT:CNT? "D_ON". Other platforms get the bare name.
             string temp = (CurrentDeviceCapability.FirmwarePlatform == FirmwarePlatformEnum.Nucleus) ? "\"" : string.Empty;
             LCReplyData tmpLcReply;
-            tmpLcReply = tmpLcReply = Send(string.Format("ACT:CNT? {0}{1}{2}", temp, counter, temp));
+            tmpLcReply = Send(string.Format("ACT:CNT? {0}{1}{2}", temp, counter, temp));
             CheckForReplyError(tmpLcReply);
             char[] replySep = { ',' };
             // The counter value is taken from the third comma-separated field of the reply. A
             // reply with fewer fields throws IndexOutOfRangeException, and a non-numeric field
             // throws FormatException.
             string strCounter = tmpLcReply.Reply.Trim('"', ' ').Split(replySep)[2];
-            double dCounter = Convert.ToDouble(strCounter, CultureInfo.InvariantCulture);
-            return dCounter;
+            return Convert.ToDouble(strCounter, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
