@@ -115,8 +115,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         ChangeSignal signal = tte as ChangeSignal;
         // Only ChangeSignal entries for the same signal count; any other entry type is never
         // included.
-        bool isCorrect = signal != null && signal.Signal.ID == id;
-        return isCorrect;
+        return signal != null && signal.Signal.ID == id;
     }
 
     /// <summary>provides access to our resource mapper object</summary>
