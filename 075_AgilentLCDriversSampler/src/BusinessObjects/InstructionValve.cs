@@ -71,8 +71,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
         private static ValveFuncEnum MapValveFunc(Agilent.LCDrivers.Sampler.Serializer.ValveFuncEnum src)
         {
-            Agilent.LCDrivers.Sampler.Serializer.ValveFuncEnum enumd = src;
-            switch (enumd)
+            switch (src)
             {
                 case Agilent.LCDrivers.Sampler.Serializer.ValveFuncEnum.ValveMainpass:
                     return ValveFuncEnum.ValveMainpass;
@@ -90,8 +89,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
         private static Agilent.LCDrivers.Sampler.Serializer.ValveFuncEnum MapValveFunc(ValveFuncEnum src)
         {
-            ValveFuncEnum enumd = src;
-            switch (enumd)
+            switch (src)
             {
                 case ValveFuncEnum.ValveMainpass:
                     return Agilent.LCDrivers.Sampler.Serializer.ValveFuncEnum.ValveMainpass;
@@ -107,8 +105,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
         private static ValveSourceEnum MapValveDest(Agilent.LCDrivers.Sampler.Serializer.SourceEnum src)
         {
-            Agilent.LCDrivers.Sampler.Serializer.SourceEnum enumd = src;
-            switch (enumd)
+            switch (src)
             {
                 case Agilent.LCDrivers.Sampler.Serializer.SourceEnum.Source_ActPos:
                     return ValveSourceEnum.Source_ActPos;
@@ -140,8 +137,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 
         private static Agilent.LCDrivers.Sampler.Serializer.SourceEnum MapValveDest(ValveSourceEnum src)
         {
-            ValveSourceEnum enumd = src;
-            switch (enumd)
+            switch (src)
             {
                 case ValveSourceEnum.Source_ActPos:
                     return Agilent.LCDrivers.Sampler.Serializer.SourceEnum.Source_ActPos;

@@ -112,8 +112,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         {
             // Any value outside the three known members, including an undefined numeric cast,
             // falls through to Solvent1 instead of throwing.
-            Agilent.LCDrivers.Sampler.Serializer.FlexCubeSolventType e = src;
-            switch (e)
+            switch (src)
             {
                 case Agilent.LCDrivers.Sampler.Serializer.FlexCubeSolventType.Solvent1:
                     return FlexCubeSolventType.Solvent1;
@@ -133,8 +132,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
         /// </summary>
         private static Agilent.LCDrivers.Sampler.Serializer.FlexCubeSolventType MapFlexCubeSolventType(FlexCubeSolventType src)
         {
-            FlexCubeSolventType e = src;
-            switch (e)
+            switch (src)
             {
                 case FlexCubeSolventType.Solvent1:
                     return Agilent.LCDrivers.Sampler.Serializer.FlexCubeSolventType.Solvent1;
