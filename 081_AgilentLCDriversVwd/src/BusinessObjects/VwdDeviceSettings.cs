@@ -88,8 +88,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         /// </summary>
         public static VwdLampTypeEnum MapLampType(Serializer.VwdLampTypeEnum src)
         {
-            Serializer.VwdLampTypeEnum t = src;
-            switch (t)
+            switch (src)
             {
                 case Serializer.VwdLampTypeEnum.G131460100: return VwdLampTypeEnum.G131460100;
                 // conservative: fall back to the 2140-0590 lamp if not specified
@@ -102,8 +101,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         /// </summary>
         public static Serializer.VwdLampTypeEnum MapLampType(VwdLampTypeEnum src)
         {
-            VwdLampTypeEnum t = src;
-            switch (t)
+            switch (src)
             {
                 case VwdLampTypeEnum.G131460100: return Serializer.VwdLampTypeEnum.G131460100;
                 default: return Serializer.VwdLampTypeEnum.Item21400590;
@@ -116,8 +114,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         /// </summary>
         public static VwdLampTagEnum MapLampTag(Serializer.VwdLampTagEnum src)
         {
-            Serializer.VwdLampTagEnum t = src;
-            switch (t)
+            switch (src)
             {
                 case Serializer.VwdLampTagEnum.AlwaysUseLampAndTreatAsDadLamp:
                     return VwdLampTagEnum.AlwaysUseLampAndTreatAsDadLamp;
@@ -134,8 +131,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         /// </summary>
         public static Serializer.VwdLampTagEnum MapLampTag(VwdLampTagEnum src)
         {
-            VwdLampTagEnum t = src;
-            switch (t)
+            switch (src)
             {
                 case VwdLampTagEnum.AlwaysUseLampAndTreatAsDadLamp:
                     return Serializer.VwdLampTagEnum.AlwaysUseLampAndTreatAsDadLamp;
@@ -151,8 +147,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         /// </summary>
         public static VwdCellTagEnum MapCellTag(Serializer.VwdCellTagEnum src)
         {
-            Serializer.VwdCellTagEnum t = src;
-            switch (t)
+            switch (src)
             {
                 // we assume AlwaysUseCell in case of doubt
                 case Serializer.VwdCellTagEnum.OnlyUseTaggedCell: return VwdCellTagEnum.OnlyUseTaggedCell;
@@ -164,8 +159,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
         /// </summary>
         public static Serializer.VwdCellTagEnum MapCellTag(VwdCellTagEnum src)
         {
-            VwdCellTagEnum t = src;
-            switch (t)
+            switch (src)
             {
                 case VwdCellTagEnum.OnlyUseTaggedCell: return Serializer.VwdCellTagEnum.OnlyUseTaggedCell;
                 default: return Serializer.VwdCellTagEnum.AlwaysUseCell;

@@ -106,8 +106,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
 		#region Enum mapping
 		private VwdLampStateEnum MapLampState(Agilent.LCDrivers.Vwd.Serializer.VwdLampStateEnum src)
 		{
-		    Serializer.VwdLampStateEnum serEnum = src;
-		    switch(serEnum)
+		    switch(src)
 		    {
 		        case Serializer.VwdLampStateEnum.Off: return VwdLampStateEnum.Off;
 		        case Serializer.VwdLampStateEnum.WarmUp: return VwdLampStateEnum.WarmUp;
@@ -120,8 +119,7 @@ namespace Agilent.LCDrivers.Vwd.BusinessObjects
 		}
 		private Agilent.LCDrivers.Vwd.Serializer.VwdLampStateEnum MapLampState(VwdLampStateEnum src)
 		{
-		    VwdLampStateEnum enumValue = src;
-		    switch(enumValue)
+		    switch(src)
 		    {
 		        case VwdLampStateEnum.Off: return Serializer.VwdLampStateEnum.Off;
 		        case VwdLampStateEnum.WarmUp: return Serializer.VwdLampStateEnum.WarmUp;
