@@ -23,8 +23,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// </summary>
         internal static SpectraAcqModeEnum MapSpectraAcqMode(Serializer.SpectraAcqModeEnum src)
         {
-            Serializer.SpectraAcqModeEnum ser = src;
-            switch (ser)
+            switch (src)
             {
                 case Serializer.SpectraAcqModeEnum.SpecAcq_None:
                     return SpectraAcqModeEnum.SpecAcq_None;
@@ -52,8 +51,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
         /// </summary>
         internal static Serializer.SpectraAcqModeEnum MapSpectraAcqMode(SpectraAcqModeEnum src)
         {
-            SpectraAcqModeEnum bo = src;
-            switch (bo)
+            switch (src)
             {
                 case SpectraAcqModeEnum.SpecAcq_None:
                     return Serializer.SpectraAcqModeEnum.SpecAcq_None;
