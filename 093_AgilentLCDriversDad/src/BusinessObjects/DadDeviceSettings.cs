@@ -21,23 +21,23 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects {
         /// configured capability, so the list differs between instrument variants.
         /// </summary>
         public static List<EnumerationValue> GetDadLampTagStringList(DadConfig config) {
-            var retedenum = new List<EnumerationValue>();
+            var stringList = new List<EnumerationValue>();
             if (config.DeviceCapability.SupportedDadCapabilities.IsHighBrightnessLampSupported) {
                 // On lamps that support high brightness, the "Automatic" label is bound to
                 // OnlyUseTaggedLamp, and UseStandardIgnition is not offered at all. Keep these
                 // bindings in step with the resource labels.
-                retedenum.Add(new EnumerationValue(DadMethodResources.String_LampTag_Automatic, DadLampTagEnum.OnlyUseTaggedLamp));
-                retedenum.Add(new EnumerationValue(DadMethodResources.String_LampTag_UseStandardIgnition, DadLampTagEnum.UseIgnitionWithoutContiniuosHeating2V));
-                retedenum.Add(new EnumerationValue(DadMethodResources.String_LampTag_UseIgnitionWithContiniuosHeating, DadLampTagEnum.UseIgnitionWithContiniuosHeating));
+                stringList.Add(new EnumerationValue(DadMethodResources.String_LampTag_Automatic, DadLampTagEnum.OnlyUseTaggedLamp));
+                stringList.Add(new EnumerationValue(DadMethodResources.String_LampTag_UseStandardIgnition, DadLampTagEnum.UseIgnitionWithoutContiniuosHeating2V));
+                stringList.Add(new EnumerationValue(DadMethodResources.String_LampTag_UseIgnitionWithContiniuosHeating, DadLampTagEnum.UseIgnitionWithContiniuosHeating));
             }
             else {
                 // On other lamps, only two choices are offered: tagged-lamp-only and
                 // UseStandardIgnition, bound to the "always use lamp" label.
-                retedenum.Add(new EnumerationValue(DadMethodResources.String_LampTag_OnlyUseTaggedLamp, DadLampTagEnum.OnlyUseTaggedLamp));
-                retedenum.Add(new EnumerationValue(DadMethodResources.String_LampTag_AlwaysUseLamp, DadLampTagEnum.UseStandardIgnition));
+                stringList.Add(new EnumerationValue(DadMethodResources.String_LampTag_OnlyUseTaggedLamp, DadLampTagEnum.OnlyUseTaggedLamp));
+                stringList.Add(new EnumerationValue(DadMethodResources.String_LampTag_AlwaysUseLamp, DadLampTagEnum.UseStandardIgnition));
             }
 
-            return retedenum;
+            return stringList;
         }
 
         /// <summary>
@@ -45,10 +45,10 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects {
         /// order.
         /// </summary>
         public static List<EnumerationValue> GetDadCellTagStringList() {
-            var retedenum = new List<EnumerationValue>();
-            retedenum.Add(new EnumerationValue(DadMethodResources.String_CellTag_OnlyUseTaggedCell, DadCellTagEnum.OnlyUseTaggedCell));
-            retedenum.Add(new EnumerationValue(DadMethodResources.String_CellTag_AlwaysUseCell, DadCellTagEnum.AlwaysUseCell));
-            return retedenum;
+            var stringList = new List<EnumerationValue>();
+            stringList.Add(new EnumerationValue(DadMethodResources.String_CellTag_OnlyUseTaggedCell, DadCellTagEnum.OnlyUseTaggedCell));
+            stringList.Add(new EnumerationValue(DadMethodResources.String_CellTag_AlwaysUseCell, DadCellTagEnum.AlwaysUseCell));
+            return stringList;
         }
 
         /// <summary>
