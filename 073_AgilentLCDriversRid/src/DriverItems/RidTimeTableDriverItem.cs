@@ -97,7 +97,7 @@ namespace Agilent.LCDrivers.Rid.DriverItems
             // add entries...
             entryValue.AddEntry(new AutomationItemValueInt(
                 m_polarityDescriptor.ID,
-                (int)timeTableEntry.Polarity));
+                timeTableEntry.Polarity));
 
             // The polarity value is added to whatever the base already filled, and the base result
             // is passed on unchanged.
