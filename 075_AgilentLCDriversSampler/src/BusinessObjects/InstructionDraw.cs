@@ -345,7 +345,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
                 FromSerObject(SamplerPosition, mySerObj.SamplerPosition);
                 FromSerObject(VialPlus, mySerObj.VialPlus);
                 FromSerObject(Offset, mySerObj.Offset);
-                if (((SamplerDeviceCapabilityType) this.Root.Configuration.DeviceCapability).SupportedSamplerCapabilities.IsHipAls)
+                if (this.Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
                     FromSerObject(TrayPlus, mySerObj.TrayPlus);
             } else {
                 // Without infrastructure data, each nested value is read together with its

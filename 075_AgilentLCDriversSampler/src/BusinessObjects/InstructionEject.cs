@@ -299,7 +299,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
 				FromSerObject(
 					Offset,
 					((Serializer.InstructionEject)serObj).Offset);
-				if (((SamplerDeviceCapabilityType)Root.Configuration.DeviceCapability).SupportedSamplerCapabilities.IsHipAls)
+				if (Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
 				{
 					FromSerObject(
 						TrayPlus,

@@ -286,7 +286,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // are not consulted on this path.
             if (ContainsInfrastructureData)
             {
-                SamplerDeviceCapabilityType deviceCapability = (SamplerDeviceCapabilityType)Root.Configuration.DeviceCapability;
+                SamplerDeviceCapabilityType deviceCapability = Root.Configuration.DeviceCapability;
                 if (deviceCapability.SupportedSamplerCapabilities.IsHipAls)
                 {
                     FromSerObject(this.VialPlus, ((Serializer.InstructionMix)serObj).VialPlus);

@@ -399,7 +399,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects {
             // Time and Offset are read here only on a sampler whose capabilities report IsHipAls;
             // otherwise they keep their current values. The cast assumes the configured capability
             // is a SamplerDeviceCapabilityType.
-            SamplerDeviceCapabilityType sdc = (SamplerDeviceCapabilityType)Root.Configuration.DeviceCapability;
+            SamplerDeviceCapabilityType sdc = Root.Configuration.DeviceCapability;
             
             if (sdc.SupportedSamplerCapabilities.IsHipAls) { 
 

@@ -389,7 +389,7 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
                 // reports IsHipAls; on other devices it keeps whatever value it already had. This
                 // branch reads Root.Configuration, so Root and its device capability must be set
                 // before copying.
-                if(((SamplerDeviceCapabilityType)Root.Configuration.DeviceCapability).SupportedSamplerCapabilities.IsHipAls)
+                if(Root.Configuration.DeviceCapability.SupportedSamplerCapabilities.IsHipAls)
                     FromSerObject(TrayPlus, ((Serializer.InstructionNeedle)serObj).TrayPlus);
             }
             else

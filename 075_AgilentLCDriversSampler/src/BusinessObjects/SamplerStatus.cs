@@ -1033,8 +1033,8 @@ namespace Agilent.LCDrivers.Sampler.BusinessObjects
             // serObj must be a Serializer.SamplerStatus, the type produced by
             // CreateSerializerObject.
             Serializer.SamplerStatus serialized = (Serializer.SamplerStatus)serObj;
-            ((SampleInformationType)this.SampleInformation).FromSerializer(((Serializer.SamplerStatus)serObj).SampleInformation);
-            ((PretreatmentInformationType)this.PretreatmentInformation).FromSerializer(((Serializer.SamplerStatus)serObj).PretreatmentInformation);
+            this.SampleInformation.FromSerializer(((Serializer.SamplerStatus)serObj).SampleInformation);
+            this.PretreatmentInformation.FromSerializer(((Serializer.SamplerStatus)serObj).PretreatmentInformation);
             this.InjectionMode = MapInjectionMode(((Serializer.SamplerStatus)serObj).InjectionMode);
             this.InjectionState = MapInjectionState(((Serializer.SamplerStatus)serObj).InjectionState);
             this.OverlapState = MapOverlapState(((Serializer.SamplerStatus)serObj).OverlapState);
