@@ -24,7 +24,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             SamplerMethod MethodObj, NameValueCollection FWCmds)
         {
             var methodConfig = MethodObj.Configuration;
-            var config = (SamplerDeviceCapabilityType)methodConfig.DeviceCapability;
+            var config = methodConfig.DeviceCapability;
             
             if (MethodObj.NSBFSettingsSpecified)
             {
@@ -78,7 +78,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
             SamplerMethod MethodObj, List<string> FWCmds)
         {
             var methodConfig = MethodObj.Configuration;
-            var config = (SamplerDeviceCapabilityType)methodConfig.DeviceCapability;
+            var config = methodConfig.DeviceCapability;
 
             if (MethodObj.NSBFSettingsSpecified)
             {
