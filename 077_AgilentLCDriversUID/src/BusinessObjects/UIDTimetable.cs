@@ -298,9 +298,8 @@ namespace Agilent.LCDrivers.UID.BusinessObjects
         {
             base.OnCopyFromSerializer(serObj);
             S.GeneratePulseOnExtContactType serDia = (S.GeneratePulseOnExtContactType)serObj;
-            // The stored contact is mapped and then cast, so its numeric value has to match the
-            // business enum.
-            Contact = (ExtContactsEnum)ExtContactsHelper.MapContact(serDia.Contact );
+            // The stored contact is mapped to the business enum.
+            Contact = ExtContactsHelper.MapContact(serDia.Contact );
             Duration = BusinessObject.FromSerDouble(serDia.Duration);
         }
         /// <summary>internal use</summary>
@@ -398,7 +397,7 @@ public sealed class ChangeAdvancedExternalContacts : TimeTableEntryBaseType, ITT
     {
         base.OnCopyFromSerializer(serObj);
         S.ChangeAdvancedExternalContacts serDia = (S.ChangeAdvancedExternalContacts)serObj;
-        Contact = (ExtContactsEnum)ExtContactsHelper.MapContact(serDia.Contact);
+        Contact = ExtContactsHelper.MapContact(serDia.Contact);
         AdvancedContactState = UIDHelper.MapAdvancedExtContactState(serDia.AdvancedContactState);
     }
     /// <summary>internal use</summary>
