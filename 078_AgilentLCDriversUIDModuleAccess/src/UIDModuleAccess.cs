@@ -846,7 +846,7 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
 
             // A parameter that is not found, not a UnitParameter, or has no format string returns
             // false with an empty output.
-            UnitParameter unitParam = config.DeviceCapability.Root.GetUnitParams(obj, propertyName, config.ModuleType) as UnitParameter;
+            UnitParameter unitParam = config.DeviceCapability.Root.GetUnitParams(obj, propertyName, config.ModuleType);
 
             if (unitParam != null)
             {
