@@ -39,7 +39,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
             // This flag is derived from the capabilities, not stored, so it changes whenever the
             // configuration's capability data changes. It requires Configuration to be a
             // ValveConfig with a device capability loaded.
-            get { return ((ValveConfig)Configuration).DeviceCapability.SupportedValveCapabilities.IsPressureClusterPartnerSupported; }
+            get { return Configuration.DeviceCapability.SupportedValveCapabilities.IsPressureClusterPartnerSupported; }
         }
 
         /// <summary>

@@ -289,7 +289,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
         {
             if (nestedObject is PositionDecriptionType)
             {
-                int core = ((ValveConfig) Configuration).NumPositions;
+                int core = Configuration.NumPositions;
                 // Descriptions at index NumPositions or above are skipped in the consistency
                 // check. With 6 positions configured and 8 descriptions stored, only entries 0 to
                 // 5 are checked; the count mismatch itself is reported by
@@ -310,14 +310,14 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
         {
             ResolutionEnum result = base.OnIsConsistentWithConfig(inconsistencies);
 
-            int core = ((ValveConfig) Configuration).NumPositions;
+            int core = Configuration.NumPositions;
             // A description count that differs from the configured position count is reported as
             // an inconsistency, and the resolution is raised to Adopted whatever the base
             // returned.
             if (core != PositionDescription.Count)
             {
                 string message = string.Format(Resources.ValveMethodResources.MethodVerificationError_PositionCount,
-                                               PositionDescription.Count, ((ValveConfig) Configuration).NumPositions);
+                                               PositionDescription.Count, Configuration.NumPositions);
                 inconsistencies.Add(new BOValidationError("PositionDescription", "Property_PositionDescription", null, message, this, Root));
 
                 result = ResolutionEnum.Adopted;
@@ -332,7 +332,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 		protected override void OnAdaptToConfig()
 		{
             base.OnAdaptToConfig();
-            var capabilities = ((ValveConfig) Configuration).DeviceCapability.SupportedValveCapabilities;
+            var capabilities = Configuration.DeviceCapability.SupportedValveCapabilities;
 
             // Limit and default objects are rebuilt from scratch, so every name comes from the
             // device's default position names. DefaultPositionNames must hold at least
@@ -341,7 +341,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
             {
                 PositionDescription.Clear();
 
-                for (int i = 0; i < ((ValveConfig) Configuration).NumPositions; ++i)
+                for (int i = 0; i < Configuration.NumPositions; ++i)
                 {
                     PositionDecriptionType desc = new PositionDecriptionType(this, TypeOfData, PositionDescription.Count);
 
@@ -351,7 +351,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
             }
             else
             {
-                int core = ((ValveConfig) Configuration).NumPositions;
+                int core = Configuration.NumPositions;
                 // Ordinary method data keeps the user's existing names. Surplus entries are
                 // dropped from the end and missing ones are appended, so the list ends with
                 // exactly NumPositions entries.
@@ -487,7 +487,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 
         	// Prevent decrease mode for valves with 2 positions
 			if ((FromSerEnum(MapPositionAfterRun(src.PositionSwitchAfterRunMode)) == SwitchPositionAfterRunEnum.DecreasePos)
-				&& (!IsDecreasePosSupported((ValveConfig) Configuration)))
+				&& (!IsDecreasePosSupported(Configuration)))
 			{
 				PositionSwitchAfterRunMode = SwitchPositionAfterRunEnum.IncreasePos;
 			}

@@ -33,7 +33,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
 		{
 			// The available timetable functions depend on the valve configuration, which must be a
 			// ValveConfig or the cast throws.
-			return ValveMethod.GetFunctionEnumStringList((ValveConfig)Root.Configuration);
+			return ValveMethod.GetFunctionEnumStringList(Root.Configuration);
 		}
 		#region create timetable entry objects
 
