@@ -80,7 +80,7 @@ namespace Agilent.LCDrivers.Valve.ComplexInstructions
                 case SwitchPositionAfterRunEnum.Position:
                     // The position is sent as stored and is not checked against the position
                     // count, although reading back only accepts 1 to N.
-                    numPositions = (int)MethodObj.PositionAfterRun;
+                    numPositions = MethodObj.PositionAfterRun;
                     break;
 
                 case SwitchPositionAfterRunEnum.FunctionConstant:
