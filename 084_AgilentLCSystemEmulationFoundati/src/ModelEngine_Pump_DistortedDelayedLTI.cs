@@ -176,8 +176,8 @@ namespace Agilent.LCSystem.Emulation.Foundation
             
             if (mep_ddlti_diag_simfwd != null)
             {
-                mep_ddlti_diag_simfwd.SegV_Comp_vs_time_SetPoint = (SegmentVector)segsComposition.Clone();
-                mep_ddlti_diag_simfwd.SegV_Flow_vs_time_SetPoint = (SegmentVector)segsFlow.Clone();
+                mep_ddlti_diag_simfwd.SegV_Comp_vs_time_SetPoint = segsComposition.Clone();
+                mep_ddlti_diag_simfwd.SegV_Flow_vs_time_SetPoint = segsFlow.Clone();
             }
 
             // Now transformed into SampleVector...
@@ -202,7 +202,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 }
                 if (mep_ddlti_diag_simfwd != null)
                 {
-                    mep_ddlti_diag_simfwd.SV_Comp_vs_time_SetPoint = (SampleVector)sv_Comp_vs_time_SetPoint.Clone();
+                    mep_ddlti_diag_simfwd.SV_Comp_vs_time_SetPoint = sv_Comp_vs_time_SetPoint.Clone();
                     mep_ddlti_diag_simfwd.Comp_SteadyState_SetPoint = dComposition_SteadyState;
                 }
             }
@@ -224,7 +224,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 }
                 if (mep_ddlti_diag_simfwd != null)
                 {
-                    mep_ddlti_diag_simfwd.SV_Flow_vs_time_SetPoint = (SampleVector)sv_Flow_vs_time_SetPoint.Clone();
+                    mep_ddlti_diag_simfwd.SV_Flow_vs_time_SetPoint = sv_Flow_vs_time_SetPoint.Clone();
                     mep_ddlti_diag_simfwd.Flow_SteadyState_SetPoint = dFlow_SteadyState;
                 }
             }
@@ -260,7 +260,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             
             if (mep_ddlti_diag_simfwd != null)
             {
-                mep_ddlti_diag_simfwd.SV_Flow_vs_time_Estimate = (SampleVector)sv_Flow_vs_time_Estimate.Clone();
+                mep_ddlti_diag_simfwd.SV_Flow_vs_time_Estimate = sv_Flow_vs_time_Estimate.Clone();
                 mep_ddlti_diag_simfwd.Flow_SteadyState_Estimate = pedc_Estimate.Flow_SteadyState;
             }
 
@@ -328,7 +328,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 if (mep_ddlti_diag_simfwd != null)
                 {
                     mep_ddlti_diag_simfwd.SV_Time_vs_volume = sv_Time_vs_volume;
-                    mep_ddlti_diag_simfwd.SV_Comp_vs_volume_SetPoint = (SampleVector)sv_Comp_vs_volume_SetPoint.Clone();
+                    mep_ddlti_diag_simfwd.SV_Comp_vs_volume_SetPoint = sv_Comp_vs_volume_SetPoint.Clone();
                 }
                 pedc_Estimate.Composition_Home = pedm_SetPoint.Composition_Home;
                 SampleVector sv_Comp_vs_volume_Estimate = sv_Comp_vs_volume_SetPoint.Clone();
@@ -396,7 +396,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                     mep_ddlti_diag_simfwd.SCDHitRange = bSCDHitRange;
                     // When SCD is not applied, this holds a default-constructed curve.
                     mep_ddlti_diag_simfwd.SCDSPC = curveSCD;
-                    mep_ddlti_diag_simfwd.SV_Comp_vs_volume_SCDCorrd = (SampleVector)sv_Comp_vs_volume_Estimate.Clone();
+                    mep_ddlti_diag_simfwd.SV_Comp_vs_volume_SCDCorrd = sv_Comp_vs_volume_Estimate.Clone();
                     mep_ddlti_diag_simfwd.Comp_SteadyState_Estimate = pedc_Estimate.Composition_SteadyState;
                 }
 
@@ -411,7 +411,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                     sv_Comp_vs_volume_Estimate = null;
                     if (mep_ddlti_diag_simfwd != null)
                     {
-                        mep_ddlti_diag_simfwd.SV_Comp_vs_volume_DVCorrd = (SampleVector)sv_Comp_vs_volume_DVCorrd.Clone();
+                        mep_ddlti_diag_simfwd.SV_Comp_vs_volume_DVCorrd = sv_Comp_vs_volume_DVCorrd.Clone();
                         mep_ddlti_diag_simfwd.PumpDelayVolumeInterpolated = dDV_LinearDeviation;
                         mep_ddlti_diag_simfwd.DelayVolumeCorrection_total = dDV_total;
                     }
@@ -425,7 +425,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 sv_Comp_vs_volume_DVCorrd = null;
                 if (mep_ddlti_diag_simfwd != null)
                 {
-                    mep_ddlti_diag_simfwd.SV_Comp_vs_volume_Estimate = (SampleVector)sv_Comp_vs_volume_Estimate2.Clone();
+                    mep_ddlti_diag_simfwd.SV_Comp_vs_volume_Estimate = sv_Comp_vs_volume_Estimate2.Clone();
                 }
                 // Now transform back to time grid and subtract max
                 SampleVector sv_Comp_vs_time_ContEstimate = new SampleVector();
@@ -477,7 +477,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             VDouble.LowerUpperLimit(sv_Comp_vs_time_Estimate.Samples, 0, sv_Comp_vs_time_Estimate.Count, 0.0, 100.0, sv_Comp_vs_time_Estimate.Samples, 0);
             if (mep_ddlti_diag_simfwd != null)
             {
-                mep_ddlti_diag_simfwd.SV_Comp_vs_time_Estimate = (SampleVector)sv_Comp_vs_time_Estimate.Clone();
+                mep_ddlti_diag_simfwd.SV_Comp_vs_time_Estimate = sv_Comp_vs_time_Estimate.Clone();
             }
             pedc_Estimate.SamplesComposition = sv_Comp_vs_time_Estimate;
 
@@ -556,8 +556,8 @@ namespace Agilent.LCSystem.Emulation.Foundation
 
             if (mep_ddlti_diag_simbwd != null)
             {
-                mep_ddlti_diag_simbwd.SV_Comp_vs_time_EstimateBwd = (SampleVector)sv_Comp_vs_time_EstimateBwd.Clone();
-                mep_ddlti_diag_simbwd.SV_Flow_vs_time_EstimateBwd = (SampleVector)sv_Flow_vs_time_EstimateBwd.Clone();
+                mep_ddlti_diag_simbwd.SV_Comp_vs_time_EstimateBwd = sv_Comp_vs_time_EstimateBwd.Clone();
+                mep_ddlti_diag_simbwd.SV_Flow_vs_time_EstimateBwd = sv_Flow_vs_time_EstimateBwd.Clone();
             }
 
             // LTI transfer function parameterization...
@@ -577,7 +577,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             double dFlow_SteadyState = pedc_Estimate.Flow_SteadyState;
             if (mep_ddlti_diag_simbwd != null)
             {
-                mep_ddlti_diag_simbwd.SV_Flow_vs_time_SetPointTarget = (SampleVector)sv_Flow_vs_time_SetPointTarget.Clone();
+                mep_ddlti_diag_simbwd.SV_Flow_vs_time_SetPointTarget = sv_Flow_vs_time_SetPointTarget.Clone();
             }
 
             ModelEngine_CommonMacros.Compute_flowContextParam_from_flow(sv_Flow_vs_time_SetPointTarget, mep_ddlti_mcp);
@@ -630,8 +630,8 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 sv_Comp_vs_time_EstimateBwd = null;
                 if (mep_ddlti_diag_simbwd != null)
                 {
-                    mep_ddlti_diag_simbwd.SV_Time_vs_volume = (SampleVector)sv_Time_vs_volume.Clone();
-                    mep_ddlti_diag_simbwd.SV_Comp_vs_volume_Estimate = (SampleVector)sv_Comp_vs_volume_Estimate.Clone();
+                    mep_ddlti_diag_simbwd.SV_Time_vs_volume = sv_Time_vs_volume.Clone();
+                    mep_ddlti_diag_simbwd.SV_Comp_vs_volume_Estimate = sv_Comp_vs_volume_Estimate.Clone();
                 }
 
                 // Prepare the deconvoluation filter
@@ -651,7 +651,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 sv_Comp_vs_volume_Estimate = null;
                 if (mep_ddlti_diag_simbwd != null)
                 {
-                    mep_ddlti_diag_simbwd.SV_Comp_vs_volume_TargetUnDistorted = (SampleVector)sv_Comp_vs_volume_TargetUnDistorted.Clone();
+                    mep_ddlti_diag_simbwd.SV_Comp_vs_volume_TargetUnDistorted = sv_Comp_vs_volume_TargetUnDistorted.Clone();
                 }
 
                 // Apply DV correction
@@ -663,7 +663,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                     sv_Comp_vs_volume_TargetUnDistorted = null;
                     if (mep_ddlti_diag_simbwd != null)
                     {
-                        mep_ddlti_diag_simbwd.SV_Comp_vs_volume_TargetDVCorrd = (SampleVector)sv_Comp_vs_volume_DVCorrdTarget.Clone();
+                        mep_ddlti_diag_simbwd.SV_Comp_vs_volume_TargetDVCorrd = sv_Comp_vs_volume_DVCorrdTarget.Clone();
                         mep_ddlti_diag_simbwd.PumpDelayVolumeInterpolated = dDV_LinearDeviation;
                         mep_ddlti_diag_simbwd.DelayVolumeCorrection_total = dDV_total;
                     }
@@ -682,7 +682,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
                 // too handle debug side effects only
                 if (mep_ddlti_diag_simbwd != null)
                 {
-                    mep_ddlti_diag_simbwd.SV_Comp_vs_volume_TargetSCDCorrd = (SampleVector)sv_Comp_vs_volume_TargetSCDCorrd.Clone();
+                    mep_ddlti_diag_simbwd.SV_Comp_vs_volume_TargetSCDCorrd = sv_Comp_vs_volume_TargetSCDCorrd.Clone();
                 }
 
                 // Now transform back to time grid and subtract max
@@ -731,7 +731,7 @@ namespace Agilent.LCSystem.Emulation.Foundation
             VDouble.LowerUpperLimit(sv_Comp_vs_time_SetPointTarget.Samples, 0, sv_Comp_vs_time_SetPointTarget.Count, 0.0, 100.0, sv_Comp_vs_time_SetPointTarget.Samples, 0);
             if (mep_ddlti_diag_simbwd != null)
             {
-                mep_ddlti_diag_simbwd.SV_Comp_vs_time_SetPointTarget = (SampleVector)sv_Comp_vs_time_SetPointTarget.Clone();
+                mep_ddlti_diag_simbwd.SV_Comp_vs_time_SetPointTarget = sv_Comp_vs_time_SetPointTarget.Clone();
             }
 
             // V2 spends time-table capacity first on flow and then on composition, with retries.

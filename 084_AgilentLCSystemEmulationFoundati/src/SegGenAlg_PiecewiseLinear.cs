@@ -435,7 +435,7 @@ namespace Agilent.LCSystem.Emulation.Foundation {
 			// at the end of a segment, this is a traditional "sum from start to end-1" situation.
 			// (This is to faciliate seamless transitions from one segment to another and not
 			// under-fit at each transition.)
-			int countSubSegs = (int)((idxEnd - idxStart + mErrorSubSegmentLength - 1) / mErrorSubSegmentLength);
+			int countSubSegs = (idxEnd - idxStart + mErrorSubSegmentLength - 1) / mErrorSubSegmentLength;
 			// We want subsegments to overlap *and* to go edge to edge.
 			// The idea is to pick up error anywhere in the full segment.
 			// The overlapping is to ensure edge-to-edge coverage for better error catching.
