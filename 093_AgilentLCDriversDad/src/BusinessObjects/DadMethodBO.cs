@@ -434,7 +434,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
     /// <param name="signal">points to the signal which is validated</param>
     private void DoPlausibilityCheck(List<BOValidationError> errors, SignalSpecType signal)
     {
-        DadMethod method = signal.Root as DadMethod;
+        DadMethod method = signal.Root;
         string ErrorMsg = "";
         double[] ErrorParams = { double.NaN, double.NaN };
         if (signal.UseSignal)

@@ -89,7 +89,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
 
          // The device capability is cast to DadDeviceCapabilityType, so a configuration whose
          // capability is any other type throws here rather than reporting an inconsistency.
-         int maxlen = ((DadDeviceCapabilityType)Root.Configuration.DeviceCapability).NumberOfSignalsSupported;
+         int maxlen = Root.Configuration.DeviceCapability.NumberOfSignalsSupported;
 
          if (Signal.Count < maxlen)
          {
@@ -148,7 +148,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
          // their own nested checks are skipped here to avoid duplicate errors.
          if (nestedObject is SignalSpecType)
          {
-            int maxlen = ((DadDeviceCapabilityType)Root.Configuration.DeviceCapability).NumberOfSignalsSupported;
+            int maxlen = Root.Configuration.DeviceCapability.NumberOfSignalsSupported;
 
             return Signal.IndexOf((SignalSpecType)nestedObject) >= maxlen;
          }
@@ -166,7 +166,7 @@ namespace Agilent.LCDrivers.Dad.BusinessObjects
       {
          base.OnAdaptToConfig();
 
-         int maxlen = ((DadDeviceCapabilityType)Root.Configuration.DeviceCapability).NumberOfSignalsSupported;
+         int maxlen = Root.Configuration.DeviceCapability.NumberOfSignalsSupported;
 
          // Trim from the end so the signals the device supports keep their positions and settings.
          while (Signal.Count > maxlen)
