@@ -2361,7 +2361,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 								{
 									if (storageName == module.ModuleAdapterInstance.DataAdapter.GetMethodStorageName())
 									{
-										// bug #365: needs to be loaded only if storage name is found in MethodMetaData.xml
+										// Needs to be loaded only if storage name is found in MethodMetaData.xml
 										// otherwise the last load will "win"
 										MethodFile methFileUnified = new MethodFile();
 										if (methFileUnified.LoadMethodFromMetaFile(methodPath, fileName) == true)
