@@ -158,14 +158,14 @@ namespace Agilent.ChemStation.RapidControl.Common
         /// </summary>
         public void CollectData()
         {
-            object obj;
-            object obj2;
+            object traceData;
+            object traceDataInfo;
             // A false return from the callback means nothing is processed and both out values are
             // ignored. After StopCollectingData the callback is null, so a timer tick does
             // nothing.
-            if (m_TraceDataCallback != null && m_TraceDataCallback(this, out obj, out obj2))
+            if (m_TraceDataCallback != null && m_TraceDataCallback(this, out traceData, out traceDataInfo))
             {
-                ProcessNewData(obj, obj2);
+                ProcessNewData(traceData, traceDataInfo);
             }
         }
 

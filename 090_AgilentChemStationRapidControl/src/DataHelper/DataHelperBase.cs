@@ -99,13 +99,13 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
                 // recursively.
                 for (int i = arr2Copy.GetLowerBound(0); i <= arr2Copy.GetUpperBound(0); i++)
                 {
-                    object lijoVarToClone = (object)arr2Copy.GetValue(i);
-                    object lojoClone;
-                    if (!CopyObject(lijoVarToClone, out lojoClone))
+                    object elementToCopy = (object)arr2Copy.GetValue(i);
+                    object elementCopy;
+                    if (!CopyObject(elementToCopy, out elementCopy))
                     {
                         return false;
                     }
-                    arr2Copy.SetValue(lojoClone, i);
+                    arr2Copy.SetValue(elementCopy, i);
                 }
                 // Arrays of rank 2 or more never reach this branch and fall through to the
                 // data-object check below.
