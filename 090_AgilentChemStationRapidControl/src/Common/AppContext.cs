@@ -873,8 +873,7 @@ namespace Agilent.ChemStation.RapidControl.Common
 
                 // The main proxy is fetched again from the core on every call rather than using
                 // m_CP, which may already point at the "CPRCAdapter" proxy.
-                int nRetVal = m_HPCore.MainCpProxy().Execute(strCommand, bWait);
-                return nRetVal;
+                return m_HPCore.MainCpProxy().Execute(strCommand, bWait);
             }
             catch (Exception ex)
             {
@@ -906,8 +905,7 @@ namespace Agilent.ChemStation.RapidControl.Common
                 // A new proxy is looked up by name under the ChemStation top window on every call;
                 // the lookup depends on hwndChemTop being set.
                 CpProxy cp = new CpProxy(CpProxy.GetCpHandle(Agilent.ChemStation.hpcoreApi.HpCore.getInstance().hwndChemTop, strCP));
-                int nRetVal = cp.Execute(strCommand, bWait);
-                return nRetVal;
+                return cp.Execute(strCommand, bWait);
             }
             catch (Exception ex)
             {
@@ -935,8 +933,7 @@ namespace Agilent.ChemStation.RapidControl.Common
 
                 // Same as the named overload, but with the CP name fixed to "CPRC".
                 CpProxy cp = new CpProxy(CpProxy.GetCpHandle(Agilent.ChemStation.hpcoreApi.HpCore.getInstance().hwndChemTop, "CPRC"));
-                int nRetVal = cp.Execute(strCommand, bWait);
-                return nRetVal;
+                return cp.Execute(strCommand, bWait);
             }
             catch (Exception ex)
             {

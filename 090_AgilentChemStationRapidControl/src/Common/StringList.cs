@@ -39,8 +39,7 @@ namespace Agilent.ChemStation.RapidControl.Common
       /// <returns>A list of strings</returns>
       public static StringList FromString(String delimittedText, Char separator)
       {
-         StringList csdssl = new StringList(delimittedText, separator);
-         return csdssl;
+         return new StringList(delimittedText, separator);
       }
 
       /// <summary>

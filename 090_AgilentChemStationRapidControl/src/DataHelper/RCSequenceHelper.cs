@@ -18,8 +18,7 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
             {
                 // Returns a fresh array on each read, so changing it does not alter the stored
                 // entries; every stored item must be an IRCSequenceEntry or the conversion throws.
-                IRCSequenceEntry[] ircSequenceEntries = (IRCSequenceEntry[])m_SequenceEntries.ToArray(typeof(IRCSequenceEntry));
-                return ircSequenceEntries;
+                return (IRCSequenceEntry[])m_SequenceEntries.ToArray(typeof(IRCSequenceEntry));
             }
 
             set

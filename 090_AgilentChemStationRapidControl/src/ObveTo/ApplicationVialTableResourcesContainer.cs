@@ -1089,8 +1089,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 			if (AppContext.CoreInvoker.InvokeRequired)
 			{
 				// Re-dispatched to the core thread like the other entry points.
-				IRCResourceResult res = (IRCResourceResult)AppContext.CoreInvoker.Invoke(new SetResourcePropertyDelegate(SetResourceProperty), new object[] { value });
-				return res;
+				return (IRCResourceResult)AppContext.CoreInvoker.Invoke(new SetResourcePropertyDelegate(SetResourceProperty), new object[] { value });
 			}
 
 			EnableEvent();

@@ -283,8 +283,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
              IRCAuxTraceInfo oldAuxTraceInfo, IRCAuxTraceRunInfo oldAuxTraceRunInfo,
              IRCAuxTraceInfo newAuxTraceInfo, IRCAuxTraceRunInfo newAuxTraceRunInfo)
         {
-            bool bAbort = false;
-            return bAbort;
+            return false;
         }
 
         /// <summary>

@@ -778,8 +778,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                 // The instance number is appended with no separator, so "Store" and 1 give
                 // "Store1".
-                var path = storageName + nInstance;
-                return path;
+                return storageName + nInstance;
             }
         }
 

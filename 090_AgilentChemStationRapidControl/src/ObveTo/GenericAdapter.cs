@@ -617,8 +617,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
 		private string GetAlternateViewMgrStateOptionID(GenericItemWrapper item)
 		{
-			string strOption = m_ModuleInfo.ModuleInstanceID + ".GenericUI." + item.ItemUI.Mode.ToString() + "." + item.ItemUI.ID + ".ViewMgrState";
-			return strOption;
+			return m_ModuleInfo.ModuleInstanceID + ".GenericUI." + item.ItemUI.Mode.ToString() + "." + item.ItemUI.ID + ".ViewMgrState";
 		}
 
 		private GenericItem GetItemMappingInfo(string itemID)
@@ -692,8 +691,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 		private string GetViewMgrStateOptionID(GenericItemWrapper item)
 		{
 			string strOfflineString = AppContext.getInstance().Instrument.IsOfflineInstrument ? "Offline" : "Online";
-			string strOption = m_ModuleInfo.ModuleInstanceID + ".GenericUI." + item.ItemUI.Mode.ToString() + "." + item.ItemUI.ID + ".ViewMgrState" + "." + strOfflineString;
-			return strOption;
+			return m_ModuleInfo.ModuleInstanceID + ".GenericUI." + item.ItemUI.Mode.ToString() + "." + item.ItemUI.ID + ".ViewMgrState" + "." + strOfflineString;
 		}
 
 		private void HandleDataChange(ERapidControlDataType DataType, string NewValue, EDataTypeChangeReason Reason, bool bSendNotification)

@@ -112,8 +112,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
     public string GetExportTitle()
     {
-      var sRet = AppContext.getInstance().Instrument.IsGCInstrument() ? Resources.STR_EXPORT_PRETREAT_TITLE_GC :  Resources.STR_EXPORT_PRETREAT_TITLE_LC;
-      return sRet;
+      return AppContext.getInstance().Instrument.IsGCInstrument() ? Resources.STR_EXPORT_PRETREAT_TITLE_GC :  Resources.STR_EXPORT_PRETREAT_TITLE_LC;
     }
 
 
@@ -136,8 +135,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
     public string GetImportTitle()
     {
-      var sRet = AppContext.getInstance().Instrument.IsGCInstrument() ? Resources.STR_IMPORT_PRETREAT_TITLE_GC : Resources.STR_IMPORT_PRETREAT_TITLE_LC;
-      return sRet;
+      return AppContext.getInstance().Instrument.IsGCInstrument() ? Resources.STR_IMPORT_PRETREAT_TITLE_GC : Resources.STR_IMPORT_PRETREAT_TITLE_LC;
     }
 
 

@@ -197,8 +197,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.OfflineMethodEditing
             // A folder counts as a method only by its extension, compared case-insensitively. For
             // example, "Assay1.M" and "assay1.m" both match, and "Assay1.MX" does not. A root
             // folder whose own name ends in ".M" also counts as a method.
-            bool isMethodDirectory = (String.Compare(ext, ".M", true) == 0);
-            return isMethodDirectory;
+            return (String.Compare(ext, ".M", true) == 0);
         }
 
         private bool IsRootDirectory(string path)
