@@ -193,7 +193,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 if (null == injectionParameter.Volume)
                 {
                     double dVolume = injectors.GetInjectionVolume(injectorChannel);
-                    if (dVolume != -1.0d)
+                    if (dVolume != Injectors.NO_VOLUME)
                     {
                         injectionType.VolumeSpecified = true;
                         injectionType.InjectionVolume = dVolume;
