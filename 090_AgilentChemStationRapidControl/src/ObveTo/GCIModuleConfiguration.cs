@@ -697,14 +697,14 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         kv.Value.ConfigID = newConfig.ConfigID;
 
                                         // Update the Chemstation INI GCIConfigX with ConfigID of module
-                                        string sector = String.Format("PCS,{0}", m_ConfigParams.nInstrumentID.ToString());
+                                        string section = String.Format("PCS,{0}", m_ConfigParams.nInstrumentID.ToString());
                                         string chemStationIni = Path.Combine(ChemStationIniWrapper.GetChemStationIniDir(), "CHEMSTATION.INI");
                                         // The key uses the device's driver number, for example
                                         // driver 3 gives "GCIConfig3" in section "PCS,<instrument
                                         // id>".
                                         string deviceConfigName = String.Format("GCIConfig{0}", kv.Key.DriverNumber);
 
-                                        ChemStationIniWrapper.SetIniValue(sector, deviceConfigName, kv.Value.ConnectionString, chemStationIni);
+                                        ChemStationIniWrapper.SetIniValue(section, deviceConfigName, kv.Value.ConnectionString, chemStationIni);
                                     }
 
                                     // handle auto-detected module initial configuration failures

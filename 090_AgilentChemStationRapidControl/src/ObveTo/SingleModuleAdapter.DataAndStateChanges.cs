@@ -428,19 +428,19 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 if (m_DataAdapter.PretreatAvoidanceEnabled)
                 {
                     // only carry out pretreat avoidance detection if pretreat avoidance is enabled for current method 
-                    EMethodInjectorChannel               activeInitiator  = AppContext.getInstance().Method.SelectedInjector;
+                    EMethodInjectorChannel               activeInjector   = AppContext.getInstance().Method.SelectedInjector;
 
                     // Pretreatment is avoided when any injector involved in the run has a run type
                     // other than a sample run. The fallback branch treats every other selection as
                     // both injectors.
-                    if (activeInitiator == EMethodInjectorChannel.eObjPrimary)
+                    if (activeInjector == EMethodInjectorChannel.eObjPrimary)
                     {
                         ESampleRunType                  prim_type        = AppContext.getInstance().Sample.GetRunType(EMethodInjectorChannel.eObjPrimary);
 
                         if (prim_type != ESampleRunType.eSampleRun)
                             pretreatAvoidanceConditionFulfilled = true;
                     }
-                    else if (activeInitiator == EMethodInjectorChannel.eObjSecondary)
+                    else if (activeInjector == EMethodInjectorChannel.eObjSecondary)
                     {
                         ESampleRunType                  sec_type         = AppContext.getInstance().Sample.GetRunType(EMethodInjectorChannel.eObjSecondary);
 

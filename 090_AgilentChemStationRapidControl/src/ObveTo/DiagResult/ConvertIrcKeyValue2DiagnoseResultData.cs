@@ -43,34 +43,34 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.DiagResult
             {
                 // These checks are separate ifs, not else-ifs, so one item that implements several
                 // interfaces fills several fields of the same record.
-                IRCKeyValueString irckey01 = irc as IRCKeyValueString;
-                if (irckey01 != null)
+                IRCKeyValueString stringValue = irc as IRCKeyValueString;
+                if (stringValue != null)
                 {
-                    AddStringValue(irckey01.ID, irckey01.Value);
+                    AddStringValue(stringValue.ID, stringValue.Value);
                 }
 
-                IRCKeyValueDouble irckey02 = irc as IRCKeyValueDouble;
-                if (irckey02 != null)
+                IRCKeyValueDouble doubleValue = irc as IRCKeyValueDouble;
+                if (doubleValue != null)
                 {
-                    AddDoubleValue(irckey02.ID, irckey02.Value);
+                    AddDoubleValue(doubleValue.ID, doubleValue.Value);
                 }
 
-                IRCKeyValueInt irckey03 = irc as IRCKeyValueInt;
-                if (irckey03 != null)
+                IRCKeyValueInt intValue = irc as IRCKeyValueInt;
+                if (intValue != null)
                 {
-                    AddIntegerValue(irckey03.ID, irckey03.Value);
+                    AddIntegerValue(intValue.ID, intValue.Value);
                 }
 
-                IRCKeyIdentification irckey04 = irc as IRCKeyIdentification;
-                if (irckey04 != null)
+                IRCKeyIdentification identification = irc as IRCKeyIdentification;
+                if (identification != null)
                 {
-                    AddDescription(irckey04.ID, irckey04.Name);
+                    AddDescription(identification.ID, identification.Name);
                 }
 
-                IRCKeyIdentificationUnit irckey05 = irc as IRCKeyIdentificationUnit;
-                if (irckey05 != null)
+                IRCKeyIdentificationUnit identificationUnit = irc as IRCKeyIdentificationUnit;
+                if (identificationUnit != null)
                 {
-                    AddUnit(irc.ID, irckey05.Unit);
+                    AddUnit(irc.ID, identificationUnit.Unit);
                 }
 
                 // Run info is stamped on every item, so an item of none of the types above still
