@@ -167,34 +167,34 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         // Every field is tried as both double and int. Text that does not convert,
                         // such as "on" or "off", becomes 0, so a missing or bad number reads as
                         // zero rather than stopping the migration.
-                        try { E0 = (double)MyConvert.ToDouble((string)En); }
+                        try { E0 = (double)MyConvert.ToDouble(En); }
                         catch { E0 = 0.0; }
-                        try { I0 = MyConvert.ToInt32((string)En); }
+                        try { I0 = MyConvert.ToInt32(En); }
                         catch { I0 = 0; }
 
-                        try { value1 = (double)MyConvert.ToDouble((string)v1); }
+                        try { value1 = (double)MyConvert.ToDouble(v1); }
                         catch { value1 = 0.0; }
-                        try { i1 = MyConvert.ToInt32((string)v1); }
+                        try { i1 = MyConvert.ToInt32(v1); }
                         catch { i1 = 0; }
 
-                        try { value2 = (double)MyConvert.ToDouble((string)v2); }
+                        try { value2 = (double)MyConvert.ToDouble(v2); }
                         catch { value2 = 0.0; }
-                        try { i2 = MyConvert.ToInt32((string)v2); }
+                        try { i2 = MyConvert.ToInt32(v2); }
                         catch { i2 = 0; }
 
-                        try { value3 = (double)MyConvert.ToDouble((string)v3); }
+                        try { value3 = (double)MyConvert.ToDouble(v3); }
                         catch { value3 = 0.0; }
-                        try { i3 = MyConvert.ToInt32((string)v3); }
+                        try { i3 = MyConvert.ToInt32(v3); }
                         catch { i3 = 0; }
 
-                        try { value4 = (double)MyConvert.ToDouble((string)v4); }
+                        try { value4 = (double)MyConvert.ToDouble(v4); }
                         catch { value4 = 0.0; }
-                        try { i4 = MyConvert.ToInt32((string)v4); }
+                        try { i4 = MyConvert.ToInt32(v4); }
                         catch { i4 = 0; }
 
-                        try { value5 = (double)MyConvert.ToDouble((string)v5); }
+                        try { value5 = (double)MyConvert.ToDouble(v5); }
                         catch { value5 = 0.0; }
-                        try { i5 = MyConvert.ToInt32((string)v5); }
+                        try { i5 = MyConvert.ToInt32(v5); }
                         catch { i5 = 0; }
 
                         // Key tests use prefix matching in sequence, and more than one block can

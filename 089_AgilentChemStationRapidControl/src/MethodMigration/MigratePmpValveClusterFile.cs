@@ -189,11 +189,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     // it to manual with that value.
                     if (Convert.ToDouble(this.obj(1).ndr("Stoptime").Value) == 0)
                     {
-                        pumpValveClusterMethodBO.Method.StopTime.StopTimeMode = (StopTimeModeEnum)StopTimeModeEnum.Off;
+                        pumpValveClusterMethodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.Off;
                     }
                     else
                     {
-                        pumpValveClusterMethodBO.Method.StopTime.StopTimeMode = (StopTimeModeEnum)StopTimeModeEnum.Manual;
+                        pumpValveClusterMethodBO.Method.StopTime.StopTimeMode = StopTimeModeEnum.Manual;
                         pumpValveClusterMethodBO.Method.StopTime.StopTimeValue = MyConvert.ToDouble(this.obj(1).ndr("Stoptime").Value);
                     }
                 }
@@ -210,11 +210,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     // value sets a manual post time.
                     if (Convert.ToDouble(this.obj(1).ndr("Posttime").Value) == 0)
                     {
-                        pumpValveClusterMethodBO.Method.PostTime.PostTimeMode = (PostTimeModeEnum)PostTimeModeEnum.Off;
+                        pumpValveClusterMethodBO.Method.PostTime.PostTimeMode = PostTimeModeEnum.Off;
                     }
                     else
                     {
-                        pumpValveClusterMethodBO.Method.PostTime.PostTimeMode = (PostTimeModeEnum)PostTimeModeEnum.Manual;
+                        pumpValveClusterMethodBO.Method.PostTime.PostTimeMode = PostTimeModeEnum.Manual;
                         pumpValveClusterMethodBO.Method.PostTime.PostTimeValue = MyConvert.ToDouble(this.obj(1).ndr("Posttime").Value);
                     }
                 }
@@ -346,14 +346,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     {
                         case 2:
                             {
-                                pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solv_Name_A").Value).ToString();
+                                pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solv_Name_A").Value).ToString();
                                 pumpValveClusterMethodBO.Method.SolventComposition[0].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_A").Value);
                                 pumpValveClusterMethodBO.Method.SolventComposition[0].Used = true;
                                 // Channel A is always marked used. Each later channel is used only
                                 // when its Solv_On value equals 1.
                                 if (pumpValveClusterMethodBO.Method.SolventComposition.Count >= 2)
                                 {
-                                    pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (string)(this.obj(1).ndr("Solv_Name_B").Value).ToString();
+                                    pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (this.obj(1).ndr("Solv_Name_B").Value).ToString();
                                     pumpValveClusterMethodBO.Method.SolventComposition[1].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_B").Value);
                                     pumpValveClusterMethodBO.Method.SolventComposition[1].Used = (MyConvert.ToDouble(this.obj(1).ndr("Solv_On_B").Value) == 1) ? true : false;
                                 }
@@ -361,11 +361,11 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 // exist. With two or three channels, only A and B are set.
                                 if (pumpValveClusterMethodBO.Method.SolventComposition.Count >= 4)
                                 {
-                                    pumpValveClusterMethodBO.Method.SolventComposition[2].SolventName = (string)(this.obj(1).ndr("Solv_Name_C").Value).ToString();
+                                    pumpValveClusterMethodBO.Method.SolventComposition[2].SolventName = (this.obj(1).ndr("Solv_Name_C").Value).ToString();
                                     pumpValveClusterMethodBO.Method.SolventComposition[2].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_C").Value);
                                     pumpValveClusterMethodBO.Method.SolventComposition[2].Used = (MyConvert.ToDouble(this.obj(1).ndr("Solv_On_C").Value) == 1) ? true : false;
 
-                                    pumpValveClusterMethodBO.Method.SolventComposition[3].SolventName = (string)(this.obj(1).ndr("Solv_Name_D").Value).ToString();
+                                    pumpValveClusterMethodBO.Method.SolventComposition[3].SolventName = (this.obj(1).ndr("Solv_Name_D").Value).ToString();
                                     pumpValveClusterMethodBO.Method.SolventComposition[3].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_D").Value);
                                     pumpValveClusterMethodBO.Method.SolventComposition[3].Used = (MyConvert.ToDouble(this.obj(1).ndr("Solv_On_D").Value) == 1) ? true : false;
                                 }
@@ -376,13 +376,13 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         case 5:
                         case 7:
                             {
-                                pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solv_Name_A").Value).ToString();
+                                pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solv_Name_A").Value).ToString();
                                 pumpValveClusterMethodBO.Method.SolventComposition[0].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_A").Value);
                                 pumpValveClusterMethodBO.Method.SolventComposition[0].Used = true;
 
                                 if (pumpValveClusterMethodBO.Method.SolventComposition.Count >= 2)
                                 {
-                                    pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (string)(this.obj(1).ndr("Solv_Name_B").Value).ToString();
+                                    pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (this.obj(1).ndr("Solv_Name_B").Value).ToString();
                                     pumpValveClusterMethodBO.Method.SolventComposition[1].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_B").Value);
                                     pumpValveClusterMethodBO.Method.SolventComposition[1].Used = (MyConvert.ToDouble(this.obj(1).ndr("Solv_On_B").Value) == 1) ? true : false;
                                 }
@@ -401,22 +401,22 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                 {
                                     if (MyConvert.ToInt32(this.obj(1).ndr("SSV_A").Value) == 0)
                                     {
-                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solvent_A").Value).ToString();
+                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solvent_A").Value).ToString();
                                     }
                                     else
                                     {
-                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solvent_C").Value).ToString();
+                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solvent_C").Value).ToString();
                                     }
                                 }
                                 else
                                 {
                                     if (MyConvert.ToInt32(this.obj(1).ndr("SSV_A").Value) == 0)
                                     {
-                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solv_Name_A").Value).ToString();
+                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solv_Name_A").Value).ToString();
                                     }
                                     else
                                     {
-                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solv_Name_C").Value).ToString();
+                                        pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solv_Name_C").Value).ToString();
                                     }
                                 }
                                 if (pumpValveClusterMethodBO.Method.SolventComposition.Count >= 2)
@@ -430,22 +430,22 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                                     {
                                         if (MyConvert.ToInt32(this.obj(1).ndr("SSV_B").Value) == 0)
                                         {
-                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (string)(this.obj(1).ndr("Solvent_B").Value).ToString();
+                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (this.obj(1).ndr("Solvent_B").Value).ToString();
                                         }
                                         else
                                         {
-                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (string)(this.obj(1).ndr("Solvent_D").Value).ToString();
+                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (this.obj(1).ndr("Solvent_D").Value).ToString();
                                         }
                                     }
                                     else
                                     {
                                         if (MyConvert.ToInt32(this.obj(1).ndr("SSV_B").Value) == 0)
                                         {
-                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (string)(this.obj(1).ndr("Solv_Name_B").Value).ToString();
+                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (this.obj(1).ndr("Solv_Name_B").Value).ToString();
                                         }
                                         else
                                         {
-                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (string)(this.obj(1).ndr("Solv_Name_D").Value).ToString();
+                                            pumpValveClusterMethodBO.Method.SolventComposition[1].SolventName = (this.obj(1).ndr("Solv_Name_D").Value).ToString();
                                         }
                                     }
                                 }
@@ -454,7 +454,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         case 1:
                         case 6:
                             {
-                                pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (string)(this.obj(1).ndr("Solv_Name_A").Value).ToString();
+                                pumpValveClusterMethodBO.Method.SolventComposition[0].SolventName = (this.obj(1).ndr("Solv_Name_A").Value).ToString();
                                 pumpValveClusterMethodBO.Method.SolventComposition[0].Percentage = MyConvert.ToDouble(this.obj(1).ndr("Solv_Ratio_A").Value);
                                 pumpValveClusterMethodBO.Method.SolventComposition[0].Used = true;
                                 break;
@@ -540,10 +540,10 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     // The initial contact states use 0 for Open and any other value for Closed.
                     // All four are in one try block, so a failure on one contact leaves the later
                     // contacts at their defaults.
-                    pumpValveClusterMethodBO.Method.ExtContacts.Contact1 = (Convert.ToDouble(this.obj(1).ndr("Contact_1").Value) == 0) ? (ExtContactsModeEnum)ExtContactsModeEnum.Open : (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
-                    pumpValveClusterMethodBO.Method.ExtContacts.Contact2 = (Convert.ToDouble(this.obj(1).ndr("Contact_2").Value) == 0) ? (ExtContactsModeEnum)ExtContactsModeEnum.Open : (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
-                    pumpValveClusterMethodBO.Method.ExtContacts.Contact3 = (Convert.ToDouble(this.obj(1).ndr("Contact_3").Value) == 0) ? (ExtContactsModeEnum)ExtContactsModeEnum.Open : (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
-                    pumpValveClusterMethodBO.Method.ExtContacts.Contact4 = (Convert.ToDouble(this.obj(1).ndr("Contact_4").Value) == 0) ? (ExtContactsModeEnum)ExtContactsModeEnum.Open : (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
+                    pumpValveClusterMethodBO.Method.ExtContacts.Contact1 = (Convert.ToDouble(this.obj(1).ndr("Contact_1").Value) == 0) ? ExtContactsModeEnum.Open : ExtContactsModeEnum.Closed;
+                    pumpValveClusterMethodBO.Method.ExtContacts.Contact2 = (Convert.ToDouble(this.obj(1).ndr("Contact_2").Value) == 0) ? ExtContactsModeEnum.Open : ExtContactsModeEnum.Closed;
+                    pumpValveClusterMethodBO.Method.ExtContacts.Contact3 = (Convert.ToDouble(this.obj(1).ndr("Contact_3").Value) == 0) ? ExtContactsModeEnum.Open : ExtContactsModeEnum.Closed;
+                    pumpValveClusterMethodBO.Method.ExtContacts.Contact4 = (Convert.ToDouble(this.obj(1).ndr("Contact_4").Value) == 0) ? ExtContactsModeEnum.Open : ExtContactsModeEnum.Closed;
                 }
                 catch (Exception exceptObj)
                 {
@@ -571,14 +571,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         {
                             ChangeExternalContacts ioStep = (ChangeExternalContacts)pumpValveClusterMethodBO.Method.Timetable.CreateInstruction(typeof(ChangeExternalContacts));
                             ioStep.Time = dpTime;
-                            ioStep.Contact = (ExtContactsEnum)ExtContactsEnum.Contact1;
+                            ioStep.Contact = ExtContactsEnum.Contact1;
                             if (dpIO1 == 1)
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Open;
+                                ioStep.ContactState = ExtContactsModeEnum.Open;
                             }
                             else
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
+                                ioStep.ContactState = ExtContactsModeEnum.Closed;
                             }
                             pumpValveClusterMethodBO.Method.Timetable.TimetableEntry.Add(ioStep);
                         }
@@ -587,14 +587,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         {
                             ChangeExternalContacts ioStep = (ChangeExternalContacts)pumpValveClusterMethodBO.Method.Timetable.CreateInstruction(typeof(ChangeExternalContacts));
                             ioStep.Time = dpTime;
-                            ioStep.Contact = (ExtContactsEnum)ExtContactsEnum.Contact2;
+                            ioStep.Contact = ExtContactsEnum.Contact2;
                             if (dpIO2 == 1)
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Open;
+                                ioStep.ContactState = ExtContactsModeEnum.Open;
                             }
                             else
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
+                                ioStep.ContactState = ExtContactsModeEnum.Closed;
                             }
                             pumpValveClusterMethodBO.Method.Timetable.TimetableEntry.Add(ioStep);
                         }
@@ -603,14 +603,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         {
                             ChangeExternalContacts ioStep = (ChangeExternalContacts)pumpValveClusterMethodBO.Method.Timetable.CreateInstruction(typeof(ChangeExternalContacts));
                             ioStep.Time = dpTime;
-                            ioStep.Contact = (ExtContactsEnum)ExtContactsEnum.Contact3;
+                            ioStep.Contact = ExtContactsEnum.Contact3;
                             if (dpIO3 == 1)
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Open;
+                                ioStep.ContactState = ExtContactsModeEnum.Open;
                             }
                             else
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
+                                ioStep.ContactState = ExtContactsModeEnum.Closed;
                             }
                             pumpValveClusterMethodBO.Method.Timetable.TimetableEntry.Add(ioStep);
                         }
@@ -619,14 +619,14 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                         {
                             ChangeExternalContacts ioStep = (ChangeExternalContacts)pumpValveClusterMethodBO.Method.Timetable.CreateInstruction(typeof(ChangeExternalContacts));
                             ioStep.Time = dpTime;
-                            ioStep.Contact = (ExtContactsEnum)ExtContactsEnum.Contact4;
+                            ioStep.Contact = ExtContactsEnum.Contact4;
                             if (dpIO4 == 1)
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Open;
+                                ioStep.ContactState = ExtContactsModeEnum.Open;
                             }
                             else
                             {
-                                ioStep.ContactState = (ExtContactsModeEnum)ExtContactsModeEnum.Closed;
+                                ioStep.ContactState = ExtContactsModeEnum.Closed;
                             }
                             pumpValveClusterMethodBO.Method.Timetable.TimetableEntry.Add(ioStep);
                         }
