@@ -256,7 +256,7 @@ namespace Agilent.ChemStation.RapidControl.Common
                 this.IsSelected = Convert.ToInt32(table[row, COL_SEL]) != 0;
                 // Only 0 maps to Front. Any other value, including an unexpected one, maps to
                 // Back.
-                this.Injector = (EInjector)(Convert.ToInt32(table[row, COL_INJ]) == 0 ? EInjector.Front : EInjector.Back);
+                this.Injector = (Convert.ToInt32(table[row, COL_INJ]) == 0 ? EInjector.Front : EInjector.Back);
                 this.SeqTabLine = Convert.ToInt32(table[row, COL_SEQTABLINE]);
                 this.RunNumber = Convert.ToInt32(table[row, COL_RUN]);
                 this.Vial = Convert.ToString( table[row, COL_VIAL] );

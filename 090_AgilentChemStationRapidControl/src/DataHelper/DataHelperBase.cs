@@ -99,7 +99,7 @@ namespace Agilent.ChemStation.RapidControl.DataHelper
                 // recursively.
                 for (int i = arr2Copy.GetLowerBound(0); i <= arr2Copy.GetUpperBound(0); i++)
                 {
-                    object elementToCopy = (object)arr2Copy.GetValue(i);
+                    object elementToCopy = arr2Copy.GetValue(i);
                     object elementCopy;
                     if (!CopyObject(elementToCopy, out elementCopy))
                     {

@@ -70,7 +70,7 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
                 }
                 catch (Exception ex)
                 {
-                    HandleException("IRCPostAutoConfigIF", "IsAutoConfigResolutionNeeded", (Exception)ex);
+                    HandleException("IRCPostAutoConfigIF", "IsAutoConfigResolutionNeeded", ex);
                     // The error is handed to HandleException first and then rethrown wrapped, so
                     // callers always see RCCallException rather than the plug-in's own exception
                     // type.

@@ -376,7 +376,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 // second; a known ID with the wrong type is skipped silently,
                                 // while a type other than double, string or collection aborts with
                                 // BadValue.
-                                if ((pair as IRCKeyValue) is IRCKeyValueDouble)
+                                if (pair is IRCKeyValueDouble)
                                 {
                                     if (string.Compare(pair.ID, "InjWaitTime", true) == 0)
                                     {
@@ -413,7 +413,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         }
                                     }
                                 }
-                                else if ((pair as IRCKeyValue) is IRCKeyValueString)
+                                else if (pair is IRCKeyValueString)
                                 {
                                     if (string.Compare(pair.ID, "Ionization", true) == 0)
                                     {
@@ -432,7 +432,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         }
                                     }
                                 }
-                                else if ((pair as IRCKeyValue) is IRCKeyValueCollection)
+                                else if (pair is IRCKeyValueCollection)
                                 {
                                     IRCKeyValueCollection localkvc = pair as IRCKeyValueCollection;
                                     // The sub-collection ID is the 1-based row number; an ID that

@@ -999,13 +999,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 				if (String.Compare(ID, "EnableWarnings", true) == 0)
 				{
 					// Only the header value 1 maps to true; any other number reads as false.
-					value = new RCKeyValueBoolHelper("EnableWarnings", (int)vialtableTable.hdr("vtwarnings").Value == (int)1 ? true : false);
+					value = new RCKeyValueBoolHelper("EnableWarnings", (int)vialtableTable.hdr("vtwarnings").Value == 1 ? true : false);
 					return new RCResourceResultHelper(EResourceResult.ERR_SUCCESS, String.Empty);
 				}
 
 				if (String.Compare(ID, "EnableSymbolicVials", true) == 0)
 				{
-					value = new RCKeyValueBoolHelper("EnableSymbolicVials", (int)vialtableTable.hdr("vtsymbolic").Value == (int)1 ? true : false);
+					value = new RCKeyValueBoolHelper("EnableSymbolicVials", (int)vialtableTable.hdr("vtsymbolic").Value == 1 ? true : false);
 					return new RCResourceResultHelper(EResourceResult.ERR_SUCCESS, String.Empty);
 				}
 
@@ -1365,7 +1365,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 				// second container does not reinitialise it.
 				if (!reg.Exists)
 				{
-					vtInit(hinst, (IntPtr)this.core.hCpMain, (IntPtr)this.core.hwndChemTop);
+					vtInit(hinst, this.core.hCpMain, this.core.hwndChemTop);
 
 					//To make sure the HpCore GC hinst
 					GC.KeepAlive((object)hinst);

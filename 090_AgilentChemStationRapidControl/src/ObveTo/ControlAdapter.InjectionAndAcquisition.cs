@@ -571,7 +571,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 {
                     if (true == pollCallback(out objPollResult))
                     {
-                        objResult = (object)objPollResult;
+                        objResult = objPollResult;
                         return EPollAndWaitResult.ePollingDone;
                     }
 

@@ -237,7 +237,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                             // Register as device instance at the master.
                             m_UnifiedControlMaster = ModuleManager.GetInstance().GetUnifiedControlMaster(strIdentifier);
-                            ((IUnifiedControlMaster)m_UnifiedControlMaster).RegisterDevice(this);
+                            m_UnifiedControlMaster.RegisterDevice(this);
                         }
 
                         // Only the master ever has a unified interface, so only the master

@@ -526,7 +526,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
             // This runs while the registry lock is held when called from register or unregister.
             // It re-enters that lock through FindModuleTypes, which works because Monitor is
             // reentrant.
-            ChemDataAccessor da = new ChemDataAccessor(((IntPtr)hpcoreApi.HpCore.getInstance().hCpMain).ToInt32());
+            ChemDataAccessor da = new ChemDataAccessor(hpcoreApi.HpCore.getInstance().hCpMain.ToInt32());
 
             //Frac collector visibility is controlled by flag, to have Prep fracion collector visible in ChemStation.
             //Assume there is only 1 frac collector, if not we need set flag to true, once one is present

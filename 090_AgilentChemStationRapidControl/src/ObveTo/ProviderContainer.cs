@@ -636,17 +636,17 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                             // Columns are added only when missing, so existing row
                                             // data survives a refresh.
                                             if (!tab.ColExists(param))
-                                                tab.AddColumn(param, (bool)false);
+                                                tab.AddColumn(param, false);
                                         }
                                         else if (entryEntry is IRCKeyIdentificationDouble)
                                         {
                                             if (!tab.ColExists(param))
-                                                tab.AddColumn(param, (double)0.0);
+                                                tab.AddColumn(param, 0.0);
                                         }
                                         else if (entryEntry is IRCKeyIdentificationInt)
                                         {
                                             if (!tab.ColExists(param))
-                                                tab.AddColumn(param, (int)0);
+                                                tab.AddColumn(param, 0);
                                         }
                                         else if (entryEntry is IRCKeyIdentificationString)
                                         {
@@ -664,7 +664,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         tab.DeleteHdr(entry.ID);
                                     if (!entryHeader.Exists)
                                     {
-                                        entryHeader = new TabHdr(entry.ID, (double)0.0);
+                                        entryHeader = new TabHdr(entry.ID, 0.0);
                                         tab.Append(entryHeader);
                                     }
                                 }
@@ -675,7 +675,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         tab.DeleteHdr(entry.ID);
                                     if (!entryHeader.Exists)
                                     {
-                                        entryHeader = new TabHdr(entry.ID, (double)0.0);
+                                        entryHeader = new TabHdr(entry.ID, 0.0);
                                         tab.Append(entryHeader);
                                     }
                                 }
@@ -686,7 +686,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                         tab.DeleteHdr(entry.ID);
                                     if (!entryHeader.Exists)
                                     {
-                                        entryHeader = new TabHdr(entry.ID, (double)0.0);
+                                        entryHeader = new TabHdr(entry.ID, 0.0);
                                         tab.Append(entryHeader);
                                     }
                                 }
@@ -712,7 +712,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 obj.DeleteNdr(keyIdentification.ID);
                             if (!ndr.Exists)
                             {
-                                ndr = new Ndr(keyIdentification.ID, (double)0.0);
+                                ndr = new Ndr(keyIdentification.ID, 0.0);
                                 obj.Append(ndr);
                             }
                         }
@@ -723,7 +723,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 obj.DeleteNdr(keyIdentification.ID);
                             if (!ndr.Exists)
                             {
-                                ndr = new Ndr(keyIdentification.ID, (double)0.0);
+                                ndr = new Ndr(keyIdentification.ID, 0.0);
                                 obj.Append(ndr);
                             }
                         }
@@ -734,7 +734,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 obj.DeleteNdr(keyIdentification.ID);
                             if (!ndr.Exists)
                             {
-                                ndr = new Ndr(keyIdentification.ID, (double)0.0);
+                                ndr = new Ndr(keyIdentification.ID, 0.0);
                                 obj.Append(ndr);
                             }
                         }
@@ -807,12 +807,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                     objdetails.DeleteNdr(keyIdentification.ID + "Decimals");
                                 if (!increment.Exists)
                                 {
-                                    increment = new Ndr(keyIdentification.ID + "Increment", (double)0.0);
+                                    increment = new Ndr(keyIdentification.ID + "Increment", 0.0);
                                     objdetails.Append(increment);
                                 }
                                 if (!decimals.Exists)
                                 {
-                                    decimals = new Ndr(keyIdentification.ID + "Decimals", (double)0.0);
+                                    decimals = new Ndr(keyIdentification.ID + "Decimals", 0.0);
                                     objdetails.Append(decimals);
                                 }
 
@@ -829,7 +829,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                     objdetails.DeleteNdr(keyIdentification.ID + "Increment");
                                 if (!increment.Exists)
                                 {
-                                    increment = new Ndr(keyIdentification.ID + "Increment", (double)0.0);
+                                    increment = new Ndr(keyIdentification.ID + "Increment", 0.0);
                                     objdetails.Append(increment);
                                 }
 
@@ -848,12 +848,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                     objdetails.DeleteNdr(keyIdentification.ID + "Max");
                                 if (!min.Exists)
                                 {
-                                    min = new Ndr(keyIdentification.ID + "Min", (double)0.0);
+                                    min = new Ndr(keyIdentification.ID + "Min", 0.0);
                                     objdetails.Append(min);
                                 }
                                 if (!max.Exists)
                                 {
-                                    max = new Ndr(keyIdentification.ID + "Max", (double)0.0);
+                                    max = new Ndr(keyIdentification.ID + "Max", 0.0);
                                     objdetails.Append(max);
                                 }
 
@@ -871,12 +871,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                     objdetails.DeleteNdr(keyIdentification.ID + "Max");
                                 if (!min.Exists)
                                 {
-                                    min = new Ndr(keyIdentification.ID + "Min", (double)0.0);
+                                    min = new Ndr(keyIdentification.ID + "Min", 0.0);
                                     objdetails.Append(min);
                                 }
                                 if (!max.Exists)
                                 {
-                                    max = new Ndr(keyIdentification.ID + "Max", (double)0.0);
+                                    max = new Ndr(keyIdentification.ID + "Max", 0.0);
                                     objdetails.Append(max);
                                 }
 
@@ -1017,12 +1017,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                     objdetails.DeleteNdr(keyIdentification.ID + "IsUnique");
                                 if (!optional.Exists)
                                 {
-                                    optional = new Ndr(keyIdentification.ID + "IsOptional", (double)0.0);
+                                    optional = new Ndr(keyIdentification.ID + "IsOptional", 0.0);
                                     objdetails.Append(optional);
                                 }
                                 if (!unique.Exists)
                                 {
-                                    unique = new Ndr(keyIdentification.ID + "IsUnique", (double)0.0);
+                                    unique = new Ndr(keyIdentification.ID + "IsUnique", 0.0);
                                     objdetails.Append(unique);
                                 }
 
@@ -1071,13 +1071,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 if (!tab.ColExists("AccessMode"))
                                     tab.AddColumn("AccessMode", "");
                                 if (!tab.ColExists("Increment"))
-                                    tab.AddColumn("Increment", (double)0.0);
+                                    tab.AddColumn("Increment", 0.0);
                                 if (!tab.ColExists("Decimals"))
-                                    tab.AddColumn("Decimals", (double)0.0);
+                                    tab.AddColumn("Decimals", 0.0);
                                 if (!tab.ColExists("Min"))
-                                    tab.AddColumn("Min", (double)0.0);
+                                    tab.AddColumn("Min", 0.0);
                                 if (!tab.ColExists("Max"))
-                                    tab.AddColumn("Max", (double)0.0);
+                                    tab.AddColumn("Max", 0.0);
                                 if (!tab.ColExists("PossibleValues"))
                                     tab.AddColumn("PossibleValues", "");
                                 if (!tab.ColExists("Values"))
@@ -1085,9 +1085,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 if (!tab.ColExists("DisplayValues"))
                                     tab.AddColumn("DisplayValues", "");
                                 if (!tab.ColExists("IsOptional"))
-                                    tab.AddColumn("IsOptional", (double)0.0);
+                                    tab.AddColumn("IsOptional", 0.0);
                                 if (!tab.ColExists("IsUnique"))
-                                    tab.AddColumn("IsUnique", (double)0.0);
+                                    tab.AddColumn("IsUnique", 0.0);
                                 if (!tab.ColExists("Unit"))
                                     tab.AddColumn("Unit", "");
 
@@ -1144,12 +1144,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                             tab.DeleteHdr(entry.ID + "Decimals");
                                         if (!incrementHeader.Exists)
                                         {
-                                            incrementHeader = new TabHdr(entry.ID + "Increment", (double)0.0);
+                                            incrementHeader = new TabHdr(entry.ID + "Increment", 0.0);
                                             tab.Append(incrementHeader);
                                         }
                                         if (!decimalsHeader.Exists)
                                         {
-                                            decimalsHeader = new TabHdr(entry.ID + "Decimals", (double)0.0);
+                                            decimalsHeader = new TabHdr(entry.ID + "Decimals", 0.0);
                                             tab.Append(decimalsHeader);
                                         }
                                         incrementHeader.Value = (entry as IRCKeyIdentificationFormattingDouble).Increment;
@@ -1162,7 +1162,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                             tab.DeleteHdr(entry.ID + "Increment");
                                         if (!incrementHeader.Exists)
                                         {
-                                            incrementHeader = new TabHdr(entry.ID + "Increment", (double)0.0);
+                                            incrementHeader = new TabHdr(entry.ID + "Increment", 0.0);
                                             tab.Append(incrementHeader);
                                         }
                                         incrementHeader.Value = (double)(entry as IRCKeyIdentificationFormattingInt).Increment;
@@ -1179,12 +1179,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                             tab.DeleteHdr(entry.ID + "Max");
                                         if (!minHeader.Exists)
                                         {
-                                            minHeader = new TabHdr(entry.ID + "Min", (double)0.0);
+                                            minHeader = new TabHdr(entry.ID + "Min", 0.0);
                                             tab.Append(minHeader);
                                         }
                                         if (!maxHeader.Exists)
                                         {
-                                            maxHeader = new TabHdr(entry.ID + "Max", (double)0.0);
+                                            maxHeader = new TabHdr(entry.ID + "Max", 0.0);
                                             tab.Append(maxHeader);
                                         }
                                         minHeader.Value = (entry as IRCKeyIdentificationLimitDouble).MinValue;
@@ -1200,12 +1200,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                             tab.DeleteHdr(entry.ID + "Max");
                                         if (!minHeader.Exists)
                                         {
-                                            minHeader = new TabHdr(entry.ID + "Min", (double)0.0);
+                                            minHeader = new TabHdr(entry.ID + "Min", 0.0);
                                             tab.Append(minHeader);
                                         }
                                         if (!maxHeader.Exists)
                                         {
-                                            maxHeader = new TabHdr(entry.ID + "Max", (double)0.0);
+                                            maxHeader = new TabHdr(entry.ID + "Max", 0.0);
                                             tab.Append(maxHeader);
                                         }
                                         minHeader.Value = (double)(entry as IRCKeyIdentificationLimitInt).MinValue;
@@ -1333,12 +1333,12 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                             tab.DeleteHdr(entry.ID + "IsUnique");
                                         if (!optionalHeader.Exists)
                                         {
-                                            optionalHeader = new TabHdr(entry.ID + "IsOptional", (double)0.0);
+                                            optionalHeader = new TabHdr(entry.ID + "IsOptional", 0.0);
                                             tab.Append(optionalHeader);
                                         }
                                         if (!uniqueHeader.Exists)
                                         {
-                                            uniqueHeader = new TabHdr(entry.ID + "IsUnique", (double)0.0);
+                                            uniqueHeader = new TabHdr(entry.ID + "IsUnique", 0.0);
                                             tab.Append(uniqueHeader);
                                         }
                                         optionalHeader.Value = (entry as IRCKeyIdentificationSubItem).Optional ? (double)1.0 : (double)0.0;
@@ -1596,7 +1596,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             if (entryEntry is IRCKeyValueBool)
                             {
                                 if (!tab.ColExists(param))
-                                    tab.AddColumn(param, (bool)false);
+                                    tab.AddColumn(param, false);
                                 // A value the cell cannot hold is skipped silently, so the rest of
                                 // the row is still written.
                                 try { tab[count, param] = (entryEntry as IRCKeyValueBool).Value; }
@@ -1605,14 +1605,14 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             else if (entryEntry is IRCKeyValueDouble)
                             {
                                 if (!tab.ColExists(param))
-                                    tab.AddColumn(param, (double)0.0);
+                                    tab.AddColumn(param, 0.0);
                                 try { tab[count, param] = (entryEntry as IRCKeyValueDouble).Value; }
                                 catch { }
                             }
                             else if (entryEntry is IRCKeyValueInt)
                             {
                                 if (!tab.ColExists(param))
-                                    tab.AddColumn(param, (int)0);
+                                    tab.AddColumn(param, 0);
                                 try { tab[count, param] = (entryEntry as IRCKeyValueInt).Value; }
                                 catch { }
                             }
@@ -1645,7 +1645,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             tab.DeleteHdr(entry.ID);
                         if (!entryHeader.Exists)
                         {
-                            entryHeader = new TabHdr(entry.ID, (double)0.0);
+                            entryHeader = new TabHdr(entry.ID, 0.0);
                             tab.Append(entryHeader);
                         }
                         try { entryHeader.Value = (entry as IRCKeyValueDouble).Value; }

@@ -830,7 +830,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                     else if (ndrvalue is IRCKeyValueBool)
                     {
-                        ndr = new DopFacade.Ndr(ndrname, (bool)(ndrvalue as IRCKeyValueBool).Value ? 1.0 : 0.0);
+                        ndr = new DopFacade.Ndr(ndrname, (ndrvalue as IRCKeyValueBool).Value ? 1.0 : 0.0);
                     }
 
                     if (ndr != null)
@@ -1065,7 +1065,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     }
                     else if (tabhdrvalue is IRCKeyValueBool)
                     {
-                        tabhdr = new DopFacade.TabHdr(tabhdrname, (bool)(tabhdrvalue as IRCKeyValueBool).Value);
+                        tabhdr = new DopFacade.TabHdr(tabhdrname, (tabhdrvalue as IRCKeyValueBool).Value);
                     }
 
                     if (tabhdr != null)
