@@ -27,8 +27,7 @@ namespace Agilent.ChemStation.RapidControl.Common
 
          // Split keeps empty fields, so "a,,b" gives three entries with an empty middle one, and a
          // trailing separator adds an empty last entry.
-         String[] csds = delimittedText.Split(separator);
-         AddRange(csds);
+         AddRange(delimittedText.Split(separator));
       }
 
       /// <summary>
