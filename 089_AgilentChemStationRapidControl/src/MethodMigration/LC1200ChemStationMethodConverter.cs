@@ -36,7 +36,7 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
         {
             // The product type must be read on the thread that owns HpCore. From any other thread
             // the method calls itself again through Invoke and waits for the result.
-            if (HpCore.getInstance().InvokeRequired) //ISSUE-010753: Only called when the thread is actually executing on the clean up thread.
+            if (HpCore.getInstance().InvokeRequired) // Only called when the thread is actually executing on the clean up thread.
             {
                 return (bool)HpCore.getInstance().Invoke(new CheckInstTypeDelegate(CheckInstType), type);
             }
