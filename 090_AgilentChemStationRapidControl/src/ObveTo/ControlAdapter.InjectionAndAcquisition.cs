@@ -71,7 +71,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     injectionInfo.Injectors[0] = new RCInjectorTypeHelper();
 
                     // currently no API to set a different InjectorTypeID
-                    // so we set it to the fix as defined in PERQ-1714
+                    // so we set it to a fixed ID
                     injectionInfo.Injectors[0].InjectorTypeID = "EXTERNAL";
 
                     injectionInfo.Injectors[0].Injection = null;
@@ -850,7 +850,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
                 if (null != m_PollRunTraceDataTimer)
                 {
-                    //Reactivate code according to PERQ-1651: Revert fix for PERQ-1509!!!
                     try {
                         StopRunTraceAcquisition();
                     } catch (Exception ex) {
@@ -940,7 +939,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             {
                                 if (aChromTrace.IsCollecting())
                                 {
-                                    //Reactivate code according to PERQ-1651: Revert fix for PERQ-1509!!!
                                     aChromTrace.StopCollectingData(RawDataBase.ERawdataStopReason.eStopped);
                                 }
                             }

@@ -1445,7 +1445,6 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             }
                         }
 
-                        // IT-075: 
                         // What needs to be done here is that the displayed method must contain the loaded method settings.
                         // So, after having loaded the method (settings+configuration+pretreat) from disk (which might not have
                         // callback funtions, e.g. sampleCount for autolaser) it needs to be updated according to the current settings.
@@ -1499,7 +1498,7 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                             HandleDataChange(ERapidControlDataType.PretreatXml, m_MethodFile.PretreatXML, EDataTypeChangeReason.LoadedFromFile, true);
                         }
 
-                        // IT-094 Only use the cached value when the aux traces are loaded in LoadMethodFileEx above
+                        // Only use the cached value when the aux traces are loaded in LoadMethodFileEx above
                         if (!m_bAuxTracesLoaded)
                         {
                             LoadStoreAuxTraceFlagFromFile();
