@@ -25,8 +25,7 @@ namespace Agilent.ClientServices.Olss
                 // Each property throws NullReferenceException when its element or text is absent
                 // in the token.
                 XmlNode node = extendedToken.SelectSingleNode("/LoginInfo/NTDomainName/text()");
-                string result = node.Value;
-                return result;
+                return node.Value;
             }
         }
 
@@ -37,8 +36,7 @@ namespace Agilent.ClientServices.Olss
                 // Unlike DomainName these paths are relative, which still matches because
                 // SelectSingleNode starts at the document node.
                 XmlNode node = extendedToken.SelectSingleNode("LoginInfo/UserName/text()");
-                string result = node.Value;
-                return result;
+                return node.Value;
             }
         }
 
@@ -50,8 +48,7 @@ namespace Agilent.ClientServices.Olss
             get
             {
                 XmlNode node = extendedToken.SelectSingleNode("LoginInfo/ServerName/text()");
-                string result = node.Value;
-                return result;
+                return node.Value;
             }
         }
 
@@ -62,8 +59,7 @@ namespace Agilent.ClientServices.Olss
                 // Expects the password as a CDATA section as the first child; plain text there
                 // fails the cast.
                 var node = (XmlCDataSection)extendedToken.SelectSingleNode("LoginInfo/Password").ChildNodes[0];
-                var password = node.InnerText;
-                return password;
+                return node.InnerText;
             }
         }
 
@@ -76,8 +72,7 @@ namespace Agilent.ClientServices.Olss
             get
             {
                 XmlNode node = extendedToken.SelectSingleNode("LoginInfo/DomainName/text()");
-                string result = node.Value;
-                return result;
+                return node.Value;
             }
         }
     }

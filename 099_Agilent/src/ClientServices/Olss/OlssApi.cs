@@ -213,8 +213,7 @@ namespace Agilent.ClientServices.Olss
         public bool Equals(IOlssApi other)
         {
             var comparer = new OlssApiComparer();
-            bool isEqual = comparer.Equals(this, other);
-            return isEqual;
+            return comparer.Equals(this, other);
         }
 
         #endregion
