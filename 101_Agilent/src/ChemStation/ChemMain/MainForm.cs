@@ -1601,8 +1601,7 @@ namespace Agilent.ChemStation.ChemMain
                 {
                     if (RegSubKey.EndsWith(strSelect))
                     {
-                        string strPath = RegSubKey.Replace("|", "\\");
-                        return strPath;
+                        return RegSubKey.Replace("|", "\\");
                     }
                 }
                 return "";
