@@ -187,8 +187,7 @@ namespace Agilent.TimeGraphEditor.Editor
 
             double t = solve(a, b, c, d);
 
-            double y = xPoint1.Y * Math.Pow((1 - t), 3) + xAnchor1.Y * 3 * Math.Pow((1 - t), 2) * t + xAnchor2.Y * 3 * (1 - t) * Math.Pow(t, 2) + xPoint2.Y * Math.Pow(t, 3);
-            return y;
+            return xPoint1.Y * Math.Pow((1 - t), 3) + xAnchor1.Y * 3 * Math.Pow((1 - t), 2) * t + xAnchor2.Y * 3 * (1 - t) * Math.Pow(t, 2) + xPoint2.Y * Math.Pow(t, 3);
         }
 
         static private double solve(double a, double b, double c, double d)

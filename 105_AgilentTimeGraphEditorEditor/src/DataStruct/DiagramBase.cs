@@ -892,8 +892,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
             string newPath = path + "\\" + m_name;
             string newText = text + "|" + m_text;
             GraphFunction function = GraphFunction.None;
-            TimeGraphEditorData newSet = m_graphs[0].UpdateData(Set, newPath, newText, DiagrammType.EVENT, function);
-            return newSet;
+            return m_graphs[0].UpdateData(Set, newPath, newText, DiagrammType.EVENT, function);
         }
 
         #endregion

@@ -30,8 +30,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
 		{
 			get
 			{
-				Bitmap bitmap = new Bitmap(16, 16);
-				return bitmap;
+				return new Bitmap(16, 16);
 			}
 		}
 
@@ -155,8 +154,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
 			if(m_bezier)
 				f |= GraphFunction.Bezier;
 
-			TimeGraphEditorData newSet = m_graphs[0].UpdateData(Set, newpath, t, DiagrammType.SINGLE, f);
-			return newSet;
+			return m_graphs[0].UpdateData(Set, newpath, t, DiagrammType.SINGLE, f);
 		}
 	}
 }

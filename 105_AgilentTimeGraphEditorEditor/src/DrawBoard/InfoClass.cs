@@ -476,8 +476,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
             // corect YValues
             yValue = drawingHeight - yValue;
 
-            Point ret = new Point(xValue, yValue);
-            return ret;
+            return new Point(xValue, yValue);
         }
 
         /// <summary>
@@ -553,8 +552,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
 
             Double xValue  = graph.GetSecondsInGraphTime(xAxisMinVisible + x * (graphXSize / drawingWidth));		
 
-            PointF ret = new PointF((float)xValue, (float)yValue);
-            return ret;
+            return new PointF((float)xValue, (float)yValue);
         }
 
         /// <summary>
@@ -632,8 +630,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
             // a linear offset-free mapping.
             Double xValue = graph.GetSecondsInGraphTime(x * (graphXSize / drawingWidth));
 
-            PointF ret = new PointF((float)xValue, (float)yValue);
-            return ret;
+            return new PointF((float)xValue, (float)yValue);
         }
 
         public bool IsPointVisible(Point p)

@@ -49,8 +49,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard.Dialog
                 {
                     // Rounds to even, unlike the toward-zero rounding in the constructor. Any
                     // exception returns the value shown when the dialog opened.
-                    double d = FormulaLibrary.Round(tb_time.Value, m_g.xPrecision, FormulaLibrary.RoundTo.Even);
-                    return d;
+                    return FormulaLibrary.Round(tb_time.Value, m_g.xPrecision, FormulaLibrary.RoundTo.Even);
                 }
                 catch { return m_oldTime; }
             }
@@ -65,8 +64,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard.Dialog
             {
                 try
                 {
-                    double d = FormulaLibrary.Round(tb_value.Value, m_g.yPrecision, FormulaLibrary.RoundTo.Even);
-                    return d;
+                    return FormulaLibrary.Round(tb_value.Value, m_g.yPrecision, FormulaLibrary.RoundTo.Even);
                 }
                 catch { return m_oldValue; }
             }
