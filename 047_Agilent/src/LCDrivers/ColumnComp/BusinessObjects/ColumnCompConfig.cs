@@ -622,8 +622,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
          {
             // The casts assume that the framework passes this module's capability type and default
             // data. A different type throws InvalidCastException.
-            ColumnCompConfig config = new ColumnCompConfig(this, isInfrastructure, (ColumnCompDeviceCapabilityType)deviceCapability, (ColumnCompConfig)defaultData);
-            return config;
+            return new ColumnCompConfig(this, isInfrastructure, (ColumnCompDeviceCapabilityType)deviceCapability, (ColumnCompConfig)defaultData);
          }
       }
 
