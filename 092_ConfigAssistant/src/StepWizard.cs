@@ -294,14 +294,14 @@ namespace ConfigAssistant {
         /// that has a non-empty Name; a file with no types adds nothing.
         /// </summary>
         private void AddCfgFile(string cfgfile, EvalResult evalResult) {
-            StringBuilder stridtypeName = new StringBuilder(400);
+            StringBuilder strLocalizedFile = new StringBuilder(400);
             String inFile;
             // Configuration files are looked up in the CORE folder beneath the path from
             // chemstation.ini.
             inFile = ChemIniWrapper.GetChemPath() + "\\CORE\\" + cfgfile;
-            GetLocalizeIniFile(new StringBuilder(inFile), stridtypeName);
-            if (stridtypeName.Length > 0) {
-                inFile = stridtypeName.ToString(); //use the localized file
+            GetLocalizeIniFile(new StringBuilder(inFile), strLocalizedFile);
+            if (strLocalizedFile.Length > 0) {
+                inFile = strLocalizedFile.ToString(); //use the localized file
             }//end 'if'
 
             StringBuilder stridtype = new StringBuilder(200);
