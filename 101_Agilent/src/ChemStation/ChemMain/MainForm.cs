@@ -2032,10 +2032,10 @@ namespace Agilent.ChemStation.ChemMain
                 do
                 {                    
                     Application.DoEvents();
-                    TimeSpan spand = DateTime.Now.Subtract(start);
+                    TimeSpan elapsed = DateTime.Now.Subtract(start);
 
                     // wait a further 3 seconds : -)
-                    if (spand.Seconds >= 3)
+                    if (elapsed.Seconds >= 3)
                         break;
 
                 } while (true);
