@@ -187,7 +187,7 @@ namespace Agilent.ChemStation.UI.InstConfigEd
 						// All providers share one GENERIC group, created only on its first use.
 						// Every other type gets its own group at index 0, so types found later are
 						// listed above earlier ones.
-						if (type.InstrumentTypeID == (string) "GENERIC")
+						if (type.InstrumentTypeID == "GENERIC")
 						{
 							if (genericGroup == null)
 							{
@@ -483,18 +483,18 @@ namespace Agilent.ChemStation.UI.InstConfigEd
 		private bool ValidateModuleSelection(out string group)
 		{
 			// initialize the out Param to generic (== no module selected)
-			group = (string)"GENERIC";
+			group = "GENERIC";
 
 			foreach (ListViewItem li in avaibleModulesView.SelectedItems)
 			{
 				// GENERIC modules combine with any type, so they never decide the group. The
 				// result stays "GENERIC" when nothing or only generic modules are selected.
-				if (li.Group.Name == (string)"GENERIC")
+				if (li.Group.Name == "GENERIC")
 				{
 					continue;
 				}
 				
-				if (group == (string)"GENERIC")
+				if (group == "GENERIC")
 				{
 					group = li.Group.Name;
 				}
