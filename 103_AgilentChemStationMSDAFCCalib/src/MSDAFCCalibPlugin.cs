@@ -471,7 +471,7 @@ namespace Agilent.ChemStation.MSDAFCCalib
                         if (delayObj.Data.GetAxisInfo(0, ref axisType, ref units, ref precision))
                             delayPrepObj.Data.SetAxisInfo(0, axisType, units, precision);
                         // Set axis inormation, y-axis
-                        delayPrepObj.Data.SetSlopeIntercept(0, 1.0e-7, (double)0.0);
+                        delayPrepObj.Data.SetSlopeIntercept(0, 1.0e-7, 0.0);
                         if (delayObj.Data.GetAxisInfo(1, ref axisType, ref units, ref precision))
                             delayPrepObj.Data.SetAxisInfo(1, axisType, units, precision);
                         // Copy data, x- and y-axes
