@@ -77,35 +77,35 @@ namespace Agilent.TimeGraphEditor.Editor
 
             string s = String.Format(precision, number);
 
-            double rand = Convert.ToDouble(s);
-            int counter = DecimalPlaces(rand);
+            double rounded = Convert.ToDouble(s);
+            int counter = DecimalPlaces(rounded);
             // A negative count, from text without a separator, returns the number unrounded.
             if (counter >= 0 && counter <= s.Length)
             {
                 // Math.Round by default rounds midpoints to even.
-                rand = Math.Round(number, counter);
+                rounded = Math.Round(number, counter);
                 switch (Mode)
                 {
                     case RoundTo.Even:
-                        rand = Math.Round(number, counter);
+                        rounded = Math.Round(number, counter);
                         break;
                     case RoundTo.Zero:
                         // Zero mode cuts the digit text, which moves toward zero for negative
                         // numbers as well.
                         string[] temp = number.ToString().Split(decimalSeper.ToCharArray());
                         if (temp.Length == 1 || temp[1].Length <= counter)
-                            return rand;
+                            return rounded;
 
                         string partA = temp[0];
                         string partB = temp[1];
 
                         s = partA + decimalSeper + partB.Substring(0, counter);
-                        rand = Convert.ToDouble(s);
+                        rounded = Convert.ToDouble(s);
                         break;
                     default:
                         break;
                 }
-                return rand;
+                return rounded;
             }
             return number;
         }
