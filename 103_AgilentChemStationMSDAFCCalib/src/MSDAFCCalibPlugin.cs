@@ -477,8 +477,7 @@ namespace Agilent.ChemStation.MSDAFCCalib
                         // Copy data, x- and y-axes
                         for (int i = 1; i <= delayObj.Data.Cols; i++)
                         {
-                            double test = delayObj.Data[0, i];
-                            delayPrepObj.Data[0, i] = test;
+                            delayPrepObj.Data[0, i] = delayObj.Data[0, i];
                             delayPrepObj.Data[1, i] = delayObj.Data[1, i];
                         }
                         // Assumes the title has at least six characters, with a four-character
