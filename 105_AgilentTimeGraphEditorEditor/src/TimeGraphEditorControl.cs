@@ -510,11 +510,9 @@ namespace Agilent.TimeGraphEditor.Editor
         private void addNode(int id, GraphAttribute atrb, bool isVisible, string unitText, double min, double max, string y_precision, double defaultValue, string x_precision,
                              TimeUnit unit, string function, DiagrammType type, string Path, string PathText, string graphName, string graphText, double stopTimeSeconds)
         {
-            String tmp_path = Path;
-            string[] tmpPath = tmp_path.Split(new char[] { '\\' });
+            string[] tmpPath = Path.Split(new char[] { '\\' });
 
-            String tmp_displayPath = PathText;
-            string[] tmpDisplaypath = tmp_displayPath.Split(new char[] { '|' });
+            string[] tmpDisplaypath = PathText.Split(new char[] { '|' });
 
             // The root node is created from the first segment of the first graph's path. Later
             // graphs are added beneath it.
@@ -530,8 +528,7 @@ namespace Agilent.TimeGraphEditor.Editor
 
         public void AddPoint(string Path, int GraphID, double Time, double Value, PointType type, UpdateAction action)
         {
-            String tmp_path = Path;
-            string[] tmpPath = tmp_path.Split(new char[] { '\\' });
+            string[] tmpPath = Path.Split(new char[] { '\\' });
 
             // Points are silently dropped when no node tree exists, e.g. for a data set without
             // graphs.
@@ -541,8 +538,7 @@ namespace Agilent.TimeGraphEditor.Editor
 
         public void AddAnchor(string Path, int GraphID, double refTime, double refValue, double Time, double Value, PointType type, UpdateAction action)
         {
-            String tmp_path = Path;
-            string[] tmpPath = tmp_path.Split(new char[] { '\\' });
+            string[] tmpPath = Path.Split(new char[] { '\\' });
             if (m_Nodes == null) return;
             m_Nodes.InsertAnchor(tmpPath, GraphID, refTime, refValue, Time, Value, type, action);
         }

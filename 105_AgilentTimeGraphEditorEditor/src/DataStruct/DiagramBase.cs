@@ -891,8 +891,7 @@ namespace Agilent.TimeGraphEditor.Editor.DataStruct
         {
             string newPath = path + "\\" + m_name;
             string newText = text + "|" + m_text;
-            GraphFunction function = GraphFunction.None;
-            return m_graphs[0].UpdateData(Set, newPath, newText, DiagrammType.EVENT, function);
+            return m_graphs[0].UpdateData(Set, newPath, newText, DiagrammType.EVENT, GraphFunction.None);
         }
 
         #endregion
