@@ -2177,8 +2177,7 @@ namespace Agilent.ChemStation.ChemMain
                 if (sender != null)
                 {
 
-                    object edit_actual_value = oTxtEdit.EditValue;
-                    string strCmd = (string)edit_actual_value;
+                    string strCmd = (string)oTxtEdit.EditValue;
 
                     // Empty commands are still sent but are not added to the history.
                     if (strCmd.Length > 0)
