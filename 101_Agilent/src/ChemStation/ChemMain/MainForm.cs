@@ -482,7 +482,7 @@ namespace Agilent.ChemStation.ChemMain
             using (CpProxy cpProxy = new CpProxy())
             {
                 Util.DopFacade.RegLib reglib = new Util.DopFacade.RegLib(m_hpcore.hRegLibId);
-                TabHdr currentViewHeader = (TabHdr)reglib.reg("_CONFIG").obj(1).tab("WINDOW").hdr("CurrentView");
+                TabHdr currentViewHeader = reglib.reg("_CONFIG").obj(1).tab("WINDOW").hdr("CurrentView");
 
                 if (AuthorizationService.IsPermitted(Privileges.CommandLineRun))
                 {
@@ -2042,7 +2042,7 @@ namespace Agilent.ChemStation.ChemMain
             }
 
             Util.DopFacade.RegLib reglib = new Util.DopFacade.RegLib(m_hpcore.hRegLibId);
-            string strView = ((Util.DopFacade.TabHdr)reglib.reg("_CONFIG").obj(1).tab("Window").hdr("CurrentView")).Value.ToString();
+            string strView = reglib.reg("_CONFIG").obj(1).tab("Window").hdr("CurrentView").Value.ToString();
             // The current view is replayed so view-dependent UI matches what the core restored.
             m_coreinternal.OnAfterViewSwitch("", strView);
 
@@ -2277,7 +2277,7 @@ namespace Agilent.ChemStation.ChemMain
         private void m_navBarController_ViewChanged(object sender, ViewChangedEventArgs e)
         {
             RegLib reglib = new RegLib(m_hpcore.hRegLibId);
-            TabHdr currentViewHeader = (TabHdr)reglib.reg("_CONFIG").obj(1).tab("WINDOW").hdr("CurrentView");
+            TabHdr currentViewHeader = reglib.reg("_CONFIG").obj(1).tab("WINDOW").hdr("CurrentView");
 
             // update title string
             DockPanelNavBar.Text = e.ViewName;
