@@ -75,7 +75,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
 			// step of 0.002 gives "0.000".
 			int j = log2 >= 5 ? 0 : 1;
 			if (exponent < 0)
-				m_formatString = "0." + new string('0', (int)(-exponent + j));
+				m_formatString = "0." + new string('0', -exponent + j);
 			else if (exponent == 0)
 			{
 				if (log2 >= 5)

@@ -39,8 +39,8 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                 if(drawPoint)
                     g.DrawEllipse(m_info.PointPen, to.X - 1, to.Y - 1, 3, 3);
 
-                Point anchor_from = (Point)SampPoints[0];
-                Point anchor_to = (Point)SampPoints[1];
+                Point anchor_from = SampPoints[0];
+                Point anchor_to = SampPoints[1];
 
                 // Anchor handles and their guide lines are shown only for editable graphs.
                 if (!m_readOnly)
@@ -77,8 +77,8 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
         public override void LookUp(Point from, Point to, MouseTableRecord[,] mouseTable, List<Point> SampPoints, int GraphID)
         {
             // Unlike Draw, this does not check the count, so fewer than two anchors throws.
-            Point anchor_from = (Point)SampPoints[0];
-            Point anchor_to = (Point)SampPoints[1];
+            Point anchor_from = SampPoints[0];
+            Point anchor_to = SampPoints[1];
 
             List<Point> points = FormulaLibrary.ApproxBezier(from, anchor_from, anchor_to, to);
             for (int i = 0; i < points.Count - 1; i++)

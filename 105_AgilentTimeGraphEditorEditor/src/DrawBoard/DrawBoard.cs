@@ -452,7 +452,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                 label.Height = (int)label.Font.GetHeight();
                 // The label is centred vertically on its 20-pixel colour button. For example, a
                 // 13-pixel font height gives an offset of 3.
-                label.Location = new System.Drawing.Point(legendItemLeftPosition + legendItemHeight, legendItemMaxY + (int)((legendItemHeight - label.Height) / 2));
+                label.Location = new System.Drawing.Point(legendItemLeftPosition + legendItemHeight, legendItemMaxY + (legendItemHeight - label.Height) / 2);
                 label.Width = 200;
                 label.AutoSize = true;
                 label.Enabled = (TempGraph.Attribute != GraphAttribute.ReadOnly);
@@ -1658,7 +1658,7 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                         value = (double)test.ValueFrom;
                         timeTo = (double)test.TimeTo;
                         valueTo = (double)test.ValueTo;
-                        int steps = (int)test.StepNumber;
+                        int steps = test.StepNumber;
                         // Start and end are swapped as pairs, so each time stays with its own
                         // value and the fill always runs forward in time.
                         if (time > timeTo)
