@@ -181,7 +181,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 			// enum, so an unknown serialized state throws instead of defaulting.
 			base.OnCopyFromSerializer(serObj);
 			Serializer.ColumnCompIdTag colCompIdTag = (Serializer.ColumnCompIdTag)serObj;
-			this.State = BusinessObject.FromSerEnum<ColumnCompIdTagStateEnum>(ColumnCompIdTag.MapState((Serializer.ColumnCompIdTagStateEnum)colCompIdTag.State));
+			this.State = BusinessObject.FromSerEnum<ColumnCompIdTagStateEnum>(ColumnCompIdTag.MapState(colCompIdTag.State));
 			// With infrastructure data, the content is overwritten only when the serialized object
 			// carries one. A null Content leaves the current values as they are.
 			if (this.ContainsInfrastructureData)
