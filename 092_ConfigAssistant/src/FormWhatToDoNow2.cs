@@ -20,7 +20,7 @@ namespace ConfigAssistant
         private DevExpress.XtraEditors.SimpleButton btnExit;
         private DevExpress.XtraEditors.SimpleButton btnAnother;
         private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel1;
-        XtraForm1 m_mainForm;
+        WizardForm m_mainForm;
 
         protected override void Dispose(bool disposing) {
 			if (disposing) {
@@ -99,7 +99,7 @@ namespace ConfigAssistant
         }
 
 
-        public FormWhatToDoNow2(XtraForm1 mainForm)
+        public FormWhatToDoNow2(WizardForm mainForm)
         {
             m_mainForm = mainForm;
             InitializeComponent();

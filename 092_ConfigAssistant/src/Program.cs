@@ -16,7 +16,7 @@ namespace ConfigAssistant
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new XtraForm1());
+            Application.Run(new WizardForm());
         }
     }
 }

@@ -33,7 +33,7 @@ namespace ConfigAssistant {
     /// shows results.
     /// </summary>
     public class StepWizard {
-        XtraForm1 m_mainForm;
+        WizardForm m_mainForm;
         public int m_currentTab;
 
         public static uint GetPrivateProfileString(string lpAppName,
@@ -50,7 +50,7 @@ namespace ConfigAssistant {
             StringBuilder inFileName, StringBuilder outFileName) { }
 
 
-        public StepWizard(XtraForm1 mainForm) {
+        public StepWizard(WizardForm mainForm) {
             m_mainForm = mainForm;
             m_mainForm.btnBack.Enabled = false;
             m_currentTab = 0;

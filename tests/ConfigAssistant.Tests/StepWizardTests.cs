@@ -10,20 +10,20 @@ using Xunit;
 namespace ConfigAssistant.Tests
 {
     /// <summary>
-    /// One test per wizard step, through XtraForm1 and StepWizard as the program joins them, on the
+    /// One test per wizard step, through WizardForm and StepWizard as the program joins them, on the
     /// program's chemstation.ini and the ModuleLib stand-in's ModuleLib.ini.
     /// </summary>
     public class StepWizardTests
     {
-        static XtraForm1 Show()
+        static WizardForm Show()
         {
-            XtraForm1 form = new XtraForm1();
+            WizardForm form = new WizardForm();
             form.Show();
             Application.DoEvents();
             return form;
         }
 
-        static void ToResultPage(XtraForm1 form, int instrument, string address)
+        static void ToResultPage(WizardForm form, int instrument, string address)
         {
             form.comboBoxEdit1.SelectedIndex = instrument;
             form.btnNext.PerformClick();
@@ -36,7 +36,7 @@ namespace ConfigAssistant.Tests
         {
             Ui.Run(() =>
             {
-                using (XtraForm1 form = Show())
+                using (WizardForm form = Show())
                 {
                     Assert.Equal(new object[] { "Instrument 1: LC", "Instrument 2: CE", "Instrument 3: no LC or CE instrument" },
                         form.comboBoxEdit1.Properties.Items.Cast<object>());
@@ -57,7 +57,7 @@ namespace ConfigAssistant.Tests
         {
             Ui.Run(() =>
             {
-                using (XtraForm1 form = Show())
+                using (WizardForm form = Show())
                 {
                     form.btnNext.PerformClick();
                     Assert.Equal(1, form.xtraTabControl1.SelectedTabPageIndex);
@@ -82,7 +82,7 @@ namespace ConfigAssistant.Tests
         {
             Ui.Run(() =>
             {
-                using (XtraForm1 form = Show())
+                using (WizardForm form = Show())
                 {
                     ToResultPage(form, 0, "127.0.0.1");
                     Assert.Equal(2, form.xtraTabControl1.SelectedTabPageIndex);
@@ -99,7 +99,7 @@ namespace ConfigAssistant.Tests
         {
             Ui.Run(() =>
             {
-                using (XtraForm1 form = Show())
+                using (WizardForm form = Show())
                 {
                     ToResultPage(form, 0, "localhost");
                     Assert.Equal(2, form.xtraTabControl1.SelectedTabPageIndex);
@@ -113,7 +113,7 @@ namespace ConfigAssistant.Tests
         {
             Ui.Run(() =>
             {
-                using (XtraForm1 form = Show())
+                using (WizardForm form = Show())
                 {
                     List<string> dialogs = Ui.WithDialogs(form, () => ToResultPage(form, 0, "127.0.0.9"), d => d.Close());
                     Assert.Contains("No instrument answers at 127.0.0.9", dialogs.Single());
@@ -128,7 +128,7 @@ namespace ConfigAssistant.Tests
         {
             Ui.Run(() =>
             {
-                using (XtraForm1 form = Show())
+                using (WizardForm form = Show())
                 {
                     // Older modules only: the classic file.
                     ToResultPage(form, 0, "127.0.0.1");
@@ -170,7 +170,7 @@ namespace ConfigAssistant.Tests
             {
                 Ui.Run(() =>
                 {
-                    using (XtraForm1 form = Show())
+                    using (WizardForm form = Show())
                     {
                         ToResultPage(form, 0, "127.0.0.1");
                         Ui.WithDialogs(form, form.btnLaunchConfigEd.PerformClick, d => ((Button)Ui.Find(d, "btnAnother")).PerformClick());
@@ -201,7 +201,7 @@ namespace ConfigAssistant.Tests
             {
                 Ui.Run(() =>
                 {
-                    using (XtraForm1 form = Show())
+                    using (WizardForm form = Show())
                     {
                         ToResultPage(form, 0, "127.0.0.1");
                         Ui.WithDialogs(form, form.btnLaunchConfigEd.PerformClick, d => ((Button)Ui.Find(d, "btnAnother")).PerformClick());
@@ -311,7 +311,7 @@ namespace ConfigAssistant.Tests
             {
                 Ui.Run(() =>
                 {
-                    using (XtraForm1 form = Show())
+                    using (WizardForm form = Show())
                     {
                         ToResultPage(form, 0, "127.0.0.1");
                         List<string> dialogs = Ui.WithDialogs(form, form.btnLaunchConfigEd.PerformClick,
@@ -324,7 +324,7 @@ namespace ConfigAssistant.Tests
                     }
 
                     // Exit ends the program, run as Program.Main runs it.
-                    XtraForm1 main = new XtraForm1();
+                    WizardForm main = new WizardForm();
                     main.Shown += (s, e) =>
                     {
                         ToResultPage(main, 0, "127.0.0.1");

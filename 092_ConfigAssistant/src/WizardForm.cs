@@ -12,7 +12,7 @@ namespace ConfigAssistant
     /// address, page 2 shows the modules found and the proposed configuration files, which the
     /// configuration editor is started with.
     /// </summary>
-    public partial class XtraForm1 : DevExpress.XtraEditors.XtraForm
+    public partial class WizardForm : DevExpress.XtraEditors.XtraForm
     {
         public Instruments m_foundInstruments;
         public EvalResult m_evalResult;
@@ -24,7 +24,7 @@ namespace ConfigAssistant
         StepWizard m_wizard;
         FormWhatToDoNow2 m_whatToDoNow;
 
-        public XtraForm1()
+        public WizardForm()
         {
             InitializeComponent();
             Text = NLS_Resource.IDS_LCCONFIG_TITLE;
@@ -36,7 +36,7 @@ namespace ConfigAssistant
             m_wizard = new StepWizard(this);
         }
 
-        private void XtraForm1_Load(object sender, EventArgs e)
+        private void WizardForm_Load(object sender, EventArgs e)
         {
             if (m_foundInstruments.NumValidInst == 0)
             {

@@ -1,6 +1,6 @@
 namespace ConfigAssistant
 {
-    partial class XtraForm1
+    partial class WizardForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -267,7 +267,7 @@ namespace ConfigAssistant
             this.defaultLookAndFeel1.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
             this.defaultLookAndFeel1.LookAndFeel.UseWindowsXPTheme = true;
             // 
-            // XtraForm1
+            // WizardForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(560, 370);
@@ -278,9 +278,9 @@ namespace ConfigAssistant
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
-            this.Name = "XtraForm1";
+            this.Name = "WizardForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.XtraForm1_Load);
+            this.Load += new System.EventHandler(this.WizardForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.stepBox1)).EndInit();
             this.xtraTabControl1.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
