@@ -498,9 +498,9 @@ namespace Agilent.TimeGraphEditor.Editor
                     drawBoard1.InfoObject.AlgorithmList[(drawBoard1.InfoObject.AlgorithmList.Count - 1)].addGraph(algorithmGraphRow.Algorithm_Graph_ID);
                 }
                 string displayName = "";
-                ToolStripMenuItem test = new ToolStripMenuItem(displayName);
-                test.Click += new EventHandler(ChangeToolEvent);
-                m_AlorithmList.Add(test);
+                ToolStripMenuItem menuItem = new ToolStripMenuItem(displayName);
+                menuItem.Click += new EventHandler(ChangeToolEvent);
+                m_AlorithmList.Add(menuItem);
             }
 
             

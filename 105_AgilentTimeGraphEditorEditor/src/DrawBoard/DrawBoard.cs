@@ -1650,15 +1650,15 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                         this.ActivTool = "menuButtonNeutral";
                         if (ToolChanged != null) { ToolChanged(this, new EventArgs()); }
                     }
-                    FillDialog test = new FillDialog(g, entry);
-                    if (test.ShowDialog() == DialogResult.OK)
+                    FillDialog fillDialog = new FillDialog(g, entry);
+                    if (fillDialog.ShowDialog() == DialogResult.OK)
                     {
                         double time, value, timeTo, valueTo;
-                        time = (double)test.TimeFrom;
-                        value = (double)test.ValueFrom;
-                        timeTo = (double)test.TimeTo;
-                        valueTo = (double)test.ValueTo;
-                        int steps = test.StepNumber;
+                        time = (double)fillDialog.TimeFrom;
+                        value = (double)fillDialog.ValueFrom;
+                        timeTo = (double)fillDialog.TimeTo;
+                        valueTo = (double)fillDialog.ValueTo;
+                        int steps = fillDialog.StepNumber;
                         // Start and end are swapped as pairs, so each time stays with its own
                         // value and the fill always runs forward in time.
                         if (time > timeTo)

@@ -210,18 +210,18 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard
                             newLocation.Y = newLocation.Y + m_info.markRect.Height < m_info.DrawingPanelSize.Height ? newLocation.Y : m_info.DrawingPanelSize.Height - m_info.markRect.Height;
                             newLocation.X = newLocation.X > 0 ? newLocation.X : 0;
                             newLocation.Y = newLocation.Y > 0 ? newLocation.Y : 0;
-                            // test is the clamped offset actually applied; it is bounded again
+                            // offset is the clamped move actually applied; it is bounded again
                             // against the current rectangle so points never move further than the
                             // rectangle can.
-                            Point test = new Point(newLocation.X - m_info.markRect.Location.X, newLocation.Y - m_info.markRect.Location.Y);
-                            test.X = m_info.markRect.X + test.X >= 0 ? test.X : -m_info.markRect.X + 1;
-                            test.Y = m_info.markRect.Y + test.Y >= 0 ? test.Y : -m_info.markRect.Y + 1;
-                            test.X = m_info.markRect.Right + test.X < m_info.DrawingPanelSize.Width + 1 ? test.X : m_info.DrawingPanelSize.Width - m_info.markRect.Right;
-                            test.Y = m_info.markRect.Bottom + test.Y < m_info.DrawingPanelSize.Height + 1 ? test.Y : m_info.DrawingPanelSize.Height - m_info.markRect.Bottom;
+                            Point offset = new Point(newLocation.X - m_info.markRect.Location.X, newLocation.Y - m_info.markRect.Location.Y);
+                            offset.X = m_info.markRect.X + offset.X >= 0 ? offset.X : -m_info.markRect.X + 1;
+                            offset.Y = m_info.markRect.Y + offset.Y >= 0 ? offset.Y : -m_info.markRect.Y + 1;
+                            offset.X = m_info.markRect.Right + offset.X < m_info.DrawingPanelSize.Width + 1 ? offset.X : m_info.DrawingPanelSize.Width - m_info.markRect.Right;
+                            offset.Y = m_info.markRect.Bottom + offset.Y < m_info.DrawingPanelSize.Height + 1 ? offset.Y : m_info.DrawingPanelSize.Height - m_info.markRect.Bottom;
                             // The rectangle is moved before the points, as MoveMarkedPoints reads
                             // only the offset and not the rectangle.
                             m_info.markRect.Location = newLocation;
-                            Point newPoints = MoveMarkedPoints(m_info.oldMousePos.X > e.X, test);
+                            Point newPoints = MoveMarkedPoints(m_info.oldMousePos.X > e.X, offset);
                             // The mouse anchor is rebuilt from the stored percentages so the grab
                             // point stays at the same relative place after clamping.
                             if (newPoints.X >= 0 && newPoints.Y >= 0) //The selection was moved -> update the points
