@@ -2379,8 +2379,8 @@ namespace Agilent.ChemStation.ChemMain
                 myStr = "";
 
                 // get MacroPath/Filename + MethodPath/Filename from CP
-                IntPtr ucp5Handle = CpProxy.GetCpHandle(m_hpcore.hwndChemTop, "CP2");
-                CpProxy cpProxy = new CpProxy(ucp5Handle);
+                IntPtr cp2Handle = CpProxy.GetCpHandle(m_hpcore.hwndChemTop, "CP2");
+                CpProxy cpProxy = new CpProxy(cp2Handle);
                 // Asks the core to bring the method variables up to date before they are read
                 // below.
                 cpProxy.Execute("NavTab_SwitchMethodVariables");
