@@ -2146,8 +2146,7 @@ namespace Agilent.ChemStation.ChemMain
             // m_bCoreClosed and calls Application.Exit, and that second close gets through.
             if (m_bCoreClosed == false)
             {
-                System.Int32 WM_CLOSE = 0x10;
-                WinSDK.SendMessage(m_hpcore.hwndChemTop, WM_CLOSE, (IntPtr)0, (IntPtr)0);
+                WinSDK.SendMessage(m_hpcore.hwndChemTop, WinSDK.WM_CLOSE, (IntPtr)0, (IntPtr)0);
                 e.Cancel = true;
                 return;
             }
