@@ -92,9 +92,7 @@ namespace Agilent.ClientServices.Olss
         {
             get
             {
-                bool isConnected = Connection != null && Connection.State == ConnectionState.Connected;
-
-                return isConnected;
+                return Connection != null && Connection.State == ConnectionState.Connected;
             }
         }
         #endregion
