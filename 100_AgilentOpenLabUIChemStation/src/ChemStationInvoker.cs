@@ -359,9 +359,7 @@ namespace Agilent.OpenLab.UI.ChemStation
 
         static bool AllowInitialConfiguration(InstrumentController controller, Connection connection)
         {
-            bool modify = true;
-
-            return modify;
+            return true;
         }
 
         static void HandleExitCode(int exitCode, Instrument instrument )
