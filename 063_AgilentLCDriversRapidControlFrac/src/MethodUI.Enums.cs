@@ -36,7 +36,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector
             DownSlope,
             UpperThreshold,
             Threshold,
-            // Name MethodUI.2 uses for no preview.
+            // Name MethodUI.EventHandlers uses for no preview.
             None = Disabled
         };
         #endregion
