@@ -129,7 +129,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
 
         #endregion
 
-#if PARAMETER_LINKING // the parameter-linking form of this UI; MethodUI.2.cs holds the constructor that is built
+#if PARAMETER_LINKING // the parameter-linking form of this UI; MethodUI.Construction.cs holds the constructor that is built
         #region constructor
 
         /// <summary>
