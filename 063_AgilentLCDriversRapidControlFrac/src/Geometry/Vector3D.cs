@@ -154,8 +154,7 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.Geometry
 
             // Components use the current culture's number format. Where that format uses a decimal
             // comma, it cannot be told apart from the separators.
-            string strCoordinate = "(" + m_x + "," + m_y + "," + m_z + ")";
-            return strCoordinate;
+            return "(" + m_x + "," + m_y + "," + m_z + ")";
         }
 
         #endregion
