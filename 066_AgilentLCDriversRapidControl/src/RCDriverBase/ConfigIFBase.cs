@@ -711,8 +711,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         protected virtual List<ConfigModuleDescriptionHelper> GetSubModuleDescriptions()
         {
-            var helpers = new List<ConfigModuleDescriptionHelper>();
-            return helpers;
+            return new List<ConfigModuleDescriptionHelper>();
         }
 
         public IRCConfigModuleDescription ModuleDescription
