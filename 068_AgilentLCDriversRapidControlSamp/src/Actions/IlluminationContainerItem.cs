@@ -16,8 +16,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
         /// </summary>
         protected override List<Type> GetSubTypeList()
         {
-            var types = new List<Type> {typeof (SwitchIlluminationOnItem), typeof (SwitchIlluminationOffItem)};
-            return types;
+            return new List<Type> {typeof (SwitchIlluminationOnItem), typeof (SwitchIlluminationOffItem)};
         }
 
         public override string Description

@@ -16,8 +16,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler.Actions
         /// </summary>
         protected override List<Type> GetSubTypeList()
         {
-            var types = new List<Type> { typeof(SwitchThermostatOnItem), typeof(SwitchThermostatOffItem) };
-            return types;
+            return new List<Type> { typeof(SwitchThermostatOnItem), typeof(SwitchThermostatOffItem) };
         }
 
         public override string Description
