@@ -73,8 +73,7 @@ namespace Agilent.LCDrivers.RapidControl.Valve.Actions
 
     protected override ActionUIBase GetControl()
     {
-      SetValvePosUI ret = new SetValvePosUI();
-      return ret;
+      return new SetValvePosUI();
     }
 
     #region Properties
