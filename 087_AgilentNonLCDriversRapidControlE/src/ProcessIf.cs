@@ -128,11 +128,11 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
             {
                 // Name and unit come from DeviceCapability.AuxTraces while SignalIndex comes from
                 // Config.AuxTraces, so both lists must share the same order.
-                var pluginMetha = ConfigBO.Config.DeviceCapability.AuxTraces[nTraceNumber - 1];
+                var auxTraceCapability = ConfigBO.Config.DeviceCapability.AuxTraces[nTraceNumber - 1];
                 AuxTraceRunInfoHelper auxTraceInfo = new AuxTraceRunInfoHelper();
-                auxTraceInfo.TraceName = pluginMetha.TraceName;
+                auxTraceInfo.TraceName = auxTraceCapability.TraceName;
                 auxTraceInfo.YAxisMult = ElsdHelper.GetAuxTraceYMultiplier(nTraceNumber - 1, ConfigBO);
-                auxTraceInfo.YAxisTitle = UnitHelper.GetUnitString(ElsdHelper.GetDisplayUnit(pluginMetha.YAxisUnit, ConfigBO));
+                auxTraceInfo.YAxisTitle = UnitHelper.GetUnitString(ElsdHelper.GetDisplayUnit(auxTraceCapability.YAxisUnit, ConfigBO));
                 auxTraceInfo.RunTime = SpecifiedRuntime;
                 auxTraceInfo.AdjustRunTime = true;
                 auxTraceInfo.SampleFreq = 1; //Hz
