@@ -654,9 +654,9 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 					PretreatmentInstrBaseType maBO = GetEntryByObjectID(id);
 					if(maBO != null)
 					{
-						PretreatmentInstrBaseType newma = maBO.Root.CreateInstruction(map.FunctionType);
-						newma.ObjectID = maBO.ObjectID;
-						ReplacePretreatmentEntry(maBO, newma);
+						PretreatmentInstrBaseType newInstruction = maBO.Root.CreateInstruction(map.FunctionType);
+						newInstruction.ObjectID = maBO.ObjectID;
+						ReplacePretreatmentEntry(maBO, newInstruction);
 					}
 				}
 			}
@@ -735,9 +735,9 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 
 					if (maBO != null)
 					{
-						PretreatmentInstrBaseType newma = maBO.Root.CreateInstruction(map.FunctionType);
-						newma.ObjectID = maBO.ObjectID;
-						ReplacePretreatmentEntry(maBO, newma);
+						PretreatmentInstrBaseType newInstruction = maBO.Root.CreateInstruction(map.FunctionType);
+						newInstruction.ObjectID = maBO.ObjectID;
+						ReplacePretreatmentEntry(maBO, newInstruction);
 
 						// After a function is picked, focus moves to Parameter and its popup opens
 						// at once. AlwaysInEditMode is switched on only long enough for DropDown
