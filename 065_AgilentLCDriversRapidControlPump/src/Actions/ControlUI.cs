@@ -426,7 +426,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
                     if (sealWash.Duration < 0 || sealWash.Duration > 10)
                     {
                         error = string.Format(DriverResources.Validation_ErrorEntryLimit,
-                                                    sealWash.Duration, string.Format("{0:f1}", (int)0), string.Format("{0:f1}", (int)10),
+                                                    sealWash.Duration, string.Format("{0:f1}", 0), string.Format("{0:f1}", 10),
                                                     DriverResources.String_TimeUnit);
                         this.errorProvider.SetError(sealWash.UltraNumericEditorDuration, error);
                         isValid = false;
@@ -478,7 +478,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
 				{
 					error = string.Format(DriverResources.Validation_ErrorEntryLimit, 
                         deviceSettings.ExtendedPurge.CompositionB, 
-                        string.Format("{0:f2}", (int)0), string.Format("{0:f2}", (int)100),
+                        string.Format("{0:f2}", 0), string.Format("{0:f2}", 100),
                         DriverResources.String_PercentUnit);
 					this.errorProvider.SetError(tallalorNumericEditorCompositionB, error);
 					isValid = false;
@@ -492,7 +492,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
 					{
 						error = string.Format(DriverResources.Validation_ErrorEntryLimit, 
 							deviceSettings.ExtendedPurge.CompositionC, 
-							string.Format("{0:f2}", (int)0), string.Format("{0:f2}", (int)100),
+							string.Format("{0:f2}", 0), string.Format("{0:f2}", 100),
 							DriverResources.String_PercentUnit);
 						this.errorProvider.SetError(tallalorNumericEditorCompositionC, error);
 						isValid = false;
@@ -505,7 +505,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
 					{
 						error = string.Format(DriverResources.Validation_ErrorEntryLimit, 
 							deviceSettings.ExtendedPurge.CompositionD, 
-							string.Format("{0:f2}", (int)0), string.Format("{0:f2}", (int)100),
+							string.Format("{0:f2}", 0), string.Format("{0:f2}", 100),
 							DriverResources.String_PercentUnit);
 						this.errorProvider.SetError(tallalorNumericEditorCompositionD, error);
 						isValid = false;
@@ -517,7 +517,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
                 {
                     error = string.Format(DriverResources.Validation_ErrorEntryLimit,
                         deviceSettings.ExtendedPurge.Flow,
-                        string.Format("{0:f3}", (int)0), string.Format("{0:f3}", (int)10),
+                        string.Format("{0:f3}", 0), string.Format("{0:f3}", 10),
                         DriverResources.String_FlowUnit_mlmin);
                     this.errorProvider.SetError(ultraNumericEditorFlow, error);
                     isValid = false;
@@ -527,7 +527,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump.Actions
                 {
                     error = string.Format(DriverResources.Validation_ErrorEntryLimit,
                         deviceSettings.ExtendedPurge.Duration,
-                        string.Format("{0:f2}", (int)0), string.Format("{0:f2}", (int)360),
+                        string.Format("{0:f2}", 0), string.Format("{0:f2}", 360),
                         DriverResources.String_TimeUnit);
                     this.errorProvider.SetError(ultraNumericEditorDuration, error);
                     isValid = false;
