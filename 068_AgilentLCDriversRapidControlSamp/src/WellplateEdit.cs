@@ -185,7 +185,7 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
                 {
                     string text = ultraTextEditorName.Text.Substring(0, i);
                     text += ultraTextEditorName.Text.Substring(i + 1);
-                    ultraTextEditorName.Text = (string)text;
+                    ultraTextEditorName.Text = text;
                     // Steps back so the character that slid into position i is checked too; e.g.
                     // "a**b" loses both stars instead of skipping the second.
                     i--;    
