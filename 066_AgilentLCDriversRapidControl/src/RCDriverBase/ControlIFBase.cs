@@ -1075,7 +1075,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         // object.
         private void ExecuteFunctionAsync(AsyncExecutionHelperObject executionHelperObject)
         {
-            executionHelperObject.Function((object)(executionHelperObject.Object));
+            executionHelperObject.Function(executionHelperObject.Object);
         }
 
         // This is null before SetConfigSettings and after Dispose.
