@@ -57,7 +57,7 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
 
         void IControlCommandService.DoDirectControl (ICommand command)
         {
-            m_directControlEventHandler((string) m_commandBO.Serialize(command));
+            m_directControlEventHandler(m_commandBO.Serialize(command));
         }
 
         void IControlCommandService.RequestResponse (IRequest request, IResponseRequester requester)
@@ -68,7 +68,7 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
                 // ahead of its registration; a reused ID replaces the earlier requester.
                 m_pendingRequests[request.RequestID] = requester;
             }
-            m_requestResponseEventHandler((string) m_commandBO.Serialize(request));
+            m_requestResponseEventHandler(m_commandBO.Serialize(request));
         }
 
         #endregion

@@ -220,7 +220,7 @@ namespace Agilent.NonLCDrivers.RapidControl.Elsd
         protected ElsdConfigBO ConfigBO { get { return (ElsdConfigBO)base.ConfigBO; } }
         protected ElsdMethodBO MethodBO { get { return (ElsdMethodBO)base.MethodBO; } }
         protected ElsdStatusBO StatusBO { get { return (ElsdStatusBO)base.StatusBO; } }
-        protected override IBOService BOService { get { return Services.Service as IBOService; } }
+        protected override IBOService BOService { get { return Services.Service; } }
 
         /// <summary>
         /// Performs updates required if the configuration changes related to the first time its set.
