@@ -55,7 +55,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
         /// <summary>
         /// Interface to RC's service object.
         /// </summary>
-        protected override IBOService BOService { get { return (IBOService)Services.Service; } }
+        protected override IBOService BOService { get { return Services.Service; } }
 
         /// <summary>
         /// Creates the data bindings between the UI and the business object.
