@@ -248,8 +248,8 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 			{
 				// A new step always starts with the first function in the list. An empty or null
 				// list adds nothing.
-				PretreatmentInstrBaseType todo = m_pretreatment.CreateInstruction(m_FunctionList[0].FunctionType);
-				m_pretreatment.PretreatmentInstruction.Add(todo);
+				PretreatmentInstrBaseType newInstruction = m_pretreatment.CreateInstruction(m_FunctionList[0].FunctionType);
+				m_pretreatment.PretreatmentInstruction.Add(newInstruction);
 				ResortTable();
 				this.PretreatmentUltraGrid.Select();
 				UpdateUI();
@@ -273,10 +273,10 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 						{
 							return index;
 						}
-						PretreatmentInstrBaseType todo = m_pretreatment.CreateInstruction(m_FunctionList[0].FunctionType);
+						PretreatmentInstrBaseType newInstruction = m_pretreatment.CreateInstruction(m_FunctionList[0].FunctionType);
 						// The new step goes before the active row, so the active row moves down by
 						// one.
-						m_pretreatment.PretreatmentInstruction.Insert(index, todo);
+						m_pretreatment.PretreatmentInstruction.Insert(index, newInstruction);
 						ResortTable();
 						this.PretreatmentUltraGrid.Select();
 						UpdateUI();
