@@ -4,7 +4,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 {
     public static class CustomListBindingHelper
     {
-        //#1275 In order to bind circular interdependent classes/lists, had to modify the GetList portion to
+        //In order to bind circular interdependent classes/lists, had to modify the GetList portion to
         //handle the BindingSource as well.
         public static object GetList(object dataSource, string dataMember)
         {

@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinEditors;
 namespace Agilent.LCDrivers.RapidControl.UIControls
 {
     /// <summary>
-    /// Currently used as a temporary workaround for DshRT-1700 / HPC002020795.
+    /// A CommonUIControl that defers its size handling to a later message and lays it out once.
     /// </summary>
     public class FixedResizingCommonUIControl : CommonUIControl
     {
