@@ -474,7 +474,7 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster
 			// must list the same controls.
 			if (ReadOnly)
 			{
-				// #2389 - Add RO support for pump method UI.
+				// Read-only support for the pump method UI.
 				this.ultraGroupBoxGeneral.Enabled = false;
 
 				foreach (UltraExplorerBarGroup group in this.ultraExplorerBarAdvanced.Groups)
@@ -484,7 +484,7 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster
 			}
 			else
 			{
-				// #2389 - Add RO support for pump method UI.
+				// Read-only support for the pump method UI.
 				this.ultraGroupBoxGeneral.Enabled = true;
 
 				foreach (UltraExplorerBarGroup group in this.ultraExplorerBarAdvanced.Groups)
