@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.RapidControl.Vwd.Actions
         {
             InitializeComponent();
 
-            InitializeControlsAndPresetHelpFile("RC1200VwdEnu.chm", "LC_Vwd_Control.htm");//#927303
+            InitializeControlsAndPresetHelpFile("RC1200VwdEnu.chm", "LC_Vwd_Control.htm");
         }
 
         /// <summary>
