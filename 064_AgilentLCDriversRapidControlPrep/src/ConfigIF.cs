@@ -39,7 +39,7 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster
 
 		/// <summary>
 		/// SolventTypeDefinitionsService - for shared access to solvent type definitions
-		/// from all actions and UI parts (see also AGM-422)
+		/// from all actions and UI parts
 		/// </summary>
 		private ISolventTypeDefinitionsService m_solventTypeDefinitionsService;
 
