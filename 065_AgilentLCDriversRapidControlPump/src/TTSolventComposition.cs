@@ -57,7 +57,7 @@ namespace Agilent.LCDrivers.RapidControl.Pump
             this.InitializeHelp(this.helpProviderTTUI, "LC_BinPump_Method_TTChangeSolventComposition.htm");
             // Only the 1200 series sends two-channel pumps to the gradient-pump help page. Other
             // series send them to the binary-pump page. Four channels get the quaternary page in
-            // both series. Any other channel count keeps the page set on line 53.
+            // both series. Any other channel count keeps the page set above.
             if (((Agilent.LCDrivers.LCBaseBO.LCDeviceCapabilityBaseType)this.DeviceCapability).DeviceSeries == Agilent.LCDrivers.LCBaseBO.DeviceSeriesEnum.Series1200)
             {
                 switch (this.DeviceCapability.SupportedPumpCapabilities.NumberOfPumpChannels)
