@@ -58,8 +58,7 @@ namespace Agilent.LCDrivers.CE.DriverItems
 
         protected override List<IAutomationItemDescriptor> GetOutputParameters()
         {
-            List<IAutomationItemDescriptor> outParameters = new List<IAutomationItemDescriptor>();
-            return outParameters;
+            return new List<IAutomationItemDescriptor>();
         }
 
         /// <summary>
