@@ -1769,8 +1769,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 
             // Search index of ','-character
             int index = reply.Reply.IndexOf(",");
-            int vial = System.Convert.ToInt32(reply.Reply.Substring(index + 1));
-            return vial;
+            return System.Convert.ToInt32(reply.Reply.Substring(index + 1));
         }
 
 		/// <summary>
