@@ -41,8 +41,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             if (m_diagnostic != null)
             {
                 AddDiagnosticData(m_diagnostic);
-                var result = m_diagnostic.ResultData;
-                return result;
+                return m_diagnostic.ResultData;
             }
             return null;
         }       

@@ -226,8 +226,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                 // Both indexes are inclusive: 2 and 3 cover two elements. A range outside the
                 // array makes GetRange throw.
                 var subArray = SubArray(values, startIndex, endIndex);
-                var result = MaxArray(subArray);
-                return result;
+                return MaxArray(subArray);
             }
 
             /// <summary>
@@ -241,8 +240,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
             {
                 // The count is endIndex - startIndex + 1, so start 1 and end 3 copies three
                 // values; null input gives null, which the min and max methods turn into NaN.
-                var result = values != null ? values.ToList().GetRange(startIndex, endIndex - startIndex + 1).ToArray() : null;
-                return result;
+                return values != null ? values.ToList().GetRange(startIndex, endIndex - startIndex + 1).ToArray() : null;
             }
 
             /// <summary>
@@ -260,8 +258,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
                 // Same inclusive range as the maximum overload: start 0 and end 0 gives the first
                 // element.
                 var subArray = SubArray(values, startIndex, endIndex);
-                var result = MinArray(subArray);
-                return result;
+                return MinArray(subArray);
             }
         }
     }
