@@ -1441,8 +1441,7 @@ namespace Agilent.LCDrivers.Dad.ModuleAccess
             // and blanks are trimmed; a reply with fewer than three fields throws an index
             // exception.
             string[] splitedReplyString = replyNoHeader.Trim(new char[] { ('"'), (' ') }).Split(new char[] { (',') });
-            double res = Convert.ToDouble(splitedReplyString[2], CultureInfo.InvariantCulture);
-            return res;
+            return Convert.ToDouble(splitedReplyString[2], CultureInfo.InvariantCulture);
         }
 
         /// <summary>
