@@ -402,7 +402,6 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
 		private void FixSlavePositions()
 		{
 			ColumnCompModuleAccess inlet = GetInletColumnCompModuleAccess();
-			/// Bug#24915
 			/// Every ColumnComp has to hold the VALV information as the valve positions of all ColumnCompModules in the 
 			/// cluster are independent. The user expectation is it to be according to Cluster settings, not the independent key settings.
 			/// So we read the current VALV information of the inlet and sent this information to every slave ColumnComp.
