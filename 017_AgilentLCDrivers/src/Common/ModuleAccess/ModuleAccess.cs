@@ -648,7 +648,7 @@ namespace Agilent.LCDrivers.Common.ModuleAccess
         }
 
         /// <summary>
-        /// Polls the 'Active Status' from the LDT. This is a fix for the Mantis ticket: 1457
+        /// Polls the 'Active Status' from the LDT.
         /// The current syncronization issue happens at the following commands
         /// - 'IPol 0'
         /// - 'SPDouble ...'
