@@ -2011,57 +2011,57 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 						// User1 to User10 map to virtual vials -14 up to -5, one each in reverse
 						// order. For example, User1 maps to -14 and User10 maps to -5.
 						case "User1":
-							var extension_var1 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -14,{0}", extension_var1.Value);
+							var user1Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -14,{0}", user1Extension.Value);
 							break;
 						case "User2":
-							var extension_var2 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -13,{0}", extension_var2.Value);
+							var user2Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -13,{0}", user2Extension.Value);
 							break;
 						case "User3":
-							var extension_var3 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -12,{0}", extension_var3.Value);
+							var user3Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -12,{0}", user3Extension.Value);
 							break;
 						case "User4":
-							var extension_var4 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -11,{0}", extension_var4.Value);
+							var user4Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -11,{0}", user4Extension.Value);
 							break;
 						case "User5":
-							var extension_var5 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -10,{0}", extension_var5.Value);
+							var user5Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -10,{0}", user5Extension.Value);
 							break;
 						case "User6":
-							var extension_var6 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -9,{0}", extension_var6.Value);
+							var user6Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -9,{0}", user6Extension.Value);
 							break;
 						case "User7":
-							var extension_var7 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -8,{0}", extension_var7.Value);
+							var user7Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -8,{0}", user7Extension.Value);
 							break;
 						case "User8":
-							var extension_var8 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -7,{0}", extension_var8.Value);
+							var user8Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -7,{0}", user8Extension.Value);
 							break;
 						case "User9":
-							var extension_var9 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -6,{0}", extension_var9.Value);
+							var user9Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -6,{0}", user9Extension.Value);
 							break;
 						case "User10":
-							var extension_var10 = (SampleExtensionValueInt)item;
-							cmds += String.Format(@";VVTB:MAP -5,{0}", extension_var10.Value);
+							var user10Extension = (SampleExtensionValueInt)item;
+							cmds += String.Format(@";VVTB:MAP -5,{0}", user10Extension.Value);
 							break;
 						case "Stoptime":
-							var extension_var11 = (SampleExtensionValueDouble)item;
-							cmds += String.Format(CultureInfo.InvariantCulture, @";STPT {0}", extension_var11.Value);
+							var stopTimeExtension = (SampleExtensionValueDouble)item;
+							cmds += String.Format(CultureInfo.InvariantCulture, @";STPT {0}", stopTimeExtension.Value);
 							// The stop time is also written into MasterMethod and the mode is
 							// forced to Value, so the progress totals follow the per-sample value.
 							MasterMethod.StopTime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
-							MasterMethod.StopTime.StopTimeValue = extension_var11.Value;
+							MasterMethod.StopTime.StopTimeValue = stopTimeExtension.Value;
 							break;
 						case "Voltage":
-							var extension_var12 = (SampleExtensionValueDouble)item;
-							cmds += String.Format(CultureInfo.InvariantCulture, @";VOLT {0}", extension_var12.Value);
-							MasterMethod.Voltage.VoltageValue = extension_var12.Value;
+							var voltageExtension = (SampleExtensionValueDouble)item;
+							cmds += String.Format(CultureInfo.InvariantCulture, @";VOLT {0}", voltageExtension.Value);
+							MasterMethod.Voltage.VoltageValue = voltageExtension.Value;
 							break;
 						default:
 							// An unknown ID aborts the whole batch before anything is sent.
