@@ -91,13 +91,13 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 
             // Holds the converted serializer value so the property setter runs once with the final
             // value.
-            Boolean libHelpHelperBOVarLocBO = false;
+            Boolean boolValue = false;
             base.OnCopyFromSerializer(serObj);
             Agilent.NonLCDrivers.Elsd.Serializer.ElsdCommand_SwitchLampType theSerObj = (Agilent.NonLCDrivers.Elsd.Serializer.ElsdCommand_SwitchLampType)serObj;
             // FromSerBool converts the serializer field into a plain bool before it reaches the
             // setter.
-            libHelpHelperBOVarLocBO = BusinessObject.FromSerBool(theSerObj.SwitchOn);
-            this.SwitchOn = libHelpHelperBOVarLocBO;
+            boolValue = BusinessObject.FromSerBool(theSerObj.SwitchOn);
+            this.SwitchOn = boolValue;
         }
 
         /// <summary>

@@ -238,19 +238,19 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 			protected override void OnCopyFromSerializer(object serObj)
 			{
 
-				string libHelpHelperBOVarLocBO = null;
+				string stringValue = null;
 				// Zero is only a placeholder; it is overwritten before the property is set.
-				ElsdConfigPressureUnit libHelpHelperBOVarLocBO1 = 0;
+				ElsdConfigPressureUnit pressureUnitValue = 0;
 				base.OnCopyFromSerializer(serObj);
 				Agilent.NonLCDrivers.Elsd.Serializer.ElsdConfig theSerObj = (Agilent.NonLCDrivers.Elsd.Serializer.ElsdConfig)serObj;
-			libHelpHelperBOVarLocBO = BusinessObject.FromSerString(theSerObj.ComPort);
-			ComPort = libHelpHelperBOVarLocBO;
-			libHelpHelperBOVarLocBO = BusinessObject.FromSerString(theSerObj.FirmwareVersion);
-			FirmwareVersion = libHelpHelperBOVarLocBO;
+			stringValue = BusinessObject.FromSerString(theSerObj.ComPort);
+			ComPort = stringValue;
+			stringValue = BusinessObject.FromSerString(theSerObj.FirmwareVersion);
+			FirmwareVersion = stringValue;
 			// The unit is mapped first and then passed through FromSerEnum, so an unmapped
 			// serializer value throws before the property changes.
-			libHelpHelperBOVarLocBO1 = BusinessObject.FromSerEnum<ElsdConfigPressureUnit>(MapPressureUnit(theSerObj.PressureUnit));
-			PressureUnit = libHelpHelperBOVarLocBO1;
+			pressureUnitValue = BusinessObject.FromSerEnum<ElsdConfigPressureUnit>(MapPressureUnit(theSerObj.PressureUnit));
+			PressureUnit = pressureUnitValue;
 			}
 
 			/// <summary>

@@ -119,14 +119,14 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 
 			// One local is reused for both flags; each value is assigned to its property before
 			// the next is read.
-			Boolean libHelpHelperBOVarLocBO = false;
+			Boolean boolValue = false;
 
 			base.OnCopyFromSerializer(serObj);
 			Agilent.NonLCDrivers.Elsd.Serializer.ElsdDeviceSettings theSerObj = (Agilent.NonLCDrivers.Elsd.Serializer.ElsdDeviceSettings)serObj;
-			libHelpHelperBOVarLocBO = BusinessObject.FromSerBool(theSerObj.GasValveOn);
-			GasValveOn = libHelpHelperBOVarLocBO;
-			libHelpHelperBOVarLocBO = BusinessObject.FromSerBool(theSerObj.LampOn);
-			LampOn = libHelpHelperBOVarLocBO;
+			boolValue = BusinessObject.FromSerBool(theSerObj.GasValveOn);
+			GasValveOn = boolValue;
+			boolValue = BusinessObject.FromSerBool(theSerObj.LampOn);
+			LampOn = boolValue;
 		}
 
 		/// <summary>

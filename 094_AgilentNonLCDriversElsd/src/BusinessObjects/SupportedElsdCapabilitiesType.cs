@@ -80,14 +80,14 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 			protected override void OnCopyFromSerializer(object serObj)
 			{
 
-				System.Boolean libHelpHelperBOVarLocBO = false;
+				System.Boolean boolValue = false;
 
 				base.OnCopyFromSerializer(serObj);
 				Agilent.NonLCDrivers.Elsd.Serializer.SupportedElsdCapabilitiesType theSerObj = (Agilent.NonLCDrivers.Elsd.Serializer.SupportedElsdCapabilitiesType)serObj;
 				// Capabilities are only read from the serializer; no copy back to a serializer is
 				// defined here.
-				libHelpHelperBOVarLocBO = BusinessObject.FromSerBool(theSerObj.IsExternalContactsBoardSupported);
-				IsExternalContactsBoardSupported = libHelpHelperBOVarLocBO;
+				boolValue = BusinessObject.FromSerBool(theSerObj.IsExternalContactsBoardSupported);
+				IsExternalContactsBoardSupported = boolValue;
 		}
 			#endregion CopyFrom
 	}
