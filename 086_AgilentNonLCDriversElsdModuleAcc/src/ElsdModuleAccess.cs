@@ -557,7 +557,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         {
             try
             {
-                bool bFlag = true;
+                bool bRunComplete = true;
 
                 // The standby branch below runs only when m_statusBO is null. The constructor
                 // always sets m_statusBO, so within this class that branch is not reached.
@@ -566,7 +566,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
                     if (m_statusBO.Status.RunState == DeviceRunStates.PostRun ||
                         m_statusBO.Status.RunState == DeviceRunStates.Run)
                     {
-                        bFlag = false;
+                        bRunComplete = false;
                     }
                     else
                     {
@@ -578,12 +578,12 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
                     this.GetSystemStandby();
                 }
 
-                if (bFlag && !m_sequenceIsRunning && m_acquisitionJobIsRunning)
+                if (bRunComplete && !m_sequenceIsRunning && m_acquisitionJobIsRunning)
                 {
                     m_acquisitionJobIsRunning = false;
                     this.OnAcquisitionJobEnd();
                 }
-                return bFlag;
+                return bRunComplete;
             }
             catch
             {
