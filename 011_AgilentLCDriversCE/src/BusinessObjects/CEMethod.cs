@@ -779,7 +779,7 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
             GetUsedVials(this, usedFlags);
             foreach (int value in usedFlags.Keys)
             {
-                if (value >= -14 && value <= -5)
+                if (value >= WellKnownVials.VirtualVialNumber.UserVial1 && value <= WellKnownVials.VirtualVialNumber.UserVial10)
                 {
                     userVials.Add(value);
                 }
