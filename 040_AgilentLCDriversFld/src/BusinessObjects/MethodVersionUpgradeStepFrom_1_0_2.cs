@@ -46,14 +46,14 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
             // Throws NullReferenceException if the root is not FldMethod or it has no
             // schemaVersion attribute.
             XmlNode methodNode = doc.SelectSingleNode("FldMethod");
-            XmlNode configNode = methodNode.SelectSingleNode("Timetable");
-            XmlNode commentNode = doc.CreateNode(XmlNodeType.Element, "ConfigurationXml", null);
-            // If there is no Timetable, configNode is null and InsertBefore appends the element at
+            XmlNode timetableNode = methodNode.SelectSingleNode("Timetable");
+            XmlNode configurationXmlNode = doc.CreateNode(XmlNodeType.Element, "ConfigurationXml", null);
+            // If there is no Timetable, timetableNode is null and InsertBefore appends the element at
             // the end.
-            methodNode.InsertBefore(commentNode, configNode);
+            methodNode.InsertBefore(configurationXmlNode, timetableNode);
             // An empty text node is appended inside the element.
-            XmlText text1 = doc.CreateTextNode(string.Empty);
-            commentNode.AppendChild(text1);
+            XmlText innerText = doc.CreateTextNode(string.Empty);
+            configurationXmlNode.AppendChild(innerText);
             XmlAttribute versionAttrNode = methodNode.Attributes["schemaVersion"];
             // The document's own version attribute is updated so it matches the version this step
             // reports.
