@@ -26,15 +26,15 @@ namespace Agilent.LCDrivers.CE.BusinessObjects
 
             // insert the new element before the time table
             XmlNode timeTableNode = mainMethodNode.SelectSingleNode("Timetable");
-            XmlNode methParamNode = doc.CreateNode(XmlNodeType.Element, "ConfigurationXml", null);
+            XmlNode configurationXmlNode = doc.CreateNode(XmlNodeType.Element, "ConfigurationXml", null);
             // InsertBefore with a null reference node appends at the end, so a method without a
             // Timetable still gets the element, placed last.
-            mainMethodNode.InsertBefore(methParamNode, timeTableNode);
+            mainMethodNode.InsertBefore(configurationXmlNode, timeTableNode);
             //now add the empty text content
-            XmlText methParamCDATA = doc.CreateTextNode(String.Empty);
+            XmlText innerText = doc.CreateTextNode(String.Empty);
             // The empty text child makes the element serialize as an open and close tag pair
             // rather than a self-closed tag.
-            methParamNode.AppendChild(methParamCDATA);
+            configurationXmlNode.AppendChild(innerText);
 
             // A root without schemaVersion makes this null and the next line throws.
             XmlAttribute verAttrib = mainMethodNode.Attributes["schemaVersion"];
