@@ -42,15 +42,14 @@ namespace Agilent.LCDrivers.CE.BusinessObjects {
 
         /// <summary>
         /// Each phase is seeded from the matching phase of defaultData. A null defaultData throws
-        /// here, because its properties are read directly. If a phase there is not a
-        /// ProgramExecutionStateType, "as" passes null to the nested constructor.
+        /// here, because its properties are read directly.
         /// </summary>
         public ExecutionStateType(CEStatus root, ExecutionStateType defaultData) : base(root, defaultData) {
-            this.replenishExecutionStateField = new ProgramExecutionStateType(root, defaultData.ReplenishExecutionState as ProgramExecutionStateType);
-            this.preConditioningExecutionStateField = new ProgramExecutionStateType(root, defaultData.PreConditioningExecutionState as ProgramExecutionStateType);
-            this.injectionExecutionStateField = new ProgramExecutionStateType(root, defaultData.InjectionExecutionState as ProgramExecutionStateType);
-            this.acquisitionExecutionStateField = new ProgramExecutionStateType(root, defaultData.AcquisitionExecutionState as ProgramExecutionStateType);
-            this.postConditioningExecutionStateField = new ProgramExecutionStateType(root, defaultData.PostConditioningExecutionState as ProgramExecutionStateType);
+            this.replenishExecutionStateField = new ProgramExecutionStateType(root, defaultData.ReplenishExecutionState);
+            this.preConditioningExecutionStateField = new ProgramExecutionStateType(root, defaultData.PreConditioningExecutionState);
+            this.injectionExecutionStateField = new ProgramExecutionStateType(root, defaultData.InjectionExecutionState);
+            this.acquisitionExecutionStateField = new ProgramExecutionStateType(root, defaultData.AcquisitionExecutionState);
+            this.postConditioningExecutionStateField = new ProgramExecutionStateType(root, defaultData.PostConditioningExecutionState);
             base.RegisterNestedObject(this.replenishExecutionStateField);
             base.RegisterNestedObject(this.preConditioningExecutionStateField);
             base.RegisterNestedObject(this.injectionExecutionStateField);
