@@ -1434,7 +1434,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
                     // Each 250 ms tick adds 250/1000/60 ≈ 0.00417 min. Progress is clamped to the
                     // current step's end time.
                     estimatedExecutedTimeInMin = DeviceStatus.ExecutionState.PreConditioningExecutionState.ElapsedExecutionTime + (m_ConditioningInstructionProgressTimer.Interval / 1000 / 60);
-                    if (estimatedExecutedTimeInMin > (double)m_currentConditioningStepEndTime)
+                    if (estimatedExecutedTimeInMin > m_currentConditioningStepEndTime)
                     {
                         DeviceStatus.ExecutionState.PreConditioningExecutionState.ElapsedExecutionTime = m_currentConditioningStepEndTime;
                     }
@@ -1446,7 +1446,7 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 
                 case 3:
                     estimatedExecutedTimeInMin = DeviceStatus.ExecutionState.InjectionExecutionState.ElapsedExecutionTime + (m_ConditioningInstructionProgressTimer.Interval / 1000 / 60);
-                    if (estimatedExecutedTimeInMin > (double)m_currentConditioningStepEndTime)
+                    if (estimatedExecutedTimeInMin > m_currentConditioningStepEndTime)
                     {
                         DeviceStatus.ExecutionState.InjectionExecutionState.ElapsedExecutionTime = m_currentConditioningStepEndTime;
                     }

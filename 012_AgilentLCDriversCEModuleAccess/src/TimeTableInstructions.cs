@@ -34,11 +34,11 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
               {
                   // The mode flag is written as an integer without decimals, because the reader
                   // parses it with Convert.ToInt32.
-                  timetableInstruction = "AT:CASSETTETEMPERATURECONTROL " + cassetteTemperatureTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + ((int)(0)).ToString(CultureInfo.InvariantCulture);
+                  timetableInstruction = "AT:CASSETTETEMPERATURECONTROL " + cassetteTemperatureTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + 0.ToString(CultureInfo.InvariantCulture);
               }
               else
               {
-                  timetableInstruction = "AT:CASSETTETEMPERATURECONTROL " + cassetteTemperatureTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + ((int)(1)).ToString(CultureInfo.InvariantCulture);
+                  timetableInstruction = "AT:CASSETTETEMPERATURECONTROL " + cassetteTemperatureTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + 1.ToString(CultureInfo.InvariantCulture);
                   timetableInstruction += ";";
                   timetableInstruction += "AT:CASSETTETEMPERATURE " + cassetteTemperatureTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + ",";
                   timetableInstruction += cassetteTemperatureTimetableEntry.CassetteTemperature.TemperatureValue.ToString("f2", CultureInfo.InvariantCulture);
@@ -57,11 +57,11 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
               // flag, and LCUR carries the limit value only when the alarm is on.
               if (currentLowerAlarmLimitTimetableEntry.CurrentLowerLimitAlarm.CurrentLowerLimitAlarmMode == CurrentLowerLimitAlarmModeEnum.Off)
               {
-                  timetableInstruction = "AT:LCURON " + currentLowerAlarmLimitTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + ((int)(0)).ToString(CultureInfo.InvariantCulture);
+                  timetableInstruction = "AT:LCURON " + currentLowerAlarmLimitTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + 0.ToString(CultureInfo.InvariantCulture);
               }
               else
               {
-                  timetableInstruction = "AT:LCURON " + currentLowerAlarmLimitTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + ((int)(1)).ToString(CultureInfo.InvariantCulture);
+                  timetableInstruction = "AT:LCURON " + currentLowerAlarmLimitTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + "," + 1.ToString(CultureInfo.InvariantCulture);
                   timetableInstruction += ";";
                   timetableInstruction += "AT:LCUR " + currentLowerAlarmLimitTimetableEntry.Time.ToString("f2", CultureInfo.InvariantCulture) + ",";
                   timetableInstruction += currentLowerAlarmLimitTimetableEntry.CurrentLowerLimitAlarm.CurrentLowerLimitValue.ToString("f2", CultureInfo.InvariantCulture);
