@@ -1149,7 +1149,7 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
 
                 // Changing plumbing tables is possible so it may be we have more plumbingPositions than needed, 
                 // we must copy the default lists instead.
-                BusinessObject.FromSerObject(this.PostColumnCooling, src.PostColumnCooling, ((ColumnCompClusterConfig)(ColumnCompClusterConfig)this.Default).PostColumnCooling, PostColumnCoolingSpecified);
+                BusinessObject.FromSerObject(this.PostColumnCooling, src.PostColumnCooling, ((ColumnCompClusterConfig)this.Default).PostColumnCooling, PostColumnCoolingSpecified);
             }
             this.UpdateMaxTimeTableEntries();
             // resume when list changed

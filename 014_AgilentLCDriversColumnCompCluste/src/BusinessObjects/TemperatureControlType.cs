@@ -287,17 +287,17 @@ namespace Agilent.LCDrivers.ColumnCompCluster.BusinessObjects
             Serializer.TemperatureControlType serializerCols = (Serializer.TemperatureControlType)serObj;
             // The mode is set first because TemperatureSpecified, read in the else branch below,
             // depends on it.
-            TemperatureControlMode = FromSerEnum<StandByTemperatureControlModeEnum>(ColumnCompTemperatureControlType.MapTemperatureControlModeSerializer(((Serializer.TemperatureControlType)serializerCols).TemperatureControlMode));
+            TemperatureControlMode = FromSerEnum<StandByTemperatureControlModeEnum>(ColumnCompTemperatureControlType.MapTemperatureControlModeSerializer(serializerCols.TemperatureControlMode));
             // Infrastructure data takes the stored temperature as is; otherwise the full-default
             // temperature is passed as the fallback, together with whether the new mode uses a
             // temperature.
             if (ContainsInfrastructureData)
             {
-                Temperature = BusinessObject.FromSerDouble(((Serializer.TemperatureControlType)serializerCols).Temperature, ((Serializer.TemperatureControlType)serializerCols).TemperatureSpecified);
+                Temperature = BusinessObject.FromSerDouble(serializerCols.Temperature, serializerCols.TemperatureSpecified);
             }
             else
             {
-                Temperature = BusinessObject.FromSerDouble(((Serializer.TemperatureControlType)serializerCols).Temperature, ((Serializer.TemperatureControlType)serializerCols).TemperatureSpecified, ((TemperatureControlType)FullDefault).Temperature, TemperatureSpecified);
+                Temperature = BusinessObject.FromSerDouble(serializerCols.Temperature, serializerCols.TemperatureSpecified, ((TemperatureControlType)FullDefault).Temperature, TemperatureSpecified);
             }
         }
 
