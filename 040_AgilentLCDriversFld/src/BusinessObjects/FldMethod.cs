@@ -273,7 +273,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
         /// </summary>
         internal FldMethod(IMethodConfiguration config, MethodPart.DataType type)
             :
-            base(config, (MethodPart.DataType)type)
+            base(config, type)
         {
             m_fldSignalA = new FldSignalAType(this, type);
             m_multiWavelengthSettings = new MultiWavelengthSettingsType(this, type);

@@ -223,7 +223,7 @@ namespace Agilent.LCDrivers.Fld.BusinessObjects
 		/// </summary>
 		public override List<TimetableFunctionMapping> GetFunctionMappings()
 		{
-			return FldMethod.GetFunctionEnumStringList((FldConfig)Root.Configuration, Root);
+			return FldMethod.GetFunctionEnumStringList(Root.Configuration, Root);
 		}
 
 		/// <summary>

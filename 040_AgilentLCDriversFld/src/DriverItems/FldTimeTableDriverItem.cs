@@ -150,7 +150,7 @@ namespace Agilent.LCDrivers.Fld.DriverItems
             this.AddElement(m_modeDescriptor);
 
             // The limits are truncated to int, so a fractional limit such as 200.5 becomes 200.
-            m_wavelengthDescriptor  = new AutomationItemArgumentDescriptorDouble(this, "Wavelength", FldMethodResources.Property_Timetable_TimetableEntry_FldSignal_WavelengthValue, this.FullDefault.FldSignal.WavelengthValue_Unit, (int)this.LowerLimit.FldSignal.WavelengthValue, (int)this.UpperLimit.FldSignal.WavelengthValue, this.FullDefault.FldSignal.WavelengthValue, true, true);
+            m_wavelengthDescriptor  = new AutomationItemArgumentDescriptorDouble(this, "Wavelength", FldMethodResources.Property_Timetable_TimetableEntry_FldSignal_WavelengthValue, this.FullDefault.FldSignal.WavelengthValue_Unit, this.LowerLimit.FldSignal.WavelengthValue, this.UpperLimit.FldSignal.WavelengthValue, this.FullDefault.FldSignal.WavelengthValue, true, true);
             this.AddElement(m_wavelengthDescriptor);
         }
 
@@ -165,7 +165,7 @@ namespace Agilent.LCDrivers.Fld.DriverItems
             if (timeTableEntry.FldSignal.WavelengthValueSpecified)
             {
                 // The cast drops any fraction, so 340.7 is reported as 340.
-                entryValue.AddEntry(new AutomationItemValueDouble(m_wavelengthDescriptor.ID, (int)timeTableEntry.FldSignal.WavelengthValue));
+                entryValue.AddEntry(new AutomationItemValueDouble(m_wavelengthDescriptor.ID, timeTableEntry.FldSignal.WavelengthValue));
             }
 
             return result;
@@ -224,7 +224,7 @@ namespace Agilent.LCDrivers.Fld.DriverItems
             {
                 // Built directly, not through the descriptor, so the default is given as a whole
                 // number just like GetValue.
-                return new AutomationItemValueDouble(m_wavelengthDescriptor.ID, (int)this.FullDefault.FldSignal.WavelengthValue);
+                return new AutomationItemValueDouble(m_wavelengthDescriptor.ID, this.FullDefault.FldSignal.WavelengthValue);
             }
             else
             {
@@ -262,7 +262,7 @@ namespace Agilent.LCDrivers.Fld.DriverItems
             m_modeDescriptor = new AutomationItemArgumentDescriptorEnum(this, "Mode", FldMethodResources.Property_Timetable_TimetableEntry_FldSignal_WavelengthMode, this.FullDefault.FldSignal.WavelengthMode, enumList, false, true);
             this.AddElement(m_modeDescriptor);
 
-            m_wavelengthDescriptor = new AutomationItemArgumentDescriptorDouble(this, "Wavelength", FldMethodResources.Property_Timetable_TimetableEntry_FldSignal_WavelengthValue, this.FullDefault.FldSignal.WavelengthValue_Unit, (int)this.LowerLimit.FldSignal.WavelengthValue, (int)this.UpperLimit.FldSignal.WavelengthValue, this.FullDefault.FldSignal.WavelengthValue, true, true);
+            m_wavelengthDescriptor = new AutomationItemArgumentDescriptorDouble(this, "Wavelength", FldMethodResources.Property_Timetable_TimetableEntry_FldSignal_WavelengthValue, this.FullDefault.FldSignal.WavelengthValue_Unit, this.LowerLimit.FldSignal.WavelengthValue, this.UpperLimit.FldSignal.WavelengthValue, this.FullDefault.FldSignal.WavelengthValue, true, true);
             this.AddElement(m_wavelengthDescriptor);
         }
 
@@ -274,7 +274,7 @@ namespace Agilent.LCDrivers.Fld.DriverItems
 
             if (timeTableEntry.FldSignal.WavelengthValueSpecified)
             {
-                entryValue.AddEntry(new AutomationItemValueDouble(m_wavelengthDescriptor.ID, (int)timeTableEntry.FldSignal.WavelengthValue));
+                entryValue.AddEntry(new AutomationItemValueDouble(m_wavelengthDescriptor.ID, timeTableEntry.FldSignal.WavelengthValue));
             }
 
             return result;
@@ -326,7 +326,7 @@ namespace Agilent.LCDrivers.Fld.DriverItems
             }
             else if (entryID == m_wavelengthDescriptor.ID)
             {
-                return new AutomationItemValueDouble(m_wavelengthDescriptor.ID, (int)this.FullDefault.FldSignal.WavelengthValue);
+                return new AutomationItemValueDouble(m_wavelengthDescriptor.ID, this.FullDefault.FldSignal.WavelengthValue);
             }
             else
             {
