@@ -135,9 +135,9 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                 {
                     // instruction is TEMP:[Time],[Temp]
                     case @"AT:TEMP":
-                        foreach (string string1 in Params)
+                        foreach (string paramString in Params)
                         {
-                            string[] myList = string1.Split(new Char[] { ',' });
+                            string[] myList = paramString.Split(new Char[] { ',' });
 
                             if (myList.Length == 2)
                             {
@@ -171,9 +171,9 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                         // Each parameter holds one "time,temperature" pair for the right side.
                         // Pairs that do not split into exactly two fields are skipped, and a field
                         // that is not a number throws.
-                        foreach (string string1 in Params)
+                        foreach (string paramString in Params)
                         {
-                            string[] myList = string1.Split(new Char[] { ',' });
+                            string[] myList = paramString.Split(new Char[] { ',' });
 
                             if (myList.Length == 2)
                             {
@@ -205,9 +205,9 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                         // Each parameter holds one "time,position" pair. Pairs that do not split
                         // into exactly two fields are skipped, and a field that is not an integer
                         // throws.
-                        foreach (string string1 in Params)
+                        foreach (string paramString in Params)
                         {
-                            string[] myList = string1.Split(new Char[] { ',' });
+                            string[] myList = paramString.Split(new Char[] { ',' });
 
                             if (myList.Length == 2)
                             {
