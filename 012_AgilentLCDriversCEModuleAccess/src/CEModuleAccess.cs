@@ -941,14 +941,14 @@ namespace Agilent.LCDrivers.CE.ModuleAccess
 			if ((m_LCDevDrv != null) && (m_ModuleIdent != null))
 			{
 				// Get state of vial changer
-				var stateSM = m_LCDevDrv.LookupStateMachine(m_ModuleIdent, "lifterinlet");
-				var stateSM2 = m_LCDevDrv.LookupStateMachine(m_ModuleIdent, "lifteroutlet");
+				var inletLifterSM = m_LCDevDrv.LookupStateMachine(m_ModuleIdent, "lifterinlet");
+				var outletLifterSM = m_LCDevDrv.LookupStateMachine(m_ModuleIdent, "lifteroutlet");
 
 				// Cassette-change mode is on only when the inlet lifter is in 15013 and the outlet
 				// lifter is in 15014 at the same time. Any other combination, or a missing state
 				// machine, turns it off.
-				if (   stateSM != null && stateSM2 != null &&
-					   stateSM.CodeNumber == 15013 && stateSM2.CodeNumber == 15014 )
+				if (   inletLifterSM != null && outletLifterSM != null &&
+					   inletLifterSM.CodeNumber == 15013 && outletLifterSM.CodeNumber == 15014 )
 				{
 					// cassette is not mounted
 					DeviceStatus.IsSystemInCassetteChangeMode = true;
