@@ -212,26 +212,26 @@ namespace Agilent.LCDrivers.FWInstructionBuilder
         /// <returns></returns>
         static private string GetFwString(object val)
         {
-            object val1 = PrepareDataTypeForFwCommand(val);
-            if (val1 == null)
+            object preparedVal = PrepareDataTypeForFwCommand(val);
+            if (preparedVal == null)
             {
                 return string.Empty;
             }
             //get string representation from the method
-            if (val1.GetType() == typeof(int))
+            if (preparedVal.GetType() == typeof(int))
             {
                 // The invariant culture keeps the decimal separator a dot, because a comma would
                 // split the value into two firmware parameters.
-                return ((int)val1).ToString(CultureInfo.InvariantCulture);
+                return ((int)preparedVal).ToString(CultureInfo.InvariantCulture);
             }
-            if (val1.GetType() == typeof(double))
+            if (preparedVal.GetType() == typeof(double))
             {
                 // A value of 1.5 is written as "1.5" under every culture.
-                return ((double)val1).ToString(CultureInfo.InvariantCulture);
+                return ((double)preparedVal).ToString(CultureInfo.InvariantCulture);
             }
-            if (val1.GetType() == typeof(string))
+            if (preparedVal.GetType() == typeof(string))
             {
-                return (string)val1;
+                return (string)preparedVal;
             }
             throw new NotSupportedException(string.Format(CultureInfo.InvariantCulture, "The conversion from type {0} to string is not implemented", val.GetType().FullName));
         }
