@@ -219,17 +219,11 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         /// </summary>
         public bool OnRegisterRawData(int iRawDataType, int iRawDataID, string sDescription, string sUnit, float fPointsPerSec, double dSlope, bool bStore, bool bIntegrateable)
         {
-            bool bRet = false;
-
-            bRet = true;
-            return bRet;
+            return true;
         }
         public bool OnUnregisterRawData(int iRawDataType, int iRawDataID)
         {
-            bool bRet = false;
-
-            bRet = true;
-            return bRet;
+            return true;
         }
         /// <summary>
         /// The data strings carry '|'-separated integers. For example, "10|20|30" with "5|7|9"
