@@ -1433,7 +1433,7 @@ namespace Agilent.LCDrivers.Dad.ModuleAccess
             LCReplyData reply;
             // Nucleus firmware wants the counter name in double quotes and Leonardo wants it bare,
             // for example ACT:CNT? "D_ON" against ACT:CNT? D_ON.
-            reply = reply = Send(string.Format("ACT:CNT? {0}{1}{2}", wrapQuotation, counter, wrapQuotation));
+            reply = Send(string.Format("ACT:CNT? {0}{1}{2}", wrapQuotation, counter, wrapQuotation));
             CheckForReplyError(reply);
 
             string replyNoHeader = reply.Reply;
