@@ -123,13 +123,13 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 			base.OnCopyFrom(src);
 
 			// cast to specific type for BottleSolventLimitStateType object.
-			BottleSolventLimitStateType BTTLSLVNTLMTSTT = (BottleSolventLimitStateType) src;
+			BottleSolventLimitStateType limitState = (BottleSolventLimitStateType) src;
 
 			//Copy the Bottle Solvent Limit State
-			this.IsNotReady = BTTLSLVNTLMTSTT.IsNotReady;
+			this.IsNotReady = limitState.IsNotReady;
 			// Both flags go through their setters, so a copy raises up to two change events,
 			// IsNotReady before IsError, and only for values that differ.
-			this.IsError = BTTLSLVNTLMTSTT.IsError;
+			this.IsError = limitState.IsError;
 		}
 
 		/// <summary>
@@ -143,14 +143,14 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 
 			// declare a result BottleSolventLimitStateType serializer object
 			// and cast the serilizer object to it.
-			Agilent.LCDrivers.PrepPumpCluster.Serializer.BottleSolventLimitStateType BTTLSLVNTLMTSTTSER =
+			Agilent.LCDrivers.PrepPumpCluster.Serializer.BottleSolventLimitStateType serLimitState =
 				(Agilent.LCDrivers.PrepPumpCluster.Serializer.BottleSolventLimitStateType) serObj;
 
 			//Copy the Bottle Solvent Limit State
-			this.IsNotReady = FromSerBool(BTTLSLVNTLMTSTTSER.IsNotReady);
+			this.IsNotReady = FromSerBool(serLimitState.IsNotReady);
 			// This runs after the base copy. A serObj of another type throws InvalidCastException
 			// at the cast above, before either flag changes.
-			this.IsError = FromSerBool(BTTLSLVNTLMTSTTSER.IsError);
+			this.IsError = FromSerBool(serLimitState.IsError);
 		}
 
 		/// <summary>
@@ -164,12 +164,12 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 
 			// declare a result BottleSolventLimitStateType serializer object
 			// and cast the serilizer object to it.
-			Agilent.LCDrivers.PrepPumpCluster.Serializer.BottleSolventLimitStateType BTTLSLVNTLMTSTTSER =
+			Agilent.LCDrivers.PrepPumpCluster.Serializer.BottleSolventLimitStateType serLimitState =
 				(Agilent.LCDrivers.PrepPumpCluster.Serializer.BottleSolventLimitStateType) serObj;
             
 			//Copy the Bottle Solvent Limit State
-			BTTLSLVNTLMTSTTSER.IsNotReady = this.IsNotReady;
-			BTTLSLVNTLMTSTTSER.IsError = this.IsError;
+			serLimitState.IsNotReady = this.IsNotReady;
+			serLimitState.IsError = this.IsError;
 		}
 		#endregion Copy Methods
 	}
