@@ -549,9 +549,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 {
                     // After Clear, Count equals i, so each new entry gets its position index in
                     // order 0, 1, 2 and so on.
-                    PositionDecriptionType posDesx = new PositionDecriptionType(this, TypeOfData, ValveLeft.PositionDescription.Count);
-                    posDesx.Description = valveType.DefaultPositionDescription[i];
-                    ValveLeft.PositionDescription.Add(posDesx);
+                    PositionDecriptionType positionDescription = new PositionDecriptionType(this, TypeOfData, ValveLeft.PositionDescription.Count);
+                    positionDescription.Description = valveType.DefaultPositionDescription[i];
+                    ValveLeft.PositionDescription.Add(positionDescription);
                 }
             }
             else
@@ -563,9 +563,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                     // Index i must exist in the LowerLimit, UpperLimit, FullDefault and Default
                     // description lists. Otherwise this throws, so those objects have to be
                     // adapted to the same head first.
-                    PositionDecriptionType posDesx = new PositionDecriptionType(this, LowerLimit.ValveLeft.PositionDescription[i], UpperLimit.ValveLeft.PositionDescription[i], FullDefault.ValveLeft.PositionDescription[i], Default.ValveLeft.PositionDescription[i], i);
-                    posDesx.CopyFrom(FullDefault.ValveLeft.PositionDescription[i]);
-                    ValveLeft.PositionDescription.Add(posDesx);
+                    PositionDecriptionType positionDescription = new PositionDecriptionType(this, LowerLimit.ValveLeft.PositionDescription[i], UpperLimit.ValveLeft.PositionDescription[i], FullDefault.ValveLeft.PositionDescription[i], Default.ValveLeft.PositionDescription[i], i);
+                    positionDescription.CopyFrom(FullDefault.ValveLeft.PositionDescription[i]);
+                    ValveLeft.PositionDescription.Add(positionDescription);
                 }
             }
 
@@ -577,9 +577,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 ValveRight.PositionDescription.Clear();
                 for (int i = 0; i < valveType.Positions; ++i)
                 {
-                    PositionDecriptionType posDesx = new PositionDecriptionType(this, TypeOfData, ValveRight.PositionDescription.Count);
-                    posDesx.Description = valveType.DefaultPositionDescription[i];
-                    ValveRight.PositionDescription.Add(posDesx);
+                    PositionDecriptionType positionDescription = new PositionDecriptionType(this, TypeOfData, ValveRight.PositionDescription.Count);
+                    positionDescription.Description = valveType.DefaultPositionDescription[i];
+                    ValveRight.PositionDescription.Add(positionDescription);
                 }
             }
             else
@@ -588,9 +588,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                     ValveRight.PositionDescription.RemoveAt(ValveRight.PositionDescription.Count - 1);
                 for (int i = ValveRight.PositionDescription.Count; i < valveType.Positions; ++i)
                 {
-                    PositionDecriptionType posDesx = new PositionDecriptionType(this, LowerLimit.ValveRight.PositionDescription[i], UpperLimit.ValveRight.PositionDescription[i], FullDefault.ValveRight.PositionDescription[i], Default.ValveRight.PositionDescription[i], i);
-                    posDesx.CopyFrom(FullDefault.ValveRight.PositionDescription[i]);
-                    ValveRight.PositionDescription.Add(posDesx);
+                    PositionDecriptionType positionDescription = new PositionDecriptionType(this, LowerLimit.ValveRight.PositionDescription[i], UpperLimit.ValveRight.PositionDescription[i], FullDefault.ValveRight.PositionDescription[i], Default.ValveRight.PositionDescription[i], i);
+                    positionDescription.CopyFrom(FullDefault.ValveRight.PositionDescription[i]);
+                    ValveRight.PositionDescription.Add(positionDescription);
                 }
             }
 
