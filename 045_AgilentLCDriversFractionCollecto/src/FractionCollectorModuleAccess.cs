@@ -853,9 +853,9 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                 {
                     // Slot 0 holds the target delay volume and slot 1 the source delay volume;
                     // slot 1 stays 0 until the source loop fills it.
-                    double[] newdouble = new double[2];                    
-                    newdouble[0] = pd.DelayVolume;
-                    dictionaryOfTargetDelayVolumes[pd.ModuleDescription] = newdouble;
+                    double[] delayVolumes = new double[2];                    
+                    delayVolumes[0] = pd.DelayVolume;
+                    dictionaryOfTargetDelayVolumes[pd.ModuleDescription] = delayVolumes;
                 }
 
                 bool comp = false;
@@ -1447,13 +1447,13 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
 
             FWIB.FWInstructionBuilder<BO.FractionCollectorDeviceSettings> deviceSettingsIB =
                 new FWIB.FWInstructionBuilder<BO.FractionCollectorDeviceSettings>(this, Resource.FractionCollectorDeviceSettings2FW);
-            Agilent.DriverBase.DriverBaseBO.IGenericConfigBO gconfcnt =
+            Agilent.DriverBase.DriverBaseBO.IGenericConfigBO genericConfig =
                 ((Agilent.DriverBase.DriverBaseBO.IConfigBOService)BO.Services.Service).Create(DeviceConfig.ServiceProvider);
             // The settings object is created from a copy of the device config, so parsing firmware
             // replies does not modify DeviceConfig.
-            gconfcnt.Config.CopyFrom(DeviceConfig);
+            genericConfig.Config.CopyFrom(DeviceConfig);
 
-            deviceSettings = (ILCDeviceSettings)((Agilent.DriverBase.DriverBaseBO.IDeviceSettingsBOService)BO.Services.Service).Create(gconfcnt).DeviceSettings;
+            deviceSettings = (ILCDeviceSettings)((Agilent.DriverBase.DriverBaseBO.IDeviceSettingsBOService)BO.Services.Service).Create(genericConfig).DeviceSettings;
             return deviceSettingsIB.FirmwareToMethod((BO.FractionCollectorDeviceSettings)deviceSettings, deviceSettingsQueryResults);
         }
 
@@ -1674,11 +1674,11 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                 string locVal = string.Empty;
                 bool succStart = false;
 
-                Agilent.DriverBase.DriverBaseBO.IGenericConfigBO gconfcnt =
+                Agilent.DriverBase.DriverBaseBO.IGenericConfigBO genericConfig =
                     ((Agilent.DriverBase.DriverBaseBO.IConfigBOService)BO.Services.Service).Create(DeviceConfig.ServiceProvider);
-                gconfcnt.Config.CopyFrom(DeviceConfig);
+                genericConfig.Config.CopyFrom(DeviceConfig);
 
-                if (((BO.FractionCollectorConfigBO)gconfcnt).ValidateLocation(
+                if (((BO.FractionCollectorConfigBO)genericConfig).ValidateLocation(
                                             m_fractionCollectorInfo.StartLocation, out locMsg))
                 {
                     LCBaseBO.TrayLocationType trayLoc =
