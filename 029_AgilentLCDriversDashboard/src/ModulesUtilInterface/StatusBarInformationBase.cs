@@ -170,9 +170,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
         /// </summary>
         protected virtual bool OnStatusChanged(IStatus status)
         {
-            bool updated = m_emfInformation.UpdateEMF(status);
-
-            return updated;
+            return m_emfInformation.UpdateEMF(status);
         }
         #endregion
 
