@@ -48,9 +48,7 @@ namespace Agilent.LCDrivers.Dashboard.PlugInProvider
                 using (var reader = System.Xml.XmlReader.Create(stringReader, settings))
                 {
                     var serializer = new XmlSerializer(typeof(DashboardPluginsInformation));
-                    var dashboardPluginsInformation = (DashboardPluginsInformation)serializer.Deserialize(reader);
-
-                    return dashboardPluginsInformation;
+                    return (DashboardPluginsInformation)serializer.Deserialize(reader);
                 }
             }
         }
