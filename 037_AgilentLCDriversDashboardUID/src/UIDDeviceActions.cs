@@ -12,9 +12,7 @@ namespace Agilent.LCDrivers.Dashboard.UID
        /// </summary>
        protected override List<MenuItemModel> GetDeviceActions()
        {
-            var deviceActions = base.GetDeviceActions();
-
-         return deviceActions;
+         return base.GetDeviceActions();
        }
 
         /// <summary>
