@@ -228,8 +228,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// </summary>
     private LCValveDescriptionBaseType CreateDescriptions(Type type, int lint)
     {
-      var curVal = new LCValveDescriptionBaseType();
-      return curVal;
+      return new LCValveDescriptionBaseType();
     }
 
     /// <summary>
