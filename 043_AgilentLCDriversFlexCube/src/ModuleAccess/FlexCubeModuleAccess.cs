@@ -1132,8 +1132,7 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess
             config.IsRightValveInstalled = options.Contains("Valve2");
 
             // convert, now that the options are known
-            bool success = builder.FirmwareToMethod(config, queryResults);
-            return success;
+            return builder.FirmwareToMethod(config, queryResults);
         }
 
         public static List<String> GetFWCommandsDeviceSettings()
@@ -1168,8 +1167,7 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess
         {
             List<string> fwCmds = GetFWCommandsDeviceSettings();
             FWInstructionBuilder<FlexCubeDeviceSettings> builder = new FWInstructionBuilder<FlexCubeDeviceSettings>(null, Resource.FlexCubeDeviceSettings2FW);
-            bool success = builder.FirmwareToMethod(settings, fwCmds);
-            return success;
+            return builder.FirmwareToMethod(settings, fwCmds);
         }
 
     }
