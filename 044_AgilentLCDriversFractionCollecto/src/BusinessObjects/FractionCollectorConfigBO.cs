@@ -561,8 +561,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 
         public override bool IsConfigConsistent()
         {
-            bool bConfigChanged = base.IsConfigConsistent();
-            return bConfigChanged;
+            return base.IsConfigConsistent();
         }
 
         #endregion

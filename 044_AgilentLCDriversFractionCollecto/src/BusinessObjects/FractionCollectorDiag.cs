@@ -565,8 +565,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // Both parameters are ignored. The signature matches the factory shape expected by the
             // ListHelper calls, and each entry is attached to the same root diagnostics object.
-            PeakDetectorDiagType peakDetector = new PeakDetectorDiagType((FractionCollectorDiag)Root);
-            return peakDetector;
+            return new PeakDetectorDiagType((FractionCollectorDiag)Root);
         }
 
         #endregion

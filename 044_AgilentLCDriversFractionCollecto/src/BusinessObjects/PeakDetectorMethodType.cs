@@ -812,9 +812,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
 		/// </summary>
 		protected override ResolutionEnum OnIsConsistentWithConfig(System.Collections.Generic.IList<BOValidationError> inconsistencies)
         {
-			ResolutionEnum result = base.OnIsConsistentWithConfig(inconsistencies);
-
-			return result;
+			return base.OnIsConsistentWithConfig(inconsistencies);
 		}
         #endregion
     }

@@ -55,14 +55,12 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             /// </summary>
             IGenericConfigBO IConfigBOService.Create(IServiceProvider serviceprovider, string moduleType)
             {
-                FractionCollectorConfigBO configbo = new FractionCollectorConfigBO(serviceprovider, moduleType);
-                return configbo;
+                return new FractionCollectorConfigBO(serviceprovider, moduleType);
             }
 
             IGenericConfigBO IConfigBOService.Create(IServiceProvider serviceprovider)
             {
-                FractionCollectorConfigBO configbo = new FractionCollectorConfigBO(serviceprovider);
-                return configbo;
+                return new FractionCollectorConfigBO(serviceprovider);
             }
 
             System.Resources.ResourceManager IConfigBOService.ResourceManager
@@ -80,8 +78,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             /// </summary>
             IGenericStatusBO IStatusBOService.Create(IGenericConfigBO configBO)
             {
-                FractionCollectorStatusBO statusBO = new FractionCollectorStatusBO((FractionCollectorConfigBO)configBO);
-                return statusBO;
+                return new FractionCollectorStatusBO((FractionCollectorConfigBO)configBO);
             }
 
             #endregion
@@ -93,8 +90,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             /// </summary>
             IGenericMethodBO IMethodBOService.Create(IConfiguration config)
             {
-                FractionCollectorMethodBO methodBO = new FractionCollectorMethodBO((FractionCollectorConfig)config);
-                return methodBO;
+                return new FractionCollectorMethodBO((FractionCollectorConfig)config);
             }
 
             Agilent.DriverBase.DriverLibrary.ISchemaResolutionEngine IMethodBOService.CreateSchemaResolutionEngine()
@@ -115,8 +111,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             /// </summary>
             IGenericCommandBO ICommandBOService.Create(IConfiguration config)
             {
-                FractionCollectorCommandBO commandBO = new FractionCollectorCommandBO((FractionCollectorConfig)config);
-                return commandBO;
+                return new FractionCollectorCommandBO((FractionCollectorConfig)config);
             }
 
             #endregion
@@ -129,8 +124,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             /// </summary>
             IGenericDeviceSettingsBO IDeviceSettingsBOService.Create(IGenericConfigBO configBO)
             {
-                FractionCollectorDeviceSettingsBO deviceBO = new FractionCollectorDeviceSettingsBO((FractionCollectorConfigBO)configBO);
-                return deviceBO;
+                return new FractionCollectorDeviceSettingsBO((FractionCollectorConfigBO)configBO);
             }
 
             #endregion
@@ -143,8 +137,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             /// </summary>
             IGenericDiagBO IDiagBOService.Create(IGenericConfigBO configBO)
             {
-                FractionCollectorDiagBO diagBO = new FractionCollectorDiagBO((FractionCollectorConfigBO)configBO);
-                return diagBO;
+                return new FractionCollectorDiagBO((FractionCollectorConfigBO)configBO);
             }
 
             #endregion
