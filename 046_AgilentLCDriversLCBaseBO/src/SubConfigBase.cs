@@ -128,8 +128,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             if (ContainsInfrastructureData)
                 return defaultData;
 
-            DiagTraceProperty item = new DiagTraceProperty(false, Root, defaultData);
-            return item;
+            return new DiagTraceProperty(false, Root, defaultData);
         }
  
         #endregion

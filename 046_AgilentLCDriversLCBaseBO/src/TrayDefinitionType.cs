@@ -187,8 +187,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         {
             // Factory used by the ListHelper copy calls; the type and index arguments are ignored
             // and every item is a plain new position.
-            TrayUnitPositionType instance = new TrayUnitPositionType();
-            return instance;
+            return new TrayUnitPositionType();
         }
 
         /// <summary>

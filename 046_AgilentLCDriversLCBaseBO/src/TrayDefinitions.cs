@@ -58,8 +58,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         /// </summary>
         private TrayDefinitionType CreateTrayType(Type type, int index)
         {
-            TrayDefinitionType instance = new TrayDefinitionType();
-            return instance;
+            return new TrayDefinitionType();
         }
         
         /// <summary>
