@@ -123,8 +123,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 
         protected override System.Object CreateSerializerObject()
         {
-            Serializer.ChangeClusterExternalContactsType serObj = new Serializer.ChangeClusterExternalContactsType();
-            return serObj;
+            return new Serializer.ChangeClusterExternalContactsType();
         }
 
         /// <summary>

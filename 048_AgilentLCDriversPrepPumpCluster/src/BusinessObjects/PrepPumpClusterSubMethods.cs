@@ -133,8 +133,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 
             // The limit and default entries are passed in the same order the base constructor of
             // this class takes them: lower, upper, full default, default.
-            PrepPumpClusterSubMethodType ret = new PrepPumpClusterSubMethodType(Root, lower, upper, fullDef, def, index);
-            return ret;
+            return new PrepPumpClusterSubMethodType(Root, lower, upper, fullDef, def, index);
         }
 
         #endregion

@@ -130,9 +130,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
 
             // Only the element built here gets the index; it is passed after the limits and
             // defaults.
-            SolventElementType ret = new SolventElementType(Root, lower, upper, fullDef, def, index);
-
-            return ret;
+            return new SolventElementType(Root, lower, upper, fullDef, def, index);
         }
 
         #endregion
