@@ -3257,9 +3257,9 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                         // A row letter becomes its 1-based number, so 'C' gives 3. The range
                         // covers columns 1 to 100 of that row.
                         strData.AppendFormat(",{0}", row.Value[0] + 1 - 65);
-                        strData.AppendFormat(",{0}", 1);
+                        strData.AppendFormat(",{0}", RESERVED_LOCATIONS_COLUMN_START);
                         strData.AppendFormat(",{0}", row.Value[0] + 1 - 65);
-                        strData.AppendFormat(",{0}", 100);      // num of columns
+                        strData.AppendFormat(",{0}", RESERVED_LOCATIONS_COLUMN_END);      // num of columns
                         strData.Append(";");
                     }
                 }
@@ -3277,11 +3277,11 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                         strData.AppendFormat("DFAR {0}", (int)m_actualTrays.ActualTrayDefinitions[0].Type + RESERVED_LOCATIONS_LIST_OFFSET);
                         strData.AppendFormat(",{0}", 1);
                         strData.AppendFormat(",{0}", i + 1);
-                        strData.AppendFormat(",{0}", 1);
+                        strData.AppendFormat(",{0}", RESERVED_LOCATIONS_ROW_START);
                         // A column range covers rows 1 to 100, with the column number used as both
                         // its first and last column.
                         strData.AppendFormat(",{0}", col.Value);
-                        strData.AppendFormat(",{0}", 100);      // num of rows
+                        strData.AppendFormat(",{0}", RESERVED_LOCATIONS_ROW_END);      // num of rows
                         strData.AppendFormat(",{0}", col.Value);
                         strData.Append(";");
                     }
