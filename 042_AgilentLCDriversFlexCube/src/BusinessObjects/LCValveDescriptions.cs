@@ -226,7 +226,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// Element factory for ListHelper. Both arguments are ignored and every element starts as a
     /// new, empty description.
     /// </summary>
-    private LCValveDescriptionBaseType CreateDescriptions(Type type, int lint)
+    private LCValveDescriptionBaseType CreateDescriptions(Type type, int index)
     {
       return new LCValveDescriptionBaseType();
     }
