@@ -203,7 +203,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
         /// <summary>
         /// Factory passed to ListHelper for new list items. Both arguments are ignored.
         /// </summary>
-        private LCValveDescriptionBaseType CreateDescriptions(Type type, int lint)
+        private LCValveDescriptionBaseType CreateDescriptions(Type type, int index)
         {
             return new LCValveDescriptionBaseType();
         }
