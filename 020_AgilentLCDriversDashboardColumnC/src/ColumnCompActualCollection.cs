@@ -22,27 +22,27 @@ namespace Agilent.LCDrivers.Dashboard.ColumnComp
             // entry exists, named as a plain temperature, and rightTempIndex stays -1.
             if (statusBo.ConfigBO.Config.DeviceCapability.SupportedColumnCompCapabilities.IsRightTemperatureControlSupported)
             {
-                var tmp1 = new Actual<double>(Properties.Resources.leftTemperatureActualName, statusBo.Status.LeftTemperature.ActualTemperature_Unit,
+                var leftTemperatureActual = new Actual<double>(Properties.Resources.leftTemperatureActualName, statusBo.Status.LeftTemperature.ActualTemperature_Unit,
                     statusBo.Status.LeftTemperature.ActualTemperature, statusBo.Status.LeftTemperature.ActualTemperature_FormatString, true);
-                tmp1.PropertyChanged += actual_PropertyChanged;
-                Add(tmp1);
+                leftTemperatureActual.PropertyChanged += actual_PropertyChanged;
+                Add(leftTemperatureActual);
                 // Indexes are taken from Count right after each Add, so they depend on the add
                 // order; in the two-zone case left is 0 and right is 1.
                 leftTempIndex = Count - 1;
 
-                var tmp2 = new Actual<double>(Properties.Resources.rightTemperatureActualName, statusBo.Status.RightTemperature.ActualTemperature_Unit,
+                var rightTemperatureActual = new Actual<double>(Properties.Resources.rightTemperatureActualName, statusBo.Status.RightTemperature.ActualTemperature_Unit,
                     statusBo.Status.RightTemperature.ActualTemperature, statusBo.Status.RightTemperature.ActualTemperature_FormatString, true);
-                tmp2.PropertyChanged += actual_PropertyChanged;
-                Add(tmp2);
+                rightTemperatureActual.PropertyChanged += actual_PropertyChanged;
+                Add(rightTemperatureActual);
                 rightTempIndex = Count - 1;
                 mSingleColumnCompActuals.RightTemperatureVisibility = Visibility.Visible;
             }
             else
             {
-                var tmp1 = new Actual<double>(Properties.Resources.resTemperature, statusBo.Status.LeftTemperature.ActualTemperature_Unit,
+                var leftTemperatureActual = new Actual<double>(Properties.Resources.resTemperature, statusBo.Status.LeftTemperature.ActualTemperature_Unit,
                     statusBo.Status.LeftTemperature.ActualTemperature, statusBo.Status.LeftTemperature.ActualTemperature_FormatString, true);
-                Add(tmp1);
-                tmp1.PropertyChanged +=  actual_PropertyChanged;
+                Add(leftTemperatureActual);
+                leftTemperatureActual.PropertyChanged +=  actual_PropertyChanged;
                 leftTempIndex = Count - 1;
                 mSingleColumnCompActuals.RightTemperatureVisibility = Visibility.Collapsed;
 
@@ -52,11 +52,11 @@ namespace Agilent.LCDrivers.Dashboard.ColumnComp
             if (statusBo.ConfigBO.Config.DeviceCapability.SupportedColumnCompCapabilities.IsColumnSwitchingValveSupported
                 && statusBo.ConfigBO.Config.IsColumnSwitchingValveInstalled)
             {
-                var tmp = new Actual<string>(Properties.Resources.valvePositionActualName, string.Empty, statusBo.GetEnumValue(statusBo.Status.ColumnSwitchingValvePosition),
+                var valvePositionActual = new Actual<string>(Properties.Resources.valvePositionActualName, string.Empty, statusBo.GetEnumValue(statusBo.Status.ColumnSwitchingValvePosition),
                      string.Empty, false);
-                Add(tmp);
+                Add(valvePositionActual);
                 OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("ValvePosition"));
-                tmp.PropertyChanged += actual_PropertyChanged;
+                valvePositionActual.PropertyChanged += actual_PropertyChanged;
                 valvePosIndex = Count - 1;
                 mSingleColumnCompActuals.ValvePositionVisibility = Visibility.Visible;
             }
