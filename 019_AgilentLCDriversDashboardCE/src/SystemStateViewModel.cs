@@ -85,7 +85,7 @@ namespace Agilent.LCDrivers.Dashboard.CE
         /// </summary>
         internal void Configure(Agilent.LCDrivers.CE.BusinessObjects.CEConfigBO configBo, Agilent.LCDrivers.CE.BusinessObjects.ICEStatus status)
         {
-            ((System.ComponentModel.INotifyPropertyChanged)status).PropertyChanged += delegate (object s, System.ComponentModel.PropertyChangedEventArgs e)
+            status.PropertyChanged += delegate (object s, System.ComponentModel.PropertyChangedEventArgs e)
             {
                 // Every status change, whatever property it names, copies all three states; the
                 // setters skip any state that did not change.
