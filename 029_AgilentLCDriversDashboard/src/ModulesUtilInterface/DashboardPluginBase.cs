@@ -81,7 +81,7 @@ namespace Agilent.LCDrivers.Dashboard.ModulesUtilInterface
             m_serviceProvider.Add(typeof(IDriverRequestService), driverRequestService);
             driverRequestService.AccessRightsChangedEvent += (s, e) => UpdateIsManualControlAllowed();
 
-            ((INotifyPropertyChanged)m_statusBo.Status).PropertyChanged += Status_PropertyChanged;
+            m_statusBo.Status.PropertyChanged += Status_PropertyChanged;
 
             m_statusViewModel = CreateStatusViewModel(ConfigBo, StatusBo);
             m_statusViewModel.Init(this);
