@@ -569,7 +569,7 @@ namespace Agilent.LCDrivers.PrepPumpCluster.BusinessObjects
             var hasConfig = false;
 	        foreach (var pump in m_pumpSubConfigs.PumpSubConfig)
 	        {
-	            var pumpConfig = (PumpConfig)pump.CreatePumpConfigBo().Config;
+	            var pumpConfig = pump.CreatePumpConfigBo().Config;
                 var subTableEntries = pumpConfig.MaxTimeTableEntries;
                 // hasConfig becomes true only when a limit is below int.MaxValue; pumps that all
                 // report int.MaxValue also give 0.
