@@ -93,7 +93,7 @@ namespace Agilent.LCDrivers.Dashboard.Pump
                 "MaxPressureSystemLimit",
                 typeof(double),
                 typeof(PumpActuals),
-                new UIPropertyMetadata((double)(1.0)));
+                new UIPropertyMetadata(1.0));
 
         public static readonly DependencyProperty IsOperatingPressureFlowReductionOnProperty =
             DependencyProperty.Register(
