@@ -43,7 +43,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
         {
             // Cast throws if the status BO is not a PumpValveClusterStatusBO or its Status is not
             // a PumpValveClusterStatus.
-            PumpValveClusterStatus status = ((PumpValveClusterStatus)(genericStatusBo as PumpValveClusterStatusBO).Status);
+            PumpValveClusterStatus status = (genericStatusBo as PumpValveClusterStatusBO).Status;
 
             Add(new Actual<double>(Properties.Resources.FlowActualName,
                                                             status.Flow_Unit,
@@ -164,7 +164,7 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
         /// <param name="genericStatusBo"></param>
         public override void Update(IGenericStatusBO genericStatusBo)
         {
-            PumpValveClusterStatus status = ((PumpValveClusterStatus)(genericStatusBo as PumpValveClusterStatusBO).Status);
+            PumpValveClusterStatus status = (genericStatusBo as PumpValveClusterStatusBO).Status;
 
             // Zero or negative display values are replaced by 1, so PumpActuals never holds a
             // system limit at or below 0.
