@@ -2937,7 +2937,7 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                 if (m_wellPlateService == null)
                 {
                     m_wellPlateService =
-                        (BO.IWellPlateService)((BO.FractionCollectorConfig)DeviceConfig).ServiceProvider.GetService(typeof(BO.IWellPlateService));
+                        (BO.IWellPlateService)DeviceConfig.ServiceProvider.GetService(typeof(BO.IWellPlateService));
 
                     if (m_wellPlateService == null)
                     {

@@ -27,16 +27,16 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     int secondVal = System.Convert.ToInt32(val[1], System.Globalization.CultureInfo.InvariantCulture);
                     switch (firstVal)
                     {
-                        case (int)DDatModeTimeSlicing:
+                        case DDatModeTimeSlicing:
                             MethodObj.FractionTriggerMode.Mode = FractionCollectorTriggerModeEnum.TIME;
                             // Milliseconds to minutes, for example 90000 becomes 1.5.
                             MethodObj.FractionTriggerMode.Timeslices = secondVal / 60000.0; // convert to minutes
                             break;
-                        case (int)DDatModePeakCount:
+                        case DDatModePeakCount:
                             MethodObj.FractionTriggerMode.Mode = FractionCollectorTriggerModeEnum.PEAK;
                             MethodObj.FractionTriggerMode.NumberOfFractions = secondVal;
                             break;
-                        case (int)DDatModePeakCountWithTimeout:
+                        case DDatModePeakCountWithTimeout:
                             MethodObj.FractionTriggerMode.Mode = FractionCollectorTriggerModeEnum.PEAKTIME;
                             MethodObj.FractionTriggerMode.MaximumPeakDuration = secondVal / 60000.0; // convert to minutes
                             break;
@@ -61,16 +61,16 @@ namespace Agilent.LCDrivers.FractionCollector.ModuleAccess
                     second = 0;
                     break;
                 case FractionCollectorTriggerModeEnum.PEAKTIME:
-                    first = (int)DDatModePeakCountWithTimeout;
+                    first = DDatModePeakCountWithTimeout;
                     // Minutes to milliseconds, truncated: 0.25 becomes 15000.
                     second = (int)(MethodObj.FractionTriggerMode.MaximumPeakDuration * 60000); // convert to miliseconds
                     break;
                 case FractionCollectorTriggerModeEnum.PEAK:
-                    first = (int)DDatModePeakCount;
+                    first = DDatModePeakCount;
                     second = MethodObj.FractionTriggerMode.NumberOfFractions;
                     break;
                 case FractionCollectorTriggerModeEnum.TIME:
-                    first = (int)DDatModeTimeSlicing;
+                    first = DDatModeTimeSlicing;
                     second = (int)(MethodObj.FractionTriggerMode.Timeslices * 60000); // convert to miliseconds
                     break;
             }
