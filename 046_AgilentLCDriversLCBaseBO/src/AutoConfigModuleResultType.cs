@@ -198,7 +198,7 @@ namespace Agilent.LCDrivers.LCBaseBO
 
             // The nested connection object is copied into, not replaced, so references already
             // held to ConnectionInfo stay valid.
-            this.ConnectionInfo.CopyFrom( ((AutoConfigModuleResultType)src).ConnectionInfo as AutoConfigConnectionInfo );
+            this.ConnectionInfo.CopyFrom( ((AutoConfigModuleResultType)src).ConnectionInfo );
             this.DisplayName = ((AutoConfigModuleResultType)src).DisplayName;
             this.SerialNumber = ((AutoConfigModuleResultType)src).SerialNumber;
             this.ModuleType = ((AutoConfigModuleResultType)src).ModuleType;

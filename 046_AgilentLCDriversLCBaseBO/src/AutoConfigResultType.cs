@@ -99,7 +99,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         {
             base.OnCopyFrom(src);
 
-            this.MainModuleConfigResult.CopyFrom(((AutoConfigResultType)src).MainModuleConfigResult as AutoConfigModuleResultType);
+            this.MainModuleConfigResult.CopyFrom(((AutoConfigResultType)src).MainModuleConfigResult);
             ListHelper.CopyFrom(this.SubModuleConfigResult, ((AutoConfigResultType)src).SubModuleConfigResult, CreateModuleResult);
             ListHelper.CopyFrom( this.DiagTraceProperties, ((AutoConfigResultType)src).DiagTraceProperties,
                 CreateDiagTraceProperty);

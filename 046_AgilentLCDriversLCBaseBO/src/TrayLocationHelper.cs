@@ -152,7 +152,7 @@ namespace Agilent.LCDrivers.LCBaseBO
                             vialPos--;
                             // divide by the rows (2D) to get the index of the column. 
                             // we need to increment so we start from 1.
-                            location.Column = (int)(vialPos / unitDef.NumRows + 1);
+                            location.Column = vialPos / unitDef.NumRows + 1;
 
                             // this is the modulo from the division above.
                             // we need to increment so we start from 1.

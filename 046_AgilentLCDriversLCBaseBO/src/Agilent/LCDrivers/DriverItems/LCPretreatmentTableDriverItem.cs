@@ -152,7 +152,7 @@ namespace Agilent.LCDrivers.DriverItems
                     FindEntry(DataRootWriteCache.FullDefault, entry.Function);
 
                 PretreatmentInstrBaseType pt =
-                    (PretreatmentInstrBaseType)DataRootWriteCache.CreateInstruction(lim.GetType());
+                    DataRootWriteCache.CreateInstruction(lim.GetType());
 
                 Dictionary<string, IAutomationItemValue> paramDict
                     = new Dictionary<string, IAutomationItemValue>();
