@@ -102,7 +102,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // Handles the four modes one by one, so a serializer value outside these four throws
             // instead of passing through as an undefined business enum value.
-            switch ((Serializer.MethodTriggerModeEnum)src)
+            switch (src)
             {
                 case Serializer.MethodTriggerModeEnum.Off:
                     return MethodTriggerModeEnum.Off;
@@ -128,7 +128,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
         {
             // Mirror of the serializer-to-business mapping; both switches must list the same four
             // modes, or a round trip through the stored method throws.
-            switch ((MethodTriggerModeEnum)src)
+            switch (src)
             {
                 case MethodTriggerModeEnum.Off:
                     return Serializer.MethodTriggerModeEnum.Off;

@@ -439,7 +439,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             // With zero configured peak detectors the list stays empty but is still registered.
             for (int i = 0; i < ((FractionCollectorConfig)root.Configuration).PeakDetectors.Count; i++)
             {
-                m_peakDetectorsField.Add((PeakDetectorDiagType)CreatePeakDetector(null, i));
+                m_peakDetectorsField.Add(CreatePeakDetector(null, i));
             }
             RegisterNestedObjectList(m_peakDetectorsField);
         }
@@ -457,7 +457,7 @@ namespace Agilent.LCDrivers.FractionCollector.BusinessObjects
             m_peakDetectorsField = new BindingListWithReadOnlyInterface<PeakDetectorDiagType, IPeakDetectorDiag>();
             for (int i = 0; i < ((FractionCollectorConfig)root.Configuration).PeakDetectors.Count; i++)
             {
-                m_peakDetectorsField.Add((PeakDetectorDiagType)CreatePeakDetector(null, i));
+                m_peakDetectorsField.Add(CreatePeakDetector(null, i));
             }
             RegisterNestedObjectList(m_peakDetectorsField);
         }
