@@ -80,7 +80,7 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess
                     case SwitchPositionEnum.INJECT:
                         // Inject depends on the installed head, so a 6-position head gives -6. The
                         // parser must read the same configuration to recognise it.
-                        switchMode = -((FlexCubeConfig)valveLeft.Root.Configuration).ValveHeadLeft.NumPositions;
+                        switchMode = -valveLeft.Root.Configuration.ValveHeadLeft.NumPositions;
                         break;
                     case SwitchPositionEnum.BYPASS:
                         switchMode = -2;
@@ -106,7 +106,7 @@ namespace Agilent.LCDrivers.FlexCube.ModuleAccess
                 switch (valveRight.PositionSwitchMode)
                 {
                     case SwitchPositionEnum.INJECT:
-                        switchMode = -((FlexCubeConfig)valveRight.Root.Configuration).ValveHeadRight.NumPositions;
+                        switchMode = -valveRight.Root.Configuration.ValveHeadRight.NumPositions;
                         break;
                     case SwitchPositionEnum.BYPASS:
                         switchMode = -2;
