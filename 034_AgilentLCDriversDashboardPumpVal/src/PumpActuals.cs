@@ -78,12 +78,12 @@ namespace Agilent.LCDrivers.Dashboard.PumpValveCluster
         // INotifyPropertyChanged; otherwise it throws.
         if (e.OldValue != null)
         {
-          ((System.ComponentModel.INotifyPropertyChanged)((ISimpleActual)e.OldValue)).PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Pressure_PropertyChanged);
+          ((ISimpleActual)e.OldValue).PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(Pressure_PropertyChanged);
         }
 
         if (e.NewValue != null)
         {
-          ((System.ComponentModel.INotifyPropertyChanged)((ISimpleActual)e.NewValue)).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Pressure_PropertyChanged);
+          ((ISimpleActual)e.NewValue).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Pressure_PropertyChanged);
         }
       }
     }
