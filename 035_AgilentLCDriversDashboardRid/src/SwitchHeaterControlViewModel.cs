@@ -22,7 +22,7 @@ namespace Agilent.LCDrivers.Dashboard.Rid
         {
             base.OnSetConfiguration(config, status);
 
-            ((INotifyPropertyChanged) status).PropertyChanged += (s, e) =>
+            status.PropertyChanged += (s, e) =>
             {
                 if (e.PropertyName == "HeaterOn")
                 {
