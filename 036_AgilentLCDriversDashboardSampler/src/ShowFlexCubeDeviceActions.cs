@@ -12,7 +12,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
         {
             base.OnInitializeItems(configBo, statusBo);
 
-            ((INotifyPropertyChanged)configBo.Config).PropertyChanged += (s, e) =>
+            configBo.Config.PropertyChanged += (s, e) =>
             {
                 Visibility = GetVisibility((SamplerConfig)configBo.Config);
             };

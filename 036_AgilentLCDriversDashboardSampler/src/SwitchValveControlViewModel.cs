@@ -24,7 +24,7 @@ namespace Agilent.LCDrivers.Dashboard.Sampler
             // The base class handles configuration first, and only then is the status subscription
             // added, so every later status change reaches the handler below.
             base.OnSetConfiguration(config, status);
-            ((INotifyPropertyChanged)status).PropertyChanged += (s, e) => OnUpdateStatus((ISamplerStatus)s, e);
+            status.PropertyChanged += (s, e) => OnUpdateStatus((ISamplerStatus)s, e);
         }
         #endregion
 
