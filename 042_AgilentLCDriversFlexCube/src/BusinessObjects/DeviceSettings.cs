@@ -315,7 +315,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
          Serializer.PumpOnForTimeSettingsType mySerObj = (Serializer.PumpOnForTimeSettingsType)serObj;
          // The value is assigned through the property, so a change notification fires when it
          // differs. It is not range-checked here, because OnValidate reports out-of-range values.
-         OnTime = (Int32)FromSerInt(mySerObj.OnTime);
+         OnTime = FromSerInt(mySerObj.OnTime);
       }
 
       protected override void OnCopyToSerializer(object serObj)

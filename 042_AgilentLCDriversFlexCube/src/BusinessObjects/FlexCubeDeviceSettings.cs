@@ -79,7 +79,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 			{
 				// Whether a valve exists comes from the configuration, not from the settings
 				// themselves.
-				return ((FlexCubeConfig)Configuration).ValveHeadLeftSpecified;
+				return Configuration.ValveHeadLeftSpecified;
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 		{
 			get
 			{
-				return ((FlexCubeConfig)Configuration).ValveHeadRightSpecified;
+				return Configuration.ValveHeadRightSpecified;
 			}
 		}
 		/// <summary>
@@ -168,7 +168,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 		{
 			get
 			{
-				return ((FlexCubeConfig)Configuration).IsPumpInstalled;
+				return Configuration.IsPumpInstalled;
 			}
 		}
 		/// <summary>

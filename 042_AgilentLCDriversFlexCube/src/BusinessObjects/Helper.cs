@@ -21,7 +21,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     {
       // Each MapEnum overload maps members by name. Any value without a case throws
       // ArgumentException, so a member added on either side needs a case in both directions.
-      switch ((Serializer.FlexCubeStatusPumpStateEnum)enumItem)
+      switch (enumItem)
       {
         case Serializer.FlexCubeStatusPumpStateEnum.On:
           return FlexCubeStatusPumpStateEnum.On;
@@ -91,7 +91,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <returns>PumpExecutionEnum equivalent value for enum item to map</returns>
     public static PumpExecutionEnum MapEnum(Serializer.PumpExecutionEnum enumItem)
     {
-      switch ((Serializer.PumpExecutionEnum)enumItem)
+      switch (enumItem)
       {
         // None is mapped explicitly, so "no execution" survives the round trip instead of
         // throwing.
@@ -135,7 +135,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <returns>PumpSwitchStateEnum equivalent value for enum item to map</returns>
     public static PumpSwitchStateEnum MapEnum(Serializer.PumpSwitchStateEnum enumItem)
     {
-      switch ((Serializer.PumpSwitchStateEnum)enumItem)
+      switch (enumItem)
       {
         case Serializer.PumpSwitchStateEnum.On:
           return PumpSwitchStateEnum.On;
@@ -186,7 +186,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <returns>FlexCubeStatusLockStateEnum equivalent value for enum item to map</returns>
     public static FlexCubeStatusLockStateEnum MapEnum(Serializer.FlexCubeStatusLockStateEnum enumItem)
     {
-      switch ((Serializer.FlexCubeStatusLockStateEnum)enumItem)
+      switch (enumItem)
       {
         case Serializer.FlexCubeStatusLockStateEnum.Locked:
           return FlexCubeStatusLockStateEnum.Locked;
@@ -205,7 +205,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <returns>FlexCubeDiagLockStateEnum equivalent value for enum item to map</returns>
     public static FlexCubeDiagLockStateEnum MapEnum(Serializer.FlexCubeDiagLockStateEnum enumItem)
     {
-      switch ((Serializer.FlexCubeDiagLockStateEnum)enumItem)
+      switch (enumItem)
       {
         case Serializer.FlexCubeDiagLockStateEnum.Locked:
           return FlexCubeDiagLockStateEnum.Locked;
@@ -262,7 +262,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <returns>TTSolventChannelEnum equivalent value for enum item to map</returns>
     public static TTSolventChannelEnum MapEnum(Serializer.TTSolventChannelEnum enumItem)
     {
-      switch ((Serializer.TTSolventChannelEnum)enumItem)
+      switch (enumItem)
       {
         case Serializer.TTSolventChannelEnum.Position1:
           return TTSolventChannelEnum.Position1;
@@ -300,7 +300,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
     /// <returns>FlexCubeDeviceSettingsSolventChannelEnum equivalent value for enum item to map</returns>
     public static FlexCubeDeviceSettingsSolventChannelEnum MapEnum(Serializer.FlexCubeDeviceSettingsSolventChannelEnum enumItem)
     {
-      switch ((Serializer.FlexCubeDeviceSettingsSolventChannelEnum)enumItem)
+      switch (enumItem)
       {
         case Serializer.FlexCubeDeviceSettingsSolventChannelEnum.Position1:
           return FlexCubeDeviceSettingsSolventChannelEnum.Position1;
@@ -460,7 +460,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
       {
         // Any value other than Position1 or Position2, such as an undefined integer cast to the
         // enum, throws ArgumentException.
-        switch ((TTSolventChannelEnum)enumItem)
+        switch (enumItem)
         {
           case TTSolventChannelEnum.Position1:
             return Serializer.FlexCubeDeviceSettingsSolventChannelEnum.Position1;
@@ -479,7 +479,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
       /// <returns>TTSolventChannelEnum equivalent value for enum item to map</returns>
       public static TTSolventChannelEnum MapEnum(Serializer.FlexCubeDeviceSettingsSolventChannelEnum enumItem)
       {
-        switch ((Serializer.FlexCubeDeviceSettingsSolventChannelEnum)enumItem)
+        switch (enumItem)
         {
           case Serializer.FlexCubeDeviceSettingsSolventChannelEnum.Position1:
             return TTSolventChannelEnum.Position1;
