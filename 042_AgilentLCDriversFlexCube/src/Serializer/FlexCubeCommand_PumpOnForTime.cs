@@ -255,7 +255,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Serializer.FlexCubeCommand_PumpOnForTime strSerObj = (Serializer.FlexCubeCommand_PumpOnForTime)serObj;
 
             // OnTime is required, so it is read without a Specified flag, unlike Flow below.
-            OnTime = (int)BusinessObject.FromSerInt(strSerObj.OnTime);
+            OnTime = BusinessObject.FromSerInt(strSerObj.OnTime);
             // FromSerDouble receives the serialized Specified flag together with the value.
             Flow = (double)BusinessObject.FromSerDouble(strSerObj.Flow, strSerObj.FlowSpecified);
             FlowSpecified = strSerObj.FlowSpecified;

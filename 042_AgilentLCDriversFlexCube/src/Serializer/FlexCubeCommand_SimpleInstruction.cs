@@ -92,7 +92,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 
             // The text goes through FromSerString both when read and when written, so loading and
             // saving treat it the same way.
-            Command = (string)BusinessObject.FromSerString(strSerObj.Command);
+            Command = BusinessObject.FromSerString(strSerObj.Command);
         }
 
         // Function to copy data to serializer object required by BusinessObject.ToSerObject().
@@ -104,7 +104,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
 
             Serializer.FlexCubeCommand_SimpleInstruction tgtSerObj = (Serializer.FlexCubeCommand_SimpleInstruction)serObj;
 
-            tgtSerObj.Command = (string)BusinessObject.FromSerString(Command);
+            tgtSerObj.Command = BusinessObject.FromSerString(Command);
         }
     }
 }

@@ -88,7 +88,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Serializer.FlexCubeCommand_SwitchLight strSerObj = (Serializer.FlexCubeCommand_SwitchLight)serObj;
 
             // State is copied straight across here, with no FromSer conversion.
-            this.State = (System.Boolean)strSerObj.State;
+            this.State = strSerObj.State;
         }
 
         // Function to copy data to serializer object required by BusinessObject.ToSerObject().
@@ -101,7 +101,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Serializer.FlexCubeCommand_SwitchLight tgtSerObj = (Serializer.FlexCubeCommand_SwitchLight)serObj;
 
             // Written unconditionally; a light command always carries its state.
-            tgtSerObj.State = (System.Boolean)this.State;
+            tgtSerObj.State = this.State;
         }
     }
 }

@@ -89,7 +89,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Serializer.FlexCubeCommand_SwitchPump strSerObj = (Serializer.FlexCubeCommand_SwitchPump)serObj;
 
             // Unlike the light command, the state goes through FromSerBool before it is assigned.
-            this.State = (System.Boolean)BusinessObject.FromSerBool(strSerObj.State);
+            this.State = BusinessObject.FromSerBool(strSerObj.State);
         }
 
         // Function to copy data to serializer object required by BusinessObject.ToSerObject().

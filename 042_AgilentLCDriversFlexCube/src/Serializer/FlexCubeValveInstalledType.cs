@@ -278,7 +278,7 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             Serializer.FlexCubeValveInstalledType strSerObj = (Serializer.FlexCubeValveInstalledType)serObj;
             
             // common valve data
-            HeadID = (string)BusinessObject.FromSerString(strSerObj.HeadID);
+            HeadID = BusinessObject.FromSerString(strSerObj.HeadID);
 
             // HeadID is set first, so the Specified flags already match the new head before any
             // generic value is read.
@@ -287,9 +287,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
                 // Infrastructure data: a generic value is read only when its serialized flag is
                 // set; otherwise the current value is kept.
                 if(strSerObj.GenericValveNumPositionsSpecified)
-                    this.GenericValveNumPositions = (int)BusinessObject.FromSerInt(strSerObj.GenericValveNumPositions, strSerObj.GenericValveNumPositionsSpecified);
+                    this.GenericValveNumPositions = BusinessObject.FromSerInt(strSerObj.GenericValveNumPositions, strSerObj.GenericValveNumPositionsSpecified);
                 if(strSerObj.GenericValveNumPortsSpecified)
-                    this.GenericValveNumPorts = (int)BusinessObject.FromSerInt(strSerObj.GenericValveNumPorts, strSerObj.GenericValveNumPortsSpecified);
+                    this.GenericValveNumPorts = BusinessObject.FromSerInt(strSerObj.GenericValveNumPorts, strSerObj.GenericValveNumPortsSpecified);
                 if(strSerObj.GenericValveMaxPressureSpecified)
                     this.GenericValveMaxPressure = (double)BusinessObject.FromSerDouble(strSerObj.GenericValveMaxPressure, strSerObj.GenericValveMaxPressureSpecified);
                 
@@ -299,9 +299,9 @@ namespace Agilent.LCDrivers.FlexCube.BusinessObjects
             }
 
             // lab configuration specified
-            this.GenericValveNumPositions = (int)BusinessObject.FromSerInt(strSerObj.GenericValveNumPositions, strSerObj.GenericValveNumPositionsSpecified, ((FlexCubeValveInstalledType)Default).GenericValveNumPositions, GenericValveNumPortsSpecified);
+            this.GenericValveNumPositions = BusinessObject.FromSerInt(strSerObj.GenericValveNumPositions, strSerObj.GenericValveNumPositionsSpecified, ((FlexCubeValveInstalledType)Default).GenericValveNumPositions, GenericValveNumPortsSpecified);
             // Default must be a FlexCubeValveInstalledType, or this cast throws.
-            this.GenericValveNumPorts = (int)BusinessObject.FromSerInt(strSerObj.GenericValveNumPorts, strSerObj.GenericValveNumPortsSpecified, ((FlexCubeValveInstalledType)Default).GenericValveNumPorts, GenericValveNumPortsSpecified);
+            this.GenericValveNumPorts = BusinessObject.FromSerInt(strSerObj.GenericValveNumPorts, strSerObj.GenericValveNumPortsSpecified, ((FlexCubeValveInstalledType)Default).GenericValveNumPorts, GenericValveNumPortsSpecified);
             this.GenericValveMaxPressure = (double)BusinessObject.FromSerDouble(strSerObj.GenericValveMaxPressure, strSerObj.GenericValveMaxPressureSpecified, ((FlexCubeValveInstalledType)Default).GenericValveMaxPressure, GenericValveMaxPressureSpecified);
             
         }
