@@ -107,13 +107,6 @@ namespace Agilent.ChemStation.Util.Containermigration
                 return false;
             }
 
-            // An existing folder is rejected so a result set never overwrites another.
-            if (System.IO.Directory.Exists(CompleteDestinationPath))
-            {
-                errorMessage = Properties.Resources.MsgDestExists;
-                return false;
-            }
-
             char[] invalidFilenameChars = System.IO.Path.GetInvalidFileNameChars();
 
             if (mDestinationFolder.IndexOfAny(invalidFilenameChars) != -1)
@@ -122,6 +115,13 @@ namespace Agilent.ChemStation.Util.Containermigration
                 // with the field emptied.
                 DestinationFolder = string.Empty;
                 errorMessage = Properties.Resources.MsgDestinationName;
+                return false;
+            }
+
+            // An existing folder is rejected so a result set never overwrites another.
+            if (System.IO.Directory.Exists(CompleteDestinationPath))
+            {
+                errorMessage = Properties.Resources.MsgDestExists;
                 return false;
             }
 
