@@ -90,10 +90,10 @@ namespace Agilent.ChemStation.Util.Containermigration
                 {
                     textBoxMethod.Text = mModel.MethodName;
                 }
-                labelCompletePath.Text = mModel.CompleteDestinationPath;
                 string message = string.Empty;
                 mModel.ValidateDestination(ref message, true);
                 errorProvider.SetError(textBoxDestination, message);
+                labelCompletePath.Text = mModel.CompleteDestinationPath;
             }
             finally
             {
