@@ -377,9 +377,9 @@ namespace Agilent.Shared.CustomEnterpriseLogging
         props["priority"] = "20";
         props["portName"] = IPC_PORT_NAME;
         props["secure"] = "false";
-        props["typeFilterLevel"] = "Full";
+        props["typeFilterLevel"] = "Low";
 
-        serverProv.TypeFilterLevel = TypeFilterLevel.Full;
+        serverProv.TypeFilterLevel = TypeFilterLevel.Low;
 
         m_Channel = new IpcChannel(props, clientProv, serverProv);
         ChannelServices.RegisterChannel(m_Channel, false);
