@@ -256,6 +256,34 @@ namespace Dialogs.Tests
         }
 
         [Fact]
+        public async Task SeqOutputDialogWithTwoInjectorsSavesTheSummaryWithoutFileOutput()
+        {
+            var output = CoreFixture.Register("_sequence").obj(1).tab("SeqOutput");
+            var injectors = CoreFixture.Register("_config").obj(1).tab("Features").hdr("MaxInjectors");
+            injectors.Value = 2;
+            try
+            {
+                var run = core.ExecuteAsync("SeqOutputDialog");
+
+                var dialog = CoreFixture.WaitForForm("DlgSeqOutput");
+                CoreFixture.On(dialog, () =>
+                {
+                    CoreFixture.Find<CheckBox>(dialog, "cBPrintSeqSumReport").Checked = true;
+                    CoreFixture.Find<Button>(dialog, "btOk").PerformClick();
+                });
+
+                // The signal file names are empty, but without file output they are not used.
+                Assert.True(await CoreFixture.Done(run));
+                Assert.Equal((short)1, output.hdr("SeqSumReport").Value);
+            }
+            finally
+            {
+                injectors.Value = 1;
+                output.hdr("SeqSumReport").Value = (short)0;
+            }
+        }
+
+        [Fact]
         public async Task SeqPartialDialogMarksTheChosenLines()
         {
             var lines = new Tab("PartialSequence");

@@ -432,7 +432,7 @@ namespace Agilent.ChemStation.UI.Dialogs
                             allOK = 0;
                     }
 
-                    if (m_Maxinjectors == 2)
+                    if (cbSOFile.Checked && m_Maxinjectors == 2)
                     {
                         if (tbSignal2.Text.Contains("\"") || Proxy.ExecuteNumFunction("IsValidFileName (\"" + tbSignal2.Text + "\", 1)") == 0)
                             allOK = 0;
