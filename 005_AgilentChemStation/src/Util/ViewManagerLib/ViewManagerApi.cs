@@ -114,9 +114,9 @@ namespace Agilent.ChemStation.Util.ViewManagerLib
             IntPtr hWTopWindow/* was UINT */,
             int iSetGetActionID,
             int iWindowNr,
-            ref RECT lpWndTopClient,/* was HWND */
-            IntPtr lpWndInTopClientCoord,/* was IntPtr */
-            IntPtr lpdRelPos/* was double* */);
+            IntPtr lpWndTopClient,/* was HWND */
+            ref RECT lpWndInTopClientCoord,
+            ref double lpdRelPos/* was double* */);
 
 
         // WINHPVIEW01_API BOOL  VwmSetMoveNotificationMsg(HWND hWTopWindow, int iWindowNr, HANDLE hWndOfWindowNr, UINT msgPositionChange);
