@@ -361,11 +361,10 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
         private void ReadValveTagInfo(ILCValveTagInfo lCValveTagInfo)
         {
             LCReplyData reply = Send("VLVI:DUMP?");
-            // The reply is dereferenced without a null check here, unlike the other Send calls in
-            // this class.
-            if (!reply.IsAcceptedCommand)
+            // A missing reply is logged and skipped like a rejected one.
+            if (reply == null || !reply.IsAcceptedCommand)
             {
-                Agilent.Shared.CustomEnterpriseLogging.CustomLogger.AddDebugLog(string.Format("Failed to read valve tag info. Reply: {0}", reply.UnParsed), Agilent.Shared.CustomEnterpriseLogging.LoggingPriorities.HIGH);
+                Agilent.Shared.CustomEnterpriseLogging.CustomLogger.AddDebugLog(string.Format("Failed to read valve tag info. Reply: {0}", reply == null ? null : reply.UnParsed), Agilent.Shared.CustomEnterpriseLogging.LoggingPriorities.HIGH);
                 return;
             }
             // The dump must have exactly eight comma-separated fields. The third and the last two
@@ -649,9 +648,9 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
                 LCReplyData reply = Send("PRTP?");
                 // The partner list is taken from between the first pair of double quotes in the
                 // raw reply. With no quote there is only one token and no partner command is sent
-                // at all. The reply is used without a null or acceptance check, unlike the other
-                // queries.
-                string[] tokens = reply.UnParsed.Split('"');
+                // at all, nor with no reply. The reply is used without an acceptance check, unlike
+                // the other queries.
+                string[] tokens = reply != null ? reply.UnParsed.Split('"') : new string[0];
                 if (tokens.Length > 1)
                 {
                     // Partners may be separated by ';' or ','. Empty tokens are ignored by
