@@ -59,10 +59,9 @@ namespace Agilent.LCDrivers.ColumnComp.ModuleAccess
 
             // check not_ready_temp
             ColumnCompConfig config = TemperatureControl.Root.Configuration as ColumnCompConfig;
-            // The limits and the defaults are both taken from LowerLimit, so the same reference
-            // supplies the threshold and the reset value.
+            // The threshold is taken from LowerLimit and the reset value from Default.
             ColumnCompTemperatureControlType LimitsTemperatureControl = TemperatureControl.LowerLimit as ColumnCompTemperatureControlType;
-            ColumnCompTemperatureControlType DefaultTemperatureControl = TemperatureControl.LowerLimit as ColumnCompTemperatureControlType;
+            ColumnCompTemperatureControlType DefaultTemperatureControl = TemperatureControl.Default as ColumnCompTemperatureControlType;
 
             if (config.DeviceCapability.SupportedColumnCompCapabilities.IsNotReadyLimitSupported)
             {

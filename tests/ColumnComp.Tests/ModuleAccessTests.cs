@@ -79,6 +79,18 @@ namespace ColumnComp.Tests
         }
 
         [Fact]
+        public void ReadsAnOffNotReadyLimitWithTheDefaultValue()
+        {
+            using (var instrument = new ColumnCompInstrument("tcc-notready", "DE16000005"))
+            {
+                var method = (ColumnCompMethod)instrument.Access.GetDeviceMethod();
+
+                Assert.False(method.LeftTemperatureControl.NotReadyLimit.NotReadyLimitOn);
+                Assert.Equal(0.8, method.LeftTemperatureControl.NotReadyLimit.NotReadyLimitValue);
+            }
+        }
+
+        [Fact]
         public void SwitchesThermostatAndValve()
         {
             using (var instrument = new ColumnCompInstrument("tcc-commands", "DE16000004"))
