@@ -83,9 +83,9 @@ namespace Agilent.LCDrivers.ColumnCompCluster.ModuleAccess
                 return;
             }
 
-            // A report equal to the current combined position is not stored, so that module's
-            // single entry keeps its older value.
-            if (this.mCombinedValvePosition != columnValvePosition)
+            // A report equal both to the current combined position and to that module's single
+            // entry changes nothing.
+            if (this.mCombinedValvePosition != columnValvePosition || mSingleValvePositions[moduleIdentifier] != columnValvePosition)
             {
                 mSingleValvePositions[moduleIdentifier] = columnValvePosition;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LabDeviceToolkit.IO;
 using Agilent.LCDrivers.ColumnCompCluster.BusinessObjects;
@@ -77,6 +78,26 @@ namespace ColumnComp.Tests
                 new CommonCommand_UpdateDeviceSettingsType(m_configBO.Config) { DeviceSettings = settingsBO.SerializeCurrentSettings() });
 
             Assert.Equal("RA 0000 THON 1", Access.Execute("THON?"));
+        }
+
+        [Fact]
+        public void CombinedValvePositionKeepsAModuleThatTurnsBack()
+        {
+            Type type = typeof(ColumnCompClusterModuleAccess).Assembly.GetType("Agilent.LCDrivers.ColumnCompCluster.ModuleAccess.CombinedValvePosition");
+            object combined = Activator.CreateInstance(type, true);
+            Action<string, object[]> call = (name, args) => type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combined, args);
+            call("Add", new object[] { "inlet", ModuleRoleEnum.Inlet });
+            call("Add", new object[] { "outlet", ModuleRoleEnum.Outlet });
+
+            // Both at position 2; the inlet turns to 3 and back to 2, then the outlet alone turns to 3.
+            Action<string, ValvePositionEnum> report = (module, position) => call("UpdateCombinedValvePosition", new object[] { module, position });
+            report("inlet", ValvePositionEnum.ValvePos_2);
+            report("outlet", ValvePositionEnum.ValvePos_2);
+            report("inlet", ValvePositionEnum.ValvePos_3);
+            report("inlet", ValvePositionEnum.ValvePos_2);
+            report("outlet", ValvePositionEnum.ValvePos_3);
+
+            Assert.Equal(ValvePositionEnum.ValvePos_2, type.GetProperty("ValvePosition", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combined, null));
         }
     }
 }
