@@ -301,10 +301,11 @@ namespace Agilent.DriverBase.DriverBaseBO {
                 // retrieve an object ID of the object
                 propObjIDUpdatedObj = elTypeUpdatedObj.GetProperty(OBJECT_ID);
 
-                // The decision is made per updated element. If an updated element has an ObjectID,
+                // The decision is made per updated element. If an updated element has an ObjectID
+                // and a collection validation attribute (the ID matching modes of CompareObjects),
                 // every initial element must also expose a non-null ObjectID, or GetValue or
                 // ToString below throws.
-                if (propObjIDUpdatedObj != null) {
+                if (propObjIDUpdatedObj != null && (AttributeHelper.HasCollectionValidationAttribute(updatedObj[i]) || AttributeHelper.HasSortedCollectionValidationAttribute(updatedObj[i]))) {
                     // if the object used the object ID scheme, the object must have an object ID entry
                     idUpdatedObj = propObjIDUpdatedObj.GetValue(updatedObj[i], null);
 
@@ -334,7 +335,7 @@ namespace Agilent.DriverBase.DriverBaseBO {
                     }
                 }
                 else {
-                    // object doesn't use the object ID scheme
+                    // object isn't matched by the object ID scheme - by position, as in CompareObjects
                     if (i > initialObj.Count - 1) {
                         // too many elemtns have been beend inserted newly
                         InsertAddElementEntry(auditTrailList, AppendNameToPath("[]", path), updatedObj[i], i);
