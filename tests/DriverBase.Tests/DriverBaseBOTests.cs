@@ -79,6 +79,18 @@ namespace DriverBase.Tests
         }
 
         [Fact]
+        public void AuditTrailHelper_ReportsAReplacedPositionalEntryOnce_AsAChange()
+        {
+            var before = new TestListMethod();
+            before.Entries.Add(new TestEntry { ObjectID = "a", Value = 1 });
+            var after = new TestListMethod();
+            after.Entries.Add(new TestEntry { ObjectID = "b", Value = 2 });
+
+            AuditTrailEntryType entry = Assert.Single(AuditTrailHelper.CompareObjects(before, after));
+            Assert.Equal(OperationEnum.Changed, entry.Operation);
+        }
+
+        [Fact]
         public void UnitConversion_ConvertsWithinAUnitFamily_AndRefusesAcrossFamilies()
         {
             Assert.Equal(14.50377, (double)UnitConversion.ConvertUnitValue(UnitEnum.Pressure_bar, UnitEnum.Pressure_psi, 1.0), 4);

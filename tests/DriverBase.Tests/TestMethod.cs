@@ -115,4 +115,16 @@ namespace DriverBase.Tests
             return m_excluded.Contains(obj);
         }
     }
+
+    /// <summary>A list entry that carries an ObjectID but no collection validation attribute, so it is matched by position.</summary>
+    public class TestEntry
+    {
+        public string ObjectID { get; set; }
+        public int Value { get; set; }
+    }
+
+    public class TestListMethod : TestMethod
+    {
+        public List<TestEntry> Entries { get; set; } = new List<TestEntry>();
+    }
 }

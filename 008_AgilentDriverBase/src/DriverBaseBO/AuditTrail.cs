@@ -367,7 +367,7 @@ namespace Agilent.DriverBase.DriverBaseBO
                 founded = false;
                 objtypeinitial = updatedObj[i].GetType();
                 propertyIDInfoinitial = objtypeinitial.GetProperty("ObjectID");
-                if (propertyIDInfoinitial != null)
+                if (propertyIDInfoinitial != null && (AttributeHelper.HasCollectionValidationAttribute(updatedObj[i]) || AttributeHelper.HasSortedCollectionValidationAttribute(updatedObj[i])))
                 {
                     collentryobjectIDinitial = propertyIDInfoinitial.GetValue(updatedObj[i], null);
                     for (int j = 0; j < initialObj.Count; j++)
@@ -392,7 +392,8 @@ namespace Agilent.DriverBase.DriverBaseBO
                 }
                 else
                 {
-                    // Entries without an ObjectID are matched by position only. Any index past the
+                    // Entries without an ObjectID, or without a collection validation attribute, are
+                    // matched by position only, as in CompareObjects. Any index past the
                     // end of the initial list counts as added; for example, initial Count 3 and
                     // updated Count 5 give adds at indices 3 and 4.
                     if (i > initialObj.Count - 1)
