@@ -139,14 +139,14 @@ this.DownloadBottleFillingOn = true;
             WasteBottleType source = (WasteBottleType) src;
 			
 			//
-			// Copy DownloadBottleFillingOn
-			//
-			this.DownloadBottleFillingOn = source.DownloadBottleFillingOn;
-			
-			//
 			// Copy BottleFilling
 			//
 			this.BottleFilling = source.BottleFilling;
+			
+			//
+			// Copy DownloadBottleFillingOn (after BottleFilling, so the source's flag wins over the forced true)
+			//
+			this.DownloadBottleFillingOn = source.DownloadBottleFillingOn;
 			
 			//
 			// Copy BottleMaxFilling
@@ -195,10 +195,10 @@ this.DownloadBottleFillingOn = true;
 			base.OnCopyFromSerializer(serObj);
 			Serializer.WasteBottleType theSerObj = (Serializer.WasteBottleType) serObj;
 
-			// The same ordering applies here: the stored flag is read first, then a differing
-			// stored fill level forces it to true.
-			this.DownloadBottleFillingOn = BusinessObject.FromSerBool((System.Boolean) theSerObj.DownloadBottleFillingOn);
+			// The same ordering applies here: the stored flag is read after the fill level, so it
+			// wins over the true a differing stored fill level forces.
 			this.BottleFilling = BusinessObject.FromSerDouble((System.Double) theSerObj.BottleFilling);
+			this.DownloadBottleFillingOn = BusinessObject.FromSerBool((System.Boolean) theSerObj.DownloadBottleFillingOn);
 			this.BottleMaxFilling = BusinessObject.FromSerDouble((System.Double) theSerObj.BottleMaxFilling);
 		}
 
