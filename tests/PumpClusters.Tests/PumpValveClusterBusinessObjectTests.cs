@@ -112,6 +112,20 @@ namespace PumpClusters.Tests
         }
 
         [Fact]
+        public void CopiedWasteBottleKeepsItsDownloadFlag()
+        {
+            var settingsBO = (PumpValveClusterDeviceSettingsBO)((IDeviceSettingsBOService)Services.Service).Create(PumpValveCluster.CreateConfigBO(true));
+            settingsBO.DeviceSettings.WasteBottle.BottleFilling = 3;
+            settingsBO.DeviceSettings.WasteBottle.DownloadBottleFillingOn = false;
+
+            var copyBO = (PumpValveClusterDeviceSettingsBO)((IDeviceSettingsBOService)Services.Service).Create(PumpValveCluster.CreateConfigBO(true));
+            copyBO.DeviceSettings.CopyFrom(settingsBO.DeviceSettings);
+
+            Assert.Equal(3, copyBO.DeviceSettings.WasteBottle.BottleFilling);
+            Assert.False(copyBO.DeviceSettings.WasteBottle.DownloadBottleFillingOn);
+        }
+
+        [Fact]
         public void DiagXmlIsReadAndWritten()
         {
             var diagBO = (PumpValveClusterDiagBO)((IDiagBOService)Services.Service).Create(PumpValveCluster.CreateConfigBO(true));

@@ -236,11 +236,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             
             WasteBottleType business = (WasteBottleType)src;
 
-            // The flag is copied before BottleFilling. If the filling differs, that setter turns
-            // the flag on again, so the copy can end with the flag set even when the source had it
-            // cleared.
-            this.DownloadBottleFillingOn = business.DownloadBottleFillingOn;
+            // The flag is copied after BottleFilling, so the source's flag wins over the true that
+            // setting BottleFilling may have forced.
 			this.BottleFilling = business.BottleFilling;
+            this.DownloadBottleFillingOn = business.DownloadBottleFillingOn;
 			this.BottleMaxFilling = business.BottleMaxFilling;
 			this.BottleFilling_FormatString = business.BottleFilling_FormatString;
 			this.BottleFilling_InputMask = business.BottleFilling_InputMask;
@@ -260,9 +259,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
 			Serializer.WasteBottleType ser = (Serializer.WasteBottleType)serObj;
 
-            // Same order as OnCopyFrom: a changed BottleFilling turns the loaded flag back on.
-            this.DownloadBottleFillingOn = FromSerBool(ser.DownloadBottleFillingOn);
+            // Same order as OnCopyFrom: the loaded flag wins over the true a changed BottleFilling forced.
 			this.BottleFilling = FromSerDouble(ser.BottleFilling);
+            this.DownloadBottleFillingOn = FromSerBool(ser.DownloadBottleFillingOn);
 			this.BottleMaxFilling = FromSerDouble(ser.BottleMaxFilling);
 
 		}
