@@ -44,8 +44,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         #region IRCProcessDeviceGroupRuntime
 
         /// <summary>
-        /// Always reports the method's stop time, never the value stored by SetDeviceRuntime. The
-        /// StopTime object must be non-null here, unlike in SpecifiedRuntime.
+        /// Always reports the method's stop time, never the value stored by SetDeviceRuntime. A
+        /// missing StopTime object reports 0, as in SpecifiedRuntime.
         /// </summary>
         void IRCProcessDeviceGroupRuntime.GetDeviceRuntime(out double deviceRuntime,
             out string manufacturerDeviceGroupID)
@@ -54,7 +54,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
             using (new LockedReadAccess(DataLock))
             {
-                if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
+                if (MethodBO.Method.StopTime != null &&
+                    MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
                     deviceRuntime = MethodBO.Method.StopTime.StopTimeValue * 60.0; // convert from Min. to Sec.
                 else
                     deviceRuntime = 0;
@@ -69,7 +70,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             using (new LockedWriteAccess(DataLock))
             {
-                if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
+                if (MethodBO.Method.StopTime != null &&
+                    MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
                     m_specifiedRuntime = MethodBO.Method.StopTime.StopTimeValue * 60.0; // convert from Min. to Sec.
                 else
                     m_specifiedRuntime = deviceRuntime;
