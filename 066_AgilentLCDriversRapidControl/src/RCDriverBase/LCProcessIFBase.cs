@@ -49,7 +49,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     }
 
     /// <summary>
-    /// Unlike SpecifiedRuntime, this does not check for a missing stop time.
+    /// As in SpecifiedRuntime, a missing stop time reports 0.
     /// </summary>
     void IRCProcessDeviceGroupRuntime.GetDeviceRuntime(out double deviceRuntime, out string manufacturerDeviceGroupID)
     {
@@ -57,7 +57,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
       manufacturerDeviceGroupID = "AgilentLC";
       using (new LockedReadAccess(DataLock))
       {
-        if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
+        if (MethodBO.Method.StopTime != null &&
+            MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
         {
           deviceRuntime = MethodBO.Method.StopTime.StopTimeValue * 60;
         }
@@ -73,7 +74,8 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
       using (new LockedWriteAccess(DataLock))
       {
         // In all-modules stop mode the method's stop time wins and the value passed in is ignored.
-        if (MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
+        if (MethodBO.Method.StopTime != null &&
+            MethodBO.Method.StopTime.StopTimeMode == StopTimeModeEnum.StopTime_Set)
         {
           m_specifiedRuntime = MethodBO.Method.StopTime.StopTimeValue * 60;
         }
