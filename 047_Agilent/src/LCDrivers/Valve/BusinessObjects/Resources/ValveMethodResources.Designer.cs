@@ -296,7 +296,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Increase.
+        ///   Looks up a localized string similar to Decrease.
         /// </summary>
         internal static string Enum_SwitchPositionEnum_DecreasePos {
             get {
@@ -305,7 +305,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Decrease.
+        ///   Looks up a localized string similar to Increase.
         /// </summary>
         internal static string Enum_SwitchPositionEnum_IncreasePos {
             get {
