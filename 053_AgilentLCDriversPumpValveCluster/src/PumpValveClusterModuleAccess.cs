@@ -823,6 +823,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             {
                 pvcDeviceSettings.WasteBottle.BottleFilling = subDeviceSettings.WasteBottle.BottleFilling;
                 pvcDeviceSettings.WasteBottle.BottleMaxFilling = subDeviceSettings.WasteBottle.BottleMaxFilling;
+                // After BottleFilling, whose setter turns the flag on: the uploaded flag wins.
+                pvcDeviceSettings.WasteBottle.DownloadBottleFillingOn = subDeviceSettings.WasteBottle.DownloadBottleFillingOn;
             }
 
             if (pvcDeviceSettings.WasteBottleLimitErrorOnSpecified)
