@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Agilent.DriverBase.DriverBaseBO;
@@ -94,6 +95,23 @@ namespace FldElsd.Tests
             var errors = methodBO.IsMethodConsistent(method);
             Assert.Contains(errors, e => e.Name == "Temperature");
             Assert.Contains(errors, e => e.Name == "Gain");
+        }
+
+        /// <summary>
+        /// Firmware 14 allows the fast sample times: the configuration check keeps the base
+        /// result, so the method stays consistent (the ELSD driver downloads only such a method).
+        /// </summary>
+        [Fact]
+        public void FastSampleTimeWithFirmware14StaysConsistent()
+        {
+            ElsdConfigBO configBO = ElsdBo.Config();
+            configBO.Config.FirmwareVersion = "14";
+            ElsdMethod method = ElsdBo.Method(configBO).Method;
+            method.SampleTime = SampleTimeEnumType.Item17_ms_1_60_Hz;
+            var errors = new List<BOValidationError>();
+
+            Assert.Equal(ResolutionEnum.Consistent, method.IsConsistentWithConfig(errors));
+            Assert.Empty(errors);
         }
 
         [Fact]

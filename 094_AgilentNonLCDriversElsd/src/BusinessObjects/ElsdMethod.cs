@@ -805,11 +805,7 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
                     // version with extra characters. This matches the "14" case in
                     // GetSampleTimeEnumTypeStringList, so the editor never offers a rate that this
                     // check would reject.
-                    if (("14").Equals(this.Configuration.FirmwareVersion))
-                    {
-                        resolution = ResolutionEnum.Resolved;
-                    }
-                    else
+                    if (!("14").Equals(this.Configuration.FirmwareVersion))
                     {
                         // The message quotes the 3000 ms and 33 ms entries as the allowed range.
                         // That range is the slowest and fastest entry of the default list offered
