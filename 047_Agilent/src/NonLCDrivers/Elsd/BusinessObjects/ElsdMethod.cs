@@ -1105,16 +1105,8 @@ namespace Agilent.NonLCDrivers.Elsd.BusinessObjects
 					// version is exactly the string "14", matching the list built for the editor.
 					// The comparison is ordinal and exact, so "14.0" or " 14" is treated as any
 					// other version. A null firmware version is not equal to "14" and takes the
-					// error branch.
-					if ("14".Equals(Configuration.FirmwareVersion))
-					{
-						// A passing fast sample time overwrites whatever result the base check
-						// returned, so an inconsistency reported by the base class is replaced by
-						// Consistent in this case.
-						res = ResolutionEnum.Consistent;
-					}
-
-					else
+					// error branch. A passing fast sample time keeps the base check's result.
+					if (!"14".Equals(Configuration.FirmwareVersion))
 					{
 						// The message names the sample time property and gives the slowest and
 						// fastest entries offered to every firmware, 3000 ms and 33 ms, as the
