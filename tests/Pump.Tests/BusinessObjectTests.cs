@@ -140,6 +140,25 @@ namespace Pump.Tests
         }
 
         [Fact]
+        public void SolventBlendingImportedAgainDropsALeftOutSolvent()
+        {
+            string first = System.IO.Path.GetTempFileName(), second = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(first, "<SolventBlendingImport schemaVersion=\"1.0.0\"><Solvents><Solvent_A><Name>Water</Name><Percentage>60</Percentage></Solvent_A>"
+                + "<Solvent_B><Name>Methanol</Name><Percentage>40</Percentage></Solvent_B></Solvents></SolventBlendingImport>");
+            System.IO.File.WriteAllText(second, "<SolventBlendingImport schemaVersion=\"1.0.0\"><Solvents><Solvent_A><Name>Water</Name><Percentage>100</Percentage></Solvent_A></Solvents></SolventBlendingImport>");
+            var importBO = new SolventBlendingImportBO();
+
+            importBO.Import(first);
+            Assert.True(importBO.SolventBlendingImport.Solvents.Solvent_BSpecified);
+            importBO.Import(second);
+
+            Assert.Equal(100, importBO.SolventBlendingImport.Solvents.Solvent_A.Percentage);
+            Assert.False(importBO.SolventBlendingImport.Solvents.Solvent_BSpecified);
+            System.IO.File.Delete(first);
+            System.IO.File.Delete(second);
+        }
+
+        [Fact]
         public void DiagXmlIsReadAndWritten()
         {
             var diagBO = (PumpDiagBO)((IDiagBOService)Services.Service).Create(Pump.CreateConfigBO());

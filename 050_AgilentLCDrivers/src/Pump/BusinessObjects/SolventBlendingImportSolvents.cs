@@ -97,8 +97,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// </summary>
     public bool Solvent_ASpecified
     {
-      // The Specified flags start false and are only ever set true in this class. A solvent
-      // already marked present stays marked even when a later source leaves it out.
+      // The Specified flags start false. Reading a source sets each flag to whether the source
+      // holds the solvent; copying sets only the flags of the solvents the source marks present.
       get { return m_bSolvent_ASpecified; }
       private set
       {
@@ -179,30 +179,30 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     {
       base.OnCopyFromSerializer(serObj);
       Agilent.LCDrivers.SolventBlendingImport.Serializer.SolventBlendingImportSolvents ser = (Agilent.LCDrivers.SolventBlendingImport.Serializer.SolventBlendingImportSolvents)serObj;
-      // A null element in the serializer means the solvent is absent from the document. The
-      // existing solvent object and its flag are then left unchanged, not cleared.
+      // A null element in the serializer means the solvent is absent from the document. Its flag
+      // is then cleared; the solvent object keeps its values.
       if (ser.Solvent_A != null)
       {
         // The property is typed as the interface, so this cast to SolventType relies on the
         // backing field always holding a SolventType.
         BusinessObject.FromSerObject((SolventType)Solvent_A, ser.Solvent_A);
-        Solvent_ASpecified = true;
       }
+      Solvent_ASpecified = (ser.Solvent_A != null);
       if (ser.Solvent_B != null)
       {
         BusinessObject.FromSerObject((SolventType)Solvent_B, ser.Solvent_B);
-        Solvent_BSpecified = true;
       }
+      Solvent_BSpecified = (ser.Solvent_B != null);
       if (ser.Solvent_C != null)
       {
         BusinessObject.FromSerObject((SolventType)Solvent_C, ser.Solvent_C);
-        Solvent_CSpecified = true;
       }
+      Solvent_CSpecified = (ser.Solvent_C != null);
       if (ser.Solvent_D != null)
       {
         BusinessObject.FromSerObject((SolventType)Solvent_D, ser.Solvent_D);
-        Solvent_DSpecified = true;
       }
+      Solvent_DSpecified = (ser.Solvent_D != null);
     }
     #endregion // serializer methods
 
