@@ -105,9 +105,8 @@ namespace Agilent.LCDrivers.SolventBlendingImport.BusinessObjects
       return new Agilent.LCDrivers.SolventBlendingImport.Serializer.SolventBlendingImportSolvents();
     }
     /// <summary>
-    /// A missing solvent leaves both its object and its flag untouched. Reloading onto a used
-    /// object therefore keeps earlier solvents marked as specified; flags here can only change from
-    /// false to true.
+    /// A missing solvent clears its flag and leaves its object untouched, so reloading onto a used
+    /// object marks only the solvents of the new source as specified.
     /// </summary>
     protected override void OnCopyFromSerializer(System.Object serObj)
     {
@@ -117,23 +116,23 @@ namespace Agilent.LCDrivers.SolventBlendingImport.BusinessObjects
        if (null != cfg.Solvent_A)
        {
          BusinessObject.FromSerObject((SolventType)Solvent_A, cfg.Solvent_A);
-         Solvent_ASpecified = true;
        }
+       Solvent_ASpecified = (null != cfg.Solvent_A);
        if (null != cfg.Solvent_B)
        {
          BusinessObject.FromSerObject((SolventType)Solvent_B, cfg.Solvent_B);
-         Solvent_BSpecified = true;
        }
+       Solvent_BSpecified = (null != cfg.Solvent_B);
        if (null != cfg.Solvent_C)
        {
          BusinessObject.FromSerObject((SolventType)Solvent_C, cfg.Solvent_C);
-         Solvent_CSpecified = true;
        }
+       Solvent_CSpecified = (null != cfg.Solvent_C);
        if (null != cfg.Solvent_D)
        {
          BusinessObject.FromSerObject((SolventType)Solvent_D,cfg.Solvent_D);
-         Solvent_DSpecified = true;
        }
+       Solvent_DSpecified = (null != cfg.Solvent_D);
        
     }
     
