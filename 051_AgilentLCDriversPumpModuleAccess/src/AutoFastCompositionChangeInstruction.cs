@@ -16,10 +16,10 @@ namespace Agilent.LCDrivers.Pump.ModuleAccess
     class AutoFastCompositionChangeInstruction : ComplexInstructionsBase<PumpMethod>
     {
         #region CONSTANTS
-        private const string AutoFastCompositionChangeInstr = "AFCC ";
+        private const string AutoFastCompositionChangeInstr = "AFCC";
         /// <summary>
-        /// The format string holds two spaces after the keyword, unlike the lookup key, which has
-        /// one trailing space.
+        /// The format string holds two spaces after the keyword; the lookup key is the bare keyword,
+        /// as the reply parser trims the command names.
         /// </summary>
         private const string AutoFastCompositionChangeFormatString = "AFCC  {0}";
         #endregion CONSTANTS
