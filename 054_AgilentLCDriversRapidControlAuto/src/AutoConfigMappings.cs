@@ -56,9 +56,10 @@ namespace Agilent.LCDrivers.RapidControl.AutoConfiguration
 
         protected override void OnCopyToSerializer(object serObj)
         {
-            // Only the base class state is written; the two mapping lists are not copied to the
-            // serializer object here.
             base.OnCopyToSerializer(serObj);
+            Serializer.AutoConfigMappings mappings = (Serializer.AutoConfigMappings)serObj;
+            mappings.AutoConfigModuleMappings = ListHelper.CopyToSerializer<AutoConfigModuleMappingType, Serializer.AutoConfigModuleMappingType>(this.AutoConfigModuleMappings, true);
+            mappings.AutoConfigCombinedSystemMappings = ListHelper.CopyToSerializer<AutoConfigCombinedSystemMappingType, Serializer.AutoConfigCombinedSystemMappingType>(this.AutoConfigCombinedSystemMappings, true);
         }
 
         public BindingList<AutoConfigModuleMappingType> AutoConfigModuleMappings

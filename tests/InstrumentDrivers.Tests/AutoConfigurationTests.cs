@@ -52,5 +52,17 @@ namespace InstrumentDrivers.Tests
             Assert.Equal(new[] { "SSV", "SEAL" }, pump.Elements("Options").Select(o => o.Value));
             Assert.Equal("G1315A", (string)Main(results[1]).Element("ModuleType"));
         }
+
+        [Fact]
+        public void TheMappingsReachTheirSerializerObject()
+        {
+            var mappings = new Agilent.LCDrivers.RapidControl.AutoConfiguration.AutoConfigMappings();
+            mappings.AutoConfigModuleMappings.Add(new Agilent.LCDrivers.RapidControl.AutoConfiguration.AutoConfigModuleMappingType { TypeID = "G1311A" });
+            mappings.AutoConfigCombinedSystemMappings.Add(new Agilent.LCDrivers.RapidControl.AutoConfiguration.AutoConfigCombinedSystemMappingType());
+
+            var serialized = (Agilent.LCDrivers.RapidControl.AutoConfiguration.Serializer.AutoConfigMappings)mappings.ToSerializer();
+            Assert.Equal("G1311A", serialized.AutoConfigModuleMappings.Single().TypeID);
+            Assert.Single(serialized.AutoConfigCombinedSystemMappings);
+        }
     }
 }
