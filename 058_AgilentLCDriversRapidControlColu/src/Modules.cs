@@ -113,9 +113,11 @@ namespace Agilent.LCDrivers.RapidControl.ColumnCompCluster
             columnValveVersion.Editor.DataFilter = new ValveTypeToTextEditorFilter();
             columnValveVersion.AutoSizeMode = ColumnAutoSizeMode.VisibleRows;
 
+            UltraGridColumn isInlet = ultraGridModules.DisplayLayout.Bands[0].Columns["IsInlet"];
+            isInlet.Editor.DataFilter = new DisableInletOutletCheckboxEditorFilter();
             UltraGridColumn isOutlet = ultraGridModules.DisplayLayout.Bands[0].Columns["IsOutlet"];
-            // IsOutlet keeps its default check editor. Only a data filter is attached, so its
-            // activation follows each row.
+            // IsInlet and IsOutlet keep their default check editors. Only a data filter is attached,
+            // so their activation follows each row.
             isOutlet.Editor.DataFilter = new DisableInletOutletCheckboxEditorFilter();
 
             UltraGridColumn maxPressure = ultraGridModules.DisplayLayout.Bands[0].Columns["MaxPressure"];

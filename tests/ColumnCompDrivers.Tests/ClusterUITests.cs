@@ -70,6 +70,30 @@ namespace ColumnCompDrivers.Tests
         }
 
         [Fact]
+        public void ConfigUIDisablesInletAndOutletOfACompartmentWhoseValveCannotBeEither()
+        {
+            using (var form = new Form())
+            {
+                var configUI = Driver.ColumnCompCluster.Create<Control>("ConfigUI");
+                form.Controls.Add(configUI);
+                ColumnCompClusterConfigBO configBO = Config("unused", "DE16000041", "DE16000042");
+                configBO.Config.SubModules[1].ColumnValveVersion = ValveVersionEnum.Item6Port2Positions;
+                ((IRCUIConfigBase)configUI).SetConfigSettings(configBO.SerializeCurrentConfig());
+                form.Show();
+                var tabs = Driver.Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(configUI, "ColumnConfigurationTab");
+                tabs.SelectedTab = tabs.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Name == "ultraTabPageModulesConfig");
+                UltraGrid modules = Driver.Find<UltraGrid>(configUI, "ultraGridModules");
+                // Tall enough to show both rows, whose cells take their activation when drawn.
+                modules.Size = new System.Drawing.Size(400, 120);
+                modules.Refresh();
+                Application.DoEvents();
+
+                Assert.Equal(Activation.Disabled, modules.Rows[1].Cells["IsOutlet"].Activation);
+                Assert.Equal(Activation.Disabled, modules.Rows[1].Cells["IsInlet"].Activation);
+            }
+        }
+
+        [Fact]
         public void MethodUISelectsTheColumnAndWritesItsTemperatureBackAsMethodXml()
         {
             string xml;
