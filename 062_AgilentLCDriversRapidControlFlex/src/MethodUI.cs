@@ -196,8 +196,9 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube
 
                 // The handlers are detached while SetData pushes the stored solvent selections
                 // into the controls. Any change event raised during loading therefore leaves
-                // m_positionSSV1/2 and the labels alone. Detaching before reattaching also keeps a
-                // handler from being added twice if this block runs again.
+                // m_positionSSV1/2 and the labels alone until both handlers run once with the
+                // stored positions below. Detaching before reattaching also keeps a handler from
+                // being added twice if this block runs again.
                 solventSwitchControl1.OnOptionSetChanged -= new Agilent.LCDrivers.RapidControl.FlexCube.UIControls.SwitchSolventControl.OptionSetChangedHandler(solventSwitchControl1_OnOptionSetChanged);
                 solventSwitchControl2.OnOptionSetChanged -= new Agilent.LCDrivers.RapidControl.FlexCube.UIControls.SwitchSolventControl.OptionSetChangedHandler(solventSwitchControl2_OnOptionSetChanged);
                 solventSwitchControl1.SetData(MethodBO.Method.SSV.SSVA);
@@ -207,6 +208,8 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube
                 // The valve image control gets the fixed two-channel description created for
                 // m_ssv, not data from the method.
                 valvePositionControl1.SetData(m_ssv);
+                solventSwitchControl1_OnOptionSetChanged(solventSwitchControl1, MethodBO.Method.SSV.SSVA.Position);
+                solventSwitchControl2_OnOptionSetChanged(solventSwitchControl2, MethodBO.Method.SSV.SSVB.Position);
             }
 
             // Unlike the block above, this runs on every configuration change. A changed valve
@@ -234,7 +237,7 @@ namespace Agilent.LCDrivers.RapidControl.FlexCube
         {
             // The valve image depends on both solvent channels together. Each handler stores its
             // own index and then combines it with the other channel's last index. Both indices
-            // start at 0 until a selection event arrives.
+            // start at the loaded method's positions until a selection event arrives.
             m_positionSSV1 = index;
             ultraLabelA.Text = m_ssv.GetPositionName(0, index);
             valvePositionControl1.UpdatePositionImage(LCSSVDescriptionType.SSVPositionHelper(m_positionSSV1, m_positionSSV2));

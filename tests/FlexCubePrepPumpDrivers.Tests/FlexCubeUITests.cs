@@ -6,6 +6,7 @@ using Agilent.LCDrivers.FlexCube.BusinessObjects;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
+using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -96,6 +97,28 @@ namespace FlexCubePrepPumpDrivers.Tests
             Assert.Equal(3.0, edited.Method.Pump.Flow);
             Assert.True(edited.Method.UsePump);
             Assert.False(edited.Method.UseValveRight);
+        }
+    
+        /// <summary>
+        /// The method UI shows the solvent selections of the method it opens with in the channel
+        /// labels.
+        /// </summary>
+        [Fact]
+        public void MethodUIShowsTheSolventSelectionsOfItsMethod()
+        {
+            FlexCubeConfigBO configBO = ConfigBO(DefaultConfigXml());
+            var ssv = new LCSSVDescriptionType(2);
+            using (var form = new Form())
+            {
+                var ui = Driver.FlexCube.Create<Control>("MethodUI");
+                form.Controls.Add(ui);
+                ((IRCUIMethodBase)ui).SetConfigSettings(configBO.SerializeCurrentConfig());
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(ssv.GetPositionName(0, 0), Driver.Find<UltraLabel>(ui, "ultraLabelA").Text);
+                Assert.Equal(ssv.GetPositionName(1, 0), Driver.Find<UltraLabel>(ui, "ultraLabelB").Text);
+            }
         }
     
         /// <summary>
