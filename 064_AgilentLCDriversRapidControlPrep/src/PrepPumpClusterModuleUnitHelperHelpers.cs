@@ -35,14 +35,14 @@ namespace Agilent.LCDrivers.RapidControl.PrepPumpCluster
                         // InvalidCastException for pressure units.
                         switch (((PrepPumpClusterConfig)configBO).PressureUnit)
                         {
-                            // The configured unit names and the returned data units differ: a bar
-                            // setting yields kPa, while bar_10MPa yields Bar.
+                            // bar_10MPa is the MPa setting, as the cluster's own pressure values
+                            // show it.
                             case PressureUnitEnum.bar:
-                                return UnitEnum.kPa;
+                                return UnitEnum.Bar;
                             case PressureUnitEnum.PSI:
                                 return UnitEnum.PSI;
                             case PressureUnitEnum.bar_10MPa:
-                                return UnitEnum.Bar;
+                                return UnitEnum.MPa;
                             default:
                                 // An unlisted pressure setting fails loudly instead of showing
                                 // unconverted values under a wrong unit.

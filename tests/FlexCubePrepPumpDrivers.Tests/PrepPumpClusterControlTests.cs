@@ -1,4 +1,6 @@
+using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.PrepPumpCluster.BusinessObjects;
+using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.RapidControl.ControlInterfaces;
 using Agilent.RapidControl.ProcessInterfaces;
 using Agilent.RapidControl.Types;
@@ -65,6 +67,36 @@ namespace FlexCubePrepPumpDrivers.Tests
             PrepPumpClusterMethodBO read = PrepPumpClusterUITests.MethodBO(configBO);
             read.DeserializeCurrentMethod(xml);
             Assert.Equal(2, read.Method.StopTime.StopTimeValue);
+        }
+    
+        /// <summary>
+        /// With configurable signal units the cluster's pressure signals show in the configured
+        /// pressure unit: bar data stays bar, and the MPa setting converts it to MPa.
+        /// </summary>
+        [Fact]
+        public void UnitHelperShowsPressureInTheConfiguredUnit()
+        {
+            var settings = Agilent.LCDrivers.ApplicationCustomization.ApplicationCustomization.Settings;
+            bool configurable = settings.SignalDataUnitsConfigurable;
+            settings.SignalDataUnitsConfigurable = true;
+            try
+            {
+                PrepPumpClusterConfig config = PrepPumpClusterUITests.ConfigBO("unused", "DE00000521").Config;
+                var helper = Driver.PrepPumpCluster.Create<IModuleUnitHelper>("PrepPumpClusterModuleUnitHelperHelpers");
+                double[] data = { 100 };
+                config.PressureUnit = PressureUnitEnum.Unit_Bar;
+                helper.ConvertUnitsForDisplay(UnitEnum.Pressure_bar, data, config);
+                Assert.Equal(UnitEnum.Pressure_bar, helper.GetDisplayUnit(UnitEnum.Pressure_bar, config));
+                Assert.Equal(100, data[0], 6);
+                config.PressureUnit = PressureUnitEnum.Unit_MPa;
+                helper.ConvertUnitsForDisplay(UnitEnum.Pressure_bar, data, config);
+                Assert.Equal(UnitEnum.Pressure_MPa, helper.GetDisplayUnit(UnitEnum.Pressure_bar, config));
+                Assert.Equal(10, data[0], 6);
+            }
+            finally
+            {
+                settings.SignalDataUnitsConfigurable = configurable;
+            }
         }
     }
 }
