@@ -148,6 +148,22 @@ namespace FcUibValveDrivers.Tests
         }
 
         /// <summary>
+        /// The fraction preview's plot control refuses a page of no rows or columns and keeps its
+        /// page size.
+        /// </summary>
+        [Fact]
+        public void PlotControlRefusesAPageOfNoRowsOrColumns()
+        {
+            using (var plot = new TallalorPlotControl())
+            {
+                Assert.Throws<ArgumentException>(() => plot.NumRowsPerPage = 0);
+                Assert.Throws<ArgumentException>(() => plot.NumColumnsPerPage = 0);
+                Assert.Equal(1, plot.NumRowsPerPage);
+                Assert.Equal(1, plot.NumColumnsPerPage);
+            }
+        }
+
+        /// <summary>
         /// The control interface connects to the collector its configuration names, downloads the
         /// method, runs it, reports the states and the fractions the collector collected.
         /// </summary>

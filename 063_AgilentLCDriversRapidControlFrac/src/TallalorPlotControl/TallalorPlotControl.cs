@@ -247,11 +247,9 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl
             get { return _numRowsPerPage; }
             set
             {
-                // The guard checks the current field value, not the incoming value. Because the
-                // field starts at 1 and is only assigned a new value after this check, a zero or
-                // negative value passes here and is stored. Later it is used as a divisor in the
-                // layout code.
-                if (_numRowsPerPage <= 0)
+                // A zero or negative value is refused, as it is used as a divisor in the layout
+                // code.
+                if (value <= 0)
                     throw new ArgumentException(Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.Properties.Resources.Exp_ArgumentMustBeGreaterThanZero);
 
                 if (_numRowsPerPage != value)
@@ -276,11 +274,9 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl
             get { return _numColsPerPage; }
             set
             {
-                // The guard checks the current field value, not the incoming value. Because the
-                // field starts at 1 and is only assigned a new value after this check, a zero or
-                // negative value passes here and is stored. Later it is used as a divisor in the
-                // layout code.
-                if (_numColsPerPage <= 0)
+                // A zero or negative value is refused, as it is used as a divisor in the layout
+                // code.
+                if (value <= 0)
                     throw new ArgumentException(Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.Properties.Resources.Exp_ArgumentMustBeGreaterThanZero);
 
                 if (_numColsPerPage != value)
