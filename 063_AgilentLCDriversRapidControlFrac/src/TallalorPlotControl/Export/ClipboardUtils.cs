@@ -64,43 +64,39 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl.E
         }
 
         /// <summary>
-        /// Records a single pane into a metafile written to the file stream, with a frame of rect
-        /// measured in pixels.
+        /// Records a single pane into a metafile written to the given stream, with a frame of rect
+        /// measured in pixels. The stream stays open for the caller.
         /// </summary>
-        public static void PutPaneToStream(Control parent, Pane pane, Rectangle rect)
+        public static void PutPaneToStream(Control parent, Pane pane, Rectangle rect, Stream stream)
         {
-            using (FileStream fs = new FileStream(@"C:\test3.emf", FileMode.Create, FileAccess.Write))
+            Metafile metafile = null;
+
+            using (Graphics g = parent.CreateGraphics())  //Needed for Window XP sp2
             {
-                Metafile metafile = null;
+                IntPtr hDC = g.GetHdc();
 
-                using (Graphics g = parent.CreateGraphics())  //Needed for Window XP sp2
-                {
-                    IntPtr hDC = g.GetHdc();
+                metafile = new Metafile(stream, hDC, rect, System.Drawing.Imaging.MetafileFrameUnit.Pixel);
 
-                    metafile = new Metafile(fs, hDC, rect, System.Drawing.Imaging.MetafileFrameUnit.Pixel);
-
-                    g.ReleaseHdc(hDC);
-                }
-
-                using (Graphics g = Graphics.FromImage(metafile))
-                {
-                    g.Clear(Color.White);
-                    if (pane != null)
-                    {
-                        pane.DrawTo(
-                            g,
-                            rect.Left,
-                            rect.Top,
-                            rect.Width,
-                            rect.Height,
-                            false,
-                            false);
-                    }
-                }
-
-                fs.Flush();
-                fs.Close();
+                g.ReleaseHdc(hDC);
             }
+
+            using (Graphics g = Graphics.FromImage(metafile))
+            {
+                g.Clear(Color.White);
+                if (pane != null)
+                {
+                    pane.DrawTo(
+                        g,
+                        rect.Left,
+                        rect.Top,
+                        rect.Width,
+                        rect.Height,
+                        false,
+                        false);
+                }
+            }
+
+            stream.Flush();
         }
     }
 }
