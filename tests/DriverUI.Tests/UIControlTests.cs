@@ -201,6 +201,16 @@ namespace DriverUI.Tests
         }
 
         [Fact]
+        public void DeviceStateColoursCoverThePreRunState()
+        {
+            var colours = new Agilent.LCDrivers.RapidControl.RCDriverBase.DeviceStateUIPropertiesList().GetDeviceStateUIProperties(
+                Agilent.RapidControl.Types.EDeviceConnectionStates.eConnected, Agilent.RapidControl.Types.EDeviceErrorStates.eOK,
+                Agilent.RapidControl.Types.EDeviceReadyStates.eReady,
+                Agilent.LCDrivers.RapidControl.RCDriverBase.DeviceStateToRCDeviceStateMapper.Convert(DeviceRunStates.PreRun));
+            Assert.Equal(System.Drawing.Color.Magenta, colours.BackColor);
+        }
+
+        [Fact]
         public void AnalogOutputControlsWriteAttenuationZeroOffsetAndRange()
         {
             IGenericConfigBO configBO = Modules.CreateDadConfigBO();

@@ -18,6 +18,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.eReady, new DeviceStateUIProperties(Color.Green, Color.Black));
             m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.eOff, new DeviceStateUIProperties(Color.LightGray, Color.Black));
             m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.ePrepareForRun, new DeviceStateUIProperties(Color.Magenta, Color.Black));
+            m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.ePreRun, new DeviceStateUIProperties(Color.Magenta, Color.Black));
             m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.ePostRun, new DeviceStateUIProperties(Color.Magenta, Color.Black));
             m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.eRun, new DeviceStateUIProperties(Color.Blue, Color.White));
             m_DeviceStateUIPropertiesDictionary.Add(EDeviceRunStates.eNotReady, new DeviceStateUIProperties(Color.LightBlue, Color.Black));
