@@ -201,6 +201,29 @@ namespace DriverUI.Tests
         }
 
         [Fact]
+        public void PretreatmentContextMenuFollowsTheControlsEnabledState()
+        {
+            IGenericLCPretreatmentBO pretreatmentBO = Modules.CreateSamplerPretreatmentBO();
+            var pretreatment = (PretreatmentBaseType)pretreatmentBO.Pretreatment;
+            using (var form = new Form())
+            {
+                var control = new PretreatmentUserCtrl();
+                form.Controls.Add(control);
+                control.SetData(pretreatment.GetFunctionMappings(), pretreatment);
+                form.Show();
+                Application.DoEvents();
+                Menu.MenuItemCollection items = control.ContextMenu.MenuItems;
+
+                control.Enabled = false;
+                Assert.All(items.Cast<MenuItem>(), item => Assert.False(item.Enabled));
+
+                control.Enabled = true;
+                Assert.True(items[0].Enabled);
+                Assert.False(items[5].Enabled);
+            }
+        }
+
+        [Fact]
         public void DeviceStateColoursCoverThePreRunState()
         {
             var colours = new Agilent.LCDrivers.RapidControl.RCDriverBase.DeviceStateUIPropertiesList().GetDeviceStateUIProperties(

@@ -75,14 +75,15 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
 			{
 				foreach(MenuItem item in this.contextMenu.MenuItems)
 				{
-					item.Enabled = false;
+					item.Enabled = true;
 				}
+				UpdateUI();
 			}
 			else
 			{
 				foreach(MenuItem item in this.contextMenu.MenuItems)
 				{
-					item.Enabled = true;
+					item.Enabled = false;
 				}
 			}
 		}
