@@ -31,9 +31,8 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
 		private HelpProvider helpProviderPTUI;
 
 		/// <summary>
-		/// Unlike PTOutput, this constructor binds no editor to the instruction.
-		/// InitializeComponent still has to precede InitializeHelp, which needs the provider it
-		/// creates.
+		/// InitializeComponent has to run first because it creates the help provider and the editors
+		/// that the following lines use.
 		/// </summary>
 		public PTPosIncrement(PretreatmentInstrBaseType instruction, UltraGrid PretreatmentUltraGrid) : base(instruction,PretreatmentUltraGrid)
 		{
@@ -44,6 +43,15 @@ namespace Agilent.LCDrivers.RapidControl.Sampler
 			// We must pass the helpProvider component in from the designer, because it is owned by the control
 			// that owns this usercontrol.
 			InitializeHelp(helpProviderPTUI, "LC_Samplers_Pretreatment_PosIncrement.htm");
+
+			/****DataBindings****/
+			//Set up data bindings and register the events that are handled in the base class
+			BindingSource bindingSourceType = CreateBindingSource(instruction);
+
+			ultraNumericEditorColumn.DataBindings.Add(new Binding("Value", bindingSourceType, "Column", true, DataSourceUpdateMode.OnPropertyChanged));
+			ultraNumericEditorRow.DataBindings.Add(new Binding("Value", bindingSourceType, "Row", true, DataSourceUpdateMode.OnPropertyChanged));
+			ultraNumericEditorPlate.DataBindings.Add(new Binding("Value", bindingSourceType, "Unit", true, DataSourceUpdateMode.OnPropertyChanged));
+			ultraNumericEditorTray.DataBindings.Add(new Binding("Value", bindingSourceType, "Tray", true, DataSourceUpdateMode.OnPropertyChanged));
 		}
 
 		/// <summary>

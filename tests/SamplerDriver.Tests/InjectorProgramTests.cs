@@ -81,5 +81,33 @@ namespace SamplerDriver.Tests
 
             Assert.Equal(8.0, draw.Volume.VolumeValue);
         }
+
+        /// <summary>
+        /// The position-increment editor shows its instruction's increments and stores edits.
+        /// </summary>
+        [Fact]
+        public void PosIncrementEditorEditsItsInstruction()
+        {
+            SamplerConfigBO configBO = Driver.CreateConfigBO("unused", "DE10000104");
+            var increment = (InstructionIncrementPosition)Read(configBO,
+                "<SamplerPretreatment xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" schemaVersion=\"1.0.2\" ModuleType=\"G1313A\">" +
+                "<PretreatmentInstruction xsi:type=\"InstructionIncrementPosition\"><Tray>0</Tray><Unit>1</Unit><Row>2</Row><Column>3</Column></PretreatmentInstruction>" +
+                "</SamplerPretreatment>").PretreatmentInstruction.First();
+            using (var form = new Form())
+            using (var grid = new UltraGrid())
+            {
+                form.Controls.Add(grid);
+                var editor = Driver.Create<Control>("PTPosIncrement", increment, grid);
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+
+                var column = Driver.Find<TallalorNumericEditor>(editor, "ultraNumericEditorColumn");
+                Assert.Equal(3, System.Convert.ToInt32(column.Value, CultureInfo.InvariantCulture));
+                Driver.Find<TallalorNumericEditor>(editor, "ultraNumericEditorRow").Value = -4;
+            }
+
+            Assert.Equal(-4, increment.Row);
+        }
     }
 }
