@@ -16,8 +16,8 @@ namespace Agilent.LCSystem.Emulation.Model_r1
         public ModelParam_Pump_StaticCompositionDeviationIP SCDIP;
 
         /// <summary>
-        /// Becomes true only after deserialization and schema validation succeed, even if a later
-        /// step then throws and the parameters stay partly filled.
+        /// Becomes true only after deserialization and schema validation succeed; any later
+        /// exception sets it back to false.
         /// </summary>
         private bool mXMLValid;
         public bool XMLValid
