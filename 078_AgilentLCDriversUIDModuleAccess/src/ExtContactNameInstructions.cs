@@ -32,8 +32,12 @@ namespace Agilent.LCDrivers.UID.ModuleAccess
             for (int i = 0; i < MaxExtContacts; i++)
             {
                  aInstructionStr = string.Format(InstructionNameFormatString, i);
-                // Trim throws if any of the four name keys is missing from the reply; an empty
-                // name is stored as it is.
+                // A missing name key leaves that contact's name unchanged; an empty name is stored
+                // as it is.
+                if (FWCmds[aInstructionStr] == null)
+                {
+                    continue;
+                }
                 contactName = FWCmds[aInstructionStr].Trim(new char[] { '"' });
 
                 switch (i)

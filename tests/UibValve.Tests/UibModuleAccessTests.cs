@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Specialized;
 using System.Linq;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.Common.ModuleAccess;
+using Agilent.LCDrivers.FWInstructionBuilder;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.UID.BusinessObjects;
 using Agilent.LCDrivers.UID.ModuleAccess;
@@ -35,6 +38,20 @@ namespace UibValve.Tests
                 Assert.Equal("DE42120001", pressure.SerialNumber);
                 Assert.Equal(1, pressure.SignalNumber);
             }
+        }
+
+        [Fact]
+        public void ContactNamesReplyWithoutOneNameStillReadsTheOthers()
+        {
+            var names = (IComplexFWInstructionTransformation)Activator.CreateInstance(
+                typeof(UIDModuleAccess).Assembly.GetType("Agilent.LCDrivers.UID.ModuleAccess.ExtContactNameInstructions", true));
+            UIDConfig config = UibBusinessObjectTests.NewConfigBO().Config;
+            var reply = new NameValueCollection { { "EC0:NAME", "\"Valve\"" }, { "EC2:NAME", "\"Pump\"" }, { "EC3:NAME", "\"Lamp\"" } };
+
+            names.ProcessF2M(config, reply);
+
+            Assert.Equal("Valve", config.ExtContactNames.Contact1);
+            Assert.Equal("Lamp", config.ExtContactNames.Contact4);
         }
 
         [Fact]
