@@ -370,9 +370,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
             {
                 // only if a runtime is configured this functionality must be affected
                 dMethodRuntime += extendTime;
-                // ToString uses the current culture, so the decimal separator depends on the
-                // system locale.
-                sParam1 = dMethodRuntime.ToString();
+                sParam1 = dMethodRuntime.ToString(CultureInfo.InvariantCulture);
 
                 // The command counts as successful only when the module replies with the same
                 // command code.
@@ -647,7 +645,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         /// </summary>
         public virtual void PerformPreSequencePhase()
         {
-            m_moduleController.DoPostSequence();
+            m_moduleController.DoPrepareSeqence();
         }
 
         /// <summary>
@@ -655,7 +653,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
         /// </summary>
 		public virtual void PerformPostSequencePhase()
         {
-            m_moduleController.DoPrepareSeqence();
+            m_moduleController.DoPostSequence();
         }
 
         /// <summary>

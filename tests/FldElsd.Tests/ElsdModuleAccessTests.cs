@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using System.Xml.Linq;
+using Agilent.DevDrvIF.ModuleControl;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.NonLCDrivers.Elsd.BusinessObjects;
 using Agilent.NonLCDrivers.Elsd.ModuleAccess;
@@ -157,6 +163,84 @@ namespace FldElsd.Tests
                 var temperatures = new List<double>();
                 access.SignalBuffer.GetAuxData(0, ref times, ref temperatures, ref endOfData);
                 Assert.Equal(4000, temperatures[0]);
+            }
+        }
+
+        /// <summary>
+        /// The pre-sequence phase prepares the detector's sequence and the post-sequence phase
+        /// ends it.
+        /// </summary>
+        [Fact]
+        public void SequencePhasesReachTheDetector()
+        {
+            using (var instrument = new ElsdInstrument("COM3"))
+            {
+                var device = new RecordingDevice(instrument.Access);
+
+                instrument.Access.PerformPreSequencePhase();
+                instrument.Access.PerformPostSequencePhase();
+
+                Assert.Equal(new[] { "DoPrepareSeqence", "DoPostSequence" }, device.Calls);
+            }
+        }
+
+        /// <summary>
+        /// With a comma as decimal separator the extended stop time still reaches the detector.
+        /// </summary>
+        [Fact]
+        public void ExtendsTheRunOnACommaLocale()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                using (var instrument = new ElsdInstrument("COM3"))
+                {
+                    var method = (ElsdMethod)instrument.MethodBO.Method.CreateTemporaryClone();
+                    method.Stoptime.StopTimeMode = StopTimeModeEnum.StopTime_Set;
+                    method.Stoptime.StopTimeValue = 0.5;
+                    Assert.True(instrument.Access.DownloadMethod(method));
+
+                    Assert.True(instrument.Access.ExtendRun(0.25));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
+        /// Stands between the module controller and its detector and records the calls the
+        /// detector gets.
+        /// </summary>
+        private sealed class RecordingDevice : RealProxy
+        {
+            private readonly object m_device;
+
+            public RecordingDevice(ElsdModuleAccess access) : base(typeof(IDevDrvGenericModuleControl))
+            {
+                Calls = new List<string>();
+                object controller = Field(access, "m_moduleController").GetValue(access);
+                FieldInfo device = Field(controller, "m_IDevDrvGenericModuleControl");
+                m_device = device.GetValue(controller);
+                device.SetValue(controller, GetTransparentProxy());
+            }
+
+            public List<string> Calls { get; private set; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Calls.Add(call.MethodName);
+                object[] args = call.Args;
+                object result = call.MethodBase.Invoke(m_device, args);
+                return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
+            }
+
+            private static FieldInfo Field(object owner, string name)
+            {
+                return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
             }
         }
 

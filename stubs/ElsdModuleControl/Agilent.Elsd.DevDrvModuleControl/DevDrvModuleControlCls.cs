@@ -275,7 +275,7 @@ namespace Agilent.Elsd.DevDrvModuleControl
 
         /// <summary>
         /// Autozero takes the present signal as zero; extending the run sets the new stop time
-        /// (first parameter, in minutes). A handled command answers with its own id.
+        /// (first parameter, in minutes, with a decimal point). A handled command answers with its own id.
         /// </summary>
         public bool DoCommand(int iCommandID, ref string sParam1, ref string sParam2, ref string sParam3, ref string sParam4, out int iReturnCode)
         {
@@ -289,7 +289,7 @@ namespace Agilent.Elsd.DevDrvModuleControl
                         break;
                     case CommandExtendRun:
                         double stopTime;
-                        if (!double.TryParse(sParam1, NumberStyles.Float, CultureInfo.CurrentCulture, out stopTime))
+                        if (!double.TryParse(sParam1, NumberStyles.Float, CultureInfo.InvariantCulture, out stopTime))
                         {
                             return false;
                         }
