@@ -441,9 +441,7 @@ namespace Agilent.NonLCDrivers.Elsd.ModuleAccess
             {
                 case EnumOnCommand.GetMasterStoptime:
                     Trace.WriteLine("GetMasterStoptime: " + m_dMasterStoptime.ToString());
-                    // Formatted with the current culture, so the decimal separator follows the
-                    // host locale.
-                    sParam1 = m_dMasterStoptime.ToString();
+                    sParam1 = m_dMasterStoptime.ToString(CultureInfo.InvariantCulture);
                     sParam2 = "";
                     sParam3 = "";
                     sParam4 = "";

@@ -211,6 +211,40 @@ namespace FldElsd.Tests
         }
 
         /// <summary>
+        /// With a comma as decimal separator a run in master stop time mode still ends at the
+        /// master's stop time (0.03 min).
+        /// </summary>
+        [Fact]
+        public void EndsTheRunAtTheMasterStopTimeOnACommaLocale()
+        {
+            try
+            {
+                // The detector asks for the master stop time from its own thread.
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+                using (var instrument = new ElsdInstrument("COM3"))
+                {
+                    ElsdModuleAccess access = instrument.Access;
+                    var method = (ElsdMethod)instrument.MethodBO.Method.CreateTemporaryClone();
+                    method.Stoptime.StopTimeMode = StopTimeModeEnum.MasterStopTimeMode;
+                    method.AutozeroBeforeRun = false;
+
+                    access.InitializeDeviceForRun(false, false);
+                    Assert.True(access.DownloadMethod(method));
+                    access.SetMasterStoptime(0.03);
+                    access.GetSystemReady();
+                    access.SystemIsReadyForRun();
+                    access.StartRun();
+                    FldInstrument.WaitFor(() => instrument.Status.RunState == DeviceRunStates.Run);
+                    FldInstrument.WaitFor(() => instrument.Status.RunState != DeviceRunStates.Run && access.IsDeviceRunComplete());
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
+        }
+
+        /// <summary>
         /// Stands between the module controller and its detector and records the calls the
         /// detector gets.
         /// </summary>

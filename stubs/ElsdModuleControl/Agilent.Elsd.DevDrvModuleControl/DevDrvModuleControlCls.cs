@@ -689,7 +689,7 @@ namespace Agilent.Elsd.DevDrvModuleControl
                 return 0;
             }
             double stopTime;
-            return double.TryParse(param1, NumberStyles.Float, CultureInfo.CurrentCulture, out stopTime) ? stopTime : 0;
+            return double.TryParse(param1, NumberStyles.Float, CultureInfo.InvariantCulture, out stopTime) ? stopTime : 0;
         }
 
         private int AskHost(int request)
