@@ -140,6 +140,26 @@ namespace InstrumentHost.Tests
         }
 
         /// <summary>
+        /// A background edit saved where its method folder cannot be made (a file holds the name)
+        /// fails the commit command instead of passing as saved.
+        /// </summary>
+        [Fact]
+        public void SavingABackgroundEditThatCannotBeWrittenFailsTheCommit()
+        {
+            var edit = core.Evaluate("RCBGEditStart$(\"PMP1\", \"LOAD\", \"" + SaveMethod("BGUNSAVED.M", "1.25") + "\")");
+            var blocked = Path.Combine(core.InstrumentPath, "METHODS", "BGBLOCKED.M");
+            File.WriteAllText(blocked, string.Empty);
+            try
+            {
+                Assert.False(core.Execute("RCBGEditCommit \"PMP1\", \"" + edit + "\", \"$SAVE\", \"" + blocked + "\""));
+            }
+            finally
+            {
+                core.Execute("RCBGEditEnd \"PMP1\", \"" + edit + "\"");
+            }
+        }
+
+        /// <summary>
         /// The method differences viewer, with highlighting, marks in the stored method's listing
         /// the last line, which the module's method lacks, although its text stands earlier in the
         /// listing too.

@@ -65,14 +65,15 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
 
         /// <summary>
         /// Finishes an edit: discard, apply or save. The instance stays registered either way, so
-        /// EndBGMEdit must still be called to release it. An unknown DataSource does nothing.
+        /// EndBGMEdit must still be called to release it. An unknown DataSource does nothing; a
+        /// failing discard, apply or save throws to the caller.
         /// </summary>
         public void CommitBGMEdit(string DataSource, string Mode, string ModeParam)
         {
             using (new ScopeTracer(staticTraceSource, "BackgroundEditAdapter::EndBGMEdit"))
             {
-                // Every failure is swallowed here. The caller gets no error if a discard, apply or
-                // save fails.
+                // A failing discard, apply or save goes on to the caller, which reports it as the
+                // command's error.
                 try
                 {
                     BackgroundEditObject bgObject = null;
@@ -154,7 +155,8 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                 }
                 catch
                 {
-                    // close instance silenty
+                    // the instance stays open; the caller reports the failure
+                    throw;
                 }
             }
         } // void CommitBGMEdit
