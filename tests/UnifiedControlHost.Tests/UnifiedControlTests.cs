@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Agilent.ChemStation.RapidControl.Registration;
 using Xunit;
 
 namespace UnifiedControlHost.Tests
@@ -48,6 +49,40 @@ namespace UnifiedControlHost.Tests
             File.WriteAllText(file, xml.Substring(0, from) + "<Flow>1.25</Flow>" + xml.Substring(xml.IndexOf("</Flow>", from, StringComparison.Ordinal) + "</Flow>".Length));
             lc.Drivers[0].LoadMethod(method, false);
             Assert.True(WaitFor(() => lc.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")").Contains("1.25")), "flow: " + lc.Evaluate("RCSendDevice$(\"PMP1\", \"FLOW?\")"));
+        }
+
+        /// <summary>
+        /// A module registered for the unified control whose control class is none (here the
+        /// pump's configuration class) fails to create it; it does not stay registered as the
+        /// master of that control, so another module of it is not bound to a master without one.
+        /// </summary>
+        [Fact]
+        public void AModuleWhoseUnifiedControlFailsToLoadStaysNoMasterForOthers()
+        {
+            var host = typeof(Agilent.ChemStation.RapidControl.Common.AppContext).Assembly;
+            var info = Activator.CreateInstance(host.GetType("Agilent.ChemStation.RapidControl.ObveTo.ModuleInfo", true), 9L);
+            info.GetType().GetProperty("RCModuleRegistration").SetValue(info, new Module
+            {
+                UniqueModuleID = "Agilent.LC.UnifiedControl.NoControl",
+                ModuleToken = "PMP",
+                Interfaces = new Interfaces
+                {
+                    IsUnifiedControlIF = true,
+                    ControlIF = new DotNETInterface { Assembly = "Agilent.LCDrivers.RapidControl.Pump.dll", Class = "Agilent.LCDrivers.RapidControl.Pump.BinPumpConfigIF" },
+                },
+            });
+            var adapter = (IDisposable)Activator.CreateInstance(host.GetType("Agilent.ChemStation.RapidControl.ObveTo.ControlAdapter", true), info);
+            try
+            {
+                adapter.GetType().GetMethod("Initialize").Invoke(adapter, null);
+                var manager = host.GetType("Agilent.ChemStation.RapidControl.ObveTo.ModuleManager", true).GetMethod("GetInstance").Invoke(null, null);
+                var identifier = info.GetType().GetMethod("GetUnifiedControlIdentifier").Invoke(info, null);
+                Assert.False((bool)manager.GetType().GetMethod("IsUnifiedControlRegistered").Invoke(manager, new[] { identifier }));
+            }
+            finally
+            {
+                adapter.Dispose();
+            }
         }
 
         private static bool WaitFor(Func<bool> condition)

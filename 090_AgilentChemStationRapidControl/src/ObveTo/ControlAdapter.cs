@@ -232,7 +232,18 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                                 m_UnifiedWorkerEventThread = new WorkerThread(strIdentifier + ".EventWorker");
                                 // The worker thread names carry the identifier so the threads of
                                 // separate unified interfaces can be told apart.
-                                m_UnifiedControlIF = new InterfaceWrapper.RCUnifiedControlIF(Interface.Assembly, Interface.Class, m_UnifiedWorkerThread, m_UnifiedWorkerEventThread, CreateInterfaceLogFile(Interface, m_ModuleInfo));
+                                try
+                                {
+                                    m_UnifiedControlIF = new InterfaceWrapper.RCUnifiedControlIF(Interface.Assembly, Interface.Class, m_UnifiedWorkerThread, m_UnifiedWorkerEventThread, CreateInterfaceLogFile(Interface, m_ModuleInfo));
+                                }
+                                catch
+                                {
+                                    // Without its interface this adapter is no master for other
+                                    // modules to register with, so its registration is undone
+                                    // before the lock is left.
+                                    ModuleManager.GetInstance().UnregisterUnifiedControl(strIdentifier);
+                                    throw;
+                                }
                             }
 
                             // Register as device instance at the master.
