@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Agilent.ChemStation.RapidControl.Registration;
 using Xunit;
 
@@ -82,6 +84,30 @@ namespace UnifiedControlHost.Tests
             finally
             {
                 adapter.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The unified control made in a separate application domain from a driver class that is
+        /// none (here the pump's configuration class) fails to load: the host shows the error and
+        /// the creation fails, instead of handing out a control without a driver behind it.
+        /// </summary>
+        [Fact]
+        public void AUnifiedControlThatFailsToLoadInItsOwnDomainIsNotCreated()
+        {
+            var type = typeof(Agilent.ChemStation.RapidControl.Common.AppContext).Assembly.GetType("Agilent.ChemStation.RapidControl.InterfaceWrapper.RCRemoteUnifiedControlIF", true);
+            var domain = AppDomain.CreateDomain("UnifiedControl", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var create = Task.Run(() => Activator.CreateInstance(type, "Agilent.LCDrivers.RapidControl.Pump.dll", "Agilent.LCDrivers.RapidControl.Pump.BinPumpConfigIF", null, domain));
+                Form error = null;
+                Assert.True(WaitFor(() => (error = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Device Driver Error" && f.Visible && f.IsHandleCreated)) != null));
+                error.Invoke(new Action(error.Close));
+                Assert.ThrowsAny<Exception>(() => create.GetAwaiter().GetResult());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
             }
         }
 

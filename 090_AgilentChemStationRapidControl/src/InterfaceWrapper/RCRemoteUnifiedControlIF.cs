@@ -65,11 +65,12 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
             }
             catch (Exception ex)
             {
-                // A load failure is shown to the user and not rethrown. The constructor still
-                // completes, and the connector field stays null.
+                // A load failure is shown to the user and rethrown, so no wrapper is left with a
+                // null connector.
                 AppContext.ShowErrorMessage("Failed to load assembly from " +
                                             strLocation + " \r\n\r\nException: \r\n" +
                                             ex.Message, "Device Driver Error");
+                throw;
             }
 
             // Setup up the pointer to the interface(s) we will need
