@@ -21,8 +21,8 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
 
         /// <summary>
         /// Builds the driver inside the given AppDomain and wires its events back to this object.
-        /// If loading fails, the error is shown and construction still completes with no driver
-        /// attached, and then SetupInterfaces subscribes nothing.
+        /// If loading fails, the error is shown and rethrown, so no object without a driver is
+        /// left.
         /// </summary>
         public RCRemoteControlIF(string strAssemblyName, string strClassName, LogFile LogFile, AppDomain appDomain)
         {
@@ -48,9 +48,10 @@ namespace Agilent.ChemStation.RapidControl.InterfaceWrapper
             catch (Exception e)
             {
                 // Every failure, including a bad assembly name, a missing class or an exception in
-                // the driver constructor, ends up here. Only the message is shown and nothing is
-                // rethrown, so the caller gets an object whose shell is null.
+                // the driver constructor, ends up here. The message is shown and the exception
+                // rethrown, so the caller gets no object whose shell is null.
                 AppContext.ShowErrorMessage("Failed to load assembly from " + strAssemblyLocation + " \r\n\r\nException: \r\n" + e.Message, "Device Driver Error");
+                throw;
             }
 
             // This has to run after the assignment above, because subscription is skipped while
