@@ -495,7 +495,9 @@ namespace Agilent.TimeGraphEditor.Editor
                 drawBoard1.InfoObject.AlgorithmList.Add(new Editor.DrawBoard.CompFlow(drawBoard1.InfoObject));
                 foreach (TimeGraphEditorData.Algorithm_GraphRow algorithmGraphRow in m_Datasource.Algorithm_Graph)
                 {
-                    drawBoard1.InfoObject.AlgorithmList[(drawBoard1.InfoObject.AlgorithmList.Count - 1)].addGraph(algorithmGraphRow.Algorithm_Graph_ID);
+                    // Only the links of this algorithm go to its flow.
+                    if (algorithmGraphRow["AlgorithmID"].Equals(algorithmRow["AlgorithmID"]))
+                        drawBoard1.InfoObject.AlgorithmList[(drawBoard1.InfoObject.AlgorithmList.Count - 1)].addGraph(algorithmGraphRow.Algorithm_Graph_ID);
                 }
                 string displayName = "";
                 ToolStripMenuItem menuItem = new ToolStripMenuItem(displayName);

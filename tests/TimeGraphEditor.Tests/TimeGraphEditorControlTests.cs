@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,6 +46,34 @@ namespace TimeGraphEditor.Tests
 
                     Assert.Equal(8, editor.Board.InfoObject.GraphDict[id].MaximumValue);
                     Assert.Equal(new[] { 1.0, 2.0, 7.0 }, editor.Points().Select(p => p.Item2));
+                }
+            });
+        }
+
+        [Fact]
+        public void DataSource_GivesEachAlgorithmOnlyTheGraphsLinkedToIt()
+        {
+            EditorOnForm.Run(() =>
+            {
+                // A second diagram and graph, copied from the first.
+                TimeGraphEditorData data = EditorOnForm.FlowData(out int first);
+                object[] values = data.Diagram.Rows[0].ItemArray;
+                values[data.Diagram.Columns.IndexOf("DiagramID")] = null;
+                DataRow diagram = data.Diagram.Rows.Add(values);
+                values = data.Graph.FindByGraphID(first).ItemArray;
+                values[data.Graph.Columns.IndexOf("GraphID")] = null;
+                values[data.Graph.Columns.IndexOf("DiagramID")] = diagram["DiagramID"];
+                TimeGraphEditorData.GraphRow second = (TimeGraphEditorData.GraphRow)data.Graph.Rows.Add(values);
+                data.Algorithm_Graph.Rows.Add(data.Algorithm.Rows.Add()["AlgorithmID"], first);
+                data.Algorithm_Graph.Rows.Add(data.Algorithm.Rows.Add()["AlgorithmID"], second.GraphID);
+
+                using (EditorOnForm editor = new EditorOnForm(data))
+                {
+                    // The flows look their graphs up on the board, which knows them after the first load.
+                    editor.Editor.DataSource = data;
+                    CompFlow[] flows = editor.Board.InfoObject.AlgorithmList.Cast<CompFlow>().ToArray();
+                    Assert.Equal(new[] { first, second.GraphID }, flows.Select(f => f.Composition.ID));
+                    Assert.All(flows, f => Assert.Null(f.Flow));
                 }
             });
         }
