@@ -95,6 +95,24 @@ namespace TimeGraphEditor.Tests
         }
 
         [Fact]
+        public void ValueShiftTool_DraggingUpRaisesEveryPointAboveThePress()
+        {
+            EditorOnForm.Run(() =>
+            {
+                // The default value is moved off the first point, whose handle it would cover.
+                TimeGraphEditorData data = EditorOnForm.FlowData(out int id);
+                data.Graph.FindByGraphID(id).DefaultValue = 0;
+                using (EditorOnForm editor = new EditorOnForm(data))
+                {
+                    editor.Click("menuButtonRemitValue");
+                    editor.Drag(editor.Pixel(id, 12, 0.5), editor.Pixel(id, 12, 1.5));
+
+                    Assert.Equal(new[] { 2.0, 3.0, 4.0 }, editor.Points().Select(p => Math.Round(p.Item2, 1)));
+                }
+            });
+        }
+
+        [Fact]
         public void UndoAndRedo_RestoreThePointBeforeAndAfterTheEdit()
         {
             EditorOnForm.Run(() =>

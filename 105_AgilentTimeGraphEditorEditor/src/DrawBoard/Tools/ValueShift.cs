@@ -36,26 +36,32 @@ namespace Agilent.TimeGraphEditor.Editor.DrawBoard.Tools
                         m_info.GraphDict.TryGetValue(currentGraph.ID, out actGraph);
 
                         Point nextPoint = currentGraph.getNextPoint(new System.Drawing.Point(0, 0));
-                        // Only a point lying above the press position (smaller screen Y) is
-                        // collected.
-                        if (nextPoint.Y < m_info.remitValueLocation)
+                        // getNextPoint gives a negative X when no point follows.
+                        while (nextPoint.X >= 0)
                         {
-                            int currentIndex = currentGraph.getPointIndex(nextPoint.X, nextPoint.Y);
-                            bool index_Added = false;
-                            // An index already in the list is not added again, so a point is not
-                            // moved twice per move.
-                            foreach (int index in m_info.RemitValueIndezies[gCounter])
+                            // Only a point lying above the press position (smaller screen Y) is
+                            // collected.
+                            if (nextPoint.Y < m_info.remitValueLocation)
                             {
-                                if (index == currentIndex)
+                                int currentIndex = currentGraph.getPointIndex(nextPoint.X, nextPoint.Y);
+                                bool index_Added = false;
+                                // An index already in the list is not added again, so a point is not
+                                // moved twice per move.
+                                foreach (int index in m_info.RemitValueIndezies[gCounter])
                                 {
-                                    index_Added = true;
-                                    break;
+                                    if (index == currentIndex)
+                                    {
+                                        index_Added = true;
+                                        break;
+                                    }
                                 }
+                                if (!index_Added)
+                                    m_info.RemitValueIndezies[gCounter].Add(currentIndex);
                             }
-                            if (!index_Added)
-                                m_info.RemitValueIndezies[gCounter].Add(currentIndex);
+                            // The scan goes on from the first column right of this point's handle,
+                            // as any pixel of the handle gives this point again.
+                            nextPoint = currentGraph.getNextPoint(new Point(nextPoint.X + m_info.lookUpHandleSize / 2, 0));
                         }
-                        nextPoint = currentGraph.getNextPoint(new Point(nextPoint.X + 1, nextPoint.Y + 1));
 
                         gCounter++;
                     }
