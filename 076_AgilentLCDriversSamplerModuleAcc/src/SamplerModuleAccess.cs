@@ -2513,7 +2513,7 @@ namespace Agilent.LCDrivers.Sampler.ModuleAccess
           MasterMethod.Injection.InjectionVolume = DeviceMethod.Injection.InjectionVolume;
         else
         {
-          string volumeString = string.Format("{0:f2}", currentInjection.Volume);
+          string volumeString = string.Format(CultureInfo.InvariantCulture, "{0:f2}", currentInjection.Volume);
           MasterMethod.Injection.InjectionVolume = Convert.ToDouble(volumeString, CultureInfo.InvariantCulture);
         }
         bool valueToReturn = false;

@@ -1,7 +1,12 @@
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.LCDrivers.Common.ModuleAccess;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Sampler.BusinessObjects;
+using Agilent.LCDrivers.Sampler.ModuleAccess;
 using Xunit;
 using ValvePositionEnum = Agilent.LCDrivers.Sampler.BusinessObjects.ValvePositionEnum;
 
@@ -46,6 +51,35 @@ namespace Sampler.Tests
                 var deviceMethod = (SamplerMethod)instrument.Access.GetDeviceMethod();
                 Assert.Equal(5.0, deviceMethod.Injection.InjectionVolume);
                 Assert.Equal(300.0, deviceMethod.Auxiliary.DrawSpeed);
+            }
+        }
+
+        /// <summary>
+        /// An explicit injection volume reaches the master method unchanged where the culture
+        /// writes a decimal comma.
+        /// </summary>
+        [Fact]
+        public void InjectionVolumeReachesTheMasterMethodUnderADecimalCommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var instrument = new SamplerInstrument("als-inject", "DE10000006"))
+                {
+                    var method = (SamplerMethod)instrument.Access.GetDeviceMethod().CreateTemporaryClone();
+                    method.Injection.InjectionVolume = 5;
+                    instrument.Access.DownloadMethod(method);
+
+                    Assert.True(instrument.ModuleAccess.PerformInjection(new InjectionParams { Location = "12", Volume = 2.5, VolumeSpecified = true }));
+
+                    var master = (SamplerMethod)typeof(ModuleAccessBase).GetProperty("MasterMethod", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(instrument.ModuleAccess, null);
+                    Assert.Equal(2.5, master.Injection.InjectionVolume);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
