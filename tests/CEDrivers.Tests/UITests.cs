@@ -1,11 +1,15 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.CE.BusinessObjects;
+using Agilent.LCDrivers.RapidControl.CE.UIControls;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.RapidControl.ConfigInterfaces;
 using Agilent.RapidControl.UI.ConfigInterfaces;
 using Agilent.RapidControl.UI.MethodInterfaces;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace CEDrivers.Tests
@@ -73,6 +77,23 @@ namespace CEDrivers.Tests
             CEMethodBO result = Driver.CreateMethodBO(configBO);
             result.DeserializeCurrentMethod(edited);
             Assert.Equal(30.0, result.Method.CassetteTemperature.TemperatureValue);
+        }
+
+        /// <summary>
+        /// A vial editor disposed while the caller's list lives on no longer follows that list.
+        /// </summary>
+        [Fact]
+        public void DisposedVialEditorNoLongerFollowsTheCallersList()
+        {
+            var vials = new BindingList<DataBindingHelper.EnumerationValue> { new DataBindingHelper.EnumerationValue("1", 1) };
+            var editor = new VialEditorControl();
+            editor.DataSource = vials;
+            var shown = (BindingList<DataBindingHelper.EnumerationValue>)((UltraCombo)editor.Controls[0]).DataSource;
+
+            editor.Dispose();
+            vials.Add(new DataBindingHelper.EnumerationValue("2", 2));
+
+            Assert.Single(shown);
         }
     }
 }

@@ -19,6 +19,11 @@ namespace Agilent.LCDrivers.RapidControl.CE.UIControls
             {
                 components.Dispose();
             }
+            // The caller's list outlives this control; unhook it so it no longer refreshes it.
+            if (disposing && this.m_ExternalDataSource is BindingList<EnumerationValue>)
+            {
+                ((BindingList<EnumerationValue>)this.m_ExternalDataSource).ListChanged -= new ListChangedEventHandler(this.ExternalDatasource_ListChanged);
+            }
             base.Dispose(disposing);
         }
 
