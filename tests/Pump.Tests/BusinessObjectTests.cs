@@ -159,6 +159,26 @@ namespace Pump.Tests
         }
 
         [Fact]
+        public void SolventBlendingCopiedDropsASolventTheSourceLeavesOut()
+        {
+            string both = System.IO.Path.GetTempFileName(), onlyA = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(both, "<SolventBlendingImport schemaVersion=\"1.0.0\"><Solvents><Solvent_A><Name>Water</Name><Percentage>60</Percentage></Solvent_A>"
+                + "<Solvent_B><Name>Methanol</Name><Percentage>40</Percentage></Solvent_B></Solvents></SolventBlendingImport>");
+            System.IO.File.WriteAllText(onlyA, "<SolventBlendingImport schemaVersion=\"1.0.0\"><Solvents><Solvent_A><Name>Water</Name><Percentage>100</Percentage></Solvent_A></Solvents></SolventBlendingImport>");
+            var target = new SolventBlendingImportBO();
+            var source = new SolventBlendingImportBO();
+            target.Import(both);
+            source.Import(onlyA);
+
+            target.SolventBlendingImport.CopyFrom(source.SolventBlendingImport);
+
+            Assert.Equal(100, target.SolventBlendingImport.Solvents.Solvent_A.Percentage);
+            Assert.False(target.SolventBlendingImport.Solvents.Solvent_BSpecified);
+            System.IO.File.Delete(both);
+            System.IO.File.Delete(onlyA);
+        }
+
+        [Fact]
         public void DiagXmlIsReadAndWritten()
         {
             var diagBO = (PumpDiagBO)((IDiagBOService)Services.Service).Create(Pump.CreateConfigBO());

@@ -97,8 +97,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// </summary>
     public bool Solvent_ASpecified
     {
-      // The Specified flags start false. Reading a source sets each flag to whether the source
-      // holds the solvent; copying sets only the flags of the solvents the source marks present.
+      // The Specified flags start false. Reading or copying a source sets each flag to whether
+      // the source holds the solvent.
       get { return m_bSolvent_ASpecified; }
       private set
       {
@@ -218,30 +218,30 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     {
       base.OnCopyFrom(src);
       SolventBlendingImportSolvents castedSrc = (SolventBlendingImportSolvents)src;
-      // Only solvents marked present in the source are copied. For an absent solvent the target
-      // keeps its own values, so the copy is not a full mirror of the source.
+      // Only solvents marked present in the source have their values copied. Each flag is set to
+      // the source's, so a solvent absent from the source is absent here too.
       if (castedSrc.Solvent_ASpecified)
       {
         ((SolventType)Solvent_A).CopyFrom((SolventType)castedSrc.Solvent_A);
-        // The flag is set after the copy, so a listener sees the solvent values already filled
-        // when it is told the solvent is present.
-        Solvent_ASpecified = true;
       }
+      // The flag is set after the copy, so a listener sees the solvent values already filled
+      // when it is told the solvent is present.
+      Solvent_ASpecified = castedSrc.Solvent_ASpecified;
       if (castedSrc.Solvent_BSpecified)
       {
         ((SolventType)Solvent_B).CopyFrom((SolventType)castedSrc.Solvent_B);
-        Solvent_BSpecified = true;
       }
+      Solvent_BSpecified = castedSrc.Solvent_BSpecified;
       if (castedSrc.Solvent_CSpecified)
       {
         ((SolventType)Solvent_C).CopyFrom((SolventType)castedSrc.Solvent_C);
-        Solvent_CSpecified = true;
       }
+      Solvent_CSpecified = castedSrc.Solvent_CSpecified;
       if (castedSrc.Solvent_DSpecified)
       {
         ((SolventType)Solvent_D).CopyFrom((SolventType)castedSrc.Solvent_D);
-        Solvent_DSpecified = true;
       }
+      Solvent_DSpecified = castedSrc.Solvent_DSpecified;
     }
     #endregion
   }

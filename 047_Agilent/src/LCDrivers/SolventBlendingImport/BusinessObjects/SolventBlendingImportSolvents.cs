@@ -137,8 +137,8 @@ namespace Agilent.LCDrivers.SolventBlendingImport.BusinessObjects
     }
     
     /// <summary>
-    /// Only solvents specified in the source are copied. Others keep their current values and
-    /// flags, so the result is a merge rather than an exact copy of the source.
+    /// Only solvents specified in the source have their values copied. Each flag is set to the
+    /// source's, so a solvent absent from the source is absent here too.
     /// </summary>
     protected override void OnCopyFrom(Agilent.DriverBase.DriverBaseBO.IBusinessObject src)
     {
@@ -148,23 +148,23 @@ namespace Agilent.LCDrivers.SolventBlendingImport.BusinessObjects
       if (srcDesc.Solvent_ASpecified)
       {
         ((SolventType)Solvent_A).CopyFrom((SolventType)srcDesc.Solvent_A);
-        Solvent_ASpecified = true;
       }
+      Solvent_ASpecified = srcDesc.Solvent_ASpecified;
       if (srcDesc.Solvent_BSpecified)
       {
         ((SolventType)Solvent_B).CopyFrom((SolventType)srcDesc.Solvent_B);
-        Solvent_BSpecified = true;
       }
+      Solvent_BSpecified = srcDesc.Solvent_BSpecified;
       if (srcDesc.Solvent_CSpecified)
       {
         ((SolventType)Solvent_C).CopyFrom((SolventType)srcDesc.Solvent_C);
-        Solvent_CSpecified = true;
       }
+      Solvent_CSpecified = srcDesc.Solvent_CSpecified;
       if (srcDesc.Solvent_DSpecified)
       {
         ((SolventType)Solvent_D).CopyFrom((SolventType)srcDesc.Solvent_D);
-        Solvent_DSpecified = true;
       }
+      Solvent_DSpecified = srcDesc.Solvent_DSpecified;
     }
   }
 }
