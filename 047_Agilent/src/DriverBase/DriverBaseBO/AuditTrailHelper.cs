@@ -465,10 +465,9 @@ namespace Agilent.DriverBase.DriverBaseBO {
                     CompareScalarProperty(auditTrailList, initialObj, updatedObj, path, properties[i]);
                 }
                 else if (IsListProperty(properties[i])) {
-                    // A list without a Specified sibling must be non-null on both objects, because
-                    // Count is read unconditionally below.
-                    IList initObjList = (IList)properties[i].GetValue(initialObj, null);
-                    IList updObjList = (IList)properties[i].GetValue(updatedObj, null);
+                    // A null list is compared as empty.
+                    IList initObjList = (IList)properties[i].GetValue(initialObj, null) ?? new List<object>();
+                    IList updObjList = (IList)properties[i].GetValue(updatedObj, null) ?? new List<object>();
 
                     PropertyInfo specProp = initObjType.GetProperty(properties[i].Name + SPECIFIED);
 
@@ -602,11 +601,11 @@ namespace Agilent.DriverBase.DriverBaseBO {
                     }
                 }
                 else if (IsListProperty(properties[i])) {
-                    IList initObjList = (IList)properties[i].GetValue(initialObj, null);
-                    IList updObjList = (IList)properties[i].GetValue(updatedObj, null);
+                    IList initObjList = (IList)properties[i].GetValue(initialObj, null) ?? new List<object>();
+                    IList updObjList = (IList)properties[i].GetValue(updatedObj, null) ?? new List<object>();
 
-                    // Unlike CompareObjects, this ignores Specified siblings, so both lists must
-                    // be non-null. Any count difference returns true at once, which also keeps the
+                    // Unlike CompareObjects, this ignores Specified siblings; a null list counts as
+                    // empty. Any count difference returns true at once, which also keeps the
                     // positional index below in range.
                     if (initObjList.Count != updObjList.Count) {
                         return true;
@@ -715,9 +714,9 @@ namespace Agilent.DriverBase.DriverBaseBO {
                     }
                 }
                 else if (IsListProperty(properties[i])) {
-                    // The list must be non-null, because its Specified sibling is not consulted
-                    // here. Every element gets its own entry, indexed by its position.
-                    IList lisobj = (IList)properties[i].GetValue(TraversObj, null);
+                    // A null list gives no entries. Every element gets its own entry, indexed by
+                    // its position.
+                    IList lisobj = (IList)properties[i].GetValue(TraversObj, null) ?? new List<object>();
 
                     for (int e = 0; e < lisobj.Count; e++) {
                         if (operation == OperationEnum.Added) {
