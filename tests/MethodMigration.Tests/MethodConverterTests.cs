@@ -8,6 +8,7 @@ using Agilent.LCDrivers.CE.BusinessObjects;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.Rid.BusinessObjects;
+using Agilent.LCDrivers.Valve.BusinessObjects;
 using Elsd = Agilent.NonLCDrivers.Elsd.BusinessObjects;
 using Xunit;
 
@@ -96,6 +97,25 @@ namespace MethodMigration.Tests
             Assert.Equal(PostTimeModeEnum.PostTime_Set, ridMethod.Method.PostTime.PostTimeMode);
             Assert.Equal(2.0, ridMethod.Method.PostTime.PostTimeValue);
             Assert.Equal(new[] { true, false, true, false, false }, Array.ConvertAll(auxTraces, a => a.Store));
+        }
+
+        [Fact]
+        public void LoadAndConvert_keeps_the_initial_valve_position_when_the_valve_switches_back_after_the_run()
+        {
+            Host.SetProductType("LC");
+            var method = MethodFolder("VALVE.M");
+            WriteRegisterFile(Path.Combine(method, "lvlv1.reg"), "NextPos", 1.0, "Position", 2.0);
+
+            var configBO = (ValveConfigBO)((IConfigBOService)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service).Create(Host.CreateStorage());
+            string methodXML;
+            IAuxTraceStorage[] auxTraces;
+            Assert.True(Load("VLV", method, configBO.SerializeCurrentConfig(), out methodXML, out auxTraces).MethodConverted);
+
+            var methodBO = (ValveMethodBO)((IMethodBOService)Agilent.LCDrivers.Valve.BusinessObjects.Services.Service).Create(configBO.Config);
+            methodBO.DeserializeCurrentMethod(methodXML);
+            Assert.Equal(SwitchPositionAfterRunEnum.MethodPosition, methodBO.Method.PositionSwitchAfterRunMode);
+            Assert.Equal(SwitchPositionEnum.PositionNo, methodBO.Method.PositionSwitchMode);
+            Assert.Equal(2, methodBO.Method.Position);
         }
 
         [Fact]

@@ -64,26 +64,24 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
 
                 try
                 {
-                    // A nonzero NextPos takes precedence: the method position is used after the
-                    // run and Position is not read. Values are read as doubles and truncated, so
-                    // 1.0 and 1.7 both count as 1.
+                    // A nonzero NextPos switches to the method position after the run; that
+                    // position is read from Position below in either case. Values are read as
+                    // doubles and truncated, so 1.0 and 1.7 both count as 1.
                     if ((int)Convert.ToDouble(obj(1).ndr("NextPos").Value) != 0)
                     {
                         MethodBO.Method.PositionSwitchAfterRunMode  = SwitchPositionAfterRunEnum.MethodPosition;
                     }
+
+                    // A Position of 0 turns switching off; any other value is copied unchanged,
+                    // without the +1 shift used for timetable rows.
+                    if ((int)Convert.ToDouble(obj(1).ndr("Position").Value) == 0)
+                    {
+                        MethodBO.Method.PositionSwitchMode = SwitchPositionEnum.Off;
+                    }
                     else
-                    { 
-                        // With NextPos zero, a Position of 0 turns switching off; any other value
-                        // is copied unchanged, without the +1 shift used for timetable rows.
-                        if ((int)Convert.ToDouble(obj(1).ndr("Position").Value) == 0)
-                        {
-                            MethodBO.Method.PositionSwitchMode = SwitchPositionEnum.Off;
-                        }
-                        else
-                        {
-                            MethodBO.Method.PositionSwitchMode = SwitchPositionEnum.PositionNo;
-                            MethodBO.Method.Position = (int)Convert.ToDouble(obj(1).ndr("Position").Value);
-                        }
+                    {
+                        MethodBO.Method.PositionSwitchMode = SwitchPositionEnum.PositionNo;
+                        MethodBO.Method.Position = (int)Convert.ToDouble(obj(1).ndr("Position").Value);
                     }
                 }
                 catch (Exception ePO)
