@@ -187,6 +187,23 @@ namespace MethodMigration.Tests
         }
 
         [Fact]
+        public void An_ELSD_settings_file_that_cannot_be_parsed_is_not_reported_as_converted()
+        {
+            Host.SetProductType("LC");
+            var agilent = Path.Combine(Path.GetFullPath(MethodFolder("Broken.M")), "Agilent");
+            Directory.CreateDirectory(agilent);
+            File.WriteAllText(Path.Combine(agilent, "ELSD1.XML"), "<Method><m_MethodParams>");
+
+            var configBO = (Elsd.ElsdConfigBO)((IConfigBOService)Elsd.Services.Service).Create(null, "G4218A");
+            string methodXML;
+            IAuxTraceStorage[] auxTraces;
+            var info = Load("ELSD", Path.GetDirectoryName(agilent), configBO.SerializeCurrentConfig(), out methodXML, out auxTraces);
+
+            Assert.False(info.MethodConverted);
+            Assert.Equal(string.Empty, methodXML);
+        }
+
+        [Fact]
         public void SaveAndConvert_retires_the_pump_register_file_so_a_reload_does_not_convert_it_again()
         {
             Host.SetProductType("LC");

@@ -24,9 +24,9 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
         /// <summary>
         /// Builds a new driver method from the saved file in MthFile and returns its serialized
         /// form in strMigratedMethod. Each field group is converted in its own try block, so one
-        /// bad field is traced and skipped while the rest still carry over. Returns false only when
-        /// the final serialization fails. A field that failed to convert does not change the
-        /// result.
+        /// bad field is traced and skipped while the rest still carry over. Returns false when the
+        /// file cannot be read or parsed, or when the final serialization fails. A field that
+        /// failed to convert does not change the result.
         /// </summary>
         public bool Migrate(string strConfigXML, ref string strMigratedMethod)
         {
@@ -44,8 +44,8 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                 ElsdMethodBO _elsdMethodBO = MethodBOFactory.ElsdMethodBO(_elsdConfigBO.Config);
                 //Elsd ChemStation loader
                 Agilent.Elsd.CommonClasses.Method _elsdMthMethod = new Agilent.Elsd.CommonClasses.Method();
-                // A read or parse failure is not reported here. The blocks below still run on
-                // whatever _elsdMthMethod holds, and each one traces its own error if a field is
+                // A file that cannot be read or parsed returns false, so the caller reports the
+                // method as not converted. The blocks below trace their own error if a field is
                 // unusable.
                 try
                 {
@@ -56,11 +56,15 @@ namespace Agilent.ChemStation.RapidControl.MethodMigration
                     string sMethModel = sReader.ReadToEnd();
                     sReader.Close();
                     Agilent.Elsd.CommonClasses.XMLSettingsSerializer xmlSerializerClass = new Agilent.Elsd.CommonClasses.XMLSettingsSerializer();
-                    xmlSerializerClass.Deserialize(sMethModel, ref _elsdMethod, 0);
+                    if (!xmlSerializerClass.Deserialize(sMethModel, ref _elsdMethod, 0))
+                    {
+                        return false;
+                    }
                     _elsdMthMethod = (Agilent.Elsd.CommonClasses.Method)_elsdMethod;
                 }
                 catch
                 {
+                    return false;
                 }
                 try
                 {
