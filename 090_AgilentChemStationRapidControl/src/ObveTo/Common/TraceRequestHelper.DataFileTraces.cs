@@ -94,11 +94,11 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                                 int dataPointCount = chromFileReader.GetSignalData(sigIndex, ref chromData, ref timeData);
                                 if (dataPointCount > 0)
                                 {
-                                    // Scales the array in place. This must happen before the trace
-                                    // is added, because the result keeps a reference to this
-                                    // array.
-                                    TraceBase.ScaleArrayValues(ref chromData, 60.0);
-                                    _requestResult.AddChromTrace(chromFileReader.GetSignalDescription(sigIndex), chromData, timeData);
+                                    // Scales the times in place, minutes to seconds. This must
+                                    // happen before the trace is added, because the result keeps a
+                                    // reference to this array.
+                                    TraceBase.ScaleArrayValues(ref timeData, 60.0);
+                                    _requestResult.AddChromTrace(chromFileReader.GetSignalDescription(sigIndex), timeData, chromData);
                                 }
                             }
                         }

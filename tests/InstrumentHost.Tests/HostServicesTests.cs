@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Agilent.ChemStation.RapidControl.Common;
+using Agilent.ChemStation.RapidControl.ObveTo.Common;
+using Agilent.RapidControl.UI.TraceRequest;
+using Xunit;
+using static InstrumentHost.Tests.Windows;
+
+namespace InstrumentHost.Tests
+{
+    /// <summary>What the host gives the drivers: traces of data files.</summary>
+    [Collection("Core")]
+    public class HostServicesTests
+    {
+        private readonly CoreFixture core;
+
+        public HostServicesTests(CoreFixture core)
+        {
+            this.core = core;
+        }
+
+        /// <summary>
+        /// A trace request for chromatograms loads the signal of the data folder chosen in the
+        /// folder dialog: its times, in seconds, as the times and its values as the data.
+        /// </summary>
+        [Fact]
+        public void TraceRequestGivesTheDataFilesTimesAndValues()
+        {
+            var folder = Path.Combine(core.Root, "TRACES", "TRACE.D");
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(Path.Combine(folder, "DAD1A.ch"), new[] { "Detector=DAD1A", "Signal=Sig A", "0.5 10", "1 20" });
+
+            IRCTraceRequestResult result = null;
+            var request = Task.Run(() => Agilent.ChemStation.RapidControl.Common.AppContext.DefaultUIInvoker.Invoke(new MethodInvoker(() => new TraceRequestHelper().RequestTrace(new ChromRequest(), out result)), null));
+            ChooseFolder(folder);
+            Assert.True(request.Wait(TimeSpan.FromSeconds(30)));
+
+            Assert.Equal(ETraceRequestResult.RequestOK, result.RequestResult);
+            var trace = Assert.Single(result.ChromTraces);
+            Assert.Equal(new[] { 30.0, 60.0 }, trace.TimeData);
+            Assert.Equal(new[] { 10.0, 20.0 }, trace.ChromData);
+        }
+
+        /// <summary>Chooses the folder in the folder dialog (Mono's dialog form), opening its folder tree level by level (its nodes know their folder as RealPath).</summary>
+        private static void ChooseFolder(string folder)
+        {
+            Form dialog = null;
+            Assert.True(CoreFixture.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && !f.IsDisposed && On(f, () => f.Visible && Descendants(f).OfType<TreeView>().Any()))) != null), "The folder dialog did not open.");
+            On(dialog, () =>
+            {
+                var tree = Descendants(dialog).OfType<TreeView>().Single();
+                var node = tree.Nodes[0];
+                while (RealPath(node) != folder)
+                {
+                    node.Expand();
+                    node = node.Nodes.Cast<TreeNode>().Where(n => folder == RealPath(n) || folder.StartsWith(RealPath(n).TrimEnd('/') + "/", StringComparison.Ordinal))
+                        .OrderByDescending(n => RealPath(n).Length).First();
+                }
+                tree.SelectedNode = node;
+                Descendants(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == "OK").PerformClick();
+            });
+        }
+
+        private static string RealPath(TreeNode node)
+        {
+            return (string)node.GetType().GetProperty("RealPath", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(node) ?? string.Empty;
+        }
+
+        private sealed class ChromRequest : IRCTraceRequestInfo
+        {
+            public bool RequestChromTraces
+            {
+                get { return true; }
+            }
+
+            public bool RequestAuxTraces
+            {
+                get { return false; }
+            }
+
+            public bool RequestUVSpectrumTraces
+            {
+                get { return false; }
+            }
+        }
+    }
+}
