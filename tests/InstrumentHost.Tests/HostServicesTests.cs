@@ -6,13 +6,14 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Agilent.ChemStation.RapidControl.Common;
 using Agilent.ChemStation.RapidControl.ObveTo.Common;
+using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.UI.TraceRequest;
 using Xunit;
 using static InstrumentHost.Tests.Windows;
 
 namespace InstrumentHost.Tests
 {
-    /// <summary>What the host gives the drivers: traces of data files.</summary>
+    /// <summary>What the host gives the drivers: traces of data files and stored driver data.</summary>
     [Collection("Core")]
     public class HostServicesTests
     {
@@ -43,6 +44,19 @@ namespace InstrumentHost.Tests
             var trace = Assert.Single(result.ChromTraces);
             Assert.Equal(new[] { 30.0, 60.0 }, trace.TimeData);
             Assert.Equal(new[] { 10.0, 20.0 }, trace.ChromData);
+        }
+
+        /// <summary>Driver data of the driver model's scope, stored by one instrument, is read by another.</summary>
+        [Fact]
+        public void DriverModelScopedDriverDataIsSharedByTheInstruments()
+        {
+            var helper = typeof(RCNetEnvironment).Assembly.GetType("Agilent.ChemStation.RapidControl.ObveTo.DataStorageHelper", true);
+            var id = "Model" + Guid.NewGuid().ToString("N");
+            helper.GetMethod("StoreDriverData").Invoke(null, new object[] { 1, id, new Options { Mode = EDriverDataMode.ReadWrite }, new Data { DriverData = "shared" }, -1 });
+
+            var args = new object[] { 2, id, new Options { Mode = EDriverDataMode.ReadOnly }, null, -1 };
+            helper.GetMethod("RequestDriverData").Invoke(null, args);
+            Assert.Equal("shared", ((IRCDriverData)args[3]).DriverData);
         }
 
         /// <summary>Chooses the folder in the folder dialog (Mono's dialog form), opening its folder tree level by level (its nodes know their folder as RealPath).</summary>
@@ -86,6 +100,21 @@ namespace InstrumentHost.Tests
             {
                 get { return false; }
             }
+        }
+
+        private sealed class Options : IRCDriverDataOptions
+        {
+            public EDriverDataMode Mode { get; set; }
+
+            public EDriverDataScope Scope
+            {
+                get { return EDriverDataScope.DriverModelScoped; }
+            }
+        }
+
+        private sealed class Data : IRCDriverData
+        {
+            public string DriverData { get; set; }
         }
     }
 }

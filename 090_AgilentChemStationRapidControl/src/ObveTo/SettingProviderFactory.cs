@@ -17,9 +17,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
           return new GlobalScopedSettingProvider(instrumentID);
         case EDriverDataScope.SingleInstrument:
           return new InstrumentScopedSettingProvider(instrumentID);
-        // DriverModelScoped uses the same per-instrument provider as SingleInstrument.
+        // DriverModelScoped data is shared by all instruments, so it uses the global provider.
         case EDriverDataScope.DriverModelScoped:
-          return new InstrumentScopedSettingProvider(instrumentID);
+          return new GlobalScopedSettingProvider(instrumentID);
         default:
           throw new ArgumentException(
             string.Format(CultureInfo.InvariantCulture, "SettingProviderFactory.Create. Incorrect IRCDriverDataOptions.Scope {0}", 
