@@ -189,6 +189,28 @@ namespace InstrumentHost.Tests
             Assert.Equal(new[] { System.Drawing.FontStyle.Regular, System.Drawing.FontStyle.Regular, System.Drawing.FontStyle.Regular, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic }, styles);
         }
 
+        /// <summary>
+        /// The method load startup option compares each module's method with the stored one;
+        /// once it is completed, the comparison no longer listens to the module's connection state.
+        /// </summary>
+        [Fact]
+        public void CompletedMethodLoadStartupOptionStopsListeningToTheModules()
+        {
+            var host = typeof(Agilent.ChemStation.RapidControl.Common.AppContext).Assembly;
+            var managerType = host.GetType("Agilent.ChemStation.RapidControl.ObveTo.ModuleManager", true);
+            var manager = managerType.GetMethod("GetInstance").Invoke(null, null);
+            var states = ((System.Collections.IEnumerable)managerType.GetMethod("GetModuleList").Invoke(manager, null)).Cast<object>()
+                .Select(module => Property(Property(Property(module, "ModuleAdapterInstance"), "ControlAdapter"), "DeviceStateChangeEvents")).ToList();
+            Func<int> listeners = () => states.Sum(s => ((Delegate)s.GetType().GetField("OnDeviceConnectionStateChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s))?.GetInvocationList().Length ?? 0);
+            var before = listeners();
+            var method = SaveMethod("STARTUP.M", "1.5");
+
+            Assert.True(core.Execute("RCBeginMethodLoadStartupOption \"" + Path.GetDirectoryName(method) + "\", \"STARTUP.M\""));
+            Assert.True(listeners() > before);
+            Assert.True(core.Execute("RCCompleteMethodLoadStartupOption"));
+            Assert.Equal(before, listeners());
+        }
+
         /// <summary>A method of the pump in the instrument's method folder with that flow.</summary>
         private string SaveMethod(string name, string flow)
         {

@@ -324,6 +324,16 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
         }
 
         /// <summary>
+        /// Called when the comparison is done with: stops the reloads on connection changes and
+        /// releases both temporary process interfaces.
+        /// </summary>
+        public void Release()
+        {
+            InstrumentMethod.Release();
+            StoredMethod.Release();
+        }
+
+        /// <summary>
         /// Passes on the inner object's sender, so listeners can tell which side was reloaded.
         /// </summary>
         void OnDataUpdated(object sender, EventArgs e)
@@ -632,6 +642,11 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                 return string.Compare(xmlPretreatment, PretreatmentXML) != 0;
             }
 
+            public virtual void Release()
+            {
+                SettingsLoaded = false;
+            }
+
             protected void Fire_UpdateDataEvent()
             {
                 if (m_DataUpdated != null)
@@ -686,6 +701,17 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
                 }
 
                 Fire_UpdateDataEvent();
+            }
+
+            public override void Release()
+            {
+                if (this.module.ModuleAdapterInstance.ControlAdapter != null)
+                {
+                    this.module.ModuleAdapterInstance.ControlAdapter.DeviceStateChangeEvents.OnDeviceConnectionStateChanged -=
+                        DeviceStateChangeEvents_OnDeviceConnectionStateChanged;
+                }
+
+                base.Release();
             }
 
             void DeviceStateChangeEvents_OnDeviceConnectionStateChanged(Agilent.RapidControl.Types.EDeviceConnectionStates NewState,

@@ -48,6 +48,13 @@ namespace Agilent.ChemStation.RapidControl.ObveTo.Common
 
         public static void ReleaseInstance()
         {
+            if (instance != null)
+            {
+                foreach (MethodDifferencesModuleInfo info in instance.methodDifferencesModuleInfoList)
+                {
+                    info.Release();
+                }
+            }
             instance = null;
         }
 
