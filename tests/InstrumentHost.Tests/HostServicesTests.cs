@@ -62,8 +62,7 @@ namespace InstrumentHost.Tests
         /// <summary>Chooses the folder in the folder dialog (Mono's dialog form), opening its folder tree level by level (its nodes know their folder as RealPath).</summary>
         private static void ChooseFolder(string folder)
         {
-            Form dialog = null;
-            Assert.True(CoreFixture.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && !f.IsDisposed && On(f, () => f.Visible && Descendants(f).OfType<TreeView>().Any()))) != null), "The folder dialog did not open.");
+            Form dialog = NextForm("DialogForm");
             On(dialog, () =>
             {
                 var tree = Descendants(dialog).OfType<TreeView>().Single();
