@@ -164,6 +164,23 @@ namespace FcUibValveDrivers.Tests
         }
 
         /// <summary>
+        /// A pane above the page scrolls the plot back up to it, as one below scrolls it down.
+        /// </summary>
+        [Fact]
+        public void PlotControlScrollsBackUpToARowAboveThePage()
+        {
+            using (var plot = new TallalorPlotControl())
+            {
+                plot.Panes.SetDimension(10, 1);
+                plot.NumRowsPerPage = 4;
+                plot.Panes[9, 0].EnsureVisible();
+                Assert.Equal(6, plot.FirstVisibleRow);
+                plot.Panes[2, 0].EnsureVisible();
+                Assert.Equal(2, plot.FirstVisibleRow);
+            }
+        }
+
+        /// <summary>
         /// The control interface connects to the collector its configuration names, downloads the
         /// method, runs it, reports the states and the fractions the collector collected.
         /// </summary>

@@ -806,8 +806,14 @@ namespace Agilent.LCDrivers.RapidControl.FractionCollector.TallalorPlotControl
             //  2) the row must be shifted UP
             // 
 
+            // case 1
+            if ((row >= 0) &&
+                (row < FirstVisibleRow))
+            {
+                this.FirstVisibleRow = row;
+            }
             // case 2
-            if (row >= FirstVisibleRow + NumRowsPerPage)
+            else if (row >= FirstVisibleRow + NumRowsPerPage)
             {
                 // The page is moved so the target row becomes the last visible row. Example: row 9
                 // with 4 rows per page gives a first row of 6.
