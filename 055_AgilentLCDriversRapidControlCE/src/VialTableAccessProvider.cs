@@ -95,15 +95,18 @@ namespace Agilent.LCDrivers.RapidControl.CE
 		/// </summary>
 		static void VialTableAccessProvider_Changed()
 		{
-			// The update runs on a pool thread instead of inside the resource's callback, and
-			// takes the shared lock there. Several quick changes may queue several full rereads.
-			System.Threading.ThreadPool.QueueUserWorkItem(OnVialTableChanged);
+			// A pool thread takes the shared lock instead of the resource's callback, and holds it
+			// while the update runs on the thread that raised the change (the host's core thread,
+			// which the UI bound to the lists runs on). Several quick changes may queue several
+			// full rereads.
+			System.Threading.ThreadPool.QueueUserWorkItem(OnVialTableChanged, System.Threading.SynchronizationContext.Current);
 		}
 
 		/// <summary>
 		/// Updates the vial table with locking the access.
 		/// </summary>
-		/// <param name="state">Can be null; not used</param>
+		/// <param name="state">Synchronization context of the thread that raised the change; when
+		/// null, the update runs on this thread</param>
 		static void OnVialTableChanged(object state)
 		{
 
@@ -113,7 +116,10 @@ namespace Agilent.LCDrivers.RapidControl.CE
 			{
 				try
 				{
-					InitTable();
+					if (state is System.Threading.SynchronizationContext)
+						((System.Threading.SynchronizationContext)state).Send(delegate { InitTable(); }, null);
+					else
+						InitTable();
 				}
 				catch (Exception ex)
 				{
