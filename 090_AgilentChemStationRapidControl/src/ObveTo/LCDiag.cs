@@ -319,9 +319,9 @@ namespace Agilent.ChemStation.RapidControl.ObveTo
                     {
                         sRegPath = sDataPath + sDataSubDir + "\\" + sDataFile1 + "\\" + "LCDiag.reg";
                     }
-                    // Appends every object from 1 to NumObjs, including the directory object, to
-                    // the file each time a store is made.
-                    reg.SaveObj(sRegPath, Reg.RegSaveMode.eAppend, 1, reg.NumObjs);
+                    // Writes every object from 1 to NumObjs, including the directory object, in
+                    // place of what the file held, so each store leaves each object once.
+                    reg.SaveObj(sRegPath, Reg.RegSaveMode.Selected, 1, reg.NumObjs);
 
                 }
 
