@@ -58,31 +58,22 @@ namespace InstrumentHost.Tests
 
         /// <summary>
         /// At the end of a run the pump and the detector each store their module's identity in the
-        /// run's diagnosis file (the core's data path ends with a separator); the file holds each
+        /// run's diagnosis file; the file holds each
         /// of them once, and the directory of its first object a row for each.
         /// </summary>
         [Fact]
         public void MenuRunMethodKeepsEachModulesDiagnosisOnceInTheRunsDataFile()
         {
             LoadMethod(0.02);
-            var dataPath = core.Evaluate("_DATAPATH$");
             new RegLib(1).DeleteReg("_LCDIAG");
-            Assert.True(core.Execute("_DATAPATH$ = \"" + dataPath + Path.DirectorySeparatorChar + "\"; _DataSubDir$ = \"\""));
-            try
-            {
-                Assert.True(core.Execute("MenuRunMethod"));
-                Assert.True(CoreFixture.WaitFor(() => core.Evaluate("_METHODON") == "0"), "the run ends");
+            Assert.True(core.Execute("MenuRunMethod"));
+            Assert.True(CoreFixture.WaitFor(() => core.Evaluate("_METHODON") == "0"), "the run ends");
 
-                var file = Path.Combine(dataPath, core.Evaluate("_DataFile1$"), "LCDiag.reg");
-                Reg diag = null;
-                Assert.True(CoreFixture.WaitFor(() => (diag = new Reg("DIAG")).LoadObj(file, 1, 0) && diag.NumObjs >= 2), "both stored");
-                Assert.Equal(new[] { "DAD1", "PMP1" }, Enumerable.Range(1, diag.NumObjs).Select(i => (string)diag.obj(i).ndr("Title").Value).OrderBy(t => t));
-                Assert.Equal(2, diag.obj(1).tab("Directory").Rows);
-            }
-            finally
-            {
-                core.Execute("_DATAPATH$ = \"" + dataPath + "\"");
-            }
+            var file = Path.Combine(core.Evaluate("_DATAPATH$"), core.Evaluate("_DataFile1$"), "LCDiag.reg");
+            Reg diag = null;
+            Assert.True(CoreFixture.WaitFor(() => (diag = new Reg("DIAG")).LoadObj(file, 1, 0) && diag.NumObjs >= 2), "both stored");
+            Assert.Equal(new[] { "DAD1", "PMP1" }, Enumerable.Range(1, diag.NumObjs).Select(i => (string)diag.obj(i).ndr("Title").Value).OrderBy(t => t));
+            Assert.Equal(2, diag.obj(1).tab("Directory").Rows);
         }
 
         /// <summary>

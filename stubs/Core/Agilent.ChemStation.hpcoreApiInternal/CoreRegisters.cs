@@ -155,7 +155,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
         }
 
         /// <summary>A folder as the core writes it, with its separator at the end.</summary>
-        private static string WithSeparator(string folder)
+        internal static string WithSeparator(string folder)
         {
             return folder.Length == 0 || folder.EndsWith("\\") || folder.EndsWith("/") ? folder : folder + Path.DirectorySeparatorChar;
         }

@@ -221,7 +221,10 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             {
                 return;
             }
-            processor.SetVariable("_DATAPATH$", instrument.DataPath);
+            // The data path ends with a separator, as the drivers join subfolders to it directly; single
+            // runs have no data subfolder (_DATASUBDIR$, read by GciRunControl.NewDataFile).
+            processor.SetVariable("_DATAPATH$", CoreRegisters.WithSeparator(instrument.DataPath));
+            processor.SetVariable("_DATASUBDIR$", string.Empty);
             processor.SetVariable("_METHPATH$", instrument.MethodPath);
             processor.SetVariable("_CONFIGMETPATH$", instrument.MethodPath);
             processor.SetVariable("_SEQPATH$", instrument.SequencePath);
