@@ -242,7 +242,7 @@ namespace Agilent.ChemStation.hpcoreApiInternal
             return info;
         }
 
-        /// <summary>A new data file in the data path (and its _DATASUBDIR$ when the core has one): RUN0001.D, RUN0002.D, ...</summary>
+        /// <summary>A new data file in the data path (and in its _DATASUBDIR$ when that is not empty): RUN0001.D, RUN0002.D, ...</summary>
         private static string NewDataFile(CommandProcessor processor)
         {
             object path, subFolder;
